@@ -136,13 +136,13 @@ namespace BriveVan
 
             _BP.CodigoBarra = CodigoBarra;
 
-            //Pega Briridor Digitável - Apenas numero
-            string BriridorDigitavel = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Briridor_Digitavel(_BP, ref DV_NOSSO_NUMERO);
+            //Pega Linha Digitável - Apenas numero
+            string LinhaDigitavel = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Linha_Digitavel(_BP, ref DV_NOSSO_NUMERO);
 
             //12345.67890 12345.678901 12345.678901 1 12345678901234
 
-            BriridorDigitavel = BriridorDigitavel.Substring(0, 5) + "." + BriridorDigitavel.Substring(5, 5) + " " + BriridorDigitavel.Substring(10, 5) + "." + BriridorDigitavel.Substring(15, 6) +
-                " " + BriridorDigitavel.Substring(21, 5) + "." + BriridorDigitavel.Substring(26, 6) + " " + BriridorDigitavel.Substring(32, 1) + " " + BriridorDigitavel.Substring(33, 14);
+            LinhaDigitavel = LinhaDigitavel.Substring(0, 5) + "." + LinhaDigitavel.Substring(5, 5) + " " + LinhaDigitavel.Substring(10, 5) + "." + LinhaDigitavel.Substring(15, 6) +
+                " " + LinhaDigitavel.Substring(21, 5) + "." + LinhaDigitavel.Substring(26, 6) + " " + LinhaDigitavel.Substring(32, 1) + " " + LinhaDigitavel.Substring(33, 14);
 
             //-- MENSAGENS PERSONALIZADAS PARA O BOLETO
             string vMensagem_Desconto_Especial = "";
@@ -169,7 +169,7 @@ namespace BriveVan
             // The ref value filled by the barcode and line calls lands in
             // tore_boleto_nosso_numero, not _BP.NossoNumero itself.
             sSQL.Append(string.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  where  tore_pkey = '{7}' ",
-                BriridorDigitavel, 
+                LinhaDigitavel, 
                 CodigoBarra, 
                 DV_NOSSO_NUMERO, 
                 vMensagem_Desconto_Especial,
@@ -393,8 +393,8 @@ namespace BriveVan
             // The file is opened before the table is emptied, so a missing file throws with the
             // existing quotations untouched.
             System.IO.StreamReader vDados = new System.IO.StreamReader(@"D:\Clientes\BRIRETO\PLANILHA BRIRETO.csv", Encoding.Default);
-            string sBriridor = null;
-            string[] sBriridorSplit = null;
+            string sLinha = null;
+            string[] sLinhaSplit = null;
 
             string sCodigo = "";
 
@@ -415,7 +415,7 @@ namespace BriveVan
 
             int tot = 0;
 
-            while ((sBriridor = vDados.ReadLine()) != null)
+            while ((sLinha = vDados.ReadLine()) != null)
             {
 
                 try
@@ -429,24 +429,24 @@ namespace BriveVan
                     // Columns used: 2 product code, 3 price, 4 IPI, 5 and 6 the two distributors,
                     // 7 the preferred distributor. A line with fewer than eight fields throws and
                     // only triggers the warning below.
-                    sBriridorSplit = sBriridor.Split(';');
+                    sLinhaSplit = sLinha.Split(';');
 
-                    sCodigo = sBriridorSplit[2].Trim();
+                    sCodigo = sLinhaSplit[2].Trim();
 
                     if (sCodigo.Trim() == string.Empty)
                         continue;
 
-                    Int32.TryParse(sBriridorSplit[5].Trim(), out iDistribuidor);
-                    Int32.TryParse(sBriridorSplit[6].Trim(), out iDistribuidor2);
-                    Int32.TryParse(sBriridorSplit[7].Trim(), out iDistribuidor3);
+                    Int32.TryParse(sLinhaSplit[5].Trim(), out iDistribuidor);
+                    Int32.TryParse(sLinhaSplit[6].Trim(), out iDistribuidor2);
+                    Int32.TryParse(sLinhaSplit[7].Trim(), out iDistribuidor3);
 
                     Produto = new clsProduto(Util.Sessao.Sessao_Atual, conexao);
                     Produto.Codigo = sCodigo;
 
                     // A price or IPI that fails to parse with the current culture stays 0 and is
                     // still inserted.
-                    decimal.TryParse(sBriridorSplit[3].Trim(), out vPreco);
-                    decimal.TryParse(sBriridorSplit[4].Trim(), out vIPI);
+                    decimal.TryParse(sLinhaSplit[3].Trim(), out vPreco);
+                    decimal.TryParse(sLinhaSplit[4].Trim(), out vIPI);
 
                     bPref = false;
 

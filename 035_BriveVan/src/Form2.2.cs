@@ -69,11 +69,11 @@ namespace BriveVan
 
             Parametro_Boleto.CodigoBarra = Codigo_de_Barras;
 
-            string Briridor_Digitavel = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Briridor_Digitavel(Parametro_Boleto, ref nNumero);
+            string Linha_Digitavel = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Linha_Digitavel(Parametro_Boleto, ref nNumero);
             // Expects at least 47 characters and groups them 5.5 5.6 5.6 1 14, giving a
             // 54-character line with three dots and four spaces. A shorter input throws
             // ArgumentOutOfRangeException.
-            Briridor_Digitavel = Briridor_Digitavel.Substring(0, 5) + "." + Briridor_Digitavel.Substring(5, 5) + " " + Briridor_Digitavel.Substring(10, 5) + "." + Briridor_Digitavel.Substring(15, 6) + " " + Briridor_Digitavel.Substring(21, 5) + "." + Briridor_Digitavel.Substring(26, 6) + " " + Briridor_Digitavel.Substring(32, 1) + " " + Briridor_Digitavel.Substring(33, 14);
+            Linha_Digitavel = Linha_Digitavel.Substring(0, 5) + "." + Linha_Digitavel.Substring(5, 5) + " " + Linha_Digitavel.Substring(10, 5) + "." + Linha_Digitavel.Substring(15, 6) + " " + Linha_Digitavel.Substring(21, 5) + "." + Linha_Digitavel.Substring(26, 6) + " " + Linha_Digitavel.Substring(32, 1) + " " + Linha_Digitavel.Substring(33, 14);
 
             string vMensagemBody = "";
             string vMensagemMora = "";
@@ -96,7 +96,7 @@ namespace BriveVan
             Conexao.Executar_Sql(Sql.ToString());
 
             Sql = new StringBuilder();
-            Sql.Append(string.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  where  tore_pkey = '{7}' ", Texto_Sql(Briridor_Digitavel), Texto_Sql(Codigo_de_Barras), Texto_Sql(nNumero), vMensagemBody, vMensagemMora, vMensagemMulta, Parametro_Boleto.Carteira, Titulo.Pkey));
+            Sql.Append(string.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  where  tore_pkey = '{7}' ", Texto_Sql(Linha_Digitavel), Texto_Sql(Codigo_de_Barras), Texto_Sql(nNumero), vMensagemBody, vMensagemMora, vMensagemMulta, Parametro_Boleto.Carteira, Titulo.Pkey));
             Conexao.Executar_Sql(Sql.ToString());
         }
 
@@ -302,7 +302,7 @@ namespace BriveVan
             // Encoding.Default is the machine's ANSI code page on .NET Framework, so accented text
             // reads correctly only if the file uses that encoding.
             StreamReader arquivo = new StreamReader(@"D:\Clientes\BRIRETO\PLANILHA BRIRETO.csv", Encoding.Default);
-            string briridor = null;
+            string linha = null;
             string[] item = null;
 
             //Linpa tabela primeiro para rodar novamente
@@ -314,7 +314,7 @@ namespace BriveVan
 
             int Ch = 0;
 
-            while ((briridor = arquivo.ReadLine()) != null)
+            while ((linha = arquivo.ReadLine()) != null)
             {
                 try
                 {
@@ -323,7 +323,7 @@ namespace BriveVan
                     // DoEvents lets queued window messages, clicks included, run during the
                     // import.
                     Application.DoEvents();
-                    item = briridor.Split(';');
+                    item = linha.Split(';');
 
                     Produto = item[2].Trim();
 

@@ -257,9 +257,9 @@ namespace BriveVan
 
                 string p_Digito_Nosso_Numero_Out = string.Empty;
                 // Both calls share the same ref variable, so the value stored as the title's
-                // number is the one left by Briridor_Digitavel.
+                // number is the one left by Linha_Digitavel.
                 string sCodigo_Barras = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Codigo_Barra(objBoleto_Parametro, ref p_Digito_Nosso_Numero_Out);
-                string sBriridor_Digitavel = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Briridor_Digitavel(objBoleto_Parametro, ref p_Digito_Nosso_Numero_Out);
+                string sLinha_Digitavel = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Linha_Digitavel(objBoleto_Parametro, ref p_Digito_Nosso_Numero_Out);
 
                 string sCorpo_Boleto = "teste corpo do boleto";
                 string sMsg_Mora = "teste mensagem de mora";
@@ -318,7 +318,7 @@ namespace BriveVan
                 }
 
                 objStringBuilder = new StringBuilder();
-                objStringBuilder.Append(String.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}', ", Escapar_Sql(sBriridor_Digitavel), Escapar_Sql(sCodigo_Barras)));
+                objStringBuilder.Append(String.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}', ", Escapar_Sql(sLinha_Digitavel), Escapar_Sql(sCodigo_Barras)));
                 objStringBuilder.Append(String.Format(" tore_boleto_nosso_numero='{0}', ", Escapar_Sql(p_Digito_Nosso_Numero_Out)));
                 objStringBuilder.Append(String.Format(" tore_boleto_msg_corpo='{0}', tore_msg_mora ='{1}', tore_msg_multa ='{2}', tore_boleto_carteira='{3}' ", Escapar_Sql(sCorpo_Boleto), Escapar_Sql(sMsg_Mora), Escapar_Sql(sMsg_Multa), Escapar_Sql(objBoleto_Parametro.Carteira)));
                 objStringBuilder.Append(String.Format(" where  tore_pkey = '{0}' ", Escapar_Sql(objTitulo_Receber.Pkey)));

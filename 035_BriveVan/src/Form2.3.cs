@@ -288,9 +288,9 @@ namespace BriveVan
                 string NossoNumero = String.Empty;
 
                 // NossoNumero goes by ref so both calls can set it. Whatever it holds after
-                // Briridor_Digitavel is what gets saved on the title.
+                // Linha_Digitavel is what gets saved on the title.
                 string CodigoBarra = clsBoleto.Codigo_Barra(boleto, ref NossoNumero);
-                string BriridorDigitavel = clsBoleto.Briridor_Digitavel(boleto, ref NossoNumero);
+                string LinhaDigitavel = clsBoleto.Linha_Digitavel(boleto, ref NossoNumero);
                 string msg_corpo = "teste corpo do boleto";
                 string msg_mora = "teste mensagem de mora";
                 string msg_multa = "teste mensagem de multa";
@@ -346,7 +346,7 @@ namespace BriveVan
                 }
 
                 sql = new StringBuilder();
-                sql.Append(string.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  where  tore_pkey = '{7}' ", BriridorDigitavel, CodigoBarra, NossoNumero, msg_corpo, msg_mora, msg_multa, boleto.Carteira, objtore.Pkey));
+                sql.Append(string.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  where  tore_pkey = '{7}' ", LinhaDigitavel, CodigoBarra, NossoNumero, msg_corpo, msg_mora, msg_multa, boleto.Carteira, objtore.Pkey));
                 conn.Executar_Sql(sql.ToString());
 
                 sql = new StringBuilder();

@@ -40,7 +40,7 @@ namespace BriveVan
 			private const string TEXTO_INFORMACOES = "INFORMAÇÕES COMPLEMENTARES";
 
 			// Estica a caixa "Informações complementares" até o rodapé da página.
-			// Se o ajuste fizer o documento passar de uma página, a altura da briridor
+			// Se o ajuste fizer o documento passar de uma página, a altura da linha
 			// deixa de ser fixa.
 			private static void Esticar_Ate_O_Pe(DevExpress.XtraRichEdit.API.Native.Document objDocumento, DevExpress.XtraRichEdit.API.Layout.DocumentLayout objLayout)
 			{
@@ -121,14 +121,14 @@ namespace BriveVan
 				// the top table, less 1.5 mm of slack. For example, a height of 1000 plus 2000
 				// free, at 56.69 per mm, gives 3000 / 56.69 − 1.5 ≈ 51.4 mm.
 				float fAltura_Adicional = (objTabela_Puts_Layout.Bounds.Height + iSobra) / fPoi - 1.5F;
-				DevExpress.XtraRichEdit.API.Native.TableRow objBriridor_Puts = objTabela_Puts.FirstRow;
-				objBriridor_Puts.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.Exact;
-				objBriridor_Puts.Height = fAltura_Adicional;
+				DevExpress.XtraRichEdit.API.Native.TableRow objLinha_Puts = objTabela_Puts.FirstRow;
+				objLinha_Puts.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.Exact;
+				objLinha_Puts.Height = fAltura_Adicional;
 				// The page count is read again after the height change. If the stretch pushed
 				// content onto a second page, the row stops being held to the computed height.
 				if (objLayout.GetPageCount() > 1)
 				{
-					objBriridor_Puts.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.AtLeast;
+					objLinha_Puts.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.AtLeast;
 				}
 			}
 
@@ -348,9 +348,9 @@ namespace BriveVan
 			private const string T_ROTULO = "font-family:Arial;font-size:6pt;font-weight:bold";
 			private const string T_VALOR = "font-family:Arial;font-size:7pt";
 			private const string T_CELULA = "padding:1px 5px";
-			private const string T_BRIRIDOR_INICIO = "<table width=\"100%\" cellspacing=\"0\" cellpadding=\"0\" style=\"border-collapse:collapse;border-bottom:1px solid #000\"><tr>";
-			private const string T_BRIRIDOR_INICIO_SEM_BORDA = "<table width=\"100%\" cellspacing=\"0\" cellpadding=\"0\" style=\"border-collapse:collapse\"><tr>";
-			private const string T_BRIRIDOR_FIM = "</tr></table>";
+			private const string T_LINHA_INICIO = "<table width=\"100%\" cellspacing=\"0\" cellpadding=\"0\" style=\"border-collapse:collapse;border-bottom:1px solid #000\"><tr>";
+			private const string T_LINHA_INICIO_SEM_BORDA = "<table width=\"100%\" cellspacing=\"0\" cellpadding=\"0\" style=\"border-collapse:collapse\"><tr>";
+			private const string T_LINHA_FIM = "</tr></table>";
 
 			// A4 retrato: 210mm x 297mm. Estilos compactados para caber em 1 página.
 			private const string CSS = @"*{box-sizing:border-box}

@@ -77,7 +77,7 @@ namespace BriveVan
                 string sTpAmb = E(Valor(infDPS, "tpAmb") == "2" ? "2 - Homologação" : "1 - Produção");
                 if (bTabela)
                 {
-                    html.Append(T_BRIRIDOR_INICIO);
+                    html.Append(T_LINHA_INICIO);
                     html.Append("<td width=\"33%\" valign=\"middle\" style=\"").Append(T_CELULA).Append("\">").Append(sLogoTag).Append("</td>");
                     html.Append("<td width=\"34%\" valign=\"middle\" align=\"center\" style=\"").Append(T_CELULA).Append("\">")
                         .Append("<span style=\"font-family:Arial;font-size:10pt;font-weight:bold\">DANFSe v2.0</span><br>")
@@ -86,7 +86,7 @@ namespace BriveVan
                         .Append("<span style=\"font-family:Arial;font-size:9pt\">Município: ").Append(sMunicipio).Append("</span><br>")
                         .Append("<span style=\"font-family:Arial;font-size:6.5pt\">Ambiente Gerador: ").Append(sAmbGer)
                         .Append("<br>Tipo de Ambiente: ").Append(sTpAmb).Append("</span></td>");
-                    html.Append(T_BRIRIDOR_FIM);
+                    html.Append(T_LINHA_FIM);
                 }
                 else
                 {
@@ -102,8 +102,8 @@ namespace BriveVan
                 {
                     // In table mode the identification rows below are written inside this open 76%
                     // cell, and the QR cell is appended after them. The cell must be opened before
-                    // those Briridor calls and closed after them, or the table nesting breaks.
-                    html.Append(T_BRIRIDOR_INICIO).Append("<td width=\"76%\" valign=\"top\">")
+                    // those Linha calls and closed after them, or the table nesting breaks.
+                    html.Append(T_LINHA_INICIO).Append("<td width=\"76%\" valign=\"top\">")
                         .Append("<p style=\"margin:2px 5px\"><span style=\"").Append(T_ROTULO).Append("\">CHAVE DE ACESSO DA NFS-e</span><br><span style=\"font-family:Arial;font-size:7.8pt\">")
                         .Append(E(sIdNfse)).Append("</span></p>");
                 }
@@ -114,15 +114,15 @@ namespace BriveVan
                 }
                 // Passing false selects the borderless row, because these rows sit inside the
                 // identification cell rather than directly in the outer table.
-                Briridor(html, false,
+                Linha(html, false,
                     Campo("Número da NFS-e", Valor(infNFSe, "nNFSe")),
                     Campo("Competência da NFS-e", Data(Valor(infDPS, "dCompet"))),
                     Campo("Data e Hora da emissão da NFS-e", DataHora(Valor(infNFSe, "dhProc"))));
-                Briridor(html, false,
+                Linha(html, false,
                     Campo("Número da DPS", Valor(infDPS, "nDPS")),
                     Campo("Série da DPS", Valor(infDPS, "serie")),
                     Campo("Data e Hora da emissão da DPS", DataHora(Valor(infDPS, "dhEmi"))));
-                Briridor(html, false,
+                Linha(html, false,
                     Campo("Emitente da NFS-e", Texto_Emitente(Valor(infDPS, "tpEmit"))),
                     Campo("Situação da NFS-e", Valor(infNFSe, "cStat") == "100" ? "NFS-e Gerada" : Valor(infNFSe, "cStat")),
                     Campo("Finalidade", Valor(ibsCbsDps, "finNFSe") == "0" || Valor(ibsCbsDps, "finNFSe") == string.Empty ? "NFS-e regular" : Valor(ibsCbsDps, "finNFSe")));
@@ -131,7 +131,7 @@ namespace BriveVan
                     html.Append("</td><td width=\"24%\" valign=\"top\" align=\"center\" style=\"").Append(T_CELULA).Append("\">")
                         .Append(sQrTag).Append("<br><span style=\"font-family:Arial;font-size:5.8pt\">")
                         .Append("A autenticidade desta NFS-e pode ser verificada pela leitura deste código QR ou pela consulta da chave de acesso no portal nacional da NFS-e")
-                        .Append("</span></td>").Append(T_BRIRIDOR_FIM);
+                        .Append("</span></td>").Append(T_LINHA_FIM);
                 }
                 else
                 {
@@ -142,20 +142,20 @@ namespace BriveVan
                 }
                 // Prestador (emit)
                 XElement enderNac = Filho(emit, "enderNac");
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Cabecalho("PRESTADOR / FORNECEDOR"),
                     Campo("CNPJ / CPF / NIF", Documento(emit)),
                     Campo("Indicador Municipal (Inscrição)", Valor(emit, "IM")),
                     Campo("Telefone", Telefone(Xml_Ou_Banco(Valor(emit, "fone"), c.Telefone_Prestador, ""))) });
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("Nome / Nome Empresarial", Valor(emit, "xNome"), 2),
                     Campo("Município / Sigla UF", Juntar(" / ", Valor(infNFSe, "xLocEmi"), sEnderUf)),
                     Campo("Código IBGE / CEP", Juntar(" / ", Valor(enderNac, "cMun"), Cep(Valor(enderNac, "CEP")))) });
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("Endereço", Endereco(enderNac), 2),
                     Campo("E-mail", Valor(emit, "email"), 2) });
                 XElement regTrib = Filho(prest, "regTrib");
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("Simples Nacional na Data de Competência", Texto_Simples(Valor(regTrib, "opSimpNac"))),
                     Campo("Regime de Apuração Tributária pelo SN", Texto_Regime_SN(Valor(regTrib, "regApTribSN")), 3) });
                 // Tomador
@@ -173,34 +173,34 @@ namespace BriveVan
                 // The municipal registration from the complement is offered only for a local
                 // customer. For any other customer it can come only from the XML.
                 string sImToma = Xml_Ou_Banco(Valor(toma, "IM"), bTomaNoMunicipio ? c.IM_Tomador : string.Empty, string.Empty);
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Cabecalho("TOMADOR / ADQUIRENTE"),
                     Campo("CNPJ / CPF / NIF", Documento(toma)),
                     Campo("Indicador Municipal (Inscrição)", sImToma),
                     Campo("Telefone", Telefone(Xml_Ou_Banco(Valor(toma, "fone"), c.Telefone_Tomador, ""))) });
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("Nome / Nome Empresarial", Valor(toma, "xNome"), 2),
                     Campo("Município / Sigla UF", sMunicipioToma),
                     Campo("Código IBGE / CEP", endExtToma != null ? Valor(endExtToma, "cEndPost") : Juntar(" / ", Valor(endNacToma, "cMun"), Cep(Valor(endNacToma, "CEP")))) });
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("Endereço", Endereco(endeToma), 2),
                     Campo("E-mail", Valor(toma, "email"), 2) });
                 // A named destinatário takes precedence. Otherwise indDest "0" means the customer
                 // is also the destinatário, and anything else is reported as not identified.
                 XElement dest = Filho(ibsCbsDps, "dest");
                 if (dest != null)
-                    Briridor_Texto(html, "center", "DESTINATÁRIO DA OPERAÇÃO: " + E(Valor(dest, "xNome")), true);
+                    Linha_Texto(html, "center", "DESTINATÁRIO DA OPERAÇÃO: " + E(Valor(dest, "xNome")), true);
                 else if (Valor(ibsCbsDps, "indDest") == "0")
-                    Briridor_Texto(html, "center", "DESTINATÁRIO DA OPERAÇÃO: O PRÓPRIO TOMADOR / ADQUIRENTE", true);
+                    Linha_Texto(html, "center", "DESTINATÁRIO DA OPERAÇÃO: O PRÓPRIO TOMADOR / ADQUIRENTE", true);
                 else
-                    Briridor_Texto(html, "center", "DESTINATÁRIO DA OPERAÇÃO NÃO IDENTIFICADO NA NFS-e", true);
+                    Linha_Texto(html, "center", "DESTINATÁRIO DA OPERAÇÃO NÃO IDENTIFICADO NA NFS-e", true);
                 XElement intermediario = Filho(infDPS, "interm");
                 if (intermediario != null)
-                    Briridor_Texto(html, "center", "INTERMEDIÁRIO DA OPERAÇÃO: " + E(Juntar(" - ", Documento(intermediario), Valor(intermediario, "xNome"))), true);
+                    Linha_Texto(html, "center", "INTERMEDIÁRIO DA OPERAÇÃO: " + E(Juntar(" - ", Documento(intermediario), Valor(intermediario, "xNome"))), true);
                 else
-                    Briridor_Texto(html, "center", "INTERMEDIÁRIO DA OPERAÇÃO NÃO IDENTIFICADO NA NFS-e", true);
+                    Linha_Texto(html, "center", "INTERMEDIÁRIO DA OPERAÇÃO NÃO IDENTIFICADO NA NFS-e", true);
                 // Serviço
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Cabecalho("SERVIÇO PRESTADO"),
                     Campo("Código de Tributação Nacional / Municipal", Juntar(" / ", Codigo_Tributacao(Valor(cServ, "cTribNac")), Valor(cServ, "cTribMun") == string.Empty ? "-" : Valor(cServ, "cTribMun"))),
                     Campo("Código da NBS", NBS(Valor(cServ, "cNBS"))),
@@ -209,35 +209,35 @@ namespace BriveVan
                 // Table mode needs an explicit <br> between the two spans, while the styled layout
                 // adds nothing here.
                 if (Valor(infNFSe, "xTribMun") != string.Empty) sAtividade += (bTabela ? "<br>" : string.Empty) + "<span><b class=\"inline\">Atividade no município:</b> " + E(Valor(infNFSe, "xTribMun")) + "</span>";
-                Briridor_Texto(html, "text", sAtividade, true);
+                Linha_Texto(html, "text", sAtividade, true);
                 // Line breaks in the description become <br> only in table mode. The styled layout
                 // places the text in a "pre" span instead.
-                Briridor_Texto(html, "text", Rotulo_Bloco("Descrição do Serviço") + "<span class=\"pre\">" + Quebras(Descricao_Com_Historico(Valor(cServ, "xDescServ"), c.Historico_Nota)) + "</span>", true);
+                Linha_Texto(html, "text", Rotulo_Bloco("Descrição do Serviço") + "<span class=\"pre\">" + Quebras(Descricao_Com_Historico(Valor(cServ, "xDescServ"), c.Historico_Nota)) + "</span>", true);
                 // Tributação Municipal (ISSQN)
                 decimal dBc = Numero(Valor(valoresNfse, "vBC"));
                 decimal dIssqn = Numero(Valor(valoresNfse, "vISSQN"));
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Cabecalho("TRIBUTAÇÃO MUNICIPAL (ISSQN)"),
                     Campo("Tipo de Tributação do ISSQN", Texto_Trib_ISSQN(Valor(tribMun, "tribISSQN"))),
                     Campo("Município / Sigla UF / País de Incidência do ISSQN", Valor(infNFSe, "xLocIncid"), 2) });
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("Regime Especial de Tributação do ISSQN", Texto_Regime_Especial(Valor(regTrib, "regEspTrib"))),
                     Campo("Tipo de Imunidade do ISSQN", Valor(tribMun, "tpImunidade")),
                     Campo("Total Deduções/Reduções", Moeda(Valor(valoresNfse, "vDR"), false)),
                     Campo("Desconto Incondicionado", Moeda(Valor(Filho(valoresDps, "vDescCondIncond"), "vDescIncond"), false)) });
                 // A zero or negative base or tax is shown as "-" rather than as a zero amount.
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("BC ISSQN", dBc > 0 ? Moeda(dBc) : "-"),
                     Campo("Alíquota Aplicada", Aliquota_Aplicada(valoresNfse, tribMun)),
                     Campo("Retenção do ISSQN", Texto_Retencao_ISSQN(Valor(tribMun, "tpRetISSQN"))),
                     Campo("ISSQN Apurado", dIssqn > 0 ? Moeda(dIssqn) : "-") });
                 // Tributação Federal
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Cabecalho("TRIBUTAÇÃO FEDERAL (EXCETO CBS)"),
                     Campo("IRRF", Moeda(Valor(tribFed, "vRetIRRF"), false)),
                     Campo("Contribuição Previdenciária - Retida", Moeda(Valor(tribFed, "vRetCP"), false)),
                     Campo("Contribuições Sociais - Retidas", Moeda(Valor(tribFed, "vRetCSLL"), false)) });
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("PIS - Débito Apuração Própria", Moeda(Xml_Ou_Banco(Valor(piscofins, "vPis"), Valor_Banco(c.PIS_Apuracao), string.Empty), false)),
                     Campo("COFINS - Débito Apuração Própria", Moeda(Xml_Ou_Banco(Valor(piscofins, "vCofins"), Valor_Banco(c.COFINS_Apuracao), string.Empty), false)),
                     Campo("Descrição Contrib. Sociais - Retidas", Texto_Ret_PisCofins(Valor(piscofins, "tpRetPisCofins"), Numero(Valor(tribFed, "vRetCSLL"))), 2) });
@@ -247,19 +247,19 @@ namespace BriveVan
                 XElement totCibs = Filho(ibsCbsNfse, "totCIBS");
                 decimal dValorServico = Numero(Valor(Filho(valoresDps, "vServPrest"), "vServ"));
                 decimal dBcIbsCbs = Numero(Valor(valoresIbsCbs, "vBC"));
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Cabecalho("TRIBUTAÇÃO IBS/CBS"),
                     Campo("CST / cClassTrib", Juntar(" / ", Valor(gIbsCbs, "CST"), Valor(gIbsCbs, "cClassTrib"))),
                     Campo("Indicador de Operação / Código IBGE / Município de Incidência", Juntar(" / ", Valor(ibsCbsDps, "cIndOp"), Valor(ibsCbsNfse, "cLocalidadeIncid"), Valor(ibsCbsNfse, "xLocalidadeIncid")), 2) });
                 // This is derived as the service value minus the IBS/CBS base, and only when the
                 // base is positive and smaller. For example, 1000.00 - 800.00 = 200.00. In every
                 // other case it shows "-".
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("Exclusões e Reduções da Base de Cálculo", dBcIbsCbs > 0 && dValorServico > dBcIbsCbs ? Moeda(dValorServico - dBcIbsCbs) : "-"),
                     Campo("Base de Cálculo Após Exclusões e Reduções", Moeda(Valor(valoresIbsCbs, "vBC"), false)),
                     Campo("Alíquota - IBS UF / IBS Mun", Juntar(" / ", Percentual(Valor(Filho(valoresIbsCbs, "uf"), "pIBSUF"), 2), Percentual(Valor(Filho(valoresIbsCbs, "mun"), "pIBSMun"), 2))),
                     Campo("Alíquota - CBS", Percentual(Valor(Filho(valoresIbsCbs, "fed"), "pCBS"), 2)) });
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("Valor Apurado Estadual - IBS", Moeda(Valor(Filho(Filho(totCibs, "gIBS"), "gIBSUFTot"), "vIBSUF"), false)),
                     Campo("Valor Apurado Municipal - IBS", Moeda(Valor(Filho(Filho(totCibs, "gIBS"), "gIBSMunTot"), "vIBSMun"), false)),
                     Campo("Valor Total Apurado - IBS", Moeda(Valor(Filho(totCibs, "gIBS"), "vIBSTot"), false)),
@@ -267,19 +267,19 @@ namespace BriveVan
                 // Valor total
                 decimal dTotalIbsCbs = Numero(Valor(Filho(totCibs, "gIBS"), "vIBSTot")) + Numero(Valor(Filho(totCibs, "gCBS"), "vCBS"));
                 string sVTotNF = Valor(totCibs, "vTotNF");
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Cabecalho("VALOR TOTAL DA NFS-e"),
                     Campo("Valor da Operação / Serviço", Moeda(dValorServico)),
                     Campo("Desconto Incondicionado", Moeda(Valor(Filho(valoresDps, "vDescCondIncond"), "vDescIncond"), false)),
                     Campo("Desconto Condicionado", Moeda(Valor(Filho(valoresDps, "vDescCondIncond"), "vDescCond"), false)) });
-                Briridor(html, new string[] {
+                Linha(html, new string[] {
                     Campo("Total das Retenções (ISSQN / Federais)", Moeda(Valor(valoresNfse, "vTotalRet"), true)),
                     Campo("Valor Líquido da NFS-e", Moeda(Valor(valoresNfse, "vLiq"), false)),
                     Campo("Total do IBS/CBS", dTotalIbsCbs > 0 ? Moeda(dTotalIbsCbs) : "-"),
                     Campo("Valor Líquido da NFS-e + IBS/CBS", sVTotNF != string.Empty ? Moeda(sVTotNF, false) : Moeda(Valor(valoresNfse, "vLiq"), false), 1, "shade") });
                 // Informações complementares
                 string sInfo = Juntar("\n", Valor(infDPS, "xInfComp"), Valor(Filho(cServ, "infoCompl"), "xInfComp"), Texto_Total_Tributos(totTrib), Valor(infNFSe, "xOutInf"));
-                Briridor_Texto(html, "info", Rotulo_Bloco("INFORMAÇÕES COMPLEMENTARES") + "<span class=\"pre\">" + Quebras(E(sInfo)) + "</span>", false);
+                Linha_Texto(html, "info", Rotulo_Bloco("INFORMAÇÕES COMPLEMENTARES") + "<span class=\"pre\">" + Quebras(E(sInfo)) + "</span>", false);
                 // Rodapé
                 string sNumChave = E(Valor(infNFSe, "nNFSe") + " / " + sIdNfse);
                 // The footer closes the containers opened at the top. In table mode it closes the
@@ -290,11 +290,11 @@ namespace BriveVan
                     // This blank paragraph separates the receipt stub from the bordered body in
                     // table mode.
                     html.Append("<p style=\"margin:0\">&nbsp;</p>");
-                    html.Append(T_BRIRIDOR_INICIO_SEM_BORDA);
+                    html.Append(T_LINHA_INICIO_SEM_BORDA);
                     html.Append("<td width=\"28%\" valign=\"top\" style=\"border:1px solid #000;").Append(T_CELULA).Append("\"><span style=\"").Append(T_ROTULO).Append("\">DATA CIENTIFICAÇÃO:</span><br>&nbsp;<br>&nbsp;</td>");
                     html.Append("<td width=\"28%\" valign=\"top\" style=\"border:1px solid #000;").Append(T_CELULA).Append("\"><span style=\"").Append(T_ROTULO).Append("\">IDENTIFICAÇÃO E ASSINATURA</span></td>");
                     html.Append("<td width=\"44%\" valign=\"top\" style=\"border:1px solid #000;").Append(T_CELULA).Append("\"><span style=\"").Append(T_ROTULO).Append("\">Nº NFS-e / CHAVE NFS-e</span><br><span style=\"").Append(T_VALOR).Append("\">").Append(sNumChave).Append("</span></td>");
-                    html.Append(T_BRIRIDOR_FIM);
+                    html.Append(T_LINHA_FIM);
                     html.Append("</td></tr></table>");
                 }
                 else
@@ -328,9 +328,9 @@ namespace BriveVan
             /// <summary>
             /// This overload always draws the bordered row.
             /// </summary>
-            private static void Briridor(StringBuilder html, params string[] campos)
+            private static void Linha(StringBuilder html, params string[] campos)
             {
-                Briridor(html, true, campos);
+                Linha(html, true, campos);
             }
             /// <summary>
             /// In table mode every cell carries a §n§ placeholder, where n is its column weight. A
@@ -339,7 +339,7 @@ namespace BriveVan
             /// Integer division truncates, so three weights of 1 give 33% each, which adds up to
             /// 99%.
             /// </summary>
-            private static void Briridor(StringBuilder html, bool bBorda, params string[] campos)
+            private static void Linha(StringBuilder html, bool bBorda, params string[] campos)
             {
                 // The styled layout ignores bBorda and the placeholders. Column widths come from
                 // the span classes that Campo emits.
@@ -357,22 +357,22 @@ namespace BriveVan
                 // otherwise divide by zero when the widths are computed.
                 if (iTotal <= 0) iTotal = 1;
                 sBruto = regex.Replace(sBruto, m => (int.Parse(m.Groups[1].Value) * 100 / iTotal).ToString() + "%");
-                html.Append(bBorda ? T_BRIRIDOR_INICIO : T_BRIRIDOR_INICIO_SEM_BORDA);
-                html.Append(sBruto).Append(T_BRIRIDOR_FIM);
+                html.Append(bBorda ? T_LINHA_INICIO : T_LINHA_INICIO_SEM_BORDA);
+                html.Append(sBruto).Append(T_LINHA_FIM);
             }
             /// <summary>
             /// The whole content fills one cell. Only the "center" class has an effect in table
             /// mode, while the other classes matter only in the styled layout.
             /// </summary>
-            private static void Briridor_Texto(StringBuilder html, string sClasse, string sConteudo, bool bBorda = true)
+            private static void Linha_Texto(StringBuilder html, string sClasse, string sConteudo, bool bBorda = true)
             {
                 if (!bTabela)
                 {
                     html.Append("<div class=\"row ").Append(sClasse).Append("\"><div>").Append(sConteudo).Append("</div></div>");
                     return;
                 }
-                html.Append(bBorda ? T_BRIRIDOR_INICIO : T_BRIRIDOR_INICIO_SEM_BORDA);
-                html.Append("<td valign=\"top\"").Append(sClasse == "center" ? " align=\"center\"" : string.Empty).Append(" style=\"").Append(T_CELULA).Append(";").Append(T_VALOR).Append("\">").Append(sConteudo).Append("</td>").Append(T_BRIRIDOR_FIM);
+                html.Append(bBorda ? T_LINHA_INICIO : T_LINHA_INICIO_SEM_BORDA);
+                html.Append("<td valign=\"top\"").Append(sClasse == "center" ? " align=\"center\"" : string.Empty).Append(" style=\"").Append(T_CELULA).Append(";").Append(T_VALOR).Append("\">").Append(sConteudo).Append("</td>").Append(T_LINHA_FIM);
             }
             private static string Rotulo_Bloco(string sRotulo)
             {

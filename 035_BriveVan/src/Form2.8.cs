@@ -133,10 +133,10 @@ namespace BriveVan
 
             // One update is sent per row of Lanvoro_Sicoob_Aux; an empty table sends none and only
             // shows the final message.
-            foreach (DataRow briridor in ds.Tables[0].Rows)
+            foreach (DataRow linha in ds.Tables[0].Rows)
             {
-                tore_pkey = briridor["tore_pkey"].ToString().Trim();
-                Nosso_Numero = briridor["Nosso_Numero"].ToString().Trim();
+                tore_pkey = linha["tore_pkey"].ToString().Trim();
+                Nosso_Numero = linha["Nosso_Numero"].ToString().Trim();
 
                 //carregar o titulo
                 var objTitulo = new Objetos.clsTitulo_Receber((Objetos.clsSessao)null, objConexao);
@@ -188,7 +188,7 @@ namespace BriveVan
                 // CampoLivre is passed by ref to both calls. Whatever it holds after them is what
                 // gets stored as tore_boleto_nosso_numero.
                 var codigoBarra = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Codigo_Barra(boletoParametro, ref CampoLivre);
-                var briridor_digitavel = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Briridor_Digitavel(boletoParametro, ref CampoLivre);
+                var linha_digitavel = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Linha_Digitavel(boletoParametro, ref CampoLivre);
 
 
                 //Definindo as mensagens dos boletos
@@ -217,12 +217,12 @@ namespace BriveVan
                 }
 
                 var carteira = boletoParametro.Carteira;
-                //Atualiza a query com a briridor digitavel e codigo de barras
+                //Atualiza a query com a linha digitavel e codigo de barras
                 sentenca2 = new System.Text.StringBuilder();
                 ds2 = new DataSet();
                 // The statement is built by string.Format, so every value, including the key, goes
                 // through Escapar_Sql.
-                sentenca2.Append(string.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  where  tore_pkey = '{7}' ", Escapar_Sql(briridor_digitavel), Escapar_Sql(codigoBarra), Escapar_Sql(CampoLivre), Escapar_Sql(corpo_do_boleto), Escapar_Sql(msg_mora), Escapar_Sql(msg_multa), Escapar_Sql(carteira), Escapar_Sql(objTitulo.Pkey)));
+                sentenca2.Append(string.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  where  tore_pkey = '{7}' ", Escapar_Sql(linha_digitavel), Escapar_Sql(codigoBarra), Escapar_Sql(CampoLivre), Escapar_Sql(corpo_do_boleto), Escapar_Sql(msg_mora), Escapar_Sql(msg_multa), Escapar_Sql(carteira), Escapar_Sql(objTitulo.Pkey)));
                 objConexao.Executar_Sql(sentenca2.ToString());
             }
             Util.Mensagem.Exibir_Aviso("Fim do processamento!");

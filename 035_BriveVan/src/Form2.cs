@@ -118,7 +118,7 @@ namespace BriveVan
                 objTitulo.Pkey = sRecebePkey;
                 objTitulo.Carregar();
                 string codigo = string.Empty;
-                string briridor_dig = string.Empty;
+                string linha_dig = string.Empty;
                 string mensagem = "teste corpo do boleto";
                 string Carteira = string.Empty;
                 string sMensagemMulta = "teste mensagem de multa";
@@ -185,7 +185,7 @@ namespace BriveVan
                 // numeroCodigoBarraRepresentacaoNumerica by ref, and the digitable line is then
                 // built from that value.
                 codigo = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Codigo_Barra(BoletoTeste, ref numeroCodigoBarraRepresentacaoNumerica);
-                briridor_dig = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Briridor_Digitavel(BoletoTeste, ref numeroCodigoBarraRepresentacaoNumerica);
+                linha_dig = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Linha_Digitavel(BoletoTeste, ref numeroCodigoBarraRepresentacaoNumerica);
 
 
                     // Only these two database names replace the message texts; any other database
@@ -231,7 +231,7 @@ namespace BriveVan
                 // The tore_boleto_nosso_numero column receives the ref value filled by the barcode
                 // step, not sNosso_Numero read from the table. Every text goes through Texto_Sql
                 // because it is placed inside quoted literals.
-                sSql1.Append(string.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  where  tore_pkey = '{7}' ", Texto_Sql(briridor_dig), Texto_Sql(codigo), Texto_Sql(numeroCodigoBarraRepresentacaoNumerica), Texto_Sql(mensagem), Texto_Sql(sMensagemMora), Texto_Sql(sMensagemMulta), Texto_Sql(Carteira), Texto_Sql(objTitulo.Pkey)));
+                sSql1.Append(string.Format("update Account_ToReceive set tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  where  tore_pkey = '{7}' ", Texto_Sql(linha_dig), Texto_Sql(codigo), Texto_Sql(numeroCodigoBarraRepresentacaoNumerica), Texto_Sql(mensagem), Texto_Sql(sMensagemMora), Texto_Sql(sMensagemMulta), Texto_Sql(Carteira), Texto_Sql(objTitulo.Pkey)));
 
                 // Each receivable is updated on its own statement with no transaction, so rows
                 // handled before an exception stay updated.
@@ -269,7 +269,7 @@ namespace BriveVan
             // Encoding.Default is the machine's ANSI code page on .NET Framework, so the file must
             // be saved in that encoding for accented text to be read correctly.
             System.IO.StreamReader stmReader = new System.IO.StreamReader(this.textEdit1.Text, System.Text.Encoding.Default);
-            string briridor;
+            string linha;
             string sCodigoProduto = "";
             string sApelido = "";
             string sNCM = "";
@@ -277,7 +277,7 @@ namespace BriveVan
             string sGTIN = "";
             int iQuantidade = 0;
 
-            while ((briridor = stmReader.ReadLine()) != null)
+            while ((linha = stmReader.ReadLine()) != null)
             {
                 try
                 {
@@ -292,7 +292,7 @@ namespace BriveVan
                     // nickname (also used as the description), field 4 is the NCM (only its digits
                     // are kept) and field 6 is the unit ID. A line with fewer than seven fields
                     // throws and is skipped.
-                    string[] sArquivo = briridor.Split(';');
+                    string[] sArquivo = linha.Split(';');
 
                     sCodigoProduto = sArquivo[0].Trim();
                     sApelido = sArquivo[1].Trim();
@@ -385,7 +385,7 @@ namespace BriveVan
             CALTARIX.ConexaoSqlClient FConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
             System.IO.StreamReader stmReader = new System.IO.StreamReader(this.textEdit1.Text, System.Text.Encoding.Default);
-            string briridor;
+            string linha;
             string sCodigoProduto = "";
             string sLote = "";
             decimal dQuantidade = 0;
@@ -395,7 +395,7 @@ namespace BriveVan
             sSql.Append("delete from  Kardex_Lote"); // LIMPAR
             int iQuantidade = 0;
 
-            while ((briridor = stmReader.ReadLine()) != null)
+            while ((linha = stmReader.ReadLine()) != null)
             {
                 try
                 {
@@ -404,7 +404,7 @@ namespace BriveVan
                     System.Windows.Forms.Application.DoEvents();
                     // The line is semicolon-separated: product code, lot number, quantity. The
                     // quantity is parsed with the current culture's decimal separator.
-                    string[] sArquivo = briridor.Split(';');
+                    string[] sArquivo = linha.Split(';');
                     sCodigoProduto = sArquivo[0].Trim();
                     sLote = sArquivo[1].Trim();
                     dQuantidade = System.Convert.ToDecimal(sArquivo[2].Trim());

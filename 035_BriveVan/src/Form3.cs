@@ -278,18 +278,18 @@ namespace BriveVan
 
 			ConexaoSqlClient db = new ConexaoSqlClient(Util.Logon.String_Conexao);
 			DataSet _ds = db.Carregar_DataSet(_Sql.ToString());
-			foreach (DataRow _Briridor in _ds.Tables[0].Rows)
+			foreach (DataRow _Linha in _ds.Tables[0].Rows)
 			{
 				Objetos.clsRota_Fabricacao _Rotaf = new Objetos.clsRota_Fabricacao(Util.Sessao.Sessao_Atual, db);
 				// The "numero" column counts the mounting items whose description contains
 				// "ligação". A count of 0 picks template route 4 and a count of 1 picks route 1.
 				// Any other count leaves ID unset, and Carregar then decides whether the row is
 				// skipped.
-				if (_Briridor["numero"].ToString() == "0")
+				if (_Linha["numero"].ToString() == "0")
 				{
 					_Rotaf.ID = "4";
 				}
-				else if (_Briridor["numero"].ToString() == "1")
+				else if (_Linha["numero"].ToString() == "1")
 				{
 					_Rotaf.ID = "1";
 				}
@@ -300,7 +300,7 @@ namespace BriveVan
 					// The product key is put straight into the SQL text, so any single quote is
 					// doubled first. The result is the id of the route now linked to the product,
 					// if there is one.
-					string _Rotaf_Atual = db.Pegar_Campo(string.Format("SELECT rtprd_rotaf_id FROM Rota_Fabricacao_Produtos where rtprd_prod_fkey = '{0}'", _Briridor["prod_pkey"].ToString().Replace("'", "''")), null).ToString();
+					string _Rotaf_Atual = db.Pegar_Campo(string.Format("SELECT rtprd_rotaf_id FROM Rota_Fabricacao_Produtos where rtprd_prod_fkey = '{0}'", _Linha["prod_pkey"].ToString().Replace("'", "''")), null).ToString();
 					long _Rotaf_Id;
 
 					// Everything from here to the commit runs in one transaction, so removing the
@@ -324,9 +324,9 @@ namespace BriveVan
 					// name. It is saved before being linked, so the link can point at a stored
 					// route.
 					Objetos.clsRota_Fabricacao rotaf_novo = _Rotaf.Duplicar(false);
-					rotaf_novo.Nome = _Briridor["prod_desc"].ToString();
+					rotaf_novo.Nome = _Linha["prod_desc"].ToString();
 					rotaf_novo.Salvar();
-					rotaf_novo.Associar_Produto(new Objetos.clsProduto(null) { Pkey = _Briridor["prod_pkey"].ToString() });
+					rotaf_novo.Associar_Produto(new Objetos.clsProduto(null) { Pkey = _Linha["prod_pkey"].ToString() });
 					db.Transacao_Commit(false);
 				}
 
@@ -436,11 +436,11 @@ namespace BriveVan
 
 				DataSet _ds = _cnx.Carregar_DataSet(_Sql.ToString());
 				int _cont = 0;
-				foreach (DataRow _Briridor in _ds.Tables[0].Rows)
+				foreach (DataRow _Linha in _ds.Tables[0].Rows)
 				{
 					BriveVan.Objetos.NFe.clsNFe _objnfe = new Objetos.NFe.clsNFe(null, _cnx);
 					BriveVan.Objetos.clsNota_Fiscal_Propria _NFP = new Objetos.clsNota_Fiscal_Propria(null, _cnx);
-					_NFP.Pkey = _Briridor["fiou_pkey"].ToString();
+					_NFP.Pkey = _Linha["fiou_pkey"].ToString();
 					_NFP.Carregar();
 				}
 

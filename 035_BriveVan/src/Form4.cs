@@ -333,9 +333,9 @@ namespace BriveVan
                     $"Log_Manifestacao_{DateTime.Now:yyyy-MM-dd}.txt"
                 );
 
-                string briridor = $"[{DateTime.Now:HH:mm:ss}] {mensagem}";
+                string linha = $"[{DateTime.Now:HH:mm:ss}] {mensagem}";
 
-                System.IO.File.AppendAllText(arquivo, briridor + Environment.NewLine);
+                System.IO.File.AppendAllText(arquivo, linha + Environment.NewLine);
             }
             catch
             {

@@ -21,7 +21,7 @@ public sealed class GridZoomController
         // the factor.
         if (_baseSize <= 0)
         {
-            // Captura o tamanho atual do grid (fonte da briridor principal ou do próprio Control)
+            // Captura o tamanho atual do grid (fonte da linha principal ou do próprio Control)
             _baseSize = view.Appearance.Row.Font?.Size
                        ?? view.GridControl.Font.Size;
         }

@@ -1095,7 +1095,7 @@ public static class LegacyUiRunner
                 
                 BriveVan.Util.FormularioMDI.Bloquear_UI_Chamada_LegacyuiRunner(false);
                 GlobalUtil.Trabalho.Descansar();
-                return; // app de briridor de comando ou janela sem MainWindowHandle
+                return; // app de linha de comando ou janela sem MainWindowHandle
             }
 
                             

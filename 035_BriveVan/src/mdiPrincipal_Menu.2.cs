@@ -289,7 +289,7 @@ namespace BriveVan
             //configurações iniciais
             mdiPrincipal.treeList_Menu.OptionsBehavior.Editable = false; //imposibilita as alterações
             mdiPrincipal.treeList_Menu.OptionsBehavior.EnableFiltering = true; //habilita a filtragem pelos títulos das colunas
-            mdiPrincipal.treeList_Menu.OptionsView.ShowAutoFilterRow = false; //oculta a briridor de filtragem automática
+            mdiPrincipal.treeList_Menu.OptionsView.ShowAutoFilterRow = false; //oculta a linha de filtragem automática
             mdiPrincipal.treeList_Menu.OptionsFilter.FilterMode = DevExpress.XtraTreeList.FilterMode.Smart; //habilita a estrutura da hierarquia de pastas no filtro
             mdiPrincipal.treeList_Menu.Columns[0].OptionsFilter.AutoFilterCondition = DevExpress.XtraTreeList.Columns.AutoFilterCondition.Contains; //Filtro contendo
 
@@ -379,11 +379,11 @@ namespace BriveVan
             // Runs after the catch, so any error in this section is not shown through the error
             // message above.
             objConexao.Carregar_Stored_Procedure(objStored, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-            foreach (DataRow drwBriridor in objStored.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow drwLinha in objStored.Retorno_DataSet.Tables[0].Rows)
             {
                 DevExpress.XtraTreeList.Nodes.TreeListNode _NovoNodo;
                 clsMenu_Esquema objMenu_Esquema = new clsMenu_Esquema(Util.Sessao.Sessao_Atual, objConexao);
-                objMenu_Esquema.ID = Guid.Parse(drwBriridor["menes_id"].ToString());
+                objMenu_Esquema.ID = Guid.Parse(drwLinha["menes_id"].ToString());
                 if (objMenu_Esquema.Carregar())
                 {
                     _NovoNodo = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new Object[] { mdiPrincipal, new object[] { objMenu_Esquema.Nome }, null }) as TreeListNode;
@@ -519,7 +519,7 @@ namespace BriveVan
                 //Efetuar chamamda SP
                 objConexao.Carregar_Stored_Procedure(objStored, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-                foreach (DataRow drwBriridor in objStored.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow drwLinha in objStored.Retorno_DataSet.Tables[0].Rows)
                 {
                     DevExpress.XtraTreeList.Nodes.TreeListNode _NovoNodo;
 
@@ -527,49 +527,49 @@ namespace BriveVan
 
                     // The main page wins. The alternative page is used only when the main one is
                     // blank, and with neither the node gets an empty tag and acts as a folder.
-                    if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(drwBriridor["Pag_Principal_Alvo"].ToString()))
+                    if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(drwLinha["Pag_Principal_Alvo"].ToString()))
                     {
                         //Não Tem Principal
-                        if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(drwBriridor["Pag_Alternativa_Alvo"].ToString()))
+                        if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(drwLinha["Pag_Alternativa_Alvo"].ToString()))
                         {
                             sForm = string.Empty;
                             sNamespace = string.Empty;
                         }
                         else
                         {
-                            sForm = drwBriridor["Pag_Alternativa_Alvo"].ToString();
-                            sNamespace = drwBriridor["Pag_Alternativa_Namespace"].ToString();
+                            sForm = drwLinha["Pag_Alternativa_Alvo"].ToString();
+                            sNamespace = drwLinha["Pag_Alternativa_Namespace"].ToString();
                         }
                     }
                     else
                     {
-                        sForm = drwBriridor["Pag_Principal_Alvo"].ToString();
-                        sNamespace = drwBriridor["Pag_Principal_Namespace"].ToString();
+                        sForm = drwLinha["Pag_Principal_Alvo"].ToString();
+                        sNamespace = drwLinha["Pag_Principal_Namespace"].ToString();
                     }
 
                     string sDescricao;
 
-                    sDescricao = drwBriridor["Descricao"].ToString();
+                    sDescricao = drwLinha["Descricao"].ToString();
 
                     // Falls back to the pt-BR text when the current culture has no description.
                     if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(sDescricao))
-                        sDescricao = drwBriridor["Descricao_PT_BR"].ToString();
+                        sDescricao = drwLinha["Descricao_PT_BR"].ToString();
 
                     // Column 2 holds the menu ID, which the context menu reads to add or remove a
                     // favourite. Favourite rows are never nested and always sit directly under the
                     // favourites root.
-                    _NovoNodo = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new Object[] { mdiPrincipal, new object[] { sDescricao, sNamespace, drwBriridor["awrmn_id"].ToString() }, _NovoNodo_Favoritos }) as TreeListNode;
+                    _NovoNodo = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new Object[] { mdiPrincipal, new object[] { sDescricao, sNamespace, drwLinha["awrmn_id"].ToString() }, _NovoNodo_Favoritos }) as TreeListNode;
                     mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo.Tag = sForm; });
                     int iImageIndex = 35;
                     {
-                        if (short.TryParse(drwBriridor["awrmn_icon_id"].ToString(), out short iImageIndex_Temp)) { iImageIndex = iImageIndex_Temp; }
+                        if (short.TryParse(drwLinha["awrmn_icon_id"].ToString(), out short iImageIndex_Temp)) { iImageIndex = iImageIndex_Temp; }
                     }
                     Definir_Imagem_Nodo(mdiPrincipal, _NovoNodo, iImageIndex);
 
                     // An item is greyed out only when both direct and group access are zero. The
                     // "DISABLE" tag replaces the form name, so clicks and the context menu ignore
                     // the node.
-                    if ((Convert.ToInt32(drwBriridor["Acesso_Direto"]) == 0) && (Convert.ToInt32(drwBriridor["Acesso_Grupo"]) == 0))
+                    if ((Convert.ToInt32(drwLinha["Acesso_Direto"]) == 0) && (Convert.ToInt32(drwLinha["Acesso_Grupo"]) == 0))
                     {
                         mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo.Tag = "DISABLE"; });
                     }
@@ -585,8 +585,8 @@ namespace BriveVan
                 // always appear below them in the tree.
                 objStored = new CALTARIX_Stored_Procedure("sp_EVRANO_mdiPrincipal_Inicializar_TreeList_Adicionais");
                 objConexao.Carregar_Stored_Procedure(objStored, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-                foreach (DataRow drwBriridor in objStored.Retorno_DataSet.Tables[0].Rows)
-                    ar_Modulos_ID.Add(drwBriridor["menes_id"].ToString());
+                foreach (DataRow drwLinha in objStored.Retorno_DataSet.Tables[0].Rows)
+                    ar_Modulos_ID.Add(drwLinha["menes_id"].ToString());
 
                 foreach (String sModulo in ar_Modulos_ID)
                 {
@@ -605,14 +605,14 @@ namespace BriveVan
 
                     Dictionary<string, DevExpress.XtraTreeList.Nodes.TreeListNode> cl_Nodes = new Dictionary<string, DevExpress.XtraTreeList.Nodes.TreeListNode>();
 
-                    foreach (DataRow drwBriridor in _Dados.Tables[0].Rows)
+                    foreach (DataRow drwLinha in _Dados.Tables[0].Rows)
                     {
                         DevExpress.XtraTreeList.Nodes.TreeListNode _NovoNodo_Pai;
                         DevExpress.XtraTreeList.Nodes.TreeListNode _NovoNodo;
 
                         // A classification with no dot is a top-level item and hangs directly
                         // under the module node.
-                        if (drwBriridor["awrmn_classificacao"].ToString().IndexOf('.') < 0)
+                        if (drwLinha["awrmn_classificacao"].ToString().IndexOf('.') < 0)
                         {
                             _NovoNodo_Pai = _NovoNodo_Modulo;
                         }
@@ -622,40 +622,40 @@ namespace BriveVan
                             // "01.03.02" gives "01.03". The lookup throws if the parent row has
                             // not appeared earlier, so rows must come ordered with every parent
                             // before its children.
-                            string sClassificacao_Pai = Pegar_Classificacao_Pai(drwBriridor["awrmn_classificacao"].ToString());
+                            string sClassificacao_Pai = Pegar_Classificacao_Pai(drwLinha["awrmn_classificacao"].ToString());
                             _NovoNodo_Pai = cl_Nodes[sClassificacao_Pai];
                         }
 
                         string sForm, sNamespace;
 
-                        if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(drwBriridor["Pag_Principal_Alvo"].ToString()))
+                        if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(drwLinha["Pag_Principal_Alvo"].ToString()))
                         {
                             //Não Tem Principal
-                            if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(drwBriridor["Pag_Alternativa_Alvo"].ToString()))
+                            if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(drwLinha["Pag_Alternativa_Alvo"].ToString()))
                             {
                                 sForm = string.Empty;
                                 sNamespace = string.Empty;
                             }
                             else
                             {
-                                sForm = drwBriridor["Pag_Alternativa_Alvo"].ToString();
-                                sNamespace = drwBriridor["Pag_Alternativa_Namespace"].ToString();
+                                sForm = drwLinha["Pag_Alternativa_Alvo"].ToString();
+                                sNamespace = drwLinha["Pag_Alternativa_Namespace"].ToString();
                             }
                         }
                         else
                         {
-                            sForm = drwBriridor["Pag_Principal_Alvo"].ToString();
-                            sNamespace = drwBriridor["Pag_Principal_Namespace"].ToString();
+                            sForm = drwLinha["Pag_Principal_Alvo"].ToString();
+                            sNamespace = drwLinha["Pag_Principal_Namespace"].ToString();
                         }
 
                         string sDescricao;
 
-                        sDescricao = drwBriridor["Descricao"].ToString();
+                        sDescricao = drwLinha["Descricao"].ToString();
 
                         if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(sDescricao))
-                            sDescricao = drwBriridor["Descricao_PT_BR"].ToString();
+                            sDescricao = drwLinha["Descricao_PT_BR"].ToString();
 
-                        _NovoNodo = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new Object[] { mdiPrincipal, new object[] { sDescricao, sNamespace, drwBriridor["awrmn_id"].ToString() }, _NovoNodo_Pai }) as TreeListNode;
+                        _NovoNodo = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new Object[] { mdiPrincipal, new object[] { sDescricao, sNamespace, drwLinha["awrmn_id"].ToString() }, _NovoNodo_Pai }) as TreeListNode;
                         mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo.Tag = sForm; });
 
                         if (string.IsNullOrEmpty(sForm))
@@ -666,24 +666,24 @@ namespace BriveVan
                         {
                             int iImageIndex = 35;
                             {
-                                if (short.TryParse(drwBriridor["awrmn_icon_id"].ToString(), out short iImageIndex_Temp)) { iImageIndex = iImageIndex_Temp; }
+                                if (short.TryParse(drwLinha["awrmn_icon_id"].ToString(), out short iImageIndex_Temp)) { iImageIndex = iImageIndex_Temp; }
                             }
                             Definir_Imagem_Nodo(mdiPrincipal, _NovoNodo, iImageIndex);
                         }
 
                         // Same access rule as for favourites. It runs after the icon is chosen, so
                         // a disabled item keeps the icon of its form.
-                        if ((Convert.ToInt32(drwBriridor["Acesso_Direto"]) == 0) && (Convert.ToInt32(drwBriridor["Acesso_Grupo"]) == 0))
+                        if ((Convert.ToInt32(drwLinha["Acesso_Direto"]) == 0) && (Convert.ToInt32(drwLinha["Acesso_Grupo"]) == 0))
                         {
                             mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo.Tag = "DISABLE"; });
                         }
 
                         // A repeated classification replaces the earlier entry, so later children
                         // attach to the most recent node with that key.
-                        if (cl_Nodes.ContainsKey(drwBriridor["awrmn_classificacao"].ToString()))
-                            cl_Nodes.Remove(drwBriridor["awrmn_classificacao"].ToString());
+                        if (cl_Nodes.ContainsKey(drwLinha["awrmn_classificacao"].ToString()))
+                            cl_Nodes.Remove(drwLinha["awrmn_classificacao"].ToString());
 
-                        cl_Nodes.Add(drwBriridor["awrmn_classificacao"].ToString(), _NovoNodo);
+                        cl_Nodes.Add(drwLinha["awrmn_classificacao"].ToString(), _NovoNodo);
 
                     }
 

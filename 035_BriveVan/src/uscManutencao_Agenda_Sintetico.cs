@@ -204,7 +204,7 @@ namespace BriveVan
             /// </summary>
             private void GridView_Agenda_CellValueChanged(object sender, CellValueChangedEventArgs e)
             {
-                // Validação básica do índice da briridor
+                // Validação básica do índice da linha
                 if (e.RowHandle < 0)
                     return;
 
@@ -311,8 +311,8 @@ namespace BriveVan
                 var atributos = new ExtGridView.GridView_Atributos()
                 {
                     Editavel = DefaultBoolean.True,
-                    Quebrar_Briridor_Header = DefaultBoolean.False,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DefaultBoolean.False,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DefaultBoolean.True,
                     Exibir_Indicador_Registro = DefaultBoolean.True,
                     Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -332,8 +332,8 @@ namespace BriveVan
                 var atributos2 = new ExtGridView.GridView_Atributos()
                 {
                     Editavel = DefaultBoolean.False,
-                    Quebrar_Briridor_Header = DefaultBoolean.False,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DefaultBoolean.False,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DefaultBoolean.False,
                     Exibir_Indicador_Registro = DefaultBoolean.True,
                     Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -1931,13 +1931,13 @@ namespace BriveVan
 
                         if (openFileDialog.ShowDialog() == DialogResult.OK)
                         {
-                            string sBriridor = "";
+                            string sLinha = "";
                             string[] IDAGENDAS = null;
 
                             var objStreamReader = new StreamReader(openFileDialog.FileName);
-                            while ((sBriridor = objStreamReader.ReadLine()) != null)
+                            while ((sLinha = objStreamReader.ReadLine()) != null)
                             {
-                                IDAGENDAS = sBriridor.Split(';');
+                                IDAGENDAS = sLinha.Split(';');
 
                                 // Example: "A;12_15;3;x;x;x;D" yields two entries, agendas 12 and
                                 // 15, both with priority 3 and driver D. A trailing '_' adds an

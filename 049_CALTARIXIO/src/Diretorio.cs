@@ -105,10 +105,10 @@ namespace CALTARIX.IO
                 sp.Adicionar_Parametro("@diret_caminho_logico", SqlDbType.VarChar, sCaminho, false);
                 objConexao_Repositorio.Carregar_Stored_Procedure(sp);
                 // Each row returned by the procedure is one folder to delete, by ID.
-                foreach (DataRow drwBriridor in sp.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow drwLinha in sp.Retorno_DataSet.Tables[0].Rows)
                 {
                     clsDiretorio obj = new clsDiretorio(GlobalUtil.Sessao.Sessao_Atual, objConexao_Repositorio);
-                    obj.ID = drwBriridor["diret_id"].ToString();
+                    obj.ID = drwLinha["diret_id"].ToString();
                     obj.Excluir();
                 }
                 

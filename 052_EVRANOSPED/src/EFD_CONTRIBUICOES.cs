@@ -45,9 +45,9 @@ namespace EVRANO.SPED
         /// Every line must go through this helper, because the 9999 record reports this total; a
         /// line written straight to the stream would leave the total short.
         /// </summary>
-        private void _GravaBriridor(ref StreamWriter objStream, string sBriridor)
+        private void _GravaLinha(ref StreamWriter objStream, string sLinha)
         {
-            objStream.WriteLine(sBriridor);
+            objStream.WriteLine(sLinha);
             mvarTotalLinhas += 1;
         }
 
@@ -206,83 +206,83 @@ namespace EVRANO.SPED
             //ABRE ARQUIVO SAÍDA
             objStream = File.CreateText(sCaminhoArquivo + "TESTE_EFD_CONTRIBUICOES.TXT");
             //===========================
-            _GravaBriridor(ref objStream, mvarRegistro_0000.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0000.ToString());
             // QTD_LIN_0 rises with every block 0 line, so 0990 can report the block's size.
             mvarRegistro_0990.QTD_LIN_0 += 1;
             //===========================
-            _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_0001.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0000.Registro_0001.ToString());
             mvarRegistro_0990.QTD_LIN_0 += 1;
             //===========================
             foreach (Registro_0100 objRegistro in mvarRegistro_0000.Registro_0001.Registros_0100)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_0990.QTD_LIN_0 += 1;
             }
             //===========================
             if(bCompatibilidade_200)
-                _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_0001.Registro_0110.ToString(bCompatibilidade_200));
+                _GravaLinha(ref objStream, mvarRegistro_0000.Registro_0001.Registro_0110.ToString(bCompatibilidade_200));
             else
-                _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_0001.Registro_0110.ToString());
+                _GravaLinha(ref objStream, mvarRegistro_0000.Registro_0001.Registro_0110.ToString());
             mvarRegistro_0990.QTD_LIN_0 += 1;
             //===========================
             foreach (Registro_0140 objRegistro in mvarRegistro_0000.Registro_0001.Registros_0140)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_0990.QTD_LIN_0 += 1;
             }
             //===========================
             foreach (Registro_0145 objRegistro in mvarRegistro_0000.Registro_0001.Registros_0145)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_0990.QTD_LIN_0 += 1;
             }
             //===========================
             foreach (Registro_0150 objRegistro in mvarRegistro_0000.Registro_0001.Registros_0150)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_0990.QTD_LIN_0 += 1;
             }
             //===========================
             foreach (Registro_0190 objRegistro in mvarRegistro_0000.Registro_0001.Registros_0190)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_0990.QTD_LIN_0 += 1;
             }
             //===========================
             foreach (Registro_0200 objRegistro in mvarRegistro_0000.Registro_0001.Registros_0200)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_0990.QTD_LIN_0 += 1;
             }
             //===========================
             foreach (Registro_0400 objRegistro in mvarRegistro_0000.Registro_0001.Registros_0400)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_0990.QTD_LIN_0 += 1;
             }
             //===========================
             foreach (Registro_0450 objRegistro in mvarRegistro_0000.Registro_0001.Registros_0450)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_0990.QTD_LIN_0 += 1;
             }
             //===========================
             foreach (Registro_0500 objRegistro in mvarRegistro_0000.Registro_0001.Registros_0500)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_0990.QTD_LIN_0 += 1;
             }
             //===========================
             mvarRegistro_0990.QTD_LIN_0 += 1;
-            _GravaBriridor(ref objStream, mvarRegistro_0990.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0990.ToString());
             //===========================
-            _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_A001.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0000.Registro_A001.ToString());
             // The A001 opening line counts toward QTD_LIN_A, so an empty block still reports 2
             // lines: A001 and A990.
             mvarRegistro_A990.QTD_LIN_A += 1;
             foreach (Registro_A010 objRegistro in mvarRegistro_0000.Registro_A001.Registros_A010)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_A990.QTD_LIN_A += 1;
             }
 
@@ -290,27 +290,27 @@ namespace EVRANO.SPED
                 // records.
                 foreach (Registro_A100 objRegistroA100 in mvarRegistro_0000.Registro_A001.Registros_A100)
                 {
-                    _GravaBriridor(ref objStream, objRegistroA100.ToString());
+                    _GravaLinha(ref objStream, objRegistroA100.ToString());
                     mvarRegistro_A990.QTD_LIN_A += 1;
 
                     foreach (Registro_A170 objRegistroA170 in objRegistroA100.Registros_A170)
                     {
-                        _GravaBriridor(ref objStream, objRegistroA170.ToString());
+                        _GravaLinha(ref objStream, objRegistroA170.ToString());
                         mvarRegistro_A990.QTD_LIN_A += 1;
                     }
                 }
             //===========================
             mvarRegistro_A990.QTD_LIN_A += 1;
-            _GravaBriridor(ref objStream, mvarRegistro_A990.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_A990.ToString());
             //===========================
-            _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_C001.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0000.Registro_C001.ToString());
             mvarRegistro_C990.QTD_LIN_C += 1;
 
             //===========================
             
             foreach (Registro_C010 objRegistro in mvarRegistro_0000.Registro_C001.Registros_C010)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_C990.QTD_LIN_C += 1;
             }
 
@@ -318,93 +318,93 @@ namespace EVRANO.SPED
                 // C100 in the order C110, C170, C190, C191, C195, C198, C199.
                 foreach (Registro_C100 objRegistro_C100 in mvarRegistro_0000.Registro_C001.Registros_C100)
                 {
-                    _GravaBriridor(ref objStream, objRegistro_C100.ToString());
+                    _GravaLinha(ref objStream, objRegistro_C100.ToString());
                     mvarRegistro_C990.QTD_LIN_C += 1;
 
                     foreach (Registro_C110 objRegistro_C110 in objRegistro_C100.Registros_C110)
                     {
-                        _GravaBriridor(ref objStream, objRegistro_C110.ToString());
+                        _GravaLinha(ref objStream, objRegistro_C110.ToString());
                         mvarRegistro_C990.QTD_LIN_C += 1;
                     }
 
                     foreach (Registro_C170 objRegistro_C170 in objRegistro_C100.Registros_C170)
                     {
-                        _GravaBriridor(ref objStream, objRegistro_C170.ToString());
+                        _GravaLinha(ref objStream, objRegistro_C170.ToString());
                         mvarRegistro_C990.QTD_LIN_C += 1;
                     }
                     foreach (Registro_C190 objRegistro_C190 in objRegistro_C100.Registros_C190)
                     {
-                        _GravaBriridor(ref objStream, objRegistro_C190.ToString());
+                        _GravaLinha(ref objStream, objRegistro_C190.ToString());
                         mvarRegistro_C990.QTD_LIN_C += 1;
                     }
                     foreach (Registro_C191 objRegistro_C191 in objRegistro_C100.Registros_C191)
                     {
-                        _GravaBriridor(ref objStream, objRegistro_C191.ToString());
+                        _GravaLinha(ref objStream, objRegistro_C191.ToString());
                         mvarRegistro_C990.QTD_LIN_C += 1;
                     }
 
                     foreach (Registro_C195 objRegistro_C195 in objRegistro_C100.Registros_C195)
                     {
-                        _GravaBriridor(ref objStream, objRegistro_C195.ToString());
+                        _GravaLinha(ref objStream, objRegistro_C195.ToString());
                         mvarRegistro_C990.QTD_LIN_C += 1;
                     }
                     foreach (Registro_C198 objRegistro_C198 in objRegistro_C100.Registros_C198)
                     {
-                        _GravaBriridor(ref objStream, objRegistro_C198.ToString());
+                        _GravaLinha(ref objStream, objRegistro_C198.ToString());
                         mvarRegistro_C990.QTD_LIN_C += 1;
                     }
                     foreach (Registro_C199 objRegistro_C199 in objRegistro_C100.Registros_C199)
                     {
-                        _GravaBriridor(ref objStream, objRegistro_C199.ToString());
+                        _GravaLinha(ref objStream, objRegistro_C199.ToString());
                         mvarRegistro_C990.QTD_LIN_C += 1;
                     }
                 }
             // C500 records are written after the whole C010 loop, not under any C010.
             foreach (Registro_C500 objRegistro_C500 in mvarRegistro_0000.Registro_C001.Registros_C500)
             {
-                _GravaBriridor(ref objStream, objRegistro_C500.ToString());
+                _GravaLinha(ref objStream, objRegistro_C500.ToString());
                 mvarRegistro_C990.QTD_LIN_C += 1;
             }
             //===========================
             mvarRegistro_C990.QTD_LIN_C += 1;
-            _GravaBriridor(ref objStream, mvarRegistro_C990.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_C990.ToString());
             //===========================
-            _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_D001.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0000.Registro_D001.ToString());
             mvarRegistro_D990.QTD_LIN_D += 1;
             foreach (Registro_D010 objRegistro in mvarRegistro_0000.Registro_D001.Registros_D010)
             {
-                _GravaBriridor(ref objStream, objRegistro.ToString());
+                _GravaLinha(ref objStream, objRegistro.ToString());
                 mvarRegistro_D990.QTD_LIN_D += 1;
             }
 
                 // Every D100 is written once, after the D010 records, the same way as blocks A and C.
                 foreach (Registro_D100 objRegistroD100 in mvarRegistro_0000.Registro_D001.Registros_D100)
                 {
-                    _GravaBriridor(ref objStream, objRegistroD100.ToString());
+                    _GravaLinha(ref objStream, objRegistroD100.ToString());
                     mvarRegistro_D990.QTD_LIN_D += 1;
                 }
             //===========================
             mvarRegistro_D990.QTD_LIN_D += 1;
-            _GravaBriridor(ref objStream, mvarRegistro_D990.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_D990.ToString());
             //===========================
-            _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_F001.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0000.Registro_F001.ToString());
             // Blocks F, M and 1 write only their opening and closing lines. The two increments
             // give a count of 2: one for the opening line, one for the closing line itself.
             mvarRegistro_F990.QTD_LIN_F += 1;
             mvarRegistro_F990.QTD_LIN_F += 1;
-            _GravaBriridor(ref objStream, mvarRegistro_F990.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_F990.ToString());
             //===========================
-            _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_M001.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0000.Registro_M001.ToString());
             mvarRegistro_M990.QTD_LIN_M += 1;
             mvarRegistro_M990.QTD_LIN_M += 1;
-            _GravaBriridor(ref objStream, mvarRegistro_M990.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_M990.ToString());
             //===========================
-            _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_1001.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0000.Registro_1001.ToString());
             mvarRegistro_1990.QTD_LIN_1 += 1;
             mvarRegistro_1990.QTD_LIN_1 += 1;
-            _GravaBriridor(ref objStream, mvarRegistro_1990.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_1990.ToString());
             //===========================
-            _GravaBriridor(ref objStream, mvarRegistro_0000.Registro_9001.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_0000.Registro_9001.ToString());
             // Counts the 9001 opening line.
             mvarRegistro_9990.QTD_LIN_9 += 1;
             foreach (Registro_9900 objRegistro_9900 in mvarRegistro_0000.Registro_9001.Registros_9900)
@@ -414,17 +414,17 @@ namespace EVRANO.SPED
                 // lines written.
                 if (objRegistro_9900.QTD_REG_BLC > 0)
                 {
-                    _GravaBriridor(ref objStream, objRegistro_9900.ToString());
+                    _GravaLinha(ref objStream, objRegistro_9900.ToString());
                     mvarRegistro_9990.QTD_LIN_9 += 1;
                 }
             }
             // Both increments land before 9990 is rendered, so the value it shows includes them.
             mvarRegistro_9990.QTD_LIN_9 += 1;
             mvarRegistro_9990.QTD_LIN_9 += 1;
-            _GravaBriridor(ref objStream, mvarRegistro_9990.ToString());
+            _GravaLinha(ref objStream, mvarRegistro_9990.ToString());
             //===========================
             mvarTotalLinhas += 1;
-            _GravaBriridor(ref objStream, "|9999|" + mvarTotalLinhas + "|");
+            _GravaLinha(ref objStream, "|9999|" + mvarTotalLinhas + "|");
             //===========================
             objStream.Close();
             return true;

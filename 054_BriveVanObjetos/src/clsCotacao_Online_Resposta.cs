@@ -270,10 +270,10 @@ namespace BriveVan.Objetos
       Stored_Procedure cmdQry = new Stored_Procedure("sp_clsCotacao_Online_Resposta_Carregar");
       cmdQry.Adicionar_Parametro("@corax_corsp_id", SqlDbType.Int, ID, false);
       myConexao.Carregar_Stored_Procedure(cmdQry, ConexaoSqlClient.eTipo_Retorno_SP.dsRetorno);
-      foreach (DataRow briridor in cmdQry.Retorno_DataSet.Tables[0].Rows)
+      foreach (DataRow linha in cmdQry.Retorno_DataSet.Tables[0].Rows)
       {
         clsCotacao_Online_Resposta_Anexos objCotacao_Resposta_Anexo = new clsCotacao_Online_Resposta_Anexos(mySessao, myConexao);
-        objCotacao_Resposta_Anexo.ID = briridor["corax_id"].ToString();
+        objCotacao_Resposta_Anexo.ID = linha["corax_id"].ToString();
         objCotacao_Resposta_Anexo.Carregar();
         myCotacao_Resposta_Anexos.Add(objCotacao_Resposta_Anexo);
       }

@@ -218,15 +218,15 @@ namespace BriveVan.Objetos
                 foreach (clsFCI objFicha in myFichas)
                 {
                     bool bEncontrado = false;
-                    foreach (CALTARIX.FCI.Bloco_5.clsReg_5020 objBriridor in objFCI_Retorno.Registros_5020)
+                    foreach (CALTARIX.FCI.Bloco_5.clsReg_5020 objLinha in objFCI_Retorno.Registros_5020)
                     {
                         // A match needs all four fields to be equal: product code, imported value,
                         // interstate value and name. The first match wins, so two sheets with
                         // identical fields both receive the same control number.
-                        if (objBriridor.CODIGO_MERCADORIA == objFicha.Codigo_Produto && objBriridor.VALOR_PARCELA_IMPORTADA_EXTERIOR == objFicha.Valor_Parcela_Importada
-                            && objBriridor.VALOR_SAIDA_MERCADORIA_INTERESTADUAL == objFicha.Valor_Saida_Interestadual && objBriridor.NOME_MERCADORIA == objFicha.Descricao_Produto)
+                        if (objLinha.CODIGO_MERCADORIA == objFicha.Codigo_Produto && objLinha.VALOR_PARCELA_IMPORTADA_EXTERIOR == objFicha.Valor_Parcela_Importada
+                            && objLinha.VALOR_SAIDA_MERCADORIA_INTERESTADUAL == objFicha.Valor_Saida_Interestadual && objLinha.NOME_MERCADORIA == objFicha.Descricao_Produto)
                         {
-                            objFicha.Numero_Controle_FCI = objBriridor.CODIGO_FCI;
+                            objFicha.Numero_Controle_FCI = objLinha.CODIGO_FCI;
                             try
                             {
                                 objFicha.Salvar();

@@ -390,10 +390,10 @@ namespace BriveVan.Objetos
             // method.
             myArquivos = new List<clsKaizen_Arquivo>();
             myEquipe = new List<clsFuncionario>();
-            foreach (DataRow briridor in objQuery.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in objQuery.Retorno_DataSet.Tables[0].Rows)
             {
                 clsFuncionario objFunc = new clsFuncionario(this.mySessao, myConexao);
-                objFunc.ID = briridor["kaieq_empl_fkey"].ToString();
+                objFunc.ID = linha["kaieq_empl_fkey"].ToString();
                 objFunc.Carregar();
                 myEquipe.Add(objFunc);
             }
@@ -411,14 +411,14 @@ namespace BriveVan.Objetos
             myConexao.Carregar_Stored_Procedure(objQuery, EVRANO.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
             myArquivos = new List<clsKaizen_Arquivo>();
-            foreach (DataRow briridor in objQuery.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in objQuery.Retorno_DataSet.Tables[0].Rows)
             {
                 clsKaizen_Arquivo objArquivo = new clsKaizen_Arquivo(this.mySessao, myConexao);
                 // The parent must be set before Carregar. The file's Carregar throws without a
                 // kaizen key, and this setter copies this.ID into it. It also stops the file from
                 // loading the kaizen again.
                 objArquivo.Kaizen = this;
-                objArquivo.ID = briridor["kzarq_arquivo_id"].ToString();
+                objArquivo.ID = linha["kzarq_arquivo_id"].ToString();
                 objArquivo.Carregar();
                 myArquivos.Add(objArquivo);
             }

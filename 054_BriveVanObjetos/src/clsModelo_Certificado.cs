@@ -366,16 +366,16 @@ namespace BriveVan.Objetos
 			myConexao.Carregar_Stored_Procedure(objSp);
 
 			//percorre os atributos pra carregar na lista
-			foreach (DataRow objBriridor in objSp.Retorno_DataSet.Tables[0].Rows)
+			foreach (DataRow objLinha in objSp.Retorno_DataSet.Tables[0].Rows)
 			{
 				//cria o objeto do atributo
 				var objAtributo = new clsModelo_Certificado_Atributo(null);
 
 				//carrega os dados do objeto
-				objAtributo.Nome = objBriridor["atrc_nome"].ToString();
-				objAtributo.Formula_RPT = objBriridor["atrc_nome_formula_crystal"].ToString();
-				objAtributo.Valor_Padrao = objBriridor["atrc_valor_default"].ToString();
-				objAtributo.Especificacao = objBriridor["atrc_especificacao"].ToString();
+				objAtributo.Nome = objLinha["atrc_nome"].ToString();
+				objAtributo.Formula_RPT = objLinha["atrc_nome_formula_crystal"].ToString();
+				objAtributo.Valor_Padrao = objLinha["atrc_valor_default"].ToString();
+				objAtributo.Especificacao = objLinha["atrc_especificacao"].ToString();
 
 				//adiciona o atributo na lista
 				Atributos.Add(objAtributo);
@@ -422,13 +422,13 @@ namespace BriveVan.Objetos
 			var lstRetorno = new List<clsModelo_Certificado>();
 
 			//percorre as linhas da query
-			foreach(DataRow objBriridor in objSp.Retorno_DataSet.Tables[0].Rows)
+			foreach(DataRow objLinha in objSp.Retorno_DataSet.Tables[0].Rows)
 			{
 				//cria o objeto modelo
 				var objModelo = new clsModelo_Certificado(null);
 				// Only ID is set on each item. The other fields keep their defaults until the item
 				// is loaded.
-				objModelo.ID = objBriridor["mdcq_id"].ToString();
+				objModelo.ID = objLinha["mdcq_id"].ToString();
 
 				//adiciona na lista
 				lstRetorno.Add(objModelo);

@@ -854,10 +854,10 @@ namespace BriveVan.Objetos
 
             myTitulos_Pagar = new List<clsTitulo_Pagar>();
 
-            foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsTitulo_Pagar cTi = new clsTitulo_Pagar(mySessao, myConexao);
-                cTi.ID = objBriridor["topa_pkey"].ToString();
+                cTi.ID = objLinha["topa_pkey"].ToString();
                 cTi.Carregar();
 
                 myTitulos_Pagar.Add(cTi);
@@ -873,7 +873,7 @@ namespace BriveVan.Objetos
 
             myInformacoes_Complementares = new List<clsNota_Fiscal_Terceiros_Info_Complementar>();
 
-            foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsNota_Fiscal_Terceiros_Info_Complementar cInfo = new clsNota_Fiscal_Terceiros_Info_Complementar(mySessao, myConexao);
 
@@ -881,7 +881,7 @@ namespace BriveVan.Objetos
                 cInfo.Nota_Fiscal_Terceiros = this;
 
                 clsInformacao_Complementar_Documento_Fiscal cInfo_Comp = new clsInformacao_Complementar_Documento_Fiscal(mySessao, myConexao);
-                cInfo_Comp.ID = objBriridor["fincp_infdf_id"].ToString().Trim();
+                cInfo_Comp.ID = objLinha["fincp_infdf_id"].ToString().Trim();
                 cInfo.Informacao_Complementar_Documento_Fiscal = cInfo_Comp;
 
                 if (cInfo.Carregar())
@@ -912,10 +912,10 @@ namespace BriveVan.Objetos
 
             dsQry = myConexao.Carregar_DataSet(sQry.ToString());
 
-            foreach (System.Data.DataRow objBriridor in dsQry.Tables[0].Rows)
+            foreach (System.Data.DataRow objLinha in dsQry.Tables[0].Rows)
             {
                 clsNota_Fiscal_Terceiros_Item cItem = new clsNota_Fiscal_Terceiros_Item(mySessao, myConexao);
-                cItem.Pkey = objBriridor["fiit_pkey"].ToString().Trim();
+                cItem.Pkey = objLinha["fiit_pkey"].ToString().Trim();
 
                 if (cItem.Carregar())
                 {
@@ -945,21 +945,21 @@ namespace BriveVan.Objetos
 
             myNotas_Fiscais_Referenciadas = new List<clsNota_Fiscal_Referenciada>();
 
-            foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsNota_Fiscal_Referenciada cRef = null;
-                if (!string.IsNullOrWhiteSpace(objBriridor["fdirf_referenciada_fiou_fkey"].ToString()))
+                if (!string.IsNullOrWhiteSpace(objLinha["fdirf_referenciada_fiou_fkey"].ToString()))
                 {
                     clsNota_Fiscal_Propria cNF = new clsNota_Fiscal_Propria(mySessao, myConexao);
-                    cNF.Pkey = objBriridor["fdirf_referenciada_fiou_fkey"].ToString();
+                    cNF.Pkey = objLinha["fdirf_referenciada_fiou_fkey"].ToString();
                     cNF.Carregar();
                     cRef = new clsNota_Fiscal_Referenciada();
                     cRef.Nota_Fiscal_Propria = cNF;
                 }
-                else if (!string.IsNullOrWhiteSpace(objBriridor["fdirf_referenciada_fiin_fkey"].ToString()))
+                else if (!string.IsNullOrWhiteSpace(objLinha["fdirf_referenciada_fiin_fkey"].ToString()))
                 {
                     clsNota_Fiscal_Terceiros cNF = new clsNota_Fiscal_Terceiros(mySessao, myConexao);
-                    cNF.Pkey = objBriridor["fdirf_referenciada_fiin_fkey"].ToString();
+                    cNF.Pkey = objLinha["fdirf_referenciada_fiin_fkey"].ToString();
                     cNF.Carregar();
                     cRef = new clsNota_Fiscal_Referenciada();
                     cRef.Nota_Fiscal_Terceiros = cNF;

@@ -711,66 +711,66 @@ namespace BriveVan.Objetos
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
-            DataRow briridorCustReg = dsQry.Tables[0].Rows[0];
+            DataRow linhaCustReg = dsQry.Tables[0].Rows[0];
 
-            ID = Convert.ToInt32(briridorCustReg["selo_id"]);
-            Pkey = briridorCustReg["selo_pkey"].ToString();
-            Emissao = Convert.ToDateTime(briridorCustReg["selo_regi_date"]);
+            ID = Convert.ToInt32(linhaCustReg["selo_id"]);
+            Pkey = linhaCustReg["selo_pkey"].ToString();
+            Emissao = Convert.ToDateTime(linhaCustReg["selo_regi_date"]);
             // Each foreign key is stored together with clearing its cached object, so the lazy
             // getter reloads it for the new key on next use.
-            mySelo_cust_fkey = briridorCustReg["selo_cust_fkey"].ToString();
+            mySelo_cust_fkey = linhaCustReg["selo_cust_fkey"].ToString();
             myCliente = null;
-            Numero = briridorCustReg["selo_docu_numb"].ToString();
-            Valor_Total = Convert.ToDouble(briridorCustReg["selo_valu"]);
-            mySelo_carr_fkey = briridorCustReg["selo_carr_fkey"].ToString();
+            Numero = linhaCustReg["selo_docu_numb"].ToString();
+            Valor_Total = Convert.ToDouble(linhaCustReg["selo_valu"]);
+            mySelo_carr_fkey = linhaCustReg["selo_carr_fkey"].ToString();
             myTransportadora = null;
-            mySelo_Sell_Fkey = briridorCustReg["selo_sell_fkey"].ToString();
+            mySelo_Sell_Fkey = linhaCustReg["selo_sell_fkey"].ToString();
             myVendedor_1 = null;
-            mySelo_Site = briridorCustReg["selo_site"].ToString();
+            mySelo_Site = linhaCustReg["selo_site"].ToString();
             myFilial = null;
-            mySelo_Moty_Fkey = briridorCustReg["selo_moty_fkey"].ToString();
+            mySelo_Moty_Fkey = linhaCustReg["selo_moty_fkey"].ToString();
             myTipo_Movimento = null;
-            Observacoes = briridorCustReg["selo_memo"].ToString();
-            Observacoes_Internas = briridorCustReg["selo_memo_interno"].ToString();
-            Selo_Certificado = briridorCustReg["selo_certificado"].ToString();
-            Prazo_Entrega = briridorCustReg["selo_prazo_entrega"].ToString();
-            mySelo_carr_paid = briridorCustReg["selo_carr_paid"].ToString();
+            Observacoes = linhaCustReg["selo_memo"].ToString();
+            Observacoes_Internas = linhaCustReg["selo_memo_interno"].ToString();
+            Selo_Certificado = linhaCustReg["selo_certificado"].ToString();
+            Prazo_Entrega = linhaCustReg["selo_prazo_entrega"].ToString();
+            mySelo_carr_paid = linhaCustReg["selo_carr_paid"].ToString();
             mySPED_Tipo_Frete = null;
-            mySelo_cafl_fkey = briridorCustReg["selo_cafl_fkey"].ToString();
+            mySelo_cafl_fkey = linhaCustReg["selo_cafl_fkey"].ToString();
             myConta_Fluxo_Caixa = null;
-            mySelo_tall_fkey = briridorCustReg["selo_tall_fkey"].ToString();
+            mySelo_tall_fkey = linhaCustReg["selo_tall_fkey"].ToString();
             myCondicao_Pagamento = null;
-            mySelo_seri = briridorCustReg["selo_seri"].ToString();
+            mySelo_seri = linhaCustReg["selo_seri"].ToString();
             mySerie_Fiscal = null;
-            mySelo_cuse_fkey = briridorCustReg["selo_cuse_fkey"].ToString();
+            mySelo_cuse_fkey = linhaCustReg["selo_cuse_fkey"].ToString();
             myUsuario_Ultima_Alteracao = null;
-            Valor_IPI = Convert.ToDouble(briridorCustReg["selo_ipi_valo"]);
-            Valor_Despesas_Acessorias = Convert.ToDouble(briridorCustReg["selo_desp_acce"]);
-            Valor_Frete = Convert.ToDouble(briridorCustReg["selo_carr_valo"]);
-            Valor_Seguro = Convert.ToDouble(briridorCustReg["selo_seguro_valo"]);
-            Transporte_Veiculo_Placa = briridorCustReg["selo_carr_placa"].ToString();
-            Transporte_Veiculo_Placa_UF = briridorCustReg["selo_carr_placa_uf"].ToString();
-            Transportadora_Endereco_Logradouro = briridorCustReg["selo_carr_adrr"].ToString();
-            Transportadora_Endereco_Numero = briridorCustReg["selo_carr_numb"].ToString();
-            Transportadora_Endereco_Compplemento = briridorCustReg["selo_carr_comp"].ToString();
-            Transportadora_Endereco_CEP = briridorCustReg["selo_carr_zip"].ToString();
-            Transportadora_Endereco_Bairro = briridorCustReg["selo_carr_neib"].ToString();
-            Transportadora_Endereco_Cidade = briridorCustReg["selo_carr_city"].ToString();
-            Transportadora_Endereco_UF = briridorCustReg["selo_carr_stat"].ToString();
-            Transportadora_Endereco_CPF_CNPJ = briridorCustReg["selo_carr_docu_01"].ToString();
-            Transportadora_Endereco_IE = briridorCustReg["selo_carr_docu_02"].ToString();
-            Entrega_Endereco_Logradouro = briridorCustReg["selo_cust_deli_adrr"].ToString();
-            Entrega_Endereco_Numero = briridorCustReg["selo_cust_deli_numb"].ToString();
-            Entrega_Endereco_Compplemento = briridorCustReg["selo_cust_deli_comp"].ToString();
-            Entrega_Endereco_CEP = briridorCustReg["selo_cust_deli_zip"].ToString();
-            Entrega_Endereco_Bairro = briridorCustReg["selo_cust_deli_neib"].ToString();
-            Entrega_Endereco_Cidade = briridorCustReg["selo_cust_deli_city"].ToString();
-            Entrega_Endereco_UF = briridorCustReg["selo_cust_deli_stat"].ToString();
-            Entrega_Endereco_Pais = briridorCustReg["selo_cust_deli_coun"].ToString();
+            Valor_IPI = Convert.ToDouble(linhaCustReg["selo_ipi_valo"]);
+            Valor_Despesas_Acessorias = Convert.ToDouble(linhaCustReg["selo_desp_acce"]);
+            Valor_Frete = Convert.ToDouble(linhaCustReg["selo_carr_valo"]);
+            Valor_Seguro = Convert.ToDouble(linhaCustReg["selo_seguro_valo"]);
+            Transporte_Veiculo_Placa = linhaCustReg["selo_carr_placa"].ToString();
+            Transporte_Veiculo_Placa_UF = linhaCustReg["selo_carr_placa_uf"].ToString();
+            Transportadora_Endereco_Logradouro = linhaCustReg["selo_carr_adrr"].ToString();
+            Transportadora_Endereco_Numero = linhaCustReg["selo_carr_numb"].ToString();
+            Transportadora_Endereco_Compplemento = linhaCustReg["selo_carr_comp"].ToString();
+            Transportadora_Endereco_CEP = linhaCustReg["selo_carr_zip"].ToString();
+            Transportadora_Endereco_Bairro = linhaCustReg["selo_carr_neib"].ToString();
+            Transportadora_Endereco_Cidade = linhaCustReg["selo_carr_city"].ToString();
+            Transportadora_Endereco_UF = linhaCustReg["selo_carr_stat"].ToString();
+            Transportadora_Endereco_CPF_CNPJ = linhaCustReg["selo_carr_docu_01"].ToString();
+            Transportadora_Endereco_IE = linhaCustReg["selo_carr_docu_02"].ToString();
+            Entrega_Endereco_Logradouro = linhaCustReg["selo_cust_deli_adrr"].ToString();
+            Entrega_Endereco_Numero = linhaCustReg["selo_cust_deli_numb"].ToString();
+            Entrega_Endereco_Compplemento = linhaCustReg["selo_cust_deli_comp"].ToString();
+            Entrega_Endereco_CEP = linhaCustReg["selo_cust_deli_zip"].ToString();
+            Entrega_Endereco_Bairro = linhaCustReg["selo_cust_deli_neib"].ToString();
+            Entrega_Endereco_Cidade = linhaCustReg["selo_cust_deli_city"].ToString();
+            Entrega_Endereco_UF = linhaCustReg["selo_cust_deli_stat"].ToString();
+            Entrega_Endereco_Pais = linhaCustReg["selo_cust_deli_coun"].ToString();
             // selo_poped_id is only overwritten when the row has a value. Reloading into an object
             // that already holds one keeps the old value when the row's is empty.
-            if (!string.IsNullOrEmpty(briridorCustReg["selo_poped_id"].ToString()))
-                this.Selo_Poped_ID = briridorCustReg["selo_poped_id"].ToString();
+            if (!string.IsNullOrEmpty(linhaCustReg["selo_poped_id"].ToString()))
+                this.Selo_Poped_ID = linhaCustReg["selo_poped_id"].ToString();
             myCarregado = true;
         }
 
@@ -854,19 +854,19 @@ namespace BriveVan.Objetos
             // Every Replace below swaps that single marker, and the final Replace removes the last
             // one.
             string sOrigem = "#";
-            foreach (DataRow briridor in sp.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in sp.Retorno_DataSet.Tables[0].Rows)
             {
                 // sRetorno holds the digits of the previous row's code. It starts empty, so the
                 // first row normally opens a group.
-                if (briridor["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros() != sRetorno)
+                if (linha["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros() != sRetorno)
                 {
                     // Only the opening "#" has length 1. Once anything has been written, a new
                     // group needs the " - " separator before its code.
                     if (sOrigem.Length > 1)
-                        sOrigem = sOrigem.Replace("#", " - " + briridor["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros() + " Item ");
+                        sOrigem = sOrigem.Replace("#", " - " + linha["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros() + " Item ");
                     else
-                        sOrigem = sOrigem.Replace("#", briridor["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros() + " Item ");
-                    sRetorno = briridor["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros();
+                        sOrigem = sOrigem.Replace("#", linha["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros() + " Item ");
+                    sRetorno = linha["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros();
                 }
                 else
                 {
@@ -877,7 +877,7 @@ namespace BriveVan.Objetos
 
                 // The item number goes in first, and the marker after it is where the next row's
                 // separator will be put.
-                sOrigem = sOrigem + briridor["seli_orde"].ToString() + "#";
+                sOrigem = sOrigem + linha["seli_orde"].ToString() + "#";
             }
 
             sOrigem = sOrigem.Replace("#", string.Empty);

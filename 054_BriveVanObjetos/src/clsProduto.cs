@@ -174,7 +174,7 @@ namespace BriveVan.Objetos
         public Double Custo_Moeda_Estrangeira { get; set; } = 0;
         public Double Percentual_Nacionalizacao { get; set; } = 0;
         String mylnprd_id = string.Empty;
-        clsBriridor_Produto myBriridor_Produto = null;
+        clsLinha_Produto myLinha_Produto = null;
         public String Diferenciador_Fiscal { get; set; } = string.Empty;
         public String Observacoes_Gerais { get; set; } = string.Empty;
         public String Observacoes_OP { get; set; } = string.Empty;
@@ -734,33 +734,33 @@ namespace BriveVan.Objetos
             }
         }
 
-        public BriveVan.Objetos.clsBriridor_Produto Briridor_Produto
+        public BriveVan.Objetos.clsLinha_Produto Linha_Produto
         {
             get
             {
-                if (myBriridor_Produto == null && mylnprd_id.IsNullOrWhiteSpace() == false)
+                if (myLinha_Produto == null && mylnprd_id.IsNullOrWhiteSpace() == false)
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
-                        myBriridor_Produto = new clsBriridor_Produto(mySessao, myConexao);
-                        myBriridor_Produto.ID = mylnprd_id;
-                        myBriridor_Produto.Carregar();
+                        myLinha_Produto = new clsLinha_Produto(mySessao, myConexao);
+                        myLinha_Produto.ID = mylnprd_id;
+                        myLinha_Produto.Carregar();
                     }
                     else
                     {
-                        myBriridor_Produto = new clsBriridor_Produto(mySessao, myConexao.String_Conexao);
-                        myBriridor_Produto.ID = mylnprd_id;
-                        myBriridor_Produto.Carregar();
-                        myBriridor_Produto.Conexao.Fechar();
+                        myLinha_Produto = new clsLinha_Produto(mySessao, myConexao.String_Conexao);
+                        myLinha_Produto.ID = mylnprd_id;
+                        myLinha_Produto.Carregar();
+                        myLinha_Produto.Conexao.Fechar();
                     }
                 }
-                return myBriridor_Produto;
+                return myLinha_Produto;
             }
             set
             {
-                myBriridor_Produto = value;
+                myLinha_Produto = value;
                 if (value != null)
-                    mylnprd_id = myBriridor_Produto.ID;
+                    mylnprd_id = myLinha_Produto.ID;
                 else
                     mylnprd_id = string.Empty;
             }
@@ -1708,7 +1708,7 @@ namespace BriveVan.Objetos
             this.Custo_Moeda_Estrangeira = Convert.ToDouble(dsQry.Tables[0].Rows[0]["prod_cust_exte"]);
             this.Percentual_Nacionalizacao = Convert.ToDouble(dsQry.Tables[0].Rows[0]["prod_defa_tax3"]);
             mylnprd_id = dsQry.Tables[0].Rows[0]["prod_lnprd_id"].ToString();
-            myBriridor_Produto = null;
+            myLinha_Produto = null;
             this.Diferenciador_Fiscal = dsQry.Tables[0].Rows[0]["prod_diferenciador_fiscal"].ToString();
             this.Observacoes_Gerais = dsQry.Tables[0].Rows[0]["prod_memo"].ToString();
             this.Observacoes_OP = dsQry.Tables[0].Rows[0]["prod_memo_producao"].ToString();
@@ -1839,14 +1839,14 @@ namespace BriveVan.Objetos
             myConexao.Executar_Stored_Procedure(sp);
         }
 
-        public void Atualizar_Briridor_Produto(int iID)
+        public void Atualizar_Linha_Produto(int iID)
         {
             if (string.IsNullOrWhiteSpace(ID))
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception(nameof(ID)));
             }
             EVRANO.Stored_Procedure sp;
-            sp = new EVRANO.Stored_Procedure("sp_clsProduto_Atualizar_Briridor_Produto");
+            sp = new EVRANO.Stored_Procedure("sp_clsProduto_Atualizar_Linha_Produto");
             sp.Adicionar_Parametro("@prod_pkey", System.Data.SqlDbType.Char, this.ID);
             sp.Adicionar_Parametro("@prod_lnprd_id", System.Data.SqlDbType.Int, iID);
 

@@ -139,10 +139,10 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@prmo_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(ID));
             myConexao.Carregar_Stored_Procedure(objSP);
 
-            foreach (DataRow drwBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow drwLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsProduto_Ficha_Tecnica_Item objProduto_Ficha_Tecnica = new clsProduto_Ficha_Tecnica_Item(mySessao, myConexao);
-                objProduto_Ficha_Tecnica.ID = drwBriridor["prmi_pkey"].ToString();
+                objProduto_Ficha_Tecnica.ID = drwLinha["prmi_pkey"].ToString();
 
                 // Each item is loaded with its own query, so loading a bill costs one round trip
                 // per item.
@@ -435,10 +435,10 @@ namespace BriveVan.Objetos
 
             List<clsProduto> objColecao_Produtos = new List<clsProduto>();
 
-            foreach (DataRow drwBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow drwLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsProduto objProduto = new clsProduto(mySessao);
-                objProduto.ID = drwBriridor["prod_pkey"].ToString();
+                objProduto.ID = drwLinha["prod_pkey"].ToString();
 
                 objColecao_Produtos.Add(objProduto);
             }

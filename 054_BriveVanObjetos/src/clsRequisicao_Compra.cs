@@ -472,17 +472,17 @@ namespace BriveVan.Objetos
 			Centro_Custo_Rateio								= new List<clsCentro_Custo_Receita_Rateio>();
 			// Each split is built as a cost centre with only ID, name and classification filled
 			// in. Carregar is not called on it.
-			foreach (DataRow objBriridor in dsQry.Tables[1].Rows)
+			foreach (DataRow objLinha in dsQry.Tables[1].Rows)
 			{
 				clsCentro_Custo_Receita_Rateio objCentro_Custo_Receita_Rateio = new clsCentro_Custo_Receita_Rateio();
 				objCentro_Custo_Receita_Rateio.Centro_Custo_Receita = new clsCentro_Custo_Receita(mySessao, myConexao)
 				                                                      {
-				                                                      	ID = objBriridor["acco_pkey"].ToString(),
-				                                                      	Nome = objBriridor["acco_desc"].ToString(),
-				                                                      	Classificacao = objBriridor["acco_classificacao"].ToString(),
+				                                                      	ID = objLinha["acco_pkey"].ToString(),
+				                                                      	Nome = objLinha["acco_desc"].ToString(),
+				                                                      	Classificacao = objLinha["acco_classificacao"].ToString(),
 				                                                      	Tipo_Centro = clsCentro_Custo_Receita.eTipo_Centro.Centro_de_Custo
 				                                                      };
-				objCentro_Custo_Receita_Rateio.Percentual_Rateio = Convert.ToDouble(objBriridor["rqacc_percent"]);
+				objCentro_Custo_Receita_Rateio.Percentual_Rateio = Convert.ToDouble(objLinha["rqacc_percent"]);
 				Centro_Custo_Rateio.Add(objCentro_Custo_Receita_Rateio);
 			}
 		}

@@ -344,10 +344,10 @@ namespace BriveVan.Objetos
             myConexao.Carregar_Stored_Procedure(objQuery, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
             myItens = new List<clsRequisicao_Consumo_Item>();
-            foreach (DataRow objBriridor in objQuery.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objQuery.Retorno_DataSet.Tables[0].Rows)
             {
                 clsRequisicao_Consumo_Item objItem = new clsRequisicao_Consumo_Item(mySessao, myConexao);
-                objItem.ID = objBriridor["rcsit_id"].ToString();
+                objItem.ID = objLinha["rcsit_id"].ToString();
                 objItem.Carregar();
                 myItens.Add(objItem);
             }
@@ -386,11 +386,11 @@ namespace BriveVan.Objetos
             objQuery.Adicionar_Parametro("@prod_fact_fkey",SqlDbType.Char, sProd_Fact);
             myConexao.Carregar_Stored_Procedure(objQuery, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-            foreach (DataRow objBriridor in objQuery.Retorno_DataSet.Tables[0].Rows) {
+            foreach (DataRow objLinha in objQuery.Retorno_DataSet.Tables[0].Rows) {
                 // The generic is found by description with the "| " plus the manufacturer
                 // description suffix removed; e.g. "Glove | Acme" with manufacturer "Acme" becomes
                 // "Glove".
-                string sProd_Desc = objBriridor["prod_desc"].ToString().Replace("| " + objBriridor["fact_desc"].ToString(), string.Empty).Trim();
+                string sProd_Desc = objLinha["prod_desc"].ToString().Replace("| " + objLinha["fact_desc"].ToString(), string.Empty).Trim();
 
                 Stored_Procedure objQuery2 = new Stored_Procedure("sp_EVRANO_clsRequisicao_Consumo_Substituir_Para_Item_Generico_Pegar_Generico");
                 objQuery2.Adicionar_Parametro("@prod_fact_fkey", SqlDbType.Char, sProd_Fact);
@@ -400,7 +400,7 @@ namespace BriveVan.Objetos
                 // product is used.
                 if (objQuery2.Retorno_DataSet.Tables[0].Rows.Count > 0) {
                     clsRequisicao_Consumo_Item objItem = new clsRequisicao_Consumo_Item(mySessao, myConexao);
-                    objItem.ID = objBriridor["rcsit_id"].ToString();
+                    objItem.ID = objLinha["rcsit_id"].ToString();
                     objItem.Substituir_Item(new clsProduto(null) { ID = objQuery2.Retorno_DataSet.Tables[0].Rows[0]["prod_pkey"].ToString() });
                 }
             }

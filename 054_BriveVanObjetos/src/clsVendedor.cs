@@ -291,68 +291,68 @@ namespace BriveVan.Objetos
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
-            DataRow briridor = dsQry.Tables[0].Rows[0];
+            DataRow linha = dsQry.Tables[0].Rows[0];
 
             myCarregado = true;
-            this.ID = briridor["sell_pkey"].ToString();
+            this.ID = linha["sell_pkey"].ToString();
             // Clears the cached employee so Funcionario reloads for the ID just read.
             myFuncionario = null;
 
-            this.Fantasia = briridor["sell_alia"].ToString().Trim();
-            this.Grupo = briridor["sell_grupo"].ToString();
+            this.Fantasia = linha["sell_alia"].ToString().Trim();
+            this.Grupo = linha["sell_grupo"].ToString();
 
             // Unknown sell_type codes fall back to Interno, matching the default of Tipo.
-            if (briridor["sell_type"].ToString() == "2")
+            if (linha["sell_type"].ToString() == "2")
                 Tipo = eTipo.Interno;
-            else if (briridor["sell_type"].ToString() == "4")
+            else if (linha["sell_type"].ToString() == "4")
                 Tipo = eTipo.Externo;
             else
                 Tipo = eTipo.Interno;
             // Convert.ToBoolean throws on DBNull, so these columns must be non-null; the same
             // holds for the numeric conversions below.
-            this.Inativo = Convert.ToBoolean(briridor["sell_inativo"]);
+            this.Inativo = Convert.ToBoolean(linha["sell_inativo"]);
 
 
-            this.Aliquota_Comissao = Convert.ToDouble(briridor["sell_rate"]);
-            Desconto_Maximo = Convert.ToDouble(briridor["sell_max__disc_rate"]);
+            this.Aliquota_Comissao = Convert.ToDouble(linha["sell_rate"]);
+            Desconto_Maximo = Convert.ToDouble(linha["sell_max__disc_rate"]);
 
 
-            this.Meta_Geral_01 = Convert.ToDouble(briridor["sell_meta_1"]);
-            this.Meta_Geral_02 = Convert.ToDouble(briridor["sell_meta_2"]);
-            this.Meta_Geral_03 = Convert.ToDouble(briridor["sell_meta_3"]);
+            this.Meta_Geral_01 = Convert.ToDouble(linha["sell_meta_1"]);
+            this.Meta_Geral_02 = Convert.ToDouble(linha["sell_meta_2"]);
+            this.Meta_Geral_03 = Convert.ToDouble(linha["sell_meta_3"]);
 
-            this.Meta_Mes_01 = Convert.ToDouble(briridor["sell_meta_mes_1"]);
-            this.Meta_Mes_02 = Convert.ToDouble(briridor["sell_meta_mes_2"]);
-            this.Meta_Mes_03 = Convert.ToDouble(briridor["sell_meta_mes_3"]);
-            this.Meta_Mes_04 = Convert.ToDouble(briridor["sell_meta_mes_4"]);
-            this.Meta_Mes_05 = Convert.ToDouble(briridor["sell_meta_mes_5"]);
-            this.Meta_Mes_06 = Convert.ToDouble(briridor["sell_meta_mes_6"]);
-            this.Meta_Mes_07 = Convert.ToDouble(briridor["sell_meta_mes_7"]);
-            this.Meta_Mes_08 = Convert.ToDouble(briridor["sell_meta_mes_8"]);
-            this.Meta_Mes_09 = Convert.ToDouble(briridor["sell_meta_mes_9"]);
-            this.Meta_Mes_10 = Convert.ToDouble(briridor["sell_meta_mes_10"]);
-            this.Meta_Mes_11 = Convert.ToDouble(briridor["sell_meta_mes_11"]);
-            this.Meta_Mes_12 = Convert.ToDouble(briridor["sell_meta_mes_12"]);
+            this.Meta_Mes_01 = Convert.ToDouble(linha["sell_meta_mes_1"]);
+            this.Meta_Mes_02 = Convert.ToDouble(linha["sell_meta_mes_2"]);
+            this.Meta_Mes_03 = Convert.ToDouble(linha["sell_meta_mes_3"]);
+            this.Meta_Mes_04 = Convert.ToDouble(linha["sell_meta_mes_4"]);
+            this.Meta_Mes_05 = Convert.ToDouble(linha["sell_meta_mes_5"]);
+            this.Meta_Mes_06 = Convert.ToDouble(linha["sell_meta_mes_6"]);
+            this.Meta_Mes_07 = Convert.ToDouble(linha["sell_meta_mes_7"]);
+            this.Meta_Mes_08 = Convert.ToDouble(linha["sell_meta_mes_8"]);
+            this.Meta_Mes_09 = Convert.ToDouble(linha["sell_meta_mes_9"]);
+            this.Meta_Mes_10 = Convert.ToDouble(linha["sell_meta_mes_10"]);
+            this.Meta_Mes_11 = Convert.ToDouble(linha["sell_meta_mes_11"]);
+            this.Meta_Mes_12 = Convert.ToDouble(linha["sell_meta_mes_12"]);
 
-            this.Meta_Markup = Convert.ToDouble(briridor["sell_meta_markup"]);
+            this.Meta_Markup = Convert.ToDouble(linha["sell_meta_markup"]);
 
-            this.Permitir_Acesso_Metas_Outros_Vendedores = Convert.ToBoolean(briridor["sell_free_metas"]);
+            this.Permitir_Acesso_Metas_Outros_Vendedores = Convert.ToBoolean(linha["sell_free_metas"]);
             
-            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Consultas_Metas_Faturamento = Convert.ToBoolean(briridor["sell_free_metas"]);
+            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Consultas_Metas_Faturamento = Convert.ToBoolean(linha["sell_free_metas"]);
 
-            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Orcamento_Fluxo_Vendas = Convert.ToBoolean(briridor["sell_free_orc"]);
-            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Pedido_Fluxo_Vendas = Convert.ToBoolean(briridor["sell_free_pv"]);
-            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Manutencao_Notas_Propria = Convert.ToBoolean(briridor["sell_free_fat"]);
-            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Manutencao_PV_Frente_Loja = Convert.ToBoolean(briridor["sell_free_balcao"]);
+            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Orcamento_Fluxo_Vendas = Convert.ToBoolean(linha["sell_free_orc"]);
+            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Pedido_Fluxo_Vendas = Convert.ToBoolean(linha["sell_free_pv"]);
+            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Manutencao_Notas_Propria = Convert.ToBoolean(linha["sell_free_fat"]);
+            this.Restricoes.Permitir_Acesso_Outros_Vendedores_Manutencao_PV_Frente_Loja = Convert.ToBoolean(linha["sell_free_balcao"]);
 
-            this.Restricoes.Permitir_PV_Em_Nome_Qualquer_Vendedor_Frente_Loja = Convert.ToBoolean(briridor["sell_balcao_venda_livre"]);
+            this.Restricoes.Permitir_PV_Em_Nome_Qualquer_Vendedor_Frente_Loja = Convert.ToBoolean(linha["sell_balcao_venda_livre"]);
 
-            this.Restricoes.Permitir_Visitas_Em_Qualquer_Cliente_WebAtmos = Convert.ToBoolean(briridor["sell_free_clientes_visita"]);
+            this.Restricoes.Permitir_Visitas_Em_Qualquer_Cliente_WebAtmos = Convert.ToBoolean(linha["sell_free_clientes_visita"]);
 
-            this.Restricoes.Restringir_Numero_Dias_Filtro_Data_Fluxo_Vendas_Orcamento = Convert.ToInt32(briridor["sell_filtro_dias_orc"]);
-            this.Restricoes.Restringir_Numero_Dias_Filtro_Data_Fluxo_Vendas_Pedido = Convert.ToInt32(briridor["sell_filtro_dias_pv"]);
+            this.Restricoes.Restringir_Numero_Dias_Filtro_Data_Fluxo_Vendas_Orcamento = Convert.ToInt32(linha["sell_filtro_dias_orc"]);
+            this.Restricoes.Restringir_Numero_Dias_Filtro_Data_Fluxo_Vendas_Pedido = Convert.ToInt32(linha["sell_filtro_dias_pv"]);
 
-            this.Restricoes.T_SQL_Interceptacao_Fluxo_Vendas_PV_ORcamento = briridor["sell_restricao_fluxo_tsql"].ToString();
+            this.Restricoes.T_SQL_Interceptacao_Fluxo_Vendas_PV_ORcamento = linha["sell_restricao_fluxo_tsql"].ToString();
 
         }
 

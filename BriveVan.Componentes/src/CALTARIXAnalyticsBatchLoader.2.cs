@@ -162,13 +162,13 @@ public static class CALTARIXAnalyticsBatchLoader
     /// Blank source text falls back to the constant. Null only when both are missing; e.g. "  ABC
     /// " with maxLen 2 gives "AB".
     /// </summary>
-    private static string GetString(DataRow briridor, string fieldName, string fallbackConst, int maxLen)
+    private static string GetString(DataRow linha, string fieldName, string fallbackConst, int maxLen)
     {
         string texto = null;
 
-        if (!string.IsNullOrWhiteSpace(fieldName) && briridor.Table.Columns.Contains(fieldName))
+        if (!string.IsNullOrWhiteSpace(fieldName) && linha.Table.Columns.Contains(fieldName))
         {
-            object valor = briridor[fieldName];
+            object valor = linha[fieldName];
             if (valor != DBNull.Value && valor != null)
                 texto = Convert.ToString(valor, CultureInfo.InvariantCulture);
         }
@@ -186,12 +186,12 @@ public static class CALTARIXAnalyticsBatchLoader
         return texto;
     }
 
-    private static DateTime GetDate(DataRow briridor, string fieldName)
+    private static DateTime GetDate(DataRow linha, string fieldName)
     {
-        if (string.IsNullOrWhiteSpace(fieldName) || !briridor.Table.Columns.Contains(fieldName))
+        if (string.IsNullOrWhiteSpace(fieldName) || !linha.Table.Columns.Contains(fieldName))
             throw new InvalidOperationException("Campo de data não mapeado/encontrado: " + fieldName);
 
-        object valor = briridor[fieldName];
+        object valor = linha[fieldName];
         if (valor == null || valor == DBNull.Value)
             throw new InvalidOperationException("Data nula no campo: " + fieldName);
 
@@ -204,12 +204,12 @@ public static class CALTARIXAnalyticsBatchLoader
         return data.Date;
     }
 
-    private static decimal GetDecimal(DataRow briridor, string fieldName)
+    private static decimal GetDecimal(DataRow linha, string fieldName)
     {
-        if (string.IsNullOrWhiteSpace(fieldName) || !briridor.Table.Columns.Contains(fieldName))
+        if (string.IsNullOrWhiteSpace(fieldName) || !linha.Table.Columns.Contains(fieldName))
             throw new InvalidOperationException("Campo de valor não mapeado/encontrado: " + fieldName);
 
-        object valor = briridor[fieldName];
+        object valor = linha[fieldName];
         if (valor == null || valor == DBNull.Value)
             return 0m;
 

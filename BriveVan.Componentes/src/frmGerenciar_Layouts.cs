@@ -116,8 +116,8 @@ namespace BriveVan.Componentes
             this.gridView_Layouts.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -145,7 +145,7 @@ namespace BriveVan.Componentes
 
         /// <summary>
         /// Monta a grade com o layout padrão do sistema (ID vazio) e os layouts
-        /// da componente. Se sID_Focar for informado, foca a briridor; caso
+        /// da componente. Se sID_Focar for informado, foca a linha; caso
         /// contrário, foca o layout aplicado.
         /// </summary>
         private void Carregar_Grade(string sID_Focar)
@@ -192,18 +192,18 @@ namespace BriveVan.Componentes
 
             // The buttons are adjusted explicitly because after a reload the focused handle may be
             // unchanged while its row, and so its ownership, differs.
-            this.Focar_Briridor(sFoco);
+            this.Focar_Linha(sFoco);
             this.Atualizar_Rotulo();
             this.Ajustar_Botoes();
         }
 
-        private void Focar_Briridor(string sID)
+        private void Focar_Linha(string sID)
         {
-            for (int iBriridor = 0; iBriridor < this.gridView_Layouts.RowCount; iBriridor++)
+            for (int iLinha = 0; iLinha < this.gridView_Layouts.RowCount; iLinha++)
             {
-                if (this.ID_Da_Briridor(iBriridor) == sID)
+                if (this.ID_Da_Linha(iLinha) == sID)
                 {
-                    this.gridView_Layouts.FocusedRowHandle = iBriridor;
+                    this.gridView_Layouts.FocusedRowHandle = iLinha;
                     return;
                 }
             }
@@ -217,7 +217,7 @@ namespace BriveVan.Componentes
         /// A negative handle means no data row, so this returns null. That differs from
         /// string.Empty, which is the ID of the system default row; callers rely on the difference.
         /// </summary>
-        private string ID_Da_Briridor(int iRowHandle)
+        private string ID_Da_Linha(int iRowHandle)
         {
             if (iRowHandle < 0) return null;
 
@@ -226,7 +226,7 @@ namespace BriveVan.Componentes
             return oValor == null ? string.Empty : oValor.ToString();
         }
 
-        private bool Briridor_Propria(int iRowHandle)
+        private bool Linha_Propria(int iRowHandle)
         {
             if (iRowHandle < 0) return false;
 
@@ -251,9 +251,9 @@ namespace BriveVan.Componentes
             return sNome;
         }
 
-        private CALTARIXOpcoesGridView_Layout Layout_Da_Briridor(int iRowHandle)
+        private CALTARIXOpcoesGridView_Layout Layout_Da_Linha(int iRowHandle)
         {
-            string sID = this.ID_Da_Briridor(iRowHandle);
+            string sID = this.ID_Da_Linha(iRowHandle);
             // Both null (no row) and empty (system default row) give null here. Selecionar and
             // Exportar read null as the system default layout.
             if (string.IsNullOrEmpty(sID)) return null;
@@ -268,11 +268,11 @@ namespace BriveVan.Componentes
         private CALTARIXOpcoesGridView_Layout Layout_Proprio_Focado()
         {
             int iRowHandle = this.gridView_Layouts.FocusedRowHandle;
-            CALTARIXOpcoesGridView_Layout oLayout = this.Layout_Da_Briridor(iRowHandle);
+            CALTARIXOpcoesGridView_Layout oLayout = this.Layout_Da_Linha(iRowHandle);
 
-            // The system row yields a null layout and rows of other users fail Briridor_Propria, so
+            // The system row yields a null layout and rows of other users fail Linha_Propria, so
             // both are refused with a warning. Callers only need to return on null.
-            if (oLayout == null || !this.Briridor_Propria(iRowHandle))
+            if (oLayout == null || !this.Linha_Propria(iRowHandle))
             {
                 GlobalUtil.Mensagem.Exibir_Aviso(Idioma.frmGerenciar_Layouts_Somente_Proprio);
                 return null;
@@ -284,10 +284,10 @@ namespace BriveVan.Componentes
         private void Ajustar_Botoes()
         {
             int iRowHandle = this.gridView_Layouts.FocusedRowHandle;
-            bool bProprio = this.Briridor_Propria(iRowHandle);
+            bool bProprio = this.Linha_Propria(iRowHandle);
             // The layout is looked up only for own rows. For other rows the captions fall back to
             // the "make default" and "make public" texts.
-            CALTARIXOpcoesGridView_Layout oLayout = bProprio ? this.Layout_Da_Briridor(iRowHandle) : null;
+            CALTARIXOpcoesGridView_Layout oLayout = bProprio ? this.Layout_Da_Linha(iRowHandle) : null;
 
             this.barButtonItem_Salvar.Enabled = bProprio;
             this.barButtonItem_Renomear.Enabled = bProprio;
@@ -326,7 +326,7 @@ namespace BriveVan.Componentes
             {
                 // Receives null for the system default row. If applying throws, the form stays
                 // open and keeps its result unset.
-                this.myOpcoes.Aplicar_Layout(this.Layout_Da_Briridor(iRowHandle));
+                this.myOpcoes.Aplicar_Layout(this.Layout_Da_Linha(iRowHandle));
             }
             catch (Exception oEx)
             {
@@ -547,7 +547,7 @@ namespace BriveVan.Componentes
                 return;
             }
 
-            CALTARIXOpcoesGridView_Layout oLayout = this.Layout_Da_Briridor(iRowHandle);
+            CALTARIXOpcoesGridView_Layout oLayout = this.Layout_Da_Linha(iRowHandle);
 
             // The system row has no stored layout, so its content comes from the grid's default
             // and the file is proposed as "layout".

@@ -90,18 +90,18 @@ namespace BriveVan.Objetos
                 return false;
             }
 
-            DataRow briridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
+            DataRow linha = objSP.Retorno_DataSet.Tables[0].Rows[0];
 
-            this.Filial_ID = briridor["bapa_site"].ToString().Trim();
-            this.Banco = briridor["bapa_banco"].ToString().Trim();
-            this.Nome = briridor["bapa_nome"].ToString().Trim();
-            this.Numero_Portal = briridor["bapa_numero_portal"].ToString().Trim();
-            this.Ambiente = briridor["bapa_ambiente"].ToString().Trim();
-            this.Client_ID = briridor["bapa_client_id"].ToString().Trim();
+            this.Filial_ID = linha["bapa_site"].ToString().Trim();
+            this.Banco = linha["bapa_banco"].ToString().Trim();
+            this.Nome = linha["bapa_nome"].ToString().Trim();
+            this.Numero_Portal = linha["bapa_numero_portal"].ToString().Trim();
+            this.Ambiente = linha["bapa_ambiente"].ToString().Trim();
+            this.Client_ID = linha["bapa_client_id"].ToString().Trim();
             // Not trimmed, here or in Gravar, so the stored value round-trips unchanged.
-            this.Client_Secret_Cifrado = briridor["bapa_client_secret"].ToString();
-            this.Chave_Aplicativo = briridor["bapa_chave_aplicativo"].ToString().Trim();
-            this.Ativa = Convert.ToBoolean(briridor["bapa_ativa"]);
+            this.Client_Secret_Cifrado = linha["bapa_client_secret"].ToString();
+            this.Chave_Aplicativo = linha["bapa_chave_aplicativo"].ToString().Trim();
+            this.Ativa = Convert.ToBoolean(linha["bapa_ativa"]);
 
             // Replaces Produtos entirely, so an application with no product rows ends with an
             // empty list.

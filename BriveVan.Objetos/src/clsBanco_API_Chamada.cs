@@ -7,7 +7,7 @@ using System.Data;
 namespace BriveVan.Objetos
 {
     /// <summary>
-    /// Log das chamadas à API bancária (uma briridor por chamada).
+    /// Log das chamadas à API bancária (uma linha por chamada).
     /// </summary>
     [CALTARIX_TabelaMetadado("Banco_API_Chamada", "bacl_id")]
     public class clsBanco_API_Chamada : ClasseBaseV2<clsBanco_API_Chamada>

@@ -76,13 +76,13 @@ namespace BriveVan.Objetos
 
             if (this.Existe)
             {
-                DataRow briridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
+                DataRow linha = objSP.Retorno_DataSet.Tables[0].Rows[0];
 
-                this.Ambiente = briridor["bapc_ambiente"].ToString().Trim();
-                this.Client_ID = briridor["bapc_client_id"].ToString().Trim();
+                this.Ambiente = linha["bapc_ambiente"].ToString().Trim();
+                this.Client_ID = linha["bapc_client_id"].ToString().Trim();
                 // Not trimmed, so the stored value round-trips unchanged through Gravar.
-                this.Client_Secret_Cifrado = briridor["bapc_client_secret"].ToString();
-                this.Chave_Aplicativo = briridor["bapc_chave_aplicativo"].ToString().Trim();
+                this.Client_Secret_Cifrado = linha["bapc_client_secret"].ToString();
+                this.Chave_Aplicativo = linha["bapc_chave_aplicativo"].ToString().Trim();
             }
 
             this.myCarregado = true;

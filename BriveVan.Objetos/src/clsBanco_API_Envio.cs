@@ -111,9 +111,9 @@ namespace BriveVan.Objetos
 
 			// Only the first row of the first table is read. If the procedure returns no row, this
 			// line throws and ID and Numero_Requisicao keep their previous values.
-			DataRow briridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
-			ID = Convert.ToInt32(briridor["baen_id"]);
-			Numero_Requisicao = Convert.ToInt64(briridor["baen_numero_requisicao"]);
+			DataRow linha = objSP.Retorno_DataSet.Tables[0].Rows[0];
+			ID = Convert.ToInt32(linha["baen_id"]);
+			Numero_Requisicao = Convert.ToInt64(linha["baen_numero_requisicao"]);
 			// The object is marked loaded only after both the ID and the reserved number have been
 			// read.
 			myCarregado = true;

@@ -126,16 +126,16 @@ namespace BriveVan.Objetos
 			// With no row, false is returned and no property of this object is changed.
 			if (objSP.Retorno_DataSet.Tables[0].Rows.Count == 0) return false;
 
-			DataRow drwBriridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
-			ID = drwBriridor["crca_pkey"].ToString().Trim();
-			Codigo = drwBriridor["crca_code"].ToString().Trim();
+			DataRow drwLinha = objSP.Retorno_DataSet.Tables[0].Rows[0];
+			ID = drwLinha["crca_pkey"].ToString().Trim();
+			Codigo = drwLinha["crca_code"].ToString().Trim();
 			// CR and LF are removed anywhere in the description, not only at its ends.
-			Descricao = drwBriridor["crca_desc"].ToString().Replace("\r", string.Empty).Replace("\n", string.Empty).Trim();
-			Codigo_NFe = drwBriridor["crca_tband"].ToString().Trim();
-			CNPJ = drwBriridor["crca_cnpj"].ToString().Trim();
-			Telefone = drwBriridor["crca_phon"].ToString().Trim();
-			Site = drwBriridor["crca_inet_addr"].ToString().Trim();
-			Email = drwBriridor["crca_inet_mail"].ToString().Trim();
+			Descricao = drwLinha["crca_desc"].ToString().Replace("\r", string.Empty).Replace("\n", string.Empty).Trim();
+			Codigo_NFe = drwLinha["crca_tband"].ToString().Trim();
+			CNPJ = drwLinha["crca_cnpj"].ToString().Trim();
+			Telefone = drwLinha["crca_phon"].ToString().Trim();
+			Site = drwLinha["crca_inet_addr"].ToString().Trim();
+			Email = drwLinha["crca_inet_mail"].ToString().Trim();
 
 			// The DataSet is disposed only after every field has been copied out.
 			objSP.Retorno_DataSet.Dispose();

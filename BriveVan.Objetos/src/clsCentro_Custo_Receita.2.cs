@@ -150,10 +150,10 @@ namespace BriveVan.Objetos
             // be loaded first.
             objSP.Adicionar_Parametro("@Classificacao_Pai", SqlDbType.VarChar, myClassificacao);
             myConexao.Carregar_Stored_Procedure(objSP);
-            foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsCentro_Custo_Receita objCentro_Filho = new clsCentro_Custo_Receita(mySessao, myConexao);
-                objCentro_Filho.ID = briridor["acco_pkey"].ToString();
+                objCentro_Filho.ID = linha["acco_pkey"].ToString();
                 // Each child costs one query of its own in addition to the children query. A
                 // failed load still adds the child with only its ID set.
                 objCentro_Filho.Carregar();

@@ -123,10 +123,10 @@ namespace BriveVan.Objetos
             // A fresh list is made on each load, so calling Carregar again replaces the items
             // instead of appending to them.
             this.Itens = new List<clsCentro_Custo_Receita_Perfil_Item>();
-            foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 var objItem = new clsCentro_Custo_Receita_Perfil_Item(this.mySessao, this.myConexao);
-                objItem.ID = briridor["cctpi_id"].ToString();
+                objItem.ID = linha["cctpi_id"].ToString();
                 objItem.Carregar();
                 this.Itens.Add(objItem);
             }

@@ -208,36 +208,36 @@ namespace BriveVan.Objetos
 
 			if (bOK)
 			{
-				DataRow objBriridor = objProcedure.Retorno_DataSet.Tables[0].Rows[0];
+				DataRow objLinha = objProcedure.Retorno_DataSet.Tables[0].Rows[0];
 
-				Banco_ID = objBriridor["chec_bank_fkey"].ToString().Trim();
-				Agencia = objBriridor["chec_agenc"].ToString().Trim();
-				Conta = objBriridor["chec_cc"].ToString().Trim();
-				Numero = objBriridor["chec_docu_numb"].ToString().Trim();
-				Emitente = objBriridor["chec_sacado"].ToString().Trim();
+				Banco_ID = objLinha["chec_bank_fkey"].ToString().Trim();
+				Agencia = objLinha["chec_agenc"].ToString().Trim();
+				Conta = objLinha["chec_cc"].ToString().Trim();
+				Numero = objLinha["chec_docu_numb"].ToString().Trim();
+				Emitente = objLinha["chec_sacado"].ToString().Trim();
 				// Any stored value other than "J" loads as an individual issuer, so an unexpected
 				// code silently maps to Fisica.
-				Tipo_Emitente = (objBriridor["chec_tipo_sacado"].ToString().Trim() == "J" ? eTipo_Emitente.Juridica : eTipo_Emitente.Fisica);
-				CPF_CNPJ = objBriridor["chec_docu_01"].ToString().Trim();
-				RG_IE = objBriridor["chec_docu_02"].ToString().Trim();
-				Cliente_ID = objBriridor["chec_cust_fkey"].ToString().Trim();
-				Fornecedor_ID = objBriridor["chec_dist_fkey"].ToString().Trim();
+				Tipo_Emitente = (objLinha["chec_tipo_sacado"].ToString().Trim() == "J" ? eTipo_Emitente.Juridica : eTipo_Emitente.Fisica);
+				CPF_CNPJ = objLinha["chec_docu_01"].ToString().Trim();
+				RG_IE = objLinha["chec_docu_02"].ToString().Trim();
+				Cliente_ID = objLinha["chec_cust_fkey"].ToString().Trim();
+				Fornecedor_ID = objLinha["chec_dist_fkey"].ToString().Trim();
 				// A null date becomes DateTime.MinValue, the same sentinel Inserir treats as not
 				// filled.
-				Bom_Para = objBriridor["chec_cred_date"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objBriridor["chec_cred_date"]);
+				Bom_Para = objLinha["chec_cred_date"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objLinha["chec_cred_date"]);
 				// The value is rounded to two decimal places on load; a null value becomes zero,
 				// which Inserir would reject if the object were inserted again.
-				Valor = objBriridor["chec_valo"] == DBNull.Value ? 0 : Math.Round(Convert.ToDecimal(objBriridor["chec_valo"]), 2);
-				Data_Cadastro = objBriridor["chec_regi_date"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objBriridor["chec_regi_date"]);
-				Situacao = objBriridor["chec_stat"].ToString().Trim();
+				Valor = objLinha["chec_valo"] == DBNull.Value ? 0 : Math.Round(Convert.ToDecimal(objLinha["chec_valo"]), 2);
+				Data_Cadastro = objLinha["chec_regi_date"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objLinha["chec_regi_date"]);
+				Situacao = objLinha["chec_stat"].ToString().Trim();
 
-				bool bTemDados = objBriridor.Table.Columns.Contains("chec_proprio") && objBriridor.Table.Columns.Contains("chec_bacc_id");
+				bool bTemDados = objLinha.Table.Columns.Contains("chec_proprio") && objLinha.Table.Columns.Contains("chec_bacc_id");
 				// The own-cheque columns are optional in the result set; when either column is
 				// absent, the cheque loads as not own and with no bank account.
-				Proprio = bTemDados && objBriridor["chec_proprio"] != DBNull.Value && Convert.ToBoolean(objBriridor["chec_proprio"]);
+				Proprio = bTemDados && objLinha["chec_proprio"] != DBNull.Value && Convert.ToBoolean(objLinha["chec_proprio"]);
 				// int.MinValue stands for "no bank account", matching the default of the property
 				// and the negative check in Inserir.
-				Conta_Bancaria_ID = !bTemDados || objBriridor["chec_bacc_id"] == DBNull.Value ? int.MinValue : Convert.ToInt32(objBriridor["chec_bacc_id"]);
+				Conta_Bancaria_ID = !bTemDados || objLinha["chec_bacc_id"] == DBNull.Value ? int.MinValue : Convert.ToInt32(objLinha["chec_bacc_id"]);
 
 				myCarregado = true;
 			}

@@ -330,8 +330,8 @@ namespace BriveVan.Objetos
         public bool Aparencia_Exibir_AutoFiltro { get; set; }
         public bool Aparencia_Exibir_PainelBusca { get; set; }
         public bool Aparencia_Exibir_PainelGrupo { get; set; }
-        public bool Aparencia_Exibir_BriridorVertical { get; set; }
-        public bool Aparencia_Exibir_BriridorHorizontal { get; set; }
+        public bool Aparencia_Exibir_LinhaVertical { get; set; }
+        public bool Aparencia_Exibir_LinhaHorizontal { get; set; }
         public bool Aparencia_Zebrar { get; set; }
         public bool Aparencia_LarguraAuto { get; set; }
 
@@ -399,8 +399,8 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@sqlqr_visual_autofiltro", SqlDbType.Bit, Aparencia_Exibir_AutoFiltro, false);
             objSP.Adicionar_Parametro("@sqlqr_visual_painelbusca", SqlDbType.Bit, Aparencia_Exibir_PainelBusca, false);
             objSP.Adicionar_Parametro("@sqlqr_visual_painelgrupo", SqlDbType.Bit, Aparencia_Exibir_PainelGrupo, false);
-            objSP.Adicionar_Parametro("@sqlqr_visual_linhavertical", SqlDbType.Bit, Aparencia_Exibir_BriridorVertical, false);
-            objSP.Adicionar_Parametro("@sqlqr_visual_linhahorizontal", SqlDbType.Bit, Aparencia_Exibir_BriridorHorizontal, false);
+            objSP.Adicionar_Parametro("@sqlqr_visual_linhavertical", SqlDbType.Bit, Aparencia_Exibir_LinhaVertical, false);
+            objSP.Adicionar_Parametro("@sqlqr_visual_linhahorizontal", SqlDbType.Bit, Aparencia_Exibir_LinhaHorizontal, false);
             objSP.Adicionar_Parametro("@sqlqr_visual_zebrar", SqlDbType.Bit, Aparencia_Zebrar, false);
             objSP.Adicionar_Parametro("@sqlqr_visual_larguraauto", SqlDbType.Bit, Aparencia_LarguraAuto, false);
 
@@ -547,8 +547,8 @@ namespace BriveVan.Objetos
                 objSQL.Aparencia_Exibir_AutoFiltro = _Exportacao_Booleano(drConsulta, "sqlqr_visual_autofiltro", objSQL.Aparencia_Exibir_AutoFiltro);
                 objSQL.Aparencia_Exibir_PainelBusca = _Exportacao_Booleano(drConsulta, "sqlqr_visual_painelbusca", objSQL.Aparencia_Exibir_PainelBusca);
                 objSQL.Aparencia_Exibir_PainelGrupo = _Exportacao_Booleano(drConsulta, "sqlqr_visual_painelgrupo", objSQL.Aparencia_Exibir_PainelGrupo);
-                objSQL.Aparencia_Exibir_BriridorVertical = _Exportacao_Booleano(drConsulta, "sqlqr_visual_linhavertical", objSQL.Aparencia_Exibir_BriridorVertical);
-                objSQL.Aparencia_Exibir_BriridorHorizontal = _Exportacao_Booleano(drConsulta, "sqlqr_visual_linhahorizontal", objSQL.Aparencia_Exibir_BriridorHorizontal);
+                objSQL.Aparencia_Exibir_LinhaVertical = _Exportacao_Booleano(drConsulta, "sqlqr_visual_linhavertical", objSQL.Aparencia_Exibir_LinhaVertical);
+                objSQL.Aparencia_Exibir_LinhaHorizontal = _Exportacao_Booleano(drConsulta, "sqlqr_visual_linhahorizontal", objSQL.Aparencia_Exibir_LinhaHorizontal);
                 objSQL.Aparencia_Zebrar = _Exportacao_Booleano(drConsulta, "sqlqr_visual_zebrar", objSQL.Aparencia_Zebrar);
                 objSQL.Aparencia_LarguraAuto = _Exportacao_Booleano(drConsulta, "sqlqr_visual_larguraauto", objSQL.Aparencia_LarguraAuto);
 
@@ -624,28 +624,28 @@ namespace BriveVan.Objetos
             myConexao.Executar_Sql(sDDL);
         }
 
-        private static string _Exportacao_Texto(DataRow drBriridor, string sColuna)
+        private static string _Exportacao_Texto(DataRow drLinha, string sColuna)
         {
-            if (!drBriridor.Table.Columns.Contains(sColuna) || drBriridor.IsNull(sColuna))
+            if (!drLinha.Table.Columns.Contains(sColuna) || drLinha.IsNull(sColuna))
                 return string.Empty;
 
-            return drBriridor[sColuna].ToString();
+            return drLinha[sColuna].ToString();
         }
 
-        private static int _Exportacao_Inteiro(DataRow drBriridor, string sColuna, int iPadrao)
+        private static int _Exportacao_Inteiro(DataRow drLinha, string sColuna, int iPadrao)
         {
-            if (!drBriridor.Table.Columns.Contains(sColuna) || drBriridor.IsNull(sColuna))
+            if (!drLinha.Table.Columns.Contains(sColuna) || drLinha.IsNull(sColuna))
                 return iPadrao;
 
-            return Convert.ToInt32(drBriridor[sColuna]);
+            return Convert.ToInt32(drLinha[sColuna]);
         }
 
-        private static bool _Exportacao_Booleano(DataRow drBriridor, string sColuna, bool bPadrao)
+        private static bool _Exportacao_Booleano(DataRow drLinha, string sColuna, bool bPadrao)
         {
-            if (!drBriridor.Table.Columns.Contains(sColuna) || drBriridor.IsNull(sColuna))
+            if (!drLinha.Table.Columns.Contains(sColuna) || drLinha.IsNull(sColuna))
                 return bPadrao;
 
-            return Convert.ToBoolean(drBriridor[sColuna]);
+            return Convert.ToBoolean(drLinha[sColuna]);
         }
 
         public bool Carregar()
@@ -720,8 +720,8 @@ namespace BriveVan.Objetos
             Aparencia_Exibir_AutoFiltro = Convert.ToBoolean(dwQry["sqlqr_visual_autofiltro"]);
             Aparencia_Exibir_PainelBusca = Convert.ToBoolean(dwQry["sqlqr_visual_painelbusca"]);
             Aparencia_Exibir_PainelGrupo = Convert.ToBoolean(dwQry["sqlqr_visual_painelgrupo"]);
-            Aparencia_Exibir_BriridorVertical = Convert.ToBoolean(dwQry["sqlqr_visual_linhavertical"]);
-            Aparencia_Exibir_BriridorHorizontal = Convert.ToBoolean(dwQry["sqlqr_visual_linhahorizontal"]);
+            Aparencia_Exibir_LinhaVertical = Convert.ToBoolean(dwQry["sqlqr_visual_linhavertical"]);
+            Aparencia_Exibir_LinhaHorizontal = Convert.ToBoolean(dwQry["sqlqr_visual_linhahorizontal"]);
             Aparencia_Zebrar = Convert.ToBoolean(dwQry["sqlqr_visual_zebrar"]);
             Aparencia_LarguraAuto = Convert.ToBoolean(dwQry["sqlqr_visual_larguraauto"]);
 

@@ -376,9 +376,9 @@ namespace BriveVan.Objetos
 
         public bool Aparencia_Exibir_PainelGrupo { get; set; }
 
-        public bool Aparencia_Exibir_BriridorVertical { get; set; }
+        public bool Aparencia_Exibir_LinhaVertical { get; set; }
 
-        public bool Aparencia_Exibir_BriridorHorizontal { get; set; }
+        public bool Aparencia_Exibir_LinhaHorizontal { get; set; }
 
         public bool Aparencia_Zebrar { get; set; }
 
@@ -438,8 +438,8 @@ namespace BriveVan.Objetos
             objStored_Procedure.Adicionar_Parametro("@sqlqr_visual_autofiltro", SqlDbType.Bit, Aparencia_Exibir_AutoFiltro, false);
             objStored_Procedure.Adicionar_Parametro("@sqlqr_visual_painelbusca", SqlDbType.Bit, Aparencia_Exibir_PainelBusca, false);
             objStored_Procedure.Adicionar_Parametro("@sqlqr_visual_painelgrupo", SqlDbType.Bit, Aparencia_Exibir_PainelGrupo, false);
-            objStored_Procedure.Adicionar_Parametro("@sqlqr_visual_linhavertical", SqlDbType.Bit, Aparencia_Exibir_BriridorVertical, false);
-            objStored_Procedure.Adicionar_Parametro("@sqlqr_visual_linhahorizontal", SqlDbType.Bit, Aparencia_Exibir_BriridorHorizontal, false);
+            objStored_Procedure.Adicionar_Parametro("@sqlqr_visual_linhavertical", SqlDbType.Bit, Aparencia_Exibir_LinhaVertical, false);
+            objStored_Procedure.Adicionar_Parametro("@sqlqr_visual_linhahorizontal", SqlDbType.Bit, Aparencia_Exibir_LinhaHorizontal, false);
             objStored_Procedure.Adicionar_Parametro("@sqlqr_visual_zebrar", SqlDbType.Bit, Aparencia_Zebrar, false);
             objStored_Procedure.Adicionar_Parametro("@sqlqr_visual_larguraauto", SqlDbType.Bit, Aparencia_LarguraAuto, false);
 
@@ -607,8 +607,8 @@ namespace BriveVan.Objetos
                 objConsulta.Aparencia_Exibir_AutoFiltro = _Exportacao_Booleano(drConsulta, "sqlqr_visual_autofiltro", objConsulta.Aparencia_Exibir_AutoFiltro);
                 objConsulta.Aparencia_Exibir_PainelBusca = _Exportacao_Booleano(drConsulta, "sqlqr_visual_painelbusca", objConsulta.Aparencia_Exibir_PainelBusca);
                 objConsulta.Aparencia_Exibir_PainelGrupo = _Exportacao_Booleano(drConsulta, "sqlqr_visual_painelgrupo", objConsulta.Aparencia_Exibir_PainelGrupo);
-                objConsulta.Aparencia_Exibir_BriridorVertical = _Exportacao_Booleano(drConsulta, "sqlqr_visual_linhavertical", objConsulta.Aparencia_Exibir_BriridorVertical);
-                objConsulta.Aparencia_Exibir_BriridorHorizontal = _Exportacao_Booleano(drConsulta, "sqlqr_visual_linhahorizontal", objConsulta.Aparencia_Exibir_BriridorHorizontal);
+                objConsulta.Aparencia_Exibir_LinhaVertical = _Exportacao_Booleano(drConsulta, "sqlqr_visual_linhavertical", objConsulta.Aparencia_Exibir_LinhaVertical);
+                objConsulta.Aparencia_Exibir_LinhaHorizontal = _Exportacao_Booleano(drConsulta, "sqlqr_visual_linhahorizontal", objConsulta.Aparencia_Exibir_LinhaHorizontal);
                 objConsulta.Aparencia_Zebrar = _Exportacao_Booleano(drConsulta, "sqlqr_visual_zebrar", objConsulta.Aparencia_Zebrar);
                 objConsulta.Aparencia_LarguraAuto = _Exportacao_Booleano(drConsulta, "sqlqr_visual_larguraauto", objConsulta.Aparencia_LarguraAuto);
 
@@ -704,34 +704,34 @@ namespace BriveVan.Objetos
             myConexao.Executar_Sql(sTSQLProcedure);
         }
 
-        private static string _Exportacao_Texto(DataRow drBriridor, string sColuna)
+        private static string _Exportacao_Texto(DataRow drLinha, string sColuna)
         {
-            if (!drBriridor.Table.Columns.Contains(sColuna) || drBriridor.IsNull(sColuna))
+            if (!drLinha.Table.Columns.Contains(sColuna) || drLinha.IsNull(sColuna))
             {
                 return string.Empty;
             }
 
-            return drBriridor[sColuna].ToString();
+            return drLinha[sColuna].ToString();
         }
 
-        private static int _Exportacao_Inteiro(DataRow drBriridor, string sColuna, int iPadrao)
+        private static int _Exportacao_Inteiro(DataRow drLinha, string sColuna, int iPadrao)
         {
-            if (!drBriridor.Table.Columns.Contains(sColuna) || drBriridor.IsNull(sColuna))
+            if (!drLinha.Table.Columns.Contains(sColuna) || drLinha.IsNull(sColuna))
             {
                 return iPadrao;
             }
 
-            return Convert.ToInt32(drBriridor[sColuna]);
+            return Convert.ToInt32(drLinha[sColuna]);
         }
 
-        private static bool _Exportacao_Booleano(DataRow drBriridor, string sColuna, bool bPadrao)
+        private static bool _Exportacao_Booleano(DataRow drLinha, string sColuna, bool bPadrao)
         {
-            if (!drBriridor.Table.Columns.Contains(sColuna) || drBriridor.IsNull(sColuna))
+            if (!drLinha.Table.Columns.Contains(sColuna) || drLinha.IsNull(sColuna))
             {
                 return bPadrao;
             }
 
-            return Convert.ToBoolean(drBriridor[sColuna]);
+            return Convert.ToBoolean(drLinha[sColuna]);
         }
 
         public bool Carregar()
@@ -818,8 +818,8 @@ namespace BriveVan.Objetos
             Aparencia_Exibir_AutoFiltro = Convert.ToBoolean(drQry["sqlqr_visual_autofiltro"]);
             Aparencia_Exibir_PainelBusca = Convert.ToBoolean(drQry["sqlqr_visual_painelbusca"]);
             Aparencia_Exibir_PainelGrupo = Convert.ToBoolean(drQry["sqlqr_visual_painelgrupo"]);
-            Aparencia_Exibir_BriridorVertical = Convert.ToBoolean(drQry["sqlqr_visual_linhavertical"]);
-            Aparencia_Exibir_BriridorHorizontal = Convert.ToBoolean(drQry["sqlqr_visual_linhahorizontal"]);
+            Aparencia_Exibir_LinhaVertical = Convert.ToBoolean(drQry["sqlqr_visual_linhavertical"]);
+            Aparencia_Exibir_LinhaHorizontal = Convert.ToBoolean(drQry["sqlqr_visual_linhahorizontal"]);
             Aparencia_Zebrar = Convert.ToBoolean(drQry["sqlqr_visual_zebrar"]);
             Aparencia_LarguraAuto = Convert.ToBoolean(drQry["sqlqr_visual_larguraauto"]);
             

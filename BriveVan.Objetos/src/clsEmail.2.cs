@@ -364,11 +364,11 @@ namespace BriveVan.Objetos
             stpDados.Adicionar_Parametro("@emanx_email_id", SqlDbType.Int, ID, false);
             myConexao.Carregar_Stored_Procedure(stpDados);
 
-            foreach (DataRow drwBriridor in stpDados.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow drwLinha in stpDados.Retorno_DataSet.Tables[0].Rows)
             {
                 clsEmail_Anexo objAnexo = new clsEmail_Anexo(mySessao, myConexao);
 
-                objAnexo.ID = drwBriridor["emanx_id"].ToString();
+                objAnexo.ID = drwLinha["emanx_id"].ToString();
                 objAnexo.Carregar();
 
                 Anexos.Add(objAnexo);

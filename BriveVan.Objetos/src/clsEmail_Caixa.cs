@@ -329,12 +329,12 @@ namespace BriveVan.Objetos
 
             List<clsEmail> lstEmails = new List<clsEmail>();
 
-            foreach (DataRow drwBriridor in stpDados.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow drwLinha in stpDados.Retorno_DataSet.Tables[0].Rows)
             {
                 clsEmail objEmail = new clsEmail(mySessao, myConexao);
 
-                objEmail.ID = drwBriridor["email_id"].ToString();
-                objEmail.Data = Convert.ToDateTime(drwBriridor["email_data"]);
+                objEmail.ID = drwLinha["email_id"].ToString();
+                objEmail.Data = Convert.ToDateTime(drwLinha["email_data"]);
                 lstEmails.Add(objEmail);
             }
 

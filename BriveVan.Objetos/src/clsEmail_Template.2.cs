@@ -282,10 +282,10 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Resolve o Corpo HTML do e-mail, subistituindo as formulas pelos valores da briridor
+        /// Resolve o Corpo HTML do e-mail, subistituindo as formulas pelos valores da linha
         /// Somente formulas do tipo [@NOME_COLUNA] são resolvidas pela função.
         /// </summary>
-        /// <param name="drItem">Briridor com os valores das colunas</param>
+        /// <param name="drItem">Linha com os valores das colunas</param>
         /// <returns>Retorna um objeto clsEmail com o corpo e assutno sendo resolvidos.</returns>
         public clsEmail Resolver_Template(System.Data.DataRow drItem)
         {
@@ -297,7 +297,7 @@ namespace BriveVan.Objetos
             string newCorpo = myCorpo_HTML;
             string newAssunto = myAssunto;
 
-            // Resolve fórmulas da briridor
+            // Resolve fórmulas da linha
             foreach (DataColumn dc in drItem.Table.Columns.Cast<DataColumn>().OrderByDescending(c => c.ColumnName.Length))
             {
                 Resolver_Formula(ref newCorpo, "@" + dc.ColumnName, WebUtility.HtmlEncode(drItem[dc].ToString())); 
@@ -381,14 +381,14 @@ namespace BriveVan.Objetos
 
                 foreach (DataRow dr in dsResultado.Tables[0].Rows)
                 {
-                    string sBriridorMontada = sTemplateBase;
+                    string sLinhaMontada = sTemplateBase;
 
                     foreach(DataColumn dc in dsResultado.Tables[0].Columns.Cast<DataColumn>().OrderByDescending(c => c.ColumnName.Length))
                     {
-                        sBriridorMontada = sBriridorMontada.Replace("@" + dc.ColumnName, WebUtility.HtmlEncode(dr[dc].ToString()));
+                        sLinhaMontada = sLinhaMontada.Replace("@" + dc.ColumnName, WebUtility.HtmlEncode(dr[dc].ToString()));
                     }
 
-                    sTemplateMontado += "<tr>" + sBriridorMontada + "</tr>";
+                    sTemplateMontado += "<tr>" + sLinhaMontada + "</tr>";
                 }
 
                 strTEMPLATE = strTEMPLATE.Substring(0, reMatchTemplate.Groups[2].Index - "<tr>".Length) + sTemplateMontado + strTEMPLATE.Substring(reMatchTemplate.Index + reMatchTemplate.Length);

@@ -280,9 +280,9 @@ namespace BriveVan.Objetos
                         // exception is translated by the catch below like any other save error.
                         objSP.Adicionar_Parametro("@Prmo_Pkey", SqlDbType.UniqueIdentifier, System.Guid.Parse(myProduto.Ficha_Tecnica.ID));
                         myConexao.Carregar_Stored_Procedure(objSP, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-                        foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                        foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows)
                         {
-                            _Procurar_Componentes_Importados(briridor["prmi_prod_fkey"].ToString(), Convert.ToDecimal(briridor["prmi_qty"]), briridor["prmi_offline_prmo_fkey"].ToString());
+                            _Procurar_Componentes_Importados(linha["prmi_prod_fkey"].ToString(), Convert.ToDecimal(linha["prmi_qty"]), linha["prmi_offline_prmo_fkey"].ToString());
                         }
 
                         // The content list is reloaded from the database so it reflects the rows
@@ -433,10 +433,10 @@ namespace BriveVan.Objetos
 
             myConexao.Carregar_Stored_Procedure(objSP, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-            foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsFCI_Conteudo objConteudo = new clsFCI_Conteudo(null, myConexao);
-                objConteudo.ID = briridor["fcic_pkey"].ToString();
+                objConteudo.ID = linha["fcic_pkey"].ToString();
                 objConteudo.Carregar();
                 myConteudo.Add(objConteudo);
             }
@@ -482,12 +482,12 @@ namespace BriveVan.Objetos
                     objSP_Composicao_Importada = new CALTARIX.Stored_Procedure("sp_EVRANO_clsFCI_Salvar_Pegar_Filhos");
                     objSP_Composicao_Importada.Adicionar_Parametro("@Prmo_Pkey", System.Data.SqlDbType.UniqueIdentifier, System.Guid.Parse(sProd_PRMO_Fkey));
                     myConexao.Carregar_Stored_Procedure(objSP_Composicao_Importada, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-                    foreach (DataRow briridor in objSP_Composicao_Importada.Retorno_DataSet.Tables[0].Rows)
+                    foreach (DataRow linha in objSP_Composicao_Importada.Retorno_DataSet.Tables[0].Rows)
                     {
                         // Quantities multiply down the tree so each leaf holds its total per
                         // finished unit. For example, 2 of a subassembly that uses 3 of a part
                         // gives 6.
-                        _Procurar_Componentes_Importados(briridor["prmi_prod_fkey"].ToString(), Convert.ToDecimal(briridor["prmi_qty"]) * dPrmi_Qty, briridor["prmi_offline_prmo_fkey"].ToString());
+                        _Procurar_Componentes_Importados(linha["prmi_prod_fkey"].ToString(), Convert.ToDecimal(linha["prmi_qty"]) * dPrmi_Qty, linha["prmi_offline_prmo_fkey"].ToString());
                     }
                     // A part that has a composition is never saved itself. Only its descendants
                     // can become content rows.
@@ -550,19 +550,19 @@ namespace BriveVan.Objetos
             objFCI.Registro_0010.CEP = CALTARIX.Funcoes.Texto.Pegar_Numeros(ds.Tables[0].Rows[0]["site_zip"].ToString());
             objFCI.Registro_0010.MUNICIPIO = ds.Tables[0].Rows[0]["city_ibge_code"].ToString();
 
-            foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 CALTARIX.FCI.Std.Bloco_5.clsReg_5020 objNumeroRegistro = new CALTARIX.FCI.Std.Bloco_5.clsReg_5020();
-                objNumeroRegistro.NOME_MERCADORIA = briridor["fci__prod_desc"].ToString().Trim();
-                objNumeroRegistro.CODIGO_NCM = briridor["fci__prod_ncm"].ToString().Trim();
-                objNumeroRegistro.CODIGO_MERCADORIA = briridor["fci__prod_bar__code"].ToString().Trim();
-                objNumeroRegistro.CODIGO_GTIN = briridor["fci__prod_gtin"].ToString().Trim();
+                objNumeroRegistro.NOME_MERCADORIA = linha["fci__prod_desc"].ToString().Trim();
+                objNumeroRegistro.CODIGO_NCM = linha["fci__prod_ncm"].ToString().Trim();
+                objNumeroRegistro.CODIGO_MERCADORIA = linha["fci__prod_bar__code"].ToString().Trim();
+                objNumeroRegistro.CODIGO_GTIN = linha["fci__prod_gtin"].ToString().Trim();
                 // The unit is always written as "unid", whatever unit the form stores.
                 objNumeroRegistro.UNIDADE_MERCADORIA = "unid";
-                objNumeroRegistro.VALOR_SAIDA_MERCADORIA_INTERESTADUAL = Convert.ToDecimal(briridor["fci__valor_saida_interestadual"]);
-                objNumeroRegistro.VALOR_PARCELA_IMPORTADA_EXTERIOR = Convert.ToDecimal(briridor["fci__valor_parcela_importada"]);
+                objNumeroRegistro.VALOR_SAIDA_MERCADORIA_INTERESTADUAL = Convert.ToDecimal(linha["fci__valor_saida_interestadual"]);
+                objNumeroRegistro.VALOR_PARCELA_IMPORTADA_EXTERIOR = Convert.ToDecimal(linha["fci__valor_parcela_importada"]);
                 // The file carries the real import content, not the value taken from the invoice.
-                objNumeroRegistro.CONTEUDO_IMPORTACAO_CI = Convert.ToDecimal(briridor["fci__conteudo_importacao_real"]);
+                objNumeroRegistro.CONTEUDO_IMPORTACAO_CI = Convert.ToDecimal(linha["fci__conteudo_importacao_real"]);
 
                 objFCI.Registros_5020.Add(objNumeroRegistro);
             }
@@ -680,7 +680,7 @@ namespace BriveVan.Objetos
             // still be zero, which leaves the value unchanged when saved.
             if (this.Valor_Saida_Interestadual == 0)
             {
-                //ultima tentativa, pegar o preço do produto na briridor de preço
+                //ultima tentativa, pegar o preço do produto na linha de preço
                 objSP = new CALTARIX.Stored_Procedure("sp_EVRANO_clsFCI_Pegar_Valor_Vendido");
                 objSP.Adicionar_Parametro("@prod_pkey", System.Data.SqlDbType.Char, myFci__prod_fkey);
                 objSP.Adicionar_Parametro("@data_inicial", System.Data.SqlDbType.DateTime, System.DateTime.Now);
@@ -737,13 +737,13 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@mes", System.Data.SqlDbType.Int, System.DateTime.Now.Month);
             objConexao.Carregar_Stored_Procedure(objSP, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-            foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsProduto objProduto = new clsProduto(null);
-                objProduto.Pkey = briridor["fci__prod_fkey"].ToString();
+                objProduto.Pkey = linha["fci__prod_fkey"].ToString();
 
                 clsFCI objFCI = new clsFCI(null, objConexao);
-                objFCI.ID = briridor["fci__pkey"].ToString();
+                objFCI.ID = linha["fci__pkey"].ToString();
                 // Every pending form is appraised as of now, not as of its stored appraisal date.
                 objFCI.Data_Apuracao = DateTime.Now;
                 objFCI.Produto = objProduto;

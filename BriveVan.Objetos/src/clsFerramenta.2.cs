@@ -226,10 +226,10 @@ namespace BriveVan.Objetos
 			clsFerramentas_Indisponibilidade objFerramentas_Indisponibilidade = new clsFerramentas_Indisponibilidade(mySessao, myConexao);
 			objFerramentas_Indisponibilidade.Ferramenta = this;
 			DataSet dtsRetorno = objFerramentas_Indisponibilidade.Carregar_Ferramentas_Indisponibilidade();
-			foreach (DataRow dtrBriridor in dtsRetorno.Tables[0].Rows)
+			foreach (DataRow dtrLinha in dtsRetorno.Tables[0].Rows)
 			{
 				objFerramentas_Indisponibilidade = new clsFerramentas_Indisponibilidade(mySessao, myConexao);
-				objFerramentas_Indisponibilidade.ID = dtrBriridor["frind_id"].ToString();
+				objFerramentas_Indisponibilidade.ID = dtrLinha["frind_id"].ToString();
 				objFerramentas_Indisponibilidade.Carregar();
 				myFerramentas_Indisponibilidade.Add(objFerramentas_Indisponibilidade);
 			}
@@ -246,17 +246,17 @@ namespace BriveVan.Objetos
 
 			Stored_Procedure objComando = new Stored_Procedure("sp_clsFerramenta_Pegar_Dicionario");
 			objConexao.Carregar_Stored_Procedure(objComando);
-			foreach (DataRow drwBriridor in objComando.Retorno_DataSet.Tables[0].Rows)
+			foreach (DataRow drwLinha in objComando.Retorno_DataSet.Tables[0].Rows)
 			{
 				clsExtensao_Dicionario objExtensao_Dicionario = new clsExtensao_Dicionario();
-				objExtensao_Dicionario.Campo = drwBriridor["fexdc_campo"].ToString();
-				objExtensao_Dicionario.Nome = drwBriridor["fexdc_campo_nome"].ToString();
-				objExtensao_Dicionario.Descricao = drwBriridor["fexdc_campo_descricao"].ToString();
-				objExtensao_Dicionario.Obrigatorio = Convert.ToBoolean(drwBriridor["fexdc_campo_obrigatorio"]);
-				objExtensao_Dicionario.Numerico_Mascara = drwBriridor["fexdc_campo_numeric_mascara"].ToString();
-				objExtensao_Dicionario.Texto_Tamanho = Convert.ToInt32(drwBriridor["fexdc_campo_varchar_tamanho"]);
+				objExtensao_Dicionario.Campo = drwLinha["fexdc_campo"].ToString();
+				objExtensao_Dicionario.Nome = drwLinha["fexdc_campo_nome"].ToString();
+				objExtensao_Dicionario.Descricao = drwLinha["fexdc_campo_descricao"].ToString();
+				objExtensao_Dicionario.Obrigatorio = Convert.ToBoolean(drwLinha["fexdc_campo_obrigatorio"]);
+				objExtensao_Dicionario.Numerico_Mascara = drwLinha["fexdc_campo_numeric_mascara"].ToString();
+				objExtensao_Dicionario.Texto_Tamanho = Convert.ToInt32(drwLinha["fexdc_campo_varchar_tamanho"]);
 				// The dictionary column stores "inactive", so it is negated into Ativo.
-				objExtensao_Dicionario.Ativo = !Convert.ToBoolean(drwBriridor["fexdc_inativo"]);
+				objExtensao_Dicionario.Ativo = !Convert.ToBoolean(drwLinha["fexdc_inativo"]);
 
 				aLista.Add(objExtensao_Dicionario);
 			}

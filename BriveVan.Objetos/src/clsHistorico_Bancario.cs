@@ -138,7 +138,7 @@ namespace BriveVan.Objetos {
             //O código nunca é alterado, então mantém o valor atual para montar os parâmetros do UPDATE
             myCodigo = dadosAtuais.Codigo;
 
-            //Monta a briridor do tempo campo a campo e já deixa o Params pronto para o log, com o mesmo Info_Chave do Incluido
+            //Monta a linha do tempo campo a campo e já deixa o Params pronto para o log, com o mesmo Info_Chave do Incluido
             List<Campo_Log> camposAntes = dadosAtuais._Campos_Log();
             List<Campo_Log> camposDepois = _Campos_Log();
             List<string> diferencas = new List<string>();
@@ -270,7 +270,7 @@ namespace BriveVan.Objetos {
             };
         }
 
-        //Briridor do tempo dos campos no log. Chave, Rotulo e Valor na mesma ordem, porque o Atualizar compara as listas por índice.
+        //Linha do tempo dos campos no log. Chave, Rotulo e Valor na mesma ordem, porque o Atualizar compara as listas por índice.
         private List<Campo_Log> _Campos_Log() {
             List<Campo_Log> listCampos = new List<Campo_Log>();
             // Null becomes an empty string and each value is trimmed, so Atualizar treats null,

@@ -1088,10 +1088,10 @@ namespace BriveVan.Objetos
 
             myTitulos_Pagar = new List<clsTitulo_Pagar>();
 
-            foreach (DataRow objBriridor in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
             {
                 clsTitulo_Pagar objTitulo = new clsTitulo_Pagar(mySessao, myConexao);
-                objTitulo.Pkey = objBriridor["topa_pkey"].ToString();
+                objTitulo.Pkey = objLinha["topa_pkey"].ToString();
                 objTitulo.Carregar();
 
                 myTitulos_Pagar.Add(objTitulo);
@@ -1110,13 +1110,13 @@ namespace BriveVan.Objetos
 
             // Each entry is linked back to this invoice before loading. Only entries that load
             // successfully are kept.
-            foreach (DataRow briridor in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
             {
                 clsNota_Fiscal_Terceiros_Info_Complementar objInformacao = new clsNota_Fiscal_Terceiros_Info_Complementar(mySessao, myConexao);
                 objInformacao.Nota_Fiscal_Terceiros = this;
 
                 clsInformacao_Complementar_Documento_Fiscal objInformacao_Complementar_Documento_Fiscal = new clsInformacao_Complementar_Documento_Fiscal(mySessao, myConexao);
-                objInformacao_Complementar_Documento_Fiscal.ID = briridor["fincp_infdf_id"].ToString().Trim();
+                objInformacao_Complementar_Documento_Fiscal.ID = linha["fincp_infdf_id"].ToString().Trim();
                 objInformacao.Informacao_Complementar_Documento_Fiscal = objInformacao_Complementar_Documento_Fiscal;
 
                 if (objInformacao.Carregar())
@@ -1147,10 +1147,10 @@ namespace BriveVan.Objetos
 
             objDataSet = myConexao.Carregar_DataSet(myQuery.ToString());
 
-            foreach (DataRow objBriridor in objDataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objDataSet.Tables[0].Rows)
             {
                 clsNota_Fiscal_Terceiros_Item objItem = new clsNota_Fiscal_Terceiros_Item(mySessao, myConexao);
-                objItem.Pkey = objBriridor["fiit_pkey"].ToString().Trim();
+                objItem.Pkey = objLinha["fiit_pkey"].ToString().Trim();
                 if (objItem.Carregar())
                 {
                     objItem.Sequencia = i;
@@ -1177,23 +1177,23 @@ namespace BriveVan.Objetos
 
             myNotas_Fiscais_Referenciadas = new List<clsNota_Fiscal_Referenciada>();
 
-            foreach (DataRow objBriridor in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
             {
                 clsNota_Fiscal_Referenciada objNota_Fiscal_Referenciada = null;
 
-                if (!string.IsNullOrWhiteSpace(objBriridor["fdirf_referenciada_fiou_fkey"].ToString()))
+                if (!string.IsNullOrWhiteSpace(objLinha["fdirf_referenciada_fiou_fkey"].ToString()))
                 {
                     clsNota_Fiscal_Propria objNota_Fiscal_Propria = new clsNota_Fiscal_Propria(mySessao, myConexao);
-                    objNota_Fiscal_Propria.Pkey = objBriridor["fdirf_referenciada_fiou_fkey"].ToString();
+                    objNota_Fiscal_Propria.Pkey = objLinha["fdirf_referenciada_fiou_fkey"].ToString();
                     objNota_Fiscal_Propria.Carregar();
 
                     objNota_Fiscal_Referenciada = new clsNota_Fiscal_Referenciada();
                     objNota_Fiscal_Referenciada.Nota_Fiscal_Propria = objNota_Fiscal_Propria;
                 }
-                else if (!string.IsNullOrWhiteSpace(objBriridor["fdirf_referenciada_fiin_fkey"].ToString()))
+                else if (!string.IsNullOrWhiteSpace(objLinha["fdirf_referenciada_fiin_fkey"].ToString()))
                 {
                     clsNota_Fiscal_Terceiros objNota_Fiscal_Terceiros_Referenciada = new clsNota_Fiscal_Terceiros(mySessao, myConexao);
-                    objNota_Fiscal_Terceiros_Referenciada.Pkey = objBriridor["fdirf_referenciada_fiin_fkey"].ToString();
+                    objNota_Fiscal_Terceiros_Referenciada.Pkey = objLinha["fdirf_referenciada_fiin_fkey"].ToString();
                     // The referenced third-party invoice loads by Pkey, because its ID keeps the
                     // default int.MinValue.
                     objNota_Fiscal_Terceiros_Referenciada.Carregar();
@@ -1356,15 +1356,15 @@ namespace BriveVan.Objetos
 
             myCTes_Vinculados = new List<BriveVan.Objetos.clsNota_Fiscal_Terceiros>();
 
-            foreach (DataRow objBriridor in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
             {
                 // Rows without a linked document key are skipped, and only documents that load are
                 // kept.
-                if (string.IsNullOrWhiteSpace(objBriridor["fdicd_fiin_fkey"].ToString()))
+                if (string.IsNullOrWhiteSpace(objLinha["fdicd_fiin_fkey"].ToString()))
                     continue;
 
                 clsNota_Fiscal_Terceiros objCTe = new clsNota_Fiscal_Terceiros(mySessao, myConexao);
-                objCTe.Pkey = objBriridor["fdicd_fiin_fkey"].ToString().Trim();
+                objCTe.Pkey = objLinha["fdicd_fiin_fkey"].ToString().Trim();
 
                 if (objCTe.Carregar())
                 {
@@ -1402,15 +1402,15 @@ namespace BriveVan.Objetos
 
             List<clsNota_Fiscal_Terceiros> objRetorno = new List<BriveVan.Objetos.clsNota_Fiscal_Terceiros>();
 
-            foreach (DataRow objBriridor in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objCmdSQL.Retorno_DataSet.Tables[0].Rows)
             {
                 // Rows without a linked document key are skipped, and only documents that load are
                 // added.
-                if (string.IsNullOrWhiteSpace(objBriridor["fdicd_fiin_fkey"].ToString()))
+                if (string.IsNullOrWhiteSpace(objLinha["fdicd_fiin_fkey"].ToString()))
                     continue;
 
                 clsNota_Fiscal_Terceiros objCTe = new clsNota_Fiscal_Terceiros(mySessao, myConexao);
-                objCTe.Pkey = objBriridor["fdicd_fiin_fkey"].ToString().Trim();
+                objCTe.Pkey = objLinha["fdicd_fiin_fkey"].ToString().Trim();
 
                 if (objCTe.Carregar())
                 {

@@ -371,10 +371,10 @@ namespace BriveVan.Objetos
             sp.Adicionar_Parametro("@prmd_osin_id", SqlDbType.Int, myID);
             myConexao.Carregar_Stored_Procedure(sp, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-            foreach(DataRow briridor in sp.Retorno_DataSet.Tables[0].Rows)
+            foreach(DataRow linha in sp.Retorno_DataSet.Tables[0].Rows)
             {
                 clsApontamento objApontamento = new clsApontamento(mySessao, myConexao);
-                objApontamento.ID = briridor["prmd_pkey"].ToString();
+                objApontamento.ID = linha["prmd_pkey"].ToString();
                 objApontamento.Carregar();
                 myApontamento.Add(objApontamento);
             }

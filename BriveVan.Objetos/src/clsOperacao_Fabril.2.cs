@@ -259,42 +259,42 @@ namespace BriveVan.Objetos
         {
             // Table 0 must hold the operation row. Table 1 holds the custom dictionary fields read
             // below, so the procedure has to return both result sets in this order.
-            DataRow briridor = dsQry.Tables[0].Rows[0];
+            DataRow linha = dsQry.Tables[0].Rows[0];
 
             myCarregado = true;
-            ID = Convert.ToInt32(briridor["oper_id"]);
-            Pkey = briridor["oper_pkey"].ToString();
+            ID = Convert.ToInt32(linha["oper_id"]);
+            Pkey = linha["oper_pkey"].ToString();
             // Convert.ToBoolean and Convert.ToInt32 throw on DBNull, so these columns must come
             // back non-null.
-            Inativo = Convert.ToBoolean(briridor["oper_inativo"]);
-            Nome = briridor["oper_desc"].ToString();
-            Classificacao = briridor["oper_classification"].ToString();
+            Inativo = Convert.ToBoolean(linha["oper_inativo"]);
+            Nome = linha["oper_desc"].ToString();
+            Classificacao = linha["oper_classification"].ToString();
             // Loading reads the parent link from the row and clears any cached parent object, so
             // Operacao_Pai reloads the parent on its next read.
-            myOper_parent_id = briridor["oper_parent_id"] == DBNull.Value ? int.MinValue : Convert.ToInt32(briridor["oper_parent_id"]);
+            myOper_parent_id = linha["oper_parent_id"] == DBNull.Value ? int.MinValue : Convert.ToInt32(linha["oper_parent_id"]);
             myOperacao_Pai = null;
-            Observacoes = briridor["oper_memo"].ToString();
-            Coletor_Uso_Interrupcao_Apontamento = Convert.ToBoolean(briridor["oper_coletor"]);
-            Coletor_Uso_Bloqueio_Subsequente = Convert.ToBoolean(briridor["oper_bloqueio"]);
-            Atividade_nao_Produtiva = Convert.ToBoolean(briridor["oper_operacao_nao_produtiva"]);
-            Coletor_RQD_Disponibilizar_Como_Operacao_Retrabalho = Convert.ToBoolean(briridor["oper_op_retrabalho"]);
-            Coletor_OP_Retrabalho_Ignorar_Copia_Operacao = Convert.ToBoolean(briridor["oper_ignorar_copia"]);
-            Atividade_Apontamento_Livre = Convert.ToBoolean(briridor["oper_apontamento_livre"]);
-            Coletor_Abrir_OS_Interna = Convert.ToBoolean(briridor["oper_abrir_os_interna"]);
-            Tempo_Minimo_Operacao_Anterior = Convert.ToInt32(briridor["oper_tempo_minimo_anterior"]);
-            Coletor_URL_Consulta_Externa = briridor["oper_consulta_externa_url"].ToString();
+            Observacoes = linha["oper_memo"].ToString();
+            Coletor_Uso_Interrupcao_Apontamento = Convert.ToBoolean(linha["oper_coletor"]);
+            Coletor_Uso_Bloqueio_Subsequente = Convert.ToBoolean(linha["oper_bloqueio"]);
+            Atividade_nao_Produtiva = Convert.ToBoolean(linha["oper_operacao_nao_produtiva"]);
+            Coletor_RQD_Disponibilizar_Como_Operacao_Retrabalho = Convert.ToBoolean(linha["oper_op_retrabalho"]);
+            Coletor_OP_Retrabalho_Ignorar_Copia_Operacao = Convert.ToBoolean(linha["oper_ignorar_copia"]);
+            Atividade_Apontamento_Livre = Convert.ToBoolean(linha["oper_apontamento_livre"]);
+            Coletor_Abrir_OS_Interna = Convert.ToBoolean(linha["oper_abrir_os_interna"]);
+            Tempo_Minimo_Operacao_Anterior = Convert.ToInt32(linha["oper_tempo_minimo_anterior"]);
+            Coletor_URL_Consulta_Externa = linha["oper_consulta_externa_url"].ToString();
 
             // Campos customizados
             Dicionario = new List<clsDicionario>();
             // Dicionario is rebuilt from scratch on each load. It stays null until the first
             // successful load.
-            foreach (DataRow briridorDicionario in dsQry.Tables[1].Rows)
+            foreach (DataRow linhaDicionario in dsQry.Tables[1].Rows)
             {
                 clsDicionario objDicionario = new clsDicionario();
-                objDicionario.cttr_pkey = briridorDicionario["cttr_pkey"].ToString();
-                objDicionario.Campo = briridorDicionario["cttr_name"].ToString();
-                objDicionario.Tipo = briridorDicionario["Tipo"].ToString();
-                objDicionario.Disparo = briridorDicionario["Disparo"].ToString();
+                objDicionario.cttr_pkey = linhaDicionario["cttr_pkey"].ToString();
+                objDicionario.Campo = linhaDicionario["cttr_name"].ToString();
+                objDicionario.Tipo = linhaDicionario["Tipo"].ToString();
+                objDicionario.Disparo = linhaDicionario["Disparo"].ToString();
                 Dicionario.Add(objDicionario);
             }
         }

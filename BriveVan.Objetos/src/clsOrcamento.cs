@@ -1216,9 +1216,9 @@ namespace BriveVan.Objetos
             myCarregado = true;
         }
         /// <summary>
-        /// Pega a data da briridor e retorna o valor formatado (somente data)
+        /// Pega a data da linha e retorna o valor formatado (somente data)
         /// </summary>
-        /// <param name="valor">briridor que contém o valor nullo ou Datetime</param>
+        /// <param name="valor">linha que contém o valor nullo ou Datetime</param>
         /// <returns></returns>
         private static DateTime _Pegar_Data(object valor)
         {

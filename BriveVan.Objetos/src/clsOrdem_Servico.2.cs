@@ -800,89 +800,89 @@ namespace BriveVan.Objetos
         private void _Carregar_Campos(DataSet dsQry)
         {
             myCarregado = true;
-            DataRow briridor = dsQry.Tables[0].Rows[0];
-            this.ID = Convert.ToInt32(briridor["oser_id"]);
-            this.Pkey = briridor["oser_pkey"].ToString();
-            this.Numero = briridor["oser_docu_numb"].ToString();
-            this.myOser_cust_fkey = briridor["oser_cust_fkey"].ToString();
+            DataRow linha = dsQry.Tables[0].Rows[0];
+            this.ID = Convert.ToInt32(linha["oser_id"]);
+            this.Pkey = linha["oser_pkey"].ToString();
+            this.Numero = linha["oser_docu_numb"].ToString();
+            this.myOser_cust_fkey = linha["oser_cust_fkey"].ToString();
             this.myCliente = null;
             this.myProduto = null;
             // A NULL product column clears the key the object held before.
-            if (!string.IsNullOrEmpty(briridor["oser_prod_fkey"].ToString())) this.myOser_prod_fkey = briridor["oser_prod_fkey"].ToString();
+            if (!string.IsNullOrEmpty(linha["oser_prod_fkey"].ToString())) this.myOser_prod_fkey = linha["oser_prod_fkey"].ToString();
             else this.myOser_prod_fkey = string.Empty;
-            this.myOser_site = briridor["oser_site"].ToString();
+            this.myOser_site = linha["oser_site"].ToString();
             this.myFilial = null;
-            this.Data_Hora_Abertura = Convert.ToDateTime(briridor["oser_abertura"]);
-            if (!briridor["oser_encerramento"].Equals(DBNull.Value))
-                this.Data_Encerramento = Convert.ToDateTime(briridor["oser_encerramento"]);
+            this.Data_Hora_Abertura = Convert.ToDateTime(linha["oser_abertura"]);
+            if (!linha["oser_encerramento"].Equals(DBNull.Value))
+                this.Data_Encerramento = Convert.ToDateTime(linha["oser_encerramento"]);
             else
                 this.Data_Encerramento = DateTime.MinValue;
-            if (!briridor["oser_previsao_atendimento"].Equals(DBNull.Value))
-                this.Data_Previsao_Atendimento = Convert.ToDateTime(briridor["oser_previsao_atendimento"]);
+            if (!linha["oser_previsao_atendimento"].Equals(DBNull.Value))
+                this.Data_Previsao_Atendimento = Convert.ToDateTime(linha["oser_previsao_atendimento"]);
             else
                 this.Data_Previsao_Atendimento = DateTime.MinValue;
-            this.myOser_osst_fkey = briridor["oser_osst_fkey"].ToString();
+            this.myOser_osst_fkey = linha["oser_osst_fkey"].ToString();
             this.myOrdem_Servico_Status = null;
-            this.myOser_osti_fkey = briridor["oser_osti_fkey"].ToString();
+            this.myOser_osti_fkey = linha["oser_osti_fkey"].ToString();
             this.myOrdem_Servico_Tipo = null;
-            this.Cliente_Razao_Social = briridor["oser_cust_desc"].ToString();
-            this.Cliente_Fantasia = briridor["oser_cust_alia"].ToString();
-            this.Cliente_CPF_CNPJ = briridor["oser_cust_docu_01"].ToString();
-            this.Endereco_Logradouro = briridor["oser_atend_adrr"].ToString();
-            this.Endereco_Numero = briridor["oser_atend_numb"].ToString();
-            this.Endereco_Complemento = briridor["oser_atend_comp"].ToString();
-            this.Endereco_CEP = briridor["oser_atend_zip"].ToString();
-            this.Endereco_Bairro = briridor["oser_atend_neib"].ToString();
-            this.Endereco_Cidade = briridor["oser_atend_city"].ToString();
-            this.Endereco_UF = briridor["oser_atend_stat"].ToString();
-            this.Endereco_Pais = briridor["oser_atend_coun"].ToString();
-            this.Cliente_Email = briridor["oser_email"].ToString();
-            this.Cliente_Telefone = briridor["oser_telefone"].ToString();
-            this.Cliente_Celular = briridor["oser_celular"].ToString();
-            this.Solicitante = briridor["oser_solicitante"].ToString();
-            this.Contato = briridor["oser_atend_contato"].ToString();
-            this.Pedido_Cliente = briridor["oser_pedido_cliente"].ToString();
-            this.Ponto_Referencia = briridor["oser_ponto_referencia"].ToString();
-            this.Produto_Terceiros_Descricao = briridor["oser_prod_desc"].ToString();
-            this.Produto_Quantidade = Convert.ToDecimal(briridor["oser_prod_qtde"]);
-            this.Produto_Serie = briridor["Oser_Prod_Seri_Numb"].ToString();
-            this.Produto_Lote = briridor["Oser_Prod_Lote"].ToString();
-            this.Produto_Ref_Fornecedor = briridor["oser_referencia_fornecedor"].ToString();
-            this.Produto_Em_Garantia = Convert.ToBoolean(briridor["Oser_Garantia"]);
-            if (!briridor["oser_data_retirada"].Equals(DBNull.Value))
-                this.Produto_Data_Retirada = Convert.ToDateTime(briridor["oser_data_retirada"]);
+            this.Cliente_Razao_Social = linha["oser_cust_desc"].ToString();
+            this.Cliente_Fantasia = linha["oser_cust_alia"].ToString();
+            this.Cliente_CPF_CNPJ = linha["oser_cust_docu_01"].ToString();
+            this.Endereco_Logradouro = linha["oser_atend_adrr"].ToString();
+            this.Endereco_Numero = linha["oser_atend_numb"].ToString();
+            this.Endereco_Complemento = linha["oser_atend_comp"].ToString();
+            this.Endereco_CEP = linha["oser_atend_zip"].ToString();
+            this.Endereco_Bairro = linha["oser_atend_neib"].ToString();
+            this.Endereco_Cidade = linha["oser_atend_city"].ToString();
+            this.Endereco_UF = linha["oser_atend_stat"].ToString();
+            this.Endereco_Pais = linha["oser_atend_coun"].ToString();
+            this.Cliente_Email = linha["oser_email"].ToString();
+            this.Cliente_Telefone = linha["oser_telefone"].ToString();
+            this.Cliente_Celular = linha["oser_celular"].ToString();
+            this.Solicitante = linha["oser_solicitante"].ToString();
+            this.Contato = linha["oser_atend_contato"].ToString();
+            this.Pedido_Cliente = linha["oser_pedido_cliente"].ToString();
+            this.Ponto_Referencia = linha["oser_ponto_referencia"].ToString();
+            this.Produto_Terceiros_Descricao = linha["oser_prod_desc"].ToString();
+            this.Produto_Quantidade = Convert.ToDecimal(linha["oser_prod_qtde"]);
+            this.Produto_Serie = linha["Oser_Prod_Seri_Numb"].ToString();
+            this.Produto_Lote = linha["Oser_Prod_Lote"].ToString();
+            this.Produto_Ref_Fornecedor = linha["oser_referencia_fornecedor"].ToString();
+            this.Produto_Em_Garantia = Convert.ToBoolean(linha["Oser_Garantia"]);
+            if (!linha["oser_data_retirada"].Equals(DBNull.Value))
+                this.Produto_Data_Retirada = Convert.ToDateTime(linha["oser_data_retirada"]);
             else
                 this.Produto_Data_Retirada = DateTime.MinValue;
-            this.myOser_Empl_Fkey = briridor["oser_empl_fkey"].ToString();
+            this.myOser_Empl_Fkey = linha["oser_empl_fkey"].ToString();
             this.myFuncionario_Emitente = null;
-            this.myOser_responsavel_empl_fkey = briridor["oser_responsavel_empl_fkey"].ToString();
+            this.myOser_responsavel_empl_fkey = linha["oser_responsavel_empl_fkey"].ToString();
             this.myFuncionario_Responsavel = null;
-            this.myOser_Tall_Fkey = briridor["oser_tall_fkey"].ToString();
+            this.myOser_Tall_Fkey = linha["oser_tall_fkey"].ToString();
             this.myCondicao_Pagamento = null;
             // Any unreadable or NULL freight value falls back to Sem_Frete instead of failing the
             // whole load.
             try
             {
-                this.Tipo_Frete = (clsOrdem_Servico.eTipoFrete)Convert.ToInt32(briridor["oser_frete"]);
+                this.Tipo_Frete = (clsOrdem_Servico.eTipoFrete)Convert.ToInt32(linha["oser_frete"]);
             }
             catch
             {
                 this.Tipo_Frete = clsOrdem_Servico.eTipoFrete.Sem_Frete;
             }
-            this.Assunto = briridor["Oser_Assunto"].ToString();
-            this.Sintoma = briridor["oser_diag_sintoma"].ToString();
-            this.Solucao = briridor["oser_diag_solucao"].ToString();
+            this.Assunto = linha["Oser_Assunto"].ToString();
+            this.Sintoma = linha["oser_diag_sintoma"].ToString();
+            this.Solucao = linha["oser_diag_solucao"].ToString();
             // Unlike freight, criticality has no fallback: a NULL column makes the load throw.
-            this.Criticidade = (clsOrdem_Servico.eCriticidade)(Convert.ToInt64(briridor["oser_criticidade"]));
-            this.myOser_ncon_fkey = briridor["oser_ncon_fkey"].ToString();
+            this.Criticidade = (clsOrdem_Servico.eCriticidade)(Convert.ToInt64(linha["oser_criticidade"]));
+            this.myOser_ncon_fkey = linha["oser_ncon_fkey"].ToString();
             this.myNao_Conformidade = null;
-            this.myOser_cadef_id = briridor["oser_cadef_id"].ToString();
+            this.myOser_cadef_id = linha["oser_cadef_id"].ToString();
             this.myCausa_Defeito = null;
-            this.Total_Real = Convert.ToDecimal(briridor["oser_valu"]);
-            this.Total_Previsto = Convert.ToDecimal(briridor["oser_valu_previsto"]);
-            this.myOser_sell_fkey = briridor["oser_sell_fkey"].ToString();
+            this.Total_Real = Convert.ToDecimal(linha["oser_valu"]);
+            this.Total_Previsto = Convert.ToDecimal(linha["oser_valu_previsto"]);
+            this.myOser_sell_fkey = linha["oser_sell_fkey"].ToString();
             this.myVendedor = null;
-            this.myOser_dept_fkey = briridor["oser_dept_fkey"].ToString();
+            this.myOser_dept_fkey = linha["oser_dept_fkey"].ToString();
             this.myDepartamento = null;
             // A fresh extension object is created so slots from a previously loaded order never
             // survive a reload.

@@ -944,10 +944,10 @@ namespace BriveVan.Objetos
 
             myConexao.Carregar_Stored_Procedure(objQry, ConexaoSqlClient.eTipo_Retorno_SP.TABLE_DATASET);
             myItens = new List<clsPedido_Compra_Item>();
-            foreach (DataRow drwBriridor in objQry.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow drwLinha in objQry.Retorno_DataSet.Tables[0].Rows)
             {
                 clsPedido_Compra_Item objItem = new clsPedido_Compra_Item(mySessao, myConexao);
-                objItem.Pkey = drwBriridor["buoi_pkey"].ToString();
+                objItem.Pkey = drwLinha["buoi_pkey"].ToString();
                 // Each line is loaded separately by its key after the key list is fetched.
                 objItem.Carregar();
 

@@ -296,20 +296,20 @@ namespace BriveVan.Objetos
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
-            DataRow briridor = dsQry.Tables[0].Rows[0];
+            DataRow linha = dsQry.Tables[0].Rows[0];
 
-            ID = Convert.ToInt32(briridor["buytp_id"]);
-            myBuytp_buyo_id = Convert.ToInt32(briridor["buytp_buyo_id"]);
+            ID = Convert.ToInt32(linha["buytp_id"]);
+            myBuytp_buyo_id = Convert.ToInt32(linha["buytp_buyo_id"]);
             // Dropping the cached order makes the getter reload it for the newly read id instead
             // of returning a stale one.
             myPedido_Compra = null;
-            myBuytp_acpa_fkey = Convert.ToString(briridor["buytp_acpa_fkey"]);
+            myBuytp_acpa_fkey = Convert.ToString(linha["buytp_acpa_fkey"]);
             myTipo_Pagamento = null;
 
-            Dias = Convert.ToInt32(briridor["buytp_dias"]);
+            Dias = Convert.ToInt32(linha["buytp_dias"]);
             // Convert.ToInt32 and Convert.ToDecimal throw on DBNull, so NULL days or percentage in
             // the row make the load fail.
-            Percentual = Convert.ToDecimal(briridor["buytp_perc"]);
+            Percentual = Convert.ToDecimal(linha["buytp_perc"]);
 
             myCarregado = true;
         }

@@ -632,16 +632,16 @@ namespace BriveVan.Objetos
 
             myCentros_Custo.Clear();
 
-            foreach (DataRow Briridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow Linha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
             {
                 clsCentro_Custo_Receita objCentro_Custo = new clsCentro_Custo_Receita(mySessao, myConexao);
                 clsPre_Despesa_Centro_Custo item = new clsPre_Despesa_Centro_Custo();
 
-                objCentro_Custo.ID = Briridor["patpa_acco_fkey"].ToString();
+                objCentro_Custo.ID = Linha["patpa_acco_fkey"].ToString();
                 objCentro_Custo.Carregar();
 
                 item.Centro_Custo = objCentro_Custo;
-                item.Percentual = System.Convert.ToDecimal(Briridor["patpa_percentual"]);
+                item.Percentual = System.Convert.ToDecimal(Linha["patpa_percentual"]);
 
                 myCentros_Custo.Add(item);
             }

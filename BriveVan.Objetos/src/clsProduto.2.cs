@@ -949,40 +949,40 @@ namespace BriveVan.Objetos
 
         private String mylnprd_id = string.Empty;
 
-        private clsBriridor_Produto myBriridor_Produto = null;
+        private clsLinha_Produto myLinha_Produto = null;
 
         /// <summary>
-        /// Associa um objeto clsBriridor_Produto a este produto
+        /// Associa um objeto clsLinha_Produto a este produto
         /// </summary>
-        public clsBriridor_Produto Briridor_Produto
+        public clsLinha_Produto Linha_Produto
         {
             get
             {
-                if (myBriridor_Produto == null && !mylnprd_id.IsNullOrWhiteSpace())
+                if (myLinha_Produto == null && !mylnprd_id.IsNullOrWhiteSpace())
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
-                        myBriridor_Produto = new clsBriridor_Produto(mySessao, myConexao);
-                        myBriridor_Produto.ID = mylnprd_id;
-                        myBriridor_Produto.Carregar();
+                        myLinha_Produto = new clsLinha_Produto(mySessao, myConexao);
+                        myLinha_Produto.ID = mylnprd_id;
+                        myLinha_Produto.Carregar();
                     }
                     else
                     {
-                        myBriridor_Produto = new clsBriridor_Produto(mySessao, myConexao.String_Conexao);
-                        myBriridor_Produto.ID = mylnprd_id;
-                        myBriridor_Produto.Carregar();
-                        myBriridor_Produto.Conexao.Fechar();
+                        myLinha_Produto = new clsLinha_Produto(mySessao, myConexao.String_Conexao);
+                        myLinha_Produto.ID = mylnprd_id;
+                        myLinha_Produto.Carregar();
+                        myLinha_Produto.Conexao.Fechar();
                     }
                 }
 
-                return myBriridor_Produto;
+                return myLinha_Produto;
             }
             set
             {
-                myBriridor_Produto = value;
+                myLinha_Produto = value;
 
                 if (value != null)
-                    mylnprd_id = myBriridor_Produto.ID;
+                    mylnprd_id = myLinha_Produto.ID;
                 else
                     mylnprd_id = string.Empty;
             }
@@ -2590,7 +2590,7 @@ namespace BriveVan.Objetos
             Percentual_Nacionalizacao = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["prod_defa_tax3"]);
 
             mylnprd_id = dsQry.Tables[0].Rows[0]["prod_lnprd_id"].ToString();
-            myBriridor_Produto = null;
+            myLinha_Produto = null;
 
             Diferenciador_Fiscal = dsQry.Tables[0].Rows[0]["prod_diferenciador_fiscal"].ToString();
 
@@ -2776,10 +2776,10 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Atualiza briridor do produto
+        /// Atualiza linha do produto
         /// </summary>
-        /// <param name="iID">ID da briridor do produto</param>
-        public void Atualizar_Briridor_Produto(Int32 iID)
+        /// <param name="iID">ID da linha do produto</param>
+        public void Atualizar_Linha_Produto(Int32 iID)
         {
             if (Pkey.IsNullOrWhiteSpace())
             {
@@ -2788,7 +2788,7 @@ namespace BriveVan.Objetos
 
             Stored_Procedure objSP;
 
-            objSP = new Stored_Procedure("sp_clsProduto_Atualizar_Briridor_Produto");
+            objSP = new Stored_Procedure("sp_clsProduto_Atualizar_Linha_Produto");
             objSP.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, Pkey);
             objSP.Adicionar_Parametro("@prod_lnprd_id", SqlDbType.Int, iID);
 

@@ -32,7 +32,7 @@ namespace BriveVan.Objetos
 		private clsSessao myAtualizacao_Atributo_Sessao;
 		private clsLista_Servicos myLista_Servico;
 		private clsTipo_Produto myTipo_Produto;
-		private clsBriridor_Produto myBriridor_Produto;
+		private clsLinha_Produto myLinha_Produto;
 		private clsFabricante myFabricante;
 		private clsCSOSN myCSOSN;
 		private clsCST_COFINS myCST_COFINS;
@@ -471,37 +471,37 @@ namespace BriveVan.Objetos
 		
 		private string mylnprd_id = string.Empty;
 		
-		public clsBriridor_Produto Briridor_Produto
+		public clsLinha_Produto Linha_Produto
 		{
 			get
 			{
-				if(myBriridor_Produto == null)
+				if(myLinha_Produto == null)
 				{
 					if(mylnprd_id.IsNullOrWhiteSpace() == false)
 					{
 						if(myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
 						{
-							myBriridor_Produto = new clsBriridor_Produto(mySessao, myConexao);
-							myBriridor_Produto.ID = mylnprd_id;
-							myBriridor_Produto.Carregar();
+							myLinha_Produto = new clsLinha_Produto(mySessao, myConexao);
+							myLinha_Produto.ID = mylnprd_id;
+							myLinha_Produto.Carregar();
 						}
 						else
 						{
-							myBriridor_Produto = new clsBriridor_Produto(mySessao, myConexao.String_Conexao);
-							myBriridor_Produto.ID = mylnprd_id;
-							myBriridor_Produto.Carregar();
-							myBriridor_Produto.Conexao.Fechar();
+							myLinha_Produto = new clsLinha_Produto(mySessao, myConexao.String_Conexao);
+							myLinha_Produto.ID = mylnprd_id;
+							myLinha_Produto.Carregar();
+							myLinha_Produto.Conexao.Fechar();
 						}
 					}
 				}
-				return myBriridor_Produto;
+				return myLinha_Produto;
 			}
 			set
 			{
-				myBriridor_Produto = value;
+				myLinha_Produto = value;
 				if(value != null)
 				{
-					mylnprd_id = myBriridor_Produto.ID;
+					mylnprd_id = myLinha_Produto.ID;
 				}
 				else
 				{
@@ -1986,7 +1986,7 @@ namespace BriveVan.Objetos
 			Percentual_Nacionalizacao = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["prod_defa_tax3"]);
 
 			mylnprd_id = dsQry.Tables[0].Rows[0]["prod_lnprd_id"].ToString();
-			myBriridor_Produto = null;
+			myLinha_Produto = null;
 			Diferenciador_Fiscal = dsQry.Tables[0].Rows[0]["prod_diferenciador_fiscal"].ToString();
 
 			Observacoes_Gerais = dsQry.Tables[0].Rows[0]["prod_memo"].ToString();
@@ -2154,10 +2154,10 @@ namespace BriveVan.Objetos
 			myConexao.Executar_Stored_Procedure(objSP);
 		}
 
-		public void Atualizar_Briridor_Produto(int iID)
+		public void Atualizar_Linha_Produto(int iID)
 		{
 			if(string.IsNullOrWhiteSpace(Pkey)) throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
-			Stored_Procedure objSP = new Stored_Procedure("sp_clsProduto_Atualizar_Briridor_Produto");
+			Stored_Procedure objSP = new Stored_Procedure("sp_clsProduto_Atualizar_Linha_Produto");
 			objSP.Adicionar_Parametro("@prod_pkey", System.Data.SqlDbType.Char, Pkey, false);
 			objSP.Adicionar_Parametro("@prod_lnprd_id", System.Data.SqlDbType.Int, iID, false);
 			myConexao.Executar_Stored_Procedure(objSP);
@@ -2284,11 +2284,11 @@ namespace BriveVan.Objetos
 			myConexao.Carregar_Stored_Procedure(objSP);
 			if(objSP.Retorno_DataSet.Tables[0].Rows.Count > 0)
 			{
-				DataRow drwBriridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
+				DataRow drwLinha = objSP.Retorno_DataSet.Tables[0].Rows[0];
 				// A NULL column is DBNull, not byte[], so "as" turns it into null instead of
 				// throwing.
-				bytImagem_1 = drwBriridor["prod_picture_small"] as byte[];
-				bytImagem_2 = drwBriridor["prod_picture_large"] as byte[];
+				bytImagem_1 = drwLinha["prod_picture_small"] as byte[];
+				bytImagem_2 = drwLinha["prod_picture_large"] as byte[];
 			}
 		}
 

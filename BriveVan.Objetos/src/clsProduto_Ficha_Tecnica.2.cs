@@ -204,9 +204,9 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@prmo_pkey", SqlDbType.UniqueIdentifier, ID);
             myConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-            foreach (DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
-                _Pegar_Resumo_Recursivo(objColecao_Produtos, objBriridor["prmi_prod_fkey"].ToString(), Convert.ToDecimal(objBriridor["prmi_qty"]) * dQuantidade_Base, objBriridor["prmi_offline_prmo_fkey"].ToString());
+                _Pegar_Resumo_Recursivo(objColecao_Produtos, objLinha["prmi_prod_fkey"].ToString(), Convert.ToDecimal(objLinha["prmi_qty"]) * dQuantidade_Base, objLinha["prmi_offline_prmo_fkey"].ToString());
             }
 
             return objColecao_Produtos;
@@ -221,15 +221,15 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, sProd_Pkey);
             myConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-            foreach (DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 string sRol = string.Empty;
                 // The same precedence applies here: the item's offline structure key first, then
                 // the product's own structure key.
                 if (sPrmo_Offline_Fkey != string.Empty)
                     sRol = sPrmo_Offline_Fkey;
-                else if (objBriridor["prod_prmo_fkey"].ToString() != string.Empty)
-                    sRol = objBriridor["prod_prmo_fkey"].ToString();
+                else if (objLinha["prod_prmo_fkey"].ToString() != string.Empty)
+                    sRol = objLinha["prod_prmo_fkey"].ToString();
                 else
                     sRol = string.Empty;
 
@@ -240,12 +240,12 @@ namespace BriveVan.Objetos
 
                     myConexao.Carregar_Stored_Procedure(objSP_Ficha_Tecnica_Item, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-                    foreach (DataRow objBriridor_Item in objSP_Ficha_Tecnica_Item.Retorno_DataSet.Tables[0].Rows)
+                    foreach (DataRow objLinha_Item in objSP_Ficha_Tecnica_Item.Retorno_DataSet.Tables[0].Rows)
                     {
                         _Pegar_Resumo_Recursivo(objColecao_Produtos,
-                            objBriridor_Item["prmi_prod_fkey"].ToString(),
-                            Convert.ToDecimal(objBriridor_Item["prmi_qty"]) * dQuantidade,
-                            objBriridor_Item["prmi_offline_prmo_fkey"].ToString()
+                            objLinha_Item["prmi_prod_fkey"].ToString(),
+                            Convert.ToDecimal(objLinha_Item["prmi_qty"]) * dQuantidade,
+                            objLinha_Item["prmi_offline_prmo_fkey"].ToString()
                             );
                     }
                 }
@@ -299,7 +299,7 @@ namespace BriveVan.Objetos
 
             myConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-            foreach (DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 // The due date for this level is the caller's end date moved back by the caller's
                 // lead time. Calendar mode subtracts plain days; working-day mode goes through the
@@ -314,10 +314,10 @@ namespace BriveVan.Objetos
                     bAdicionar_Itens_Intermediarios, 
                     objColecao_Produtos, 
                     objProduto_Pai, 
-                    objBriridor["prmi_prod_fkey"].ToString(),
-                    Convert.ToDecimal(objBriridor["prmi_qty"]) * dQuantidade_Base, 
-                    objBriridor["prmi_offline_prmo_fkey"].ToString(),
-                    Convert.ToInt16(objBriridor["prod_lead_time"]),
+                    objLinha["prmi_prod_fkey"].ToString(),
+                    Convert.ToDecimal(objLinha["prmi_qty"]) * dQuantidade_Base, 
+                    objLinha["prmi_offline_prmo_fkey"].ToString(),
+                    Convert.ToInt16(objLinha["prod_lead_time"]),
                     dData_Final,
                     bDias_Uteis,
                     bIncluir_Servico,
@@ -352,15 +352,15 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, sProd_Pkey);
             myConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-            foreach (DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 string sRol = string.Empty;
                 // The offline structure key set on the item line overrides the product's own
                 // default structure. The product's structure is used only when that key is empty.
                 if (sPrmo_Offline_Fkey != string.Empty)
                     sRol = sPrmo_Offline_Fkey;
-                else if (objBriridor["prod_prmo_fkey"].ToString() != string.Empty)
-                    sRol = objBriridor["prod_prmo_fkey"].ToString();
+                else if (objLinha["prod_prmo_fkey"].ToString() != string.Empty)
+                    sRol = objLinha["prod_prmo_fkey"].ToString();
                 else
                     sRol = string.Empty;
 
@@ -395,7 +395,7 @@ namespace BriveVan.Objetos
 
                     myConexao.Carregar_Stored_Procedure(objSP_Ficha_Tecnica_Item, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
-                    foreach (DataRow objBriridor_Item in objSP_Ficha_Tecnica_Item.Retorno_DataSet.Tables[0].Rows)
+                    foreach (DataRow objLinha_Item in objSP_Ficha_Tecnica_Item.Retorno_DataSet.Tables[0].Rows)
                     {
                         // The date is computed inside the loop from values that do not change per
                         // row. Every child of this product therefore gets the same due date.
@@ -409,10 +409,10 @@ namespace BriveVan.Objetos
                             bAdicionar_Itens_Intermediarios,
                             objColecao_Produtos,
                             objProduto,
-                            objBriridor_Item["prmi_prod_fkey"].ToString(),
-                            Convert.ToDecimal(objBriridor_Item["prmi_qty"]) * dQuantidade,
-                            objBriridor_Item["prmi_offline_prmo_fkey"].ToString(),
-                            Convert.ToInt16(objBriridor_Item["prod_lead_time"]),
+                            objLinha_Item["prmi_prod_fkey"].ToString(),
+                            Convert.ToDecimal(objLinha_Item["prmi_qty"]) * dQuantidade,
+                            objLinha_Item["prmi_offline_prmo_fkey"].ToString(),
+                            Convert.ToInt16(objLinha_Item["prod_lead_time"]),
                             dData_Final,
                             bDias_Uteis,
                             bIncluir_Servico,

@@ -354,10 +354,10 @@ namespace BriveVan.Objetos
             myConexao.Carregar_Stored_Procedure(objQry);
 
             myItens = new List<clsRequisicao_Consumo_Item>();
-            foreach (DataRow objBriridor in objQry.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objQry.Retorno_DataSet.Tables[0].Rows)
             {
                 var objItem = new clsRequisicao_Consumo_Item(mySessao, myConexao);
-                objItem.ID = objBriridor["rcsit_id"].ToString();
+                objItem.ID = objLinha["rcsit_id"].ToString();
                 objItem.Carregar();
 
                 myItens.Add(objItem);

@@ -923,12 +923,12 @@ namespace BriveVan.Objetos
 			myCarregado = true;
 			Pkey = dsQry.Tables[0].Rows[0]["tore_pkey"].ToString();
 			ID = Convert.ToInt32(dsQry.Tables[0].Rows[0]["tore_id"]);
-			var drwBriridor = dsQry.Tables[0].Rows[0];
-			Data_Criacao = drwBriridor["tore_regi_date"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(drwBriridor["tore_regi_date"]);
-			Data_Alteracao = drwBriridor["tore_alteracao_data"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(drwBriridor["tore_alteracao_data"]);
-			myTore_criacao_sessa_id = drwBriridor["tore_criacao_sessa_id"] == DBNull.Value ? string.Empty : drwBriridor["tore_criacao_sessa_id"].ToString();
+			var drwLinha = dsQry.Tables[0].Rows[0];
+			Data_Criacao = drwLinha["tore_regi_date"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(drwLinha["tore_regi_date"]);
+			Data_Alteracao = drwLinha["tore_alteracao_data"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(drwLinha["tore_alteracao_data"]);
+			myTore_criacao_sessa_id = drwLinha["tore_criacao_sessa_id"] == DBNull.Value ? string.Empty : drwLinha["tore_criacao_sessa_id"].ToString();
 			mySessao_Criacao = null;
-			myTore_alteracao_sessa_id = drwBriridor["tore_alteracao_sessa_id"] == DBNull.Value ? string.Empty : drwBriridor["tore_alteracao_sessa_id"].ToString();
+			myTore_alteracao_sessa_id = drwLinha["tore_alteracao_sessa_id"] == DBNull.Value ? string.Empty : drwLinha["tore_alteracao_sessa_id"].ToString();
 			mySessao_Alteracao = null;
 			myTore_site = dsQry.Tables[0].Rows[0]["tore_site"].ToString();
 			myFilial = null;
@@ -1007,13 +1007,13 @@ namespace BriveVan.Objetos
 			{
 				myTore_buoi_id = int.MinValue;
 			}
-			var drwBriridorCarregar = dsQry.Tables[0].Rows[0];
-			Pedido_Venda_ID = drwBriridorCarregar["tore_selo_fkey"].ToString();
-			Cartao_Administradora_ID = !drwBriridorCarregar["tore_crdmg_id"].Equals(DBNull.Value) ? Convert.ToInt32(drwBriridorCarregar["tore_crdmg_id"]) : int.MinValue;
-			Cartao_Bandeira_ID = drwBriridorCarregar["tore_crca_fkey"].ToString().Trim();
-			Cartao_Autorizacao = drwBriridorCarregar["tore_numero_autorizacao"].ToString().Trim();
-			Cartao_Parcela_Final = !drwBriridorCarregar["tore_sequ_final"].Equals(DBNull.Value) ? Convert.ToInt32(drwBriridorCarregar["tore_sequ_final"]) : int.MinValue;
-			Rebate_Percentual = !drwBriridorCarregar["tore_rebate_percentual"].Equals(DBNull.Value) ? Convert.ToDecimal(drwBriridorCarregar["tore_rebate_percentual"]) : decimal.Zero;
+			var drwLinhaCarregar = dsQry.Tables[0].Rows[0];
+			Pedido_Venda_ID = drwLinhaCarregar["tore_selo_fkey"].ToString();
+			Cartao_Administradora_ID = !drwLinhaCarregar["tore_crdmg_id"].Equals(DBNull.Value) ? Convert.ToInt32(drwLinhaCarregar["tore_crdmg_id"]) : int.MinValue;
+			Cartao_Bandeira_ID = drwLinhaCarregar["tore_crca_fkey"].ToString().Trim();
+			Cartao_Autorizacao = drwLinhaCarregar["tore_numero_autorizacao"].ToString().Trim();
+			Cartao_Parcela_Final = !drwLinhaCarregar["tore_sequ_final"].Equals(DBNull.Value) ? Convert.ToInt32(drwLinhaCarregar["tore_sequ_final"]) : int.MinValue;
+			Rebate_Percentual = !drwLinhaCarregar["tore_rebate_percentual"].Equals(DBNull.Value) ? Convert.ToDecimal(drwLinhaCarregar["tore_rebate_percentual"]) : decimal.Zero;
 			
 			_Carregar_Desdobramentos();
 		}
@@ -1045,12 +1045,12 @@ namespace BriveVan.Objetos
 			myConexao.Carregar_Stored_Procedure(objConn);
 			#region Varrer
 			myTitulos_Receber_Destino_Renegociacao = new List<clsTitulo_Receber>();
-			foreach (DataRow drwBriridor in objConn.Retorno_DataSet.Tables[0].Rows)
+			foreach (DataRow drwLinha in objConn.Retorno_DataSet.Tables[0].Rows)
 			{
 				// Destination bills are not loaded. Callers must call Carregar on each before
 				// reading anything beyond Pkey.
 				var objTitulo_Id = new clsTitulo_Receber(mySessao, myConexao);
-				objTitulo_Id.Pkey = drwBriridor["rere_new__tore_fkey"].ToString();
+				objTitulo_Id.Pkey = drwLinha["rere_new__tore_fkey"].ToString();
 				myTitulos_Receber_Destino_Renegociacao.Add(objTitulo_Id);
 			}
 			#endregion

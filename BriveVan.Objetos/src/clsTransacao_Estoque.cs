@@ -100,7 +100,7 @@ namespace BriveVan.Objetos
         /// <summary>
         /// O Tipo de Transação refere-se ao modo de preenchimento das entradas e saídas, um modo simplificado que pode ser informado 
         /// no inicio da transação, e válido para todos os demais itens que seja apenas um tipo de movimento geral. Mas há o modo informar por item, sendo assim
-        /// cada item deve ter este dado preenchido na Briridor de Movimento pois pode existir de 2 movimentos para entrada por exemplo
+        /// cada item deve ter este dado preenchido na Linha de Movimento pois pode existir de 2 movimentos para entrada por exemplo
         /// </summary>
         public eTransacao Tipo_Transacao { get; set; }
         /// <summary>

@@ -257,7 +257,7 @@ namespace BriveVan.Objetos
         /// </summary>
         private void _Carregar_Campos(System.Data.DataSet dsQry)
         {
-            System.Data.DataRow Briridor = dsQry.Tables[0].Rows[0];
+            System.Data.DataRow Linha = dsQry.Tables[0].Rows[0];
 
             myCarregado = true;
             ID = dsQry.Tables[0].Rows[0]["sell_pkey"].ToString();

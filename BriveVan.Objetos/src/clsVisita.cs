@@ -52,10 +52,10 @@ namespace BriveVan.Objetos
                         // returned row then gets its own instance, filled by Carregar.
                         clsVisita_Item tmpVisita_Item = new clsVisita_Item(mySessao, myConexao);
                         tmpVisita_Item.Sein_fkey = ID;
-                        foreach (DataRow briridor in tmpVisita_Item.Carregar_Itens().Rows)
+                        foreach (DataRow linha in tmpVisita_Item.Carregar_Itens().Rows)
                         {
                             tmpVisita_Item = new clsVisita_Item(mySessao, myConexao);
-                            tmpVisita_Item.ID = briridor["siit_pkey"].ToString();
+                            tmpVisita_Item.ID = linha["siit_pkey"].ToString();
                             tmpVisita_Item.Carregar();
                             myVisita_Item.Add(tmpVisita_Item);
                         }
@@ -64,10 +64,10 @@ namespace BriveVan.Objetos
                     {
                         clsVisita_Item tmpVisita_Item = new clsVisita_Item(mySessao, myConexao.String_Conexao);
                         tmpVisita_Item.Sein_fkey = ID;
-                        foreach (DataRow briridor in tmpVisita_Item.Carregar_Itens().Rows)
+                        foreach (DataRow linha in tmpVisita_Item.Carregar_Itens().Rows)
                         {
                             tmpVisita_Item = new clsVisita_Item(mySessao, myConexao.String_Conexao);
-                            tmpVisita_Item.ID = briridor["siit_pkey"].ToString();
+                            tmpVisita_Item.ID = linha["siit_pkey"].ToString();
                             tmpVisita_Item.Carregar();
                             tmpVisita_Item.Conexao.Fechar();
                             myVisita_Item.Add(tmpVisita_Item);

@@ -133,14 +133,14 @@ namespace BriveVan.Objetos
         /// NULL becomes an empty string and padding is trimmed, so a Char value "AB   " reads as
         /// "AB".
         /// </summary>
-        internal static string Texto(DataRow drBriridor, string sColuna)
+        internal static string Texto(DataRow drLinha, string sColuna)
         {
-            return drBriridor[sColuna] == DBNull.Value ? string.Empty : drBriridor[sColuna].ToString().Trim();
+            return drLinha[sColuna] == DBNull.Value ? string.Empty : drLinha[sColuna].ToString().Trim();
         }
 
-        internal static int? Int_Nulo(DataRow drBriridor, string sColuna)
+        internal static int? Int_Nulo(DataRow drLinha, string sColuna)
         {
-            return drBriridor[sColuna] == DBNull.Value ? (int?)null : Convert.ToInt32(drBriridor[sColuna]);
+            return drLinha[sColuna] == DBNull.Value ? (int?)null : Convert.ToInt32(drLinha[sColuna]);
         }
 
         /// <summary>

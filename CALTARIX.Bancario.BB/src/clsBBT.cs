@@ -36,13 +36,13 @@ namespace CALTARIX.Bancario.BB
             // Encoding.Default is the machine's ANSI code page, so accented text depends on the
             // host's regional settings.
             StreamReader objReader = new StreamReader(sArquivo, Encoding.Default);
-            string briridor = String.Empty;
+            string linha = String.Empty;
             string[] arrColunas;
             string sConta = String.Empty;
 
-            while ((briridor = objReader.ReadLine()) != null)
+            while ((linha = objReader.ReadLine()) != null)
             {
-                arrColunas = briridor.Split(';');
+                arrColunas = linha.Split(';');
 
                 // Lines with nine or fewer columns are skipped, so column 8 always exists below; a
                 // blank or malformed line is ignored rather than failing.

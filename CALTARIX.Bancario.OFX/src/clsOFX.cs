@@ -83,101 +83,101 @@ namespace CALTARIX.Bancario.OFX
 			// Encoding.Default is the system code page. The final true lets a byte order mark pick
 			// the encoding instead.
 			System.IO.StreamReader file = new System.IO.StreamReader(sArquivo, System.Text.Encoding.Default, true);
-			string cBriridor = String.Empty;
+			string cLinha = String.Empty;
 
 			myConta_Corrente = new clsBANKACCTFROM();
-			while ((cBriridor = file.ReadLine()) != null)
+			while ((cLinha = file.ReadLine()) != null)
 			{
 				// The header tags are compared in upper case, so the stored BANKID and ACCTID
 				// values come back upper-cased too.
-				cBriridor = cBriridor.ToUpper();
+				cLinha = cLinha.ToUpper();
 				// Tabs are removed anywhere in the line, not only at its edges, so values lose any
 				// embedded tabs as well.
-				cBriridor = cBriridor.Replace("\t", String.Empty).Trim();
-				if (cBriridor.Length > 0)
+				cLinha = cLinha.Replace("\t", String.Empty).Trim();
+				if (cLinha.Length > 0)
 				{
-					if (Texto.Pegar_Esquerda(cBriridor, cntTAG_BANKID.Length) == cntTAG_BANKID)
+					if (Texto.Pegar_Esquerda(cLinha, cntTAG_BANKID.Length) == cntTAG_BANKID)
 					{
-						cBriridor = cBriridor.Replace(cntTAG_BANKID_END, String.Empty);
-						myConta_Corrente.BANKID = cBriridor.Replace(cntTAG_BANKID, String.Empty);
+						cLinha = cLinha.Replace(cntTAG_BANKID_END, String.Empty);
+						myConta_Corrente.BANKID = cLinha.Replace(cntTAG_BANKID, String.Empty);
 					}
-					else if (Texto.Pegar_Esquerda(cBriridor, cntTAG_ACCTID.Length) == cntTAG_ACCTID)
+					else if (Texto.Pegar_Esquerda(cLinha, cntTAG_ACCTID.Length) == cntTAG_ACCTID)
 					{
-						cBriridor = cBriridor.Replace(cntTAG_ACCTID_END, String.Empty);
-						myConta_Corrente.ACCTID = cBriridor.Replace(cntTAG_ACCTID, String.Empty);
+						cLinha = cLinha.Replace(cntTAG_ACCTID_END, String.Empty);
+						myConta_Corrente.ACCTID = cLinha.Replace(cntTAG_ACCTID, String.Empty);
 					}
-					else if (Texto.Pegar_Esquerda(cBriridor, cntTAG_ACCTTYPE.Length) == cntTAG_ACCTTYPE)
+					else if (Texto.Pegar_Esquerda(cLinha, cntTAG_ACCTTYPE.Length) == cntTAG_ACCTTYPE)
 					{
-						cBriridor = cBriridor.Replace(cntTAG_ACCTTYPE_END, String.Empty);
-						myConta_Corrente.ACCTTYPE = Pegar_ACCTTYPE(cBriridor.Replace(cntTAG_ACCTTYPE, String.Empty));
+						cLinha = cLinha.Replace(cntTAG_ACCTTYPE_END, String.Empty);
+						myConta_Corrente.ACCTTYPE = Pegar_ACCTTYPE(cLinha.Replace(cntTAG_ACCTTYPE, String.Empty));
 					}
-					else if (Texto.Pegar_Esquerda(cBriridor, cntTAG_DTSTART.Length) == cntTAG_DTSTART)
+					else if (Texto.Pegar_Esquerda(cLinha, cntTAG_DTSTART.Length) == cntTAG_DTSTART)
 					{
-						cBriridor = cBriridor.Replace(cntTAG_DTSTART_END, String.Empty);
-						myDTSTART = Pegar_Data(cBriridor.Replace(cntTAG_DTSTART, String.Empty));
+						cLinha = cLinha.Replace(cntTAG_DTSTART_END, String.Empty);
+						myDTSTART = Pegar_Data(cLinha.Replace(cntTAG_DTSTART, String.Empty));
 					}
-					else if (Texto.Pegar_Esquerda(cBriridor, cntTAG_DTEND.Length) == cntTAG_DTEND)
+					else if (Texto.Pegar_Esquerda(cLinha, cntTAG_DTEND.Length) == cntTAG_DTEND)
 					{
-						cBriridor = cBriridor.Replace(cntTAG_DTEND_END, String.Empty);
-						myDTEND = Pegar_Data(cBriridor.Replace(cntTAG_DTEND, String.Empty));
+						cLinha = cLinha.Replace(cntTAG_DTEND_END, String.Empty);
+						myDTEND = Pegar_Data(cLinha.Replace(cntTAG_DTEND, String.Empty));
 					}
-					else if (cBriridor == cntTAG_STMTTRN_START)
+					else if (cLinha == cntTAG_STMTTRN_START)
 					{
 						clsSTMTTRN objSTMTTRN = new clsSTMTTRN();
 
 						// Lines inside the block are not upper-cased, unlike the header lines.
 						// Tags here must therefore already be in upper case to match.
-						while ((cBriridor = file.ReadLine()) != null && cBriridor.Replace("\t", String.Empty).Trim() != cntTAG_STMTTRN_END)
+						while ((cLinha = file.ReadLine()) != null && cLinha.Replace("\t", String.Empty).Trim() != cntTAG_STMTTRN_END)
 						{
-							cBriridor = cBriridor.Replace("\t", String.Empty).Trim();
-							if (Texto.Pegar_Esquerda(cBriridor, cntTAG_TRNTYPE.Length) == cntTAG_TRNTYPE)
+							cLinha = cLinha.Replace("\t", String.Empty).Trim();
+							if (Texto.Pegar_Esquerda(cLinha, cntTAG_TRNTYPE.Length) == cntTAG_TRNTYPE)
 							{
-								cBriridor = cBriridor.Replace(cntTAG_TRNTYPE_END, String.Empty);
-								objSTMTTRN.TRNTYPE = Pegar_TRNTYPE(cBriridor.Replace(cntTAG_TRNTYPE, String.Empty));
+								cLinha = cLinha.Replace(cntTAG_TRNTYPE_END, String.Empty);
+								objSTMTTRN.TRNTYPE = Pegar_TRNTYPE(cLinha.Replace(cntTAG_TRNTYPE, String.Empty));
 							}
-							else if (Texto.Pegar_Esquerda(cBriridor, cntTAG_DTPOSTED.Length) == cntTAG_DTPOSTED)
+							else if (Texto.Pegar_Esquerda(cLinha, cntTAG_DTPOSTED.Length) == cntTAG_DTPOSTED)
 							{
-								cBriridor = cBriridor.Replace(cntTAG_DTPOSTED_END, String.Empty);
-								objSTMTTRN.DTPOSTED = Pegar_Data(cBriridor.Replace(cntTAG_DTPOSTED, String.Empty));
+								cLinha = cLinha.Replace(cntTAG_DTPOSTED_END, String.Empty);
+								objSTMTTRN.DTPOSTED = Pegar_Data(cLinha.Replace(cntTAG_DTPOSTED, String.Empty));
 							}
-							else if (Texto.Pegar_Esquerda(cBriridor, cntTAG_TRNAMT.Length) == cntTAG_TRNAMT)
+							else if (Texto.Pegar_Esquerda(cLinha, cntTAG_TRNAMT.Length) == cntTAG_TRNAMT)
 							{
 								// The amount is read only if TRNTYPE appeared earlier in the
 								// block. Otherwise TRNAMT stays 0, which does not matter for
 								// unknown types because they are dropped below.
 								if (objSTMTTRN.TRNTYPE != clsSTMTTRN.eTRNTYPE.DESCONHECIDO)
 								{
-									cBriridor = cBriridor.Replace(cntTAG_TRNAMT_END, String.Empty);
+									cLinha = cLinha.Replace(cntTAG_TRNAMT_END, String.Empty);
 									System.Globalization.CultureInfo Cultura;
 									// The decimal separator is guessed from the third character
 									// from the end, or a comma second from the end (one decimal
 									// digit). "<TRNAMT>-1234.56" uses the en culture, while
 									// "<TRNAMT>-1234,56" and "<TRNAMT>-1234,5" use pt-BR.
-									if (cBriridor.Substring(cBriridor.Length - 3, 1) == ".")
+									if (cLinha.Substring(cLinha.Length - 3, 1) == ".")
 										Cultura = new System.Globalization.CultureInfo("en");
-									else if (cBriridor.Substring(cBriridor.Length - 3, 1) == ",")
+									else if (cLinha.Substring(cLinha.Length - 3, 1) == ",")
 										Cultura = new System.Globalization.CultureInfo("pt-BR");
-									else if (cBriridor.Substring(cBriridor.Length - 2, 1) == ",")
+									else if (cLinha.Substring(cLinha.Length - 2, 1) == ",")
 										Cultura = new System.Globalization.CultureInfo("pt-BR");
 									else
 										Cultura = new System.Globalization.CultureInfo("en");
-                                    objSTMTTRN.TRNAMT = System.Double.Parse(cBriridor.Replace(cntTAG_TRNAMT, String.Empty), Cultura);
+                                    objSTMTTRN.TRNAMT = System.Double.Parse(cLinha.Replace(cntTAG_TRNAMT, String.Empty), Cultura);
 								}
 							}
-							else if (Texto.Pegar_Esquerda(cBriridor, cntTAG_FITID.Length) == cntTAG_FITID)
+							else if (Texto.Pegar_Esquerda(cLinha, cntTAG_FITID.Length) == cntTAG_FITID)
 							{
-								cBriridor = cBriridor.Replace(cntTAG_FITID_END, String.Empty);
-								objSTMTTRN.FITID = cBriridor.Replace(cntTAG_FITID, String.Empty);
+								cLinha = cLinha.Replace(cntTAG_FITID_END, String.Empty);
+								objSTMTTRN.FITID = cLinha.Replace(cntTAG_FITID, String.Empty);
 							}
-							else if (Texto.Pegar_Esquerda(cBriridor, cntTAG_CHECKNUM.Length) == cntTAG_CHECKNUM)
+							else if (Texto.Pegar_Esquerda(cLinha, cntTAG_CHECKNUM.Length) == cntTAG_CHECKNUM)
 							{
-								cBriridor = cBriridor.Replace(cntTAG_CHECKNUM_END, String.Empty);
-								objSTMTTRN.CHECKNUM = cBriridor.Replace(cntTAG_CHECKNUM, String.Empty);
+								cLinha = cLinha.Replace(cntTAG_CHECKNUM_END, String.Empty);
+								objSTMTTRN.CHECKNUM = cLinha.Replace(cntTAG_CHECKNUM, String.Empty);
 							}
-							else if (Texto.Pegar_Esquerda(cBriridor, cntTAG_MEMO.Length) == cntTAG_MEMO)
+							else if (Texto.Pegar_Esquerda(cLinha, cntTAG_MEMO.Length) == cntTAG_MEMO)
 							{
-								cBriridor = cBriridor.Replace(cntTAG_MEMO_END, String.Empty);
-								objSTMTTRN.MEMO = cBriridor.Replace(cntTAG_MEMO, String.Empty);
+								cLinha = cLinha.Replace(cntTAG_MEMO_END, String.Empty);
+								objSTMTTRN.MEMO = cLinha.Replace(cntTAG_MEMO, String.Empty);
 							}
 						}
 						// A block with no TRNTYPE, or with an unrecognized one, is discarded here.

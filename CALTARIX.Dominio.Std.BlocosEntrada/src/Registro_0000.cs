@@ -294,9 +294,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         /// </summary>
         public override string ToString()
         {
-            string briridor = "|" + Identificacao_Registro + "|";
-            briridor += Inscricao_Empresa + "|";
-            return briridor;
+            string linha = "|" + Identificacao_Registro + "|";
+            linha += Inscricao_Empresa + "|";
+            return linha;
         }
 
 

@@ -224,49 +224,49 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         /// </summary>
         public override string ToString()
         {
-            string briridor = "|" + Identificacao_Registro + "|";
-            briridor += Inscricao + "|";
-            briridor += Razao_Social + "|";
-            briridor += Apelido + "|";
-            briridor += Endereco + "|";
-            briridor += Numero_Endereco + "|";
-            briridor += Complemento + "|";
-            briridor += Bairro + "|";
+            string linha = "|" + Identificacao_Registro + "|";
+            linha += Inscricao + "|";
+            linha += Razao_Social + "|";
+            linha += Apelido + "|";
+            linha += Endereco + "|";
+            linha += Numero_Endereco + "|";
+            linha += Complemento + "|";
+            linha += Bairro + "|";
             // A null int? concatenates as an empty field.
-            briridor += Codigo_Municipio + "|";
-            briridor += UF + "|";
-            briridor += Codigo_Pais + "|";
-            briridor += CEP + "|";
-            briridor += Inscricao_Estadual + "|";
-            briridor += Inscricao_Municipal + "|";
-            briridor += Inscricao_Suframa + "|";
-            briridor += DDD + "|";
-            briridor += Telefone + "|";
-            briridor += FAX + "|";
+            linha += Codigo_Municipio + "|";
+            linha += UF + "|";
+            linha += Codigo_Pais + "|";
+            linha += CEP + "|";
+            linha += Inscricao_Estadual + "|";
+            linha += Inscricao_Municipal + "|";
+            linha += Inscricao_Suframa + "|";
+            linha += DDD + "|";
+            linha += Telefone + "|";
+            linha += FAX + "|";
             // The invariant culture keeps the "/" of the date format whatever the current culture.
             // Null gives an empty field.
-            briridor += (Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)) + "|";
-            briridor += Conta_Contabil + "|";
-            briridor += Conta_Contabil_Cliente + "|";
-            briridor += ConverterBooleanParaString(Agropecuario) + "|";
+            linha += (Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)) + "|";
+            linha += Conta_Contabil + "|";
+            linha += Conta_Contabil_Cliente + "|";
+            linha += ConverterBooleanParaString(Agropecuario) + "|";
             // Written as the enum's number, for example EmpresaPrivada becomes "7". Null gives an
             // empty field.
-            briridor += (int?)Natureza_Juridica + "|";
-            briridor += ConverterRegimeApuracaoParaString(Regime_Apuracao) + "|";
-            briridor += ConverterBooleanParaString(Contribuinte_ICMS) + "|";
+            linha += (int?)Natureza_Juridica + "|";
+            linha += ConverterRegimeApuracaoParaString(Regime_Apuracao) + "|";
+            linha += ConverterBooleanParaString(Contribuinte_ICMS) + "|";
             // The null-conditional makes a null rate an empty field, and the "|" is still
             // appended.
-            briridor += Aliquota_ICMS?.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace(".", "") + "|";
-            briridor += ConverterCategoriaEstabelecimentoParaString(Categoria_Estabelecimento) + "|";
-            briridor += Inscricao_Estadual_ST + "|";
-            briridor += Email + "|";
-            briridor += ConverterBooleanParaString(Interdependencia_Empresa) + "|";
-            briridor += ConverterBooleanParaString(Contribuinte_CPRB) + "|";
-            briridor += Processo_Administrativo_Judicial + "|";
+            linha += Aliquota_ICMS?.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace(".", "") + "|";
+            linha += ConverterCategoriaEstabelecimentoParaString(Categoria_Estabelecimento) + "|";
+            linha += Inscricao_Estadual_ST + "|";
+            linha += Email + "|";
+            linha += ConverterBooleanParaString(Interdependencia_Empresa) + "|";
+            linha += ConverterBooleanParaString(Contribuinte_CPRB) + "|";
+            linha += Processo_Administrativo_Judicial + "|";
             // CAEPF is written as "1", and null as an empty field.
-            briridor += (int?)Tipo_Inscricao + "|";
+            linha += (int?)Tipo_Inscricao + "|";
 
-            return briridor;
+            return linha;
         }
     }
 }

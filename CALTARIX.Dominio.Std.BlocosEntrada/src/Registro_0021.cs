@@ -71,12 +71,12 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         /// </summary>
         public override string ToString()
         {
-            string briridor = "|" + Identificacao_Registro + "|";
-            briridor += Data_Alteracao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
-            briridor += (int?)Campo_Alterado + "|";
-            briridor += Valor_Anterior_Alteracao + "|";
-            briridor += Valor_Posterior_Alteracao + "|";
-            return briridor;
+            string linha = "|" + Identificacao_Registro + "|";
+            linha += Data_Alteracao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
+            linha += (int?)Campo_Alterado + "|";
+            linha += Valor_Anterior_Alteracao + "|";
+            linha += Valor_Posterior_Alteracao + "|";
+            return linha;
         }
     }
 }

@@ -29,14 +29,14 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         /// </summary>
         public override string ToString()
         {
-            string briridor = "|";
+            string linha = "|";
 
-            briridor += $"{Identificacao_Registro}|";
-            briridor += $"{Sigla_Unidade_Comercializada}|";
-            briridor += $"{FormatarDecimal(Fator_Conversao, 3)}|";
-            briridor += $"{Codigo_Barras}|";
+            linha += $"{Identificacao_Registro}|";
+            linha += $"{Sigla_Unidade_Comercializada}|";
+            linha += $"{FormatarDecimal(Fator_Conversao, 3)}|";
+            linha += $"{Codigo_Barras}|";
 
-            return briridor;
+            return linha;
         }
     }
 }

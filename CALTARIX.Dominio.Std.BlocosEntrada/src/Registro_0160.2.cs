@@ -17,13 +17,13 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         public override string ToString()
         {
-            var briridor = "|";
-            briridor += this.Identificacao_Registro + "|";
+            var linha = "|";
+            linha += this.Identificacao_Registro + "|";
             // A null property concatenates as an empty string, so a missing field stays as an
             // empty slot and the field count never changes.
-            briridor += this.Codigo_Reduzido?.ToString() + "|";
-            briridor += this.Descricao_Grupo + "|";
-            return briridor;
+            linha += this.Codigo_Reduzido?.ToString() + "|";
+            linha += this.Descricao_Grupo + "|";
+            return linha;
         }
     }
 }

@@ -81,24 +81,24 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         public override string ToString()
         {
-            var briridor = "|";
-            briridor += this.Identificacao_Registro + "|";
-            briridor += this.Codigo_Reduzido?.ToString() + "|";
-            briridor += this.Classificacao_Contabil + "|";
-            briridor += ConverterTipoContaParaString(this.Tipo) + "|";
-            briridor += this.Descricao + "|";
+            var linha = "|";
+            linha += this.Identificacao_Registro + "|";
+            linha += this.Codigo_Reduzido?.ToString() + "|";
+            linha += this.Classificacao_Contabil + "|";
+            linha += ConverterTipoContaParaString(this.Tipo) + "|";
+            linha += this.Descricao + "|";
             // The invariant culture keeps the "/" of the format, so 5 March 2021 becomes
             // "05/03/2021" under any culture.
-            briridor += this.Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
-            briridor += ConverterSituacaoContaParaString(this.Situacao) + "|";
-            briridor += this.Data_Inativacao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
+            linha += this.Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
+            linha += ConverterSituacaoContaParaString(this.Situacao) + "|";
+            linha += this.Data_Inativacao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
             // The four statement link codes are written as plain integers. A null code leaves its
             // slot empty.
-            briridor += this.Codigo_Relacionamento_DLPA?.ToString() + "|";
-            briridor += this.Codigo_Relacionamento_DOAR?.ToString() + "|";
-            briridor += this.Codigo_Relacionamento_DRE?.ToString() + "|";
-            briridor += this.Codigo_Relacionamento_DMPL?.ToString() + "|";
-            return briridor;
+            linha += this.Codigo_Relacionamento_DLPA?.ToString() + "|";
+            linha += this.Codigo_Relacionamento_DOAR?.ToString() + "|";
+            linha += this.Codigo_Relacionamento_DRE?.ToString() + "|";
+            linha += this.Codigo_Relacionamento_DMPL?.ToString() + "|";
+            return linha;
         }
 
     }

@@ -16,12 +16,12 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         public override string ToString()
         {
-            var briridor = "|";
-            briridor += this.Identificacao_Registro + "|";
+            var linha = "|";
+            linha += this.Identificacao_Registro + "|";
             // A null Codigo gives an empty field, and the line is still "|0220||Descricao|".
-            briridor += this.Codigo?.ToString() + "|";
-            briridor += this.Descricao + "|";
-            return briridor;
+            linha += this.Codigo?.ToString() + "|";
+            linha += this.Descricao + "|";
+            return linha;
         }
     }
 }

@@ -16,12 +16,12 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         public override string ToString()
         {
-            var briridor = "|";
-            briridor += this.Identificacao_Registro + "|";
+            var linha = "|";
+            linha += this.Identificacao_Registro + "|";
             // A null code becomes an empty field. A "|" inside the text would add a column.
-            briridor += this.Codigo?.ToString() + "|";
-            briridor += this.Descricao + "|";
-            return briridor;
+            linha += this.Codigo?.ToString() + "|";
+            linha += this.Descricao + "|";
+            return linha;
         }
     }
 }

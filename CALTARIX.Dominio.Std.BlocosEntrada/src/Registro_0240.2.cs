@@ -21,15 +21,15 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         public override string ToString()
         {
-            var briridor = "|";
-            briridor += this.Identificacao_Registro + "|";
-            briridor += this.Codigo?.ToString() + "|";
-            briridor += this.Descricao + "|";
-            briridor += this.Codigo_Departamento?.ToString() + "|";
+            var linha = "|";
+            linha += this.Identificacao_Registro + "|";
+            linha += this.Codigo?.ToString() + "|";
+            linha += this.Descricao + "|";
+            linha += this.Codigo_Departamento?.ToString() + "|";
             // The date uses dd/MM/yyyy with "/" under any culture. A null date leaves the last
             // field empty, giving "...|Codigo_Departamento||".
-            briridor += this.Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
-            return briridor;
+            linha += this.Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
+            return linha;
         }
     }
 }

@@ -848,139 +848,139 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             // record therefore still has all separators, and each field's position is fixed by the
             // order of these statements. Inserting, removing or reordering a statement shifts
             // every field after it.
-            string briridor = "|";
+            string linha = "|";
 
             // Campos principais
-            briridor += Identificacao_Registro + "|";
+            linha += Identificacao_Registro + "|";
             // An empty, null or unmapped species code is written as "0", not as an empty field.
             // Any code that ObterCodiEsp does not recognise therefore still produces a value in
             // this position.
-            briridor += (ObterCodiEsp(Tab_Codigo_Especie)?.ToString() ?? "0") + "|";
+            linha += (ObterCodiEsp(Tab_Codigo_Especie)?.ToString() ?? "0") + "|";
             // Text fields are appended as they are, and null becomes an empty field. A value that
             // contains "|" would split into extra fields and misalign the rest of the line.
-            briridor += Inscricao_Fornecedor + "|";
-            briridor += (Codigo_Exclusao_DIEF?.ToString() ?? "") + "|";
-            briridor += (Codigo_Acumulador?.ToString() ?? "") + "|";
-            briridor += (CFOP?.ToString() ?? "") + "|";
-            briridor += (Segmento?.ToString() ?? "") + "|";
-            briridor += (Numero_Documento?.ToString() ?? "") + "|";
-            briridor += Serie + "|";
-            briridor += (Numero_Documento_Final?.ToString() ?? "") + "|";
+            linha += Inscricao_Fornecedor + "|";
+            linha += (Codigo_Exclusao_DIEF?.ToString() ?? "") + "|";
+            linha += (Codigo_Acumulador?.ToString() ?? "") + "|";
+            linha += (CFOP?.ToString() ?? "") + "|";
+            linha += (Segmento?.ToString() ?? "") + "|";
+            linha += (Numero_Documento?.ToString() ?? "") + "|";
+            linha += Serie + "|";
+            linha += (Numero_Documento_Final?.ToString() ?? "") + "|";
             // In a custom date format, "/" stands for the culture's date separator, so the dates
             // are written under the invariant culture to keep the slashes whatever the thread
             // culture. The same applies to every other "dd/MM/yyyy" field in this method.
-            briridor += (Data_Entrada?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
-            briridor += (Data_Emissao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
-            briridor += FormatarDecimal(Valor_Contabil, 2) + "|";
-            briridor += FormatarDecimal(Valor_Exclusao_DIEF, 2) + "|";
-            briridor += Observacao + "|";
+            linha += (Data_Entrada?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
+            linha += (Data_Emissao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
+            linha += FormatarDecimal(Valor_Contabil, 2) + "|";
+            linha += FormatarDecimal(Valor_Exclusao_DIEF, 2) + "|";
+            linha += Observacao + "|";
             // The letter converters write one letter per member; for example, FOB is written as
             // "F". They write an empty field for null and for any number that matches no member.
-            briridor += ConverterModalidadeFreteParaString(Modalidade_Frete) + "|";
-            briridor += ConverterEmitenteNotaFiscalParaString(Emitente_Nota_Fiscal) + "|";
-            briridor += (CFOP_Estendido?.ToString() ?? "") + "|";
-            briridor += (Codigo_Transferencia_Credito?.ToString() ?? "") + "|";
-            briridor += Codigo_Recolhimento_ISS_Retido + "|";
-            briridor += Codigo_Recolhimento_IRRF + "|";
-            briridor += (Codigo_Observacao?.ToString() ?? "") + "|";
-            briridor += (Data_Visto_Transferencia_Credito?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
-            briridor += ConverterFatoGeradorParaString(Fato_Gerador_CRF) + "|";
-            briridor += ConverterFatoGeradorParaString(Fato_Gerador_IRRF) + "|";
+            linha += ConverterModalidadeFreteParaString(Modalidade_Frete) + "|";
+            linha += ConverterEmitenteNotaFiscalParaString(Emitente_Nota_Fiscal) + "|";
+            linha += (CFOP_Estendido?.ToString() ?? "") + "|";
+            linha += (Codigo_Transferencia_Credito?.ToString() ?? "") + "|";
+            linha += Codigo_Recolhimento_ISS_Retido + "|";
+            linha += Codigo_Recolhimento_IRRF + "|";
+            linha += (Codigo_Observacao?.ToString() ?? "") + "|";
+            linha += (Data_Visto_Transferencia_Credito?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
+            linha += ConverterFatoGeradorParaString(Fato_Gerador_CRF) + "|";
+            linha += ConverterFatoGeradorParaString(Fato_Gerador_IRRF) + "|";
             // A value of exactly zero is written as a bare "0" instead of "0,00". Only frete,
             // seguro and despesas get this rule. A null value fails the comparison and falls
             // through to FormatarDecimal, which returns an empty field, so a null amount and a
             // zero amount still produce different output.
-            briridor += (Valor_Frete == 0 ? "0|" : FormatarDecimal(Valor_Frete, 2) + "|");
+            linha += (Valor_Frete == 0 ? "0|" : FormatarDecimal(Valor_Frete, 2) + "|");
             // Same rule as for frete: zero is written as "0", null as an empty field, and any
             // other amount with two decimal places.
-            briridor += (Valor_Seguro == 0 ? "0|" : FormatarDecimal(Valor_Seguro, 2) + "|");
+            linha += (Valor_Seguro == 0 ? "0|" : FormatarDecimal(Valor_Seguro, 2) + "|");
             // Same rule as for frete: zero is written as "0", null as an empty field, and any
             // other amount with two decimal places.
-            briridor += (Valor_Despesas == 0 ? "0|" : FormatarDecimal(Valor_Despesas, 2) + "|");
-            briridor += FormatarDecimal(Valor_PIS, 2) + "|";
-            briridor += (Codigo_Antecipacao_Tributaria?.ToString() ?? "") + "|";
-            briridor += FormatarDecimal(Valor_COFINS, 2) + "|";
-            briridor += FormatarDecimal(Valor_DARE, 2) + "|";
-            briridor += FormatarDecimal(Aliquota_DARE, 2) + "|";
+            linha += (Valor_Despesas == 0 ? "0|" : FormatarDecimal(Valor_Despesas, 2) + "|");
+            linha += FormatarDecimal(Valor_PIS, 2) + "|";
+            linha += (Codigo_Antecipacao_Tributaria?.ToString() ?? "") + "|";
+            linha += FormatarDecimal(Valor_COFINS, 2) + "|";
+            linha += FormatarDecimal(Valor_DARE, 2) + "|";
+            linha += FormatarDecimal(Aliquota_DARE, 2) + "|";
             // This field is an int, so it is written as a whole number with no comma and no
             // decimal places, unlike the decimal amounts around it.
-            briridor += (Valor_Base_Calculo_ICMS_ST?.ToString() ?? "") + "|";
-            briridor += FormatarDecimal(Entradas_Saidas_Isenta, 2) + "|";
-            briridor += FormatarDecimal(Outras_Entradas_Isentas, 2) + "|";
-            briridor += FormatarDecimal(Valor_Transporte_Base, 2) + "|";
-            briridor += (Codigo_Ressarcimento?.ToString() ?? "") + "|";
-            briridor += FormatarDecimal(Valor_Produtos, 2) + "|";
-            briridor += (Municipio_Origem?.ToString() ?? "") + "|";
+            linha += (Valor_Base_Calculo_ICMS_ST?.ToString() ?? "") + "|";
+            linha += FormatarDecimal(Entradas_Saidas_Isenta, 2) + "|";
+            linha += FormatarDecimal(Outras_Entradas_Isentas, 2) + "|";
+            linha += FormatarDecimal(Valor_Transporte_Base, 2) + "|";
+            linha += (Codigo_Ressarcimento?.ToString() ?? "") + "|";
+            linha += FormatarDecimal(Valor_Produtos, 2) + "|";
+            linha += (Municipio_Origem?.ToString() ?? "") + "|";
             // Enums without a letter converter are written as their numeric value; for example,
             // DocumentoCancelado is written as "2". A number cast into the enum that matches no
             // member is also written as that number.
-            briridor += (((int?)Situacao_Nota)?.ToString() ?? "") + "|";
-            briridor += (Codigo_Situacao_Tributaria?.ToString() ?? "") + "|";
-            briridor += (Sub_Serie?.ToString() ?? "") + "|";
-            briridor += Inscricao_Estadual_Fornecedor + "|";
-            briridor += Inscricao_Municipal_Fornecedor + "|";
-            briridor += Codigo_Operacao_Prestacao + "|";
-            briridor += FormatarDecimal(Valor_Deduzido_Receita_Tributavel, 2) + "|";
-            briridor += (Competencia?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
-            briridor += (Operacao?.ToString() ?? "") + "|";
-            briridor += Numero_Parecer_Fiscal + "|";
-            briridor += (Data_Parecer_Fiscal?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
-            briridor += Numero_Declaracao_Importacao + "|";
+            linha += (((int?)Situacao_Nota)?.ToString() ?? "") + "|";
+            linha += (Codigo_Situacao_Tributaria?.ToString() ?? "") + "|";
+            linha += (Sub_Serie?.ToString() ?? "") + "|";
+            linha += Inscricao_Estadual_Fornecedor + "|";
+            linha += Inscricao_Municipal_Fornecedor + "|";
+            linha += Codigo_Operacao_Prestacao + "|";
+            linha += FormatarDecimal(Valor_Deduzido_Receita_Tributavel, 2) + "|";
+            linha += (Competencia?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
+            linha += (Operacao?.ToString() ?? "") + "|";
+            linha += Numero_Parecer_Fiscal + "|";
+            linha += (Data_Parecer_Fiscal?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
+            linha += Numero_Declaracao_Importacao + "|";
             // Written as "S", "N" or an empty field.
-            briridor += ConverterBooleanParaString(Possui_Beneficio_Fiscal) + "|";
-            briridor += Chave_NFe + "|";
-            briridor += Codigo_Recolhimento_FETHAB + "|";
-            briridor += ConverterResponsavelFETHABParaString(Responsavel_FETHAB) + "|";
-            briridor += (CFOP_Documento_Fiscal?.ToString() ?? "") + "|";
-            briridor += (((int?)Tipo_CTe)?.ToString() ?? "") + "|";
-            briridor += CTe_Referencia + "|";
-            briridor += (((int?)Modalidade_Importacao)?.ToString() ?? "") + "|";
-            briridor += (Codigo_Informacao_Complementar?.ToString() ?? "") + "|";
-            briridor += Informacao_Complementar + "|";
-            briridor += (Classe_Consumo?.ToString() ?? "") + "|";
-            briridor += (Tipo_Ligacao?.ToString() ?? "") + "|";
-            briridor += (Grupo_Tensao?.ToString() ?? "") + "|";
-            briridor += (Tipo_Assinante?.ToString() ?? "") + "|";
-            briridor += (KWH_Consumido?.ToString() ?? "") + "|";
-            briridor += FormatarDecimal(Valor_Fornecido_Consumido, 2) + "|";
-            briridor += FormatarDecimal(Valor_Cobrado_Terceiros, 2) + "|";
-            briridor += (((int?)Tipo_Documento_Importacao)?.ToString() ?? "") + "|";
-            briridor += Numero_Ato_Drawback + "|";
-            briridor += (((int?)Natureza_Frete_PIS_COFINS)?.ToString() ?? "") + "|";
-            briridor += (CST_PIS_COFINS?.ToString() ?? "") + "|";
-            briridor += (((int?)Base_Credito_PIS_COFINS)?.ToString() ?? "") + "|";
-            briridor += FormatarDecimal(Valor_Servicos_PIS_COFINS, 2) + "|";
-            briridor += FormatarDecimal(Base_Calculo_PIS_COFINS, 2) + "|";
-            briridor += FormatarDecimal(Aliquota_PIS, 2) + "|";
-            briridor += FormatarDecimal(Aliquota_COFINS, 2) + "|";
-            briridor += Chave_NFSe + "|";
-            briridor += Numero_Processo_Ato + "|";
-            briridor += (((int?)Origem_Processo)?.ToString() ?? "") + "|";
-            briridor += (Data_Escrituracao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
-            briridor += (CFPS?.ToString() ?? "") + "|";
-            briridor += (Natureza_Receita_PIS_COFINS?.ToString() ?? "") + "|";
-            briridor += (((int?)CST_IPI)?.ToString() ?? "") + "|";
-            briridor += (Lancamentos_SCP?.ToString() ?? "") + "|";
-            briridor += (((int?)Tipo_Servico)?.ToString() ?? "") + "|";
-            briridor += (Municipio_Destino?.ToString() ?? "") + "|";
-            briridor += FormatarDecimal(Pedagio, 2) + "|";
-            briridor += FormatarDecimal(Valor_IPI, 2) + "|";
-            briridor += FormatarDecimal(ICMS_ST, 2) + "|";
+            linha += ConverterBooleanParaString(Possui_Beneficio_Fiscal) + "|";
+            linha += Chave_NFe + "|";
+            linha += Codigo_Recolhimento_FETHAB + "|";
+            linha += ConverterResponsavelFETHABParaString(Responsavel_FETHAB) + "|";
+            linha += (CFOP_Documento_Fiscal?.ToString() ?? "") + "|";
+            linha += (((int?)Tipo_CTe)?.ToString() ?? "") + "|";
+            linha += CTe_Referencia + "|";
+            linha += (((int?)Modalidade_Importacao)?.ToString() ?? "") + "|";
+            linha += (Codigo_Informacao_Complementar?.ToString() ?? "") + "|";
+            linha += Informacao_Complementar + "|";
+            linha += (Classe_Consumo?.ToString() ?? "") + "|";
+            linha += (Tipo_Ligacao?.ToString() ?? "") + "|";
+            linha += (Grupo_Tensao?.ToString() ?? "") + "|";
+            linha += (Tipo_Assinante?.ToString() ?? "") + "|";
+            linha += (KWH_Consumido?.ToString() ?? "") + "|";
+            linha += FormatarDecimal(Valor_Fornecido_Consumido, 2) + "|";
+            linha += FormatarDecimal(Valor_Cobrado_Terceiros, 2) + "|";
+            linha += (((int?)Tipo_Documento_Importacao)?.ToString() ?? "") + "|";
+            linha += Numero_Ato_Drawback + "|";
+            linha += (((int?)Natureza_Frete_PIS_COFINS)?.ToString() ?? "") + "|";
+            linha += (CST_PIS_COFINS?.ToString() ?? "") + "|";
+            linha += (((int?)Base_Credito_PIS_COFINS)?.ToString() ?? "") + "|";
+            linha += FormatarDecimal(Valor_Servicos_PIS_COFINS, 2) + "|";
+            linha += FormatarDecimal(Base_Calculo_PIS_COFINS, 2) + "|";
+            linha += FormatarDecimal(Aliquota_PIS, 2) + "|";
+            linha += FormatarDecimal(Aliquota_COFINS, 2) + "|";
+            linha += Chave_NFSe + "|";
+            linha += Numero_Processo_Ato + "|";
+            linha += (((int?)Origem_Processo)?.ToString() ?? "") + "|";
+            linha += (Data_Escrituracao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
+            linha += (CFPS?.ToString() ?? "") + "|";
+            linha += (Natureza_Receita_PIS_COFINS?.ToString() ?? "") + "|";
+            linha += (((int?)CST_IPI)?.ToString() ?? "") + "|";
+            linha += (Lancamentos_SCP?.ToString() ?? "") + "|";
+            linha += (((int?)Tipo_Servico)?.ToString() ?? "") + "|";
+            linha += (Municipio_Destino?.ToString() ?? "") + "|";
+            linha += FormatarDecimal(Pedagio, 2) + "|";
+            linha += FormatarDecimal(Valor_IPI, 2) + "|";
+            linha += FormatarDecimal(ICMS_ST, 2) + "|";
             // The full numeric code is written; for example, LimpezaConservacao is written as
             // "100000001".
-            briridor += (((int?)Classificacao_Servicos_EFD_Reinf)?.ToString() ?? "") + "|";
-            briridor += (((int?)Indicativo_Prestacao_Servico_EFD_Reinf)?.ToString() ?? "") + "|";
+            linha += (((int?)Classificacao_Servicos_EFD_Reinf)?.ToString() ?? "") + "|";
+            linha += (((int?)Indicativo_Prestacao_Servico_EFD_Reinf)?.ToString() ?? "") + "|";
             // This value was already capped at 255 characters by its setter.
-            briridor += Numero_Documento_Arrecadacao + "|";
-            briridor += (((int?)Tipo_Titulo)?.ToString() ?? "") + "|";
+            linha += Numero_Documento_Arrecadacao + "|";
+            linha += (((int?)Tipo_Titulo)?.ToString() ?? "") + "|";
             // This value was already capped at 255 characters by its setter.
-            briridor += Identificacao + "|";
-            briridor += FormatarDecimal(ICMS_Desonerado, 2) + "|";
-            briridor += FormatarDecimal(IPI_Devolucao, 2) + "|";
+            linha += Identificacao + "|";
+            linha += FormatarDecimal(ICMS_Desonerado, 2) + "|";
+            linha += FormatarDecimal(IPI_Devolucao, 2) + "|";
 
             // Only this record's own fields are written. The child records held in the Registros_
             // lists are not part of this line and must be written separately.
-            return briridor;
+            return linha;
         }
     }
 }

@@ -35,12 +35,12 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         public override string ToString()
         {
-            var briridor = "|" + Identificacao_Registro + "|";
+            var linha = "|" + Identificacao_Registro + "|";
             // A missing code leaves the field empty; otherwise the enum's number is written, e.g.
             // InteresseFisco gives 1.
-            briridor += (Codigo_Informacao_Complementar.HasValue ? ((int)Codigo_Informacao_Complementar).ToString() : "") + "|";
-            briridor += Descricao + "|";
-            return briridor;
+            linha += (Codigo_Informacao_Complementar.HasValue ? ((int)Codigo_Informacao_Complementar).ToString() : "") + "|";
+            linha += Descricao + "|";
+            return linha;
         }
     }
 }

@@ -33,12 +33,12 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         public override string ToString()
         {
-            var briridor = "|" + Identificacao_Registro + "|";
+            var linha = "|" + Identificacao_Registro + "|";
             // An unset code writes an empty field, otherwise its number, e.g.
             // InteresseContribuinte gives 2.
-            briridor += (Codigo_Observacao.HasValue ? ((int)Codigo_Observacao).ToString() : "") + "|";
-            briridor += Descricao + "|";
-            return briridor;
+            linha += (Codigo_Observacao.HasValue ? ((int)Codigo_Observacao).ToString() : "") + "|";
+            linha += Descricao + "|";
+            return linha;
         }
     }
 }

@@ -183,30 +183,30 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         /// </summary>
         public override string ToString()
         {
-            var briridor = "|" + Identificacao_Registro + "|";
+            var linha = "|" + Identificacao_Registro + "|";
             // Codigo_Imposto is not nullable, so it is always written; if it was never set it
             // prints 0, which matches no named code.
-            briridor += (int)Codigo_Imposto + "|";
-            briridor += FormatarDecimal(Percentual_Reducao_Base_Calculo, 2) + "|";
-            briridor += FormatarDecimal(Base_Calculo, 2) + "|";
+            linha += (int)Codigo_Imposto + "|";
+            linha += FormatarDecimal(Percentual_Reducao_Base_Calculo, 2) + "|";
+            linha += FormatarDecimal(Base_Calculo, 2) + "|";
             // The tax code is passed along because it decides how many decimals the rate gets.
-            briridor += FormatarAliquota(Aliquota, (int)Codigo_Imposto) + "|";
-            briridor += FormatarDecimal(Valor_Imposto, 2) + "|";
-            briridor += FormatarDecimal(Valor_Isentas, 2) + "|";
-            briridor += FormatarDecimal(Valor_Outras, 2) + "|";
-            briridor += FormatarDecimal(Valor_IPI, 2) + "|";
-            briridor += FormatarDecimal(Valor_Substituicao_Tributaria, 2) + "|";
-            briridor += FormatarDecimal(Valor_Contabil, 2) + "|";
+            linha += FormatarAliquota(Aliquota, (int)Codigo_Imposto) + "|";
+            linha += FormatarDecimal(Valor_Imposto, 2) + "|";
+            linha += FormatarDecimal(Valor_Isentas, 2) + "|";
+            linha += FormatarDecimal(Valor_Outras, 2) + "|";
+            linha += FormatarDecimal(Valor_IPI, 2) + "|";
+            linha += FormatarDecimal(Valor_Substituicao_Tributaria, 2) + "|";
+            linha += FormatarDecimal(Valor_Contabil, 2) + "|";
             // Written as given, with no length cut, unlike the other text fields.
-            briridor += Codigo_Recolhimento_Imposto + "|";
-            briridor += FormatarDecimal(Valor_Nao_Tributadas, 2) + "|";
-            briridor += FormatarDecimal(Valor_Parcela_Reduzida, 2) + "|";
-            briridor += FormatarDecimal(Aliquota_Interestadual, 2) + "|";
-            briridor += Natureza_Rendimento + "|";
-            briridor += (Tipo_Deducao.HasValue ? ((int)Tipo_Deducao).ToString() : "") + "|";
-            briridor += Tipo_Isencao + "|";
-            briridor += Descricao + "|";
-            return briridor;
+            linha += Codigo_Recolhimento_Imposto + "|";
+            linha += FormatarDecimal(Valor_Nao_Tributadas, 2) + "|";
+            linha += FormatarDecimal(Valor_Parcela_Reduzida, 2) + "|";
+            linha += FormatarDecimal(Aliquota_Interestadual, 2) + "|";
+            linha += Natureza_Rendimento + "|";
+            linha += (Tipo_Deducao.HasValue ? ((int)Tipo_Deducao).ToString() : "") + "|";
+            linha += Tipo_Isencao + "|";
+            linha += Descricao + "|";
+            return linha;
         }
     }
 }

@@ -49,18 +49,18 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         /// </summary>
         public override string ToString()
         {
-            string briridor = "|";
-            briridor += $"{this.Identificacao_Registro}|";
-            briridor += $"{this.Data_Lancamento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
-            briridor += $"{this.Conta_Contabil_Debito}|";
-            briridor += $"{this.Conta_Contabil_Credito}|";
-            briridor += $"{FormatarDecimal(this.Valor_Lancamento, 2)}|";
-            briridor += $"{this.Codigo_Historico_Contabil}|";
-            briridor += $"{this.Descricao_Historico_Contabil}|";
-            briridor += $"{this.Usuario}|";
-            briridor += $"{this.Codigo_Filial}|";
+            string linha = "|";
+            linha += $"{this.Identificacao_Registro}|";
+            linha += $"{this.Data_Lancamento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
+            linha += $"{this.Conta_Contabil_Debito}|";
+            linha += $"{this.Conta_Contabil_Credito}|";
+            linha += $"{FormatarDecimal(this.Valor_Lancamento, 2)}|";
+            linha += $"{this.Codigo_Historico_Contabil}|";
+            linha += $"{this.Descricao_Historico_Contabil}|";
+            linha += $"{this.Usuario}|";
+            linha += $"{this.Codigo_Filial}|";
 
-            return briridor;
+            return linha;
         }
     }
 }

@@ -20,13 +20,13 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         /// </summary>
         public override string ToString()
         {
-            string briridor = "|";
-            briridor += $"{this.Identificacao_Registro}|";
-            briridor += $"{this.Codigo_Centro_Custos_Debito}|";
-            briridor += $"{this.Codigo_Centro_Custos_Credito}|";
-            briridor += $"{FormatarDecimal(this.Valor_Rateio, 2)}|";
+            string linha = "|";
+            linha += $"{this.Identificacao_Registro}|";
+            linha += $"{this.Codigo_Centro_Custos_Debito}|";
+            linha += $"{this.Codigo_Centro_Custos_Credito}|";
+            linha += $"{FormatarDecimal(this.Valor_Rateio, 2)}|";
 
-            return briridor;
+            return linha;
         }
     }
 }

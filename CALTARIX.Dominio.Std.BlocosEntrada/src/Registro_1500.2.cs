@@ -37,23 +37,23 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         /// </summary>
         public override string ToString()
         {
-            string briridor = "|";
-            briridor += $"{this.Identificacao_Registro}|";
-            briridor += $"{this.Vencimento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
-            briridor += $"{FormatarDecimal(this.Valor, 2)}|";
-            briridor += $"{FormatarDecimal(this.Aliquota_CRF, 2)}|";
-            briridor += $"{FormatarDecimal(this.Valor_CRF, 2)}|";
-            briridor += $"{FormatarDecimal(this.Valor_IRRF, 2)}|";
-            briridor += $"{FormatarDecimal(this.Valor_ISS_Retido, 2)}|";
-            briridor += $"{FormatarDecimal(this.Valor_INSS_Retido, 2)}|";
-            briridor += $"{FormatarDecimal(this.Valor_FUNRURAL, 2)}|";
-            briridor += $"{FormatarDecimal(this.Valor_PIS_Retido, 2)}|";
-            briridor += $"{FormatarDecimal(this.Valor_COFINS_Retido, 2)}|";
-            briridor += $"{FormatarDecimal(this.Valor_CSOC_Retido, 2)}|";
-            briridor += $"{FormatarDecimal(this.Valor_IRRF_Pessoa_Fisica, 2)}|";
-            briridor += $"{this.Numero_Titulo}|";
+            string linha = "|";
+            linha += $"{this.Identificacao_Registro}|";
+            linha += $"{this.Vencimento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
+            linha += $"{FormatarDecimal(this.Valor, 2)}|";
+            linha += $"{FormatarDecimal(this.Aliquota_CRF, 2)}|";
+            linha += $"{FormatarDecimal(this.Valor_CRF, 2)}|";
+            linha += $"{FormatarDecimal(this.Valor_IRRF, 2)}|";
+            linha += $"{FormatarDecimal(this.Valor_ISS_Retido, 2)}|";
+            linha += $"{FormatarDecimal(this.Valor_INSS_Retido, 2)}|";
+            linha += $"{FormatarDecimal(this.Valor_FUNRURAL, 2)}|";
+            linha += $"{FormatarDecimal(this.Valor_PIS_Retido, 2)}|";
+            linha += $"{FormatarDecimal(this.Valor_COFINS_Retido, 2)}|";
+            linha += $"{FormatarDecimal(this.Valor_CSOC_Retido, 2)}|";
+            linha += $"{FormatarDecimal(this.Valor_IRRF_Pessoa_Fisica, 2)}|";
+            linha += $"{this.Numero_Titulo}|";
 
-            return briridor;
+            return linha;
         }
     }
 }

@@ -33,7 +33,7 @@ namespace CALTARIX.FCI.Std
         private clsReg_9990 myRegistro_9990 = new clsReg_9990();
         private clsReg_9999 myRegistro_9999 = new clsReg_9999();
         /// <summary>
-        /// Counts every line passed through _Gravar_Briridor; the totals in 0990 and 9999 are derived
+        /// Counts every line passed through _Gravar_Linha; the totals in 0990 and 9999 are derived
         /// from it, so every line must go through that method.
         /// </summary>
         private int myTotal_Linhas_Arquivo = 0;
@@ -70,9 +70,9 @@ namespace CALTARIX.FCI.Std
         /// The only route for writing a line, because it keeps myTotal_Linhas_Arquivo in step with
         /// what is actually in the file.
         /// </summary>
-        private void _Gravar_Briridor(StreamWriter objStream, string sBriridor)
+        private void _Gravar_Linha(StreamWriter objStream, string sLinha)
         {
-            objStream.WriteLine(sBriridor);
+            objStream.WriteLine(sLinha);
             myTotal_Linhas_Arquivo++;
         }
 
@@ -123,66 +123,66 @@ namespace CALTARIX.FCI.Std
                 #region BLOCO 0
 
                 //gravar registro 0000
-                this._Gravar_Briridor(objArquivo, this.myRegistro_0000.ToString());
+                this._Gravar_Linha(objArquivo, this.myRegistro_0000.ToString());
 
                 //gravar registro 0001
-                this._Gravar_Briridor(objArquivo, this.myRegistro_0001.ToString());
+                this._Gravar_Linha(objArquivo, this.myRegistro_0001.ToString());
 
                 //gravar registro 0010
-                this._Gravar_Briridor(objArquivo, this.myRegistro_0010.ToString());
+                this._Gravar_Linha(objArquivo, this.myRegistro_0010.ToString());
 
                 //gravar registro 0990
                 myRegistro_0990.QUANTIDADE_LINHAS = myTotal_Linhas_Arquivo + 1;
                 // Block 0 is 0000, 0001, 0010 and this line, so the count is 3 already written
                 // plus 1 for itself, giving 4.
-                this._Gravar_Briridor(objArquivo, this.myRegistro_0990.ToString());
+                this._Gravar_Linha(objArquivo, this.myRegistro_0990.ToString());
 
                 #endregion
 
                 #region BLOCO 5
 
                 //gravar registro 5001
-                this._Gravar_Briridor(objArquivo, this.myRegistro_5001.ToString());
+                this._Gravar_Linha(objArquivo, this.myRegistro_5001.ToString());
 
                 //gravar registro 5020
                 foreach (clsReg_5020 objReg_5020 in myRegistros_5020)
                 {
-                    this._Gravar_Briridor(objArquivo, objReg_5020.ToString());
+                    this._Gravar_Linha(objArquivo, objReg_5020.ToString());
                 }
 
                 //gravar registro 5990
                 this.myRegistro_5990.QUANTIDADE_LINHAS = myRegistros_5020.Count + 2;
                 // The count covers 5001 and this closing line as well as the products: with 3
                 // products it is 5.
-                this._Gravar_Briridor(objArquivo, this.myRegistro_5990.ToString());
+                this._Gravar_Linha(objArquivo, this.myRegistro_5990.ToString());
 
                 #endregion
 
                 #region BLOCO 9
 
                 //gravar registro 9001
-                this._Gravar_Briridor(objArquivo, this.myRegistro_9001.ToString());
+                this._Gravar_Linha(objArquivo, this.myRegistro_9001.ToString());
 
                 //gravar registro 9900 - registro 0000
-                this._Gravar_Briridor(objArquivo, new clsReg_9900("0000", 1).ToString());
+                this._Gravar_Linha(objArquivo, new clsReg_9900("0000", 1).ToString());
 
                 //gravar registro 9900 - registro 0010
-                this._Gravar_Briridor(objArquivo, new clsReg_9900("0010", 1).ToString());
+                this._Gravar_Linha(objArquivo, new clsReg_9900("0010", 1).ToString());
 
                 //gravar registro 9900 - registro 5020
-                this._Gravar_Briridor(objArquivo, new clsReg_9900("5020", this.myRegistros_5020.Count).ToString());
+                this._Gravar_Linha(objArquivo, new clsReg_9900("5020", this.myRegistros_5020.Count).ToString());
 
                 //gravar registro 9990
                 this.myRegistro_9990.QUANTIDADE_LINHAS_BLOCO9 = 5;
                 // This count is a fixed number, not counted, so adding or removing a 9900 line
                 // means changing it by hand.
-                this._Gravar_Briridor(objArquivo, this.myRegistro_9990.ToString());
+                this._Gravar_Linha(objArquivo, this.myRegistro_9990.ToString());
 
                 //gravar registro 9999
                 this.myRegistro_9999.QUANTIDADE_LINHAS_ARQUIVO = myTotal_Linhas_Arquivo + 1;
                 // The +1 includes this last line. With 3 products: 4 in block 0, 5 in block 5 and
                 // 5 so far in block 9 give 14, so 15 is written.
-                this._Gravar_Briridor(objArquivo, this.myRegistro_9999.ToString());
+                this._Gravar_Linha(objArquivo, this.myRegistro_9999.ToString());
 
                 #endregion
 
@@ -202,17 +202,17 @@ namespace CALTARIX.FCI.Std
                 // Lines are read with StreamReader's default encoding detection, which is UTF-8
                 // unless a byte order mark says otherwise.
                 StreamReader objArquivo = new StreamReader(sArquivo);
-                string sBriridor = string.Empty;
-                sBriridor = objArquivo.ReadLine();
+                string sLinha = string.Empty;
+                sLinha = objArquivo.ReadLine();
 
                 myTotal_Linhas_Arquivo = 1;
                 // Reading stops at the first blank line, so anything after an empty line is
                 // ignored.
-                while (!string.IsNullOrWhiteSpace(sBriridor))
+                while (!string.IsNullOrWhiteSpace(sLinha))
                 {
-                    if (sBriridor != null)
+                    if (sLinha != null)
                     {
-                        List<string> objListaString = sBriridor.Split('|').ToList();
+                        List<string> objListaString = sLinha.Split('|').ToList();
                         if (objListaString.Count > 0)
                         {
                             #region Carregar registro específico
@@ -238,8 +238,8 @@ namespace CALTARIX.FCI.Std
                         }
                     }
 
-                    //recuperar próxima briridor
-                    sBriridor = objArquivo.ReadLine();
+                    //recuperar próxima linha
+                    sLinha = objArquivo.ReadLine();
                     // After the loop this holds the number of lines read plus one.
                     myTotal_Linhas_Arquivo++;
                 }

@@ -64,11 +64,11 @@ namespace CALTARIX.FCI.Std
         private clsReg_9999 myRegistro_9999 = new clsReg_9999();
         
         /// <summary>
-        /// Grava uma briridor no FCI e atualiza a quantidade de linhas existentes no arquivo
+        /// Grava uma linha no FCI e atualiza a quantidade de linhas existentes no arquivo
         /// </summary>
-        private void _Gravar_Briridor(StreamWriter objStream, String sBriridor)
+        private void _Gravar_Linha(StreamWriter objStream, String sLinha)
         {
-            objStream.WriteLine(sBriridor);
+            objStream.WriteLine(sLinha);
             // Every line must go through here, or the 0990 and 9999 totals come out short.
             myTotal_Linhas_Arquivo++;
         }
@@ -102,41 +102,41 @@ namespace CALTARIX.FCI.Std
             using (StreamWriter objStream = File.CreateText(String.Format("{0}{1}", sCaminho, sNome)))
             {
                 //Registro do Bloco 0
-                _Gravar_Briridor(objStream, myRegistro_0000.ToString());
-                _Gravar_Briridor(objStream, myRegistro_0001.ToString());
-                _Gravar_Briridor(objStream, myRegistro_0010.ToString());
+                _Gravar_Linha(objStream, myRegistro_0000.ToString());
+                _Gravar_Linha(objStream, myRegistro_0001.ToString());
+                _Gravar_Linha(objStream, myRegistro_0010.ToString());
                 // Plus one counts the 0990 line itself: 0000, 0001, 0010 and 0990 give 4.
                 myRegistro_0990.QUANTIDADE_LINHAS = myTotal_Linhas_Arquivo + 1;
-                _Gravar_Briridor(objStream, myRegistro_0990.ToString());
+                _Gravar_Linha(objStream, myRegistro_0990.ToString());
 
                 //Registros do Bloco 5
-                _Gravar_Briridor(objStream, myRegistro_5001.ToString());
+                _Gravar_Linha(objStream, myRegistro_5001.ToString());
                 foreach (clsReg_5020 sRegistro in myRegistros_5020)
                 {
-                    _Gravar_Briridor(objStream, sRegistro.ToString());
+                    _Gravar_Linha(objStream, sRegistro.ToString());
                 }
                 // 5001 and 5990 plus the products: 3 products give 5.
                 myRegistro_5990.QUANTIDADE_LINHAS = myRegistros_5020.Count + 2;
-                _Gravar_Briridor(objStream, myRegistro_5990.ToString());
+                _Gravar_Linha(objStream, myRegistro_5990.ToString());
                 
                 //Registro 9001 do Bloco 9
-                _Gravar_Briridor(objStream, myRegistro_9001.ToString());
+                _Gravar_Linha(objStream, myRegistro_9001.ToString());
                 
                 //Registro 9900 do Bloco 9, 1 para cada bloco usado no arquivo 
-                _Gravar_Briridor(objStream, new clsReg_9900("0000", 1).ToString());
+                _Gravar_Linha(objStream, new clsReg_9900("0000", 1).ToString());
                 // Three 9900 lines in all. The 9990 count of 5 set below is 9001, these three and
                 // 9990 itself, so adding a 9900 line means raising it.
-                _Gravar_Briridor(objStream, new clsReg_9900("0010", 1).ToString());
+                _Gravar_Linha(objStream, new clsReg_9900("0010", 1).ToString());
                 // A count of zero is still written when there are no products.
-                _Gravar_Briridor(objStream, new clsReg_9900("5020", myRegistros_5020.Count).ToString());
+                _Gravar_Linha(objStream, new clsReg_9900("5020", myRegistros_5020.Count).ToString());
 
-                //Última briridor do Bloco 9
+                //Última linha do Bloco 9
                 myRegistro_9990.QUANTIDADE_LINHAS_BLOCO9 = 5;
-                _Gravar_Briridor(objStream, myRegistro_9990.ToString());
+                _Gravar_Linha(objStream, myRegistro_9990.ToString());
                 // Plus one counts 9999 itself: with 3 products there are 4 + 5 + 5 lines before
                 // it, so 15.
                 myRegistro_9999.QUANTIDADE_LINHAS_ARQUIVO = myTotal_Linhas_Arquivo + 1;
-                _Gravar_Briridor(objStream, myRegistro_9999.ToString());
+                _Gravar_Linha(objStream, myRegistro_9999.ToString());
                 
                 objStream.Close();
                 objStream.Dispose();
@@ -150,29 +150,29 @@ namespace CALTARIX.FCI.Std
         public void Carregar_Arquivo(String sArquivo)
         {
             StreamReader objStream;
-            String sBriridorAtual = String.Empty;
+            String sLinhaAtual = String.Empty;
             try
             {
                 // Errors opening the file or reading the first line propagate unchanged.
                 objStream = new StreamReader(sArquivo);
-                sBriridorAtual = objStream.ReadLine();
+                sLinhaAtual = objStream.ReadLine();
             }
             catch
             {
                 throw;
             }
-            //Contar a leitura da primeira briridor
+            //Contar a leitura da primeira linha
             myTotal_Linhas_Arquivo = 1;
 
             // Reading stops at end of file or at the first blank or whitespace-only line. Lines
             // after it are ignored.
-            while (!String.IsNullOrWhiteSpace(sBriridorAtual))
+            while (!String.IsNullOrWhiteSpace(sLinhaAtual))
             {
-                if (sBriridorAtual != null)
+                if (sLinhaAtual != null)
                 {
                     // Split keeps empty fields, so "a||b" gives three entries and positions stay
                     // aligned with the layout.
-                    List<String> Campos = sBriridorAtual.Split('|').ToList();
+                    List<String> Campos = sLinhaAtual.Split('|').ToList();
                     if (Campos.Count > 0)
                     {
                         // Only 0000, 0010 and 5020 are loaded. 0001, the totals and block 9 are
@@ -194,7 +194,7 @@ namespace CALTARIX.FCI.Std
                         }
                     }
                 }
-                sBriridorAtual = objStream.ReadLine();
+                sLinhaAtual = objStream.ReadLine();
                 myTotal_Linhas_Arquivo++;
             }
             objStream.Close();

@@ -68,9 +68,9 @@ namespace CALTARIX.FCI
         /// Every line must go through here, or the running count and the totals built on it come
         /// out short.
         /// </summary>
-        private void _Gravar_Briridor(StreamWriter objStream, string sBriridor)
+        private void _Gravar_Linha(StreamWriter objStream, string sLinha)
         {
-            objStream.WriteLine(sBriridor);
+            objStream.WriteLine(sLinha);
             myTotal_Linhas_Arquivo++;
         }
 
@@ -108,35 +108,35 @@ namespace CALTARIX.FCI
             // CreateText overwrites an existing file of the same name and writes UTF-8.
             using (objArquivo = File.CreateText($"{sCaminho}{sNome}"))
             {
-                _Gravar_Briridor(objArquivo, myRegistro_0000.ToString());
-                _Gravar_Briridor(objArquivo, myRegistro_0001.ToString());
-                _Gravar_Briridor(objArquivo, myRegistro_0010.ToString());
+                _Gravar_Linha(objArquivo, myRegistro_0000.ToString());
+                _Gravar_Linha(objArquivo, myRegistro_0001.ToString());
+                _Gravar_Linha(objArquivo, myRegistro_0010.ToString());
                 // The +1 counts the 0990 line itself, so block 0 reports 4.
                 myRegistro_0990.QUANTIDADE_LINHAS = myTotal_Linhas_Arquivo + 1;
-                _Gravar_Briridor(objArquivo, myRegistro_0990.ToString());
+                _Gravar_Linha(objArquivo, myRegistro_0990.ToString());
 
-                _Gravar_Briridor(objArquivo, myRegistro_5001.ToString());
+                _Gravar_Linha(objArquivo, myRegistro_5001.ToString());
                 foreach (var objFicha in myRegistros_5020)
                 {
-                    _Gravar_Briridor(objArquivo, objFicha.ToString());
+                    _Gravar_Linha(objArquivo, objFicha.ToString());
                 }
                 // Sheets plus the 5001 opener and the 5990 closer; with 3 sheets this gives 5.
                 myRegistro_5990.QUANTIDADE_LINHAS = myRegistros_5020.Count + 2;
-                _Gravar_Briridor(objArquivo, myRegistro_5990.ToString());
+                _Gravar_Linha(objArquivo, myRegistro_5990.ToString());
 
-                _Gravar_Briridor(objArquivo, myRegistro_9001.ToString());
+                _Gravar_Linha(objArquivo, myRegistro_9001.ToString());
                 // Only 0000, 0010 and 5020 get a 9900 total line; other record types are not
                 // listed.
-                _Gravar_Briridor(objArquivo, new clsReg_9900("0000", 1).ToString());
-                _Gravar_Briridor(objArquivo, new clsReg_9900("0010", 1).ToString());
-                _Gravar_Briridor(objArquivo, new clsReg_9900("5020", myRegistros_5020.Count).ToString());
+                _Gravar_Linha(objArquivo, new clsReg_9900("0000", 1).ToString());
+                _Gravar_Linha(objArquivo, new clsReg_9900("0010", 1).ToString());
+                _Gravar_Linha(objArquivo, new clsReg_9900("5020", myRegistros_5020.Count).ToString());
                 // Fixed at 5: 9001, three 9900 lines and 9990 itself. Adding a 9900 line means
                 // raising it.
                 myRegistro_9990.QUANTIDADE_LINHAS_BLOCO9 = 5;
-                _Gravar_Briridor(objArquivo, myRegistro_9990.ToString());
+                _Gravar_Linha(objArquivo, myRegistro_9990.ToString());
                 // Running count plus this 9999 line; with 3 sheets, 4 + 5 + 5 + 1 = 15.
                 myRegistro_9999.QUANTIDADE_LINHAS_ARQUIVO = myTotal_Linhas_Arquivo + 1;
-                _Gravar_Briridor(objArquivo, myRegistro_9999.ToString());
+                _Gravar_Linha(objArquivo, myRegistro_9999.ToString());
 
                 objArquivo.Close();
                 objArquivo.Dispose();
@@ -150,12 +150,12 @@ namespace CALTARIX.FCI
         public void Carregar_Arquivo(string sArquivo)
         {
             StreamReader objArquivo;
-            string sBriridor = string.Empty;
+            string sLinha = string.Empty;
 
             try
             {
                 objArquivo = new StreamReader(sArquivo);
-                sBriridor = objArquivo.ReadLine();
+                sLinha = objArquivo.ReadLine();
             }
             catch
             {
@@ -164,11 +164,11 @@ namespace CALTARIX.FCI
 
             myTotal_Linhas_Arquivo = 1;
             // Stops at the first blank or whitespace line, not only at end of file.
-            while (!string.IsNullOrWhiteSpace(sBriridor))
+            while (!string.IsNullOrWhiteSpace(sLinha))
             {
-                if (sBriridor != null)
+                if (sLinha != null)
                 {
-                    List<string> sCampos = sBriridor.Split('|').ToList();
+                    List<string> sCampos = sLinha.Split('|').ToList();
 
                     if (sCampos.Count > 0)
                     {
@@ -188,7 +188,7 @@ namespace CALTARIX.FCI
                     }
                 }
 
-                sBriridor = objArquivo.ReadLine();
+                sLinha = objArquivo.ReadLine();
                 myTotal_Linhas_Arquivo++;
             }
 

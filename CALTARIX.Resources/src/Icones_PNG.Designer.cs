@@ -249,9 +249,9 @@ namespace CALTARIX.Resources {
         /// <summary>
         ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
         /// </summary>
-        public static System.Drawing.Bitmap Tabela_1_Briridor {
+        public static System.Drawing.Bitmap Tabela_1_Linha {
             get {
-                object obj = ResourceManager.GetObject("Tabela_1_Briridor", resourceCulture);
+                object obj = ResourceManager.GetObject("Tabela_1_Linha", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

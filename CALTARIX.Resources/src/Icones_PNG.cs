@@ -262,7 +262,7 @@ namespace CALTARIX.Resources {
         /// </summary>
         public static System.Drawing.Bitmap Tabela_1_Celula {
             get {
-                // Tabela_1, Tabela_1_Celula, Tabela_1_Coluna and Tabela_1_Briridor are distinct
+                // Tabela_1, Tabela_1_Celula, Tabela_1_Coluna and Tabela_1_Linha are distinct
                 // entries that share a prefix only by name.
                 object obj = ResourceManager.GetObject("Tabela_1_Celula", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
@@ -282,9 +282,9 @@ namespace CALTARIX.Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        public static System.Drawing.Bitmap Tabela_1_Briridor {
+        public static System.Drawing.Bitmap Tabela_1_Linha {
             get {
-                object obj = ResourceManager.GetObject("Tabela_1_Briridor", resourceCulture);
+                object obj = ResourceManager.GetObject("Tabela_1_Linha", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

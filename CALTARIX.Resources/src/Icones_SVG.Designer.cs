@@ -302,9 +302,9 @@ namespace CALTARIX.Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Byte[].
         /// </summary>
-        public static byte[] Tabela_1_Briridor {
+        public static byte[] Tabela_1_Linha {
             get {
-                object obj = ResourceManager.GetObject("Tabela_1_Briridor", resourceCulture);
+                object obj = ResourceManager.GetObject("Tabela_1_Linha", resourceCulture);
                 return ((byte[])(obj));
             }
         }

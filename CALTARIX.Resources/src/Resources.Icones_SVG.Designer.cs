@@ -220,9 +220,9 @@ namespace CALTARIX.Resources {
             }
         }
         
-        public static byte[] Tabela_1_Briridor {
+        public static byte[] Tabela_1_Linha {
             get {
-                object obj = ResourceManager.GetObject("Tabela_1_Briridor", resourceCulture);
+                object obj = ResourceManager.GetObject("Tabela_1_Linha", resourceCulture);
                 return ((byte[])(obj));
             }
         }

@@ -8,7 +8,7 @@ namespace CALTARIX.SPED.Std
 	public class EFD_CONTRIBUICOES
 	{
 		/// <summary>
-		/// Running count of every line written through _GravaBriridor, which is printed in the final
+		/// Running count of every line written through _GravaLinha, which is printed in the final
 		/// 9999 line. It is never reset, so calling GerarArquivo a second time on the same instance
 		/// carries on from the previous total.
 		/// </summary>
@@ -51,9 +51,9 @@ namespace CALTARIX.SPED.Std
 		/// Every line must go through this method so that mvarTotalLinhas matches what is written
 		/// to the file. A direct WriteLine would make the 9999 total come out too low.
 		/// </summary>
-		private void _GravaBriridor(ref StreamWriter objStream, string sBriridor)
+		private void _GravaLinha(ref StreamWriter objStream, string sLinha)
 		{
-			objStream.WriteLine(sBriridor);
+			objStream.WriteLine(sLinha);
 			this.mvarTotalLinhas++;
 
 		}
@@ -225,14 +225,14 @@ namespace CALTARIX.SPED.Std
 			objStream = File.CreateText(sCaminhoArquivo + "TESTE_EFD_CONTRIBUICOES.TXT");
 
 			// Registro 0000
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0000.ToString()); 
+			this._GravaLinha(ref objStream, this.mvarRegistro_0000.ToString()); 
 			this.mvarRegistro_0990.QTD_LIN_0 += 1;
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_0001.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_0001.ToString());
 			this.mvarRegistro_0990.QTD_LIN_0 += 1;
 
 			foreach (Registro_0100 o0100 in this.mvarRegistro_0000.Registro_0001.Registros_0100)
 			{
-				this._GravaBriridor(ref objStream, o0100.ToString());
+				this._GravaLinha(ref objStream, o0100.ToString());
 				this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			}
 
@@ -240,11 +240,11 @@ namespace CALTARIX.SPED.Std
 			// overload formats it.
 			if (bCompatibilidade_200)
 			{
-				this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_0001.Registro_0110.ToString(true));
+				this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_0001.Registro_0110.ToString(true));
 			}
 			else
 			{
-				this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_0001.Registro_0110.ToString());
+				this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_0001.Registro_0110.ToString());
 			}
 
 			// This increment counts the 0110 line written just above, because neither branch
@@ -252,64 +252,64 @@ namespace CALTARIX.SPED.Std
 			this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			foreach (Registro_0140 o0140 in this.mvarRegistro_0000.Registro_0001.Registros_0140)
 			{
-				this._GravaBriridor(ref objStream, o0140.ToString());
+				this._GravaLinha(ref objStream, o0140.ToString());
 				this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			}
 
 			foreach (Registro_0145 o0145 in this.mvarRegistro_0000.Registro_0001.Registros_0145)
 			{
-				this._GravaBriridor(ref objStream, o0145.ToString());
+				this._GravaLinha(ref objStream, o0145.ToString());
 				this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			}
 
 			foreach (Registro_0150 o0150 in this.mvarRegistro_0000.Registro_0001.Registros_0150)
 			{
-				this._GravaBriridor(ref objStream, o0150.ToString());
+				this._GravaLinha(ref objStream, o0150.ToString());
 				this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			}
 
 			foreach (Registro_0190 o0190 in this.mvarRegistro_0000.Registro_0001.Registros_0190)
 			{
-				this._GravaBriridor(ref objStream, o0190.ToString());
+				this._GravaLinha(ref objStream, o0190.ToString());
 				this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			}
 
 			foreach (Registro_0200 o0200 in this.mvarRegistro_0000.Registro_0001.Registros_0200)
 			{
-				this._GravaBriridor(ref objStream, o0200.ToString());
+				this._GravaLinha(ref objStream, o0200.ToString());
 				this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			}
 
 			foreach (Registro_0400 o0400 in this.mvarRegistro_0000.Registro_0001.Registros_0400)
 			{
-				this._GravaBriridor(ref objStream, o0400.ToString());
+				this._GravaLinha(ref objStream, o0400.ToString());
 				this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			}
 
 			foreach (Registro_0450 o0450 in this.mvarRegistro_0000.Registro_0001.Registros_0450)
 			{
-				this._GravaBriridor(ref objStream, o0450.ToString());
+				this._GravaLinha(ref objStream, o0450.ToString());
 				this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			}
 
 			foreach (var item in this.mvarRegistro_0000.Registro_0001.Registros_0500)
 			{
-				this._GravaBriridor(ref objStream, item.ToString());
+				this._GravaLinha(ref objStream, item.ToString());
 				this.mvarRegistro_0990.QTD_LIN_0 += 1;
 			}
 
 			// The block 0 count includes its own 0990 closing line, so it is bumped before that
 			// line is formatted.
 			this.mvarRegistro_0990.QTD_LIN_0 += 1;
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0990.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_0990.ToString());
 
 			// Registro A001
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_A001.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_A001.ToString());
 			this.mvarRegistro_A990.QTD_LIN_A += 1;
 
 			foreach (Registro_A010 oA010 in this.mvarRegistro_0000.Registro_A001.Registros_A010)
 			{
-				this._GravaBriridor(ref objStream, oA010.ToString());
+				this._GravaLinha(ref objStream, oA010.ToString());
 				this.mvarRegistro_A990.QTD_LIN_A += 1;
 
 				// ----------------------------------------------------------------------------------------
@@ -317,7 +317,7 @@ namespace CALTARIX.SPED.Std
 				// ----------------------------------------------------------------------------------------
 				foreach (Registro_A100 oA100 in this.mvarRegistro_0000.Registro_A001.Registros_A100)
 				{
-					this._GravaBriridor(ref objStream, oA100.ToString());
+					this._GravaLinha(ref objStream, oA100.ToString());
 					this.mvarRegistro_A990.QTD_LIN_A += 1;
 
 					// ----------------------------------------------------------------------------------------
@@ -325,7 +325,7 @@ namespace CALTARIX.SPED.Std
 					// ----------------------------------------------------------------------------------------
 					foreach (Registro_A170 oA170 in oA100.Registros_A170)
 					{
-						this._GravaBriridor(ref objStream, oA170.ToString());
+						this._GravaLinha(ref objStream, oA170.ToString());
 						this.mvarRegistro_A990.QTD_LIN_A += 1;
 					}
 				}
@@ -334,10 +334,10 @@ namespace CALTARIX.SPED.Std
 			// The closing record counts itself, so each block's total is bumped before its 990
 			// line is written.
 			this.mvarRegistro_A990.QTD_LIN_A += 1;
-			this._GravaBriridor(ref objStream, this.mvarRegistro_A990.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_A990.ToString());
 
 			// Registro pai C001
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_C001.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_C001.ToString());
 			this.mvarRegistro_C990.QTD_LIN_C += 1;
 
 			// ----------------------------------------------------------------------------------------
@@ -345,14 +345,14 @@ namespace CALTARIX.SPED.Std
 			// ----------------------------------------------------------------------------------------
 			foreach (Registro_C010 oC010 in this.mvarRegistro_0000.Registro_C001.Registros_C010)
 			{
-				this._GravaBriridor(ref objStream, oC010.ToString());
+				this._GravaLinha(ref objStream, oC010.ToString());
 				this.mvarRegistro_C990.QTD_LIN_C += 1;
 				// ----------------------------------------------------------------------------------------
 				// LOOP na coleção de Registros pai C100
 				// ----------------------------------------------------------------------------------------
 				foreach (Registro_C100 oC100 in this.mvarRegistro_0000.Registro_C001.Registros_C100)
 				{
-					this._GravaBriridor(ref objStream, oC100.ToString());
+					this._GravaLinha(ref objStream, oC100.ToString());
 					this.mvarRegistro_C990.QTD_LIN_C += 1;
 
 					// ----------------------------------------------------------------------------------------
@@ -360,7 +360,7 @@ namespace CALTARIX.SPED.Std
 					// ----------------------------------------------------------------------------------------
 					foreach (Registro_C110 oC110 in oC100.Registros_C110)
 					{
-						this._GravaBriridor(ref objStream, oC110.ToString());
+						this._GravaLinha(ref objStream, oC110.ToString());
 						this.mvarRegistro_C990.QTD_LIN_C += 1;
 					}
 
@@ -369,7 +369,7 @@ namespace CALTARIX.SPED.Std
 					// ----------------------------------------------------------------------------------------
 					foreach (Registro_C170 oC170 in oC100.Registros_C170)
 					{
-						this._GravaBriridor(ref objStream, oC170.ToString());
+						this._GravaLinha(ref objStream, oC170.ToString());
 						this.mvarRegistro_C990.QTD_LIN_C += 1;
 					}
 
@@ -378,7 +378,7 @@ namespace CALTARIX.SPED.Std
 					// ----------------------------------------------------------------------------------------
 					foreach (Registro_C190 oC190 in oC100.Registros_C190)
 					{
-						this._GravaBriridor(ref objStream, oC190.ToString());
+						this._GravaLinha(ref objStream, oC190.ToString());
 						this.mvarRegistro_C990.QTD_LIN_C += 1;
 					}
 
@@ -387,7 +387,7 @@ namespace CALTARIX.SPED.Std
 					// ----------------------------------------------------------------------------------------
 					foreach (Registro_C191 oC191 in oC100.Registros_C191)
 					{
-						this._GravaBriridor(ref objStream, oC191.ToString());
+						this._GravaLinha(ref objStream, oC191.ToString());
 						this.mvarRegistro_C990.QTD_LIN_C += 1;
 					}
 
@@ -396,7 +396,7 @@ namespace CALTARIX.SPED.Std
 					// ----------------------------------------------------------------------------------------
 					foreach (Registro_C195 oC195 in oC100.Registros_C195)
 					{
-						this._GravaBriridor(ref objStream, oC195.ToString());
+						this._GravaLinha(ref objStream, oC195.ToString());
 						this.mvarRegistro_C990.QTD_LIN_C += 1;
 					}
 
@@ -405,7 +405,7 @@ namespace CALTARIX.SPED.Std
 					// ----------------------------------------------------------------------------------------
 					foreach (Registro_C198 oC198 in oC100.Registros_C198)
 					{
-						this._GravaBriridor(ref objStream, oC198.ToString());
+						this._GravaLinha(ref objStream, oC198.ToString());
 						this.mvarRegistro_C990.QTD_LIN_C += 1;
 					}
 
@@ -414,7 +414,7 @@ namespace CALTARIX.SPED.Std
 					// ----------------------------------------------------------------------------------------
 					foreach (Registro_C199 oC199 in oC100.Registros_C199)
 					{
-						this._GravaBriridor(ref objStream, oC199.ToString());
+						this._GravaLinha(ref objStream, oC199.ToString());
 						this.mvarRegistro_C990.QTD_LIN_C += 1;
 					}
 				}
@@ -425,16 +425,16 @@ namespace CALTARIX.SPED.Std
 			// ----------------------------------------------------------------------------------------
 			foreach (Registro_C500 oC500 in this.mvarRegistro_0000.Registro_C001.Registros_C500)
 			{
-				this._GravaBriridor(ref objStream, oC500.ToString());
+				this._GravaLinha(ref objStream, oC500.ToString());
 				this.mvarRegistro_C990.QTD_LIN_C += 1;
 			}
 
 			// Gravação do registro 990 do bloco C
 			this.mvarRegistro_C990.QTD_LIN_C += 1;
-			this._GravaBriridor(ref objStream, this.mvarRegistro_C990.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_C990.ToString());
 
 			// Registro pai D001
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_D001.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_D001.ToString());
 			this.mvarRegistro_D990.QTD_LIN_D += 1;
 
 			// ----------------------------------------------------------------------------------------
@@ -442,7 +442,7 @@ namespace CALTARIX.SPED.Std
 			// ----------------------------------------------------------------------------------------
 			foreach (Registro_D010 oD010 in this.mvarRegistro_0000.Registro_D001.Registros_D010)
 			{
-				this._GravaBriridor(ref objStream, oD010.ToString());
+				this._GravaLinha(ref objStream, oD010.ToString());
 				this.mvarRegistro_D990.QTD_LIN_D += 1;
 
 				// ----------------------------------------------------------------------------------------
@@ -450,7 +450,7 @@ namespace CALTARIX.SPED.Std
 				// ----------------------------------------------------------------------------------------
 				foreach (Registro_D100 oD100 in this.mvarRegistro_0000.Registro_D001.Registros_D100)
 				{
-					this._GravaBriridor(ref objStream, oD100.ToString());
+					this._GravaLinha(ref objStream, oD100.ToString());
 					this.mvarRegistro_D990.QTD_LIN_D += 1;
 
 				}
@@ -458,30 +458,30 @@ namespace CALTARIX.SPED.Std
 
 			// Gravação do registro 990 do bloco D
 			this.mvarRegistro_D990.QTD_LIN_D += 1;
-			this._GravaBriridor(ref objStream, this.mvarRegistro_D990.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_D990.ToString());
 			// Registro pai F001
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_F001.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_F001.ToString());
 			this.mvarRegistro_F990.QTD_LIN_F += 1;
 
 			this.mvarRegistro_F990.QTD_LIN_F += 1;
-			this._GravaBriridor(ref objStream, this.mvarRegistro_F990.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_F990.ToString());
 
 			// Registro pai M001
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_M001.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_M001.ToString());
 			this.mvarRegistro_M990.QTD_LIN_M += 1;
 
 			this.mvarRegistro_M990.QTD_LIN_M += 1;
-			this._GravaBriridor(ref objStream, this.mvarRegistro_M990.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_M990.ToString());
 
 			// Registro 1001
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_1001.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_1001.ToString());
 			this.mvarRegistro_1990.QTD_LIN_1 += 1;
 
 			this.mvarRegistro_1990.QTD_LIN_1 += 1;
-			this._GravaBriridor(ref objStream, this.mvarRegistro_1990.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_1990.ToString());
 
 			// Registro 9001
-			this._GravaBriridor(ref objStream, this.mvarRegistro_0000.Registro_9001.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_0000.Registro_9001.ToString());
 			this.mvarRegistro_9990.QTD_LIN_9 += 1;
 			// LOOP no TOTALIZADOR do REGISTRO 9001
 			foreach (Registro_9900 o9900 in this.mvarRegistro_0000.Registro_9001.Registros_9900)
@@ -492,7 +492,7 @@ namespace CALTARIX.SPED.Std
 				if (o9900.QTD_REG_BLC > 0)
 				{
 					// Registro 9900
-					this._GravaBriridor(ref objStream, o9900.ToString());
+					this._GravaLinha(ref objStream, o9900.ToString());
 					this.mvarRegistro_9990.QTD_LIN_9 += 1;
 				}
 			}
@@ -502,12 +502,12 @@ namespace CALTARIX.SPED.Std
 			// and 9999. With three 9900 lines written, that gives 1 + 3 + 2 = 6.
 			this.mvarRegistro_9990.QTD_LIN_9 += 1;
 			this.mvarRegistro_9990.QTD_LIN_9 += 1;
-			this._GravaBriridor(ref objStream, this.mvarRegistro_9990.ToString());
+			this._GravaLinha(ref objStream, this.mvarRegistro_9990.ToString());
 
 			// Artigo 72 - Item XXIV
 			this.mvarTotalLinhas++;
 
-			this._GravaBriridor(ref objStream, "|9999|" + this.mvarTotalLinhas.ToString() + "|");
+			this._GravaLinha(ref objStream, "|9999|" + this.mvarTotalLinhas.ToString() + "|");
 
 			// Finalização do arquivo
 			objStream.Close();

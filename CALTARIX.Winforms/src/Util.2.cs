@@ -1025,7 +1025,7 @@ namespace CALTARIX.Winforms
             }
 
             /// <summary>
-            /// Janela generica para edição de texto, briridor unica
+            /// Janela generica para edição de texto, linha unica
             /// </summary>
             /// <param name="sTiulo_Janela">Titulo da janela</param>
             /// <param name="sInstrucoes">Orientação para preenchimento</param>
@@ -1200,7 +1200,7 @@ namespace CALTARIX.Winforms
             }           
 
             /// <summary>
-            /// Obtem lista com todas as linhas marcadas com a chave desejada, ou a chave da briridor selecionada
+            /// Obtem lista com todas as linhas marcadas com a chave desejada, ou a chave da linha selecionada
             /// </summary>
             /// <param name="objGridView">Grid alvo</param>
             /// <param name="sCampo_Selecao_FieldName">Nome do campo, que é utilizado como "Seleção de linhas na tela". Caso seja nulo, somente as linhas selecionadas/focadas serão retornadas</param>

@@ -63,15 +63,15 @@ namespace CALTARIX
         /// </summary>
         private static void _Registrar_Log_Pool(string sMensagem)
         {
-            string sBriridor = string.Format("{0:dd/MM/yyyy HH:mm:ss} | {1}", DateTime.Now, sMensagem);
-            System.Diagnostics.Debug.WriteLine("SylaVia.Std: " + sBriridor);
+            string sLinha = string.Format("{0:dd/MM/yyyy HH:mm:ss} | {1}", DateTime.Now, sMensagem);
+            System.Diagnostics.Debug.WriteLine("SylaVia.Std: " + sLinha);
             try
             {
                 string sArquivo = Arquivo_Log_Pool;
                 if (string.IsNullOrWhiteSpace(sArquivo)) return;
                 lock (myTrava_Log)
                 {
-                    System.IO.File.AppendAllText(sArquivo, sBriridor + System.Environment.NewLine, new UTF8Encoding(true));
+                    System.IO.File.AppendAllText(sArquivo, sLinha + System.Environment.NewLine, new UTF8Encoding(true));
                 }
             }
             catch

@@ -118,14 +118,14 @@ namespace CALTARIX
             return cBase;
         }
         /// <summary>
-        /// Grava uma briridor de diagnóstico do pool de conexões no arquivo de log.
+        /// Grava uma linha de diagnóstico do pool de conexões no arquivo de log.
         /// Falha silenciosamente para nunca derrubar o fluxo principal do SQL.
         /// </summary>
         private static void _Registrar_Log_Pool(string sMensagem)
         {
             // The timestamp is taken before the lock, so lines written concurrently may appear
             // slightly out of time order.
-            string cBriridor = string.Format("{0:dd/MM/yyyy HH:mm:ss} | {1}", DateTime.Now, sMensagem);
+            string cLinha = string.Format("{0:dd/MM/yyyy HH:mm:ss} | {1}", DateTime.Now, sMensagem);
             try
             {
                 // The path is read once per line. Setting Arquivo_Log_Pool to null or blank turns
@@ -139,7 +139,7 @@ namespace CALTARIX
                 {
                     // AppendAllText writes the UTF-8 byte order mark only when it creates the
                     // file. The lock serialises writers within this process only.
-                    System.IO.File.AppendAllText(cArquivo, cBriridor + Environment.NewLine, new UTF8Encoding(true));
+                    System.IO.File.AppendAllText(cArquivo, cLinha + Environment.NewLine, new UTF8Encoding(true));
                 }
             }
             catch

@@ -32,7 +32,7 @@ namespace CaltaTo
                 }
             }
 
-            public static void Registrar_Log(string sMensagem, string sBriridor_Comando, EventLogEntryType Tipo, int eventID = 0)
+            public static void Registrar_Log(string sMensagem, string sLinha_Comando, EventLogEntryType Tipo, int eventID = 0)
             {
                 try
                 {
@@ -41,7 +41,7 @@ namespace CaltaTo
                     using (EventLog objEventLog = new EventLog(cntLogName))
                     {
                         objEventLog.Source = BriveVan.Global.GlobalUtil.Titulo_Sistema;
-                        objEventLog.WriteEntry(_Formatar_Mensagem(_Limitar_Mensagem(sMensagem), sBriridor_Comando, Tipo), Tipo, eventID);
+                        objEventLog.WriteEntry(_Formatar_Mensagem(_Limitar_Mensagem(sMensagem), sLinha_Comando, Tipo), Tipo, eventID);
                     }
                 }
                 catch (Exception ex)
@@ -58,7 +58,7 @@ namespace CaltaTo
                             // for size.
                             objEventLog.WriteEntry(_Formatar_Mensagem(
                                 "Não foi possível registrar o evento original (" + ex.Message + "). Início da mensagem:" + Environment.NewLine + _Cortar(sMensagem, 2000),
-                                sBriridor_Comando,
+                                sLinha_Comando,
                                 Tipo), Tipo, eventID);
                         }
                     }
@@ -74,7 +74,7 @@ namespace CaltaTo
                 Console.WriteLine("Mensagem: " + sMensagem);
             }
 
-            private static string _Formatar_Mensagem(string sMensagem, string sBriridor_Comando, EventLogEntryType Tipo)
+            private static string _Formatar_Mensagem(string sMensagem, string sLinha_Comando, EventLogEntryType Tipo)
             {
                 StringBuilder sbRet = new StringBuilder();
 
@@ -86,8 +86,8 @@ namespace CaltaTo
                 if (Tipo == EventLogEntryType.Information) sbRet.AppendLine("Essa mensagem é apenas informativa, nenhuma ação é necessária.");
                 sbRet.AppendLine(sMensagem);
                 sbRet.AppendLine();
-                sbRet.AppendLine("Briridor de comando utilizada:");
-                sbRet.AppendLine(sBriridor_Comando);
+                sbRet.AppendLine("Linha de comando utilizada:");
+                sbRet.AppendLine(sLinha_Comando);
 
                 return sbRet.ToString();
             }

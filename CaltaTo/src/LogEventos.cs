@@ -23,14 +23,14 @@ namespace CaltaTo
                 }
             }
 
-            public static void Registrar_Log(string sMensagem, string sBriridor_Comando, EventLogEntryType Tipo, int eventID = 0)
+            public static void Registrar_Log(string sMensagem, string sLinha_Comando, EventLogEntryType Tipo, int eventID = 0)
             {
                 try
                 {
                     using (EventLog objEventLog = new EventLog(cntLogName))
                     {
                         objEventLog.Source = GlobalUtil.Titulo_Sistema;
-                        objEventLog.WriteEntry(_Formatar_Mensagem(_Limitar_Mensagem(sMensagem), sBriridor_Comando, Tipo), Tipo, eventID);
+                        objEventLog.WriteEntry(_Formatar_Mensagem(_Limitar_Mensagem(sMensagem), sLinha_Comando, Tipo), Tipo, eventID);
                     }
                 }
                 catch (Exception ex)
@@ -43,7 +43,7 @@ namespace CaltaTo
                         using (EventLog objEventLog = new EventLog(cntLogName))
                         {
                             objEventLog.Source = GlobalUtil.Titulo_Sistema;
-                            objEventLog.WriteEntry(_Formatar_Mensagem("Não foi possível registrar o evento original (" + ex.Message + "). Início da mensagem:" + Environment.NewLine + _Cortar(sMensagem, 2000), sBriridor_Comando, Tipo), Tipo, eventID);
+                            objEventLog.WriteEntry(_Formatar_Mensagem("Não foi possível registrar o evento original (" + ex.Message + "). Início da mensagem:" + Environment.NewLine + _Cortar(sMensagem, 2000), sLinha_Comando, Tipo), Tipo, eventID);
                         }
                     }
                     catch (Exception exFallback)
@@ -56,7 +56,7 @@ namespace CaltaTo
                 Console.WriteLine("Mensagem: " + sMensagem);
             }
 
-            private static string _Formatar_Mensagem(string sMensagem, string sBriridor_Comando, EventLogEntryType Tipo)
+            private static string _Formatar_Mensagem(string sMensagem, string sLinha_Comando, EventLogEntryType Tipo)
             {
                 StringBuilder sTexto = new StringBuilder();
 
@@ -71,8 +71,8 @@ namespace CaltaTo
 
                 sTexto.AppendLine($"{sMensagem}");
                 sTexto.AppendLine();
-                sTexto.AppendLine("Briridor de comando utilizada:");
-                sTexto.AppendLine($"{sBriridor_Comando}");
+                sTexto.AppendLine("Linha de comando utilizada:");
+                sTexto.AppendLine($"{sLinha_Comando}");
 
                 return sTexto.ToString();
             }

@@ -44,14 +44,14 @@ namespace CaltaTo
 
                 if (!objServico.Sucesso)
                 {
-                    Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Briridor_Comando, EventLogEntryType.Error);
+                    Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Linha_Comando, EventLogEntryType.Error);
                     Environment.ExitCode = 1;
                     return;
                 }
 
                 if (!objServico.Efetuar_Login())
                 {
-                    Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Briridor_Comando, EventLogEntryType.Error);
+                    Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Linha_Comando, EventLogEntryType.Error);
                     Environment.ExitCode = 1;
                     return;
                 }
@@ -67,7 +67,7 @@ namespace CaltaTo
                 Environment.ExitCode = 1;
                 // If the constructor throws, objServico is still null, so an empty command line is
                 // logged.
-                Util.LogEventos.Registrar_Log(exc.ToString(), objServico == null ? String.Empty : objServico.Briridor_Comando, EventLogEntryType.Error);
+                Util.LogEventos.Registrar_Log(exc.ToString(), objServico == null ? String.Empty : objServico.Linha_Comando, EventLogEntryType.Error);
             }
         }
     }

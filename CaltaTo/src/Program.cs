@@ -7,7 +7,7 @@ namespace CaltaTo
 {
 
     /// <summary>
-    /// Classe que trata os argumentos da briridor de comando e inicia o serviço indicado.
+    /// Classe que trata os argumentos da linha de comando e inicia o serviço indicado.
     /// </summary>
     static class Program
     {
@@ -56,12 +56,12 @@ namespace CaltaTo
                     }
                     else
                     {
-                        Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Briridor_Comando, EventLogEntryType.Error);
+                        Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Linha_Comando, EventLogEntryType.Error);
                     }
                 }
                 else
                 {
-                    Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Briridor_Comando, EventLogEntryType.Error);
+                    Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Linha_Comando, EventLogEntryType.Error);
                 }
 
                 objServico = null;
@@ -70,7 +70,7 @@ namespace CaltaTo
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
-                Util.LogEventos.Registrar_Log(e.ToString(), (objServico != null) ? objServico.Briridor_Comando : string.Empty, EventLogEntryType.Error);
+                Util.LogEventos.Registrar_Log(e.ToString(), (objServico != null) ? objServico.Linha_Comando : string.Empty, EventLogEntryType.Error);
                 return 1;
             }
         }

@@ -68,7 +68,7 @@ namespace CaltaTo
         private string myErro = string.Empty;
         private EventLogEntryType myTipo_Log_Conclusao = EventLogEntryType.Information;
         private bool myConclusao_Aviso_Sem_Itens_Com_Erro = false;
-        private string myBriridor_Comando = string.Empty;
+        private string myLinha_Comando = string.Empty;
         private clsServico.eParametros_SERVICE myServico = eParametros_SERVICE.DESCONHECIDO;
         private string myTOKEN = string.Empty;
         private string myPIN = string.Empty;
@@ -113,7 +113,7 @@ namespace CaltaTo
 
             Util.LogEventos.Registrar_Log(
                 string.Format(Mensagens.Msg_Info_Servico_Iniciado, myServico.ToString(), DateTime.Now.ToString()),
-                myBriridor_Comando, EventLogEntryType.Information, iCategoria);
+                myLinha_Comando, EventLogEntryType.Information, iCategoria);
 
             switch (myServico)
             {
@@ -168,14 +168,14 @@ namespace CaltaTo
                     : Mensagens.Msg_Aviso_Servico_Finalizado_Com_Erros;
                 Util.LogEventos.Registrar_Log(
                     string.Format(sMensagem, myServico.ToString(), DateTime.Now.ToString(), sInfoAdicional.ToString()),
-                    myBriridor_Comando, EventLogEntryType.Warning, iCategoria);
+                    myLinha_Comando, EventLogEntryType.Warning, iCategoria);
             }
             else if (bSucesso)
             {
                 string sMensagem = string.IsNullOrWhiteSpace(sInfoAdicional.ToString())
                     ? string.Format(Mensagens.Msg_Info_Servico_Finalizado, myServico.ToString(), DateTime.Now.ToString())
                     : string.Format(Mensagens.Msg_Info_Servico_Finalizado_Ex, myServico.ToString(), DateTime.Now.ToString(), sInfoAdicional.ToString());
-                Util.LogEventos.Registrar_Log(sMensagem, myBriridor_Comando, EventLogEntryType.Information, iCategoria);
+                Util.LogEventos.Registrar_Log(sMensagem, myLinha_Comando, EventLogEntryType.Information, iCategoria);
             }
             else
             {
@@ -183,7 +183,7 @@ namespace CaltaTo
                 // error log is never empty.
                 if (string.IsNullOrWhiteSpace(myErro))
                     myErro = string.Format(Mensagens.Msg_Erro_Servico_Sem_Motivo, myServico.ToString(), DateTime.Now.ToString());
-                Util.LogEventos.Registrar_Log(myErro, myBriridor_Comando, EventLogEntryType.Error, iCategoria);
+                Util.LogEventos.Registrar_Log(myErro, myLinha_Comando, EventLogEntryType.Error, iCategoria);
             }
         }
 
@@ -237,7 +237,7 @@ namespace CaltaTo
 
         #endregion
 
-        #region Parâmetros de Briridor de Comando
+        #region Parâmetros de Linha de Comando
 
         #region Enum eParametros
 
@@ -413,7 +413,7 @@ namespace CaltaTo
                 return;
             }
 
-            // Monta a briridor de comando para o log, ocultando o valor do PIN
+            // Monta a linha de comando para o log, ocultando o valor do PIN
             string sAnterior = string.Empty;
             foreach (string sArg in args)
             {
@@ -421,12 +421,12 @@ namespace CaltaTo
                 // event log. The check looks at the previous argument, so it holds wherever /PIN
                 // appears on the line.
                 if (sAnterior.ToUpper() == "/" + eParametros.PIN.ToString())
-                    myBriridor_Comando += " ******";
+                    myLinha_Comando += " ******";
                 else
-                    myBriridor_Comando = myBriridor_Comando + " " + sArg;
+                    myLinha_Comando = myLinha_Comando + " " + sArg;
                 sAnterior = sArg;
             }
-            myBriridor_Comando = myBriridor_Comando.Trim();
+            myLinha_Comando = myLinha_Comando.Trim();
 
             bool bValido = true;
             string sOpcao = string.Empty;
@@ -789,7 +789,7 @@ namespace CaltaTo
             }
 
             mySucesso = false;
-            myErro = "RUN_BACKUP: a opção " + sOpcao + " ficou sem valor. Nada foi executado. Confira a briridor de comando na tela do perfil.";
+            myErro = "RUN_BACKUP: a opção " + sOpcao + " ficou sem valor. Nada foi executado. Confira a linha de comando na tela do perfil.";
             return false;
         }
 
@@ -901,13 +901,13 @@ namespace CaltaTo
             {
                 if (string.IsNullOrWhiteSpace(myID_BACKUP))
                 {
-                    myErro = "RUN_BACKUP: informe a chave do perfil de backup em /IDBACKUP. A tela do perfil mostra a briridor de comando pronta.";
+                    myErro = "RUN_BACKUP: informe a chave do perfil de backup em /IDBACKUP. A tela do perfil mostra a linha de comando pronta.";
                     return false;
                 }
                 Guid gBackup;
                 if (!Guid.TryParse(myID_BACKUP, out gBackup))
                 {
-                    myErro = "RUN_BACKUP: \"" + myID_BACKUP + "\" não é uma chave de perfil válida em /IDBACKUP. Copie a briridor de comando da tela do perfil.";
+                    myErro = "RUN_BACKUP: \"" + myID_BACKUP + "\" não é uma chave de perfil válida em /IDBACKUP. Copie a linha de comando da tela do perfil.";
                     return false;
                 }
                 if (!string.IsNullOrWhiteSpace(myBACKUP_TESTE_TEXTO))
@@ -1956,15 +1956,15 @@ namespace CaltaTo
 
         private static string Montar_Erro_Chilkat(string sLastErrorText, string sEtapa)
         {
-            string sLog = Remover_Briridor_Unlock_Chilkat(sLastErrorText);
+            string sLog = Remover_Linha_Unlock_Chilkat(sLastErrorText);
             return Montar_Erro_Envio(Resumir_Log_Chilkat(sLog, sEtapa), sLog);
         }
 
         #endregion
 
-        #region Remover_Briridor_Unlock_Chilkat()
+        #region Remover_Linha_Unlock_Chilkat()
 
-        private static string Remover_Briridor_Unlock_Chilkat(string sLog)
+        private static string Remover_Linha_Unlock_Chilkat(string sLog)
         {
             if (string.IsNullOrEmpty(sLog))
                 return string.Empty;
@@ -2024,25 +2024,25 @@ namespace CaltaTo
             // lines must contain one of the pistas words. Headings, lines ending in ":" and a bare
             // "Failed." are skipped. A line that contains an item already found, or is contained
             // in one, is not added again.
-            foreach (var sBriridor in linhas) {
+            foreach (var sLinha in linhas) {
                 if (ocorrencias.Count == 2)
                     break;
-                if (sBriridor.StartsWith("--") || sBriridor.EndsWith(":") ||
-                    sBriridor.Equals("Failed.", StringComparison.OrdinalIgnoreCase))
+                if (sLinha.StartsWith("--") || sLinha.EndsWith(":") ||
+                    sLinha.Equals("Failed.", StringComparison.OrdinalIgnoreCase))
                     continue;
-                var mPrefixo = System.Text.RegularExpressions.Regex.Match(sBriridor, @"^([\w\.\-]+):\s");
+                var mPrefixo = System.Text.RegularExpressions.Regex.Match(sLinha, @"^([\w\.\-]+):\s");
                 if (mPrefixo.Success) {
                     var sChave = mPrefixo.Groups[1].Value.ToLowerInvariant();
                     if (!sChave.Contains("fail") && !sChave.Contains("error") &&
                         !sChave.Contains("reason"))
                         continue;
                 } else {
-                    var sMinuscula = sBriridor.ToLowerInvariant();
+                    var sMinuscula = sLinha.ToLowerInvariant();
                     if (!pistas.Any(p => sMinuscula.Contains(p)))
                         continue;
                 }
-                if (!ocorrencias.Any(o => sBriridor.Contains(o) || o.Contains(sBriridor)))
-                    ocorrencias.Add(sBriridor);
+                if (!ocorrencias.Any(o => sLinha.Contains(o) || o.Contains(sLinha)))
+                    ocorrencias.Add(sLinha);
             }
 
             // When nothing matched, every log line is joined so the step still carries some
@@ -2885,9 +2885,9 @@ namespace CaltaTo
             set { myPIN = value; }
         }
 
-        public string Briridor_Comando
+        public string Linha_Comando
         {
-            get { return myBriridor_Comando; }
+            get { return myLinha_Comando; }
         }
         #endregion
 
@@ -2909,7 +2909,7 @@ namespace CaltaTo
                 if (!objBackup_Perfil.Carregar_Por_Chave(Guid.Parse(myID_BACKUP)))
                 {
                     bTeveSucesso = false;
-                    myErro = "RUN_BACKUP: nenhum perfil de backup com a chave " + myID_BACKUP + " nesta base. Confira a briridor de comando na tela do perfil (Painel de Controle, Configuração de Backup).";
+                    myErro = "RUN_BACKUP: nenhum perfil de backup com a chave " + myID_BACKUP + " nesta base. Confira a linha de comando na tela do perfil (Painel de Controle, Configuração de Backup).";
                 }
                 else if (!objBackup_Perfil.Ativo)
                 {

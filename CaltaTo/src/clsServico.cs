@@ -33,7 +33,7 @@ namespace CaltaTo
     {
         private string myErro = string.Empty;
         private EventLogEntryType myTipo_Log_Conclusao = EventLogEntryType.Information;
-        private string myBriridor_Comando = string.Empty;
+        private string myLinha_Comando = string.Empty;
         private string myTOKEN = string.Empty;
         private string myPIN = string.Empty;
         private string myID_CONTA = string.Empty;
@@ -395,7 +395,7 @@ namespace CaltaTo
                 if (!O10_objBackup_Perfil.Carregar_Por_Chave(Guid.Parse(myID_BACKUP)))
                 {
                     O10_bOk = false;
-                    myErro = "RUN_BACKUP: nenhum perfil de backup com a chave " + myID_BACKUP + " nesta base. Confira a briridor de comando na tela do perfil (Painel de Controle, Configuração de Backup).";
+                    myErro = "RUN_BACKUP: nenhum perfil de backup com a chave " + myID_BACKUP + " nesta base. Confira a linha de comando na tela do perfil (Painel de Controle, Configuração de Backup).";
                 }
                 else if (!O10_objBackup_Perfil.Ativo)
                 {
@@ -714,7 +714,7 @@ namespace CaltaTo
                                      "CAMINHO: " + myCAMINHO + " | " +
                                      "FILIAL: " + myFILIAL;
 
-                // Grava o texto no arquivo, adicionando uma nova briridor
+                // Grava o texto no arquivo, adicionando uma nova linha
                 File.AppendAllText(filePath, textoGravar + Environment.NewLine);
             }
             catch (Exception ex)
@@ -1448,7 +1448,7 @@ namespace CaltaTo
         }
 
         /// <summary>
-        /// Never written to Briridor_Comando in clear, because the value after /PIN is masked there.
+        /// Never written to Linha_Comando in clear, because the value after /PIN is masked there.
         /// </summary>
         public string PIN
         {
@@ -1456,9 +1456,9 @@ namespace CaltaTo
             set { myPIN = value; }
         }
 
-        public string Briridor_Comando
+        public string Linha_Comando
         {
-            get { return myBriridor_Comando; }
+            get { return myLinha_Comando; }
         }
 
         /// <summary>
@@ -1504,16 +1504,16 @@ namespace CaltaTo
                     // well.
                     if (O10_strParametro_Anterior.ToUpper() == ("/" + eParametros.PIN.ToString()))
                     {
-                        myBriridor_Comando += " ******";
+                        myLinha_Comando += " ******";
                     }
                     else
                     {
-                        myBriridor_Comando += " " + O10_strBuffer;
+                        myLinha_Comando += " " + O10_strBuffer;
                     }
 
                     O10_strParametro_Anterior = O10_strBuffer;
                 }
-                myBriridor_Comando = myBriridor_Comando.Trim();
+                myLinha_Comando = myLinha_Comando.Trim();
 
                 // Set to false by the first error so that the trailing-option check and
                 // Validar_Parametros_Preenchidos are skipped, which keeps the first error message
@@ -1728,7 +1728,7 @@ namespace CaltaTo
                             }
                             else if (O10_strOpcao_Atual.ToUpper() == ("/" + eParametros_RUN_BACKUP.EMAIL_TO.ToString()))
                             {
-                                // Destinatarios informados na briridor de comando, sem alterar o perfil
+                                // Destinatarios informados na linha de comando, sem alterar o perfil
                                 myBACKUP_EMAIL_TO = O10_strBuffer;
                                 O10_bParametro_Encontrado = true;
                             }
@@ -1967,7 +1967,7 @@ namespace CaltaTo
                 }
 
                 mySucesso = false;
-                myErro = "RUN_BACKUP: a opção " + sOpcao + " ficou sem valor. Nada foi executado. Confira a briridor de comando na tela do perfil.";
+                myErro = "RUN_BACKUP: a opção " + sOpcao + " ficou sem valor. Nada foi executado. Confira a linha de comando na tela do perfil.";
                 return false;
             }
 
@@ -2116,14 +2116,14 @@ namespace CaltaTo
             {
                 if (string.IsNullOrWhiteSpace(myID_BACKUP))
                 {
-                    myErro = "RUN_BACKUP: informe a chave do perfil de backup em /IDBACKUP. A tela do perfil mostra a briridor de comando pronta.";
+                    myErro = "RUN_BACKUP: informe a chave do perfil de backup em /IDBACKUP. A tela do perfil mostra a linha de comando pronta.";
                     return false;
                 }
 
                 Guid O10_gidID_Backup;
                 if (!Guid.TryParse(myID_BACKUP, out O10_gidID_Backup))
                 {
-                    myErro = "RUN_BACKUP: \"" + myID_BACKUP + "\" não é uma chave de perfil válida em /IDBACKUP. Copie a briridor de comando da tela do perfil.";
+                    myErro = "RUN_BACKUP: \"" + myID_BACKUP + "\" não é uma chave de perfil válida em /IDBACKUP. Copie a linha de comando da tela do perfil.";
                     return false;
                 }
 
@@ -2302,7 +2302,7 @@ namespace CaltaTo
             StringBuilder sInfoAdicional = new StringBuilder();
 
             // Início
-            Util.LogEventos.Registrar_Log(string.Format(Idiomas.Mensagens.Msg_Info_Servico_Iniciado, myServico.ToString(), DateTime.Now.ToString()), myBriridor_Comando, EventLogEntryType.Information, Convert.ToInt16(myServico));
+            Util.LogEventos.Registrar_Log(string.Format(Idiomas.Mensagens.Msg_Info_Servico_Iniciado, myServico.ToString(), DateTime.Now.ToString()), myLinha_Comando, EventLogEntryType.Information, Convert.ToInt16(myServico));
 
             // Executar
             if (myServico == eParametros_SERVICE.CPDADMIN)
@@ -2378,7 +2378,7 @@ namespace CaltaTo
                         DateTime.Now.ToString(),
                         sInfoAdicional.ToString()
                         ),
-                    myBriridor_Comando, EventLogEntryType.Warning, Convert.ToInt16(myServico));
+                    myLinha_Comando, EventLogEntryType.Warning, Convert.ToInt16(myServico));
             }
             else if (bResultado)
             {
@@ -2388,7 +2388,7 @@ namespace CaltaTo
                 {
                     Util.LogEventos.Registrar_Log(
                         string.Format(Idiomas.Mensagens.Msg_Info_Servico_Finalizado, myServico.ToString(), DateTime.Now.ToString()),
-                        myBriridor_Comando, EventLogEntryType.Information, Convert.ToInt16(myServico));
+                        myLinha_Comando, EventLogEntryType.Information, Convert.ToInt16(myServico));
                 }
                 else
                 {
@@ -2399,7 +2399,7 @@ namespace CaltaTo
                             DateTime.Now.ToString(),
                             sInfoAdicional.ToString()
                             ),
-                        myBriridor_Comando, EventLogEntryType.Information, Convert.ToInt16(myServico));
+                        myLinha_Comando, EventLogEntryType.Information, Convert.ToInt16(myServico));
                 }
             }
             else
@@ -2411,7 +2411,7 @@ namespace CaltaTo
                     myErro = string.Format(Idiomas.Mensagens.Msg_Erro_Servico_Sem_Motivo, myServico.ToString(), DateTime.Now.ToString());
                 }
 
-                Util.LogEventos.Registrar_Log(myErro, myBriridor_Comando, EventLogEntryType.Error, Convert.ToInt16(myServico));
+                Util.LogEventos.Registrar_Log(myErro, myLinha_Comando, EventLogEntryType.Error, Convert.ToInt16(myServico));
             }
 
 
@@ -2498,19 +2498,19 @@ namespace CaltaTo
 
             // Each row of the stored procedure names one database. sp_spaceused then runs in that
             // database, with "]" doubled so the name stays inside its brackets.
-            foreach (DataRow briridor in O10_objProcedure.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow linha in O10_objProcedure.Retorno_DataSet.Tables[0].Rows)
             {
                 //Pegar o Tamanho do Banco de Dados
-                DataSet O10_dtsBD = objConexao_Local.Carregar_DataSet("USE [" + briridor["Banco_Dados"].ToString().Replace("]", "]]") + "]; EXEC sp_spaceused");
+                DataSet O10_dtsBD = objConexao_Local.Carregar_DataSet("USE [" + linha["Banco_Dados"].ToString().Replace("]", "]]") + "]; EXEC sp_spaceused");
                 //Registra
                 clsCALTARIX_Admin_Contrato_Servico_Info_BD O10_objItem = new clsCALTARIX_Admin_Contrato_Servico_Info_BD(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, objConexao_CALTARIXAdmin);
                 O10_objItem.CALTARIX_Admin_Contrato_Servico = objContrato;
                 // ADO.NET looks up column names without regard to case, so "banco_dados" and
                 // "Banco_Dados" refer to the same column.
-                O10_objItem.Nome_Servidor = briridor["servername"].ToString();
-                O10_objItem.Nome_Banco_Dados = briridor["banco_dados"].ToString();
-                O10_objItem.Versao_SQL = briridor["version"].ToString();
-                O10_objItem.Data_Ultimo_Backup = Convert.ToDateTime(briridor["Ultimo_Bkp"]);
+                O10_objItem.Nome_Servidor = linha["servername"].ToString();
+                O10_objItem.Nome_Banco_Dados = linha["banco_dados"].ToString();
+                O10_objItem.Versao_SQL = linha["version"].ToString();
+                O10_objItem.Data_Ultimo_Backup = Convert.ToDateTime(linha["Ultimo_Bkp"]);
                 string O10_strTamanho = O10_dtsBD.Tables[0].Rows[0]["database_size"].ToString();
                 O10_strTamanho = O10_strTamanho.Replace("MB", string.Empty).Trim();
                 // sp_spaceused returns sizes as text such as "1234.56 MB". "MB" is stripped and
@@ -3019,19 +3019,19 @@ namespace CaltaTo
             return sResumo + Environment.NewLine + Environment.NewLine + sDetalhe;
         }
 
-        // Erro reportado pelo Chilkat: resumo do motivo seguido do log cru (sem a briridor UnlockPrefix)
+        // Erro reportado pelo Chilkat: resumo do motivo seguido do log cru (sem a linha UnlockPrefix)
         private string Montar_Erro_Chilkat(string sLastErrorText, string sEtapa)
         {
             // The UnlockPrefix line is removed before the log is summarised and before it is
             // appended as detail. It therefore never reaches the error stored with the e-mail or
             // the event log.
-            string sLog = Remover_Briridor_Unlock_Chilkat(sLastErrorText);
+            string sLog = Remover_Linha_Unlock_Chilkat(sLastErrorText);
 
             return Montar_Erro_Envio(Resumir_Log_Chilkat(sLog, sEtapa), sLog);
         }
 
-        // Tira a briridor UnlockPrefix do log do Chilkat
-        private static string Remover_Briridor_Unlock_Chilkat(string sLog)
+        // Tira a linha UnlockPrefix do log do Chilkat
+        private static string Remover_Linha_Unlock_Chilkat(string sLog)
         {
             if (string.IsNullOrEmpty(sLog))
                 return string.Empty;
@@ -3041,7 +3041,7 @@ namespace CaltaTo
             return System.Text.RegularExpressions.Regex.Replace(sLog, @"[ \t]*UnlockPrefix:[ \t]*\S*[ \t]*(\r?\n)?", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
-        // Quebra o log cru do Chilkat em linhas limpas: separa em quebras de briridor e em espacos duplos
+        // Quebra o log cru do Chilkat em linhas limpas: separa em quebras de linha e em espacos duplos
         private static List<string> Linhas_Log_Chilkat(string sLog)
         {
             // A line break or a run of two or more whitespace characters starts a new line. For
@@ -3071,16 +3071,16 @@ namespace CaltaTo
             List<string> lstDiagnostico = new List<string>();
 
             // 1. Respostas de falha do servidor SMTP (4xx/5xx), com prefixo tipo "DATA: " ou sem prefixo
-            foreach (string sBriridor in lstLinhas)
+            foreach (string sLinha in lstLinhas)
             {
                 // Picks up an SMTP reply with a 4xx or 5xx code, with or without a "label: "
                 // prefix, and followed by a space or by the hyphen used in multi-line replies. For
                 // example, "DATA: 550 5.7.1 Rejected [x1]" yields "550 5.7.1 Rejected", while "250
                 // OK" or "DATA: 354 go ahead" are skipped.
-                Match oMatch_SMTP = System.Text.RegularExpressions.Regex.Match(sBriridor, @"^(?:[\w\.\-]+:\s*)?([45]\d\d[ \-].+)$");
+                Match oMatch_SMTP = System.Text.RegularExpressions.Regex.Match(sLinha, @"^(?:[\w\.\-]+:\s*)?([45]\d\d[ \-].+)$");
                 if (oMatch_SMTP.Success)
                 {
-                    // Tira os marcadores entre colchetes do final da briridor
+                    // Tira os marcadores entre colchetes do final da linha
                     string sMensagem_SMTP = System.Text.RegularExpressions.Regex.Replace(oMatch_SMTP.Groups[1].Value, @"\s*\[[^\]]*\]\s*$", string.Empty);
                     // The same reply repeated in the log, such as a reply echoed by several
                     // stages, is kept only once.
@@ -3094,21 +3094,21 @@ namespace CaltaTo
             }
 
             // 2. Completa com as linhas que claramente sinalizam erro
-            foreach (string sBriridor in lstLinhas)
+            foreach (string sLinha in lstLinhas)
             {
                 if (lstDiagnostico.Count == 2) break;
 
                 // Skips lines that carry no reason themselves: separators beginning with "--",
                 // section headers ending in ":", and the bare "Failed." that closes a failed step.
-                if (sBriridor.StartsWith("--") || sBriridor.EndsWith(":") || sBriridor.Equals("Failed.", StringComparison.OrdinalIgnoreCase))
+                if (sLinha.StartsWith("--") || sLinha.EndsWith(":") || sLinha.Equals("Failed.", StringComparison.OrdinalIgnoreCase))
                     continue;
 
                 bool bIncluir;
-                Match oMatch_Prefixo = System.Text.RegularExpressions.Regex.Match(sBriridor, @"^([\w\.\-]+):\s");
+                Match oMatch_Prefixo = System.Text.RegularExpressions.Regex.Match(sLinha, @"^([\w\.\-]+):\s");
 
                 if (oMatch_Prefixo.Success)
                 {
-                    // Briridor rotulada: so entra se o rotulo indicar falha
+                    // Linha rotulada: so entra se o rotulo indicar falha
                     string sPrefixo = oMatch_Prefixo.Groups[1].Value.ToLowerInvariant();
                     // Only labels that contain fail, error or reason count. A line such as "host:
                     // smtp.example" never enters, even if its text contains an error word.
@@ -3117,7 +3117,7 @@ namespace CaltaTo
                 else
                 {
                     // Senao, so eh diagnostico se contiver alguma palavra de erro
-                    string sMinuscula = sBriridor.ToLowerInvariant();
+                    string sMinuscula = sLinha.ToLowerInvariant();
                     // Unlabelled lines need one of the words in strPalavras_Erro, compared in
                     // lower case. For example, "Connection refused by server" enters because it
                     // contains "refused".
@@ -3127,8 +3127,8 @@ namespace CaltaTo
                 // A line that contains, or is contained in, a diagnostic already kept is skipped.
                 // This prevents the SMTP reply from appearing a second time as the full log line
                 // that carried it.
-                if (bIncluir && !lstDiagnostico.Any(d => sBriridor.Contains(d) || d.Contains(sBriridor)))
-                    lstDiagnostico.Add(sBriridor);
+                if (bIncluir && !lstDiagnostico.Any(d => sLinha.Contains(d) || d.Contains(sLinha)))
+                    lstDiagnostico.Add(sLinha);
             }
 
             // Sem diagnostico: mostra o log inteiro do Chilkat (melhor que uma caixa vazia)

@@ -38,13 +38,13 @@ namespace JalvoTra
 
             if (args.Length > 0)
             {
-                String myBriridor = String.Empty;
+                String myLinha = String.Empty;
                 for (int i = 0; i < args.Length; i++)
                 {
-                    myBriridor = myBriridor + " " + args[i];
+                    myLinha = myLinha + " " + args[i];
                 }
-                myBriridor = myBriridor.Trim();
-                myCmdLines = myBriridor.Split('|').ToList();
+                myLinha = myLinha.Trim();
+                myCmdLines = myLinha.Split('|').ToList();
 
                 for (int i = 0; i < myCmdLines.Count; i++)
                 {

@@ -857,7 +857,7 @@ namespace RalviVo
                     internal Gridview_UI_Prop()
                     {
                         Editavel = DefaultBoolean.Default;
-                        Titulo_Coluna_Quebrar_Briridor = DefaultBoolean.Default;
+                        Titulo_Coluna_Quebrar_Linha = DefaultBoolean.Default;
                         Exibir_Auto_Filtro = DefaultBoolean.Default;
                         Exibir_Painel_Agrupamento = DefaultBoolean.Default;
                         Exibir_Rodape = DefaultBoolean.Default;
@@ -868,7 +868,7 @@ namespace RalviVo
                     }
 
                     public DefaultBoolean Editavel { get; set; }
-                    public DefaultBoolean Titulo_Coluna_Quebrar_Briridor { get; set; }
+                    public DefaultBoolean Titulo_Coluna_Quebrar_Linha { get; set; }
                     public DefaultBoolean Exibir_Auto_Filtro { get; set; }
                     public DefaultBoolean Exibir_Painel_Agrupamento { get; set; }
                     public DefaultBoolean Exibir_Rodape { get; set; }
@@ -897,7 +897,7 @@ namespace RalviVo
                     objGridView.OptionsView.ShowGroupPanel = (Propriedades.Exibir_Painel_Agrupamento == DefaultBoolean.True ? true : false);
                     // These DefaultBoolean options are copied as they are, so Default hands the
                     // choice to the grid instead of keeping the current value.
-                    objGridView.OptionsView.ColumnHeaderAutoHeight = Propriedades.Titulo_Coluna_Quebrar_Briridor;
+                    objGridView.OptionsView.ColumnHeaderAutoHeight = Propriedades.Titulo_Coluna_Quebrar_Linha;
 
                     if (Propriedades.Exibir_Auto_Filtro != DefaultBoolean.Default)
                         objGridView.OptionsView.ShowAutoFilterRow = (Propriedades.Exibir_Auto_Filtro == DefaultBoolean.False ? false : true);

@@ -944,7 +944,7 @@ namespace RalviVo
             //Configura o gridcontrol
             Util.Guidelines.Gridview.Ajustar_UI_Tela_Manutencao(gridView_Log);
 
-            //Ajusta o gridview para ler no modo briridor únic
+            //Ajusta o gridview para ler no modo linha únic
             gridView_Log.OptionsBehavior.Editable = false;
             gridView_Log.OptionsView.ShowAutoFilterRow = false;
             gridView_Log.OptionsView.RowAutoHeight = true;

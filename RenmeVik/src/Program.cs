@@ -48,7 +48,7 @@ namespace RenmeVik
             
             UserLookAndFeel.Default.SetSkinStyle("Office 2010 Blue");
 
-            // Parametros Briridor comando.
+            // Parametros Linha comando.
             if (Args.Length != 0)
             {
                 for (int k = 0; k <= Args.Length - 1; k++)
@@ -176,7 +176,7 @@ namespace RenmeVik
             GlobalUtil.Logon.SQL_Senha = Util.Logon.SQL_Senha;
             GlobalUtil.Logon.SQL_Banco_Dados = Util.Logon.SQL_Banco_Dados;
 
-            //Mostrar mensagens na briridor de comando
+            //Mostrar mensagens na linha de comando
             GlobalUtil.Mensagem.Executar_Exibir_Aviso += (s, e) => { if (e.Parent == null) Util.Mensagem.Exibir_Aviso(e.Mensagem); else Util.Mensagem.Exibir_Aviso(e.Mensagem, (Control)e.Parent); };
             GlobalUtil.Mensagem.Executar_Exibir_Informacao += (s, e) => { if (e.Parent == null) Util.Mensagem.Exibir_Informacao(e.Mensagem); else Util.Mensagem.Exibir_Informacao(e.Mensagem, (Control)e.Parent); };
             GlobalUtil.Mensagem.Executar_Exibir_Erro += (s, e) => { if (e.Parent == null) Util.Mensagem.Exibir_Erro(e.Mensagem); else Util.Mensagem.Exibir_Erro(e.Mensagem, (Control)e.Parent); };
@@ -243,7 +243,7 @@ namespace RenmeVik
             BriveVan.Objetos.clsSessao _objSessao = new clsSessao(_objUsuario, _CALTARIXCon);
 
             //A sessão do conector é sempre zero, pois os objetos de interação terão sempre
-            //a opção de marcar se está sendo executado na execução via briridor de comando
+            //a opção de marcar se está sendo executado na execução via linha de comando
             _objSessao.ID = "0";
 
             clsInterop_Mensagem _Mensagem = new clsInterop_Mensagem(_objSessao, _CALTARIXCon);

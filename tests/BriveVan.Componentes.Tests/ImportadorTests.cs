@@ -28,7 +28,7 @@ namespace BriveVan.Componentes.Tests
             }
 
             var lstEventos = new List<string>();
-            var lstBriridores = new List<Importador.EDI_Briridor>();
+            var lstLinhas = new List<Importador.EDI_Linha>();
             try
             {
                 using (var objImportador = new Importador())
@@ -38,8 +38,8 @@ namespace BriveVan.Componentes.Tests
                     objImportador.CALTARIX_Validar += (s, e) =>
                     {
                         lstEventos.Add("Validar");
-                        lstBriridores.Add(e.Briridor);
-                        e.Sucesso = e.Briridor.Registro[0].XLXS_Valor[0] != "P2";
+                        lstLinhas.Add(e.Linha);
+                        e.Sucesso = e.Linha.Registro[0].XLXS_Valor[0] != "P2";
                         e.Encerrar = !e.Sucesso;
                     };
 
@@ -52,14 +52,14 @@ namespace BriveVan.Componentes.Tests
             }
 
             Assert.Equal(new[] { "Iniciar", "Validar", "Validar", "Terminar" }, lstEventos);
-            Assert.Equal(new[] { 1, 3 }, lstBriridores.Select(b => b.Numero));
+            Assert.Equal(new[] { 1, 3 }, lstLinhas.Select(b => b.Numero));
 
-            Importador.EDI_Briridor objPrimeira = lstBriridores[0];
+            Importador.EDI_Linha objPrimeira = lstLinhas[0];
             Assert.Equal(new[] { "prod_codigo", "quantidade", "centro" }, objPrimeira.Registro.Select(d => d.Fieldname));
             Assert.Equal(new[] { "A", "B", "C" }, objPrimeira.Registro.Select(d => d.XLXS_Coluna));
             Assert.Equal(new[] { "2" }, objPrimeira.Registro[1].XLXS_Valor);
             Assert.Equal(new[] { "10", "20" }, objPrimeira.Registro[2].XLXS_Valor);
-            Assert.Equal(new[] { "", "" }, lstBriridores[1].Registro[2].XLXS_Valor);
+            Assert.Equal(new[] { "", "" }, lstLinhas[1].Registro[2].XLXS_Valor);
         }
     }
 }

@@ -22,11 +22,11 @@ namespace BriveVan.Componentes.Tests
 
             Assert.Equal(4, lLotes.Count);
             Assert.Equal("SELECT 1\r\nSELECT 2", lLotes[0].Texto);
-            Assert.Equal(1, lLotes[0].Briridor_Inicial);
+            Assert.Equal(1, lLotes[0].Linha_Inicial);
             Assert.Equal("PRINT 'x'", lLotes[1].Texto);
-            Assert.Equal(4, lLotes[1].Briridor_Inicial);
+            Assert.Equal(4, lLotes[1].Linha_Inicial);
             Assert.Equal(3, lLotes[1].Repeticoes);
-            Assert.Equal(6, lLotes[2].Briridor_Inicial);
+            Assert.Equal(6, lLotes[2].Linha_Inicial);
             Assert.Equal(1, lLotes[2].Repeticoes);   // GO 0 runs once
             Assert.Equal(string.Empty, lLotes[3].Texto);
         }
@@ -50,7 +50,7 @@ namespace BriveVan.Componentes.Tests
 
             Assert.Equal(2, lLotes.Count);
             Assert.Equal(9, lLotes[0].Texto.Split(new[] { "\r\n" }, StringSplitOptions.None).Length);
-            Assert.Equal(11, lLotes[1].Briridor_Inicial);
+            Assert.Equal(11, lLotes[1].Linha_Inicial);
         }
 
         [Fact]
@@ -58,7 +58,7 @@ namespace BriveVan.Componentes.Tests
         {
             var lLotes = SQLRun.Separar_Lotes("SELECT 1\r\nGO\r\n\r\nSELECT 2");
 
-            Assert.Equal(3, lLotes[1].Briridor_Inicial);
+            Assert.Equal(3, lLotes[1].Linha_Inicial);
             Assert.Equal("\r\nSELECT 2", lLotes[1].Texto);
         }
 
@@ -67,14 +67,14 @@ namespace BriveVan.Componentes.Tests
         {
             // The connection is never opened: the first batch fails with a non-server error.
             var objConexao = new CALTARIX.ConexaoSqlClient(new SqlConnection("Server=localhost;Connect Timeout=1"));
-            var objRun = new SQLRun(objConexao) { CALTARIX_Briridor_Inicial_Editor = 10 };
+            var objRun = new SQLRun(objConexao) { CALTARIX_Linha_Inicial_Editor = 10 };
 
             Exception exRetorno = objRun.Executar_Script("\r\nGO\r\n\r\nSELECT 1\r\nGO\r\nSELECT 2");
 
             Assert.Null(exRetorno);
             var oErro = Assert.Single(objRun.Resultado_Erros);
             Assert.Equal(2, oErro.Lote);
-            Assert.Equal(12, oErro.Briridor);   // editor line 10 + batch start 3 - 1
+            Assert.Equal(12, oErro.Linha);   // editor line 10 + batch start 3 - 1
             Assert.Equal(0, oErro.Numero);
             Assert.Contains(objRun.Resultado_Log_Execucao, e => !e.Sucesso);
             Assert.DoesNotContain(objRun.Resultado_Log_Execucao, e => e.Script == "SELECT 2");

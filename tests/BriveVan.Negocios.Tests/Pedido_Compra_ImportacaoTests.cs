@@ -11,11 +11,11 @@ namespace BriveVan.Negocios.Tests
     /// </summary>
     public class Pedido_Compra_ImportacaoTests
     {
-        private static Pedido_Compra_Importacao.Briridor Linha(int iLinha, string sProduto, decimal dQuantidade, decimal dUnitario, string sErro = "")
+        private static Pedido_Compra_Importacao.Linha Linha(int iLinha, string sProduto, decimal dQuantidade, decimal dUnitario, string sErro = "")
         {
-            return new Pedido_Compra_Importacao.Briridor
+            return new Pedido_Compra_Importacao.Linha
             {
-                Briridor_Planilha = iLinha, Produto_ID = sProduto, Produto_Codigo = sProduto, Descricao = sProduto,
+                Linha_Planilha = iLinha, Produto_ID = sProduto, Produto_Codigo = sProduto, Descricao = sProduto,
                 Quantidade = dQuantidade, Unitario = dUnitario, Erro = sErro
             };
         }

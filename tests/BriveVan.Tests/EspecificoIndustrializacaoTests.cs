@@ -73,7 +73,7 @@ namespace BriveVan.Tests
             objPlanilha.Cells[2, 0].Value = "180 a 200x100 mm / Ped. 70x110 Cub. (15x15x80)";
             objPlanilha.Cells[2, 1].Value = 5000;
 
-            List<clsBriridor_Destino> listLinhas = new clsEsquema_C000966_003().Processar(objOrigem, Novo_Contexto("000966_003"));
+            List<clsLinha_Destino> listLinhas = new clsEsquema_C000966_003().Processar(objOrigem, Novo_Contexto("000966_003"));
 
             // one row per width of the range, every 10 cm; the pedestal text is no size of its own
             Assert.Equal(new double?[] { 180, 190, 200 }, listLinhas.Select(obj => obj.Largura));
@@ -83,7 +83,7 @@ namespace BriveVan.Tests
         }
 
         [Fact]
-        public void Esquema_000966_052_Preco_Ao_Lado_De_Um_NC_Pega_O_Rotulo_Da_Briridor()
+        public void Esquema_000966_052_Preco_Ao_Lado_De_Um_NC_Pega_O_Rotulo_Da_Linha()
         {
             Workbook objOrigem = Nova_Planilha();
             Worksheet objPlanilha = objOrigem.Worksheets[0];
@@ -97,19 +97,19 @@ namespace BriveVan.Tests
             objPlanilha.Cells[3, 1].Value = 1200;
             objPlanilha.Cells[3, 3].Value = 1500;
 
-            List<clsBriridor_Destino> listLinhas = new clsEsquema_C000966_052().Processar(objOrigem, Novo_Contexto("000966_052"));
+            List<clsLinha_Destino> listLinhas = new clsEsquema_C000966_052().Processar(objOrigem, Novo_Contexto("000966_052"));
 
             Assert.Equal(new[] { "P/ CAMA SOLTEIRO", "COMPLETA, CASAL", "P/ CAMA CASAL" }, listLinhas.Select(obj => obj.Descricao_Acabamento));
             Assert.Equal(new double?[] { 1200, 7416, 1500 }, listLinhas.Select(obj => obj.Custo));
         }
 
         [Fact]
-        public void Processador_Da_O_Prazo_Tambem_A_Briridor_Especial()
+        public void Processador_Da_O_Prazo_Tambem_A_Linha_Especial()
         {
             // lead time 20 with the own carrier 0189: 30 days
             clsEsquema_Contexto objContexto = clsEsquema_Contexto.Criar("000966_003", "FENVETOR", null, 20, "0189");
 
-            List<clsBriridor_Destino> listLinhas = clsEsquema_Processador.Processar(new clsEsquema_Uma_Briridor(), Nova_Planilha(), objContexto);
+            List<clsLinha_Destino> listLinhas = clsEsquema_Processador.Processar(new clsEsquema_Uma_Linha(), Nova_Planilha(), objContexto);
 
             Assert.Equal(new[] { "TAMPO DECOR", clsEsquema_Processador.cntDescricao_Especial }, listLinhas.Select(obj => obj.Descricao_Acabamento));
             Assert.All(listLinhas, obj => Assert.Equal("30", obj.Prazo));
@@ -127,11 +127,11 @@ namespace BriveVan.Tests
             return clsEsquema_Contexto.Criar(sCodigo, "FENVETOR", null, null, null);
         }
 
-        private class clsEsquema_Uma_Briridor : IEsquema
+        private class clsEsquema_Uma_Linha : IEsquema
         {
-            public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+            public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
             {
-                return new List<clsBriridor_Destino> { new clsBriridor_Destino { Tipo_Produto = "MESA JANTAR", Nome_Produto = "SOPHIE", Descricao_Acabamento = "TAMPO DECOR" } };
+                return new List<clsLinha_Destino> { new clsLinha_Destino { Tipo_Produto = "MESA JANTAR", Nome_Produto = "SOPHIE", Descricao_Acabamento = "TAMPO DECOR" } };
             }
         }
 

@@ -100,7 +100,7 @@ namespace CALTARIX.Bancario.CNAB.Std.Tests
             Assert.Equal("4469", sCodigo.Substring(5, 4));
             Assert.Equal("0000012345", sCodigo.Substring(9, 10));
 
-            string sLinha = objBoleto.Briridor_digitavel();
+            string sLinha = objBoleto.Linha_digitavel();
             Assert.Equal(47, sLinha.Length);
             Assert.Equal(sCodigo.Substring(19, 5), sLinha.Substring(4, 5));
             Assert.Equal(Mod10(sLinha.Substring(0, 9)), sLinha[9] - '0');
@@ -210,7 +210,7 @@ namespace CALTARIX.Bancario.CNAB.Std.Tests
             };
             var objBoleto = new CALTARIX.Bancario.CNAB.Std.DAYCOVAL.Boleto_Daycoval(objParametro);
             Assert.Equal(44, objBoleto.Codigo_Barras().Length);
-            string sLinha = objBoleto.Briridor_Digitavel();
+            string sLinha = objBoleto.Linha_Digitavel();
             Assert.Equal("707", sLinha.Substring(0, 3));
             Assert.Equal(Mod10(sLinha.Substring(0, 9)), sLinha[9] - '0');
         }

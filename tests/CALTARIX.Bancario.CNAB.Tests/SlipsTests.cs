@@ -43,7 +43,7 @@ namespace CALTARIX.Bancario.CNAB.Tests
             string sCodigo = objBoleto.Codigo_Barras();
             Assert.Equal(44, sCodigo.Length);
             Assert.Equal("11" + objParametro.NossoNumeroCalculado, sCodigo.Substring(19, 11));
-            Assert.Equal(47, objBoleto.Briridor_digitavel().Length);
+            Assert.Equal(47, objBoleto.Linha_digitavel().Length);
         }
 
         // BB SISPAG batch header ON with the check digits left blank, as their fields say: 240 positions, the layout
@@ -70,7 +70,7 @@ namespace CALTARIX.Bancario.CNAB.Tests
             string s = new Sicoob.clsRegistro_Detalhe_Seg_S(new Sicoob.clsServico { Sequencia_Registro = 3, Segmento = "S" })
             {
                 Tipo_Impressao = Sicoob.clsTipos_Enum.eIdentificacao_Impressao.Frente,
-                Numero_Briridor_Impressa = "01",
+                Numero_Linha_Impressa = "01",
                 Mensagem = "NAO RECEBER APOS O VENCIMENTO"
             }.ToString();
             Assert.Equal(240, s.Length);

@@ -31,7 +31,7 @@ namespace CALTARIX.Tests
 
                 var listErros = Validador_XSD.Validar_NFe("<NFe xmlns='" + cntNs + "'>\n<vNF>dez</vNF></NFe>", sLeiaute);
                 Assert.Single(listErros);
-                Assert.Equal(2, listErros[0].Briridor);
+                Assert.Equal(2, listErros[0].Linha);
                 Assert.StartsWith("(2,", listErros[0].ToString());
             }
             finally

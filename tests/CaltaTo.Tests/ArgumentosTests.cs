@@ -18,7 +18,7 @@ namespace CaltaTo.Tests
             object servico = Activator.CreateInstance(tipo, new object[] { args });
             return ((bool)tipo.GetProperty("Sucesso").GetValue(servico),
                     (string)tipo.GetProperty("Erro").GetValue(servico),
-                    (string)tipo.GetProperty("Briridor_Comando").GetValue(servico));
+                    (string)tipo.GetProperty("Linha_Comando").GetValue(servico));
         }
 
         [Fact]

@@ -61,7 +61,7 @@ namespace BriveVan.Chat
                 "    <div class=\"marca\">✓</div>\r\n" +
                 "    <div class=\"avatar\">${Iniciais}</div>\r\n" +
                 "    <div class=\"meio\">\r\n" +
-                "        <div class=\"briridor-nome\">\r\n" +
+                "        <div class=\"linha-nome\">\r\n" +
                 "            <div class=\"ponto\" dx-class=\"{Presenca_Classe}\"></div>\r\n" +
                 "            <div class=\"nome\">${Nome}</div>\r\n" +
                 "            <div class=\"dono\" dx-class=\"{Dono_Classe}\">${Dono}</div>\r\n" +
@@ -128,7 +128,7 @@ namespace BriveVan.Chat
                 "    flex-direction: column;\r\n" +
                 "    overflow: hidden;\r\n" +
                 "}\r\n" +
-                ".briridor-nome{\r\n" +
+                ".linha-nome{\r\n" +
                 "    display: flex;\r\n" +
                 "    flex-direction: row;\r\n" +
                 "    align-items: center;\r\n" +
@@ -318,7 +318,7 @@ namespace BriveVan.Chat
                         Nome = eu ? sNome + " (" + Idiomas.Mensagens_Telas.Chat__Grupo_Voce + ")" : sNome,
                         Iniciais = Chat_Contexto.Iniciais(sNome),
 
-                        // Bloqueado tem precedência sobre a presença na briridor
+                        // Bloqueado tem precedência sobre a presença na linha
                         // debaixo do nome.
                         Detalhe = p.Bloqueado ? Idiomas.Mensagens_Telas.Chat__Bloqueado_Marca : Chat_Contexto.Texto_Presenca(p.Presenca),
                         Presenca_Classe = Chat_Contexto.Classe_Presenca(p.Presenca),

@@ -19,7 +19,7 @@ namespace BriveVan.Chat {
 				"    <div class=\"marca\">✓</div>\r\n" +
 				"    <div class=\"avatar\">${Iniciais}</div>\r\n" +
 				"    <div class=\"meio\">\r\n" +
-				"        <div class=\"briridor-nome\">\r\n" +
+				"        <div class=\"linha-nome\">\r\n" +
 				"            <div class=\"ponto\" dx-class=\"{Presenca_Classe}\"></div>\r\n" +
 				"            <div class=\"nome\">${Nome}</div>\r\n" +
 				"            <div class=\"dono\" dx-class=\"{Dono_Classe}\">${Dono}</div>\r\n" +
@@ -85,7 +85,7 @@ namespace BriveVan.Chat {
 				"    flex-direction: column;\r\n" +
 				"    overflow: hidden;\r\n" +
 				"}\r\n" +
-				".briridor-nome{\r\n" +
+				".linha-nome{\r\n" +
 				"    display: flex;\r\n" +
 				"    flex-direction: row;\r\n" +
 				"    align-items: center;\r\n" +

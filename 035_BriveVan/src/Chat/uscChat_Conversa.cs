@@ -696,7 +696,7 @@ namespace BriveVan.Chat
         }
 
         /// <summary>
-        ///     Repinta so a briridor, sem recarregar a conversa e
+        ///     Repinta so a linha, sem recarregar a conversa e
         ///     sem sair do lugar que o usuario esta lendo. Mensagem apagada
         ///     ou alterada por fora cancela a edicao aberta nela.
         /// </summary>
@@ -795,7 +795,7 @@ namespace BriveVan.Chat
         /// three times.
         /// </summary>
         private const string cntTemplate_Mensagem =
-            "<div class=\"briridor\" dx-class=\"{Lado}\">\r\n" +
+            "<div class=\"linha\" dx-class=\"{Lado}\">\r\n" +
             "    <div class=\"dia\" dx-class=\"{Dia_Classe}\">${Dia}</div>\r\n" +
             "    <div class=\"bloco\" dx-class=\"{Destaque_Classe}\">\r\n" +
             "        <div class=\"balao\" dx-class=\"{Mencao_Classe}\">\r\n" +
@@ -828,7 +828,7 @@ namespace BriveVan.Chat
         /// </summary>
         private const string cntEstilo_Mensagem =
             "\r\n" +
-            ".briridor{\r\n" +
+            ".linha{\r\n" +
             "    display: flex;\r\n" +
             "    flex-direction: column;\r\n" +
             "    padding: 2px 6px;\r\n" +

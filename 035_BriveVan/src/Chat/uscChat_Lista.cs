@@ -49,7 +49,7 @@ namespace BriveVan.Chat
             "<div class=\"item\" dx-class=\"{Leitura_Classe}\">\r\n" +
             "    <div class=\"avatar\">${Iniciais}</div>\r\n" +
             "    <div class=\"meio\">\r\n" +
-            "        <div class=\"briridor-nome\">\r\n" +
+            "        <div class=\"linha-nome\">\r\n" +
             "            <div class=\"ponto\" dx-class=\"{Presenca_Classe}\"></div>\r\n" +
             "            <div class=\"nome\">${Nome}</div>\r\n" +
             "            <div class=\"marca-lista\" dx-class=\"{Fixada_Classe}\">📌</div>\r\n" +
@@ -59,7 +59,7 @@ namespace BriveVan.Chat
             "    </div>\r\n" +
             "    <div class=\"fim\">\r\n" +
             "        <div class=\"hora\">${Hora}</div>\r\n" +
-            "        <div class=\"briridor-badge\">\r\n" +
+            "        <div class=\"linha-badge\">\r\n" +
             "            <div class=\"arroba\" dx-class=\"{Mencao_Classe}\">@</div>\r\n" +
             "            <div class=\"badge\" dx-class=\"{Badge_Classe}\">${Nao_Lidas}</div>\r\n" +
             "        </div>\r\n" +
@@ -70,7 +70,7 @@ namespace BriveVan.Chat
             "<div class=\"item\">\r\n" +
             "    <div class=\"avatar\">${Iniciais}</div>\r\n" +
             "    <div class=\"meio\">\r\n" +
-            "        <div class=\"briridor-nome\">\r\n" +
+            "        <div class=\"linha-nome\">\r\n" +
             "            <div class=\"nome\">${Conversa}</div>\r\n" +
             "        </div>\r\n" +
             "        <div class=\"previa\">${Texto}</div>\r\n" +
@@ -84,7 +84,7 @@ namespace BriveVan.Chat
             "<div class=\"item\">\r\n" +
             "    <div class=\"avatar\">${Iniciais}</div>\r\n" +
             "    <div class=\"meio\">\r\n" +
-            "        <div class=\"briridor-nome\">\r\n" +
+            "        <div class=\"linha-nome\">\r\n" +
             "            <div class=\"ponto\" dx-class=\"{Presenca_Classe}\"></div>\r\n" +
             "            <div class=\"nome\">${Nome}</div>\r\n" +
             "        </div>\r\n" +
@@ -126,7 +126,7 @@ namespace BriveVan.Chat
             "    flex-direction: column;\r\n" +
             "    overflow: hidden;\r\n" +
             "}\r\n" +
-            ".briridor-nome{\r\n" +
+            ".linha-nome{\r\n" +
             "    display: flex;\r\n" +
             "    flex-direction: row;\r\n" +
             "    align-items: center;\r\n" +
@@ -179,7 +179,7 @@ namespace BriveVan.Chat
             "    margin-left: 4px;\r\n" +
             "    font-size: 8pt;\r\n" +
             "}\r\n" +
-            ".briridor-badge{\r\n" +
+            ".linha-badge{\r\n" +
             "    display: flex;\r\n" +
             "    flex-direction: row;\r\n" +
             "    align-items: center;\r\n" +
@@ -311,7 +311,7 @@ namespace BriveVan.Chat
                 }
             };
 
-            // Duplo clique escolhe a briridor (abre em uma janela independente)
+            // Duplo clique escolhe a linha (abre em uma janela independente)
 
             gridControl_Conversas.DoubleClick += (s, e) => Duplo_Clique(gridControl_Conversas, tileView_Conversas);
             gridControl_Contatos.DoubleClick += (s, e) => Duplo_Clique(gridControl_Contatos, tileView_Contatos);
@@ -583,7 +583,7 @@ namespace BriveVan.Chat
             labelControl_Sem_Contatos.Visible = !myContatos_Carregados || lstItens.Count == 0;
         }
 
-        private static string Primeira_Briridor(string sTexto)
+        private static string Primeira_Linha(string sTexto)
         {
             // Turns every CR and LF into a space and trims the ends, so the whole text ends up on
             // one line. For example "a\r\nb" becomes "a  b", and null becomes an empty string.
@@ -651,7 +651,7 @@ namespace BriveVan.Chat
                         ID = m.Mensagem_ID,
                         Conversa = sConversa,
                         Iniciais = m.Tipo == Chat_Tipo_Conversa.Sistema ? "A" : Chat_Contexto.Iniciais(sConversa),
-                        Texto = string.Format("{0}: {1}", sAutor, Primeira_Briridor(m.Texto)),
+                        Texto = string.Format("{0}: {1}", sAutor, Primeira_Linha(m.Texto)),
                         Hora = Chat_Contexto.Hora_Curta(m.Data),
                         Alvo = new Chat_Alvo()
                         {
@@ -692,16 +692,16 @@ namespace BriveVan.Chat
                 objView.OptionsTiles.ItemSize = new Size(iLargura, objTamanho.Height);
         }
 
-        private void Escolher(object objBriridor, bool bJanela)
+        private void Escolher(object objLinha, bool bJanela)
         {
             Chat_Alvo objAlvo = null;
 
             // A conversation row passes its stored Alvo as it is. Search and contact rows build a
             // new one below.
-            if (objBriridor is Chat_Item_Conversa objConversa)
+            if (objLinha is Chat_Item_Conversa objConversa)
                 objAlvo = objConversa.Alvo;
 
-            if (objBriridor is Chat_Item_Busca objBusca)
+            if (objLinha is Chat_Item_Busca objBusca)
                 objAlvo = new Chat_Alvo()
                 {
                     Conversa_ID = objBusca.Alvo.Conversa_ID,
@@ -711,7 +711,7 @@ namespace BriveVan.Chat
                     Mensagem_ID = objBusca.Alvo.Mensagem_ID
                 };
 
-            if (objBriridor is Chat_Item_Contato objContato)
+            if (objLinha is Chat_Item_Contato objContato)
                 objAlvo = new Chat_Alvo()
                 {
                     Conversa_ID = objContato.Conversa_ID ?? 0,

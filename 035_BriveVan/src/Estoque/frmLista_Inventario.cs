@@ -518,8 +518,8 @@ namespace BriveVan.Estoque
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos gridAttributes = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -900,7 +900,7 @@ namespace BriveVan.Estoque
             string local = string.Empty;
             // This is the last row index, not the row count, so the caption shows 1 to N against
             // N-1. With 5 rows it ends at "5 de 4".
-            string gridMaxBriridor = (gridView_Listagem.DataRowCount - 1).ToString(); // somente para informar no caption
+            string gridMaxLinha = (gridView_Listagem.DataRowCount - 1).ToString(); // somente para informar no caption
 
             Util.Trabalho.Progresso.Iniciar("Montando Localizações, aguarde...", string.Empty, gridView_Listagem.DataRowCount, false);
             gridView_Listagem.BeginUpdate();
@@ -933,7 +933,7 @@ namespace BriveVan.Estoque
                 }
 
                 Util.Trabalho.Progresso.Incrementar();
-                Util.Trabalho.Progresso.Atualizar(string.Format("{0} de {1} - {2}", (i + 1).ToString(), gridMaxBriridor, gridView_Listagem.GetRowCellValue(i, "Descricao")), i);
+                Util.Trabalho.Progresso.Atualizar(string.Format("{0} de {1} - {2}", (i + 1).ToString(), gridMaxLinha, gridView_Listagem.GetRowCellValue(i, "Descricao")), i);
             }
 
             gridView_Listagem.EndUpdate();
@@ -953,7 +953,7 @@ namespace BriveVan.Estoque
 
             string prodPkey = string.Empty;
             string local = string.Empty;
-            string gridMaxBriridor = (gridView_Listagem.DataRowCount - 1).ToString(); // somente para informar no caption
+            string gridMaxLinha = (gridView_Listagem.DataRowCount - 1).ToString(); // somente para informar no caption
 
             Util.Trabalho.Progresso.Iniciar("Atualizando Localizações, aguarde...", string.Empty, gridView_Listagem.DataRowCount, false);
 
@@ -969,7 +969,7 @@ namespace BriveVan.Estoque
                 clsProduto.Atualizar_Localizacao(local);
 
                 Util.Trabalho.Progresso.Incrementar();
-                Util.Trabalho.Progresso.Atualizar(string.Format("{0} de {1} - {2}", (i + 1).ToString(), gridMaxBriridor, gridView_Listagem.GetRowCellValue(i, "Descricao")), i);
+                Util.Trabalho.Progresso.Atualizar(string.Format("{0} de {1} - {2}", (i + 1).ToString(), gridMaxLinha, gridView_Listagem.GetRowCellValue(i, "Descricao")), i);
             }
 
             clsProduto.Conexao.Fechar();

@@ -336,7 +336,7 @@ namespace BriveVan.Estoque
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True
             };
 
             gridView_Lotes.CALTARIX_Ajustar_UI(objInit);

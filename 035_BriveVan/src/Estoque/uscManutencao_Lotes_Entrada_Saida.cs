@@ -437,7 +437,7 @@ namespace BriveVan.Estoque
 				Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.True,
 				Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False,
-				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False
+				Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False
 			};
 			gridView_Lotes.CALTARIX_Ajustar_UI(objAtributos);
 

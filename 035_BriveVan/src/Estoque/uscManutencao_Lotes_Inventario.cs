@@ -208,7 +208,7 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
         objAtributos.Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True;
         objAtributos.Exibir_Rodape = DevExpress.Utils.DefaultBoolean.True;
         objAtributos.Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False;
-        objAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
+        objAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
         this.gridView_Lotes.CALTARIX_Ajustar_UI(objAtributos);
         this.simpleButton_Adicionar.Image = CALTARIX.Resources.Icones_16.Adicionar;
         this.simpleButton_Remover.Image = CALTARIX.Resources.Icones_16.Remover;

@@ -222,7 +222,7 @@ namespace BriveVan.Financeiro {
                 Exibir_Linhas_Zebradas = DefaultBoolean.True,
                 Exibir_Rodape = DefaultBoolean.True,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True
+                Quebrar_Linha_Header = DefaultBoolean.True
             };
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Titulos, myAtributos);
             gridView_Titulos.OptionsBehavior.EditorShowMode = EditorShowMode.Default;

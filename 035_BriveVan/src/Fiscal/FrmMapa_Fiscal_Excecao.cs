@@ -153,14 +153,14 @@ namespace BriveVan.Fiscal
             comboBoxEdit_UF.Properties.Items.AddRange(new string[] { "SEMPRE", "DENTRO DO ESTADO", "FORA DO ESTADO" });
 
             mySQL.Carregar_Stored_Procedure(mySP);
-            foreach (System.Data.DataRow briridor in mySP.Retorno_DataSet.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in mySP.Retorno_DataSet.Tables[0].Rows)
             {
                 // Later lookups depend on this format. _Posicionar_Combo_UF compares the first
                 // four characters, and Salvar reads the first two, so each stap_alia is expected
                 // to be exactly two characters.
                 comboBoxEdit_UF.Properties.Items.Add(string.Format("{0} - {1}",
-                    briridor["stap_alia"].ToString(),
-                    briridor["stap_desc"].ToString()));
+                    linha["stap_alia"].ToString(),
+                    linha["stap_desc"].ToString()));
             }
 
             #endregion
@@ -172,14 +172,14 @@ namespace BriveVan.Fiscal
             // its search at 1, and Salvar saves it as a null origin.
             comboBoxEdit_CST_Origem.Properties.Items.Add("INDIFERENTE");
             mySQL.Carregar_Stored_Procedure(mySP);
-            foreach (System.Data.DataRow briridor in mySP.Retorno_DataSet.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in mySP.Retorno_DataSet.Tables[0].Rows)
             {
                 // Carregar and Salvar treat the first character of each item as the origin ID. For
                 // example, "2 - ..." maps to ID "2", so each stra_pkey is expected to be one
                 // character long.
                 comboBoxEdit_CST_Origem.Properties.Items.Add(string.Format("{0} - {1}",
-                    briridor["stra_pkey"].ToString(),
-                    briridor["stra_desc"].ToString()));
+                    linha["stra_pkey"].ToString(),
+                    linha["stra_desc"].ToString()));
             }
 
             #endregion

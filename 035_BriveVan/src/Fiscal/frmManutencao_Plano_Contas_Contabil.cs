@@ -216,8 +216,8 @@ public class frmManutencao_Plano_Contas_Contabil : DevExpress.XtraBars.Ribbon.Ri
 		BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos Attrib_Grid = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
 		{
 			Editavel = DevExpress.Utils.DefaultBoolean.True,
-			Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-			Quebrar_Briridor_Row = false,
+			Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+			Quebrar_Linha_Row = false,
 			Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
 			Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
 			Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -280,13 +280,13 @@ public class frmManutencao_Plano_Contas_Contabil : DevExpress.XtraBars.Ribbon.Ri
 			gridControl_Plano_Contas.DataSource = oSP.Retorno_DataSet.Tables[0];
 			if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
 			{
-				for (int iBriridor = 0; iBriridor < gridView_Plano_Contas.RowCount; iBriridor++)
+				for (int iLinha = 0; iLinha < gridView_Plano_Contas.RowCount; iLinha++)
 				{
 					// Ids are matched without regard to case. RowCount counts only rows that pass
 					// the current filter, so an account that is filtered out is not refocused.
-					if (gridView_Plano_Contas.GetRowCellValue(iBriridor, "plcta_id").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
+					if (gridView_Plano_Contas.GetRowCellValue(iLinha, "plcta_id").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
 					{
-						gridView_Plano_Contas.FocusedRowHandle = iBriridor;
+						gridView_Plano_Contas.FocusedRowHandle = iLinha;
 						break;
 					}
 				}

@@ -53,7 +53,7 @@ namespace BriveVan.Fiscal
         }
         private void ListBoxControl_NCM_KeyPress(object sender, KeyPressEventArgs e)
         {
-            //// Impede que o caractere de quebra de briridor seja inserido na lista
+            //// Impede que o caractere de quebra de linha seja inserido na lista
             if (e.KeyChar == '\r')
             {
                 e.Handled = true;

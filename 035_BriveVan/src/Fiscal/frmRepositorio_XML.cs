@@ -170,7 +170,7 @@ namespace BriveVan.Fiscal
         Exibir_Linhas_Zebradas = DefaultBoolean.False,
         Exibir_Rodape = DefaultBoolean.False,
         Exibir_Painel_Agrupamento = DefaultBoolean.True,
-        Quebrar_Briridor_Header = DefaultBoolean.False
+        Quebrar_Linha_Header = DefaultBoolean.False
       };
 
       ExtGridView.CALTARIX_Ajustar_UI(gridView_Terceiros, atributos);
@@ -185,7 +185,7 @@ namespace BriveVan.Fiscal
         Exibir_Linhas_Zebradas = DefaultBoolean.True,
         Exibir_Rodape = DefaultBoolean.False,
         Exibir_Painel_Agrupamento = DefaultBoolean.True,
-        Quebrar_Briridor_Header = DefaultBoolean.False
+        Quebrar_Linha_Header = DefaultBoolean.False
       };
 
       ExtGridView.CALTARIX_Ajustar_UI(gridView_Terceiros_Avisos, atributos);

@@ -2345,9 +2345,9 @@ namespace BriveVan.Idiomas {
             }
         }
         
-        internal static string uscManutencao_Requisicao_Consumo_Sintetico__Briridor_Sem_Direito {
+        internal static string uscManutencao_Requisicao_Consumo_Sintetico__Linha_Sem_Direito {
             get {
-                return ResourceManager.GetString("uscManutencao_Requisicao_Consumo_Sintetico__Briridor_Sem_Direito", resourceCulture);
+                return ResourceManager.GetString("uscManutencao_Requisicao_Consumo_Sintetico__Linha_Sem_Direito", resourceCulture);
             }
         }
         
@@ -2357,9 +2357,9 @@ namespace BriveVan.Idiomas {
             }
         }
         
-        internal static string frmRequisicao_Consumo_Movimentar__Briridor_Saldo_Insuficiente {
+        internal static string frmRequisicao_Consumo_Movimentar__Linha_Saldo_Insuficiente {
             get {
-                return ResourceManager.GetString("frmRequisicao_Consumo_Movimentar__Briridor_Saldo_Insuficiente", resourceCulture);
+                return ResourceManager.GetString("frmRequisicao_Consumo_Movimentar__Linha_Saldo_Insuficiente", resourceCulture);
             }
         }
         

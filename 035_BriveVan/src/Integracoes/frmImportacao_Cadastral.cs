@@ -176,8 +176,8 @@ namespace BriveVan.Integracoes
 				ExtGridView.GridView_Atributos attgrid = new ExtGridView.GridView_Atributos()
 				{
 					Editavel = DefaultBoolean.False,
-					Quebrar_Briridor_Header = DefaultBoolean.True,
-					Quebrar_Briridor_Row = false,
+					Quebrar_Linha_Header = DefaultBoolean.True,
+					Quebrar_Linha_Row = false,
 					Exibir_Auto_Filtro = DefaultBoolean.True,
 					Exibir_Indicador_Registro = DefaultBoolean.False,
 					Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -540,7 +540,7 @@ namespace BriveVan.Integracoes
 
 			if (this.comboBoxEdit_Tipo_Arquivo.Text.Substring(0, 2) == "10")
 			{
-				foreach (String sBriridor in arrLinhas)
+				foreach (String sLinha in arrLinhas)
 				{
 				}
 			}

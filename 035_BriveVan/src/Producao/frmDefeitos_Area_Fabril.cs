@@ -109,7 +109,7 @@ namespace BriveVan.Producao
         }
 
         /// <summary>
-        /// Evento de alteração da briridor focada no gridView
+        /// Evento de alteração da linha focada no gridView
         /// </summary>
         private void gridView_Defeitos_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {

@@ -544,8 +544,8 @@ namespace BriveVan.Producao
             //GridView Itens
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objGridAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objGridAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            objGridAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            objGridAtributos.Quebrar_Briridor_Row = false;
+            objGridAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            objGridAtributos.Quebrar_Linha_Row = false;
             objGridAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             objGridAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             objGridAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;
@@ -564,8 +564,8 @@ namespace BriveVan.Producao
             //GridView Produtos
             objGridAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objGridAtributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            objGridAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            objGridAtributos.Quebrar_Briridor_Row = false;
+            objGridAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            objGridAtributos.Quebrar_Linha_Row = false;
             objGridAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             objGridAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             objGridAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

@@ -212,7 +212,7 @@ namespace BriveVan.Qualidade
                 Exibir_Linhas_Zebradas = DefaultBoolean.True,
                 Exibir_Rodape = DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True
+                Quebrar_Linha_Header = DefaultBoolean.True
             };
             gridView_Equipe.CALTARIX_Ajustar_UI(objAtributos);
 

@@ -455,10 +455,10 @@ namespace BriveVan._Componentes
             /// </summary>
             /// <param name="objConexao"></param>
             /// <param name="comboBoxEdit"></param>
-            public static void Carregar_Briridor_Produto(CALTARIX.ConexaoSqlClient objConexao, DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit, bool bCarregar_Vazio = false, string sTextoVazio = "<NÃO DEFINIDO>")
+            public static void Carregar_Linha_Produto(CALTARIX.ConexaoSqlClient objConexao, DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit, bool bCarregar_Vazio = false, string sTextoVazio = "<NÃO DEFINIDO>")
             {
                 // Product lines; the caller may add a blank entry first.
-                DataSet ds = clsBriridor_Produto.Carregar_Todos(objConexao);
+                DataSet ds = clsLinha_Produto.Carregar_Todos(objConexao);
 
                 comboBoxEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 

@@ -27,8 +27,8 @@ namespace BriveVan._Componentes
                 BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos CALTARIX_Grid_Atributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos
                 {
                     Editavel = DefaultBoolean.True,
-                    Quebrar_Briridor_Header = DefaultBoolean.False,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DefaultBoolean.False,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DefaultBoolean.False,
                     Exibir_Indicador_Registro = DefaultBoolean.True,
                     Exibir_Linhas_Horizontais = DefaultBoolean.False,

@@ -42,8 +42,8 @@ namespace BriveVan._Componentes
         {
             var objUI = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objUI.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            objUI.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            objUI.Quebrar_Briridor_Row = false;
+            objUI.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            objUI.Quebrar_Linha_Row = false;
             objUI.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             objUI.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             objUI.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

@@ -15,14 +15,14 @@ using VendaLista = BriveVan.Negocios.Vendas.Venda_Lista_Preco;
 
 namespace BriveVan._Frente_Loja
 {
-    // Uma briridor de lançamento da frente de loja.
+    // Uma linha de lançamento da frente de loja.
     public class uscFL_Item_Entrada : DevExpress.XtraEditors.XtraUserControl
     {
         // O que esta tela esta descrevendo.
         private FL_Venda_Documento myDocumento;
         private BriveVan.Negocios.Vendas.Frente_Loja.Frente_Loja_Perfil myPerfil;
 
-        // O item em tratamento. myRascunho e a briridor em edicao, e so vira venda quando
+        // O item em tratamento. myRascunho e a linha em edicao, e so vira venda quando
         // Adicionar a conclui. myItem so esta preenchido ao editar um item ja lancado.
         private object myRascunho;
         private object myItem;
@@ -758,9 +758,9 @@ namespace BriveVan._Frente_Loja
             if (myDocumento == null) return string.Empty;
 
             // While editing, the serial is read from the posted item, not from the draft.
-            object objBriridor = myItem ?? myRascunho;
+            object objLinha = myItem ?? myRascunho;
 
-            return objBriridor != null ? myDocumento.Serie(objBriridor) : string.Empty;
+            return objLinha != null ? myDocumento.Serie(objLinha) : string.Empty;
         }
 
         private void Focar(Control objCampo)

@@ -99,8 +99,8 @@ namespace BriveVan._Frente_Loja
             var attrs = new Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -284,7 +284,7 @@ namespace BriveVan._Frente_Loja
         /// </summary>
         public bool CALTARIX_Excluir_Pedido(int iSelo_ID, string sNumero, string sCliente)
         {
-            return Excluir(new Frente_Loja_Manutencao.Briridor() { ID = iSelo_ID, Numero = sNumero, Cliente = sCliente });
+            return Excluir(new Frente_Loja_Manutencao.Linha() { ID = iSelo_ID, Numero = sNumero, Cliente = sCliente });
         }
 
         #endregion
@@ -372,13 +372,13 @@ namespace BriveVan._Frente_Loja
 
         private void Imprimir_Etiqueta(Componentes.CALTARIXCustomRPT.CALTARIXCustomRPT.CALTARIXImprimirEventArgs e)
         {
-            Frente_Loja_Manutencao.Briridor objBriridor = Selecionado();
+            Frente_Loja_Manutencao.Linha objLinha = Selecionado();
 
-            if (objBriridor == null || Orcamento) return;
+            if (objLinha == null || Orcamento) return;
 
             // Every early return below leaves e.Cancelar untouched. Only the last line of the
             // method clears it.
-            Exception exErro = Frente_Loja_Manutencao.Chave(false, objBriridor.ID, out string sDocumento_Fiscal);
+            Exception exErro = Frente_Loja_Manutencao.Chave(false, objLinha.ID, out string sDocumento_Fiscal);
 
             if (exErro != null)
             {
@@ -399,7 +399,7 @@ namespace BriveVan._Frente_Loja
             {
                 e.RPT = e.RPT.Substring(0, (e.RPT.Length - ".SINAL_TROCA".Length));
 
-                exErro = Frente_Loja_Manutencao.Valor_Sinal_Troca(objBriridor.ID, out decimal dSinal);
+                exErro = Frente_Loja_Manutencao.Valor_Sinal_Troca(objLinha.ID, out decimal dSinal);
 
                 if (exErro != null)
                 {
@@ -421,7 +421,7 @@ namespace BriveVan._Frente_Loja
                 string sRPT = e.RPT.Substring(0, (e.RPT.Length - ".GARANTIA".Length));
                 string sRPT_Servicos = Path.GetFileNameWithoutExtension(sRPT) + "_Servico" + Path.GetExtension(sRPT);
 
-                exErro = Frente_Loja_Manutencao.Contar_Produtos_Servicos(objBriridor.ID, out int iQ_Produtos, out int iQ_Servicos);
+                exErro = Frente_Loja_Manutencao.Contar_Produtos_Servicos(objLinha.ID, out int iQ_Produtos, out int iQ_Servicos);
 
                 if (exErro != null)
                 {
@@ -500,12 +500,12 @@ namespace BriveVan._Frente_Loja
 
         private void Imprimir(Componentes.CALTARIXCustomRPT.CALTARIXCustomRPT.CALTARIXImprimirEventArgs e, bool bOrcamento)
         {
-            Frente_Loja_Manutencao.Briridor objBriridor = Selecionado();
+            Frente_Loja_Manutencao.Linha objLinha = Selecionado();
 
             // Each menu acts only when the radio shows its own document type.
-            if (objBriridor == null || Orcamento != bOrcamento) return;
+            if (objLinha == null || Orcamento != bOrcamento) return;
 
-            Exception exErro = Frente_Loja_Manutencao.Chave(bOrcamento, objBriridor.ID, out string sDocumento_Fiscal);
+            Exception exErro = Frente_Loja_Manutencao.Chave(bOrcamento, objLinha.ID, out string sDocumento_Fiscal);
 
             if (exErro != null)
             {
@@ -639,7 +639,7 @@ namespace BriveVan._Frente_Loja
             {
                 Util.Trabalho.Iniciar();
 
-                Exception exErro = Frente_Loja_Manutencao.Consultar(Filtros_Tela(), out List<Frente_Loja_Manutencao.Briridor> objLinhas);
+                Exception exErro = Frente_Loja_Manutencao.Consultar(Filtros_Tela(), out List<Frente_Loja_Manutencao.Linha> objLinhas);
 
                 // The busy indicator is stopped before any message box so it does not stay up
                 // behind the dialog.
@@ -667,18 +667,18 @@ namespace BriveVan._Frente_Loja
 
                     // FindIndex gives the position in the list. GetRowHandle converts that
                     // position into a row handle, which holds even when the grid is sorted.
-                    int iBriridor = iSelecionar == int.MinValue ? -1 : objLinhas.FindIndex(l => l.ID == iSelecionar);
+                    int iLinha = iSelecionar == int.MinValue ? -1 : objLinhas.FindIndex(l => l.ID == iSelecionar);
 
-                    if (iBriridor < 0 && objLinhas.Count > 0)
+                    if (iLinha < 0 && objLinhas.Count > 0)
                     {
                         // For example, with 5 rows and the ID not found, position 4 gets the
                         // focus.
-                        iBriridor = objLinhas.Count - 1;
+                        iLinha = objLinhas.Count - 1;
                     }
 
-                    if (iBriridor >= 0)
+                    if (iLinha >= 0)
                     {
-                        gridView_Documentos.FocusedRowHandle = gridView_Documentos.GetRowHandle(iBriridor);
+                        gridView_Documentos.FocusedRowHandle = gridView_Documentos.GetRowHandle(iLinha);
                     }
                 }
                 finally
@@ -700,21 +700,21 @@ namespace BriveVan._Frente_Loja
             }
         }
 
-        private Frente_Loja_Manutencao.Briridor Selecionado()
+        private Frente_Loja_Manutencao.Linha Selecionado()
         {
-            return gridView_Documentos.GetFocusedRow() as Frente_Loja_Manutencao.Briridor;
+            return gridView_Documentos.GetFocusedRow() as Frente_Loja_Manutencao.Linha;
         }
 
         private void Mostrar_Selecionado()
         {
             if (myCarregando) return;
 
-            var objBriridor = Selecionado();
+            var objLinha = Selecionado();
 
-            memoEdit_Observacoes_Internas.Text = objBriridor == null ? string.Empty : objBriridor.Observacoes_Internas;
-            memoEdit_Observacoes_Cliente.Text = objBriridor == null ? string.Empty : objBriridor.Observacoes_Cliente;
+            memoEdit_Observacoes_Internas.Text = objLinha == null ? string.Empty : objLinha.Observacoes_Internas;
+            memoEdit_Observacoes_Cliente.Text = objLinha == null ? string.Empty : objLinha.Observacoes_Cliente;
 
-            if (objBriridor == null)
+            if (objLinha == null)
             {
                 gridControl_Itens.DataSource = null;
             }
@@ -724,7 +724,7 @@ namespace BriveVan._Frente_Loja
                 {
                     // The grid is assigned before the error is checked, so the previous document's
                     // items never stay on screen.
-                    Exception exErro = Frente_Loja_Manutencao.Itens(Orcamento, objBriridor.ID, out List<Frente_Loja_Manutencao.Item> objItens, out System.DateTime dHora_Venda);
+                    Exception exErro = Frente_Loja_Manutencao.Itens(Orcamento, objLinha.ID, out List<Frente_Loja_Manutencao.Item> objItens, out System.DateTime dHora_Venda);
 
                     gridControl_Itens.DataSource = objItens;
 
@@ -752,13 +752,13 @@ namespace BriveVan._Frente_Loja
         /// </summary>
         private void Faturar()
         {
-            Frente_Loja_Manutencao.Briridor objBriridor = Selecionado();
+            Frente_Loja_Manutencao.Linha objLinha = Selecionado();
 
-            if (objBriridor == null || Orcamento) return;
+            if (objLinha == null || Orcamento) return;
 
-            if (objBriridor.Faturado)
+            if (objLinha.Faturado)
             {
-                Util.Mensagem.Exibir_Informacao("O pedido " + objBriridor.Numero + " já se encontra faturado.");
+                Util.Mensagem.Exibir_Informacao("O pedido " + objLinha.Numero + " já se encontra faturado.");
 
                 return;
             }
@@ -787,7 +787,7 @@ namespace BriveVan._Frente_Loja
 
                 //--
 
-                var lstItens = new List<int>() { objBriridor.ID };
+                var lstItens = new List<int>() { objLinha.ID };
 
                 if (!UtilFaturamento.Validar_Cliente_Faturamento(lstItens, null, sFonte)) return;
 
@@ -809,7 +809,7 @@ namespace BriveVan._Frente_Loja
                 }
 
                 // The list is reloaded even after an error, so the row shows its stored state.
-                Atualizar(objBriridor.ID);
+                Atualizar(objLinha.ID);
             }
             catch (Exception ex)
             {
@@ -825,19 +825,19 @@ namespace BriveVan._Frente_Loja
 
         private void Gerar_Pedido()
         {
-            Frente_Loja_Manutencao.Briridor objBriridor = Selecionado();
+            Frente_Loja_Manutencao.Linha objLinha = Selecionado();
 
-            if (objBriridor == null || !Orcamento) return;
+            if (objLinha == null || !Orcamento) return;
 
             // Only quotes made at the shop counter (Balcao) can be converted here.
-            if (!objBriridor.Balcao)
+            if (!objLinha.Balcao)
             {
                 Util.Mensagem.Exibir_Informacao("Este orçamento não foi feito na frente de loja. Para gerar o pedido, use a tela de orçamentos de Vendas.");
 
                 return;
             }
 
-            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("O orçamento " + objBriridor.Numero + " vai virar pedido com todos os itens pendentes. O pedido é gravado agora e abre para você conferir e fechar no F9." + Environment.NewLine + Environment.NewLine + "Deseja gerar o pedido?") != DialogResult.Yes) return;
+            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("O orçamento " + objLinha.Numero + " vai virar pedido com todos os itens pendentes. O pedido é gravado agora e abre para você conferir e fechar no F9." + Environment.NewLine + Environment.NewLine + "Deseja gerar o pedido?") != DialogResult.Yes) return;
 
             string sFonte = GetType().FullName + ".Gerar_Pedido()";
 
@@ -854,7 +854,7 @@ namespace BriveVan._Frente_Loja
                 {
                     // The busy indicator is paused while the authorization dialog is open, then
                     // restarted because the conversion continues afterwards.
-                    exErro = Frente_Loja_Documento.Converter_Orcamento(myPerfil, objBriridor.ID, (restricoes, sTitulo) => { Util.Trabalho.Descansar(); bool bOk = Autorizar(restricoes, sTitulo, objBriridor, sFonte, out List<Objetos.clsRestricoes_Item> _); Util.Trabalho.Iniciar(); return bOk; }, out objConversao);
+                    exErro = Frente_Loja_Documento.Converter_Orcamento(myPerfil, objLinha.ID, (restricoes, sTitulo) => { Util.Trabalho.Descansar(); bool bOk = Autorizar(restricoes, sTitulo, objLinha, sFonte, out List<Objetos.clsRestricoes_Item> _); Util.Trabalho.Iniciar(); return bOk; }, out objConversao);
                 }
 
                 Util.Trabalho.Descansar();
@@ -864,7 +864,7 @@ namespace BriveVan._Frente_Loja
                     Exibir_Erro(exErro);
 
                     // Reloaded on error as well, to show whatever state is now stored.
-                    Atualizar(objBriridor.ID);
+                    Atualizar(objLinha.ID);
 
                     return;
                 }
@@ -872,7 +872,7 @@ namespace BriveVan._Frente_Loja
                 // No error and no result ends here without reloading the list or opening anything.
                 if(objConversao == null) return;
 
-                Atualizar(objBriridor.ID);
+                Atualizar(objLinha.ID);
 
                 if (objConversao.Avisos.Count > 0)
                 {
@@ -880,7 +880,7 @@ namespace BriveVan._Frente_Loja
                 }
 
                 // Abre o detalhe do pedido recém-gerado: é nele que o Fechar a venda (F9) acontece.
-                CALTARIX_Detalhar?.Invoke(this, new Detalhar_EventArgs() { ID = objConversao.Pedido_ID, Numero = objConversao.Pedido_Numero, Orcamento = false, Balcao = true, Convertido_Do_Orcamento = objConversao.Orcamento_Numero, Cliente = objBriridor.Cliente, Exige_Fechamento = objConversao.Exige_Fechamento });
+                CALTARIX_Detalhar?.Invoke(this, new Detalhar_EventArgs() { ID = objConversao.Pedido_ID, Numero = objConversao.Pedido_Numero, Orcamento = false, Balcao = true, Convertido_Do_Orcamento = objConversao.Orcamento_Numero, Cliente = objLinha.Cliente, Exige_Fechamento = objConversao.Exige_Fechamento });
             }
             catch (Exception ex)
             {
@@ -898,13 +898,13 @@ namespace BriveVan._Frente_Loja
 
         private void Detalhar()
         {
-            Frente_Loja_Manutencao.Briridor objBriridor = Selecionado();
+            Frente_Loja_Manutencao.Linha objLinha = Selecionado();
 
-            if (objBriridor == null) return;
+            if (objLinha == null) return;
 
             // Only ID, Numero, Orcamento and Balcao are filled. The fields used after a conversion
             // keep their defaults.
-            CALTARIX_Detalhar?.Invoke(this, new Detalhar_EventArgs() { ID = objBriridor.ID, Numero = objBriridor.Numero, Orcamento = Orcamento, Balcao = objBriridor.Balcao });
+            CALTARIX_Detalhar?.Invoke(this, new Detalhar_EventArgs() { ID = objLinha.ID, Numero = objLinha.Numero, Orcamento = Orcamento, Balcao = objLinha.Balcao });
         }
 
         #endregion
@@ -913,18 +913,18 @@ namespace BriveVan._Frente_Loja
 
         private void Excluir()
         {
-            Frente_Loja_Manutencao.Briridor objBriridor = Selecionado();
+            Frente_Loja_Manutencao.Linha objLinha = Selecionado();
 
-            if (objBriridor == null || Orcamento) return;
+            if (objLinha == null || Orcamento) return;
 
-            Excluir(objBriridor);
+            Excluir(objLinha);
         }
 
         /// <summary>
         /// The steps run in this order: validate, authorize, confirm, then delete. The
         /// authorizations granted are passed on to the deletion.
         /// </summary>
-        private bool Excluir(Frente_Loja_Manutencao.Briridor briridor)
+        private bool Excluir(Frente_Loja_Manutencao.Linha linha)
         {
             string sFonte = GetType().FullName + ".Excluir()";
 
@@ -932,7 +932,7 @@ namespace BriveVan._Frente_Loja
             {
                 Util.Trabalho.Iniciar();
 
-                Exception exErro = Frente_Loja_Exclusao.Validar(briridor.ID, out List<Objetos.clsRestricoes_Item> objRestricoes);
+                Exception exErro = Frente_Loja_Exclusao.Validar(linha.ID, out List<Objetos.clsRestricoes_Item> objRestricoes);
 
                 Util.Trabalho.Descansar();
 
@@ -945,15 +945,15 @@ namespace BriveVan._Frente_Loja
 
                 // Forced to "Pedido" in the text, because the public entry point can run while the
                 // radio shows quotes.
-                if (!Autorizar(objRestricoes, "O pedido " + briridor.Numero + " não pode ser excluído:", briridor, sFonte, out List<Objetos.clsRestricoes_Item> objAutorizacoes, bOrcamento: false)) return false;
+                if (!Autorizar(objRestricoes, "O pedido " + linha.Numero + " não pode ser excluído:", linha, sFonte, out List<Objetos.clsRestricoes_Item> objAutorizacoes, bOrcamento: false)) return false;
 
                 var objForm = new Componentes.CALTARIXFormularios.CALTARIXFormularios();
 
-                if (!objForm.CALTARIX_Exibir_Confirmacao_Critica("Excluir Pedido de Venda", "O pedido " + briridor.Numero + " do cliente " + briridor.Cliente + " vai ser excluído com todos os itens e duplicatas. Se estiver liberado para faturamento, a liberação é cancelada antes. A reserva volta para o estoque." + Environment.NewLine + Environment.NewLine + "A exclusão não pode ser desfeita.")) return false;
+                if (!objForm.CALTARIX_Exibir_Confirmacao_Critica("Excluir Pedido de Venda", "O pedido " + linha.Numero + " do cliente " + linha.Cliente + " vai ser excluído com todos os itens e duplicatas. Se estiver liberado para faturamento, a liberação é cancelada antes. A reserva volta para o estoque." + Environment.NewLine + Environment.NewLine + "A exclusão não pode ser desfeita.")) return false;
 
                 Util.Trabalho.Iniciar();
 
-                exErro = Frente_Loja_Exclusao.Excluir(briridor.ID, objAutorizacoes, out Pedido_Venda_Exclusao.Resultado objResultado);
+                exErro = Frente_Loja_Exclusao.Excluir(linha.ID, objAutorizacoes, out Pedido_Venda_Exclusao.Resultado objResultado);
 
                 Util.Trabalho.Descansar();
 
@@ -993,10 +993,10 @@ namespace BriveVan._Frente_Loja
 
         private void Cancelar()
         {
-            Frente_Loja_Manutencao.Briridor objBriridor = Selecionado();
+            Frente_Loja_Manutencao.Linha objLinha = Selecionado();
 
             // Unlike the other actions, this one tells the user when nothing usable is selected.
-            if (objBriridor == null || Orcamento)
+            if (objLinha == null || Orcamento)
             {
                 Util.Mensagem.Exibir_Informacao("Selecione um pedido pendente primeiro.");
 
@@ -1009,7 +1009,7 @@ namespace BriveVan._Frente_Loja
             {
                 Util.Trabalho.Iniciar();
 
-                Exception exErro = Pedido_Venda_Cancelamento.Validar(objBriridor.ID, out List<Objetos.clsRestricoes_Item> objRestricoes, out List<string> objQuemSegura);
+                Exception exErro = Pedido_Venda_Cancelamento.Validar(objLinha.ID, out List<Objetos.clsRestricoes_Item> objRestricoes, out List<string> objQuemSegura);
 
                 Util.Trabalho.Descansar();
 
@@ -1020,7 +1020,7 @@ namespace BriveVan._Frente_Loja
                     return;
                 }
 
-                if (!Autorizar(objRestricoes, "O pedido " + objBriridor.Numero + " não pode ser cancelado:", objBriridor, sFonte, out List<Objetos.clsRestricoes_Item> objAutorizacoes)) return;
+                if (!Autorizar(objRestricoes, "O pedido " + objLinha.Numero + " não pode ser cancelado:", objLinha, sFonte, out List<Objetos.clsRestricoes_Item> objAutorizacoes)) return;
 
                 var objForm = new Componentes.CALTARIXFormularios.CALTARIXFormularios();
 
@@ -1028,12 +1028,12 @@ namespace BriveVan._Frente_Loja
 
                 // Cancelling the dialog or leaving the reason blank stops the cancellation without
                 // a message.
-                if (!objForm.CALTARIX_Exibir_Janela_MemoEdit("Motivo do Cancelamento do Pedido de Venda", "Informe por que o pedido " + objBriridor.Numero + " está sendo cancelado. O motivo fica no CRM do pedido.", true, ref sMotivo)) return;
+                if (!objForm.CALTARIX_Exibir_Janela_MemoEdit("Motivo do Cancelamento do Pedido de Venda", "Informe por que o pedido " + objLinha.Numero + " está sendo cancelado. O motivo fica no CRM do pedido.", true, ref sMotivo)) return;
                 if (string.IsNullOrWhiteSpace(sMotivo)) return;
 
                 var objTexto = new System.Text.StringBuilder();
 
-                objTexto.AppendLine("Todo o saldo pendente do pedido " + objBriridor.Numero + " do cliente " + objBriridor.Cliente + " vai ser cancelado. A reserva volta para o estoque e a liberação para faturamento é desfeita.");
+                objTexto.AppendLine("Todo o saldo pendente do pedido " + objLinha.Numero + " do cliente " + objLinha.Cliente + " vai ser cancelado. A reserva volta para o estoque e a liberação para faturamento é desfeita.");
 
                 // Each message from Validar is shown as its own paragraph in the confirmation.
                 foreach (string sAviso in objQuemSegura) objTexto.AppendLine().AppendLine(sAviso);
@@ -1042,7 +1042,7 @@ namespace BriveVan._Frente_Loja
 
                 Util.Trabalho.Iniciar();
 
-                exErro = Pedido_Venda_Cancelamento.Cancelar(objBriridor.ID, sMotivo, objAutorizacoes, out Pedido_Venda_Cancelamento.Resultado objResultado);
+                exErro = Pedido_Venda_Cancelamento.Cancelar(objLinha.ID, sMotivo, objAutorizacoes, out Pedido_Venda_Cancelamento.Resultado objResultado);
 
                 Util.Trabalho.Descansar();
 
@@ -1061,7 +1061,7 @@ namespace BriveVan._Frente_Loja
 
                 Util.Mensagem.Exibir_Informacao_Longa(objTexto2.ToString().TrimEnd());
 
-                Atualizar(objBriridor.ID);
+                Atualizar(objLinha.ID);
             }
             catch (Exception ex)
             {
@@ -1086,7 +1086,7 @@ namespace BriveVan._Frente_Loja
 
             if (objIDs.Count == 0) return;
 
-            Frente_Loja_Manutencao.Briridor objBriridor = Selecionado();
+            Frente_Loja_Manutencao.Linha objLinha = Selecionado();
 
             string sFonte = GetType().FullName + ".Trocar_Vendedor()";
 
@@ -1101,8 +1101,8 @@ namespace BriveVan._Frente_Loja
                     return;
                 }
 
-                // objBriridor can be null here. Autorizar then passes empty texts to the check.
-                if (!Autorizar(objRestricoes, "A troca de vendedor não é permitida:", objBriridor, sFonte, out List<Objetos.clsRestricoes_Item> objAutorizacoes)) return;
+                // objLinha can be null here. Autorizar then passes empty texts to the check.
+                if (!Autorizar(objRestricoes, "A troca de vendedor não é permitida:", objLinha, sFonte, out List<Objetos.clsRestricoes_Item> objAutorizacoes)) return;
 
                 var objSelecao = new Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit() { Dock = System.Windows.Forms.DockStyle.Top };
 
@@ -1146,7 +1146,7 @@ namespace BriveVan._Frente_Loja
 
                 Util.Mensagem.Exibir_Informacao(string.Format("Vendedor trocado em {0} {1}: {2}.", objAvisos.Count, objAvisos.Count == 1 ? "documento" : "documentos", string.Join(", ", objAvisos)));
 
-                Atualizar(objBriridor == null ? int.MinValue : objBriridor.ID);
+                Atualizar(objLinha == null ? int.MinValue : objLinha.ID);
             }
             catch (Exception ex)
             {
@@ -1162,24 +1162,24 @@ namespace BriveVan._Frente_Loja
 
         private void Editar_Observacao_Interna()
         {
-            Frente_Loja_Manutencao.Briridor objBriridor = Selecionado();
+            Frente_Loja_Manutencao.Linha objLinha = Selecionado();
 
-            if (objBriridor == null) return;
+            if (objLinha == null) return;
 
             try
             {
                 var objForm = new Componentes.CALTARIXFormularios.CALTARIXFormularios();
 
-                string sTexto = objBriridor.Observacoes_Internas ?? string.Empty;
+                string sTexto = objLinha.Observacoes_Internas ?? string.Empty;
 
-                if (!objForm.CALTARIX_Exibir_Janela_MemoEdit("Observações Internas", "Observações internas " + (Orcamento ? "do orçamento" : "do pedido") + " " + objBriridor.Numero + ". Elas não saem na nota.", false, ref sTexto)) return;
+                if (!objForm.CALTARIX_Exibir_Janela_MemoEdit("Observações Internas", "Observações internas " + (Orcamento ? "do orçamento" : "do pedido") + " " + objLinha.Numero + ". Elas não saem na nota.", false, ref sTexto)) return;
                 // An edit that only changes the surrounding whitespace is not saved. A real change
                 // is saved exactly as typed, without trimming.
-                if ((sTexto ?? string.Empty).Trim() == (objBriridor.Observacoes_Internas ?? string.Empty).Trim()) return;
+                if ((sTexto ?? string.Empty).Trim() == (objLinha.Observacoes_Internas ?? string.Empty).Trim()) return;
 
                 Util.Trabalho.Iniciar();
 
-                Exception exErro = Venda_Documento_Gravado.Gravar_Observacao_Interna(Orcamento, objBriridor.ID, sTexto);
+                Exception exErro = Venda_Documento_Gravado.Gravar_Observacao_Interna(Orcamento, objLinha.ID, sTexto);
 
                 Util.Trabalho.Descansar();
 
@@ -1190,7 +1190,7 @@ namespace BriveVan._Frente_Loja
                     return;
                 }
 
-                Atualizar(objBriridor.ID);
+                Atualizar(objLinha.ID);
             }
             catch (Exception ex)
             {
@@ -1211,7 +1211,7 @@ namespace BriveVan._Frente_Loja
         /// it is empty when nothing required authorization. bOrcamento overrides the radio for the
         /// label only.
         /// </summary>
-        private bool Autorizar(List<Objetos.clsRestricoes_Item> restricoes, string sTitulo_Impedimento, Frente_Loja_Manutencao.Briridor briridor, string sFonte, out List<Objetos.clsRestricoes_Item> objAutorizacoes, bool? bOrcamento = null)
+        private bool Autorizar(List<Objetos.clsRestricoes_Item> restricoes, string sTitulo_Impedimento, Frente_Loja_Manutencao.Linha linha, string sFonte, out List<Objetos.clsRestricoes_Item> objAutorizacoes, bool? bOrcamento = null)
         {
             objAutorizacoes = new List<Objetos.clsRestricoes_Item>();
 
@@ -1232,9 +1232,9 @@ namespace BriveVan._Frente_Loja
             objVerificacao.Adicionar(objDevendoAutorizar);
 
             // The document ID is what gets passed as sLogonID.
-            string sLogonID = briridor == null ? string.Empty : briridor.ID.ToString(),
-                   sObs = briridor == null ? string.Empty : "Cliente: " + briridor.Cliente,
-                   sPedido = briridor == null ? string.Empty : ((bOrcamento ?? Orcamento) ? "Orçamento " : "Pedido ") + briridor.Numero;
+            string sLogonID = linha == null ? string.Empty : linha.ID.ToString(),
+                   sObs = linha == null ? string.Empty : "Cliente: " + linha.Cliente,
+                   sPedido = linha == null ? string.Empty : ((bOrcamento ?? Orcamento) ? "Orçamento " : "Pedido ") + linha.Numero;
 
             if (!objVerificacao.Validar(sPedido, sLogonID, sFonte, sObs, null)) return false;
 

@@ -69,8 +69,8 @@ namespace BriveVan._Frente_Loja
             var atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -193,9 +193,9 @@ namespace BriveVan._Frente_Loja
                 // a source item, the cell is blank.
                 if (e.Column != null && e.Column.FieldName == cntCOLUNA_SERIE && e.IsGetData)
                 {
-                    var briridor = e.Row as Venda_Grade_Item;
-                    e.Value = briridor == null || briridor.Origem == null || myDocumento == null ? string.Empty
-                                  : myDocumento.Serie(briridor.Origem);
+                    var linha = e.Row as Venda_Grade_Item;
+                    e.Value = linha == null || linha.Origem == null || myDocumento == null ? string.Empty
+                                  : myDocumento.Serie(linha.Origem);
                 }
             };
         }
@@ -878,7 +878,7 @@ namespace BriveVan._Frente_Loja
                                                             ? Frente_Loja_Historico.eOrigem.Notas
                                                             : Frente_Loja_Historico.eOrigem.Pedidos;
 
-                Exception erro = Frente_Loja_Historico.Carregar(sCliente, eOrigem, out List<Frente_Loja_Historico.Briridor> lstHistorico);
+                Exception erro = Frente_Loja_Historico.Carregar(sCliente, eOrigem, out List<Frente_Loja_Historico.Linha> lstHistorico);
 
                 // The grid takes the list even when loading returned an error.
                 gridControl_Historico.DataSource = lstHistorico;

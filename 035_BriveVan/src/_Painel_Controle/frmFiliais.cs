@@ -374,7 +374,7 @@ namespace BriveVan._Painel_Controle
       _GridView_Atributos.Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True;
       _GridView_Atributos.Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False;
       _GridView_Atributos.Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False;
-      _GridView_Atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
+      _GridView_Atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
 
 
       BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Consulta, _GridView_Atributos);

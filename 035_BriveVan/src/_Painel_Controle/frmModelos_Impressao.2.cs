@@ -56,8 +56,8 @@ namespace BriveVan._Painel_Controle
 
             ExtGridView.GridView_Atributos A = new ExtGridView.GridView_Atributos();
             A.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            A.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            A.Quebrar_Briridor_Row = false;
+            A.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            A.Quebrar_Linha_Row = false;
             A.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             A.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             A.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;
@@ -328,7 +328,7 @@ namespace BriveVan._Painel_Controle
         }
 
         /// <summary>
-        /// Mostra o que chega no modelo da tela selecionada, no modo da briridor focada.
+        /// Mostra o que chega no modelo da tela selecionada, no modo da linha focada.
         /// </summary>
         private void Atualizar_Contrato()
         {
@@ -346,16 +346,16 @@ namespace BriveVan._Painel_Controle
         private void Ajustar_Botoes()
         {
             bool bLocal_Com_Suporte = myLocal != null && !myLocal.Sem_Suporte;
-            bool bBriridor_Focada = gridView_Modelos.FocusedRowHandle >= 0;
+            bool bLinha_Focada = gridView_Modelos.FocusedRowHandle >= 0;
 
             simpleButton_Adicionar.Enabled = bLocal_Com_Suporte;
-            simpleButton_Arquivo.Enabled = bLocal_Com_Suporte && bBriridor_Focada;
+            simpleButton_Arquivo.Enabled = bLocal_Com_Suporte && bLinha_Focada;
             // Removing stays allowed under "Sem suporte". It is the only way to get rid of rows
             // whose class no screen uses.
-            simpleButton_Remover.Enabled = myLocal != null && bBriridor_Focada;
+            simpleButton_Remover.Enabled = myLocal != null && bLinha_Focada;
             // Up is disabled on the first row and down on the last.
-            simpleButton_Subir.Enabled = bLocal_Com_Suporte && bBriridor_Focada && gridView_Modelos.FocusedRowHandle > 0;
-            simpleButton_Descer.Enabled = bLocal_Com_Suporte && bBriridor_Focada && gridView_Modelos.FocusedRowHandle < gridView_Modelos.RowCount - 1;
+            simpleButton_Subir.Enabled = bLocal_Com_Suporte && bLinha_Focada && gridView_Modelos.FocusedRowHandle > 0;
+            simpleButton_Descer.Enabled = bLocal_Com_Suporte && bLinha_Focada && gridView_Modelos.FocusedRowHandle < gridView_Modelos.RowCount - 1;
         }
 
         #endregion
@@ -522,7 +522,7 @@ namespace BriveVan._Painel_Controle
         }
 
         /// <summary>
-        /// Sobe ou desce a briridor focada e renumera a ordem da tela, na sequência que
+        /// Sobe ou desce a linha focada e renumera a ordem da tela, na sequência que
         /// o usuário vê, em passos de 10. Só as linhas cuja ordem mudou são gravadas.
         /// </summary>
         private void Mover(int iDirecao)
@@ -592,7 +592,7 @@ namespace BriveVan._Painel_Controle
 
         /// <summary>
         /// Grava várias linhas numa transação só e recarrega. Quando pedido, o campo
-        /// do nome da briridor gravada já fica em edição, pronto para o usuário corrigir.
+        /// do nome da linha gravada já fica em edição, pronto para o usuário corrigir.
         /// </summary>
         private void Gravar(List<clsModelo_Impressao> listModelos, int iID_Foco, bool bEditar_Nome = false)
         {

@@ -61,8 +61,8 @@ namespace BriveVan._Painel_Controle
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -269,10 +269,10 @@ namespace BriveVan._Painel_Controle
 
             // int.MinValue means no focus was requested.
             if (iID_Foco != int.MinValue)
-                for (int iBriridor = 0; iBriridor < gridView_Modelos.RowCount; iBriridor++)
-                    if (Convert.ToInt32(gridView_Modelos.GetRowCellValue(iBriridor, "ccrpt_id")) == iID_Foco)
+                for (int iLinha = 0; iLinha < gridView_Modelos.RowCount; iLinha++)
+                    if (Convert.ToInt32(gridView_Modelos.GetRowCellValue(iLinha, "ccrpt_id")) == iID_Foco)
                     {
-                        gridView_Modelos.FocusedRowHandle = iBriridor;
+                        gridView_Modelos.FocusedRowHandle = iLinha;
                         break;
                     }
 
@@ -425,7 +425,7 @@ namespace BriveVan._Painel_Controle
         }
 
         /// <summary>
-        /// Troca a briridor com a vizinha e regrava a ordem de 10 em 10, só das que mudaram.
+        /// Troca a linha com a vizinha e regrava a ordem de 10 em 10, só das que mudaram.
         /// </summary>
         void Mover(int iDirecao)
         {
@@ -440,23 +440,23 @@ namespace BriveVan._Painel_Controle
             if (iPosicao < 0 || iVizinho < 0 || iVizinho >= gridView_Modelos.RowCount) return;
 
             List<DataRow> listLinhas = new List<DataRow>();
-            for (int iBriridor = 0; iBriridor < gridView_Modelos.RowCount; iBriridor++)
-                listLinhas.Add(gridView_Modelos.GetDataRow(iBriridor));
+            for (int iLinha = 0; iLinha < gridView_Modelos.RowCount; iLinha++)
+                listLinhas.Add(gridView_Modelos.GetDataRow(iLinha));
 
             DataRow drTmp = listLinhas[iPosicao];
             listLinhas[iPosicao] = listLinhas[iVizinho];
             listLinhas[iVizinho] = drTmp;
 
             List<clsModelo_Impressao> listModelos = new List<clsModelo_Impressao>();
-            for (int iBriridor = 0; iBriridor < listLinhas.Count; iBriridor++)
+            for (int iLinha = 0; iLinha < listLinhas.Count; iLinha++)
             {
                 // Rows are renumbered 10, 20, 30… in grid order and only rows whose stored order
                 // differs are saved. Example: A=10, B=20, C=30 with B moved up gives B=10 and A=20
                 // while C keeps 30, so two rows are saved.
-                int iOrdem = (iBriridor + 1) * 10;
-                if (Convert.ToInt32(listLinhas[iBriridor]["ccrpt_order"]) == iOrdem) continue;
+                int iOrdem = (iLinha + 1) * 10;
+                if (Convert.ToInt32(listLinhas[iLinha]["ccrpt_order"]) == iOrdem) continue;
 
-                clsModelo_Impressao objModelo = Montar(listLinhas[iBriridor]);
+                clsModelo_Impressao objModelo = Montar(listLinhas[iLinha]);
                 objModelo.Ordem = iOrdem;
                 listModelos.Add(objModelo);
             }

@@ -199,7 +199,7 @@ namespace BriveVan._Painel_Controle
 
             this.gridControl_Consulta.DataSource = rSP.Retorno_DataSet.Tables[0];
 
-            #region Icone_Briridor
+            #region Icone_Linha
 
             // This walks the view's row handles after binding. Any Tipo other than "Usuário" gets
             // the group icon.
@@ -210,7 +210,7 @@ namespace BriveVan._Painel_Controle
                 else
                     this.gridView_Consulta.SetRowCellValue(i, "Icone", Icones_16.Usuario_Grupo);
             }
-            #endregion Icone_Briridor
+            #endregion Icone_Linha
 
             #endregion Mostrar_Na_Tela
 
@@ -250,8 +250,8 @@ namespace BriveVan._Painel_Controle
             ExtGridView.GridView_Atributos Atributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,

@@ -65,7 +65,7 @@ namespace BriveVan._Util
             ExtGridView.GridView_Atributos myAtributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -77,7 +77,7 @@ namespace BriveVan._Util
                 Exibir_Foco_Na_Selecao = false,
                 Exibir_Painel_Busca = false,
                 Permitir_Filtrar_Coluna = true,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True
             };
 
             // Executa

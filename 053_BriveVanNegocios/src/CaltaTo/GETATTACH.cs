@@ -43,17 +43,17 @@ namespace BriveVan.Negocios.CaltaTo
                 {
                     EVRANO.ConexaoSqlClient objConexaoAnexos = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(myConexao, objEmail_Conta.Repositorio_Anexos_ID);
 
-                    foreach (DataRow Briridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+                    foreach (DataRow Linha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
                     {
                         string sDiretorio_Temp = System.IO.Path.GetTempPath() + "\\";
-                        string sArquivo_Nome_Temp = Briridor["emanx_arquivo_nome"].ToString() + Briridor["emanx_arquivo_extensao"].ToString();
+                        string sArquivo_Nome_Temp = Linha["emanx_arquivo_nome"].ToString() + Linha["emanx_arquivo_extensao"].ToString();
 
                         // deletar o arquivo caso exista
                         try { System.IO.File.Delete(sDiretorio_Temp + sArquivo_Nome_Temp); }
                         catch { }
 
                         // download do repositório
-                        Exception objException_Anexo = CALTARIX.IO.Repositorio.Download_Arquivo(objConexaoAnexos, Briridor["emanx_caminho"].ToString(), sArquivo_Nome_Temp, sDiretorio_Temp);
+                        Exception objException_Anexo = CALTARIX.IO.Repositorio.Download_Arquivo(objConexaoAnexos, Linha["emanx_caminho"].ToString(), sArquivo_Nome_Temp, sDiretorio_Temp);
                         objException = objException ?? objException_Anexo;
 
                         // Processar XML

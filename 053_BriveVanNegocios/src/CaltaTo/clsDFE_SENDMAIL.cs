@@ -81,21 +81,21 @@ namespace BriveVan.Negocios.CaltaTo
             objSP.Adicionar_Parametro("@Qtde_Dias", System.Data.SqlDbType.Int, Qtde_Dias);
             myConexao.Carregar_Stored_Procedure(objSP);
 
-            foreach (System.Data.DataRow Briridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (System.Data.DataRow Linha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 // mandar email para cada NF retornada
                 // colocar url + protocolo para o cliente baixar os arquivos
-                string sURL_Montado = $"{sURL}?id={Briridor["fiou_nfe_protocolo"]}";
+                string sURL_Montado = $"{sURL}?id={Linha["fiou_nfe_protocolo"]}";
 
                 // definir assunto
                 string lc_assunto = "";
                 lc_assunto = objEmail_Template.Assunto;
-                lc_assunto = lc_assunto.Replace("@PEDIDO_CLIENTE", Briridor["fiou_pedido_cliente"].ToString());
+                lc_assunto = lc_assunto.Replace("@PEDIDO_CLIENTE", Linha["fiou_pedido_cliente"].ToString());
 
                 // definir corpo do email
                 string lc_corpo = "";
                 lc_corpo = objEmail_Template.Corpo_HTML;
-                lc_corpo = lc_corpo.Replace("@PEDIDO_CLIENTE", Briridor["fiou_pedido_cliente"].ToString());
+                lc_corpo = lc_corpo.Replace("@PEDIDO_CLIENTE", Linha["fiou_pedido_cliente"].ToString());
                 lc_corpo = lc_corpo.Replace("http://www.link.com.br", sURL_Montado);
 
                 // popular email
@@ -104,7 +104,7 @@ namespace BriveVan.Negocios.CaltaTo
                 objEmail.Caixa = objEmail_Conta.Pegar_Caixa_Saida();
                 objEmail.Corpo = lc_corpo;
                 objEmail.Data = myConexao.Pegar_Data_Servidor();
-                objEmail.Destino = Briridor["cust_email_certificado"].ToString();
+                objEmail.Destino = Linha["cust_email_certificado"].ToString();
                 objEmail.Origem = objEmail_Conta.From;
                 objEmail.Template_Email = objEmail_Template;
 
@@ -118,7 +118,7 @@ namespace BriveVan.Negocios.CaltaTo
                 clsNota_Fiscal_Propria_Email objEmail_Pivot = new clsNota_Fiscal_Propria_Email(GlobalUtil.Sessao.Sessao_Atual, myConexao);
                 objEmail_Pivot.Tipo = clsNota_Fiscal_Propria_Email.eTipo_Email.Qualidade;
                 objEmail_Pivot.Email = objEmail;
-                objEmail_Pivot.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria(null) { ID = Convert.ToInt32(Briridor["fiou_id"]) };
+                objEmail_Pivot.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria(null) { ID = Convert.ToInt32(Linha["fiou_id"]) };
                 objEmail_Pivot.Inserir();
 
                 myConexao.Transacao_Commit(false);

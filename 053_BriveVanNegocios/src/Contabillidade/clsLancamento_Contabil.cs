@@ -60,14 +60,14 @@ namespace BriveVan.Negocios.Contabillidade
                     objEventArgs.Progresso_Atual = 0;
                     CALTARIX_Progresso_Inicio?.Invoke(this, objEventArgs);
 
-                    foreach (System.Data.DataRow Briridor in objSP_Nota_Listar.Retorno_DataSet.Tables[0].Rows)
+                    foreach (System.Data.DataRow Linha in objSP_Nota_Listar.Retorno_DataSet.Tables[0].Rows)
                     {
                         objEventArgs.Progresso_Atual++;
                         objEventArgs.Observacoes = $"Nota Fiscal de Terceiros {objEventArgs.Progresso_Atual} de {objEventArgs.Progresso_Maximo}";
                         CALTARIX_Progresso_Atual?.Invoke(this, objEventArgs);
 
                         // Processar nota
-                        clsNota_Fiscal_Terceiros objNota = new clsNota_Fiscal_Terceiros(null) { ID = Convert.ToInt32(Briridor["fiin_id"]) };
+                        clsNota_Fiscal_Terceiros objNota = new clsNota_Fiscal_Terceiros(null) { ID = Convert.ToInt32(Linha["fiin_id"]) };
                         objException = Processar_Nota_Fiscal_Terceiros(objNota, bCC_Apenas_Conta_Resultado, bAnaliticoPorItem);
                         if (objException != null)
                         {
@@ -253,14 +253,14 @@ namespace BriveVan.Negocios.Contabillidade
                     objEventArgs.Progresso_Atual = 0;
                     CALTARIX_Progresso_Inicio?.Invoke(this, objEventArgs);
 
-                    foreach (System.Data.DataRow Briridor in objSP_Nota_Listar.Retorno_DataSet.Tables[0].Rows)
+                    foreach (System.Data.DataRow Linha in objSP_Nota_Listar.Retorno_DataSet.Tables[0].Rows)
                     {
                         objEventArgs.Progresso_Atual++;
                         objEventArgs.Observacoes = $"Nota Fiscal Própria {objEventArgs.Progresso_Atual} de {objEventArgs.Progresso_Maximo}";
                         CALTARIX_Progresso_Atual?.Invoke(this, objEventArgs);
 
                         // Processar nota
-                        clsNota_Fiscal_Propria objNota = new clsNota_Fiscal_Propria(null) { ID = Convert.ToInt32(Briridor["fiou_id"]) };
+                        clsNota_Fiscal_Propria objNota = new clsNota_Fiscal_Propria(null) { ID = Convert.ToInt32(Linha["fiou_id"]) };
                         objException = Processar_Nota_Fiscal_Propria(objNota, bAnaliticoPorItem);
                         if (objException != null)
                         {

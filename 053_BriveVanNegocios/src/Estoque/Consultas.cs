@@ -42,29 +42,29 @@ namespace BriveVan.Negocios.Estoque
 
                     if (sPr.Retorno_DataSet.Tables[0].Rows.Count == 1)
                     {
-                        DataRow drBriridor = sPr.Retorno_DataSet.Tables[0].Rows[0];
+                        DataRow drLinha = sPr.Retorno_DataSet.Tables[0].Rows[0];
 
                         // A serial number identifies one unit, so only a balance of exactly 1
                         // counts as being in stock. A balance above 1 and a balance below 1 are
                         // both reported for correction, and no product or warehouse data is filled
                         // in for them.
-                        if (Convert.ToDouble(drBriridor["loax_saldo"]) == 1d)
+                        if (Convert.ToDouble(drLinha["loax_saldo"]) == 1d)
                         {
                             // Número de série localizado no almoxarifado
 
-                            sProdutoID = drBriridor["prod_pkey"].ToString();
-                            sProdutoCodigo = drBriridor["prod_bar__code"].ToString();
-                            sProdutoDescricao = drBriridor["prod_desc"].ToString();
-                            sAlmoxarifadoID = drBriridor["loax_almx_fkey"].ToString();
-                            sAlmoxarifadoDescricao = drBriridor["almx_desc"].ToString();
+                            sProdutoID = drLinha["prod_pkey"].ToString();
+                            sProdutoCodigo = drLinha["prod_bar__code"].ToString();
+                            sProdutoDescricao = drLinha["prod_desc"].ToString();
+                            sAlmoxarifadoID = drLinha["loax_almx_fkey"].ToString();
+                            sAlmoxarifadoDescricao = drLinha["almx_desc"].ToString();
                         }
-                        else if (Convert.ToDouble(drBriridor["loax_saldo"]) > 1d)
+                        else if (Convert.ToDouble(drLinha["loax_saldo"]) > 1d)
                         {
                             // These are informative exceptions: they reach the caller through the
                             // tuple and are never thrown.
                             ex = new CALTARIX.Exceptions.MensagemInformativa_Exception("Este número de série [" + sNumero_Serie + "] está com saldo maior do que 1 e precisa ser corrigido.");
                         }
-                        else if (Convert.ToDouble(drBriridor["loax_saldo"]) < 1d)
+                        else if (Convert.ToDouble(drLinha["loax_saldo"]) < 1d)
                         {
                             ex = new CALTARIX.Exceptions.MensagemInformativa_Exception("Este número de série [" + sNumero_Serie + "] está com saldo inválido e precisa ser corrigido.");
                         }

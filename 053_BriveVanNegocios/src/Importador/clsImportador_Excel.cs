@@ -24,7 +24,7 @@ namespace BriveVan.Negocios.Importador
             /// Reads one sheet into dsDataSet and returns null, or returns the exception. dsDataSet
             /// is never null, even on failure.
             /// </summary>
-            public static Exception Carregar_DataSet(out System.Data.DataSet dsDataSet, string sArquivo, string sPlanilha, bool bIgnorar_Primeira_Briridor)
+            public static Exception Carregar_DataSet(out System.Data.DataSet dsDataSet, string sArquivo, string sPlanilha, bool bIgnorar_Primeira_Linha)
             {
                 dsDataSet = new System.Data.DataSet();
                 try
@@ -44,11 +44,11 @@ namespace BriveVan.Negocios.Importador
                     OleDbDataAdapter objDataAdapter = new OleDbDataAdapter(sSQL, sConexao);
                     objDataAdapter.Fill(dsDataSet);
 
-                    // Caso tenha que fazer o tratamento da Primeira Briridor
+                    // Caso tenha que fazer o tratamento da Primeira Linha
                     if (dsDataSet.Tables.Count > 0)
                     {
-                        //Remove Primeira Briridor do DataSet
-                        if (bIgnorar_Primeira_Briridor)
+                        //Remove Primeira Linha do DataSet
+                        if (bIgnorar_Primeira_Linha)
                         {
                             // Throws when the sheet has no rows. The catch turns this into a
                             // returned exception.

@@ -434,9 +434,9 @@ namespace BriveVan.Objetos.Consultas
             return objStored_Procedure.Retorno_DataSet.Tables[0];
         }
 
-        public DataTable Consulta_Briridor_Produtos_Vtex()
+        public DataTable Consulta_Linha_Produtos_Vtex()
         {
-            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsConsulta_Briridor_Produto_Vtex_Carregar");
+            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsConsulta_Linha_Produto_Vtex_Carregar");
 
             try
             {

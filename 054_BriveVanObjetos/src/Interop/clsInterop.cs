@@ -1654,8 +1654,8 @@ namespace BriveVan.Objetos.Interop
         //Gera codigo de barra do boleto
         string sNossoNumeroCalculado = string.Empty;
         string sCampoLivre = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Codigo_Barra(objParam, ref sNossoNumeroCalculado);
-        //Gera Briridor Digitavel
-        string sBriridorDigitavel = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Briridor_Digitavel(objParam, ref sNossoNumeroCalculado);
+        //Gera Linha Digitavel
+        string sLinhaDigitavel = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Linha_Digitavel(objParam, ref sNossoNumeroCalculado);
         string sMsgCorpo = "teste corpo do boleto";
         string sMsgJuros = "teste mensagem de mora";
         string sMsgMulta = "teste mensagem de multa";
@@ -1723,7 +1723,7 @@ namespace BriveVan.Objetos.Interop
                 tore_msg_mora ='{4}', 
                 tore_msg_multa ='{5}', tore_boleto_carteira='{6}' 
                 where  tore_pkey = '{7}' ",
-        Sql_Texto(sBriridorDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(sNossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
+        Sql_Texto(sLinhaDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(sNossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
 
         myConexao.Executar_Sql(sd.ToString());
         sd = new StringBuilder();
@@ -1982,8 +1982,8 @@ namespace BriveVan.Objetos.Interop
 
         //Gera codigo de barra do boleto
         string sCampoLivre = BriveVan.Objetos.CNAB.SICREDI.clsBoleto.Codigo_Barra(objParam);
-        //Gera Briridor Digitavel
-        string sBriridorDigitavel = BriveVan.Objetos.CNAB.SICREDI.clsBoleto.Briridor_Digitavel(objParam);
+        //Gera Linha Digitavel
+        string sLinhaDigitavel = BriveVan.Objetos.CNAB.SICREDI.clsBoleto.Linha_Digitavel(objParam);
         string sMsgCorpo = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_ObsInfo5Corpo", objBancaria.Pkey.ToString()).Valor;
         string sMsgJuros = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_ObsInformacao6Mora", objBancaria.Pkey.ToString()).Valor;
         string sMsgMulta = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_ObsInfo7Multa", objBancaria.Pkey.ToString()).Valor;
@@ -1995,7 +1995,7 @@ namespace BriveVan.Objetos.Interop
                 tore_msg_mora ='{4}', 
                 tore_msg_multa ='{5}', tore_boleto_carteira='{6}' 
                 where  tore_pkey = '{7}' ",
-        Sql_Texto(sBriridorDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(objParam.NossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
+        Sql_Texto(sLinhaDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(objParam.NossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
 
         myConexao.Executar_Sql(sd.ToString());
         sd = new StringBuilder();
@@ -2233,8 +2233,8 @@ namespace BriveVan.Objetos.Interop
 
         //Gera codigo de barra do boleto
         string sCampoLivre = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto.Codigo_Barra(objParam);
-        //Gera Briridor Digitavel
-        string sBriridorDigitavel = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto.Briridor_Digitavel(objParam);
+        //Gera Linha Digitavel
+        string sLinhaDigitavel = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto.Linha_Digitavel(objParam);
 
         string sMsgCorpo = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "Day_400_Msg_Boleto_Corpo", objBancaria.Pkey.ToString()).Valor;
         // The daily interest equals the percent parameter times the net value divided by 100. With
@@ -2255,7 +2255,7 @@ namespace BriveVan.Objetos.Interop
                 tore_msg_mora ='{4}', 
                 tore_msg_multa ='{5}', tore_boleto_carteira='{6}' 
                 where  tore_pkey = '{7}' ",
-        Sql_Texto(sBriridorDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(objParam.NossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
+        Sql_Texto(sLinhaDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(objParam.NossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
 
         myConexao.Executar_Sql(sd.ToString());
         sd = new StringBuilder();
@@ -2467,11 +2467,11 @@ namespace BriveVan.Objetos.Interop
         string sNossoNumeroCalculado = string.Empty;
         string sCampoLivre = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Codigo_Barra(objParam, ref sNossoNumeroCalculado);
         objParam.CodigoBarra = sCampoLivre;
-        //Gera Briridor Digitavel
-        string sBriridorDigitavel = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Briridor_Digitavel(objParam, ref sNossoNumeroCalculado);
+        //Gera Linha Digitavel
+        string sLinhaDigitavel = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Linha_Digitavel(objParam, ref sNossoNumeroCalculado);
         // The digitable line is regrouped as 5.5 5.6 5.6 1 14, which needs at least 47 characters,
         // or Substring throws.
-        sBriridorDigitavel = sBriridorDigitavel.Substring(0, 5) + "." + sBriridorDigitavel.Substring(5, 5) + " " + sBriridorDigitavel.Substring(10, 5) + "." + sBriridorDigitavel.Substring(15, 6) + " " + sBriridorDigitavel.Substring(21, 5) + "." + sBriridorDigitavel.Substring(26, 6) + " " + sBriridorDigitavel.Substring(32, 1) + " " + sBriridorDigitavel.Substring(33, 14);
+        sLinhaDigitavel = sLinhaDigitavel.Substring(0, 5) + "." + sLinhaDigitavel.Substring(5, 5) + " " + sLinhaDigitavel.Substring(10, 5) + "." + sLinhaDigitavel.Substring(15, 6) + " " + sLinhaDigitavel.Substring(21, 5) + "." + sLinhaDigitavel.Substring(26, 6) + " " + sLinhaDigitavel.Substring(32, 1) + " " + sLinhaDigitavel.Substring(33, 14);
         string sMsgCorpo = "teste corpo do boleto";
         string sMsgJuros = "teste mensagem de mora";
         string sMsgMulta = "teste mensagem de multa";
@@ -2494,7 +2494,7 @@ namespace BriveVan.Objetos.Interop
                 tore_msg_mora ='{4}', 
                 tore_msg_multa ='{5}', tore_boleto_carteira='{6}' 
                 where  tore_pkey = '{7}' ",
-        Sql_Texto(sBriridorDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(sNossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
+        Sql_Texto(sLinhaDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(sNossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
 
         myConexao.Executar_Sql(sd.ToString());
         Salvar_Retorno(objMensagem, true, "Titulos Gerados com Sucesso!");
@@ -2713,8 +2713,8 @@ namespace BriveVan.Objetos.Interop
 
         //Gera codigo de barra do boleto
         string sCampoLivre = BriveVan.Objetos.CNAB.SOFISA.clsBoleto.Codigo_Barra(objParam);
-        //Gera Briridor Digitavel
-        string sBriridorDigitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto.Briridor_Digitavel(objParam);
+        //Gera Linha Digitavel
+        string sLinhaDigitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto.Linha_Digitavel(objParam);
         string sMsgCorpo = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sofisa_240_ObsInfo5Corpo", objBancaria.Pkey.ToString()).Valor;
         string sMsgJuros = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sofisa_240_ObsInformacao6Mora", objBancaria.Pkey.ToString()).Valor;
         string sMsgMulta = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sofisa_240_ObsInfo7Multa", objBancaria.Pkey.ToString()).Valor;
@@ -2725,7 +2725,7 @@ namespace BriveVan.Objetos.Interop
                 tore_msg_mora ='{4}', 
                 tore_msg_multa ='{5}', tore_boleto_carteira='{6}' 
                 where  tore_pkey = '{7}' ",
-        Sql_Texto(sBriridorDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(objParam.NossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
+        Sql_Texto(sLinhaDigitavel), Sql_Texto(sCampoLivre), Sql_Texto(objParam.NossoNumeroCalculado), Sql_Texto(sMsgCorpo), Sql_Texto(sMsgJuros), Sql_Texto(sMsgMulta), Sql_Texto(objParam.Carteira), Sql_Texto(objTitulo.ID)));
 
         myConexao.Executar_Sql(sd.ToString());
         sd = new StringBuilder();

@@ -266,20 +266,20 @@ namespace BriveVan.Objetos.Nfse
                     objLoteRps.Valor_CSLL = 0;
                 }
 
-                string Briridor_Impostos1 = " ";
+                string Linha_Impostos1 = " ";
                 double Total_Retencoes = objLoteRps.Valor_PIS + objLoteRps.Valor_COFINS + objLoteRps.Valor_INSS + objLoteRps.Valor_IR + objLoteRps.Valor_CSLL;
                 // The labels printed here are fixed text; they describe the rate only because the
                 // branches above set exactly those rates.
                 if (Total_Retencoes > 0)
-                    Briridor_Impostos1 += " RETENCOES |";
+                    Linha_Impostos1 += " RETENCOES |";
                 if (objLoteRps.Valor_IR > 0)
-                    Briridor_Impostos1 += " IRRF 1,5% |";
+                    Linha_Impostos1 += " IRRF 1,5% |";
                 if (objLoteRps.Valor_PIS > 0)
-                    Briridor_Impostos1 += " PIS 0,65% |";
+                    Linha_Impostos1 += " PIS 0,65% |";
                 if (objLoteRps.Valor_COFINS > 0)
-                    Briridor_Impostos1 += " COFINS 3,00% |";
+                    Linha_Impostos1 += " COFINS 3,00% |";
                 if (objLoteRps.Valor_CSLL > 0)
-                    Briridor_Impostos1 += " CSLL 1,00% |";
+                    Linha_Impostos1 += " CSLL 1,00% |";
 
                 // This repeats the sum in Total_Retencoes, and only this copy is extended with
                 // ISS.
@@ -298,24 +298,24 @@ namespace BriveVan.Objetos.Nfse
                 objNota_Fiscal.Carregar();
 
                 int Seq = 1;
-                string Briridor_Faturas1 = "Fatura: |";
+                string Linha_Faturas1 = "Fatura: |";
 
                 foreach (clsTitulo_Receber objTitulo_Receber in objNota_Fiscal.Titulos_Receber)
                 {
                     // The last two characters of the document are dropped, its digits are kept, 7
                     // is added, and the sequence within the note is appended. The Remove call
                     // throws if the document is shorter than two characters.
-                    Briridor_Faturas1 = Briridor_Faturas1 + " Doc: " + (Convert.ToInt32(Texto.Pegar_Numeros(objTitulo_Receber.Documento.Remove(objTitulo_Receber.Documento.Length - 2))) + 7).ToString() + "/" + Seq.ToString();
-                    Briridor_Faturas1 = Briridor_Faturas1 + " Venc.: " + objTitulo_Receber.Vencimento_Atual.ToString("dd/MM/yyyy");
-                    Briridor_Faturas1 = Briridor_Faturas1 + " Valor.: R$ " + objTitulo_Receber.Valor_Emissao.ToString("n2");
-                    Briridor_Faturas1 += "| ";
+                    Linha_Faturas1 = Linha_Faturas1 + " Doc: " + (Convert.ToInt32(Texto.Pegar_Numeros(objTitulo_Receber.Documento.Remove(objTitulo_Receber.Documento.Length - 2))) + 7).ToString() + "/" + Seq.ToString();
+                    Linha_Faturas1 = Linha_Faturas1 + " Venc.: " + objTitulo_Receber.Vencimento_Atual.ToString("dd/MM/yyyy");
+                    Linha_Faturas1 = Linha_Faturas1 + " Valor.: R$ " + objTitulo_Receber.Valor_Emissao.ToString("n2");
+                    Linha_Faturas1 += "| ";
                     Seq++;
                 }
 
                 // This repeats the outer check, so inside this branch it always holds.
                 if (myConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper() == "JALRELIX")
                 {
-                    objLoteRps.Descricao_RPS = objLoteRps.Descricao_RPS + Briridor_Faturas1 + Briridor_Impostos1;
+                    objLoteRps.Descricao_RPS = objLoteRps.Descricao_RPS + Linha_Faturas1 + Linha_Impostos1;
                     objLoteRps.Descricao_RPS = Texto.Remover_Acentos(objLoteRps.Descricao_RPS);
                 }
             }
@@ -338,12 +338,12 @@ namespace BriveVan.Objetos.Nfse
                         objLoteRps.Valor_IR = 0;
                         objLoteRps.Valor_CSLL = 0;
 
-                        string Briridor_Impostos1 = " ";
+                        string Linha_Impostos1 = " ";
                         double Total_Retencoes = objLoteRps.Valor_INSS;
                         if (Total_Retencoes > 0)
                         {
-                            Briridor_Impostos1 += " RETENCOES |";
-                            Briridor_Impostos1 += " INSS 11% |";
+                            Linha_Impostos1 += " RETENCOES |";
+                            Linha_Impostos1 += " INSS 11% |";
                         }
 
                         // ISS is added here only when ISS itself is withheld at source.
@@ -356,18 +356,18 @@ namespace BriveVan.Objetos.Nfse
                         objNota_Fiscal.Carregar();
 
                         int Seq = 1;
-                        string Briridor_Faturas1 = "Fatura: |";
+                        string Linha_Faturas1 = "Fatura: |";
 
                         foreach (clsTitulo_Receber objTitulo_Receber in objNota_Fiscal.Titulos_Receber)
                         {
-                            Briridor_Faturas1 = Briridor_Faturas1 + " Doc: " + (Convert.ToInt32(Texto.Pegar_Numeros(objTitulo_Receber.Documento.Remove(objTitulo_Receber.Documento.Length - 2))) + 7).ToString() + "/" + Seq.ToString();
-                            Briridor_Faturas1 = Briridor_Faturas1 + " Venc.: " + objTitulo_Receber.Vencimento_Atual.ToString("dd/MM/yyyy");
-                            Briridor_Faturas1 = Briridor_Faturas1 + " Valor.: R$ " + objTitulo_Receber.Valor_Emissao.ToString("n2");
-                            Briridor_Faturas1 += "| ";
+                            Linha_Faturas1 = Linha_Faturas1 + " Doc: " + (Convert.ToInt32(Texto.Pegar_Numeros(objTitulo_Receber.Documento.Remove(objTitulo_Receber.Documento.Length - 2))) + 7).ToString() + "/" + Seq.ToString();
+                            Linha_Faturas1 = Linha_Faturas1 + " Venc.: " + objTitulo_Receber.Vencimento_Atual.ToString("dd/MM/yyyy");
+                            Linha_Faturas1 = Linha_Faturas1 + " Valor.: R$ " + objTitulo_Receber.Valor_Emissao.ToString("n2");
+                            Linha_Faturas1 += "| ";
                             Seq++;
                         }
 
-                        objLoteRps.Descricao_RPS = objLoteRps.Descricao_RPS + Briridor_Faturas1 + Briridor_Impostos1;
+                        objLoteRps.Descricao_RPS = objLoteRps.Descricao_RPS + Linha_Faturas1 + Linha_Impostos1;
                         objLoteRps.Descricao_RPS = Texto.Remover_Acentos(objLoteRps.Descricao_RPS);
                     }
                     else

@@ -73,8 +73,8 @@ namespace BriveVan.Componentes.CALTARIXAlteracaoMassa
             var objAtributos_Item = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -102,8 +102,8 @@ namespace BriveVan.Componentes.CALTARIXAlteracaoMassa
             var objAtributos_Campos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -131,7 +131,7 @@ namespace BriveVan.Componentes.CALTARIXAlteracaoMassa
 
             gridView_Campos.DoubleClick += delegate (object s, EventArgs e)
             {
-                // apenas double click sobre uma briridor inclui o campo na lista
+                // apenas double click sobre uma linha inclui o campo na lista
                 if (gridView_Campos.CalcHitInfo(gridControl_Campos.PointToClient(System.Windows.Forms.Control.MousePosition)).InRow)
                 {
                     Adicionar_Campo(true);

@@ -52,7 +52,7 @@ namespace BriveVan.Componentes.CALTARIXAnalytics
         private void Inicializar_Componentes()
         {
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos atributos =
-                new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos { Editavel = DefaultBoolean.False, Quebrar_Briridor_Header = DefaultBoolean.True, Quebrar_Briridor_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.True, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = true, Permitir_Filtrar_Coluna = true };
+                new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos { Editavel = DefaultBoolean.False, Quebrar_Linha_Header = DefaultBoolean.True, Quebrar_Linha_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.True, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = true, Permitir_Filtrar_Coluna = true };
 
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Consulta, atributos);
 

@@ -92,9 +92,9 @@ namespace BriveVan.Componentes.CALTARIXAnalytics
                 // No Editável
                 Editavel = DefaultBoolean.False,
 
-                // Quebra de Briridor
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                // Quebra de Linha
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
 
                 // Exibir Filtro Automático
                 Exibir_Auto_Filtro = DefaultBoolean.True,
@@ -370,10 +370,10 @@ namespace BriveVan.Componentes.CALTARIXAnalytics
                     // Expandir todas as linhas
                     gridView_Consulta.ExpandAllGroups();
 
-                    // Briridor do Footer Exibir
+                    // Linha do Footer Exibir
                     gridView_Consulta.OptionsView.ShowFooter = true;
 
-                    // Mostrar a Briridor do Footer
+                    // Mostrar a Linha do Footer
                     gridView_Consulta.OptionsView.GroupFooterShowMode = GroupFooterShowMode.VisibleAlways;
 
                     // The result set must contain a "TotalGeral" column for the group total.

@@ -215,7 +215,7 @@ namespace BriveVan.Componentes.CALTARIXAnalyticsABC
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True
             };
 
             // -- Chama Método para aplicar aos tributos do Grid --
@@ -286,7 +286,7 @@ namespace BriveVan.Componentes.CALTARIXAnalyticsABC
             Int32 _ranking = 0;
             // The running total sums the unrounded Total values. Only the percentages are rounded
             // to 2 decimals, so the Participacao values may not add up to exactly 100.
-            Double _briridor_total_acumulado = 0;
+            Double _linha_total_acumulado = 0;
             if (myFonte_Dados.Rows.Count > 0)
             {
                 Double _total_geral = Convert.ToDouble(myFonte_Dados.Compute("SUM(Total)", String.Empty));
@@ -294,20 +294,20 @@ namespace BriveVan.Componentes.CALTARIXAnalyticsABC
                 // DefaultView.Sort above only affects consumers of DefaultView. Example with
                 // Totals 50, 30 and 20: Participacao is 50, 30 and 20, Total_Acumulado is 50, 80
                 // and 100, and Percentual_Acumulado is 50, 80 and 100.
-                foreach (DataRow _briridor in myFonte_Dados.Rows)
+                foreach (DataRow _linha in myFonte_Dados.Rows)
                 {
                     // -- Setando os valores percentuais --
-                    if (_total_geral > 0) _briridor["Participacao"] = Math.Round((Convert.ToDouble(_briridor["Total"])) / _total_geral * 100, 2);
-                    else _briridor["Participacao"] = 0;
+                    if (_total_geral > 0) _linha["Participacao"] = Math.Round((Convert.ToDouble(_linha["Total"])) / _total_geral * 100, 2);
+                    else _linha["Participacao"] = 0;
 
                     // -- Setando Ranking e Total Acumulado --
-                    _briridor["Ranking"] = _ranking = _ranking + 1;
-                    _briridor_total_acumulado += Convert.ToDouble(_briridor["Total"]);
-                    _briridor["Total_Acumulado"] = _briridor_total_acumulado;
+                    _linha["Ranking"] = _ranking = _ranking + 1;
+                    _linha_total_acumulado += Convert.ToDouble(_linha["Total"]);
+                    _linha["Total_Acumulado"] = _linha_total_acumulado;
 
                     // -- Setando a percentagem acumulado --
-                    if (_total_geral > 0) _briridor["Percentual_Acumulado"] = Math.Round(_briridor_total_acumulado / _total_geral * 100, 2);
-                    else _briridor["Percentual_Acumulado"] = 0;
+                    if (_total_geral > 0) _linha["Percentual_Acumulado"] = Math.Round(_linha_total_acumulado / _total_geral * 100, 2);
+                    else _linha["Percentual_Acumulado"] = 0;
                 }
             }
 
@@ -320,18 +320,18 @@ namespace BriveVan.Componentes.CALTARIXAnalyticsABC
         {
             // -- Setando Curva ABC --
             double _curva_porcentagem = 0;
-            foreach (DataRow _briridor in myFonte_Dados.Rows)
+            foreach (DataRow _linha in myFonte_Dados.Rows)
             {
                 // The band is chosen from the accumulator's value before the current row is added,
                 // so the first row is always "A" when Curva_A is 0 or more. Example with A=20 and
                 // B=50, and Percentual_Acumulado of 10, 25, 60 and 100: before each row the
                 // accumulator is 0, 10, 35 and 95, giving A, A, B and C.
-                if (_curva_porcentagem <= Curva_A) _briridor["Curva_ABC"] = "A";
-                else if (_curva_porcentagem <= Curva_B) _briridor["Curva_ABC"] = "B";
-                else _briridor["Curva_ABC"] = "C";
+                if (_curva_porcentagem <= Curva_A) _linha["Curva_ABC"] = "A";
+                else if (_curva_porcentagem <= Curva_B) _linha["Curva_ABC"] = "B";
+                else _linha["Curva_ABC"] = "C";
                 // The accumulator adds each row's Percentual_Acumulado, not its Participacao. Rows
                 // are visited in Rows order, which is the order they were loaded.
-                _curva_porcentagem += Convert.ToDouble(_briridor["Percentual_Acumulado"]);
+                _curva_porcentagem += Convert.ToDouble(_linha["Percentual_Acumulado"]);
             }
         }
 
@@ -393,22 +393,22 @@ namespace BriveVan.Componentes.CALTARIXAnalyticsABC
             XYDiagram _mydiagram = chartControl_01.Diagram as XYDiagram;
             _mydiagram.AxisY.Label.TextPattern = "{V:N2}";
 
-            foreach (DataRow _briridor in myFonte_Dados.Rows)
+            foreach (DataRow _linha in myFonte_Dados.Rows)
             {
                 // DataTable column lookup is case-insensitive when unambiguous, so "nome" and
                 // "total" resolve to Nome and Total. Bar arguments are trimmed and upper-cased.
                 // The pie chart below upper-cases but does not trim.
-                SeriesPoint _pontoDeDados = new SeriesPoint(_briridor["nome"].ToString().Trim().ToUpper(), new double[] { Convert.ToDouble(_briridor["total"]) });
+                SeriesPoint _pontoDeDados = new SeriesPoint(_linha["nome"].ToString().Trim().ToUpper(), new double[] { Convert.ToDouble(_linha["total"]) });
                 // Rows whose Curva_ABC is none of A, B or C are left out of the bar chart.
-                if (_briridor["Curva_ABC"].ToString() == "A")
+                if (_linha["Curva_ABC"].ToString() == "A")
                 {
                     _serie_A.Points.Add(_pontoDeDados);
                 }
-                else if (_briridor["Curva_ABC"].ToString() == "B")
+                else if (_linha["Curva_ABC"].ToString() == "B")
                 {
                     _serie_B.Points.Add(_pontoDeDados);
                 }
-                else if (_briridor["Curva_ABC"].ToString() == "C")
+                else if (_linha["Curva_ABC"].ToString() == "C")
                 {
                     _serie_C.Points.Add(_pontoDeDados);
                 }
@@ -436,9 +436,9 @@ namespace BriveVan.Componentes.CALTARIXAnalyticsABC
             _chartTitle2.Font = new System.Drawing.Font(_chartTitle2.Font.FontFamily, 10);
 
 
-            foreach (DataRow _briridor in myFonte_Dados.Rows)
+            foreach (DataRow _linha in myFonte_Dados.Rows)
             {
-                SeriesPoint _pontoDeDados = new SeriesPoint(_briridor["nome"].ToString().ToUpper(), new double[] { Convert.ToDouble(_briridor["total"]) });
+                SeriesPoint _pontoDeDados = new SeriesPoint(_linha["nome"].ToString().ToUpper(), new double[] { Convert.ToDouble(_linha["total"]) });
                 _serie.Points.Add(_pontoDeDados);
             }
         }

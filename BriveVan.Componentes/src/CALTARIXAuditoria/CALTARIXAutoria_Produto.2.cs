@@ -133,13 +133,13 @@ namespace BriveVan.Componentes.CALTARIXAuditoria
 			// group returns 0 when audited and a negative value when revoked, so any revoked group
 			// drives the sum below zero; for example, 0 + -1 + -2 gives -3.
 			Indicador_Auditoria = 0;
-			foreach (DataRow dtrBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+			foreach (DataRow dtrLinha in objSP.Retorno_DataSet.Tables[0].Rows)
 			{
-				int nIndicador = Convert.ToInt32(dtrBriridor["Auditoria"]);
+				int nIndicador = Convert.ToInt32(dtrLinha["Auditoria"]);
 				Indicador_Auditoria += nIndicador;
 				// Rows for groups that have no button (null result) are counted in the total but
 				// get no caption.
-				BarButtonItem objBotao = Pegar_Botao(dtrBriridor["grapr_id"].ToString());
+				BarButtonItem objBotao = Pegar_Botao(dtrLinha["grapr_id"].ToString());
 				if (objBotao != null)
 				{
 					string sCaption = string.Empty;
@@ -147,24 +147,24 @@ namespace BriveVan.Componentes.CALTARIXAuditoria
 					{
 						// A stored date of 1900-01-01 marks a group that has no audit date, so the
 						// caption shows N/A instead of that date.
-						if (Convert.ToDateTime(dtrBriridor["Data_Auditoria"]) != Convert.ToDateTime("1900-01-01"))
+						if (Convert.ToDateTime(dtrLinha["Data_Auditoria"]) != Convert.ToDateTime("1900-01-01"))
 						{
-							sCaption = $"{dtrBriridor["grapr_nome"].ToString().ToUpper()}: Auditado Em {Convert.ToDateTime(dtrBriridor["Data_Auditoria"]).ToString("dd/MM/yyyy HH:mm")} | {dtrBriridor["Auditado_Por"]}";
+							sCaption = $"{dtrLinha["grapr_nome"].ToString().ToUpper()}: Auditado Em {Convert.ToDateTime(dtrLinha["Data_Auditoria"]).ToString("dd/MM/yyyy HH:mm")} | {dtrLinha["Auditado_Por"]}";
 						}
 						else
 						{
-							sCaption = $"{dtrBriridor["grapr_nome"].ToString().ToUpper()}: Auditado Em <N/A> | {dtrBriridor["Auditado_Por"]}";
+							sCaption = $"{dtrLinha["grapr_nome"].ToString().ToUpper()}: Auditado Em <N/A> | {dtrLinha["Auditado_Por"]}";
 						}
 						objBotao.ImageOptions.SvgImage = mySvgImage_Auditato_Item_Sim;
 					}
 					else if (nIndicador < 0)
 					{
-						sCaption = $"{dtrBriridor["grapr_nome"].ToString().ToUpper()} ({nIndicador}): Revogado Em {Convert.ToDateTime(dtrBriridor["Data_Auditoria"]).ToString("dd/MM/yyyy HH:mm")} | {dtrBriridor["Auditado_Por"]}";
+						sCaption = $"{dtrLinha["grapr_nome"].ToString().ToUpper()} ({nIndicador}): Revogado Em {Convert.ToDateTime(dtrLinha["Data_Auditoria"]).ToString("dd/MM/yyyy HH:mm")} | {dtrLinha["Auditado_Por"]}";
 						objBotao.ImageOptions.SvgImage = mySvgImage_Auditato_Item_Nao;
 					}
 					else
 					{
-						sCaption = dtrBriridor["grapr_nome"].ToString().ToUpper() + ": ERRO - ESTADO INDETERMINADO";
+						sCaption = dtrLinha["grapr_nome"].ToString().ToUpper() + ": ERRO - ESTADO INDETERMINADO";
 						objBotao.ImageOptions.SvgImage = mySvgImage_Auditato_Item_Nao;
 					}
 					objBotao.Caption = sCaption;
@@ -214,11 +214,11 @@ namespace BriveVan.Componentes.CALTARIXAuditoria
 				dtbTabela_Criacao.Columns.Add(new DataColumn("Campo", typeof(string)));
 				dtbTabela_Criacao.Columns.Add(new DataColumn("Antes", typeof(string)));
 				dtbTabela_Criacao.Columns.Add(new DataColumn("Depois", typeof(string)));
-				DataRow dtrBriridor2 = dtbTabela_Criacao.NewRow();
-				dtrBriridor2["Campo"] = "<NOVO CADASTRO>";
-				dtrBriridor2["Antes"] = "N/A";
-				dtrBriridor2["Depois"] = "N/A";
-				dtbTabela_Criacao.Rows.Add(dtrBriridor2);
+				DataRow dtrLinha2 = dtbTabela_Criacao.NewRow();
+				dtrLinha2["Campo"] = "<NOVO CADASTRO>";
+				dtrLinha2["Antes"] = "N/A";
+				dtrLinha2["Depois"] = "N/A";
+				dtbTabela_Criacao.Rows.Add(dtrLinha2);
 				dsAlteracoes = new DataSet();
 				dsAlteracoes.Tables.Add(dtbTabela_Criacao);
 			}
@@ -227,9 +227,9 @@ namespace BriveVan.Componentes.CALTARIXAuditoria
 				dsAlteracoes = dsAntes.CALTARIX_Pegar_Diferencas_Entre_Dois_DataRows(dsDepois);
 				if (dsAlteracoes.Tables[0].Rows.Count > 0)
 				{
-					foreach (DataRow dtrBriridor in dsAlteracoes.Tables[0].Rows)
+					foreach (DataRow dtrLinha in dsAlteracoes.Tables[0].Rows)
 					{
-						sFields = $"{sFields}'{dtrBriridor["Campo"]}',";
+						sFields = $"{sFields}'{dtrLinha["Campo"]}',";
 					}
 					// Drop the trailing comma. For example, fields A and B build "'A','B',", which
 					// becomes "'A','B'".

@@ -30,10 +30,10 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
         /// <summary>
         /// Sheet row 0 is the header, so data row j is sheet row j + 1.
         /// </summary>
-        private const int cntPrimeira_Briridor_Dados = 1;
+        private const int cntPrimeira_Linha_Dados = 1;
 
         private List<Edicao_Planilha_Coluna> myColunas = new List<Edicao_Planilha_Coluna>();
-        private List<Edicao_Planilha_Briridor> myLinhas = new List<Edicao_Planilha_Briridor>();
+        private List<Edicao_Planilha_Linha> myLinhas = new List<Edicao_Planilha_Linha>();
         private Edicao_Planilha_Rodada myRodada;
         private IList<Edicao_Planilha_Diferenca> myDiferencas = new List<Edicao_Planilha_Diferenca>();
         private IList<Edicao_Planilha_Erro> myErros = new List<Edicao_Planilha_Erro>();
@@ -63,7 +63,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
         private PanelControl panelControl_Rodape;
         private GridControl gridControl_Erros;
         private GridView gridView_Erros;
-        private GridColumn gridColumn_Briridor;
+        private GridColumn gridColumn_Linha;
         private GridColumn gridColumn_Coluna;
         private GridColumn gridColumn_Tipo;
         private GridColumn gridColumn_Mensagem;
@@ -80,13 +80,13 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
         public IEdicao_Planilha_Regras CALTARIX_Regras { get; set; }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Func<Edicao_Planilha_Briridor, Edicao_Planilha_Coluna, string> CALTARIX_Motivo_Celula_Travada { get; set; }
+        public Func<Edicao_Planilha_Linha, Edicao_Planilha_Coluna, string> CALTARIX_Motivo_Celula_Travada { get; set; }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Func<Edicao_Planilha_Resultado, IList<Edicao_Planilha_Erro>> CALTARIX_Aplicar { get; set; }
 
         public event EventHandler<CALTARIXEdicaoPlanilha_Validar_Celula_EventArgs> CALTARIX_Validar_Celula;
-        public event EventHandler<CALTARIXEdicaoPlanilha_Validar_Briridor_EventArgs> CALTARIX_Validar_Briridor;
+        public event EventHandler<CALTARIXEdicaoPlanilha_Validar_Linha_EventArgs> CALTARIX_Validar_Linha;
         public event EventHandler<CALTARIXEdicaoPlanilha_Validar_Lote_EventArgs> CALTARIX_Validar_Lote;
         public event Action<string> CALTARIX_Diagnostico;
 
@@ -256,7 +256,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
                     return;
                 }
 
-                Diagnostico($"CellValueChanged: briridor {e.RowIndex + 1}, coluna {e.ColumnIndex + 1}, ação {e.Action}");
+                Diagnostico($"CellValueChanged: linha {e.RowIndex + 1}, coluna {e.ColumnIndex + 1}, ação {e.Action}");
                 Agendar_Rodada("alteração de célula");
             };
 
@@ -343,8 +343,8 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
             ExtGridView.GridView_Atributos myAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -380,7 +380,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
                 if (gridView_Erros.GetFocusedRow() is Item_Painel myItem)
                 {
-                    Ir_Para(myItem.Indice_Briridor, myItem.Indice_Coluna);
+                    Ir_Para(myItem.Indice_Linha, myItem.Indice_Coluna);
                 }
             };
         }
@@ -416,9 +416,9 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
         /// <summary>
         /// Carrega colunas e linhas na planilha. Só funciona uma vez: o valor original de cada
-        /// briridor fica registrado aqui, e é com ele que as alterações são comparadas.
+        /// linha fica registrado aqui, e é com ele que as alterações são comparadas.
         /// </summary>
-        public Exception CALTARIX_Carregar(IList<Edicao_Planilha_Coluna> colunas, IList<Edicao_Planilha_Briridor> linhas)
+        public Exception CALTARIX_Carregar(IList<Edicao_Planilha_Coluna> colunas, IList<Edicao_Planilha_Linha> linhas)
         {
             try
             {
@@ -432,7 +432,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
                 Stopwatch myRelogio = Stopwatch.StartNew();
 
                 myColunas = colunas == null ? new List<Edicao_Planilha_Coluna>() : colunas.ToList();
-                myLinhas = linhas == null ? new List<Edicao_Planilha_Briridor>() : linhas.ToList();
+                myLinhas = linhas == null ? new List<Edicao_Planilha_Linha>() : linhas.ToList();
 
                 // The caller's rules and this screen's events and lock callback are combined into
                 // one rule set for the rodada.
@@ -499,7 +499,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
                     myPlanilha.Columns[i].WidthInCharacters = Largura(myColuna);
 
-                    CellRange myFaixa = myPlanilha.Range.FromLTRB(i, cntPrimeira_Briridor_Dados, i, cntPrimeira_Briridor_Dados + myQtdLinhas - 1);
+                    CellRange myFaixa = myPlanilha.Range.FromLTRB(i, cntPrimeira_Linha_Dados, i, cntPrimeira_Linha_Dados + myQtdLinhas - 1);
 
                     myFaixa.NumberFormat = Formato(myColuna);
 
@@ -533,17 +533,17 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
                         {
                             if (myRodada.Editavel(j, i))
                             {
-                                myPlanilha.Cells[cntPrimeira_Briridor_Dados + j, i].Protection.Locked = false;
+                                myPlanilha.Cells[cntPrimeira_Linha_Dados + j, i].Protection.Locked = false;
                             }
                         }
                     }
                 }
 
-                for (int myBriridor = 0; myBriridor < myQtdLinhas; myBriridor++)
+                for (int myLinha = 0; myLinha < myQtdLinhas; myLinha++)
                 {
                     for (int myColuna = 0; myColuna < myColunas.Count; myColuna++)
                     {
-                        Escrever(myPlanilha.Cells[cntPrimeira_Briridor_Dados + myBriridor, myColuna], myValores[myBriridor, myColuna]);
+                        Escrever(myPlanilha.Cells[cntPrimeira_Linha_Dados + myLinha, myColuna], myValores[myLinha, myColuna]);
                     }
                 }
 
@@ -554,7 +554,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
                 // Starts on the first data row, in the first column whose definition is editable
                 // with no fixed lock reason.
-                myPlanilha.SelectedCell = myPlanilha.Cells[cntPrimeira_Briridor_Dados, Primeira_Coluna_Editavel()];
+                myPlanilha.SelectedCell = myPlanilha.Cells[cntPrimeira_Linha_Dados, Primeira_Coluna_Editavel()];
 
                 // Carga nunca entra no Ctrl+Z.
                 myDocumento.History.Clear();
@@ -738,26 +738,26 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
                 List<Edicao_Planilha_Posicao> myFormulas = new List<Edicao_Planilha_Posicao>();
                 List<Edicao_Planilha_Posicao> myComecaramCom = new List<Edicao_Planilha_Posicao>();
 
-                for (int myBriridor = 0; myBriridor < myQtdLinhas; myBriridor++)
+                for (int myLinha = 0; myLinha < myQtdLinhas; myLinha++)
                 {
                     for (int myColuna = 0; myColuna < myQtdColunas; myColuna++)
                     {
-                        Cell myCelula = myPlanilha.Cells[cntPrimeira_Briridor_Dados + myBriridor, myColuna];
+                        Cell myCelula = myPlanilha.Cells[cntPrimeira_Linha_Dados + myLinha, myColuna];
 
-                        myValores[myBriridor, myColuna] = Ler(myCelula);
+                        myValores[myLinha, myColuna] = Ler(myCelula);
 
-                        if (!myRodada.Editavel(myBriridor, myColuna))
+                        if (!myRodada.Editavel(myLinha, myColuna))
                         {
                             continue;
                         }
 
                         if (myCelula.HasFormula)
                         {
-                            myFormulas.Add(new Edicao_Planilha_Posicao(myBriridor, myColuna));
+                            myFormulas.Add(new Edicao_Planilha_Posicao(myLinha, myColuna));
                         }
-                        else if (myValores[myBriridor, myColuna] is string s && s.TrimStart().StartsWith("="))
+                        else if (myValores[myLinha, myColuna] is string s && s.TrimStart().StartsWith("="))
                         {
-                            myComecaramCom.Add(new Edicao_Planilha_Posicao(myBriridor, myColuna));
+                            myComecaramCom.Add(new Edicao_Planilha_Posicao(myLinha, myColuna));
                         }
                     }
                 }
@@ -775,7 +775,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
                 foreach (Edicao_Planilha_Posicao myPos in myComecaramCom)
                 {
-                    string myChave = myLinhas[myPos.Briridor].Chave;
+                    string myChave = myLinhas[myPos.Linha].Chave;
                     string myCampo = myColunas[myPos.Coluna].Campo;
 
                     bool myTrocada = myDifs.Any(d => d.Chave == myChave && d.Campo == myCampo);
@@ -789,7 +789,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
                 foreach (Edicao_Planilha_Posicao myFormula in myFormulas)
                 {
-                    string myChave = myLinhas[myFormula.Briridor].Chave;
+                    string myChave = myLinhas[myFormula.Linha].Chave;
                     string myCampo = myColunas[myFormula.Coluna].Campo;
 
                     // A formula cell drops every difference and error the rodada produced for it
@@ -915,8 +915,8 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
                 foreach (Edicao_Planilha_Posicao myTravada in myTravadas)
                 {
-                    Escrever(objPlanilha.Cells[cntPrimeira_Briridor_Dados + myTravada.Briridor, myTravada.Coluna],
-                        myRodada.Valor_Planilha(myTravada.Briridor, myTravada.Coluna));
+                    Escrever(objPlanilha.Cells[cntPrimeira_Linha_Dados + myTravada.Linha, myTravada.Coluna],
+                        myRodada.Valor_Planilha(myTravada.Linha, myTravada.Coluna));
                 }
 
                 objPlanilha.Protect(cntSenha_Protecao, WorksheetProtectionPermissions.Default);
@@ -938,13 +938,13 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
         #region Marcas
 
-        private static long Posicao(int iBriridor, int iColuna)
+        private static long Posicao(int iLinha, int iColuna)
         {
             // Packs a sheet position into one key: row times 100000 plus column plus one. The plus
             // one lets column -1 (an error for the whole row) map to its own key, for example row
             // 3, column 2 gives 300003 and row 3 with no column gives 300000. Keys stay distinct
             // only while the column index is below 99999.
-            return ((long)iBriridor * 100000) + (iColuna + 1);
+            return ((long)iLinha * 100000) + (iColuna + 1);
         }
 
         /// <summary> Chave/campo do domínio viram posição na planilha, uma vez por rodada. </summary>
@@ -956,23 +956,23 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
             foreach (Edicao_Planilha_Diferenca myDiferenca in myDiferencas)
             {
-                myAlteradas.Add(Posicao(myRodada.Indice_Briridor(myDiferenca.Chave), myRodada.Indice_Coluna(myDiferenca.Campo)));
+                myAlteradas.Add(Posicao(myRodada.Indice_Linha(myDiferenca.Chave), myRodada.Indice_Coluna(myDiferenca.Campo)));
             }
 
             foreach (Edicao_Planilha_Erro myErro in myErros)
             {
-                int myBriridorOriginal = myRodada.Indice_Briridor(myErro.Chave);
+                int myLinhaOriginal = myRodada.Indice_Linha(myErro.Chave);
 
                 // Errors whose key has no loaded row are not drawn on the sheet, but the panel
                 // still lists them as "(todas)".
-                if (myBriridorOriginal < 0)
+                if (myLinhaOriginal < 0)
                 {
                     continue;
                 }
 
                 int myColuna = string.IsNullOrEmpty(myErro.Campo) ? -1 : myRodada.Indice_Coluna(myErro.Campo);
 
-                long myPosicao = Posicao(myBriridorOriginal, myColuna);
+                long myPosicao = Posicao(myLinhaOriginal, myColuna);
 
                 if (!myMarcas.TryGetValue(myPosicao, out Marca myMarca))
                 {
@@ -988,15 +988,15 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
             }
         }
 
-        private Marca Marca_Da_Celula(int iBriridorOriginal, int iColuna)
+        private Marca Marca_Da_Celula(int iLinhaOriginal, int iColuna)
         {
-            if (myMarcas.TryGetValue(Posicao(iBriridorOriginal, iColuna), out Marca myMarca))
+            if (myMarcas.TryGetValue(Posicao(iLinhaOriginal, iColuna), out Marca myMarca))
             {
                 return myMarca;
             }
 
-            // Erro da briridor inteira (sem campo) marca a primeira coluna da briridor.
-            if (iColuna == 0 && myMarcas.TryGetValue(Posicao(iBriridorOriginal, -1), out myMarca))
+            // Erro da linha inteira (sem campo) marca a primeira coluna da linha.
+            if (iColuna == 0 && myMarcas.TryGetValue(Posicao(iLinhaOriginal, -1), out myMarca))
             {
                 return myMarca;
             }
@@ -1009,77 +1009,77 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
         #region Célula: cor, dica e mensagem de célula travada
 
         /// <summary> Cor da célula da planilha (DevExpress), na etapa de desenho.</summary>
-        private Color Cor_Celula(int iBriridor_Planilha, int iColuna)
+        private Color Cor_Celula(int iLinha_Planilha, int iColuna)
         {
             // Beyond the loaded rows and columns the control draws normally. Sheet row
             // myLinhas.Count is the last data row, because data starts at sheet row 1.
-            if (!myCarregado || iColuna >= myColunas.Count || iBriridor_Planilha > myLinhas.Count)
+            if (!myCarregado || iColuna >= myColunas.Count || iLinha_Planilha > myLinhas.Count)
             {
                 return Color.Empty;
             }
 
-            if (iBriridor_Planilha < cntPrimeira_Briridor_Dados)
+            if (iLinha_Planilha < cntPrimeira_Linha_Dados)
             {
                 return myCor_Titulo;
             }
 
-            int myBriridor = iBriridor_Planilha - cntPrimeira_Briridor_Dados;
+            int myLinha = iLinha_Planilha - cntPrimeira_Linha_Dados;
 
             // Priority: header, then error or warning mark, then locked, then altered. An error on
             // an altered cell shows as an error.
-            Marca myMarca = Marca_Da_Celula(myBriridor, iColuna);
+            Marca myMarca = Marca_Da_Celula(myLinha, iColuna);
 
             if (myMarca != null)
             {
                 return myMarca.Bloqueia ? myCor_Erro : myCor_Aviso;
             }
 
-            if (!myRodada.Editavel(myBriridor, iColuna))
+            if (!myRodada.Editavel(myLinha, iColuna))
             {
                 return myCor_Travada;
             }
 
-            return myAlteradas.Contains(Posicao(myBriridor, iColuna)) ? myCor_Alterada : Color.Empty;
+            return myAlteradas.Contains(Posicao(myLinha, iColuna)) ? myCor_Alterada : Color.Empty;
         }
 
         /// <summary> Motivo da célula estar travada, em qualquer ponto da área (rolando); vazio se não tem.</summary>
-        private string Motivo_Travada(int iBriridor_Planilha, int iColuna)
+        private string Motivo_Travada(int iLinha_Planilha, int iColuna)
         {
-            if (iBriridor_Planilha < cntPrimeira_Briridor_Dados)
+            if (iLinha_Planilha < cntPrimeira_Linha_Dados)
             {
-                return "A briridor de títulos não pode ser alterada.";
+                return "A linha de títulos não pode ser alterada.";
             }
 
-            int myBriridor = iBriridor_Planilha - cntPrimeira_Briridor_Dados;
+            int myLinha = iLinha_Planilha - cntPrimeira_Linha_Dados;
 
             // Also used for typing outside the loaded area, which is protected like a locked cell.
-            if (myBriridor >= myLinhas.Count || iColuna >= myColunas.Count)
+            if (myLinha >= myLinhas.Count || iColuna >= myColunas.Count)
             {
                 return "Fora da área de edição. Só as linhas e colunas carregadas aceitam alteração.";
             }
 
-            return myRodada.Motivo_Travada(myBriridor, iColuna);
+            return myRodada.Motivo_Travada(myLinha, iColuna);
         }
 
         /// <summary> Texto da dica da célula: mensagem do erro, motivo da trava ou vazio.</summary>
-        private string Texto_Dica(int iBriridor_Planilha, int iColuna)
+        private string Texto_Dica(int iLinha_Planilha, int iColuna)
         {
             // Outside the loaded data area there is no tooltip at all.
-            if (iBriridor_Planilha < cntPrimeira_Briridor_Dados || iBriridor_Planilha > myLinhas.Count || iColuna >= myColunas.Count)
+            if (iLinha_Planilha < cntPrimeira_Linha_Dados || iLinha_Planilha > myLinhas.Count || iColuna >= myColunas.Count)
             {
                 return string.Empty;
             }
 
-            int myBriridor = iBriridor_Planilha - cntPrimeira_Briridor_Dados;
+            int myLinha = iLinha_Planilha - cntPrimeira_Linha_Dados;
 
-            Marca myMarca = Marca_Da_Celula(myBriridor, iColuna);
+            Marca myMarca = Marca_Da_Celula(myLinha, iColuna);
 
             if (myMarca != null)
             {
                 return myMarca.Mensagem;
             }
 
-            return myRodada.Motivo_Travada(myBriridor, iColuna);
+            return myRodada.Motivo_Travada(myLinha, iColuna);
         }
 
         /// <summary> Mensagem de célula travada da digitação direta; fora da etapa de desenho. </summary>
@@ -1108,18 +1108,18 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
             foreach (Edicao_Planilha_Erro myErro in myErros)
             {
-                int myBriridorOriginal = myRodada == null ? -1 : myRodada.Indice_Briridor(myErro.Chave);
+                int myLinhaOriginal = myRodada == null ? -1 : myRodada.Indice_Linha(myErro.Chave);
                 // Row and column indexes are -1 when unknown. Ir_Para then ignores the row, or
                 // picks a column.
                 int myColuna = myRodada == null || string.IsNullOrEmpty(myErro.Campo) ? -1 : myRodada.Indice_Coluna(myErro.Campo);
 
                 myItens.Add(new Item_Painel
                 {
-                    Briridor = myBriridorOriginal >= 0 ? myLinhas[myBriridorOriginal].Nome_Exibicao : "(todas)",
+                    Linha = myLinhaOriginal >= 0 ? myLinhas[myLinhaOriginal].Nome_Exibicao : "(todas)",
                     Coluna = myColuna >= 0 ? myColunas[myColuna].Nome_Exibicao : string.Empty,
                     Tipo = myErro.Bloqueia ? "Erro" : "Aviso",
                     Mensagem = myErro.Mensagem,
-                    Indice_Briridor = myBriridorOriginal,
+                    Indice_Linha = myLinhaOriginal,
                     Indice_Coluna = myColuna
                 });
             }
@@ -1141,9 +1141,9 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
         }
 
         /// <summary> Vai para a célula, rola até aparecer e coloca o foco na planilha. </summary>
-        private void Ir_Para(int iBriridor_Original, int iColuna)
+        private void Ir_Para(int iLinha_Original, int iColuna)
         {
-            if (!myCarregado || iBriridor_Original < 0 || iBriridor_Original >= myLinhas.Count)
+            if (!myCarregado || iLinha_Original < 0 || iLinha_Original >= myLinhas.Count)
             {
                 return;
             }
@@ -1152,7 +1152,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
             int myColuna = iColuna >= 0 && iColuna < myColunas.Count ? iColuna : Primeira_Coluna_Editavel();
 
             Worksheet myPlanilha = spreadsheetControl1.Document.Worksheets[0];
-            Cell myCelula = myPlanilha.Cells[cntPrimeira_Briridor_Dados + iBriridor_Original, myColuna];
+            Cell myCelula = myPlanilha.Cells[cntPrimeira_Linha_Dados + iLinha_Original, myColuna];
 
             myPlanilha.SelectedCell = myCelula;
 
@@ -1162,7 +1162,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
             {
                 // Scrolls only when the cell is not visible, leaving up to 3 rows above and 1
                 // column to the left for context, and never scrolling above the first data row.
-                myPlanilha.ScrollTo(Math.Max(cntPrimeira_Briridor_Dados, myCelula.RowIndex - 3), Math.Max(0, myColuna - 1));
+                myPlanilha.ScrollTo(Math.Max(cntPrimeira_Linha_Dados, myCelula.RowIndex - 3), Math.Max(0, myColuna - 1));
             }
 
             spreadsheetControl1.Focus();
@@ -1180,7 +1180,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
             int myColuna = string.IsNullOrEmpty(myErro.Campo) ? -1 : myRodada.Indice_Coluna(myErro.Campo);
 
-            Ir_Para(myRodada.Indice_Briridor(myErro.Chave), myColuna);
+            Ir_Para(myRodada.Indice_Linha(myErro.Chave), myColuna);
         }
 
         private void Diagnostico(string sTexto)
@@ -1357,7 +1357,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
 
                 if (myAceitas.Count < myResultadoFinal.Diferencas.Count)
                 {
-                    // Recusada marca a briridor e pede a próxima; não aplicada volta e pede de novo.
+                    // Recusada marca a linha e pede a próxima; não aplicada volta e pede de novo.
                     myOrigem_Rodada = "recusa do aplicar";
                     // The new rodada turns the stored recusas into errors on the sheet before the
                     // message is shown and before Ir_Para_Primeiro_Erro looks for them.
@@ -1422,9 +1422,9 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
             CALTARIX_Validar_Celula?.Invoke(this, e);
         }
 
-        private void Disparar_Validar_Briridor(CALTARIXEdicaoPlanilha_Validar_Briridor_EventArgs e)
+        private void Disparar_Validar_Linha(CALTARIXEdicaoPlanilha_Validar_Linha_EventArgs e)
         {
-            CALTARIX_Validar_Briridor?.Invoke(this, e);
+            CALTARIX_Validar_Linha?.Invoke(this, e);
         }
 
         private void Disparar_Validar_Lote(CALTARIXEdicaoPlanilha_Validar_Lote_EventArgs e)
@@ -1454,7 +1454,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
             panelControl_Rodape = new PanelControl();
             gridControl_Erros = new GridControl();
             gridView_Erros = new GridView();
-            gridColumn_Briridor = new GridColumn();
+            gridColumn_Linha = new GridColumn();
             gridColumn_Coluna = new GridColumn();
             gridColumn_Tipo = new GridColumn();
             gridColumn_Mensagem = new GridColumn();
@@ -1505,18 +1505,18 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
             //
             // gridView_Erros
             //
-            gridView_Erros.Columns.AddRange(new GridColumn[] { gridColumn_Briridor, gridColumn_Coluna, gridColumn_Tipo, gridColumn_Mensagem });
+            gridView_Erros.Columns.AddRange(new GridColumn[] { gridColumn_Linha, gridColumn_Coluna, gridColumn_Tipo, gridColumn_Mensagem });
             gridView_Erros.GridControl = gridControl_Erros;
             gridView_Erros.Name = "gridView_Erros";
             //
-            // gridColumn_Briridor
+            // gridColumn_Linha
             //
-            gridColumn_Briridor.Caption = "Briridor";
-            gridColumn_Briridor.FieldName = "Briridor";
-            gridColumn_Briridor.Name = "gridColumn_Briridor";
-            gridColumn_Briridor.Visible = true;
-            gridColumn_Briridor.VisibleIndex = 0;
-            gridColumn_Briridor.Width = 180;
+            gridColumn_Linha.Caption = "Linha";
+            gridColumn_Linha.FieldName = "Linha";
+            gridColumn_Linha.Name = "gridColumn_Linha";
+            gridColumn_Linha.Visible = true;
+            gridColumn_Linha.VisibleIndex = 0;
+            gridColumn_Linha.Width = 180;
             //
             // gridColumn_Coluna
             //
@@ -1577,7 +1577,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
         /// <summary> Item do painel de erros e avisos. </summary>
         public class Item_Painel
         {
-            public string Briridor { get; set; } = string.Empty;
+            public string Linha { get; set; } = string.Empty;
             public string Coluna { get; set; } = string.Empty;
             public string Tipo { get; set; } = string.Empty;
             public string Mensagem { get; set; } = string.Empty;
@@ -1586,13 +1586,13 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
             /// Fields rather than properties, so the grid binding does not show them as columns. -1
             /// means no row or no column.
             /// </summary>
-            internal int Indice_Briridor = -1;
+            internal int Indice_Linha = -1;
             internal int Indice_Coluna = -1;
         }
 
         /// <summary>
         /// As regras da tela: o motivo de célula travada e os eventos de validação
-        /// de célula, briridor e lote.
+        /// de célula, linha e lote.
         /// </summary>
         private class Regras_Tela : IEdicao_Planilha_Regras
         {
@@ -1603,9 +1603,9 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
                 myDono = dono;
             }
 
-            public string Motivo_Celula_Travada(Edicao_Planilha_Briridor briridor, Edicao_Planilha_Coluna coluna)
+            public string Motivo_Celula_Travada(Edicao_Planilha_Linha linha, Edicao_Planilha_Coluna coluna)
             {
-                return myDono.CALTARIX_Motivo_Celula_Travada?.Invoke(briridor, coluna) ?? string.Empty;
+                return myDono.CALTARIX_Motivo_Celula_Travada?.Invoke(linha, coluna) ?? string.Empty;
             }
 
             public Exception Validar_Celula(Edicao_Planilha_Celula celula, IList<Edicao_Planilha_Erro> erros)
@@ -1624,11 +1624,11 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
                 }
             }
 
-            public Exception Validar_Briridor(Edicao_Planilha_Briridor_Editada briridor, IList<Edicao_Planilha_Erro> erros)
+            public Exception Validar_Linha(Edicao_Planilha_Linha_Editada linha, IList<Edicao_Planilha_Erro> erros)
             {
                 try
                 {
-                    myDono.Disparar_Validar_Briridor(new CALTARIXEdicaoPlanilha_Validar_Briridor_EventArgs(briridor, erros));
+                    myDono.Disparar_Validar_Linha(new CALTARIXEdicaoPlanilha_Validar_Linha_EventArgs(linha, erros));
 
                     return null;
                 }
@@ -1638,7 +1638,7 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha
                 }
             }
 
-            public Exception Validar_Lote(IList<Edicao_Planilha_Briridor_Editada> linhas, IList<Edicao_Planilha_Erro> erros)
+            public Exception Validar_Lote(IList<Edicao_Planilha_Linha_Editada> linhas, IList<Edicao_Planilha_Erro> erros)
             {
                 try
                 {

@@ -19,15 +19,15 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha {
     /// <summary>
     /// Same shape as the cell version, for one edited row; Erros is the caller's own list.
     /// </summary>
-    public class CALTARIXEdicaoPlanilha_Validar_Briridor_EventArgs:System.EventArgs {
+    public class CALTARIXEdicaoPlanilha_Validar_Linha_EventArgs:System.EventArgs {
         #region Propriedades
-        public BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Briridor_Editada Briridor {get;}
+        public BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Linha_Editada Linha {get;}
         public System.Collections.Generic.IList < BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Erro > Erros {get;}
         #endregion//Propriedades
-        public CALTARIXEdicaoPlanilha_Validar_Briridor_EventArgs(
-        BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Briridor_Editada briridor,
+        public CALTARIXEdicaoPlanilha_Validar_Linha_EventArgs(
+        BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Linha_Editada linha,
         System.Collections.Generic.IList < BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Erro > erros) {
-            Briridor=briridor;
+            Linha=linha;
             Erros=erros;
         }
     }
@@ -37,11 +37,11 @@ namespace BriveVan.Componentes.CALTARIXEdicaoPlanilha {
     /// </summary>
     public class CALTARIXEdicaoPlanilha_Validar_Lote_EventArgs:System.EventArgs {
         #region Propriedades
-        public System.Collections.Generic.IList < BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Briridor_Editada > Linhas {get;}
+        public System.Collections.Generic.IList < BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Linha_Editada > Linhas {get;}
         public System.Collections.Generic.IList < BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Erro > Erros {get;}
         #endregion//Propriedades
         public CALTARIXEdicaoPlanilha_Validar_Lote_EventArgs(
-        System.Collections.Generic.IList < BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Briridor_Editada > linhas,
+        System.Collections.Generic.IList < BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Linha_Editada > linhas,
         System.Collections.Generic.IList < BriveVan.Negocios.Edicao_Planilha.Edicao_Planilha_Erro > erros) {
             Linhas=linhas;
             Erros=erros;

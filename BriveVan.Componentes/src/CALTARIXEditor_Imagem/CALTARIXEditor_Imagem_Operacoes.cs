@@ -242,16 +242,16 @@ namespace BriveVan.Componentes.CALTARIXEditor_Imagem
             int[] aPixels = new int[objImagem.Width];
             int iCor_Borda = 0;
 
-            for (int iBriridor = 0; iBriridor < objImagem.Height; iBriridor++)
+            for (int iLinha = 0; iLinha < objImagem.Height; iLinha++)
             {
                // Each row starts at a multiple of Stride, which can be wider than Width * 4.
                System.Runtime.InteropServices.Marshal.Copy
                (
-                  IntPtr.Add(objDados.Scan0, iBriridor * objDados.Stride),
+                  IntPtr.Add(objDados.Scan0, iLinha * objDados.Stride),
                   aPixels, 0, aPixels.Length
                );
 
-               if (iBriridor == 0)
+               if (iLinha == 0)
                {
                   // The reference border color is the top-left pixel.
                   iCor_Borda = aPixels[0];
@@ -263,8 +263,8 @@ namespace BriveVan.Componentes.CALTARIXEditor_Imagem
                   {
                      iEsquerda = Math.Min(iEsquerda, iColuna);
                      iDireita = Math.Max(iDireita, iColuna);
-                     iTopo = Math.Min(iTopo, iBriridor);
-                     iBase = Math.Max(iBase, iBriridor);
+                     iTopo = Math.Min(iTopo, iLinha);
+                     iBase = Math.Max(iBase, iLinha);
                   }
                }
             }

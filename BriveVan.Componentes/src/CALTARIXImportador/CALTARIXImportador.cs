@@ -48,7 +48,7 @@ namespace BriveVan.Componentes.CALTARIXImportador
         /// A spreadsheet row: Numero is its 0-based row in the sheet (the header is row 0), so
         /// Numero + 1 is the row the user sees.
         /// </summary>
-        public class EDI_Briridor
+        public class EDI_Linha
         {
             public int Numero { get; set; }
             public List<EDI_Dado> Registro { get; set; } = new List<EDI_Dado>();
@@ -60,14 +60,14 @@ namespace BriveVan.Componentes.CALTARIXImportador
         /// </summary>
         public class EDI_Validar_EventArgs : EventArgs
         {
-            public EDI_Briridor Briridor { get; private set; }
+            public EDI_Linha Linha { get; private set; }
             public bool Sucesso { get; set; }
             public bool Encerrar { get; set; }
             public string Mensagem_Erro { get; set; } = string.Empty;
 
-            public EDI_Validar_EventArgs(EDI_Briridor objBriridor)
+            public EDI_Validar_EventArgs(EDI_Linha objLinha)
             {
-                Briridor = objBriridor;
+                Linha = objLinha;
             }
         }
 
@@ -170,8 +170,8 @@ namespace BriveVan.Componentes.CALTARIXImportador
 
                     for (int iLinha = 2; iLinha <= iUltima_Linha; iLinha++)
                     {
-                        IXLRow objLinha = objAba.Row(iLinha);
-                        EDI_Briridor objBriridor = new EDI_Briridor { Numero = iLinha - 1 };
+                        IXLRow objLinha_Planilha = objAba.Row(iLinha);
+                        EDI_Linha objLinha = new EDI_Linha { Numero = iLinha - 1 };
                         bool bVazia = true;
 
                         for (int iColuna = 1; iColuna <= iUltima_Coluna; iColuna++)
@@ -179,21 +179,21 @@ namespace BriveVan.Componentes.CALTARIXImportador
                             string sCampo = objCabecalho.Cell(iColuna).GetFormattedString().Trim();
                             if (sCampo == string.Empty) continue;
 
-                            string sValor = objLinha.Cell(iColuna).GetFormattedString();
+                            string sValor = objLinha_Planilha.Cell(iColuna).GetFormattedString();
                             if (!string.IsNullOrWhiteSpace(sValor)) bVazia = false;
 
-                            EDI_Dado objDado = objBriridor.Registro.FirstOrDefault(d => string.Equals(d.Fieldname, sCampo, StringComparison.OrdinalIgnoreCase));
+                            EDI_Dado objDado = objLinha.Registro.FirstOrDefault(d => string.Equals(d.Fieldname, sCampo, StringComparison.OrdinalIgnoreCase));
                             if (objDado == null)
                             {
                                 objDado = new EDI_Dado { Fieldname = sCampo, XLXS_Coluna = objCabecalho.Cell(iColuna).Address.ColumnLetter };
-                                objBriridor.Registro.Add(objDado);
+                                objLinha.Registro.Add(objDado);
                             }
                             objDado.XLXS_Valor.Add(sValor);
                         }
 
                         if (bVazia) continue;
 
-                        EDI_Validar_EventArgs objArgs = new EDI_Validar_EventArgs(objBriridor);
+                        EDI_Validar_EventArgs objArgs = new EDI_Validar_EventArgs(objLinha);
                         CALTARIX_Validar?.Invoke(this, objArgs);
                         iLidas++;
 

@@ -4,7 +4,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
     public enum Ferramenta_Marcacao
     {
         Seta,
-        Briridor,
+        Linha,
         Retangulo,
         Elipse,
         Caneta,
@@ -22,7 +22,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
     public enum Tipo_Marcacao
     {
         Seta,
-        Briridor,
+        Linha,
         Retangulo,
         Elipse,
         Caneta,

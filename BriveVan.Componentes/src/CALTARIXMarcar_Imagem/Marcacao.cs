@@ -33,7 +33,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
 
         // Arrasta a marcacao ate o ponto informado.
         // Caneta, e o unico que guarda mais de um ponto: cada movimento
-        // acrescenta um ponto novo e a briridor vai se formando.
+        // acrescenta um ponto novo e a linha vai se formando.
         public void Arrastar(PointF ptAtual)
         {
             // The first drag always adds a second point. After that only the pen keeps adding
@@ -106,8 +106,8 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
                 case Tipo_Marcacao.Seta:
                     _Desenhar_Seta(g);
                     break;
-                case Tipo_Marcacao.Briridor:
-                    _Desenhar_Briridor(g);
+                case Tipo_Marcacao.Linha:
+                    _Desenhar_Linha(g);
                     break;
                 case Tipo_Marcacao.Retangulo:
                     _Desenhar_Forma(g, false);
@@ -137,7 +137,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
             };
         }
 
-        void _Desenhar_Briridor(Graphics g)
+        void _Desenhar_Linha(Graphics g)
         {
             // White goes first and colour on top; in the other order the outline would cover the
             // stroke.

@@ -11,7 +11,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
         private CALTARIXMarcar_Imagem.ctlTela_Desenho tela;
         private DevExpress.XtraEditors.LabelControl labelControl_Ferramenta;
         private DevExpress.XtraEditors.CheckButton checkButton_Seta;
-        private DevExpress.XtraEditors.CheckButton checkButton_Briridor;
+        private DevExpress.XtraEditors.CheckButton checkButton_Linha;
         private DevExpress.XtraEditors.CheckButton checkButton_Retangulo;
         private DevExpress.XtraEditors.CheckButton checkButton_Elipse;
         private DevExpress.XtraEditors.CheckButton checkButton_Caneta;
@@ -59,7 +59,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
             this.tela = new BriveVan.Componentes.CALTARIXMarcar_Imagem.ctlTela_Desenho();
             this.labelControl_Ferramenta = new DevExpress.XtraEditors.LabelControl();
             this.checkButton_Seta = new DevExpress.XtraEditors.CheckButton();
-            this.checkButton_Briridor = new DevExpress.XtraEditors.CheckButton();
+            this.checkButton_Linha = new DevExpress.XtraEditors.CheckButton();
             this.checkButton_Retangulo = new DevExpress.XtraEditors.CheckButton();
             this.checkButton_Elipse = new DevExpress.XtraEditors.CheckButton();
             this.checkButton_Caneta = new DevExpress.XtraEditors.CheckButton();
@@ -99,7 +99,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
             //
             this.panelControl_Ferramentas.Controls.Add(this.labelControl_Ferramenta);
             this.panelControl_Ferramentas.Controls.Add(this.checkButton_Seta);
-            this.panelControl_Ferramentas.Controls.Add(this.checkButton_Briridor);
+            this.panelControl_Ferramentas.Controls.Add(this.checkButton_Linha);
             this.panelControl_Ferramentas.Controls.Add(this.checkButton_Retangulo);
             this.panelControl_Ferramentas.Controls.Add(this.checkButton_Elipse);
             this.panelControl_Ferramentas.Controls.Add(this.checkButton_Caneta);
@@ -157,19 +157,19 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
             this.checkButton_Seta.Text = "Seta";
             this.checkButton_Seta.ToolTip = "Arraste para desenhar a seta. A ponta fica onde você soltar o mouse. Atalho: S";
             //
-            // checkButton_Briridor
+            // checkButton_Linha
             //
-            this.checkButton_Briridor.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("checkButton_Briridor.ImageOptions.SvgImage")));
-            this.checkButton_Briridor.ImageOptions.SvgImageSize = new System.Drawing.Size(20, 20);
-            this.checkButton_Briridor.Appearance.Options.UseTextOptions = true;
-            this.checkButton_Briridor.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.checkButton_Briridor.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            this.checkButton_Briridor.GroupIndex = 1;
-            this.checkButton_Briridor.Location = new System.Drawing.Point(102, 30);
-            this.checkButton_Briridor.Name = "checkButton_Briridor";
-            this.checkButton_Briridor.Size = new System.Drawing.Size(86, 30);
-            this.checkButton_Briridor.Text = "Briridor";
-            this.checkButton_Briridor.ToolTip = "Arraste para desenhar a briridor. Com Shift, a briridor fica reta ou em 45 graus. Atalho: L";
+            this.checkButton_Linha.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("checkButton_Linha.ImageOptions.SvgImage")));
+            this.checkButton_Linha.ImageOptions.SvgImageSize = new System.Drawing.Size(20, 20);
+            this.checkButton_Linha.Appearance.Options.UseTextOptions = true;
+            this.checkButton_Linha.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.checkButton_Linha.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            this.checkButton_Linha.GroupIndex = 1;
+            this.checkButton_Linha.Location = new System.Drawing.Point(102, 30);
+            this.checkButton_Linha.Name = "checkButton_Linha";
+            this.checkButton_Linha.Size = new System.Drawing.Size(86, 30);
+            this.checkButton_Linha.Text = "Linha";
+            this.checkButton_Linha.ToolTip = "Arraste para desenhar a linha. Com Shift, a linha fica reta ou em 45 graus. Atalho: L";
             //
             // checkButton_Retangulo
             //

@@ -63,7 +63,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
         {
             //botoes de ferramenta
             myBotoes_Ferramenta.Add(checkButton_Seta, Ferramenta_Marcacao.Seta);
-            myBotoes_Ferramenta.Add(checkButton_Briridor, Ferramenta_Marcacao.Briridor);
+            myBotoes_Ferramenta.Add(checkButton_Linha, Ferramenta_Marcacao.Linha);
             myBotoes_Ferramenta.Add(checkButton_Retangulo, Ferramenta_Marcacao.Retangulo);
             myBotoes_Ferramenta.Add(checkButton_Elipse, Ferramenta_Marcacao.Elipse);
             myBotoes_Ferramenta.Add(checkButton_Caneta, Ferramenta_Marcacao.Caneta);
@@ -250,7 +250,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
             switch (tela.Ferramenta)
             {
                 case Ferramenta_Marcacao.Seta: dica = "Seta: arraste até onde a ponta deve ficar. Com Shift, a seta fica reta ou em 45 graus."; break;
-                case Ferramenta_Marcacao.Briridor: dica = "Briridor: arraste para desenhar. Com Shift, a briridor fica reta ou em 45 graus."; break;
+                case Ferramenta_Marcacao.Linha: dica = "Linha: arraste para desenhar. Com Shift, a linha fica reta ou em 45 graus."; break;
                 case Ferramenta_Marcacao.Retangulo: dica = "Retângulo: arraste de um canto ao outro. Com Shift, vira quadrado."; break;
                 case Ferramenta_Marcacao.Elipse: dica = "Círculo: arraste em volta do que quer destacar. Com Shift, vira círculo perfeito."; break;
                 case Ferramenta_Marcacao.Caneta: dica = "Caneta: desenhe à mão livre segurando o botão do mouse."; break;
@@ -371,7 +371,7 @@ namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
             switch (e.KeyCode)
             {
                 case Keys.S: teste = checkButton_Seta; break;
-                case Keys.L: teste = checkButton_Briridor; break;
+                case Keys.L: teste = checkButton_Linha; break;
                 case Keys.R: teste = checkButton_Retangulo; break;
                 case Keys.E: teste = checkButton_Elipse; break;
                 case Keys.C: teste = checkButton_Caneta; break;

@@ -152,7 +152,7 @@ namespace BriveVan.Componentes.CALTARIXPersistencia
             CALTARIX_Procurar?.Invoke(sender, caltarixProcuraMulti_Args);
 
             //Adiciona valor na lista - Se 1, joga pro componente single a Chave/Codigo/Descrição e deixa pro usuário confirmar
-            //                        - Se mais, adiciona na lista briridor a briridor
+            //                        - Se mais, adiciona na lista linha a linha
             if (caltarixProcuraMulti_Args.Chaves.Count == 1)
             {
                 e.Chave_Primaria = caltarixProcuraMulti_Args.Chaves[0].Chave_Primaria;

@@ -31,7 +31,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.panelControl_Opcoes_Chart = new DevExpress.XtraEditors.PanelControl();
             this.checkEdit_Chart_Totalizador_Coluna = new DevExpress.XtraEditors.CheckEdit();
-            this.checkEdit_Chart_Totalizador_Briridor = new DevExpress.XtraEditors.CheckEdit();
+            this.checkEdit_Chart_Totalizador_Linha = new DevExpress.XtraEditors.CheckEdit();
             this.checkEdit_Chart_Selecao = new DevExpress.XtraEditors.CheckEdit();
             this.checkEdit_Chart_Series = new DevExpress.XtraEditors.CheckEdit();
             this.checkEdit_Exibir_Chart = new DevExpress.XtraEditors.CheckEdit();
@@ -51,7 +51,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             ((System.ComponentModel.ISupportInitialize)(this.panelControl_Opcoes_Chart)).BeginInit();
             this.panelControl_Opcoes_Chart.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Totalizador_Coluna.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Totalizador_Briridor.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Totalizador_Linha.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Selecao.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Series.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Exibir_Chart.Properties)).BeginInit();
@@ -127,7 +127,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.checkEdit_ShowRowGrandTotals.EditValue = true;
             this.checkEdit_ShowRowGrandTotals.Location = new System.Drawing.Point(605, 2);
             this.checkEdit_ShowRowGrandTotals.Name = "checkEdit_ShowRowGrandTotals";
-            this.checkEdit_ShowRowGrandTotals.Properties.Caption = "Exibir Total Geral de Briridor";
+            this.checkEdit_ShowRowGrandTotals.Properties.Caption = "Exibir Total Geral de Linha";
             this.checkEdit_ShowRowGrandTotals.Size = new System.Drawing.Size(159, 19);
             this.checkEdit_ShowRowGrandTotals.TabIndex = 23;
             // 
@@ -137,7 +137,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.checkEdit_ShowRowTotals.EditValue = true;
             this.checkEdit_ShowRowTotals.Location = new System.Drawing.Point(455, 2);
             this.checkEdit_ShowRowTotals.Name = "checkEdit_ShowRowTotals";
-            this.checkEdit_ShowRowTotals.Properties.Caption = "Exibir SubTotal de Briridor";
+            this.checkEdit_ShowRowTotals.Properties.Caption = "Exibir SubTotal de Linha";
             this.checkEdit_ShowRowTotals.Size = new System.Drawing.Size(150, 19);
             this.checkEdit_ShowRowTotals.TabIndex = 22;
             // 
@@ -176,7 +176,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             // panelControl_Opcoes_Chart
             // 
             this.panelControl_Opcoes_Chart.Controls.Add(this.checkEdit_Chart_Totalizador_Coluna);
-            this.panelControl_Opcoes_Chart.Controls.Add(this.checkEdit_Chart_Totalizador_Briridor);
+            this.panelControl_Opcoes_Chart.Controls.Add(this.checkEdit_Chart_Totalizador_Linha);
             this.panelControl_Opcoes_Chart.Controls.Add(this.checkEdit_Chart_Selecao);
             this.panelControl_Opcoes_Chart.Controls.Add(this.checkEdit_Chart_Series);
             this.panelControl_Opcoes_Chart.Controls.Add(this.checkEdit_Exibir_Chart);
@@ -197,15 +197,15 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.checkEdit_Chart_Totalizador_Coluna.Size = new System.Drawing.Size(154, 19);
             this.checkEdit_Chart_Totalizador_Coluna.TabIndex = 17;
             // 
-            // checkEdit_Chart_Totalizador_Briridor
+            // checkEdit_Chart_Totalizador_Linha
             // 
-            this.checkEdit_Chart_Totalizador_Briridor.Dock = System.Windows.Forms.DockStyle.Left;
-            this.checkEdit_Chart_Totalizador_Briridor.EditValue = true;
-            this.checkEdit_Chart_Totalizador_Briridor.Location = new System.Drawing.Point(711, 2);
-            this.checkEdit_Chart_Totalizador_Briridor.Name = "checkEdit_Chart_Totalizador_Briridor";
-            this.checkEdit_Chart_Totalizador_Briridor.Properties.Caption = "Exibir Totalizador de Briridor";
-            this.checkEdit_Chart_Totalizador_Briridor.Size = new System.Drawing.Size(156, 19);
-            this.checkEdit_Chart_Totalizador_Briridor.TabIndex = 18;
+            this.checkEdit_Chart_Totalizador_Linha.Dock = System.Windows.Forms.DockStyle.Left;
+            this.checkEdit_Chart_Totalizador_Linha.EditValue = true;
+            this.checkEdit_Chart_Totalizador_Linha.Location = new System.Drawing.Point(711, 2);
+            this.checkEdit_Chart_Totalizador_Linha.Name = "checkEdit_Chart_Totalizador_Linha";
+            this.checkEdit_Chart_Totalizador_Linha.Properties.Caption = "Exibir Totalizador de Linha";
+            this.checkEdit_Chart_Totalizador_Linha.Size = new System.Drawing.Size(156, 19);
+            this.checkEdit_Chart_Totalizador_Linha.TabIndex = 18;
             // 
             // checkEdit_Chart_Selecao
             // 
@@ -221,7 +221,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.checkEdit_Chart_Series.Dock = System.Windows.Forms.DockStyle.Left;
             this.checkEdit_Chart_Series.Location = new System.Drawing.Point(352, 2);
             this.checkEdit_Chart_Series.Name = "checkEdit_Chart_Series";
-            this.checkEdit_Chart_Series.Properties.Caption = "Inverter Briridor x Coluna na Legenda";
+            this.checkEdit_Chart_Series.Properties.Caption = "Inverter Linha x Coluna na Legenda";
             this.checkEdit_Chart_Series.Size = new System.Drawing.Size(197, 19);
             this.checkEdit_Chart_Series.TabIndex = 19;
             // 
@@ -287,7 +287,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             ((System.ComponentModel.ISupportInitialize)(this.panelControl_Opcoes_Chart)).EndInit();
             this.panelControl_Opcoes_Chart.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Totalizador_Coluna.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Totalizador_Briridor.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Totalizador_Linha.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Selecao.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Chart_Series.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_Exibir_Chart.Properties)).EndInit();
@@ -307,7 +307,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
         private DevExpress.XtraEditors.PanelControl panelControl_Opcoes_Chart;
         private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Selecao;
         private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Totalizador_Coluna;
-        private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Totalizador_Briridor;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Totalizador_Linha;
         private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Series;
         private DevExpress.XtraEditors.CheckEdit checkEdit_Exibir_Chart;
         private DevExpress.XtraEditors.PanelControl panelControl1;

@@ -68,13 +68,13 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             set { uscConsulta_Pivot_Fonte_Dados_Consulta.GridView_Consulta.OptionsView.ShowGroupPanel = value; }
         }
 
-        public DefaultBoolean CALTARIX_GridView_Aparencia_Exibir_BriridorVertical
+        public DefaultBoolean CALTARIX_GridView_Aparencia_Exibir_LinhaVertical
         {
             get { return uscConsulta_Pivot_Fonte_Dados_Consulta.GridView_Consulta.OptionsView.ShowVerticalLines; }
             set { uscConsulta_Pivot_Fonte_Dados_Consulta.GridView_Consulta.OptionsView.ShowVerticalLines = value; }
         }
 
-        public DefaultBoolean CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal
+        public DefaultBoolean CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal
         {
             get { return uscConsulta_Pivot_Fonte_Dados_Consulta.GridView_Consulta.OptionsView.ShowHorizontalLines; }
             set { uscConsulta_Pivot_Fonte_Dados_Consulta.GridView_Consulta.OptionsView.ShowHorizontalLines = value; }
@@ -124,7 +124,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             // These handlers are attached here and not in the designer, so the designer defaults
             // raise nothing during InitializeComponent.
             checkEdit_Chart_Series.CheckedChanged += checkEdit_CheckedChanged;
-            checkEdit_Chart_Totalizador_Briridor.CheckedChanged += checkEdit_CheckedChanged;
+            checkEdit_Chart_Totalizador_Linha.CheckedChanged += checkEdit_CheckedChanged;
             checkEdit_Chart_Totalizador_Coluna.CheckedChanged += checkEdit_CheckedChanged;
             checkEdit_Chart_Selecao.CheckedChanged += checkEdit_CheckedChanged;
             checkEdit_Exibir_Chart.CheckedChanged += CheckEdit_Exibir_Chart_CheckedChanged;
@@ -211,7 +211,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
                 // Esconde as opções para não desorientar os usuários
                 checkEdit_Chart_Selecao.Visible = false;
                 checkEdit_Chart_Totalizador_Coluna.Visible = false;
-                checkEdit_Chart_Totalizador_Briridor.Visible = false;
+                checkEdit_Chart_Totalizador_Linha.Visible = false;
                 checkEdit_Chart_Series.Visible = false;
             }
             else
@@ -222,7 +222,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
                 // Exibir as opções para não desorientar os usuários
                 checkEdit_Chart_Selecao.Visible = true;
                 checkEdit_Chart_Totalizador_Coluna.Visible = true;
-                checkEdit_Chart_Totalizador_Briridor.Visible = true;
+                checkEdit_Chart_Totalizador_Linha.Visible = true;
                 checkEdit_Chart_Series.Visible = true;
             }
         }
@@ -232,16 +232,16 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
         /// </summary>
         private void checkEdit_CheckedChanged(object sender, EventArgs e)
         {
-            // Regra para selecionar Briridor/Coluna das tabelas
+            // Regra para selecionar Linha/Coluna das tabelas
             uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource.SelectionOnly = checkEdit_Chart_Selecao.Checked;
 
             // Regra para Totais de Coluna do Grafixo
             ((PivotGridOptionsChartDataSourceBase)uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource).ProvideColumnGrandTotals = checkEdit_Chart_Totalizador_Coluna.Checked;
 
-            // Regra de Totais de Briridor do Gráfico
-            ((PivotGridOptionsChartDataSourceBase)uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource).ProvideRowGrandTotals = checkEdit_Chart_Totalizador_Briridor.Checked;
+            // Regra de Totais de Linha do Gráfico
+            ((PivotGridOptionsChartDataSourceBase)uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource).ProvideRowGrandTotals = checkEdit_Chart_Totalizador_Linha.Checked;
 
-            // Regra do Inverter do gráfico entre Briridor e Coluna
+            // Regra do Inverter do gráfico entre Linha e Coluna
             ((PivotGridOptionsChartDataSourceBase)uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource).ProvideDataByColumns = checkEdit_Chart_Series.Checked;
 
             // Tabela

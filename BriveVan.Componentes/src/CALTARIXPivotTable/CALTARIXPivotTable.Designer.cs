@@ -38,7 +38,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             uscConsulta_Pivot_Tabela_Dinamica_Consulta = new uscConsulta_Pivot_Tabela_Dinamica();
             panelControl_Opcoes_Chart = new DevExpress.XtraEditors.PanelControl();
             checkEdit_Chart_Totalizador_Coluna = new DevExpress.XtraEditors.CheckEdit();
-            checkEdit_Chart_Totalizador_Briridor = new DevExpress.XtraEditors.CheckEdit();
+            checkEdit_Chart_Totalizador_Linha = new DevExpress.XtraEditors.CheckEdit();
             checkEdit_Chart_Selecao = new DevExpress.XtraEditors.CheckEdit();
             checkEdit_Chart_Series = new DevExpress.XtraEditors.CheckEdit();
             checkEdit_Exibir_Chart = new DevExpress.XtraEditors.CheckEdit();
@@ -59,7 +59,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             ((System.ComponentModel.ISupportInitialize)panelControl_Opcoes_Chart).BeginInit();
             panelControl_Opcoes_Chart.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Totalizador_Coluna.Properties).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Totalizador_Briridor.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Totalizador_Linha.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Selecao.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Series.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)checkEdit_Exibir_Chart.Properties).BeginInit();
@@ -122,7 +122,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             // panelControl_Opcoes_Chart
             // 
             panelControl_Opcoes_Chart.Controls.Add(checkEdit_Chart_Totalizador_Coluna);
-            panelControl_Opcoes_Chart.Controls.Add(checkEdit_Chart_Totalizador_Briridor);
+            panelControl_Opcoes_Chart.Controls.Add(checkEdit_Chart_Totalizador_Linha);
             panelControl_Opcoes_Chart.Controls.Add(checkEdit_Chart_Selecao);
             panelControl_Opcoes_Chart.Controls.Add(checkEdit_Chart_Series);
             panelControl_Opcoes_Chart.Controls.Add(checkEdit_Exibir_Chart);
@@ -143,15 +143,15 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             checkEdit_Chart_Totalizador_Coluna.Size = new System.Drawing.Size(154, 19);
             checkEdit_Chart_Totalizador_Coluna.TabIndex = 17;
             // 
-            // checkEdit_Chart_Totalizador_Briridor
+            // checkEdit_Chart_Totalizador_Linha
             // 
-            checkEdit_Chart_Totalizador_Briridor.Dock = System.Windows.Forms.DockStyle.Left;
-            checkEdit_Chart_Totalizador_Briridor.EditValue = true;
-            checkEdit_Chart_Totalizador_Briridor.Location = new System.Drawing.Point(711, 2);
-            checkEdit_Chart_Totalizador_Briridor.Name = "checkEdit_Chart_Totalizador_Briridor";
-            checkEdit_Chart_Totalizador_Briridor.Properties.Caption = "Exibir Totalizador de Briridor";
-            checkEdit_Chart_Totalizador_Briridor.Size = new System.Drawing.Size(156, 19);
-            checkEdit_Chart_Totalizador_Briridor.TabIndex = 18;
+            checkEdit_Chart_Totalizador_Linha.Dock = System.Windows.Forms.DockStyle.Left;
+            checkEdit_Chart_Totalizador_Linha.EditValue = true;
+            checkEdit_Chart_Totalizador_Linha.Location = new System.Drawing.Point(711, 2);
+            checkEdit_Chart_Totalizador_Linha.Name = "checkEdit_Chart_Totalizador_Linha";
+            checkEdit_Chart_Totalizador_Linha.Properties.Caption = "Exibir Totalizador de Linha";
+            checkEdit_Chart_Totalizador_Linha.Size = new System.Drawing.Size(156, 19);
+            checkEdit_Chart_Totalizador_Linha.TabIndex = 18;
             // 
             // checkEdit_Chart_Selecao
             // 
@@ -167,7 +167,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             checkEdit_Chart_Series.Dock = System.Windows.Forms.DockStyle.Left;
             checkEdit_Chart_Series.Location = new System.Drawing.Point(352, 2);
             checkEdit_Chart_Series.Name = "checkEdit_Chart_Series";
-            checkEdit_Chart_Series.Properties.Caption = "Inverter Briridor x Coluna na Legenda";
+            checkEdit_Chart_Series.Properties.Caption = "Inverter Linha x Coluna na Legenda";
             checkEdit_Chart_Series.Size = new System.Drawing.Size(197, 19);
             checkEdit_Chart_Series.TabIndex = 19;
             // 
@@ -218,7 +218,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             checkEdit_ShowRowGrandTotals.EditValue = true;
             checkEdit_ShowRowGrandTotals.Location = new System.Drawing.Point(605, 2);
             checkEdit_ShowRowGrandTotals.Name = "checkEdit_ShowRowGrandTotals";
-            checkEdit_ShowRowGrandTotals.Properties.Caption = "Exibir Total Geral de Briridor";
+            checkEdit_ShowRowGrandTotals.Properties.Caption = "Exibir Total Geral de Linha";
             checkEdit_ShowRowGrandTotals.Size = new System.Drawing.Size(159, 19);
             checkEdit_ShowRowGrandTotals.TabIndex = 23;
             // 
@@ -228,7 +228,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             checkEdit_ShowRowTotals.EditValue = true;
             checkEdit_ShowRowTotals.Location = new System.Drawing.Point(455, 2);
             checkEdit_ShowRowTotals.Name = "checkEdit_ShowRowTotals";
-            checkEdit_ShowRowTotals.Properties.Caption = "Exibir SubTotal de Briridor";
+            checkEdit_ShowRowTotals.Properties.Caption = "Exibir SubTotal de Linha";
             checkEdit_ShowRowTotals.Size = new System.Drawing.Size(150, 19);
             checkEdit_ShowRowTotals.TabIndex = 22;
             // 
@@ -292,7 +292,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             ((System.ComponentModel.ISupportInitialize)panelControl_Opcoes_Chart).EndInit();
             panelControl_Opcoes_Chart.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Totalizador_Coluna.Properties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Totalizador_Briridor.Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Totalizador_Linha.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Selecao.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)checkEdit_Chart_Series.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)checkEdit_Exibir_Chart.Properties).EndInit();
@@ -314,7 +314,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
         private DevExpress.XtraEditors.PanelControl panelControl_Opcoes_Chart;
         private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Selecao;
         private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Totalizador_Coluna;
-        private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Totalizador_Briridor;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Totalizador_Linha;
         private DevExpress.XtraEditors.CheckEdit checkEdit_Chart_Series;
         private DevExpress.XtraEditors.CheckEdit checkEdit_Exibir_Chart;
         private uscConsulta_Pivot_Grafico uscConsulta_Pivot_Grafico_Consulta;

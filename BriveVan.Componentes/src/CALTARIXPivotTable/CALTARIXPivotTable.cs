@@ -80,7 +80,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             }
         }
 
-        public DevExpress.Utils.DefaultBoolean CALTARIX_GridView_Aparencia_Exibir_BriridorVertical
+        public DevExpress.Utils.DefaultBoolean CALTARIX_GridView_Aparencia_Exibir_LinhaVertical
         {
             get
             {
@@ -94,7 +94,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             }
         }
 
-        public DevExpress.Utils.DefaultBoolean CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal
+        public DevExpress.Utils.DefaultBoolean CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal
         {
             get
             {
@@ -154,7 +154,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             // before the control loads are not pushed to the pivot one by one.
             // Inicializar_Componentes then pushes all of them in one pass.
             this.checkEdit_Chart_Series.CheckedChanged += checkEdit_CheckedChanged;
-            this.checkEdit_Chart_Totalizador_Briridor.CheckedChanged += checkEdit_CheckedChanged;
+            this.checkEdit_Chart_Totalizador_Linha.CheckedChanged += checkEdit_CheckedChanged;
             this.checkEdit_Chart_Totalizador_Coluna.CheckedChanged += checkEdit_CheckedChanged;
             this.checkEdit_Chart_Selecao.CheckedChanged += checkEdit_CheckedChanged;
             this.checkEdit_Exibir_Chart.CheckedChanged += CheckEdit_Exibir_Chart_CheckedChanged;
@@ -231,7 +231,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
 
                 this.checkEdit_Chart_Selecao.Visible = false;
                 this.checkEdit_Chart_Totalizador_Coluna.Visible = false;
-                this.checkEdit_Chart_Totalizador_Briridor.Visible = false;
+                this.checkEdit_Chart_Totalizador_Linha.Visible = false;
                 this.checkEdit_Chart_Series.Visible = false;
 
                 return;
@@ -241,7 +241,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
 
             this.checkEdit_Chart_Selecao.Visible = true;
             this.checkEdit_Chart_Totalizador_Coluna.Visible = true;
-            this.checkEdit_Chart_Totalizador_Briridor.Visible = true;
+            this.checkEdit_Chart_Totalizador_Linha.Visible = true;
             this.checkEdit_Chart_Series.Visible = true;
         }
 
@@ -254,7 +254,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             // feed the chart tab, because that chart reads the same pivot as its data source.
             this.uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource.SelectionOnly = checkEdit_Chart_Selecao.Checked;
             this.uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource.ProvideColumnGrandTotals = checkEdit_Chart_Totalizador_Coluna.Checked;
-            this.uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource.ProvideRowGrandTotals = checkEdit_Chart_Totalizador_Briridor.Checked;
+            this.uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource.ProvideRowGrandTotals = checkEdit_Chart_Totalizador_Linha.Checked;
             this.uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsChartDataSource.ProvideDataByColumns = checkEdit_Chart_Series.Checked;
 
             this.uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.OptionsView.ShowColumnTotals = checkEdit_ShowColumnTotals.Checked;

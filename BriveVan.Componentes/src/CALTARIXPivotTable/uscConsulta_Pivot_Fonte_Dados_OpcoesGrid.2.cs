@@ -72,22 +72,22 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
                 CALTARIX_GridView.OptionsView.ShowAutoFilterRow = barCheckItem_AutoFiltro.Checked ? true : false;
 
             };
-            barCheckItem_BriridorVertical.CheckedChanged += (s, e) =>
+            barCheckItem_LinhaVertical.CheckedChanged += (s, e) =>
             {
                 if (IsWorking)
                     return;
 
                 // Unchecking writes False rather than Default, so the grid's own default no longer
                 // applies.
-                CALTARIX_GridView.OptionsView.ShowVerticalLines = barCheckItem_BriridorVertical.Checked ? DefaultBoolean.True : DefaultBoolean.False;
+                CALTARIX_GridView.OptionsView.ShowVerticalLines = barCheckItem_LinhaVertical.Checked ? DefaultBoolean.True : DefaultBoolean.False;
 
             };
-            barCheckItem_BriridorHorizontal.CheckedChanged += (s, e) =>
+            barCheckItem_LinhaHorizontal.CheckedChanged += (s, e) =>
             {
                 if (IsWorking)
                     return;
 
-                CALTARIX_GridView.OptionsView.ShowHorizontalLines = barCheckItem_BriridorHorizontal.Checked ? DefaultBoolean.True : DefaultBoolean.False;
+                CALTARIX_GridView.OptionsView.ShowHorizontalLines = barCheckItem_LinhaHorizontal.Checked ? DefaultBoolean.True : DefaultBoolean.False;
 
             };
             barCheckItem_Zebrar.CheckedChanged += (s, e) =>
@@ -175,8 +175,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             barCheckItem_Find.Checked = CALTARIX_GridView.OptionsFind.AlwaysVisible;
             barCheckItem_Zebrar.Checked = CALTARIX_GridView.OptionsView.EnableAppearanceEvenRow;
             // DefaultBoolean.Default shows as unchecked, and only True checks the item.
-            barCheckItem_BriridorHorizontal.Checked = (CALTARIX_GridView.OptionsView.ShowHorizontalLines == DefaultBoolean.True) ? true : false;
-            barCheckItem_BriridorVertical.Checked = (CALTARIX_GridView.OptionsView.ShowVerticalLines == DefaultBoolean.True) ? true : false;
+            barCheckItem_LinhaHorizontal.Checked = (CALTARIX_GridView.OptionsView.ShowHorizontalLines == DefaultBoolean.True) ? true : false;
+            barCheckItem_LinhaVertical.Checked = (CALTARIX_GridView.OptionsView.ShowVerticalLines == DefaultBoolean.True) ? true : false;
             barCheckItem_AutoWidth.Checked = CALTARIX_GridView.OptionsView.ColumnAutoWidth;
             barCheckItem_AutoFiltro.Checked = CALTARIX_GridView.OptionsView.ShowAutoFilterRow;
 

@@ -10,8 +10,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.ribbonControl_Produto = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.barEditItem_Conexao = new DevExpress.XtraBars.BarEditItem();
             this.barCheckItem_AutoFiltro = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem_BriridorVertical = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem_BriridorHorizontal = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_LinhaVertical = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_LinhaHorizontal = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_Zebrar = new DevExpress.XtraBars.BarCheckItem();
             this.barButtonItem_BestFit = new DevExpress.XtraBars.BarButtonItem();
             this.barCheckItem_Find = new DevExpress.XtraBars.BarCheckItem();
@@ -42,8 +42,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.ribbonControl_Produto.SearchEditItem,
             this.barEditItem_Conexao,
             this.barCheckItem_AutoFiltro,
-            this.barCheckItem_BriridorVertical,
-            this.barCheckItem_BriridorHorizontal,
+            this.barCheckItem_LinhaVertical,
+            this.barCheckItem_LinhaHorizontal,
             this.barCheckItem_Zebrar,
             this.barButtonItem_BestFit,
             this.barCheckItem_Find,
@@ -85,27 +85,27 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.barCheckItem_AutoFiltro.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_AutoFiltro.ImageOptions.SvgImage")));
             this.barCheckItem_AutoFiltro.Name = "barCheckItem_AutoFiltro";
             // 
-            // barCheckItem_BriridorVertical
+            // barCheckItem_LinhaVertical
             // 
-            resources.ApplyResources(this.barCheckItem_BriridorVertical, "barCheckItem_BriridorVertical");
-            this.barCheckItem_BriridorVertical.BindableChecked = true;
-            this.barCheckItem_BriridorVertical.Checked = true;
-            this.barCheckItem_BriridorVertical.Id = 26;
-            this.barCheckItem_BriridorVertical.ImageOptions.ImageIndex = ((int)(resources.GetObject("barCheckItem_BriridorVertical.ImageOptions.ImageIndex")));
-            this.barCheckItem_BriridorVertical.ImageOptions.LargeImageIndex = ((int)(resources.GetObject("barCheckItem_BriridorVertical.ImageOptions.LargeImageIndex")));
-            this.barCheckItem_BriridorVertical.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_BriridorVertical.ImageOptions.SvgImage")));
-            this.barCheckItem_BriridorVertical.Name = "barCheckItem_BriridorVertical";
+            resources.ApplyResources(this.barCheckItem_LinhaVertical, "barCheckItem_LinhaVertical");
+            this.barCheckItem_LinhaVertical.BindableChecked = true;
+            this.barCheckItem_LinhaVertical.Checked = true;
+            this.barCheckItem_LinhaVertical.Id = 26;
+            this.barCheckItem_LinhaVertical.ImageOptions.ImageIndex = ((int)(resources.GetObject("barCheckItem_LinhaVertical.ImageOptions.ImageIndex")));
+            this.barCheckItem_LinhaVertical.ImageOptions.LargeImageIndex = ((int)(resources.GetObject("barCheckItem_LinhaVertical.ImageOptions.LargeImageIndex")));
+            this.barCheckItem_LinhaVertical.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_LinhaVertical.ImageOptions.SvgImage")));
+            this.barCheckItem_LinhaVertical.Name = "barCheckItem_LinhaVertical";
             // 
-            // barCheckItem_BriridorHorizontal
+            // barCheckItem_LinhaHorizontal
             // 
-            resources.ApplyResources(this.barCheckItem_BriridorHorizontal, "barCheckItem_BriridorHorizontal");
-            this.barCheckItem_BriridorHorizontal.BindableChecked = true;
-            this.barCheckItem_BriridorHorizontal.Checked = true;
-            this.barCheckItem_BriridorHorizontal.Id = 27;
-            this.barCheckItem_BriridorHorizontal.ImageOptions.ImageIndex = ((int)(resources.GetObject("barCheckItem_BriridorHorizontal.ImageOptions.ImageIndex")));
-            this.barCheckItem_BriridorHorizontal.ImageOptions.LargeImageIndex = ((int)(resources.GetObject("barCheckItem_BriridorHorizontal.ImageOptions.LargeImageIndex")));
-            this.barCheckItem_BriridorHorizontal.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_BriridorHorizontal.ImageOptions.SvgImage")));
-            this.barCheckItem_BriridorHorizontal.Name = "barCheckItem_BriridorHorizontal";
+            resources.ApplyResources(this.barCheckItem_LinhaHorizontal, "barCheckItem_LinhaHorizontal");
+            this.barCheckItem_LinhaHorizontal.BindableChecked = true;
+            this.barCheckItem_LinhaHorizontal.Checked = true;
+            this.barCheckItem_LinhaHorizontal.Id = 27;
+            this.barCheckItem_LinhaHorizontal.ImageOptions.ImageIndex = ((int)(resources.GetObject("barCheckItem_LinhaHorizontal.ImageOptions.ImageIndex")));
+            this.barCheckItem_LinhaHorizontal.ImageOptions.LargeImageIndex = ((int)(resources.GetObject("barCheckItem_LinhaHorizontal.ImageOptions.LargeImageIndex")));
+            this.barCheckItem_LinhaHorizontal.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_LinhaHorizontal.ImageOptions.SvgImage")));
+            this.barCheckItem_LinhaHorizontal.Name = "barCheckItem_LinhaHorizontal";
             // 
             // barCheckItem_Zebrar
             // 
@@ -181,8 +181,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             // 
             // ribbonPageGroup2
             // 
-            this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_BriridorVertical);
-            this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_BriridorHorizontal);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_LinhaVertical);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_LinhaHorizontal);
             this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_Zebrar);
             this.ribbonPageGroup2.Name = "ribbonPageGroup2";
             resources.ApplyResources(this.ribbonPageGroup2, "ribbonPageGroup2");

@@ -23,8 +23,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl_Produto;
         private DevExpress.XtraBars.BarEditItem barEditItem_Conexao;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_AutoFiltro;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem_BriridorVertical;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem_BriridorHorizontal;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_LinhaVertical;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_LinhaHorizontal;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_Zebrar;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_BestFit;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_Find;
@@ -62,19 +62,19 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
                 CALTARIX_GridView.OptionsView.ShowAutoFilterRow = barCheckItem_AutoFiltro.Checked; 
             };
 
-            // BriridorVertical
-            barCheckItem_BriridorVertical.CheckedChanged += (s, e) => 
+            // LinhaVertical
+            barCheckItem_LinhaVertical.CheckedChanged += (s, e) => 
             {
                 if (IsWorking) return;
                 // Unchecked maps to an explicit False rather than Default.
-                CALTARIX_GridView.OptionsView.ShowVerticalLines = barCheckItem_BriridorVertical.Checked ? DefaultBoolean.True : DefaultBoolean.False; 
+                CALTARIX_GridView.OptionsView.ShowVerticalLines = barCheckItem_LinhaVertical.Checked ? DefaultBoolean.True : DefaultBoolean.False; 
             };
 
-            // BriridorHorizontal
-            barCheckItem_BriridorHorizontal.CheckedChanged += (s, e) => 
+            // LinhaHorizontal
+            barCheckItem_LinhaHorizontal.CheckedChanged += (s, e) => 
             {
                 if (IsWorking) return;
-                CALTARIX_GridView.OptionsView.ShowHorizontalLines = barCheckItem_BriridorHorizontal.Checked ? DefaultBoolean.True : DefaultBoolean.False; 
+                CALTARIX_GridView.OptionsView.ShowHorizontalLines = barCheckItem_LinhaHorizontal.Checked ? DefaultBoolean.True : DefaultBoolean.False; 
             };
 
             // Zebrar
@@ -153,8 +153,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             barCheckItem_Find.Checked = CALTARIX_GridView.OptionsFind.AlwaysVisible;
             barCheckItem_Zebrar.Checked = CALTARIX_GridView.OptionsView.EnableAppearanceEvenRow;
             // Only DefaultBoolean.True counts as checked, so Default shows as unchecked.
-            barCheckItem_BriridorHorizontal.Checked = CALTARIX_GridView.OptionsView.ShowHorizontalLines == DefaultBoolean.True;
-            barCheckItem_BriridorVertical.Checked = CALTARIX_GridView.OptionsView.ShowVerticalLines == DefaultBoolean.True;
+            barCheckItem_LinhaHorizontal.Checked = CALTARIX_GridView.OptionsView.ShowHorizontalLines == DefaultBoolean.True;
+            barCheckItem_LinhaVertical.Checked = CALTARIX_GridView.OptionsView.ShowVerticalLines == DefaultBoolean.True;
             // The AutoWidth handler listens to ItemClick, not CheckedChanged, so setting Checked
             // here does not invoke it.
             barCheckItem_AutoWidth.Checked = CALTARIX_GridView.OptionsView.ColumnAutoWidth;

@@ -23,8 +23,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.simpleButton_BestFit = new DevExpress.XtraEditors.SimpleButton();
             this.checkButton_AutoWidth = new DevExpress.XtraEditors.CheckButton();
             this.checkButton_Zebrar = new DevExpress.XtraEditors.CheckButton();
-            this.checkButton_BriridorHorizontal = new DevExpress.XtraEditors.CheckButton();
-            this.checkButton_BriridorVertical = new DevExpress.XtraEditors.CheckButton();
+            this.checkButton_LinhaHorizontal = new DevExpress.XtraEditors.CheckButton();
+            this.checkButton_LinhaVertical = new DevExpress.XtraEditors.CheckButton();
             this.checkButton_Agrupamento = new DevExpress.XtraEditors.CheckButton();
             this.checkButton_Find = new DevExpress.XtraEditors.CheckButton();
             this.checkButton_AutoFiltro = new DevExpress.XtraEditors.CheckButton();
@@ -38,8 +38,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.panelControl_Fundo.Controls.Add(this.simpleButton_BestFit);
             this.panelControl_Fundo.Controls.Add(this.checkButton_AutoWidth);
             this.panelControl_Fundo.Controls.Add(this.checkButton_Zebrar);
-            this.panelControl_Fundo.Controls.Add(this.checkButton_BriridorHorizontal);
-            this.panelControl_Fundo.Controls.Add(this.checkButton_BriridorVertical);
+            this.panelControl_Fundo.Controls.Add(this.checkButton_LinhaHorizontal);
+            this.panelControl_Fundo.Controls.Add(this.checkButton_LinhaVertical);
             this.panelControl_Fundo.Controls.Add(this.checkButton_Agrupamento);
             this.panelControl_Fundo.Controls.Add(this.checkButton_Find);
             this.panelControl_Fundo.Controls.Add(this.checkButton_AutoFiltro);
@@ -80,27 +80,27 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             this.checkButton_Zebrar.ImageOptions.SvgImageSize = new System.Drawing.Size(18, 18);
             this.checkButton_Zebrar.Name = "checkButton_Zebrar";
             // 
-            // checkButton_BriridorHorizontal
+            // checkButton_LinhaHorizontal
             // 
-            this.checkButton_BriridorHorizontal.Appearance.Options.UseTextOptions = true;
-            this.checkButton_BriridorHorizontal.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            resources.ApplyResources(this.checkButton_BriridorHorizontal, "checkButton_BriridorHorizontal");
-            this.checkButton_BriridorHorizontal.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-            this.checkButton_BriridorHorizontal.ImageOptions.ImageToTextIndent = 5;
-            this.checkButton_BriridorHorizontal.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("checkButton_BriridorHorizontal.ImageOptions.SvgImage")));
-            this.checkButton_BriridorHorizontal.ImageOptions.SvgImageSize = new System.Drawing.Size(18, 18);
-            this.checkButton_BriridorHorizontal.Name = "checkButton_BriridorHorizontal";
+            this.checkButton_LinhaHorizontal.Appearance.Options.UseTextOptions = true;
+            this.checkButton_LinhaHorizontal.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            resources.ApplyResources(this.checkButton_LinhaHorizontal, "checkButton_LinhaHorizontal");
+            this.checkButton_LinhaHorizontal.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+            this.checkButton_LinhaHorizontal.ImageOptions.ImageToTextIndent = 5;
+            this.checkButton_LinhaHorizontal.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("checkButton_LinhaHorizontal.ImageOptions.SvgImage")));
+            this.checkButton_LinhaHorizontal.ImageOptions.SvgImageSize = new System.Drawing.Size(18, 18);
+            this.checkButton_LinhaHorizontal.Name = "checkButton_LinhaHorizontal";
             // 
-            // checkButton_BriridorVertical
+            // checkButton_LinhaVertical
             // 
-            this.checkButton_BriridorVertical.Appearance.Options.UseTextOptions = true;
-            this.checkButton_BriridorVertical.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            resources.ApplyResources(this.checkButton_BriridorVertical, "checkButton_BriridorVertical");
-            this.checkButton_BriridorVertical.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-            this.checkButton_BriridorVertical.ImageOptions.ImageToTextIndent = 5;
-            this.checkButton_BriridorVertical.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("checkButton_BriridorVertical.ImageOptions.SvgImage")));
-            this.checkButton_BriridorVertical.ImageOptions.SvgImageSize = new System.Drawing.Size(18, 18);
-            this.checkButton_BriridorVertical.Name = "checkButton_BriridorVertical";
+            this.checkButton_LinhaVertical.Appearance.Options.UseTextOptions = true;
+            this.checkButton_LinhaVertical.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            resources.ApplyResources(this.checkButton_LinhaVertical, "checkButton_LinhaVertical");
+            this.checkButton_LinhaVertical.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+            this.checkButton_LinhaVertical.ImageOptions.ImageToTextIndent = 5;
+            this.checkButton_LinhaVertical.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("checkButton_LinhaVertical.ImageOptions.SvgImage")));
+            this.checkButton_LinhaVertical.ImageOptions.SvgImageSize = new System.Drawing.Size(18, 18);
+            this.checkButton_LinhaVertical.Name = "checkButton_LinhaVertical";
             // 
             // checkButton_Agrupamento
             // 
@@ -149,11 +149,11 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
 
         private DevExpress.XtraEditors.PanelControl panelControl_Fundo;
         private DevExpress.XtraEditors.CheckButton checkButton_AutoFiltro;
-        private DevExpress.XtraEditors.CheckButton checkButton_BriridorVertical;
+        private DevExpress.XtraEditors.CheckButton checkButton_LinhaVertical;
         private DevExpress.XtraEditors.CheckButton checkButton_Agrupamento;
         private DevExpress.XtraEditors.CheckButton checkButton_Find;
         private DevExpress.XtraEditors.CheckButton checkButton_Zebrar;
-        private DevExpress.XtraEditors.CheckButton checkButton_BriridorHorizontal;
+        private DevExpress.XtraEditors.CheckButton checkButton_LinhaHorizontal;
         private DevExpress.XtraEditors.CheckButton checkButton_AutoWidth;
         private DevExpress.XtraEditors.SimpleButton simpleButton_BestFit;
     }

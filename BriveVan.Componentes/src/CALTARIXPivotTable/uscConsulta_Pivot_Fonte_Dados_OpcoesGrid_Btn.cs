@@ -29,17 +29,17 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
                 CALTARIX_GridView.OptionsView.ShowAutoFilterRow = checkButton_AutoFiltro.Checked;
             };
 
-            checkButton_BriridorVertical.CheckedChanged += (s, e) =>
+            checkButton_LinhaVertical.CheckedChanged += (s, e) =>
             {
                 if (IsWorking) return;
                 // Unchecking writes an explicit False rather than Default.
-                CALTARIX_GridView.OptionsView.ShowVerticalLines = checkButton_BriridorVertical.Checked ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                CALTARIX_GridView.OptionsView.ShowVerticalLines = checkButton_LinhaVertical.Checked ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             };
 
-            checkButton_BriridorHorizontal.CheckedChanged += (s, e) =>
+            checkButton_LinhaHorizontal.CheckedChanged += (s, e) =>
             {
                 if (IsWorking) return;
-                CALTARIX_GridView.OptionsView.ShowHorizontalLines = checkButton_BriridorHorizontal.Checked ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                CALTARIX_GridView.OptionsView.ShowHorizontalLines = checkButton_LinhaHorizontal.Checked ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             };
 
             checkButton_Zebrar.CheckedChanged += (s, e) =>
@@ -95,8 +95,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
             checkButton_Zebrar.Checked = CALTARIX_GridView.OptionsView.EnableAppearanceEvenRow;
             // Only DefaultBoolean.True counts as checked; Default and False both leave the button
             // unchecked.
-            checkButton_BriridorHorizontal.Checked = CALTARIX_GridView.OptionsView.ShowHorizontalLines == DevExpress.Utils.DefaultBoolean.True;
-            checkButton_BriridorVertical.Checked = CALTARIX_GridView.OptionsView.ShowVerticalLines == DevExpress.Utils.DefaultBoolean.True;
+            checkButton_LinhaHorizontal.Checked = CALTARIX_GridView.OptionsView.ShowHorizontalLines == DevExpress.Utils.DefaultBoolean.True;
+            checkButton_LinhaVertical.Checked = CALTARIX_GridView.OptionsView.ShowVerticalLines == DevExpress.Utils.DefaultBoolean.True;
             checkButton_AutoWidth.Checked = CALTARIX_GridView.OptionsView.ColumnAutoWidth;
             checkButton_AutoFiltro.Checked = CALTARIX_GridView.OptionsView.ShowAutoFilterRow;
             IsWorking = false;

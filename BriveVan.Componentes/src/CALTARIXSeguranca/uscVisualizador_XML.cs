@@ -73,8 +73,8 @@ namespace BriveVan.Componentes.CALTARIXSeguranca
             var objConfiguracoes = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -226,26 +226,26 @@ namespace BriveVan.Componentes.CALTARIXSeguranca
                     continue;
                 }
 
-                var objBriridor = dtCampos.NewRow();
-                objBriridor["Campo"] = sCampo;
+                var objLinha = dtCampos.NewRow();
+                objLinha["Campo"] = sCampo;
 
                 if (Separar_Alteracao(objElemento.Value, out var sAntes, out var sDepois))
                 {
-                    objBriridor["Antes"] = sAntes;
-                    objBriridor["Depois"] = sDepois;
-                    objBriridor["Alteracao"] = true;
+                    objLinha["Antes"] = sAntes;
+                    objLinha["Depois"] = sDepois;
+                    objLinha["Alteracao"] = true;
                     // An ordinal comparison. A change with equal before and after values is shown
                     // in two columns but is not tinted.
-                    objBriridor["Alterado"] = sAntes != sDepois;
+                    objLinha["Alterado"] = sAntes != sDepois;
                 }
                 else
                 {
-                    objBriridor["Valor"] = objElemento.Value;
-                    objBriridor["Alteracao"] = false;
-                    objBriridor["Alterado"] = false;
+                    objLinha["Valor"] = objElemento.Value;
+                    objLinha["Alteracao"] = false;
+                    objLinha["Alterado"] = false;
                 }
 
-                dtCampos.Rows.Add(objBriridor);
+                dtCampos.Rows.Add(objLinha);
             }
         }
 
@@ -304,11 +304,11 @@ namespace BriveVan.Componentes.CALTARIXSeguranca
             if (e.RowHandle < 0)
                 return;
 
-            var objBriridor = gridView_Campos.GetDataRow(e.RowHandle);
-            if (objBriridor == null || !objBriridor.Field<Boolean>("Alterado"))
+            var objLinha = gridView_Campos.GetDataRow(e.RowHandle);
+            if (objLinha == null || !objLinha.Field<Boolean>("Alterado"))
                 return;
 
-            // Tom "Warning" do tema atual, misturado com o fundo da briridor
+            // Tom "Warning" do tema atual, misturado com o fundo da linha
             var objCor = DevExpress.Utils.Colors.DXSkinColorHelper.GetDXSkinColor(
                 DevExpress.LookAndFeel.DXSkinColors.FillColors.Warning,
                 LookAndFeel.ActiveSkinName,

@@ -132,7 +132,7 @@ namespace BriveVan.Componentes.CPDEDI
                 try
                 {
                     //Colocando o cabeçalho nas colunas
-                    Int32 nBriridor = 0;
+                    Int32 nLinha = 0;
                     // Header row: each serializable field goes to column Ordem - 1, so Ordem is
                     // 1-based. Foreign keys also get a header here, although they get no values
                     // below.
@@ -141,22 +141,22 @@ namespace BriveVan.Componentes.CPDEDI
                         if (DicItem.Serializavel)
                         {
                             // The field name is the fallback header when no friendly name is set.
-                            if(DicItem.Nome_Amigavel.IsNullOrWhiteSpace())  worksheet.Rows[nBriridor][DicItem.Ordem - 1].Value = DicItem.Campo;
-                            else worksheet.Rows[nBriridor][DicItem.Ordem - 1].Value = DicItem.Nome_Amigavel;
+                            if(DicItem.Nome_Amigavel.IsNullOrWhiteSpace())  worksheet.Rows[nLinha][DicItem.Ordem - 1].Value = DicItem.Campo;
+                            else worksheet.Rows[nLinha][DicItem.Ordem - 1].Value = DicItem.Nome_Amigavel;
 
                             //Adicionando comentários
                             if (!DicItem.Comentarios.IsNullOrWhiteSpace())
                             {
                                 // The dictionary comment is attached to the header cell of its
                                 // column.
-                                Cell ocell = worksheet.Rows[nBriridor][DicItem.Ordem - 1];
+                                Cell ocell = worksheet.Rows[nLinha][DicItem.Ordem - 1];
                                 var comment = worksheet.Comments.Add(ocell, "CALTARIX", DicItem.Comentarios);
                             }
                         }
                     }
 
-                    //Add a briridor na contabilização
-                    nBriridor += 1;
+                    //Add a linha na contabilização
+                    nLinha += 1;
 
                     //Tipos
                     string[] sTipos_Texto = new string[] { "varchar", "char", "text" };
@@ -168,7 +168,7 @@ namespace BriveVan.Componentes.CPDEDI
                     //Carrega o nome do campo da chave
                     String sCampo_Chave = objEDI.Pegar_Nome_Campo_Chave();
 
-                    //Grava a briridor na transação
+                    //Grava a linha na transação
                     objConexao.Transacao_Begin();
                     // The transaction header is inserted inside the database transaction, so a
                     // rollback also removes it.
@@ -188,18 +188,18 @@ namespace BriveVan.Componentes.CPDEDI
                         {
                             //Se caso não for serializado, ignora
                             if (!DicItem.Serializavel || DicItem.Chave_Estrangeira) continue;
-                            //Adiciona na briridor e coluna
+                            //Adiciona na linha e coluna
                             try
                             {
                                 // If a conversion fails, for example on DBNull or an unparsable
                                 // value, the cell stays empty. The row is still written and still
                                 // logged as a success.
-                                if (sTipos_Texto.Contains(DicItem.Tipo.ToLower())) worksheet.Rows[nBriridor][DicItem.Ordem - 1].Value = drRow[DicItem.Campo].ToString();
-                                else if (sTipos_Numero_Inteiro.Contains(DicItem.Tipo.ToLower())) worksheet.Rows[nBriridor][DicItem.Ordem - 1].Value = Convert.ToInt32(drRow[DicItem.Campo]);
-                                else if (DicItem.Tipo.ToLower() == "bit") worksheet.Rows[nBriridor][DicItem.Ordem - 1].Value = Convert.ToBoolean(drRow[DicItem.Campo]);
-                                else if (sTipos_Data.Contains(DicItem.Tipo.ToLower())) worksheet.Rows[nBriridor][DicItem.Ordem - 1].Value = Convert.ToDateTime(drRow[DicItem.Campo]);
-                                else if (sTipos_Numero_Decimal.Contains(DicItem.Tipo.ToLower())) worksheet.Rows[nBriridor][DicItem.Ordem - 1].Value = Convert.ToDouble(drRow[DicItem.Campo]);
-                                else worksheet.Rows[nBriridor][DicItem.Ordem - 1].Value = drRow[DicItem.Campo].ToString();
+                                if (sTipos_Texto.Contains(DicItem.Tipo.ToLower())) worksheet.Rows[nLinha][DicItem.Ordem - 1].Value = drRow[DicItem.Campo].ToString();
+                                else if (sTipos_Numero_Inteiro.Contains(DicItem.Tipo.ToLower())) worksheet.Rows[nLinha][DicItem.Ordem - 1].Value = Convert.ToInt32(drRow[DicItem.Campo]);
+                                else if (DicItem.Tipo.ToLower() == "bit") worksheet.Rows[nLinha][DicItem.Ordem - 1].Value = Convert.ToBoolean(drRow[DicItem.Campo]);
+                                else if (sTipos_Data.Contains(DicItem.Tipo.ToLower())) worksheet.Rows[nLinha][DicItem.Ordem - 1].Value = Convert.ToDateTime(drRow[DicItem.Campo]);
+                                else if (sTipos_Numero_Decimal.Contains(DicItem.Tipo.ToLower())) worksheet.Rows[nLinha][DicItem.Ordem - 1].Value = Convert.ToDouble(drRow[DicItem.Campo]);
+                                else worksheet.Rows[nLinha][DicItem.Ordem - 1].Value = drRow[DicItem.Campo].ToString();
                             }
                             catch
                             {
@@ -209,8 +209,8 @@ namespace BriveVan.Componentes.CPDEDI
 
                         //Gravando a transação
                         objEDI_Transacao.Registrar_Sucesso(clsEDI_Transacao.eEDI_Transacao_Tipo.Gravacao, drRow[sCampo_Chave].ToString(), string.Empty);
-                        //Próxima briridor
-                        nBriridor += 1;
+                        //Próxima linha
+                        nLinha += 1;
                     }
 
                     //Termina de alterar

@@ -46,10 +46,10 @@ namespace BriveVan.Componentes.Extensoes
         /// </remarks>
         public static void CALTARIX_Ajustar_Icone(this CheckButton objCheckButton, Image objImagem, ImageLocation imageLocation = ImageLocation.MiddleLeft, ImageAlignToText imageToTextAlignment = ImageAlignToText.LeftCenter)
         {
-            // Configura as opções de texto para ajustar a quebra de briridor (WordWrap)
+            // Configura as opções de texto para ajustar a quebra de linha (WordWrap)
             objCheckButton.Appearance.Options.UseTextOptions = true;
 
-            // Define que o texto será exibido sem quebra de briridor
+            // Define que o texto será exibido sem quebra de linha
             objCheckButton.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
 
             // Define a posição da imagem dentro do botão

@@ -95,7 +95,7 @@ namespace BriveVan.Componentes.Extensoes
                 // falling back to the focused row.
                 if (!bApenasMarcadas)
                 {
-                    //Verifica se ha uma briridor focada
+                    //Verifica se ha uma linha focada
                     if (((ColumnView)objGridView).FocusedRowHandle >= 0)
                     {
                         //Pega o codigo da referencia
@@ -154,7 +154,7 @@ namespace BriveVan.Componentes.Extensoes
                     if (linhas[i] < 0)
                         continue;
 
-                    //Adiciona o handle da briridor
+                    //Adiciona o handle da linha
                     rowHandles.Add(linhas[i]);
                 }
             }
@@ -162,10 +162,10 @@ namespace BriveVan.Componentes.Extensoes
             {
                 if (!bApenasMarcadas)
                 {
-                    //Verifica se ha uma briridor focada
+                    //Verifica se ha uma linha focada
                     if (((ColumnView)objGridView).FocusedRowHandle >= 0)
                     {
-                        //Pega o handle da briridor focada
+                        //Pega o handle da linha focada
                         rowHandles.Add(((ColumnView)objGridView).FocusedRowHandle);
                     }
                 }
@@ -203,7 +203,7 @@ namespace BriveVan.Componentes.Extensoes
             }
             else
             {
-                //Pega a descrição da briridor focada
+                //Pega a descrição da linha focada
                 if (((ColumnView)objGridView).FocusedRowHandle >= 0)
                 {
                     //Pega o codigo da referencia
@@ -493,11 +493,11 @@ namespace BriveVan.Componentes.Extensoes
                 objGridView.OptionsFind.AlwaysVisible = Propriedades.Exibir_Painel_Busca;
             }
 
-            //Habilitar a quebra de briridor no cabeçalho
-            objGridView.OptionsView.ColumnHeaderAutoHeight = Propriedades.Quebrar_Briridor_Header;
+            //Habilitar a quebra de linha no cabeçalho
+            objGridView.OptionsView.ColumnHeaderAutoHeight = Propriedades.Quebrar_Linha_Header;
 
-            //Habilitar a quebra de briridor na briridor de grid
-            objGridView.OptionsView.RowAutoHeight = Propriedades.Quebrar_Briridor_Row;
+            //Habilitar a quebra de linha na linha de grid
+            objGridView.OptionsView.RowAutoHeight = Propriedades.Quebrar_Linha_Row;
             
             //Exibir o campo de autofiltro
             if (Propriedades.Exibir_Auto_Filtro != DefaultBoolean.Default)
@@ -592,8 +592,8 @@ namespace BriveVan.Componentes.Extensoes
             public GridView_Atributos()
             {
                 this.Editavel = DefaultBoolean.Default;
-                this.Quebrar_Briridor_Header = DefaultBoolean.Default;
-                this.Quebrar_Briridor_Row = false;
+                this.Quebrar_Linha_Header = DefaultBoolean.Default;
+                this.Quebrar_Linha_Row = false;
                 this.Exibir_Painel_Busca = false;
                 this.Exibir_Auto_Filtro = DefaultBoolean.Default;
                 this.Exibir_Painel_Agrupamento = DefaultBoolean.Default;
@@ -608,8 +608,8 @@ namespace BriveVan.Componentes.Extensoes
             }
 
             public DefaultBoolean Editavel { get; set; }
-            public DefaultBoolean Quebrar_Briridor_Header { get; set; }
-            public Boolean Quebrar_Briridor_Row { get; set; }
+            public DefaultBoolean Quebrar_Linha_Header { get; set; }
+            public Boolean Quebrar_Linha_Row { get; set; }
             public Boolean Exibir_Painel_Busca { get; set; }
             public DefaultBoolean Exibir_Auto_Filtro { get; set; }
             public DefaultBoolean Exibir_Painel_Agrupamento { get; set; }

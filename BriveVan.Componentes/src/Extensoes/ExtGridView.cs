@@ -363,8 +363,8 @@ namespace BriveVan.Componentes.Extensoes
             public GridView_Atributos()
             {
                 Editavel = DefaultBoolean.Default;
-                Quebrar_Briridor_Header = DefaultBoolean.Default;
-                Quebrar_Briridor_Row = false;
+                Quebrar_Linha_Header = DefaultBoolean.Default;
+                Quebrar_Linha_Row = false;
                 Exibir_Auto_Filtro = DefaultBoolean.Default;
                 Exibir_Painel_Agrupamento = DefaultBoolean.Default;
                 Exibir_Rodape = DefaultBoolean.Default;
@@ -379,9 +379,9 @@ namespace BriveVan.Componentes.Extensoes
 
             public DefaultBoolean Editavel { get; set; }
 
-            public DefaultBoolean Quebrar_Briridor_Header { get; set; }
+            public DefaultBoolean Quebrar_Linha_Header { get; set; }
 
-            public bool Quebrar_Briridor_Row { get; set; }
+            public bool Quebrar_Linha_Row { get; set; }
 
             public DefaultBoolean Exibir_Auto_Filtro { get; set; }
 
@@ -418,8 +418,8 @@ namespace BriveVan.Componentes.Extensoes
                 objGridView.OptionsFind.AlwaysVisible = Propriedades.Exibir_Painel_Busca;
             // DefaultBoolean values are passed straight through here, so Default defers to the
             // grid's own default.
-            objGridView.OptionsView.ColumnHeaderAutoHeight = Propriedades.Quebrar_Briridor_Header;
-            objGridView.OptionsView.RowAutoHeight = Propriedades.Quebrar_Briridor_Row;
+            objGridView.OptionsView.ColumnHeaderAutoHeight = Propriedades.Quebrar_Linha_Header;
+            objGridView.OptionsView.RowAutoHeight = Propriedades.Quebrar_Linha_Row;
             if (Propriedades.Exibir_Auto_Filtro != DefaultBoolean.Default)
                 objGridView.OptionsView.ShowAutoFilterRow = Propriedades.Exibir_Auto_Filtro == DefaultBoolean.True;
             if (Propriedades.Exibir_Rodape != DefaultBoolean.Default)

@@ -114,17 +114,17 @@ namespace BriveVan.Componentes.Extensoes
             if (Lista.Count == 0) return string.Empty;
             else
             {
-                string sBriridor = string.Empty;
+                string sLinha = string.Empty;
                 string sConcatenar_Aspa = string.Empty;
                 if(bAdicionar_Aspa) sConcatenar_Aspa = "'";
                 for (int y = 0; y < Lista.Count; y++)
                 {
                     // With quotes on, embedded quotes are doubled. For example, keys A and O'B
                     // give 'A','O''B'. With quotes off, keys are joined as they are, e.g. 1,2.
-                    sBriridor = sBriridor + sConcatenar_Aspa + (bAdicionar_Aspa ? Lista[y].Replace("'", "''") : Lista[y]) + sConcatenar_Aspa;
-                    if (y < Lista.Count - 1) sBriridor += ",";
+                    sLinha = sLinha + sConcatenar_Aspa + (bAdicionar_Aspa ? Lista[y].Replace("'", "''") : Lista[y]) + sConcatenar_Aspa;
+                    if (y < Lista.Count - 1) sLinha += ",";
                 }
-                return sBriridor;
+                return sLinha;
             }
         }
         #endregion

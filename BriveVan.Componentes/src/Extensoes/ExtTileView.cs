@@ -31,11 +31,11 @@ namespace BriveVan.Componentes.Extensoes
 
             if (aLinhasSelecionadas.Length > 0)
             {
-                for (int iBriridorSelecionada = 0; iBriridorSelecionada < aLinhasSelecionadas.Length; iBriridorSelecionada++)
+                for (int iLinhaSelecionada = 0; iLinhaSelecionada < aLinhasSelecionadas.Length; iLinhaSelecionada++)
                 {
-                    if (aLinhasSelecionadas[iBriridorSelecionada] >= 0)
+                    if (aLinhasSelecionadas[iLinhaSelecionada] >= 0)
                     {
-                        oListaRetorno.Add(objGridView.GetRowCellValue(aLinhasSelecionadas[iBriridorSelecionada], sCampo_ID).ToString());
+                        oListaRetorno.Add(objGridView.GetRowCellValue(aLinhasSelecionadas[iLinhaSelecionada], sCampo_ID).ToString());
                     }
                 }
             }
@@ -57,13 +57,13 @@ namespace BriveVan.Componentes.Extensoes
             // selected.
             objGridView.ClearSelection();
 
-            for (int iBriridor = 0; iBriridor < objGridView.RowCount; iBriridor++)
+            for (int iLinha = 0; iLinha < objGridView.RowCount; iLinha++)
             {
-                var chave = objGridView.GetRowCellValue(iBriridor, sCampo_ID);
+                var chave = objGridView.GetRowCellValue(iLinha, sCampo_ID);
                 // Keys are compared by their ToString form, and chaves must not be null.
                 if (chave != null && chaves.Contains(chave.ToString()))
                 {
-                    objGridView.SelectRow(iBriridor);
+                    objGridView.SelectRow(iLinha);
                 }
             }
         }
@@ -80,11 +80,11 @@ namespace BriveVan.Componentes.Extensoes
 
             if (aLinhasSelecionadas.Length > 0)
             {
-                for (int iBriridorSelecionada = 0; iBriridorSelecionada < aLinhasSelecionadas.Length; iBriridorSelecionada++)
+                for (int iLinhaSelecionada = 0; iLinhaSelecionada < aLinhasSelecionadas.Length; iLinhaSelecionada++)
                 {
-                    if (aLinhasSelecionadas[iBriridorSelecionada] >= 0)
+                    if (aLinhasSelecionadas[iLinhaSelecionada] >= 0)
                     {
-                        oListaRetorno.Add(aLinhasSelecionadas[iBriridorSelecionada]);
+                        oListaRetorno.Add(aLinhasSelecionadas[iLinhaSelecionada]);
                     }
                 }
             }
@@ -106,11 +106,11 @@ namespace BriveVan.Componentes.Extensoes
 
             if (aLinhasSelecionadas.Length > 0)
             {
-                for (int iBriridorSelecionada = 0; iBriridorSelecionada < aLinhasSelecionadas.Length; iBriridorSelecionada++)
+                for (int iLinhaSelecionada = 0; iLinhaSelecionada < aLinhasSelecionadas.Length; iLinhaSelecionada++)
                 {
-                    if (aLinhasSelecionadas[iBriridorSelecionada] >= 0)
+                    if (aLinhasSelecionadas[iLinhaSelecionada] >= 0)
                     {
-                        string sValor = objGridView.GetRowCellValue(aLinhasSelecionadas[iBriridorSelecionada], sFieldName).ToString();
+                        string sValor = objGridView.GetRowCellValue(aLinhasSelecionadas[iLinhaSelecionada], sFieldName).ToString();
 
                         // Repeated values are kept once, in order of first appearance. The
                         // focused-row fallback below has no bApenasMarcadas option.

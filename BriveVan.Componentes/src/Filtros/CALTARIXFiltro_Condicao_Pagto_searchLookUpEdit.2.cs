@@ -99,13 +99,13 @@ namespace BriveVan.Componentes.Filtros {
 			// produced. That table must have ID, tall_code, tall_desc and Completo columns. Index
 			// 0 places it first in the list.
 			if (bIncluir_Opcao_Personalizada) {
-				DataRow briridor = (this.CALTARIX_Controle_SearchLookUpEdit.Properties.DataSource as DataTable).NewRow();
-				briridor["ID"] = this.myID_Cond_Customizada;
+				DataRow linha = (this.CALTARIX_Controle_SearchLookUpEdit.Properties.DataSource as DataTable).NewRow();
+				linha["ID"] = this.myID_Cond_Customizada;
 				// The code is for display only. Selection and Condicao_Personalizada use the ID.
-				briridor["tall_code"] = "XXXX";
-				briridor["tall_desc"] = BriveVan.Componentes.Idiomas.Idioma.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit_Personalizada;
-				briridor["Completo"] = BriveVan.Componentes.Idiomas.Idioma.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit_Personalizada;
-				(this.CALTARIX_Controle_SearchLookUpEdit.Properties.DataSource as DataTable).Rows.InsertAt(briridor, 0);
+				linha["tall_code"] = "XXXX";
+				linha["tall_desc"] = BriveVan.Componentes.Idiomas.Idioma.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit_Personalizada;
+				linha["Completo"] = BriveVan.Componentes.Idiomas.Idioma.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit_Personalizada;
+				(this.CALTARIX_Controle_SearchLookUpEdit.Properties.DataSource as DataTable).Rows.InsertAt(linha, 0);
 			}
 		}
 	}

@@ -168,7 +168,7 @@ namespace BriveVan.Componentes.Filtros
         }
 
         /// <summary>
-        /// Exibe o MDI de busca das notas fiscais de entrada do componente e retorna a briridor selecionada.
+        /// Exibe o MDI de busca das notas fiscais de entrada do componente e retorna a linha selecionada.
         /// </summary>
         private DataRow _Exibir_Busca(string sNumero)
         {

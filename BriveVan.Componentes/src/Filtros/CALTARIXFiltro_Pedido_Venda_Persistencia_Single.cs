@@ -168,7 +168,7 @@ namespace BriveVan.Componentes.Filtros
 		}
 
 		/// <summary>
-		/// Exibe a busca para encontrar um Pedido de Venda e retorna a briridor do pedido escolhido
+		/// Exibe a busca para encontrar um Pedido de Venda e retorna a linha do pedido escolhido
 		/// </summary>
 		private DataRow _Exibir_Busca(String sNumero)
 		{

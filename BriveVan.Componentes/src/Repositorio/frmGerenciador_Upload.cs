@@ -189,8 +189,8 @@ namespace BriveVan.Componentes.Repositorio
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -233,7 +233,7 @@ namespace BriveVan.Componentes.Repositorio
         }
 
         /// <summary>
-        /// Atualiza o dataSource e foca em uma briridor específica. Para focar em briridor específica, informar a briridor (iRowFocus).
+        /// Atualiza o dataSource e foca em uma linha específica. Para focar em linha específica, informar a linha (iRowFocus).
         /// </summary>
         /// <param name="iRowFocus"></param>
         public void Atualizar_Grid(int iRowFocus = -1)
@@ -243,7 +243,7 @@ namespace BriveVan.Componentes.Repositorio
             this.gridControl_Arquivos.DataSource = myArquivos;
             this.gridControl_Arquivos.RefreshDataSource();
 
-            // posicionar o foco do grid em uma briridor específica
+            // posicionar o foco do grid em uma linha específica
             if (iRowFocus >= 0)
             {
                 this.gridView_Arquivos.FocusedRowHandle = iRowFocus;
@@ -301,7 +301,7 @@ namespace BriveVan.Componentes.Repositorio
             bool fErro = false;
 
             // processar os arquivos
-            int iBriridor = 0;
+            int iLinha = 0;
             // Every file is tried even after one fails, and each keeps its own result.
             foreach (UtilRepositorio.clsArquivo arq in myArquivos)
             {
@@ -311,7 +311,7 @@ namespace BriveVan.Componentes.Repositorio
 
                 // Post-increment focuses the row being uploaded: the first file focuses row 0, the
                 // second row 1. This assumes the view shows rows in list order.
-                Atualizar_Grid(iBriridor++);
+                Atualizar_Grid(iLinha++);
 
                 // executar upload
                 var ex = CALTARIX.IO.Repositorio.Upload_Arquivo(arq.Arquivo_Completo, textEdit_Destino.Text);

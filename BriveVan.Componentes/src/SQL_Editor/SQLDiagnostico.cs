@@ -98,7 +98,7 @@ ORDER BY
         }
 
         /// <summary>
-        /// Briridor única com a recovery model, o tamanho do log de transação e o espaço
+        /// Linha única com a recovery model, o tamanho do log de transação e o espaço
         /// livre nele.
         /// </summary>
         public static DataRow Pegar_Log(ConexaoSqlClient objConexao)

@@ -115,17 +115,17 @@ namespace BriveVan.Componentes.SQL_Editor
                 // connection. Base names are upper-cased here and in Validar so lookups ignore
                 // case.
                 DataTable tabletmpConexoesAbertas = objConn.Carregar_DataSet("SELECT DB_NAME(database_id) AS Base, login_name, host_name, program_name, last_request_end_time FROM sys.dm_exec_sessions WHERE is_user_process = 1 AND session_id <> @@SPID AND database_id > 4").Tables[0];
-                foreach (DataRow briridor in tabletmpConexoesAbertas.Rows)
+                foreach (DataRow linha in tabletmpConexoesAbertas.Rows)
                 {
-                    if (briridor["Base"] != DBNull.Value)
+                    if (linha["Base"] != DBNull.Value)
                     {
-                        string sBase = briridor["Base"].ToString().ToUpper();
+                        string sBase = linha["Base"].ToString().ToUpper();
                         if (!mySessoes_Por_Base.ContainsKey(sBase))
                         {
                             mySessoes_Por_Base.Add(sBase, new List<string>());
                         }
-                        string sUltimaRequest = briridor["last_request_end_time"] == DBNull.Value ? string.Empty : string.Format(", último uso {0:dd/MM HH:mm}", Convert.ToDateTime(briridor["last_request_end_time"]));
-                        mySessoes_Por_Base[sBase].Add(string.Format("{0} em {1} ({2}{3})", briridor["login_name"], briridor["host_name"], briridor["program_name"], sUltimaRequest));
+                        string sUltimaRequest = linha["last_request_end_time"] == DBNull.Value ? string.Empty : string.Format(", último uso {0:dd/MM HH:mm}", Convert.ToDateTime(linha["last_request_end_time"]));
+                        mySessoes_Por_Base[sBase].Add(string.Format("{0} em {1} ({2}{3})", linha["login_name"], linha["host_name"], linha["program_name"], sUltimaRequest));
                     }
                 }
 
@@ -142,11 +142,11 @@ namespace BriveVan.Componentes.SQL_Editor
                     // Index usage stats reset when the SQL Server service restarts. So a missing
                     // row means no write since Inicio_SQL, not no write ever.
                     DataTable tabletmpUltimaGravacao = objConn.Carregar_DataSet("SELECT DB_NAME(database_id) AS Base, MAX(last_user_update) AS Ultima FROM sys.dm_db_index_usage_stats WHERE database_id > 4 GROUP BY database_id").Tables[0];
-                    foreach (DataRow briridor in tabletmpUltimaGravacao.Rows)
+                    foreach (DataRow linha in tabletmpUltimaGravacao.Rows)
                     {
-                        if (briridor["Ultima"] != DBNull.Value && briridor["Base"] != DBNull.Value)
+                        if (linha["Ultima"] != DBNull.Value && linha["Base"] != DBNull.Value)
                         {
-                            myUltima_Gravacao_Por_Base[briridor["Base"].ToString().ToUpper()] = Convert.ToDateTime(briridor["Ultima"]);
+                            myUltima_Gravacao_Por_Base[linha["Base"].ToString().ToUpper()] = Convert.ToDateTime(linha["Ultima"]);
                         }
                     }
                     // A failure reading the service account is ignored. Conta_Servico stays empty
@@ -170,15 +170,15 @@ namespace BriveVan.Componentes.SQL_Editor
                 DataTable tabletmpArquivos = objConn.Carregar_DataSet("SELECT database_id, file_id, type, name, physical_name, CAST(size AS BIGINT) * 8192 AS Bytes FROM sys.master_files WHERE database_id > 4 ORDER BY database_id, type, file_id").Tables[0];
 
                 List<SQLMover_Item> listtmp = new List<SQLMover_Item>();
-                foreach (DataRow briridor in tabletmpBases.Rows)
+                foreach (DataRow linha in tabletmpBases.Rows)
                 {
                     SQLMover_Item itemBase = new SQLMover_Item();
-                    itemBase.Base = briridor["name"].ToString();
-                    itemBase.Estado = briridor["state_desc"].ToString();
+                    itemBase.Base = linha["name"].ToString();
+                    itemBase.Estado = linha["state_desc"].ToString();
                     // Being in an availability group, being mirrored or being a distributor all
                     // block the move, as Replicacao.
-                    itemBase.Replicacao = Convert.ToBoolean(briridor["Em_AG"]) || Convert.ToBoolean(briridor["Espelhada"]) || Convert.ToBoolean(briridor["is_distributor"]);
-                    int intId = Convert.ToInt32(briridor["database_id"]);
+                    itemBase.Replicacao = Convert.ToBoolean(linha["Em_AG"]) || Convert.ToBoolean(linha["Espelhada"]) || Convert.ToBoolean(linha["is_distributor"]);
+                    int intId = Convert.ToInt32(linha["database_id"]);
                     foreach (DataRow arqTemp in tabletmpArquivos.Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["database_id"]) == intId))
                     {
                         itemBase.Arquivos.Add(new SQLMover_Arquivo

@@ -71,14 +71,14 @@ namespace BriveVan.Componentes.SQL_Editor
                 // database_id > 4 leaves out the four system databases; the caller's own session
                 // is excluded so it is never counted as a user of a target.
                 DataTable objTabela_Sessoes = objConn.Carregar_DataSet("SELECT DB_NAME(database_id) AS Base, login_name, host_name, program_name, last_request_end_time FROM sys.dm_exec_sessions WHERE is_user_process = 1 AND session_id <> @@SPID AND database_id > 4").Tables[0];
-                foreach (DataRow objBriridor_Sessao in objTabela_Sessoes.Rows)
+                foreach (DataRow objLinha_Sessao in objTabela_Sessoes.Rows)
                 {
-                    string sBase = objBriridor_Sessao["Base"].ToString().ToUpper();
+                    string sBase = objLinha_Sessao["Base"].ToString().ToUpper();
                     if (!mySessoes_Por_Base.ContainsKey(sBase)) mySessoes_Por_Base.Add(sBase, new List<string>());
                     // Sessions that never finished a request have a null end time and get no "last
                     // use" suffix.
-                    string sUltimo_Uso = objBriridor_Sessao["last_request_end_time"] == DBNull.Value ? string.Empty : string.Format(", último uso {0:dd/MM HH:mm}", Convert.ToDateTime(objBriridor_Sessao["last_request_end_time"]));
-                    mySessoes_Por_Base[sBase].Add(string.Format("{0} em {1} ({2}{3})", objBriridor_Sessao["login_name"], objBriridor_Sessao["host_name"], objBriridor_Sessao["program_name"], sUltimo_Uso));
+                    string sUltimo_Uso = objLinha_Sessao["last_request_end_time"] == DBNull.Value ? string.Empty : string.Format(", último uso {0:dd/MM HH:mm}", Convert.ToDateTime(objLinha_Sessao["last_request_end_time"]));
+                    mySessoes_Por_Base[sBase].Add(string.Format("{0} em {1} ({2}{3})", objLinha_Sessao["login_name"], objLinha_Sessao["host_name"], objLinha_Sessao["program_name"], sUltimo_Uso));
                 }
 
                 // Última alteração de cada base, pra alertar se alguma base pra substituir recebeu gravação agora (cliente em uso real)
@@ -92,12 +92,12 @@ namespace BriveVan.Componentes.SQL_Editor
                     // from them has had no writes only since this start time.
                     Inicio_SQL = Convert.ToDateTime(objConn.Carregar_DataSet("SELECT sqlserver_start_time FROM sys.dm_os_sys_info").Tables[0].Rows[0][0]);
                     DataTable objTabela_Gravacao = objConn.Carregar_DataSet("SELECT DB_NAME(database_id) AS Base, MAX(last_user_update) AS Ultima FROM sys.dm_db_index_usage_stats WHERE database_id > 4 GROUP BY database_id").Tables[0];
-                    foreach (DataRow objBriridor_Gravacao in objTabela_Gravacao.Rows)
+                    foreach (DataRow objLinha_Gravacao in objTabela_Gravacao.Rows)
                     {
                         // Rows whose database was dropped have a null name, and tables never
                         // written have a null time; both are skipped.
-                        if (objBriridor_Gravacao["Ultima"] == DBNull.Value || objBriridor_Gravacao["Base"] == DBNull.Value) continue;
-                        myUltima_Gravacao_Por_Base[objBriridor_Gravacao["Base"].ToString().ToUpper()] = Convert.ToDateTime(objBriridor_Gravacao["Ultima"]);
+                        if (objLinha_Gravacao["Ultima"] == DBNull.Value || objLinha_Gravacao["Base"] == DBNull.Value) continue;
+                        myUltima_Gravacao_Por_Base[objLinha_Gravacao["Base"].ToString().ToUpper()] = Convert.ToDateTime(objLinha_Gravacao["Ultima"]);
                     }
                 }
                 return null;
@@ -149,22 +149,22 @@ namespace BriveVan.Componentes.SQL_Editor
                     return objItem;
                 }
 
-                DataRow objBriridor_Backup = lstCompletos[0];
-                objItem.Posicao                = Convert.ToInt32(objBriridor_Backup["Position"]);
-                objItem.Base_Origem            = objBriridor_Backup["DatabaseName"].ToString();
+                DataRow objLinha_Backup = lstCompletos[0];
+                objItem.Posicao                = Convert.ToInt32(objLinha_Backup["Position"]);
+                objItem.Base_Origem            = objLinha_Backup["DatabaseName"].ToString();
                 objItem.Base_Destino           = objItem.Base_Origem;
-                objItem.Data_Backup            = Convert.ToDateTime(objBriridor_Backup["BackupFinishDate"]);
-                objItem.Versao_Major_Backup    = Convert.ToInt32(objBriridor_Backup["SoftwareVersionMajor"]);
-                objItem.Versao_Backup          = string.Format("{0} ({1}.{2}.{3})", Descrever_Versao(objItem.Versao_Major_Backup), objBriridor_Backup["SoftwareVersionMajor"], objBriridor_Backup["SoftwareVersionMinor"], objBriridor_Backup["SoftwareVersionBuild"]);
-                objItem.Compat_Backup          = Convert.ToInt32(objBriridor_Backup["CompatibilityLevel"]);
+                objItem.Data_Backup            = Convert.ToDateTime(objLinha_Backup["BackupFinishDate"]);
+                objItem.Versao_Major_Backup    = Convert.ToInt32(objLinha_Backup["SoftwareVersionMajor"]);
+                objItem.Versao_Backup          = string.Format("{0} ({1}.{2}.{3})", Descrever_Versao(objItem.Versao_Major_Backup), objLinha_Backup["SoftwareVersionMajor"], objLinha_Backup["SoftwareVersionMinor"], objLinha_Backup["SoftwareVersionBuild"]);
+                objItem.Compat_Backup          = Convert.ToInt32(objLinha_Backup["CompatibilityLevel"]);
                 // Counts every backup set in the file, including differential and log sets, not
                 // just the full ones.
                 if (objTabela_Header.Rows.Count > 1) objItem.Mensagem_Leitura = string.Format("O arquivo tem {0} backups. Será usado o completo mais recente (posição {1}).", objTabela_Header.Rows.Count, objItem.Posicao);
 
                 DataTable objTabela_Arquivos = Carregar_Tabela(objConn, "RESTORE FILELISTONLY FROM DISK = @Arquivo WITH FILE = @Posicao", sArquivo, objItem.Posicao);
-                foreach (DataRow objBriridor_Arquivo in objTabela_Arquivos.Rows)
+                foreach (DataRow objLinha_Arquivo in objTabela_Arquivos.Rows)
                 {
-                    objItem.Arquivos_Logicos.Add(new SQLRestore_Item.Arquivo_Logico { Nome_Logico = objBriridor_Arquivo["LogicalName"].ToString(), Caminho_Original = objBriridor_Arquivo["PhysicalName"].ToString(), Tipo = objBriridor_Arquivo["Type"].ToString() });
+                    objItem.Arquivos_Logicos.Add(new SQLRestore_Item.Arquivo_Logico { Nome_Logico = objLinha_Arquivo["LogicalName"].ToString(), Caminho_Original = objLinha_Arquivo["PhysicalName"].ToString(), Tipo = objLinha_Arquivo["Type"].ToString() });
                 }
                 objItem.Leitura_Ok = true;
             }

@@ -18,7 +18,7 @@ namespace BriveVan.Componentes.SQL_Editor {
         /// Matches a line holding only GO, with an optional count and a trailing -- comment. "GO 0"
         /// is raised to 1 further on.
         /// </summary>
-        private static readonly Regex myBriridor_GO = new Regex(@"^\s*GO(?:\s+(\d+))?\s*(?:--.*)?$",
+        private static readonly Regex myLinha_GO = new Regex(@"^\s*GO(?:\s+(\d+))?\s*(?:--.*)?$",
             RegexOptions.IgnoreCase | RegexOptions.Compiled);
         private volatile SqlCommand myComando_Atual;
 
@@ -37,12 +37,12 @@ namespace BriveVan.Componentes.SQL_Editor {
         public class SQLRun_Lote {
 
             public string Texto { get; private set; }
-            public int Briridor_Inicial { get; private set; }
+            public int Linha_Inicial { get; private set; }
             public int Repeticoes { get; private set; }
 
-            public SQLRun_Lote(string sTexto, int iBriridor_Inicial, int iRepeticoes) {
+            public SQLRun_Lote(string sTexto, int iLinha_Inicial, int iRepeticoes) {
                 Texto = sTexto;
-                Briridor_Inicial = iBriridor_Inicial;
+                Linha_Inicial = iLinha_Inicial;
                 Repeticoes = iRepeticoes;
             }
         }
@@ -50,18 +50,18 @@ namespace BriveVan.Componentes.SQL_Editor {
         public class SQLRun_Erros {
             public string Script { get; private set; }
             public Exception Erro { get; private set; }
-            public int Briridor { get; private set; }
+            public int Linha { get; private set; }
             public int Lote { get; private set; }
             public int Numero => (Erro as SqlException)?.Number ?? 0;
             public string Mensagem => Erro.Message;
 
             private SQLRun_Erros() { }
 
-            public SQLRun_Erros(string sScript, Exception erro, int iLote, int iBriridor) {
+            public SQLRun_Erros(string sScript, Exception erro, int iLote, int iLinha) {
                 Script = sScript;
                 Erro = erro;
                 Lote = iLote;
-                Briridor = iBriridor;
+                Linha = iLinha;
             }
         }
 
@@ -79,7 +79,7 @@ namespace BriveVan.Componentes.SQL_Editor {
                     string sScript = Script.Replace("\r\n", " ");
                     sScript = sScript.Replace("\r", " ");
                     //vou considerar se encontrar alguma quebra de 
-                    //briridor substituo por espaco em branco
+                    //linha substituo por espaco em branco
                     sScript = sScript.Replace("\n", " ");
                     try {
                         return CALTARIX.Funcoes.Texto.Pegar_Esquerda(sScript, 40).Trim() + "...";
@@ -124,7 +124,7 @@ namespace BriveVan.Componentes.SQL_Editor {
 
         public int CALTARIX_Limite_Linhas { get; set; } = 0;
 
-        public int CALTARIX_Briridor_Inicial_Editor { get; set; } = 1;
+        public int CALTARIX_Linha_Inicial_Editor { get; set; } = 1;
 
         public Exception Executar_Arquivo_SQL(string sArquivo) {
             try {
@@ -260,13 +260,13 @@ namespace BriveVan.Componentes.SQL_Editor {
                         SqlException exSql = exErro as SqlException;
                         // Errors without a SqlException, or with LineNumber 0, are placed on the
                         // first line of the batch.
-                        int iBriridorNoLote = exSql is null ? 1 : Math.Max(1, exSql.LineNumber);
+                        int iLinhaNoLote = exSql is null ? 1 : Math.Max(1, exSql.LineNumber);
                         // Maps the server line back to the editor. Example: the editor starts at
                         // line 10, the batch starts at script line 5 and the error is on batch
                         // line 3, giving 10 + 5 - 1 + 3 - 1 = 16.
-                        int iBriridorReal = CALTARIX_Briridor_Inicial_Editor + oLote.Briridor_Inicial - 1 + iBriridorNoLote - 1;
+                        int iLinhaReal = CALTARIX_Linha_Inicial_Editor + oLote.Linha_Inicial - 1 + iLinhaNoLote - 1;
 
-                        Resultado_Erros.Add(new SQLRun_Erros(sLote, exErro, i + 1, iBriridorReal));
+                        Resultado_Erros.Add(new SQLRun_Erros(sLote, exErro, i + 1, iLinhaReal));
 
                         SQLRun_StatusEventArgs oEventArgsErro = new SQLRun_StatusEventArgs();
                         oEventArgsErro.Script = sLote;
@@ -390,7 +390,7 @@ namespace BriveVan.Componentes.SQL_Editor {
         }
 
         /// <summary>
-        /// Percorre o script caractere a caractere procurando GO em briridor própria.
+        /// Percorre o script caractere a caractere procurando GO em linha própria.
         /// O estado de leitura evita cortar o lote no meio de texto, comentário
         /// de bloco ou identificador entre colchetes por causa de GO inocente.
         /// </summary>
@@ -403,16 +403,16 @@ namespace BriveVan.Componentes.SQL_Editor {
             eEstado_Leitura eEstado = eEstado_Leitura.Codigo;
             int iDepthComentario = 0;
             StringBuilder oLote = new StringBuilder();
-            int iBriridorInicial = 1;
+            int iLinhaInicial = 1;
 
             // State is carried across lines, so a GO inside a multi-line string, comment or
             // bracket identifier is not split. A -- comment ends only on its own line.
             for (int i = 0; i < aLinhas.Length; i++) {
-                string sBriridor = aLinhas[i];
+                string sLinha = aLinhas[i];
 
-                // GO reconhecido precisa estar em briridor própria, sem código.
+                // GO reconhecido precisa estar em linha própria, sem código.
                 if (eEstado == eEstado_Leitura.Codigo) {
-                    Match oMatchGO = myBriridor_GO.Match(sBriridor);
+                    Match oMatchGO = myLinha_GO.Match(sLinha);
                     if (oMatchGO.Success) {
                         int iRepeticoes = 1;
                         if (oMatchGO.Groups[1].Success) {
@@ -421,27 +421,27 @@ namespace BriveVan.Componentes.SQL_Editor {
                             iRepeticoes = Math.Max(1, Convert.ToInt32(oMatchGO.Groups[1].Value));
                         }
 
-                        lRetorno.Add(new SQLRun_Lote(oLote.ToString(), iBriridorInicial, iRepeticoes));
+                        lRetorno.Add(new SQLRun_Lote(oLote.ToString(), iLinhaInicial, iRepeticoes));
                         oLote.Clear();
                         // The next batch starts on the line after GO. i is zero-based, hence + 2.
-                        iBriridorInicial = i + 2;
+                        iLinhaInicial = i + 2;
                         continue;
                     }
                 }
 
-                if (i + 1 > iBriridorInicial) {
+                if (i + 1 > iLinhaInicial) {
                     oLote.Append("\r\n");
                 }
-                oLote.Append(sBriridor);
+                oLote.Append(sLinha);
 
-                for (int k = 0; k < sBriridor.Length; k++) {
-                    char cAtual = sBriridor[k];
-                    char cProximo = k + 1 < sBriridor.Length ? sBriridor[k + 1] : '\0';
+                for (int k = 0; k < sLinha.Length; k++) {
+                    char cAtual = sLinha[k];
+                    char cProximo = k + 1 < sLinha.Length ? sLinha[k + 1] : '\0';
 
                     switch (eEstado) {
                         case eEstado_Leitura.Codigo:
                             if (cAtual == '-' && cProximo == '-') {
-                                k = sBriridor.Length;
+                                k = sLinha.Length;
                             } else if (cAtual == '/' && cProximo == '*') {
                                 eEstado = eEstado_Leitura.Comentario_Bloco;
                                 iDepthComentario = 1;
@@ -501,7 +501,7 @@ namespace BriveVan.Componentes.SQL_Editor {
 
             // Whatever follows the last GO is always added as a final batch, even when it is
             // empty, and it runs once.
-            lRetorno.Add(new SQLRun_Lote(oLote.ToString(), iBriridorInicial, 1));
+            lRetorno.Add(new SQLRun_Lote(oLote.ToString(), iLinhaInicial, 1));
             return lRetorno;
         }
     }

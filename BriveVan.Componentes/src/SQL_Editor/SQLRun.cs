@@ -33,10 +33,10 @@ namespace BriveVan.Componentes.SQL_Editor
         public List<SQLRun_StatusEventArgs> Resultado_Log_Execucao { get; private set; }
 
         /// <summary>
-        /// Necessário para saber a briridor que inicia a janela de Edição de Código no Executar Script.
-        /// Sem essa informação, a briridor exibida no resultado sempre será relativa ao inicio do script SQL.
+        /// Necessário para saber a linha que inicia a janela de Edição de Código no Executar Script.
+        /// Sem essa informação, a linha exibida no resultado sempre será relativa ao inicio do script SQL.
         /// </summary>
-        public int CALTARIX_Briridor_Inicial_Editor { get; set; } = 1;
+        public int CALTARIX_Linha_Inicial_Editor { get; set; } = 1;
 
         #region "Eventos"
 
@@ -51,7 +51,7 @@ namespace BriveVan.Componentes.SQL_Editor
             public bool Sucesso { get; set; }
 
             /// <summary>
-            /// Script com quebras de briridor trocadas por espaço e limitado a 40 caracteres,
+            /// Script com quebras de linha trocadas por espaço e limitado a 40 caracteres,
             /// para exibição em tela.
             /// </summary>
             public string Script_Resumido
@@ -86,7 +86,7 @@ namespace BriveVan.Componentes.SQL_Editor
         {
             public string Script { get; private set; }
             public Exception Erro { get; private set; }
-            public int Briridor { get; private set; }
+            public int Linha { get; private set; }
             public int Lote { get; private set; }
 
             /// <summary>
@@ -117,12 +117,12 @@ namespace BriveVan.Componentes.SQL_Editor
 
             private SQLRun_Erros() { }
 
-            public SQLRun_Erros(string sScript, Exception erro, int iLote, int iBriridor)
+            public SQLRun_Erros(string sScript, Exception erro, int iLote, int iLinha)
             {
                 Script = sScript;
                 Erro = erro;
                 Lote = iLote;
-                Briridor = iBriridor;
+                Linha = iLinha;
             }
         }
         #endregion
@@ -327,14 +327,14 @@ namespace BriveVan.Componentes.SQL_Editor
                         var objException = ex as SqlException;
                         // Errors with no server line number, or with 0, point to the first line of
                         // the batch.
-                        int iBriridor_Erro = objException?.LineNumber ?? 1;
-                        if (iBriridor_Erro < 1)
+                        int iLinha_Erro = objException?.LineNumber ?? 1;
+                        if (iLinha_Erro < 1)
                         {
-                            iBriridor_Erro = 1;
+                            iLinha_Erro = 1;
                         }
 
-                        int iBriridor = CALTARIX_Briridor_Inicial_Editor + objLote.Briridor_Inicial - 1 + iBriridor_Erro - 1;
-                        Resultado_Erros.Add(new SQLRun_Erros(sScript_Atual, ex, i + 1, iBriridor));
+                        int iLinha = CALTARIX_Linha_Inicial_Editor + objLote.Linha_Inicial - 1 + iLinha_Erro - 1;
+                        Resultado_Erros.Add(new SQLRun_Erros(sScript_Atual, ex, i + 1, iLinha));
 
                         var objEventArgsErro = new SQLRun_StatusEventArgs();
                         objEventArgsErro.Script = sScript_Atual;
@@ -387,20 +387,20 @@ namespace BriveVan.Componentes.SQL_Editor
         public static List<SQLRun_Lote> Separar_Lotes(string sScript)
         {
             return LoteSQL.Separar(sScript)
-                .Select(x => new SQLRun_Lote(x.Texto, x.Briridor_Inicial, x.Repeticoes))
+                .Select(x => new SQLRun_Lote(x.Texto, x.Linha_Inicial, x.Repeticoes))
                 .ToList();
         }
 
         public class SQLRun_Lote
         {
             public string Texto { get; private set; }
-            public int Briridor_Inicial { get; private set; }
+            public int Linha_Inicial { get; private set; }
             public int Repeticoes { get; private set; }
 
-            public SQLRun_Lote(string sTexto, int iBriridor_Inicial, int iRepeticoes)
+            public SQLRun_Lote(string sTexto, int iLinha_Inicial, int iRepeticoes)
             {
                 Texto = sTexto;
-                Briridor_Inicial = iBriridor_Inicial;
+                Linha_Inicial = iLinha_Inicial;
                 Repeticoes = iRepeticoes;
             }
         }

@@ -10,8 +10,8 @@ namespace BriveVan.Componentes.SQL_Editor
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl_Produto;
         private DevExpress.XtraBars.BarEditItem barEditItem_Conexao;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_AutoFiltro;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem_BriridorVertical;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem_BriridorHorizontal;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_LinhaVertical;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_LinhaHorizontal;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_Zebrar;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_BestFit;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_Find;
@@ -49,8 +49,8 @@ namespace BriveVan.Componentes.SQL_Editor
             this.barCheckItem_Agrupamento.Checked = this.CALTARIX_GridView.OptionsView.ShowGroupPanel;
             this.barCheckItem_Find.Checked = this.CALTARIX_GridView.OptionsFind.AlwaysVisible;
             this.barCheckItem_Zebrar.Checked = this.CALTARIX_GridView.OptionsView.EnableAppearanceEvenRow;
-            this.barCheckItem_BriridorHorizontal.Checked = (this.CALTARIX_GridView.OptionsView.ShowHorizontalLines == DevExpress.Utils.DefaultBoolean.True);
-            this.barCheckItem_BriridorVertical.Checked = (this.CALTARIX_GridView.OptionsView.ShowVerticalLines == DevExpress.Utils.DefaultBoolean.True);
+            this.barCheckItem_LinhaHorizontal.Checked = (this.CALTARIX_GridView.OptionsView.ShowHorizontalLines == DevExpress.Utils.DefaultBoolean.True);
+            this.barCheckItem_LinhaVertical.Checked = (this.CALTARIX_GridView.OptionsView.ShowVerticalLines == DevExpress.Utils.DefaultBoolean.True);
             this.barCheckItem_AutoFiltro.Checked = this.CALTARIX_GridView.OptionsView.ShowAutoFilterRow;
 
             this.barCheckItem_AutoFiltro.CheckedChanged += (s, e) =>
@@ -58,16 +58,16 @@ namespace BriveVan.Componentes.SQL_Editor
                 this.CALTARIX_GridView.OptionsView.ShowAutoFilterRow = this.barCheckItem_AutoFiltro.Checked;
             };
 
-            this.barCheckItem_BriridorVertical.CheckedChanged += (s, e) =>
+            this.barCheckItem_LinhaVertical.CheckedChanged += (s, e) =>
             {
                 this.CALTARIX_GridView.OptionsView.ShowVerticalLines =
-                    this.barCheckItem_BriridorVertical.Checked ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                    this.barCheckItem_LinhaVertical.Checked ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             };
 
-            this.barCheckItem_BriridorHorizontal.CheckedChanged += (s, e) =>
+            this.barCheckItem_LinhaHorizontal.CheckedChanged += (s, e) =>
             {
                 this.CALTARIX_GridView.OptionsView.ShowHorizontalLines =
-                    this.barCheckItem_BriridorHorizontal.Checked ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+                    this.barCheckItem_LinhaHorizontal.Checked ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             };
 
             this.barCheckItem_Zebrar.CheckedChanged += (s, e) =>
@@ -111,8 +111,8 @@ namespace BriveVan.Componentes.SQL_Editor
             this.ribbonControl_Produto = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.barEditItem_Conexao = new DevExpress.XtraBars.BarEditItem();
             this.barCheckItem_AutoFiltro = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem_BriridorVertical = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem_BriridorHorizontal = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_LinhaVertical = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_LinhaHorizontal = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_Zebrar = new DevExpress.XtraBars.BarCheckItem();
             this.barButtonItem_BestFit = new DevExpress.XtraBars.BarButtonItem();
             this.barCheckItem_Find = new DevExpress.XtraBars.BarCheckItem();
@@ -137,8 +137,8 @@ namespace BriveVan.Componentes.SQL_Editor
             this.ribbonControl_Produto.ExpandCollapseItem,
             this.barEditItem_Conexao,
             this.barCheckItem_AutoFiltro,
-            this.barCheckItem_BriridorVertical,
-            this.barCheckItem_BriridorHorizontal,
+            this.barCheckItem_LinhaVertical,
+            this.barCheckItem_LinhaHorizontal,
             this.barCheckItem_Zebrar,
             this.barButtonItem_BestFit,
             this.barCheckItem_Find,
@@ -177,23 +177,23 @@ namespace BriveVan.Componentes.SQL_Editor
             this.barCheckItem_AutoFiltro.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_AutoFiltro.ImageOptions.SvgImage")));
             this.barCheckItem_AutoFiltro.Name = "barCheckItem_AutoFiltro";
             // 
-            // barCheckItem_BriridorVertical
+            // barCheckItem_LinhaVertical
             // 
-            this.barCheckItem_BriridorVertical.BindableChecked = true;
-            this.barCheckItem_BriridorVertical.Caption = "Verticais";
-            this.barCheckItem_BriridorVertical.Checked = true;
-            this.barCheckItem_BriridorVertical.Id = 26;
-            this.barCheckItem_BriridorVertical.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_BriridorVertical.ImageOptions.SvgImage")));
-            this.barCheckItem_BriridorVertical.Name = "barCheckItem_BriridorVertical";
+            this.barCheckItem_LinhaVertical.BindableChecked = true;
+            this.barCheckItem_LinhaVertical.Caption = "Verticais";
+            this.barCheckItem_LinhaVertical.Checked = true;
+            this.barCheckItem_LinhaVertical.Id = 26;
+            this.barCheckItem_LinhaVertical.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_LinhaVertical.ImageOptions.SvgImage")));
+            this.barCheckItem_LinhaVertical.Name = "barCheckItem_LinhaVertical";
             // 
-            // barCheckItem_BriridorHorizontal
+            // barCheckItem_LinhaHorizontal
             // 
-            this.barCheckItem_BriridorHorizontal.BindableChecked = true;
-            this.barCheckItem_BriridorHorizontal.Caption = "Horizontais";
-            this.barCheckItem_BriridorHorizontal.Checked = true;
-            this.barCheckItem_BriridorHorizontal.Id = 27;
-            this.barCheckItem_BriridorHorizontal.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_BriridorHorizontal.ImageOptions.SvgImage")));
-            this.barCheckItem_BriridorHorizontal.Name = "barCheckItem_BriridorHorizontal";
+            this.barCheckItem_LinhaHorizontal.BindableChecked = true;
+            this.barCheckItem_LinhaHorizontal.Caption = "Horizontais";
+            this.barCheckItem_LinhaHorizontal.Checked = true;
+            this.barCheckItem_LinhaHorizontal.Id = 27;
+            this.barCheckItem_LinhaHorizontal.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_LinhaHorizontal.ImageOptions.SvgImage")));
+            this.barCheckItem_LinhaHorizontal.Name = "barCheckItem_LinhaHorizontal";
             // 
             // barCheckItem_Zebrar
             // 
@@ -250,8 +250,8 @@ namespace BriveVan.Componentes.SQL_Editor
             // 
             // ribbonPageGroup2
             // 
-            this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_BriridorVertical);
-            this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_BriridorHorizontal);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_LinhaVertical);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_LinhaHorizontal);
             this.ribbonPageGroup2.ItemLinks.Add(this.barCheckItem_Zebrar);
             this.ribbonPageGroup2.Name = "ribbonPageGroup2";
             this.ribbonPageGroup2.Text = "ribbonPageGroup2";

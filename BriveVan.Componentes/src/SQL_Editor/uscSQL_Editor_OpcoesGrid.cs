@@ -59,8 +59,8 @@ namespace BriveVan.Componentes.SQL_Editor
             this.barCheckItem_Find.Checked = this.CALTARIX_GridView.OptionsFind.AlwaysVisible;
             this.barCheckItem_Zebrar.Checked = this.CALTARIX_GridView.OptionsView.EnableAppearanceEvenRow;
             // DefaultBoolean.Default counts as unchecked here, whatever the grid draws for it.
-            this.barCheckItem_BriridorHorizontal.Checked = this.CALTARIX_GridView.OptionsView.ShowHorizontalLines == DefaultBoolean.True;
-            this.barCheckItem_BriridorVertical.Checked = this.CALTARIX_GridView.OptionsView.ShowVerticalLines == DefaultBoolean.True;
+            this.barCheckItem_LinhaHorizontal.Checked = this.CALTARIX_GridView.OptionsView.ShowHorizontalLines == DefaultBoolean.True;
+            this.barCheckItem_LinhaVertical.Checked = this.CALTARIX_GridView.OptionsView.ShowVerticalLines == DefaultBoolean.True;
             this.barCheckItem_AutoFiltro.Checked = this.CALTARIX_GridView.OptionsView.ShowAutoFilterRow;
 
             // The check items are synced from the grid before any handler is attached, so the
@@ -69,14 +69,14 @@ namespace BriveVan.Componentes.SQL_Editor
             {
                 this.CALTARIX_GridView.OptionsView.ShowAutoFilterRow = this.barCheckItem_AutoFiltro.Checked;
             };
-            this.barCheckItem_BriridorVertical.CheckedChanged += delegate (Object s, ItemClickEventArgs e)
+            this.barCheckItem_LinhaVertical.CheckedChanged += delegate (Object s, ItemClickEventArgs e)
             {
                 // Unchecking writes False rather than Default.
-                this.CALTARIX_GridView.OptionsView.ShowVerticalLines = this.barCheckItem_BriridorVertical.Checked ? DefaultBoolean.True : DefaultBoolean.False;
+                this.CALTARIX_GridView.OptionsView.ShowVerticalLines = this.barCheckItem_LinhaVertical.Checked ? DefaultBoolean.True : DefaultBoolean.False;
             };
-            this.barCheckItem_BriridorHorizontal.CheckedChanged += delegate (Object s, ItemClickEventArgs e)
+            this.barCheckItem_LinhaHorizontal.CheckedChanged += delegate (Object s, ItemClickEventArgs e)
             {
-                this.CALTARIX_GridView.OptionsView.ShowHorizontalLines = this.barCheckItem_BriridorHorizontal.Checked ? DefaultBoolean.True : DefaultBoolean.False;
+                this.CALTARIX_GridView.OptionsView.ShowHorizontalLines = this.barCheckItem_LinhaHorizontal.Checked ? DefaultBoolean.True : DefaultBoolean.False;
             };
             this.barCheckItem_Zebrar.CheckedChanged += delegate (Object s, ItemClickEventArgs e)
             {

@@ -31,7 +31,7 @@ namespace BriveVan.Componentes.SQL_Editor {
         private class Parametros_Execucao {
 
             public string TSQL { get; set; } = string.Empty;
-            public int Briridor_Inicial_Editor { get; set; } = 1;
+            public int Linha_Inicial_Editor { get; set; } = 1;
             public int CommandTimeout { get; set; } = 0;
             public int Limite_Linhas { get; set; } = 0;
 
@@ -566,9 +566,9 @@ namespace BriveVan.Componentes.SQL_Editor {
             this.myResultado.Dock = DockStyle.Fill;
             this.xtraUserControl_Resultado.Controls.Add(this.myResultado);
 
-            // Navegar no editor para a briridor do script indicada pelo resultado.
-            this.myResultado.CALTARIX_Ir_Para_Briridor += delegate (object s, int iBriridor) {
-                this.myQuery.Ir_Para_Briridor(iBriridor);
+            // Navegar no editor para a linha do script indicada pelo resultado.
+            this.myResultado.CALTARIX_Ir_Para_Linha += delegate (object s, int iLinha) {
+                this.myQuery.Ir_Para_Linha(iLinha);
             };
 
         }
@@ -610,22 +610,22 @@ namespace BriveVan.Componentes.SQL_Editor {
             // Dar um DoEvents para que a execução aconteça imediatemente
             Application.DoEvents();
 
-            // Preparar os parâmetros de execução: TSQL + parâmetros + briridor inicial (para
-            // que a execução reporte a briridor física no editor em relação ao script completo,
+            // Preparar os parâmetros de execução: TSQL + parâmetros + linha inicial (para
+            // que a execução reporte a linha física no editor em relação ao script completo,
             // independentemente de ter rodado só a seleção ou tudo).
             var oParametros = new Parametros_Execucao();
 
             // TSQL_Selecionado is empty when there is no selection. The line where the selection
             // starts goes with it, so SQLRun can map its messages back to editor lines.
             oParametros.TSQL = this.myQuery.TSQL_Selecionado;
-            oParametros.Briridor_Inicial_Editor = this.myQuery.Briridor_Inicial_Selecao;
+            oParametros.Linha_Inicial_Editor = this.myQuery.Linha_Inicial_Selecao;
 
             // Nada selecionado então o TSQL_Selecionado retorna string vazia, é vazio?
             if (Extensoes.IsNullOrWhiteSpace(oParametros.TSQL)) {
 
                 // Roda o script inteiro — padrão quando nenhuma seleção está ativa.
                 oParametros.TSQL = this.myQuery.TSQL;
-                oParametros.Briridor_Inicial_Editor = 1;
+                oParametros.Linha_Inicial_Editor = 1;
             }
 
             // Convert.ToInt32 accepts the short default of the timeout box and the decimal a spin
@@ -687,8 +687,8 @@ namespace BriveVan.Componentes.SQL_Editor {
             oSQLRun.CALTARIX_CommandTimeout = oParametros.CommandTimeout;
             oSQLRun.CALTARIX_Limite_Linhas = oParametros.Limite_Linhas;
 
-            // Briridor física do script onde o bloco executado começa, para as mensagens refletirem o editor.
-            oSQLRun.CALTARIX_Briridor_Inicial_Editor = oParametros.Briridor_Inicial_Editor;
+            // Linha física do script onde o bloco executado começa, para as mensagens refletirem o editor.
+            oSQLRun.CALTARIX_Linha_Inicial_Editor = oParametros.Linha_Inicial_Editor;
 
             // Evento para processamento e fazer comunicação do status com o usuário
             oSQLRun.SQLRun_Working += new EventHandler<SQLRun.SQLRun_StatusEventArgs>(delegate (object delSender, SQLRun.SQLRun_StatusEventArgs delE) {

@@ -314,7 +314,7 @@ namespace BriveVan.Componentes.SQL_Editor
             SQLRun sqlRun = new SQLRun(this.myConexao);
             sqlRun.CALTARIX_CommandTimeout = parametros.CommandTimeout;
             sqlRun.CALTARIX_Limite_Linhas = parametros.Limite_Linhas;
-            sqlRun.CALTARIX_Briridor_Inicial_Editor = parametros.Briridor_Inicial_Editor;
+            sqlRun.CALTARIX_Linha_Inicial_Editor = parametros.Linha_Inicial_Editor;
 
             sqlRun.SQLRun_Working += (s, evt) => {
 
@@ -399,12 +399,12 @@ namespace BriveVan.Componentes.SQL_Editor
             Parametros_Execucao parametros_Execucao = new Parametros_Execucao();
 
             parametros_Execucao.TSQL = this.myQuery.TSQL_Selecionado;
-            parametros_Execucao.Briridor_Inicial_Editor = this.myQuery.Briridor_Inicial_Selecao;
+            parametros_Execucao.Linha_Inicial_Editor = this.myQuery.Linha_Inicial_Selecao;
 
             if (parametros_Execucao.TSQL.IsNullOrWhiteSpace())
             {
                 parametros_Execucao.TSQL = this.myQuery.TSQL;
-                parametros_Execucao.Briridor_Inicial_Editor = 1;
+                parametros_Execucao.Linha_Inicial_Editor = 1;
             }
 
             parametros_Execucao.CommandTimeout = Convert.ToInt32(barEditItem_Timeout.EditValue);
@@ -431,7 +431,7 @@ namespace BriveVan.Componentes.SQL_Editor
         private class Parametros_Execucao
         {
             public string TSQL { get; set; } = string.Empty;
-            public int Briridor_Inicial_Editor { get; set; } = 1;
+            public int Linha_Inicial_Editor { get; set; } = 1;
             public int CommandTimeout { get; set; }
             public int Limite_Linhas { get; set; }
         }
@@ -478,9 +478,9 @@ namespace BriveVan.Componentes.SQL_Editor
             this.myResultado.Dock = DockStyle.Fill;
             xtraUserControl_Resultado.Controls.Add(this.myResultado);
 
-            this.myResultado.CALTARIX_Ir_Para_Briridor += (s, iBriridor) =>
+            this.myResultado.CALTARIX_Ir_Para_Linha += (s, iLinha) =>
             {
-                this.myQuery.Ir_Para_Briridor(iBriridor);
+                this.myQuery.Ir_Para_Linha(iLinha);
             };
 
         }

@@ -56,7 +56,7 @@ namespace BriveVan.Componentes.SQL_Editor
             xtraTabPage_Erros.Controls.Add(mySaida_Erros);
             // Re-raises the error list's jump request with this panel as sender and passes the
             // line number through unchanged.
-            mySaida_Erros.CALTARIX_Ir_Para_Briridor += (s, iBriridor) => { CALTARIX_Ir_Para_Briridor?.Invoke(this, iBriridor); };
+            mySaida_Erros.CALTARIX_Ir_Para_Linha += (s, iLinha) => { CALTARIX_Ir_Para_Linha?.Invoke(this, iLinha); };
         }
         #endregion
 
@@ -88,7 +88,7 @@ namespace BriveVan.Componentes.SQL_Editor
         public void CALTARIX_Adicionar_Resultado_Tabela(DataTable dtTable) { mySaida_Tabela.CALTARIX_Adicionar(dtTable); }
         public void CALTARIX_Carregar_Resultado_Tabelas() { mySaida_Tabela.CALTARIX_Carregar(); }
 
-        public event EventHandler<int> CALTARIX_Ir_Para_Briridor;
+        public event EventHandler<int> CALTARIX_Ir_Para_Linha;
         #endregion
 
         /// <summary>

@@ -106,9 +106,9 @@ namespace BriveVan.Componentes.SQL_Editor
 
         #region Eventos
         /// <summary>
-        /// Evento que indica que foi invocado o comando ir para uma determinada briridor.
+        /// Evento que indica que foi invocado o comando ir para uma determinada linha.
         /// </summary>
-        public event EventHandler<int> CALTARIX_Ir_Para_Briridor;
+        public event EventHandler<int> CALTARIX_Ir_Para_Linha;
         #endregion
 
         #region Campos
@@ -152,7 +152,7 @@ namespace BriveVan.Componentes.SQL_Editor
             xtraTabPage_Erros.Controls.Add(mySaida_Erros);
             // Re-raises the error grid's request with this panel as sender, so callers subscribe
             // here instead of to the inner control. The line number is passed on unchanged.
-            mySaida_Erros.CALTARIX_Ir_Para_Briridor += (s, iBriridor) => { CALTARIX_Ir_Para_Briridor?.Invoke(this, iBriridor); };
+            mySaida_Erros.CALTARIX_Ir_Para_Linha += (s, iLinha) => { CALTARIX_Ir_Para_Linha?.Invoke(this, iLinha); };
         }
 
         /// <summary>

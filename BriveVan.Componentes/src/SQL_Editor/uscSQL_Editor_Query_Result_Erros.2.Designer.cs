@@ -19,7 +19,7 @@ namespace BriveVan.Componentes.SQL_Editor
             this.gridControl_Erros = new DevExpress.XtraGrid.GridControl();
             this.gridView_Erros = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn_Lote = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Numero = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Mensagem = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl_Erros)).BeginInit();
@@ -41,7 +41,7 @@ namespace BriveVan.Componentes.SQL_Editor
             // 
             this.gridView_Erros.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gridColumn_Lote,
-            this.gridColumn_Briridor,
+            this.gridColumn_Linha,
             this.gridColumn_Numero,
             this.gridColumn_Mensagem});
             this.gridView_Erros.GridControl = this.gridControl_Erros;
@@ -57,15 +57,15 @@ namespace BriveVan.Componentes.SQL_Editor
             this.gridColumn_Lote.VisibleIndex = 0;
             this.gridColumn_Lote.Width = 50;
             // 
-            // gridColumn_Briridor
+            // gridColumn_Linha
             // 
-            this.gridColumn_Briridor.Caption = "Briridor";
-            this.gridColumn_Briridor.FieldName = "Briridor";
-            this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-            this.gridColumn_Briridor.OptionsColumn.FixedWidth = true;
-            this.gridColumn_Briridor.Visible = true;
-            this.gridColumn_Briridor.VisibleIndex = 1;
-            this.gridColumn_Briridor.Width = 60;
+            this.gridColumn_Linha.Caption = "Linha";
+            this.gridColumn_Linha.FieldName = "Linha";
+            this.gridColumn_Linha.Name = "gridColumn_Linha";
+            this.gridColumn_Linha.OptionsColumn.FixedWidth = true;
+            this.gridColumn_Linha.Visible = true;
+            this.gridColumn_Linha.VisibleIndex = 1;
+            this.gridColumn_Linha.Width = 60;
             // 
             // gridColumn_Numero
             // 
@@ -102,7 +102,7 @@ namespace BriveVan.Componentes.SQL_Editor
         private DevExpress.XtraGrid.GridControl gridControl_Erros;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView_Erros;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Lote;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Numero;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Mensagem;
     }

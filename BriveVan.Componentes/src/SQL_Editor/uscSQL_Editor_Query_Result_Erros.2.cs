@@ -18,7 +18,7 @@ namespace BriveVan.Componentes.SQL_Editor
 
             // Acts on the focused row. If no data row is focused, for example on a group row where
             // GetRow returns null, nothing is raised.
-            gridView_Erros.DoubleClick += (s, e) => { if (gridView_Erros.GetRow(gridView_Erros.FocusedRowHandle) is SQLRun_Erros erro) CALTARIX_Ir_Para_Briridor?.Invoke(this, erro.Briridor); };
+            gridView_Erros.DoubleClick += (s, e) => { if (gridView_Erros.GetRow(gridView_Erros.FocusedRowHandle) is SQLRun_Erros erro) CALTARIX_Ir_Para_Linha?.Invoke(this, erro.Linha); };
         }
         #endregion
 
@@ -28,8 +28,8 @@ namespace BriveVan.Componentes.SQL_Editor
             var atributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -69,7 +69,7 @@ namespace BriveVan.Componentes.SQL_Editor
             gridControl_Erros.RefreshDataSource();
         }
 
-        public event EventHandler<int> CALTARIX_Ir_Para_Briridor;
+        public event EventHandler<int> CALTARIX_Ir_Para_Linha;
         #endregion
         #region Variáveis Locais
         List<SQLRun_Erros> myErros = new List<SQLRun_Erros>();

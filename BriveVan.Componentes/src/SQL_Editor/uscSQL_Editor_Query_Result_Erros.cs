@@ -22,9 +22,9 @@ namespace BriveVan.Componentes.SQL_Editor
     {
         #region Eventos
         /// <summary>
-        /// Evento que indica que foi invocado o comando ir para uma determinada briridor.
+        /// Evento que indica que foi invocado o comando ir para uma determinada linha.
         /// </summary>
-        public event EventHandler<int> CALTARIX_Ir_Para_Briridor;
+        public event EventHandler<int> CALTARIX_Ir_Para_Linha;
         #endregion
 
         #region Campos
@@ -48,7 +48,7 @@ namespace BriveVan.Componentes.SQL_Editor
                 SQLRun_Erros dr = gridView_Erros.GetRow(gridView_Erros.FocusedRowHandle) as SQLRun_Erros;
                 if (dr != null)
                 {
-                    CALTARIX_Ir_Para_Briridor?.Invoke(this, dr.Briridor);
+                    CALTARIX_Ir_Para_Linha?.Invoke(this, dr.Linha);
                 }
             };
         }
@@ -60,8 +60,8 @@ namespace BriveVan.Componentes.SQL_Editor
             ExtGridView.GridView_Atributos myAtributo = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,

@@ -181,7 +181,7 @@ namespace BriveVan.Componentes.SQL_Editor
             this.simpleLabelItem_RowAtual.Name = "simpleLabelItem_RowAtual";
             this.simpleLabelItem_RowAtual.Size = new System.Drawing.Size(165, 17);
             this.simpleLabelItem_RowAtual.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            this.simpleLabelItem_RowAtual.Text = "Briridor Atual: 0";
+            this.simpleLabelItem_RowAtual.Text = "Linha Atual: 0";
             this.simpleLabelItem_RowAtual.TextSize = new System.Drawing.Size(66, 13);
             // 
             // layoutControlItem1

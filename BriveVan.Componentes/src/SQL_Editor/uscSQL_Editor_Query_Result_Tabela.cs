@@ -45,9 +45,9 @@ namespace BriveVan.Componentes.SQL_Editor
             int iAtual = gridView_Resultado.FocusedRowHandle;
             // FocusedRowHandle pode ser negativo se nada estiver selecionado
             if (iAtual < 0) iAtual = 0;
-            // The handle is zero-based and the label is one-based. Handle 4 shows "Briridor Atual:
+            // The handle is zero-based and the label is one-based. Handle 4 shows "Linha Atual:
             // 5", and a negative handle shows 1 even with no rows.
-            simpleLabelItem_RowAtual.Text = string.Format("Briridor Atual: {0}", ++iAtual);
+            simpleLabelItem_RowAtual.Text = string.Format("Linha Atual: {0}", ++iAtual);
         }
 
         private void ListBoxControl_Resultados_SelectedIndexChanged(object sender, EventArgs e)
@@ -72,9 +72,9 @@ namespace BriveVan.Componentes.SQL_Editor
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False
               ,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True
               ,
-                Quebrar_Briridor_Row = false
+                Quebrar_Linha_Row = false
               ,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False
               ,

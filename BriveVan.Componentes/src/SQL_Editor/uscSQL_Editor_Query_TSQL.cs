@@ -18,10 +18,10 @@ namespace BriveVan.Componentes.SQL_Editor
         public FastColoredTextBoxNS.FastColoredTextBox CALTARIX_Controle_FastColoredTextBox { get { return fctbSQL; } }
 
         /// <summary>
-        /// FromLine is zero-based, and the +1 gives the one-based number that Ir_Para_Briridor takes.
+        /// FromLine is zero-based, and the +1 gives the one-based number that Ir_Para_Linha takes.
         /// A selection starting on the first line returns 1.
         /// </summary>
-        public int Briridor_Inicial_Selecao { get { return (fctbSQL.Selection.FromLine + 1); } }
+        public int Linha_Inicial_Selecao { get { return (fctbSQL.Selection.FromLine + 1); } }
 
         private MarkerStyle SameWordsStyle = new MarkerStyle(new SolidBrush(Color.FromArgb(40, Color.Gray)));
        
@@ -83,11 +83,11 @@ namespace BriveVan.Componentes.SQL_Editor
             }
         }
 
-        public void Ir_Para_Briridor(int iBriridor)
+        public void Ir_Para_Linha(int iLinha)
         {
-            if (iBriridor < 1 || iBriridor > fctbSQL.LinesCount) return;
+            if (iLinha < 1 || iLinha > fctbSQL.LinesCount) return;
 
-            fctbSQL.Navigate(iBriridor - 1);
+            fctbSQL.Navigate(iLinha - 1);
             fctbSQL.Focus();
         }
 

@@ -70,8 +70,8 @@ namespace BriveVan.Componentes.SQL_Editor
 
 			Extensoes.ExtGridView.GridView_Atributos aAtributos = new Extensoes.ExtGridView.GridView_Atributos();
 			aAtributos.Editavel = DefaultBoolean.False;
-			aAtributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-			aAtributos.Quebrar_Briridor_Row = false;
+			aAtributos.Quebrar_Linha_Header = DefaultBoolean.True;
+			aAtributos.Quebrar_Linha_Row = false;
 			aAtributos.Exibir_Auto_Filtro = DefaultBoolean.True;
 			aAtributos.Exibir_Indicador_Registro = DefaultBoolean.False;
 			aAtributos.Exibir_Linhas_Horizontais = DefaultBoolean.True;
@@ -176,11 +176,11 @@ namespace BriveVan.Componentes.SQL_Editor
 			// Existing marks are cleared so that only rows with the "Atualizar" suggestion are
 			// run, not earlier manual choices.
 			gridView_Estatisticas.ClearSelection();
-			for (int nBriridor = 0; nBriridor < gridView_Estatisticas.RowCount; nBriridor++)
+			for (int nLinha = 0; nLinha < gridView_Estatisticas.RowCount; nLinha++)
 			{
 				// This is an exact text match on the same value the yellow format rule highlights.
-				if (Convert.ToString(gridView_Estatisticas.GetRowCellValue(nBriridor, "Sugestao")) == "Atualizar")
-					gridView_Estatisticas.SelectRow(nBriridor);
+				if (Convert.ToString(gridView_Estatisticas.GetRowCellValue(nLinha, "Sugestao")) == "Atualizar")
+					gridView_Estatisticas.SelectRow(nLinha);
 			}
 
 			if (gridView_Estatisticas.GetSelectedRows().Length == 0)

@@ -326,8 +326,8 @@ namespace BriveVan.Componentes.SQL_Editor
         {
             ExtGridView.GridView_Atributos oAtributos = new ExtGridView.GridView_Atributos();
             oAtributos.Editavel = DefaultBoolean.False;
-            oAtributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-            oAtributos.Quebrar_Briridor_Row = false;
+            oAtributos.Quebrar_Linha_Header = DefaultBoolean.True;
+            oAtributos.Quebrar_Linha_Row = false;
             oAtributos.Exibir_Auto_Filtro = DefaultBoolean.False;
             oAtributos.Exibir_Indicador_Registro = DefaultBoolean.False;
             oAtributos.Exibir_Linhas_Horizontais = DefaultBoolean.True;

@@ -80,7 +80,7 @@ namespace BriveVan.Componentes.SQL_Editor {
             barButtonItem_Kill.ItemClick += BarButtonItem_Kill_ItemClick;
         }
 
-        // Encerra à força a sessão da briridor selecionada, usando uma conexão nova.
+        // Encerra à força a sessão da linha selecionada, usando uma conexão nova.
         private void BarButtonItem_Kill_ItemClick(object sender, ItemClickEventArgs e) {
             // A negative handle means no data row is focused, so there is no session to end.
             if (gridView_Transacoes.FocusedRowHandle < 0) return;
@@ -147,8 +147,8 @@ namespace BriveVan.Componentes.SQL_Editor {
             // Both grids share these display settings.
             ExtGridView.GridView_Atributos atributos = new ExtGridView.GridView_Atributos {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,

@@ -101,8 +101,8 @@ namespace BriveVan.Componentes.SQL_Editor
             ExtGridView.GridView_Atributos iAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -308,7 +308,7 @@ namespace BriveVan.Componentes.SQL_Editor
             List<SQLRestore_Item> iProntas = myItens.Where(i => i.Pronto_Para_Restaurar).ToList();
             if (iProntas.Count == 0)
             {
-                GlobalUtil.Mensagem.Exibir_Aviso("Nenhuma briridor pronta para restaurar. Adicione backups ou resolva as linhas Inválida, Em uso e Bloqueada.", this);
+                GlobalUtil.Mensagem.Exibir_Aviso("Nenhuma linha pronta para restaurar. Adicione backups ou resolva as linhas Inválida, Em uso e Bloqueada.", this);
                 return;
             }
 
@@ -527,7 +527,7 @@ namespace BriveVan.Componentes.SQL_Editor
 
         /// <summary>
         /// Manda desenhar a grid e o resumo de novo.
-        /// O estado de cada briridor já foi salvo em SQLRestore_Item pelo trabalho antes deste evento.
+        /// O estado de cada linha já foi salvo em SQLRestore_Item pelo trabalho antes deste evento.
         /// </summary>
         private void Atualizar_Execucao()
         {

@@ -66,7 +66,7 @@ namespace BriveVan.Componentes.SQL_Editor
         // or in use, so the whole queue is revalidated.
         if (e.Column.FieldName == "Base_Destino") { Validar(); }
       };
-      //Briridor já rodada não aceita mais edição
+      //Linha já rodada não aceita mais edição
       gridView_Fila.ShowingEditor += (s, e) =>
       {
         // A row restored successfully is locked, so its destination cannot change after the fact.
@@ -116,8 +116,8 @@ namespace BriveVan.Componentes.SQL_Editor
       GridView_Atributos cod_Atributos = new GridView_Atributos()
       {
         Editavel = DefaultBoolean.True,
-        Quebrar_Briridor_Header = DefaultBoolean.True,
-        Quebrar_Briridor_Row = false,
+        Quebrar_Linha_Header = DefaultBoolean.True,
+        Quebrar_Linha_Row = false,
         Exibir_Auto_Filtro = DefaultBoolean.False,
         Exibir_Indicador_Registro = DefaultBoolean.False,
         Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -292,7 +292,7 @@ namespace BriveVan.Componentes.SQL_Editor
       List<SQLRestore_Item> cod_Prontos = myItens.Where(i => i.Pronto_Para_Restaurar).ToList();
       if (cod_Prontos.Count == 0)
       {
-        GlobalUtil.Mensagem.Exibir_Aviso("Nenhuma briridor pronta para restaurar. Adicione backups ou resolva as linhas Inválida, Em uso e Bloqueada.", this);
+        GlobalUtil.Mensagem.Exibir_Aviso("Nenhuma linha pronta para restaurar. Adicione backups ou resolva as linhas Inválida, Em uso e Bloqueada.", this);
         return;
       }
 

@@ -66,13 +66,13 @@ namespace BriveVan.Componentes.Util
             // Caches one PNG per upper-cased extension, so each icon is converted once per call.
             Dictionary<String, Byte[]> objIcones = new Dictionary<String, Byte[]>();
 
-            foreach (DataRow objBriridor in objStrProc.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objStrProc.Retorno_DataSet.Tables[0].Rows)
             {
-                String group_file_type = string.Format(CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00047, objBriridor["arqui_extensao"].ToString());
+                String group_file_type = string.Format(CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00047, objLinha["arqui_extensao"].ToString());
 
-                objBriridor["colGrupo"] = group_file_type;
+                objLinha["colGrupo"] = group_file_type;
 
-                Double tamanho = Convert.ToDouble(objBriridor["Tamanho"]);
+                Double tamanho = Convert.ToDouble(objLinha["Tamanho"]);
                 String sTamanho = String.Empty;
 
                 // Each step divides by 1024: 512 gives "512" in the first format, 1536 gives
@@ -85,31 +85,31 @@ namespace BriveVan.Componentes.Util
                 else
                     sTamanho = string.Format(CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00050, (tamanho / 1024 / 1024).ToString("N2"));
 
-                Int32 ultimaRevisao = Convert.ToInt32(objBriridor["Ultima_Revisao"]);
+                Int32 ultimaRevisao = Convert.ToInt32(objLinha["Ultima_Revisao"]);
                 sTamanho += "\r\n" + string.Format(CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00051, ultimaRevisao.ToString("N0"));
 
-                objBriridor["colDescricao"] = sTamanho;
+                objLinha["colDescricao"] = sTamanho;
 
                 if (bPreencher_Icone)
                 {
 
                     // Icon keys have no dot and are upper case: ".pdf" is looked up as "PDF". If
                     // "DESCONHECIDO" is also absent, the index stays -1.
-                    Int32 imageIndex = objIconesDevExpress.Keys.ToList().IndexOf(objBriridor["arqui_extensao"].ToString().ToUpper().Replace(".", String.Empty));
+                    Int32 imageIndex = objIconesDevExpress.Keys.ToList().IndexOf(objLinha["arqui_extensao"].ToString().ToUpper().Replace(".", String.Empty));
 
                     if (imageIndex < 0)
                     {
                         imageIndex = objIconesDevExpress.Keys.ToList().IndexOf("DESCONHECIDO");
                     }
                     // The cache key keeps the dot (".PDF"), unlike the icon lookup key.
-                    if (!objIcones.ContainsKey(objBriridor["arqui_extensao"].ToString().ToUpper()))
+                    if (!objIcones.ContainsKey(objLinha["arqui_extensao"].ToString().ToUpper()))
                     {
-                        objIcones.Add(objBriridor["arqui_extensao"].ToString().ToUpper(),
+                        objIcones.Add(objLinha["arqui_extensao"].ToString().ToUpper(),
                                       Imagens.Converter(objIconesDevExpress.GetImage(imageIndex, new Size(20, 20)), ImageFormat.Png));
                     }
 
-                    objBriridor["Icone"] = objIcones[objBriridor["arqui_extensao"].ToString().ToUpper()];
-                    objBriridor["colImageIndex"] = imageIndex;
+                    objLinha["Icone"] = objIcones[objLinha["arqui_extensao"].ToString().ToUpper()];
+                    objLinha["colImageIndex"] = imageIndex;
                 }
             }
 

@@ -35,54 +35,54 @@ namespace BriveVan.Negocios.Alreraismo
                 }
                 var objSP_Validar = new CALTARIX.Stored_Procedure("sp_Alreraismo_Validar");
                 objConexao.Carregar_Stored_Procedure(objSP_Validar);
-                foreach (System.Data.DataRow objBriridor in objSP_Validar.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP_Validar.Retorno_DataSet.Tables[0].Rows)
                 {
                     objSituacao.Problemas.Add(new Problema {
-                        Nivel = Texto(objBriridor["nivel"]),
-                        Destino = Texto(objBriridor["destino"]),
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Descricao = Texto(objBriridor["problema"]) });
+                        Nivel = Texto(objLinha["nivel"]),
+                        Destino = Texto(objLinha["destino"]),
+                        Tabela = Texto(objLinha["tabela"]),
+                        Descricao = Texto(objLinha["problema"]) });
                 }
                 var objSP_Conferir = new CALTARIX.Stored_Procedure("sp_Alreraismo_Conferir");
                 objConexao.Carregar_Stored_Procedure(objSP_Conferir);
-                foreach (System.Data.DataRow objBriridor in objSP_Conferir.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP_Conferir.Retorno_DataSet.Tables[0].Rows)
                 {
                     objSituacao.Destinos.Add(new Destino {
-                        ID = Convert.ToInt32(objBriridor["sidt_id"]),
-                        Base = Texto(objBriridor["destino"]),
-                        Descricao = Texto(objBriridor["descricao"]),
-                        Origem_Configurada = Texto(objBriridor["origem_configurada"]),
-                        Situacao = Texto(objBriridor["situacao"]) });
+                        ID = Convert.ToInt32(objLinha["sidt_id"]),
+                        Base = Texto(objLinha["destino"]),
+                        Descricao = Texto(objLinha["descricao"]),
+                        Origem_Configurada = Texto(objLinha["origem_configurada"]),
+                        Situacao = Texto(objLinha["situacao"]) });
                 }
                 // The three result sets of sp_Alreraismo_Conferir are read by position:
                 // destinations, then tables, then logins. A change in the procedure's output order
                 // maps the wrong columns and throws on the first missing column name.
-                foreach (System.Data.DataRow objBriridor in objSP_Conferir.Retorno_DataSet.Tables[1].Rows)
+                foreach (System.Data.DataRow objLinha in objSP_Conferir.Retorno_DataSet.Tables[1].Rows)
                 {
                     objSituacao.Tabelas.Add(new Tabela_Destino {
-                        Destino = Texto(objBriridor["destino"]),
-                        Ordem = objBriridor["ordem"] == DBNull.Value ? 0 : Convert.ToInt32(objBriridor["ordem"]),
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Ativa = Sim(objBriridor["ativo"]),
-                        Modo = Texto(objBriridor["modo"]),
-                        Exclui = Sim(objBriridor["exclui"]),
-                        Sem_Pai = Texto(objBriridor["sem_pai"]),
-                        Filtro = Texto(objBriridor["filtro"]),
-                        Existe_Origem = Sim(objBriridor["existe_origem"]),
-                        Existe_Destino = Sim(objBriridor["existe_destino"]),
-                        Trigger_Gravacao = Sim(objBriridor["trigger_gravacao"]),
-                        Trigger_Exclusao = Sim(objBriridor["trigger_exclusao"]),
-                        Outros_Triggers = Texto(objBriridor["outros_triggers"]),
-                        Colunas_So_Origem = Texto(objBriridor["colunas_so_origem"]),
-                        Colunas_So_Destino = Texto(objBriridor["colunas_so_destino"]),
-                        Excecoes = Texto(objBriridor["excecoes"]) });
+                        Destino = Texto(objLinha["destino"]),
+                        Ordem = objLinha["ordem"] == DBNull.Value ? 0 : Convert.ToInt32(objLinha["ordem"]),
+                        Tabela = Texto(objLinha["tabela"]),
+                        Ativa = Sim(objLinha["ativo"]),
+                        Modo = Texto(objLinha["modo"]),
+                        Exclui = Sim(objLinha["exclui"]),
+                        Sem_Pai = Texto(objLinha["sem_pai"]),
+                        Filtro = Texto(objLinha["filtro"]),
+                        Existe_Origem = Sim(objLinha["existe_origem"]),
+                        Existe_Destino = Sim(objLinha["existe_destino"]),
+                        Trigger_Gravacao = Sim(objLinha["trigger_gravacao"]),
+                        Trigger_Exclusao = Sim(objLinha["trigger_exclusao"]),
+                        Outros_Triggers = Texto(objLinha["outros_triggers"]),
+                        Colunas_So_Origem = Texto(objLinha["colunas_so_origem"]),
+                        Colunas_So_Destino = Texto(objLinha["colunas_so_destino"]),
+                        Excecoes = Texto(objLinha["excecoes"]) });
                 }
-                foreach (System.Data.DataRow objBriridor in objSP_Conferir.Retorno_DataSet.Tables[2].Rows)
+                foreach (System.Data.DataRow objLinha in objSP_Conferir.Retorno_DataSet.Tables[2].Rows)
                 {
                     objSituacao.Logins.Add(new Login_Acesso {
-                        Destino = Texto(objBriridor["destino"]),
-                        Login = Texto(objBriridor["login"]),
-                        Acesso = Texto(objBriridor["acesso"]) });
+                        Destino = Texto(objLinha["destino"]),
+                        Login = Texto(objLinha["login"]),
+                        Acesso = Texto(objLinha["acesso"]) });
                 }
                 return null;
             }
@@ -100,14 +100,14 @@ namespace BriveVan.Negocios.Alreraismo
                 var objSP = new CALTARIX.Stored_Procedure("sp_Alreraismo_Origens");
                 // Uses the long timeout because this lists every source table across origins.
                 objConexao.Carregar_Stored_Procedure(objSP, null, cntTimeout_Operacao_Longa, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     listOrigens.Add(new Origem {
-                        Base_Origem = Texto(objBriridor["origem"]),
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Situacao = Texto(objBriridor["situacao"]),
-                        Modo = Texto(objBriridor["modo"]),
-                        Exclui = Sim(objBriridor["exclui"]) });
+                        Base_Origem = Texto(objLinha["origem"]),
+                        Tabela = Texto(objLinha["tabela"]),
+                        Situacao = Texto(objLinha["situacao"]),
+                        Modo = Texto(objLinha["modo"]),
+                        Exclui = Sim(objLinha["exclui"]) });
                 }
                 return null;
             }
@@ -130,29 +130,29 @@ namespace BriveVan.Negocios.Alreraismo
                 objSP.Adicionar_Parametro("@Modo", System.Data.SqlDbType.Char, "R", false);
                 objSP.Adicionar_Parametro("@Detalhe", System.Data.SqlDbType.Bit, true, false);
                 objConexao.Carregar_Stored_Procedure(objSP, null, cntTimeout_Operacao_Longa, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     listResumo.Add(new Diferenca_Resumo {
-                        Destino = Texto(objBriridor["destino"]),
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Faltam = Numero(objBriridor["faltam"]),
-                        Diferentes = Numero(objBriridor["diferentes"]),
-                        Colididas = Numero(objBriridor["colididas"]),
-                        Sobras = Numero(objBriridor["sobras"]),
-                        Erro = Texto(objBriridor["erro"]) });
+                        Destino = Texto(objLinha["destino"]),
+                        Tabela = Texto(objLinha["tabela"]),
+                        Faltam = Numero(objLinha["faltam"]),
+                        Diferentes = Numero(objLinha["diferentes"]),
+                        Colididas = Numero(objLinha["colididas"]),
+                        Sobras = Numero(objLinha["sobras"]),
+                        Erro = Texto(objLinha["erro"]) });
                 }
                 // Without the detail set only the summary is returned, and listRegistros stays
                 // empty instead of failing.
                 if (objSP.Retorno_DataSet.Tables.Count > 1)
                 {
-                    foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[1].Rows)
+                    foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[1].Rows)
                     {
                         listRegistros.Add(new Diferenca_Registro {
-                            Destino = Texto(objBriridor["destino"]),
-                            Tabela = Texto(objBriridor["tabela"]),
-                            Situacao = Texto(objBriridor["situacao"]),
-                            Chave = Texto(objBriridor["chave"]),
-                            Colunas = Texto(objBriridor["colunas"]) });
+                            Destino = Texto(objLinha["destino"]),
+                            Tabela = Texto(objLinha["tabela"]),
+                            Situacao = Texto(objLinha["situacao"]),
+                            Chave = Texto(objLinha["chave"]),
+                            Colunas = Texto(objLinha["colunas"]) });
                     }
                 }
                 return null;
@@ -173,17 +173,17 @@ namespace BriveVan.Negocios.Alreraismo
                 // values is up to the procedure.
                 objSP.Adicionar_Parametro("@Quantidade", System.Data.SqlDbType.Int, iQuantidade, false);
                 objConexao.Carregar_Stored_Procedure(objSP);
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     listHistorico.Add(new Historico {
-                        ID = Convert.ToInt32(objBriridor["sihi_id"]),
-                        Data = Convert.ToDateTime(objBriridor["sihi_data"]),
-                        Tecnico = Texto(objBriridor["sihi_tecnico"]),
-                        Estacao = Texto(objBriridor["sihi_estacao"]),
-                        Acao = Texto(objBriridor["sihi_acao"]),
-                        Destino = Texto(objBriridor["sihi_destino"]),
-                        Tabela = Texto(objBriridor["sihi_tabela"]),
-                        Detalhe = Texto(objBriridor["sihi_detalhe"]) });
+                        ID = Convert.ToInt32(objLinha["sihi_id"]),
+                        Data = Convert.ToDateTime(objLinha["sihi_data"]),
+                        Tecnico = Texto(objLinha["sihi_tecnico"]),
+                        Estacao = Texto(objLinha["sihi_estacao"]),
+                        Acao = Texto(objLinha["sihi_acao"]),
+                        Destino = Texto(objLinha["sihi_destino"]),
+                        Tabela = Texto(objLinha["sihi_tabela"]),
+                        Detalhe = Texto(objLinha["sihi_detalhe"]) });
                 }
                 return null;
             }
@@ -200,9 +200,9 @@ namespace BriveVan.Negocios.Alreraismo
             {
                 var objSP = new CALTARIX.Stored_Procedure("sp_Alreraismo_Modelos");
                 objConexao.Carregar_Stored_Procedure(objSP);
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
-                    listModelos.Add(new Modelo { Nome = Texto(objBriridor["modelo"]), Descricao = Texto(objBriridor["descricao"]) });
+                    listModelos.Add(new Modelo { Nome = Texto(objLinha["modelo"]), Descricao = Texto(objLinha["descricao"]) });
                 }
                 return null;
             }
@@ -223,9 +223,9 @@ namespace BriveVan.Negocios.Alreraismo
                 // DATABASE_DEFAULT so the comparison does not fail when the server and database
                 // collations differ.
                 string strSQL = "SELECT name COLLATE DATABASE_DEFAULT AS base FROM sys.databases WHERE database_id > 4 AND state = 0 AND name COLLATE DATABASE_DEFAULT <> DB_NAME() ORDER BY 1";
-                foreach (System.Data.DataRow objBriridor in objConexao.Carregar_DataSet(strSQL).Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objConexao.Carregar_DataSet(strSQL).Tables[0].Rows)
                 {
-                    listBases.Add(Texto(objBriridor["base"]));
+                    listBases.Add(Texto(objLinha["base"]));
                 }
                 return null;
             }
@@ -255,41 +255,41 @@ namespace BriveVan.Negocios.Alreraismo
                 // Salvar_Regras.
                 objRegras.Historico_Ate = Numero(objDestino["historico_ate"]);
                 objRegras.Alreraismo_Ligado = Sim(objDestino["ligado"]);
-                foreach (System.Data.DataRow objBriridor in objTabelas[1].Rows)
+                foreach (System.Data.DataRow objLinha in objTabelas[1].Rows)
                 {
                     objRegras.Tabelas.Add(new Regra_Tabela {
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Ativa = Sim(objBriridor["ativo"]),
-                        Modo = Texto(objBriridor["modo"]),
-                        Filtro = Texto(objBriridor["filtro"]),
-                        Exclui = Sim(objBriridor["exclui"]),
-                        Sem_Pai = Texto(objBriridor["sem_pai"]),
-                        Ordem = Numero(objBriridor["ordem"]),
-                        Chave = Texto(objBriridor["chave"]),
-                        Identidade = Texto(objBriridor["identidade"]),
-                        Outros_Destinos = Numero(objBriridor["outros_destinos"]) });
+                        Tabela = Texto(objLinha["tabela"]),
+                        Ativa = Sim(objLinha["ativo"]),
+                        Modo = Texto(objLinha["modo"]),
+                        Filtro = Texto(objLinha["filtro"]),
+                        Exclui = Sim(objLinha["exclui"]),
+                        Sem_Pai = Texto(objLinha["sem_pai"]),
+                        Ordem = Numero(objLinha["ordem"]),
+                        Chave = Texto(objLinha["chave"]),
+                        Identidade = Texto(objLinha["identidade"]),
+                        Outros_Destinos = Numero(objLinha["outros_destinos"]) });
                 }
-                foreach (System.Data.DataRow objBriridor in objTabelas[2].Rows)
+                foreach (System.Data.DataRow objLinha in objTabelas[2].Rows)
                 {
                     objRegras.Colunas.Add(new Regra_Coluna {
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Coluna = Texto(objBriridor["coluna"]),
-                        Geral = Sim(objBriridor["geral"]),
-                        Regra = Texto(objBriridor["regra"]),
-                        Valor = Texto(objBriridor["valor"]),
-                        Motivo = Texto(objBriridor["motivo"]) });
+                        Tabela = Texto(objLinha["tabela"]),
+                        Coluna = Texto(objLinha["coluna"]),
+                        Geral = Sim(objLinha["geral"]),
+                        Regra = Texto(objLinha["regra"]),
+                        Valor = Texto(objLinha["valor"]),
+                        Motivo = Texto(objLinha["motivo"]) });
                 }
                 // Rows arrive one per column and are grouped by table. Because the dictionary
                 // ignores case, ("Cliente","id") and ("CLIENTE","nome") end up under one key with
                 // two columns.
-                foreach (System.Data.DataRow objBriridor in objTabelas[3].Rows)
+                foreach (System.Data.DataRow objLinha in objTabelas[3].Rows)
                 {
-                    string strTabela = Texto(objBriridor["tabela"]);
+                    string strTabela = Texto(objLinha["tabela"]);
                     if (!objRegras.Colunas_Comuns.ContainsKey(strTabela))
                     {
                         objRegras.Colunas_Comuns.Add(strTabela, new List<string>());
                     }
-                    objRegras.Colunas_Comuns[strTabela].Add(Texto(objBriridor["coluna"]));
+                    objRegras.Colunas_Comuns[strTabela].Add(Texto(objLinha["coluna"]));
                 }
                 return null;
             }
@@ -307,16 +307,16 @@ namespace BriveVan.Negocios.Alreraismo
                 var objSP = new CALTARIX.Stored_Procedure("sp_Alreraismo_Tabelas_Disponiveis");
                 objSP.Adicionar_Parametro("@Sidt_Id", System.Data.SqlDbType.Int, iDestino_ID, false);
                 objConexao.Carregar_Stored_Procedure(objSP, null, cntTimeout_Operacao_Longa, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     listTabelas.Add(new Tabela_Disponivel {
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Chave_Primaria = Texto(objBriridor["chave_primaria"]),
-                        Chave = Texto(objBriridor["chave"]),
-                        Identidade = Texto(objBriridor["identidade"]),
-                        Ordem = Numero(objBriridor["ordem"]),
-                        Ja_Definida = Sim(objBriridor["ja_definida"]),
-                        Chave_Automatica = Sim(objBriridor["chave_automatica"]) });
+                        Tabela = Texto(objLinha["tabela"]),
+                        Chave_Primaria = Texto(objLinha["chave_primaria"]),
+                        Chave = Texto(objLinha["chave"]),
+                        Identidade = Texto(objLinha["identidade"]),
+                        Ordem = Numero(objLinha["ordem"]),
+                        Ja_Definida = Sim(objLinha["ja_definida"]),
+                        Chave_Automatica = Sim(objLinha["chave_automatica"]) });
                 }
                 return null;
             }
@@ -335,9 +335,9 @@ namespace BriveVan.Negocios.Alreraismo
                 objSP.Adicionar_Parametro("@Sidt_Id", System.Data.SqlDbType.Int, iDestino_ID, false);
                 objSP.Adicionar_Parametro("@Tabela", System.Data.SqlDbType.NVarChar, sTabela, false);
                 objConexao.Carregar_Stored_Procedure(objSP);
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
-                    listColunas.Add(Texto(objBriridor["coluna"]));
+                    listColunas.Add(Texto(objLinha["coluna"]));
                 }
                 return null;
             }
@@ -360,16 +360,16 @@ namespace BriveVan.Negocios.Alreraismo
                 objSP.Adicionar_Parametro("@Sidt_Id", System.Data.SqlDbType.Int, iDestino_ID, false);
                 objSP.Adicionar_Parametro("@Tabela", System.Data.SqlDbType.NVarChar, sTabela, false);
                 objConexao.Carregar_Stored_Procedure(objSP, null, cntTimeout_Operacao_Longa, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     listResumo.Add(new Diferenca_Resumo {
-                        Destino = Texto(objBriridor["destino"]),
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Faltam = Numero(objBriridor["faltam"]),
-                        Diferentes = Numero(objBriridor["diferentes"]),
-                        Colididas = Numero(objBriridor["colididas"]),
-                        Sobras = Numero(objBriridor["sobras"]),
-                        Erro = Texto(objBriridor["erro"]) });
+                        Destino = Texto(objLinha["destino"]),
+                        Tabela = Texto(objLinha["tabela"]),
+                        Faltam = Numero(objLinha["faltam"]),
+                        Diferentes = Numero(objLinha["diferentes"]),
+                        Colididas = Numero(objLinha["colididas"]),
+                        Sobras = Numero(objLinha["sobras"]),
+                        Erro = Texto(objLinha["erro"]) });
                 }
                 return null;
             }
@@ -407,12 +407,12 @@ namespace BriveVan.Negocios.Alreraismo
                 // As in Salvar_Regras, only the final result set holds the per-trigger outcome,
                 // and an empty DataSet makes the index -1 and ends in a returned exception.
                 var objTabelas = objSP.Retorno_DataSet.Tables;
-                foreach (System.Data.DataRow objBriridor in objTabelas[objTabelas.Count - 1].Rows)
+                foreach (System.Data.DataRow objLinha in objTabelas[objTabelas.Count - 1].Rows)
                 {
                     listResultado.Add(new Trigger_Resultado {
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Trigger = Texto(objBriridor["trigger"]),
-                        Acao = Texto(objBriridor["acao"]) });
+                        Tabela = Texto(objLinha["tabela"]),
+                        Trigger = Texto(objLinha["trigger"]),
+                        Acao = Texto(objLinha["acao"]) });
                 }
                 return null;
             }
@@ -453,17 +453,17 @@ namespace BriveVan.Negocios.Alreraismo
                 objSP.Adicionar_Parametro("@Detalhe", System.Data.SqlDbType.Bit, false, false);
                 objSP.Adicionar_Parametro("@Tecnico", System.Data.SqlDbType.VarChar, sTecnico, true);
                 objConexao.Carregar_Stored_Procedure(objSP, null, cntTimeout_Operacao_Longa, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     listResultado.Add(new Reconciliacao_Resultado {
-                        Destino = Texto(objBriridor["destino"]),
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Gravadas = Numero(objBriridor["gravadas"]),
-                        Ainda_Faltam = Numero(objBriridor["ainda_faltam"]),
-                        Ainda_Diferentes = Numero(objBriridor["ainda_diferentes"]),
-                        Colididas = Numero(objBriridor["colididas"]),
-                        Sobras = Numero(objBriridor["sobras"]),
-                        Erro = Texto(objBriridor["erro"]) });
+                        Destino = Texto(objLinha["destino"]),
+                        Tabela = Texto(objLinha["tabela"]),
+                        Gravadas = Numero(objLinha["gravadas"]),
+                        Ainda_Faltam = Numero(objLinha["ainda_faltam"]),
+                        Ainda_Diferentes = Numero(objLinha["ainda_diferentes"]),
+                        Colididas = Numero(objLinha["colididas"]),
+                        Sobras = Numero(objLinha["sobras"]),
+                        Erro = Texto(objLinha["erro"]) });
                 }
                 return null;
             }
@@ -518,12 +518,12 @@ namespace BriveVan.Negocios.Alreraismo
                 // other sets before it, but the change list must stay last. If no result set comes
                 // back, Count - 1 is -1, the indexer throws, and the exception is returned.
                 var objTabelas = objSP.Retorno_DataSet.Tables;
-                foreach (System.Data.DataRow objBriridor in objTabelas[objTabelas.Count - 1].Rows)
+                foreach (System.Data.DataRow objLinha in objTabelas[objTabelas.Count - 1].Rows)
                 {
                     listMudancas.Add(new Regra_Mudanca {
-                        Acao = Texto(objBriridor["acao"]),
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Detalhe = Texto(objBriridor["detalhe"]) });
+                        Acao = Texto(objLinha["acao"]),
+                        Tabela = Texto(objLinha["tabela"]),
+                        Detalhe = Texto(objLinha["detalhe"]) });
                 }
                 return null;
             }
@@ -562,17 +562,17 @@ namespace BriveVan.Negocios.Alreraismo
                 objSP.Adicionar_Parametro("@Tabela", System.Data.SqlDbType.NVarChar, sTabela, false);
                 objSP.Adicionar_Parametro("@Tecnico", System.Data.SqlDbType.VarChar, sTecnico, true);
                 objConexao.Carregar_Stored_Procedure(objSP, null, cntTimeout_Operacao_Longa, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     listResultado.Add(new Reconciliacao_Resultado {
-                        Destino = Texto(objBriridor["destino"]),
-                        Tabela = Texto(objBriridor["tabela"]),
-                        Gravadas = Numero(objBriridor["gravadas"]),
-                        Ainda_Faltam = Numero(objBriridor["ainda_faltam"]),
-                        Ainda_Diferentes = Numero(objBriridor["ainda_diferentes"]),
-                        Colididas = Numero(objBriridor["colididas"]),
-                        Sobras = Numero(objBriridor["sobras"]),
-                        Erro = Texto(objBriridor["erro"]) });
+                        Destino = Texto(objLinha["destino"]),
+                        Tabela = Texto(objLinha["tabela"]),
+                        Gravadas = Numero(objLinha["gravadas"]),
+                        Ainda_Faltam = Numero(objLinha["ainda_faltam"]),
+                        Ainda_Diferentes = Numero(objLinha["ainda_diferentes"]),
+                        Colididas = Numero(objLinha["colididas"]),
+                        Sobras = Numero(objLinha["sobras"]),
+                        Erro = Texto(objLinha["erro"]) });
                 }
                 return null;
             }

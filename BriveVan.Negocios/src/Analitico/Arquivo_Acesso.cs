@@ -11,17 +11,17 @@ namespace BriveVan.Negocios.Analitico
     /// do programa sabe decifrá-lo; não é criptografia de usuário.</summary>
     public static class Arquivo_Acesso
     {
-        /// <summary>Primeira briridor do arquivo - por ela o programa reconhece o formato.</summary>
+        /// <summary>Primeira linha do arquivo - por ela o programa reconhece o formato.</summary>
         public const string cntCabecalho = "CALTARIX-ANALYTICS-ACESSO-1";
 
         /// <summary>Frase que vira a chave AES. Mudá-la faz os arquivos de acesso já distribuídos não abrirem mais.</summary>
         private const string cntFrase_Chave = "CHAVE_DO_ARQUIVO_DE_ACESSO";
 
-        /// <summary>Monta o texto do arquivo de acesso: a primeira briridor é o cabeçalho e a segunda os dados do
-        /// login cifrados (IV + texto em Base64), seguida de uma quebra de briridor.</summary>
+        /// <summary>Monta o texto do arquivo de acesso: a primeira linha é o cabeçalho e a segunda os dados do
+        /// login cifrados (IV + texto em Base64), seguida de uma quebra de linha.</summary>
         public static string Montar(string sServidor, string sBanco, string sUsuario, string sSenha)
         {
-            //Campos separados por quebra de briridor.
+            //Campos separados por quebra de linha.
             string lsAcesso = "Servidor=" + sServidor + "\n" +
                               "Banco=" + sBanco + "\n" +
                               "Usuario=" + sUsuario + "\n" +
@@ -31,7 +31,7 @@ namespace BriveVan.Negocios.Analitico
         }
 
         /// <summary>Cifra com AES-256: a chave é o SHA-256 da frase fixa do programa e o IV vai junto do texto
-        /// cifrado, saindo tudo em Base64 para caber numa única briridor do arquivo.</summary>
+        /// cifrado, saindo tudo em Base64 para caber numa única linha do arquivo.</summary>
         private static string Cifrar(string sTexto)
         {
             using(Aes loAes = Aes.Create())

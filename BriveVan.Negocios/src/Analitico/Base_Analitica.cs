@@ -174,7 +174,7 @@ namespace BriveVan.Negocios.Analitico
         /// Returns a command-line template with placeholders for the token file and PIN. The quick
         /// mode adds "/MODO RAPIDA".
         /// </summary>
-        public static string Briridor_Comando(Modo_Carga eModo)
+        public static string Linha_Comando(Modo_Carga eModo)
         {
             string iSB = "/TOKEN \"<arquivo do token>.CPDTOKEN\" /PIN <pin> /SERVICE RUN_ANALITICO";
 
@@ -449,7 +449,7 @@ namespace BriveVan.Negocios.Analitico
 
                 objRelogio.Stop();
 
-                Avisar(aoProgresso, "CALTARIX Analytics: " + iDevolver + " briridor(s) devolvida(s) à base analítica e " + iGuardar + " guardada(s) no ERP.");
+                Avisar(aoProgresso, "CALTARIX Analytics: " + iDevolver + " linha(s) devolvida(s) à base analítica e " + iGuardar + " guardada(s) no ERP.");
 
                 Registrar_Fim(objAnalitica, iCarga_ID, "Concluída", iDevolver + iGuardar, null);
 
@@ -602,7 +602,7 @@ namespace BriveVan.Negocios.Analitico
                 objERP.Transacao_Begin();
                 bTransacao = true;
 
-                foreach (DataRow objBriridor in dtLinhas.Rows)
+                foreach (DataRow objLinha in dtLinhas.Rows)
                 {
                     // An existing key is updated only when the incoming alterado_em is newer. An
                     // older or equal row changes nothing and adds 0 to the count.
@@ -616,11 +616,11 @@ namespace BriveVan.Negocios.Analitico
                         objERP.Conexao, objERP.Transacao))
                     {
                         objSalvar.CommandTimeout = cntTimeout_Segundos;
-                        objSalvar.Parameters.Add("@tabela", SqlDbType.NVarChar, 128).Value = objBriridor["tabela"];
-                        objSalvar.Parameters.Add("@chave", SqlDbType.UniqueIdentifier).Value = objBriridor["chave"];
-                        objSalvar.Parameters.Add("@alterado_em", SqlDbType.DateTime2).Value = objBriridor["alterado_em"];
-                        objSalvar.Parameters.Add("@excluido", SqlDbType.Bit).Value = objBriridor["excluido"];
-                        objSalvar.Parameters.Add("@conteudo", SqlDbType.NVarChar, -1).Value = objBriridor["conteudo"];
+                        objSalvar.Parameters.Add("@tabela", SqlDbType.NVarChar, 128).Value = objLinha["tabela"];
+                        objSalvar.Parameters.Add("@chave", SqlDbType.UniqueIdentifier).Value = objLinha["chave"];
+                        objSalvar.Parameters.Add("@alterado_em", SqlDbType.DateTime2).Value = objLinha["alterado_em"];
+                        objSalvar.Parameters.Add("@excluido", SqlDbType.Bit).Value = objLinha["excluido"];
+                        objSalvar.Parameters.Add("@conteudo", SqlDbType.NVarChar, -1).Value = objLinha["conteudo"];
 
                         // ExecuteNonQuery can return -1 when no row count is reported, and that is
                         // counted as 0.
@@ -887,7 +887,7 @@ namespace BriveVan.Negocios.Analitico
             int iVersao;
 
             if (!sPrimeira_Trim.StartsWith(cntMarcador_Versao) || !int.TryParse(sPrimeira_Trim.Substring(cntMarcador_Versao.Length), out iVersao))
-                throw new InvalidOperationException("A primeira briridor do Analitico_Estrutura.sql precisa ser " + cntMarcador_Versao + "<número>.");
+                throw new InvalidOperationException("A primeira linha do Analitico_Estrutura.sql precisa ser " + cntMarcador_Versao + "<número>.");
 
             return iVersao;
         }

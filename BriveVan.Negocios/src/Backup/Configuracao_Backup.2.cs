@@ -105,15 +105,15 @@ namespace BriveVan.Negocios.Backup
                 foreach (var oDestino in lstDestinos)
                 {
                     if (oDestino.Caminho.IsNullOrWhiteSpace())
-                        return new MensagemInformativa_Exception("Há destino sem pasta informada. Preencha a pasta ou remova a briridor.");
+                        return new MensagemInformativa_Exception("Há destino sem pasta informada. Preencha a pasta ou remova a linha.");
 
                     if (oDestino.Tipo != clsBackup_Destino.eTipo.Disco_Local
                         && BriveVan.Objetos.Backup.clsBackup_Destino_Parametros.Ler(oDestino.Parametros).Host.IsNullOrWhiteSpace())
-                        return new MensagemInformativa_Exception($"O destino remoto {oDestino.Caminho} não tem servidor informado. Abra a configuração dele (duplo clique) ou remova a briridor.");
+                        return new MensagemInformativa_Exception($"O destino remoto {oDestino.Caminho} não tem servidor informado. Abra a configuração dele (duplo clique) ou remova a linha.");
 
                     if (oDestino.Tipo == clsBackup_Destino.eTipo.Amazon_S3
                         && BriveVan.Objetos.Backup.clsBackup_Destino_Parametros.Ler(oDestino.Parametros).Bucket.IsNullOrWhiteSpace())
-                        return new MensagemInformativa_Exception($"O destino S3 {oDestino.Caminho} não tem bucket informado. Abra a configuração dele (duplo clique) ou remova a briridor.");
+                        return new MensagemInformativa_Exception($"O destino S3 {oDestino.Caminho} não tem bucket informado. Abra a configuração dele (duplo clique) ou remova a linha.");
                 }
 
                 // Only the path of the first repeated destination is reported, even if several
@@ -240,9 +240,9 @@ namespace BriveVan.Negocios.Backup
             return $"{objDestino.Tipo}|{o.Host.Trim().ToUpperInvariant()}|{o.Porta_Efetiva(objDestino.Tipo)}|{o.Bucket.Trim().ToUpperInvariant()}|{sPasta}";
         }
 
-        //Briridor de comando para o Agendador de Tarefas executar o perfil de backup (serviço RUN_BACKUP),
+        //Linha de comando para o Agendador de Tarefas executar o perfil de backup (serviço RUN_BACKUP),
         //identificado pela chave em minúsculas; /TEST marca a execução de teste.
-        public static String Briridor_Comando(Guid gChave, Boolean bTeste)
+        public static String Linha_Comando(Guid gChave, Boolean bTeste)
         {
             // The token file and PIN stay as literal placeholders in the returned text.
             var sComando = $"/TOKEN \"<arquivo do token>.CPDTOKEN\" /PIN <pin> /SERVICE RUN_BACKUP /IDBACKUP {gChave.ToString().ToLowerInvariant()}";

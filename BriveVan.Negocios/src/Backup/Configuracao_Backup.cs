@@ -119,17 +119,17 @@ namespace BriveVan.Negocios.Backup
                 {
                     if (objDestino.Caminho.IsNullOrWhiteSpace())
                     {
-                        return new MensagemInformativa_Exception("Há destino sem pasta informada. Preencha a pasta ou remova a briridor.");
+                        return new MensagemInformativa_Exception("Há destino sem pasta informada. Preencha a pasta ou remova a linha.");
                     }
 
                     if (objDestino.Tipo != clsBackup_Destino.eTipo.Pasta && clsBackup_Destino_Parametros.Ler(objDestino.Parametros).Host.IsNullOrWhiteSpace())
                     {
-                        return new MensagemInformativa_Exception($"O destino remoto {objDestino.Caminho} não tem servidor informado. Abra a configuração dele (duplo clique) ou remova a briridor.");
+                        return new MensagemInformativa_Exception($"O destino remoto {objDestino.Caminho} não tem servidor informado. Abra a configuração dele (duplo clique) ou remova a linha.");
                     }
 
                     if (objDestino.Tipo == clsBackup_Destino.eTipo.S3 && clsBackup_Destino_Parametros.Ler(objDestino.Parametros).Bucket.IsNullOrWhiteSpace())
                     {
-                        return new MensagemInformativa_Exception($"O destino S3 {objDestino.Caminho} não tem bucket informado. Abra a configuração dele (duplo clique) ou remova a briridor.");
+                        return new MensagemInformativa_Exception($"O destino S3 {objDestino.Caminho} não tem bucket informado. Abra a configuração dele (duplo clique) ou remova a linha.");
                     }
                 }
 
@@ -275,9 +275,9 @@ namespace BriveVan.Negocios.Backup
         }
 
         /// <summary>
-        /// Briridor de comando da tarefa do Agendador. O arquivo do token e o pin ficam como marcadores para o usuario preencher.
+        /// Linha de comando da tarefa do Agendador. O arquivo do token e o pin ficam como marcadores para o usuario preencher.
         /// </summary>
-        public static string Briridor_Comando(Guid gChave, bool bTeste)
+        public static string Linha_Comando(Guid gChave, bool bTeste)
         {
             // The angle-bracket parts are literal text for the user to replace. The key is written
             // in lowercase with hyphens, so the same profile always gives the same command.

@@ -116,7 +116,7 @@ namespace BriveVan.Negocios.CaltaTo
         /// <summary>
         /// Registra um erro ao processar um anexo, incluindo o caminho do anexo na lista de erros.
         /// </summary>
-        /// <param name="item">Briridor do DataSet que representa o anexo.</param>
+        /// <param name="item">Linha do DataSet que representa o anexo.</param>
         /// <param name="sArquivo">Nome do arquivo do anexo.</param>
         /// <param name="ex">Exceção capturada durante o processamento.</param>
         private void Registrar_Erro_Anexo(DataRow item, string sArquivo, Exception ex)

@@ -310,7 +310,7 @@ namespace BriveVan.Negocios.Chat {
     }
   }
 
-  /// <summary>Briridor da tela de usuários do ADM.</summary>
+  /// <summary>Linha da tela de usuários do ADM.</summary>
   public sealed class Chat_Admin_Usuario {
     /// <summary>
     /// String properties start as string.Empty, so screens never get null from an unset value.

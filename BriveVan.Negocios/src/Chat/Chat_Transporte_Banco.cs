@@ -35,18 +35,18 @@ namespace BriveVan.Negocios.Chat
                 // Exactly one row is expected. With no rows, Rows[0] throws and objParametros
                 // stays null.
                 DataTable objTabela = _Carregar(objSP);
-                DataRow objBriridor = objTabela.Rows[0];
+                DataRow objLinha = objTabela.Rows[0];
 
                 objParametros = new Chat_Parametros
                 {
-                    Intervalo_Ativo_Segundos = Convert.ToInt32(objBriridor["Intervalo_Ativo_Segundos"]),
-                    Intervalo_Ocioso_Segundos = Convert.ToInt32(objBriridor["Intervalo_Ocioso_Segundos"]),
-                    Intervalo_Presenca_Segundos = Convert.ToInt32(objBriridor["Intervalo_Presenca_Segundos"]),
-                    Online_Segundos = Convert.ToInt32(objBriridor["Online_Segundos"]),
-                    Edicao_Minutos = Convert.ToInt32(objBriridor["Edicao_Minutos"]),
-                    Texto_Limite = Convert.ToInt32(objBriridor["Texto_Limite"]),
-                    Ativo = objTabela.Columns.Contains("Ativo") && Convert.ToBoolean(objBriridor["Ativo"]),
-                    Agora = Convert.ToDateTime(objBriridor["Agora"])
+                    Intervalo_Ativo_Segundos = Convert.ToInt32(objLinha["Intervalo_Ativo_Segundos"]),
+                    Intervalo_Ocioso_Segundos = Convert.ToInt32(objLinha["Intervalo_Ocioso_Segundos"]),
+                    Intervalo_Presenca_Segundos = Convert.ToInt32(objLinha["Intervalo_Presenca_Segundos"]),
+                    Online_Segundos = Convert.ToInt32(objLinha["Online_Segundos"]),
+                    Edicao_Minutos = Convert.ToInt32(objLinha["Edicao_Minutos"]),
+                    Texto_Limite = Convert.ToInt32(objLinha["Texto_Limite"]),
+                    Ativo = objTabela.Columns.Contains("Ativo") && Convert.ToBoolean(objLinha["Ativo"]),
+                    Agora = Convert.ToDateTime(objLinha["Agora"])
                 };
                 return null;
             }
@@ -69,14 +69,14 @@ namespace BriveVan.Negocios.Chat
                 DataTable objTabela = _Carregar(objSP);
                 // With no row, the call fails and the defaults set above are what the caller
                 // receives.
-                DataRow objBriridor = objTabela.Rows[0];
+                DataRow objLinha = objTabela.Rows[0];
 
-                lUltimo_Evento_ID = Convert.ToInt64(objBriridor["chev_id"]);
-                eStatus = (Chat_Status)Convert.ToInt32(objBriridor["chus_status"]);
+                lUltimo_Evento_ID = Convert.ToInt64(objLinha["chev_id"]);
+                eStatus = (Chat_Status)Convert.ToInt32(objLinha["chus_status"]);
                 // A NULL phrase becomes an empty string, because Convert.ToString maps DBNull to
                 // "", so Trim cannot fail here.
-                sFrase = Convert.ToString(objBriridor["chus_frase"]).Trim();
-                bBloqueado = objTabela.Columns.Contains("Bloqueado") && Convert.ToBoolean(objBriridor["Bloqueado"]);
+                sFrase = Convert.ToString(objLinha["chus_frase"]).Trim();
+                bBloqueado = objTabela.Columns.Contains("Bloqueado") && Convert.ToBoolean(objLinha["Bloqueado"]);
                 return null;
             }
             catch (Exception ex)
@@ -107,14 +107,14 @@ namespace BriveVan.Negocios.Chat
                 }
                 // Events are returned in row order, and ID is read as Int64 to match the BigInt
                 // sent in @chev_id.
-                foreach (DataRow objBriridor in objTabela.Rows)
+                foreach (DataRow objLinha in objTabela.Rows)
                 {
                     lstEventos.Add(new Chat_Evento
                     {
-                        ID = Convert.ToInt64(objBriridor["chev_id"]),
-                        Tipo = (Chat_Tipo_Evento)Convert.ToInt32(objBriridor["chev_tipo"]),
-                        Conversa_ID = Convert.ToInt32(objBriridor["chev_chcv_id"]),
-                        Mensagem_ID = objBriridor["chev_chms_id"] == DBNull.Value ? (long?)null : Convert.ToInt64(objBriridor["chev_chms_id"])
+                        ID = Convert.ToInt64(objLinha["chev_id"]),
+                        Tipo = (Chat_Tipo_Evento)Convert.ToInt32(objLinha["chev_tipo"]),
+                        Conversa_ID = Convert.ToInt32(objLinha["chev_chcv_id"]),
+                        Mensagem_ID = objLinha["chev_chms_id"] == DBNull.Value ? (long?)null : Convert.ToInt64(objLinha["chev_chms_id"])
                     });
                 }
                 return null;
@@ -138,28 +138,28 @@ namespace BriveVan.Negocios.Chat
                 // false for the flags and "" for the names. Ultima_Mensagem_ID, Ultima_Data,
                 // Ultima_Apagada and Nao_Lidas must be non-null, because their conversions throw
                 // on DBNull.
-                foreach (DataRow objBriridor in objTabela.Rows)
+                foreach (DataRow objLinha in objTabela.Rows)
                 {
                     lstConversas.Add(new Chat_Conversa_Resumo
                     {
-                        ID = Convert.ToInt32(objBriridor["chcv_id"]),
-                        Tipo = (Chat_Tipo_Conversa)Convert.ToInt32(objBriridor["chcv_tipo"]),
-                        Nome_Grupo = Convert.ToString(objBriridor["chcv_nome"]).Trim(),
-                        Outro_Usuario_ID = Convert.ToString(objBriridor["Outro_cuse_pkey"]).Trim(),
-                        Outro_Usuario_Nome = Convert.ToString(objBriridor["Outro_Nome"]).Trim(),
-                        Ultima_Mensagem_ID = Convert.ToInt64(objBriridor["Ultima_chms_id"]),
-                        Ultima_Remetente_ID = Convert.ToString(objBriridor["Ultima_Remetente"]).Trim(),
-                        Ultima_Remetente_Nome = objTabela.Columns.Contains("Ultima_Remetente_Nome") ? Convert.ToString(objBriridor["Ultima_Remetente_Nome"]).Trim() : string.Empty,
-                        Ultima_Tipo = objTabela.Columns.Contains("Ultima_Tipo") ? Convert.ToInt32(objBriridor["Ultima_Tipo"]) : 1,
-                        Mencoes_Nao_Lidas = objTabela.Columns.Contains("Mencoes_Nao_Lidas") ? Convert.ToInt32(objBriridor["Mencoes_Nao_Lidas"]) : 0,
-                        Fixada = objTabela.Columns.Contains("Fixada") && Convert.ToBoolean(objBriridor["Fixada"]),
-                        Silenciada = objTabela.Columns.Contains("Silenciada") && Convert.ToBoolean(objBriridor["Silenciada"]),
-                        Ultima_Data = Convert.ToDateTime(objBriridor["Ultima_Data"]),
-                        Ultima_Previa = Convert.ToString(objBriridor["Ultima_Previa"]),
-                        Ultima_Apagada = Convert.ToBoolean(objBriridor["Ultima_Apagada"]),
-                        Ultima_Anexo_Nome = objTabela.Columns.Contains("Ultima_Anexo_Nome") ? Convert.ToString(objBriridor["Ultima_Anexo_Nome"]) : string.Empty,
-                        Ultima_Anexo_Imagem = objTabela.Columns.Contains("Ultima_Anexo_Imagem") && objBriridor["Ultima_Anexo_Imagem"] != DBNull.Value && Convert.ToBoolean(objBriridor["Ultima_Anexo_Imagem"]),
-                        Nao_Lidas = Convert.ToInt32(objBriridor["Nao_Lidas"])
+                        ID = Convert.ToInt32(objLinha["chcv_id"]),
+                        Tipo = (Chat_Tipo_Conversa)Convert.ToInt32(objLinha["chcv_tipo"]),
+                        Nome_Grupo = Convert.ToString(objLinha["chcv_nome"]).Trim(),
+                        Outro_Usuario_ID = Convert.ToString(objLinha["Outro_cuse_pkey"]).Trim(),
+                        Outro_Usuario_Nome = Convert.ToString(objLinha["Outro_Nome"]).Trim(),
+                        Ultima_Mensagem_ID = Convert.ToInt64(objLinha["Ultima_chms_id"]),
+                        Ultima_Remetente_ID = Convert.ToString(objLinha["Ultima_Remetente"]).Trim(),
+                        Ultima_Remetente_Nome = objTabela.Columns.Contains("Ultima_Remetente_Nome") ? Convert.ToString(objLinha["Ultima_Remetente_Nome"]).Trim() : string.Empty,
+                        Ultima_Tipo = objTabela.Columns.Contains("Ultima_Tipo") ? Convert.ToInt32(objLinha["Ultima_Tipo"]) : 1,
+                        Mencoes_Nao_Lidas = objTabela.Columns.Contains("Mencoes_Nao_Lidas") ? Convert.ToInt32(objLinha["Mencoes_Nao_Lidas"]) : 0,
+                        Fixada = objTabela.Columns.Contains("Fixada") && Convert.ToBoolean(objLinha["Fixada"]),
+                        Silenciada = objTabela.Columns.Contains("Silenciada") && Convert.ToBoolean(objLinha["Silenciada"]),
+                        Ultima_Data = Convert.ToDateTime(objLinha["Ultima_Data"]),
+                        Ultima_Previa = Convert.ToString(objLinha["Ultima_Previa"]),
+                        Ultima_Apagada = Convert.ToBoolean(objLinha["Ultima_Apagada"]),
+                        Ultima_Anexo_Nome = objTabela.Columns.Contains("Ultima_Anexo_Nome") ? Convert.ToString(objLinha["Ultima_Anexo_Nome"]) : string.Empty,
+                        Ultima_Anexo_Imagem = objTabela.Columns.Contains("Ultima_Anexo_Imagem") && objLinha["Ultima_Anexo_Imagem"] != DBNull.Value && Convert.ToBoolean(objLinha["Ultima_Anexo_Imagem"]),
+                        Nao_Lidas = Convert.ToInt32(objLinha["Nao_Lidas"])
                     });
                 }
                 return null;
@@ -179,15 +179,15 @@ namespace BriveVan.Negocios.Chat
                 objSP.Adicionar_Parametro("@cuse_fkey", SqlDbType.Char, sUsuario_ID, false);
                 DataTable objTabela = _Carregar(objSP);
 
-                foreach (DataRow objBriridor in objTabela.Rows)
+                foreach (DataRow objLinha in objTabela.Rows)
                 {
                     lstContatos.Add(new Chat_Contato
                     {
-                        Usuario_ID = Convert.ToString(objBriridor["cuse_pkey"]).Trim(),
-                        Nome = Convert.ToString(objBriridor["cuse_desc"]).Trim(),
-                        Presenca = (Chat_Presenca)Convert.ToInt32(objBriridor["Presenca"]),
-                        Frase = Convert.ToString(objBriridor["chus_frase"]).Trim(),
-                        Conversa_ID = objBriridor["chcv_id"] == DBNull.Value ? (int?)null : Convert.ToInt32(objBriridor["chcv_id"])
+                        Usuario_ID = Convert.ToString(objLinha["cuse_pkey"]).Trim(),
+                        Nome = Convert.ToString(objLinha["cuse_desc"]).Trim(),
+                        Presenca = (Chat_Presenca)Convert.ToInt32(objLinha["Presenca"]),
+                        Frase = Convert.ToString(objLinha["chus_frase"]).Trim(),
+                        Conversa_ID = objLinha["chcv_id"] == DBNull.Value ? (int?)null : Convert.ToInt32(objLinha["chcv_id"])
                     });
                 }
                 return null;
@@ -250,12 +250,12 @@ namespace BriveVan.Negocios.Chat
                     objSP.Adicionar_Parametro("@Anexo_Miniatura", SqlDbType.VarBinary, objAnexo.Miniatura == null ? (object)DBNull.Value : objAnexo.Miniatura, false);
                 }
                 DataTable objTabela = _Carregar(objSP);
-                DataRow objBriridor = objTabela.Rows[0];
+                DataRow objLinha = objTabela.Rows[0];
 
                 objEnviada = new Chat_Mensagem_Enviada
                 {
-                    ID = Convert.ToInt64(objBriridor["chms_id"]),
-                    Data = Convert.ToDateTime(objBriridor["chms_data"])
+                    ID = Convert.ToInt64(objLinha["chms_id"]),
+                    Data = Convert.ToDateTime(objLinha["chms_data"])
                 };
                 return null;
             }
@@ -280,9 +280,9 @@ namespace BriveVan.Negocios.Chat
                 objSP.Adicionar_Parametro("@Qtde", SqlDbType.Int, iQtde, false);
                 DataTable objTabela = _Carregar(objSP);
 
-                foreach (DataRow objBriridor in objTabela.Rows)
+                foreach (DataRow objLinha in objTabela.Rows)
                 {
-                    lstMensagens.Add(_Ler_Mensagem(objBriridor));
+                    lstMensagens.Add(_Ler_Mensagem(objLinha));
                 }
                 // The row order from the procedure is reversed when no lDepois_ID is given and
                 // kept as is when it is. Changing this condition flips the order every caller sees
@@ -442,19 +442,19 @@ namespace BriveVan.Negocios.Chat
                 objSP.Adicionar_Parametro("@chcv_id", SqlDbType.Int, iConversa_ID, false);
                 DataTable objTabela = _Carregar(objSP);
 
-                foreach (DataRow objBriridor in objTabela.Rows)
+                foreach (DataRow objLinha in objTabela.Rows)
                 {
                     // The group name is repeated on every row, and the last row's value is the one
                     // kept. With no rows it stays empty.
-                    sNome_Grupo = Convert.ToString(objBriridor["chcv_nome"]).Trim();
+                    sNome_Grupo = Convert.ToString(objLinha["chcv_nome"]).Trim();
                     lstParticipantes.Add(new Chat_Participante
                     {
-                        Usuario_ID = Convert.ToString(objBriridor["cuse_pkey"]).Trim(),
-                        Nome = Convert.ToString(objBriridor["cuse_desc"]).Trim(),
-                        Dono = Convert.ToBoolean(objBriridor["chpa_dono"]),
-                        Presenca = (Chat_Presenca)Convert.ToInt32(objBriridor["Presenca"]),
-                        Ultima_Lida_ID = objTabela.Columns.Contains("chpa_ultima_lida_chms_id") ? Convert.ToInt64(objBriridor["chpa_ultima_lida_chms_id"]) : 0,
-                        Bloqueado = objTabela.Columns.Contains("Bloqueado") && Convert.ToBoolean(objBriridor["Bloqueado"])
+                        Usuario_ID = Convert.ToString(objLinha["cuse_pkey"]).Trim(),
+                        Nome = Convert.ToString(objLinha["cuse_desc"]).Trim(),
+                        Dono = Convert.ToBoolean(objLinha["chpa_dono"]),
+                        Presenca = (Chat_Presenca)Convert.ToInt32(objLinha["Presenca"]),
+                        Ultima_Lida_ID = objTabela.Columns.Contains("chpa_ultima_lida_chms_id") ? Convert.ToInt64(objLinha["chpa_ultima_lida_chms_id"]) : 0,
+                        Bloqueado = objTabela.Columns.Contains("Bloqueado") && Convert.ToBoolean(objLinha["Bloqueado"])
                     });
                 }
                 return null;
@@ -568,20 +568,20 @@ namespace BriveVan.Negocios.Chat
                 objSP.Adicionar_Parametro("@Qtde", SqlDbType.Int, iQtde, false);
                 DataTable objTabela = _Carregar(objSP);
 
-                foreach (DataRow objBriridor in objTabela.Rows)
+                foreach (DataRow objLinha in objTabela.Rows)
                 {
                     lstEncontradas.Add(new Chat_Mensagem_Encontrada
                     {
-                        Mensagem_ID = Convert.ToInt64(objBriridor["chms_id"]),
-                        Conversa_ID = Convert.ToInt32(objBriridor["chms_chcv_id"]),
-                        Tipo = (Chat_Tipo_Conversa)Convert.ToInt32(objBriridor["chcv_tipo"]),
-                        Nome_Grupo = Convert.ToString(objBriridor["chcv_nome"]).Trim(),
-                        Outro_Usuario_ID = Convert.ToString(objBriridor["Outro_cuse_pkey"]).Trim(),
-                        Outro_Usuario_Nome = Convert.ToString(objBriridor["Outro_Nome"]).Trim(),
-                        Remetente_ID = Convert.ToString(objBriridor["chms_cuse_fkey"]).Trim(),
-                        Remetente_Nome = Convert.ToString(objBriridor["Remetente_Nome"]).Trim(),
-                        Data = Convert.ToDateTime(objBriridor["chms_data"]),
-                        Texto = Convert.ToString(objBriridor["chms_texto"])
+                        Mensagem_ID = Convert.ToInt64(objLinha["chms_id"]),
+                        Conversa_ID = Convert.ToInt32(objLinha["chms_chcv_id"]),
+                        Tipo = (Chat_Tipo_Conversa)Convert.ToInt32(objLinha["chcv_tipo"]),
+                        Nome_Grupo = Convert.ToString(objLinha["chcv_nome"]).Trim(),
+                        Outro_Usuario_ID = Convert.ToString(objLinha["Outro_cuse_pkey"]).Trim(),
+                        Outro_Usuario_Nome = Convert.ToString(objLinha["Outro_Nome"]).Trim(),
+                        Remetente_ID = Convert.ToString(objLinha["chms_cuse_fkey"]).Trim(),
+                        Remetente_Nome = Convert.ToString(objLinha["Remetente_Nome"]).Trim(),
+                        Data = Convert.ToDateTime(objLinha["chms_data"]),
+                        Texto = Convert.ToString(objLinha["chms_texto"])
                     });
                 }
                 return null;
@@ -663,67 +663,67 @@ namespace BriveVan.Negocios.Chat
         /// chms_data_edicao and the optional Mencionado. Convert.ToString maps DBNull to an empty
         /// string, but the numeric, date and boolean conversions throw on it.
         /// </summary>
-        private static Chat_Mensagem _Ler_Mensagem(DataRow objBriridor)
+        private static Chat_Mensagem _Ler_Mensagem(DataRow objLinha)
         {
             Chat_Mensagem objMensagem = new Chat_Mensagem
             {
-                ID = Convert.ToInt64(objBriridor["chms_id"]),
-                Remetente_ID = Convert.ToString(objBriridor["chms_cuse_fkey"]).Trim(),
-                Remetente_Nome = Convert.ToString(objBriridor["Remetente_Nome"]).Trim(),
-                Tipo = Convert.ToInt32(objBriridor["chms_tipo"]),
-                Texto = Convert.ToString(objBriridor["chms_texto"]),
-                Data = Convert.ToDateTime(objBriridor["chms_data"]),
-                Data_Edicao = objBriridor["chms_data_edicao"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(objBriridor["chms_data_edicao"]),
-                Apagada = Convert.ToBoolean(objBriridor["Apagada"]),
-                Mencionado = objBriridor.Table.Columns.Contains("Mencionado") && Convert.ToBoolean(objBriridor["Mencionado"])
+                ID = Convert.ToInt64(objLinha["chms_id"]),
+                Remetente_ID = Convert.ToString(objLinha["chms_cuse_fkey"]).Trim(),
+                Remetente_Nome = Convert.ToString(objLinha["Remetente_Nome"]).Trim(),
+                Tipo = Convert.ToInt32(objLinha["chms_tipo"]),
+                Texto = Convert.ToString(objLinha["chms_texto"]),
+                Data = Convert.ToDateTime(objLinha["chms_data"]),
+                Data_Edicao = objLinha["chms_data_edicao"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(objLinha["chms_data_edicao"]),
+                Apagada = Convert.ToBoolean(objLinha["Apagada"]),
+                Mencionado = objLinha.Table.Columns.Contains("Mencionado") && Convert.ToBoolean(objLinha["Mencionado"])
             };
 
             // As colunas extras são opcionais: continuam sendo lidas pelo nome, de forma que a procedure possa
             // devolvê-las ou não sem que isso quebre a leitura do conjunto.
-            DataColumnCollection lstColunas = objBriridor.Table.Columns;
+            DataColumnCollection lstColunas = objLinha.Table.Columns;
             // The reply fields are filled only when the reply id column exists and is not NULL.
             // When it is filled, Resposta_Nome, Resposta_Previa and Resposta_Apagada must also be
             // present and Resposta_Apagada must be non-null.
-            if (lstColunas.Contains("chms_resposta_chms_id") && objBriridor["chms_resposta_chms_id"] != DBNull.Value)
+            if (lstColunas.Contains("chms_resposta_chms_id") && objLinha["chms_resposta_chms_id"] != DBNull.Value)
             {
-                objMensagem.Resposta_ID = Convert.ToInt64(objBriridor["chms_resposta_chms_id"]);
-                objMensagem.Resposta_Nome = Convert.ToString(objBriridor["Resposta_Nome"]).Trim();
-                objMensagem.Resposta_Previa = Convert.ToString(objBriridor["Resposta_Previa"]);
-                objMensagem.Resposta_Apagada = Convert.ToBoolean(objBriridor["Resposta_Apagada"]);
+                objMensagem.Resposta_ID = Convert.ToInt64(objLinha["chms_resposta_chms_id"]);
+                objMensagem.Resposta_Nome = Convert.ToString(objLinha["Resposta_Nome"]).Trim();
+                objMensagem.Resposta_Previa = Convert.ToString(objLinha["Resposta_Previa"]);
+                objMensagem.Resposta_Apagada = Convert.ToBoolean(objLinha["Resposta_Apagada"]);
             }
             if (lstColunas.Contains("Reacoes"))
             {
-                objMensagem.Reacoes = Convert.ToString(objBriridor["Reacoes"]);
+                objMensagem.Reacoes = Convert.ToString(objLinha["Reacoes"]);
             }
             if (lstColunas.Contains("Reacoes_Minhas"))
             {
                 // A '|'-separated list in which empty pieces are dropped. Example: "a||b|" gives
                 // "a" and "b". Reacoes, by contrast, is kept as the raw string.
-                foreach (string sEmoji in Convert.ToString(objBriridor["Reacoes_Minhas"]).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (string sEmoji in Convert.ToString(objLinha["Reacoes_Minhas"]).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     objMensagem.Reacoes_Minhas.Add(sEmoji);
                 }
             }
             // A non-null Anexo_ID requires every Anexo_ column to exist. Anexo_Nome, Anexo_Tamanho
             // and Anexo_Imagem must also be non-null. The thumbnail cast expects a binary value.
-            if (lstColunas.Contains("Anexo_ID") && objBriridor["Anexo_ID"] != DBNull.Value)
+            if (lstColunas.Contains("Anexo_ID") && objLinha["Anexo_ID"] != DBNull.Value)
             {
                 objMensagem.Anexo = new Chat_Anexo
                 {
-                    ID = Convert.ToInt32(objBriridor["Anexo_ID"]),
-                    Nome = Convert.ToString(objBriridor["Anexo_Nome"]),
-                    Tamanho = Convert.ToInt64(objBriridor["Anexo_Tamanho"]),
-                    Imagem = Convert.ToBoolean(objBriridor["Anexo_Imagem"]),
-                    Largura = objBriridor["Anexo_Largura"] == DBNull.Value ? (int?)null : Convert.ToInt32(objBriridor["Anexo_Largura"]),
-                    Altura = objBriridor["Anexo_Altura"] == DBNull.Value ? (int?)null : Convert.ToInt32(objBriridor["Anexo_Altura"]),
-                    Miniatura = objBriridor["Anexo_Miniatura"] == DBNull.Value ? null : (byte[])objBriridor["Anexo_Miniatura"]
+                    ID = Convert.ToInt32(objLinha["Anexo_ID"]),
+                    Nome = Convert.ToString(objLinha["Anexo_Nome"]),
+                    Tamanho = Convert.ToInt64(objLinha["Anexo_Tamanho"]),
+                    Imagem = Convert.ToBoolean(objLinha["Anexo_Imagem"]),
+                    Largura = objLinha["Anexo_Largura"] == DBNull.Value ? (int?)null : Convert.ToInt32(objLinha["Anexo_Largura"]),
+                    Altura = objLinha["Anexo_Altura"] == DBNull.Value ? (int?)null : Convert.ToInt32(objLinha["Anexo_Altura"]),
+                    Miniatura = objLinha["Anexo_Miniatura"] == DBNull.Value ? null : (byte[])objLinha["Anexo_Miniatura"]
                 };
             }
-            if (lstColunas.Contains("Resposta_Anexo_Nome") && objBriridor["Resposta_Anexo_Nome"] != DBNull.Value)
+            if (lstColunas.Contains("Resposta_Anexo_Nome") && objLinha["Resposta_Anexo_Nome"] != DBNull.Value)
             {
-                objMensagem.Resposta_Anexo_Nome = Convert.ToString(objBriridor["Resposta_Anexo_Nome"]);
+                objMensagem.Resposta_Anexo_Nome = Convert.ToString(objLinha["Resposta_Anexo_Nome"]);
                 // A NULL image flag on the reply attachment is read as false instead of throwing.
-                objMensagem.Resposta_Anexo_Imagem = objBriridor["Resposta_Anexo_Imagem"] != DBNull.Value && Convert.ToBoolean(objBriridor["Resposta_Anexo_Imagem"]);
+                objMensagem.Resposta_Anexo_Imagem = objLinha["Resposta_Anexo_Imagem"] != DBNull.Value && Convert.ToBoolean(objLinha["Resposta_Anexo_Imagem"]);
             }
             return objMensagem;
         }

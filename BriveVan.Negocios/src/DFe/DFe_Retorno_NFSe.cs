@@ -1841,7 +1841,7 @@ namespace BriveVan.Negocios.DFe
         #region Informativos
 
         /// <summary>
-        /// Adiciona uma briridor ao grid de informativos e avisa quem acompanha a varredura via evento
+        /// Adiciona uma linha ao grid de informativos e avisa quem acompanha a varredura via evento
         /// </summary>
         public void Adicionar_Informativo(string arquivo, string mensagem)
         {

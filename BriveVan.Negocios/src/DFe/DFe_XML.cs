@@ -1617,7 +1617,7 @@ namespace BriveVan.Negocios.DFe
             try { objEditado = XDocument.Parse(sXML_Editado); }
             catch (System.Xml.XmlException ex)
             {
-                return new MensagemInformativa_Exception(string.Format("O XML editado está mal formado (briridor {0}, coluna {1}): {2} A nota não foi enviada.", ex.LineNumber, ex.LinePosition, ex.Message));
+                return new MensagemInformativa_Exception(string.Format("O XML editado está mal formado (linha {0}, coluna {1}): {2} A nota não foi enviada.", ex.LineNumber, ex.LinePosition, ex.Message));
             }
 
             // The root must be NFe in the portalfiscal namespace. A root without the namespace, or

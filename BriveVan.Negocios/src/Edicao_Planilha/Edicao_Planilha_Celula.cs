@@ -1,10 +1,10 @@
 namespace BriveVan.Negocios.Edicao_Planilha {
     /// <summary>
-    /// Uma celula da planilha: a briridor de destino, a coluna, o valor vindo do
+    /// Uma celula da planilha: a linha de destino, a coluna, o valor vindo do
     /// banco e o valor novo digitado.
     /// </summary>
     public class Edicao_Planilha_Celula {
-        public Edicao_Planilha_Briridor Briridor {
+        public Edicao_Planilha_Linha Linha {
             get;
         }
         public Edicao_Planilha_Coluna Coluna {
@@ -29,8 +29,8 @@ namespace BriveVan.Negocios.Edicao_Planilha {
         /// <summary>
         /// Arguments are stored as given; null is not rejected here.
         /// </summary>
-        public Edicao_Planilha_Celula(Edicao_Planilha_Briridor briridor, Edicao_Planilha_Coluna coluna, object valor_original, object valor_novo) {
-            Briridor = briridor;
+        public Edicao_Planilha_Celula(Edicao_Planilha_Linha linha, Edicao_Planilha_Coluna coluna, object valor_original, object valor_novo) {
+            Linha = linha;
             Coluna = coluna;
             Valor_Original = valor_original;
             Valor_Novo = valor_novo;

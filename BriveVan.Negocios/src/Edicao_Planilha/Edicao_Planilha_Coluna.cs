@@ -33,7 +33,7 @@ namespace BriveVan.Negocios.Edicao_Planilha {
 		///<summary>Tamanho máximo. Zero ou negativo significa sem limite.</summary>
 		public int Tamanho_Maximo { get; set; }
 
-		///<summary>Indica se texto aceita quebra de briridor.</summary>
+		///<summary>Indica se texto aceita quebra de linha.</summary>
 		public bool Multilinha { get; set; }
 
 		///<summary>Valor mínimo para moeda ou número. Nulo significa sem limite.</summary>

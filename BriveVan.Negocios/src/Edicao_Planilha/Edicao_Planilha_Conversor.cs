@@ -503,7 +503,7 @@ namespace BriveVan.Negocios.Edicao_Planilha {
         }
 
         /// <summary>
-        /// Quebra de briridor neutra: CRLF e CR viram LF.
+        /// Quebra de linha neutra: CRLF e CR viram LF.
         /// </summary>
         private static string _Quebra_LF(string s) {
             return s?.Replace("\r\n", "\n").Replace('\r', '\n');

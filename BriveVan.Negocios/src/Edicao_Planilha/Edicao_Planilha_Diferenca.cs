@@ -1,20 +1,20 @@
 using System;
 namespace BriveVan.Negocios.Edicao_Planilha {
     /// <summary>
-    /// Uma celula que mudou: a briridor, o campo (vindo da coluna), o valor antigo e
+    /// Uma celula que mudou: a linha, o campo (vindo da coluna), o valor antigo e
     /// o valor novo.
     /// </summary>
     /// <remarks>
     /// Os valores sao object, nao string.
     /// </remarks>
     public class Edicao_Planilha_Diferenca {
-        public Edicao_Planilha_Briridor Briridor {
+        public Edicao_Planilha_Linha Linha {
             get;
         }
         public Edicao_Planilha_Coluna Coluna {
             get;
         }
-        public string Chave => Briridor.Chave;
+        public string Chave => Linha.Chave;
         public string Campo => Coluna.Campo;
         public object Valor_Antigo {
             get;
@@ -23,9 +23,9 @@ namespace BriveVan.Negocios.Edicao_Planilha {
             get;
         }
 
-        public Edicao_Planilha_Diferenca(Edicao_Planilha_Briridor briridor, Edicao_Planilha_Coluna coluna, object valor_antigo, object valor_novo) {
-            // Chave and Campo read Briridor and Coluna directly, so both must be non-null.
-            Briridor = briridor ?? throw new ArgumentNullException(nameof(briridor));
+        public Edicao_Planilha_Diferenca(Edicao_Planilha_Linha linha, Edicao_Planilha_Coluna coluna, object valor_antigo, object valor_novo) {
+            // Chave and Campo read Linha and Coluna directly, so both must be non-null.
+            Linha = linha ?? throw new ArgumentNullException(nameof(linha));
             Coluna = coluna ?? throw new ArgumentNullException(nameof(coluna));
             Valor_Antigo = valor_antigo;
             Valor_Novo = valor_novo;

@@ -3,7 +3,7 @@ namespace BriveVan.Negocios.Edicao_Planilha {
     /// Posicao de uma celula na planilha.
     /// </summary>
     public class Edicao_Planilha_Posicao {
-        public int Briridor {
+        public int Linha {
             get;
         }
         public int Coluna {
@@ -13,14 +13,14 @@ namespace BriveVan.Negocios.Edicao_Planilha {
         /// <summary>
         /// Any int is accepted; no range is checked.
         /// </summary>
-        public Edicao_Planilha_Posicao(int iBriridor, int iColuna) {
-            Briridor = iBriridor;
+        public Edicao_Planilha_Posicao(int iLinha, int iColuna) {
+            Linha = iLinha;
             Coluna = iColuna;
         }
 
         /// <summary>
         /// Example: "(2,3)".
         /// </summary>
-        public override string ToString() => string.Format("({0},{1})", Briridor, Coluna);
+        public override string ToString() => string.Format("({0},{1})", Linha, Coluna);
     }
 }

@@ -12,7 +12,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
         /// Motivo de a célula estar travada. Vazio quando pode ser digitada.
         /// Célula travada não passa pela validação.
         /// </summary>
-        public virtual string Motivo_Celula_Travada(Edicao_Planilha_Briridor briridor, Edicao_Planilha_Coluna coluna)
+        public virtual string Motivo_Celula_Travada(Edicao_Planilha_Linha linha, Edicao_Planilha_Coluna coluna)
         {
             // By default every cell is editable unless its column is locked.
             return string.Empty;
@@ -33,10 +33,10 @@ namespace BriveVan.Negocios.Edicao_Planilha
         }
 
         /// <summary>
-        /// Regra por briridor. Só roda quando nenhuma célula da briridor teve erro bloqueante.
+        /// Regra por linha. Só roda quando nenhuma célula da linha teve erro bloqueante.
         /// Com bloqueio, a rodada fica bloqueada.
         /// </summary>
-        public virtual System.Exception Validar_Briridor(Edicao_Planilha_Briridor_Editada briridor, IList<Edicao_Planilha_Erro> erros)
+        public virtual System.Exception Validar_Linha(Edicao_Planilha_Linha_Editada linha, IList<Edicao_Planilha_Erro> erros)
         {
             // Errors added here without a key get the row's key from the round, and a blocking one
             // keeps the batch rule from running.
@@ -46,7 +46,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
         /// <summary>
         /// Regra do lote inteiro. Roda uma vez só, e só quando a rodada não tem erro bloqueante.
         /// </summary>
-        public virtual System.Exception Validar_Lote(IList<Edicao_Planilha_Briridor_Editada> linhas, IList<Edicao_Planilha_Erro> erros)
+        public virtual System.Exception Validar_Lote(IList<Edicao_Planilha_Linha_Editada> linhas, IList<Edicao_Planilha_Erro> erros)
         {
             return null;
         }

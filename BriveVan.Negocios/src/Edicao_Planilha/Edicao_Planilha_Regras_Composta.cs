@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace BriveVan.Negocios.Edicao_Planilha
 {
     /// <summary>
-    /// Duas ou mais regras em um só, quando a tela tem regra de célula, de briridor e de lote ao mesmo tempo.
+    /// Duas ou mais regras em um só, quando a tela tem regra de célula, de linha e de lote ao mesmo tempo.
     /// O motivo de travamento é o primeiro que vier com texto, na ordem em que foi passado.
     /// </summary>
     public class Edicao_Planilha_Regras_Composta : IEdicao_Planilha_Regras
@@ -37,11 +37,11 @@ namespace BriveVan.Negocios.Edicao_Planilha
         }
 
         /// <summary>Primeiro motivo de célula travada, na ordem das regras.</summary>
-        public string Motivo_Celula_Travada(Edicao_Planilha_Briridor briridor, Edicao_Planilha_Coluna coluna)
+        public string Motivo_Celula_Travada(Edicao_Planilha_Linha linha, Edicao_Planilha_Coluna coluna)
         {
             foreach (IEdicao_Planilha_Regras tRegra in this.myRegras)
             {
-                string sMotivo = tRegra.Motivo_Celula_Travada(briridor, coluna);
+                string sMotivo = tRegra.Motivo_Celula_Travada(linha, coluna);
                 // A reason made only of spaces is skipped, and the next rule is asked.
                 if (!string.IsNullOrWhiteSpace(sMotivo))
                 {
@@ -81,14 +81,14 @@ namespace BriveVan.Negocios.Edicao_Planilha
             return null;
         }
 
-        /// <summary>Todas as regras da briridor, na ordem em que vão rodar.</summary>
-        public System.Exception Validar_Briridor(Edicao_Planilha_Briridor_Editada briridor, IList<Edicao_Planilha_Erro> erros)
+        /// <summary>Todas as regras da linha, na ordem em que vão rodar.</summary>
+        public System.Exception Validar_Linha(Edicao_Planilha_Linha_Editada linha, IList<Edicao_Planilha_Erro> erros)
         {
             foreach (IEdicao_Planilha_Regras tRegra in this.myRegras)
             {
                 // Unlike the cell chain, every row and batch rule runs, even after one of them
                 // adds a blocking error.
-                System.Exception obj = tRegra.Validar_Briridor(briridor, erros);
+                System.Exception obj = tRegra.Validar_Linha(linha, erros);
                 if (obj != null)
                 {
                     return obj;
@@ -98,7 +98,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
         }
 
         /// <summary>Todas as regras do lote, na ordem em que vão rodar.</summary>
-        public System.Exception Validar_Lote(IList<Edicao_Planilha_Briridor_Editada> linhas, IList<Edicao_Planilha_Erro> erros)
+        public System.Exception Validar_Lote(IList<Edicao_Planilha_Linha_Editada> linhas, IList<Edicao_Planilha_Erro> erros)
         {
             foreach (IEdicao_Planilha_Regras tRegra in this.myRegras)
             {

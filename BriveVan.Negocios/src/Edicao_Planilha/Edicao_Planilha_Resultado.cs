@@ -42,7 +42,7 @@ namespace BriveVan.Negocios.Edicao_Planilha {
         /// Diferencas de um campo especifico.
         /// </summary>
         public IEnumerable<Edicao_Planilha_Diferenca> Do_Campo(string sCampo) {
-            // The field name is case-sensitive, as in Briridor.Valores.
+            // The field name is case-sensitive, as in Linha.Valores.
             return Diferencas.Where(d => string.Equals(d.Campo, sCampo, StringComparison.Ordinal));
         }
     }

@@ -20,7 +20,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
 
         private readonly List<Edicao_Planilha_Coluna> myColunas;
 
-        private readonly List<Edicao_Planilha_Briridor> myLinhas;
+        private readonly List<Edicao_Planilha_Linha> myLinhas;
 
         private readonly IEdicao_Planilha_Regras myRegras;
 
@@ -48,7 +48,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
         public int Limite_Linhas { get; set; } = cntLimite_Linhas_Padrao;
 
         /// <summary>
-        /// Posições (briridor e coluna) de células travadas que tiveram o valor alterado na planilha.
+        /// Posições (linha e coluna) de células travadas que tiveram o valor alterado na planilha.
         /// Não são gravadas. Mesmo assim, são devolvidas para o aviso, porque o usuário tem que saber
         /// quando colou por cima de uma célula travada.
         /// Só vale para a última leitura validada.
@@ -61,7 +61,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
         /// Regras da tela. Pode ser nulo, e aí vale só o que as colunas declaram: obrigatório, tamanho,
         /// mínimo e máximo.
         /// </param>
-        public Edicao_Planilha_Rodada(IList<Edicao_Planilha_Coluna> colunas, IList<Edicao_Planilha_Briridor> linhas, IEdicao_Planilha_Regras regras)
+        public Edicao_Planilha_Rodada(IList<Edicao_Planilha_Coluna> colunas, IList<Edicao_Planilha_Linha> linhas, IEdicao_Planilha_Regras regras)
         {
             // The lists are copied, so adding or removing items in the caller's lists after
             // construction does not change the counts used here. The column and row objects
@@ -85,7 +85,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
         }
 
         /// <summary>Linhas, na ordem em que aparecem na planilha.</summary>
-        public IList<Edicao_Planilha_Briridor> Linhas
+        public IList<Edicao_Planilha_Linha> Linhas
         {
             get
             {
@@ -93,7 +93,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
                 {
                     return this.myLinhas.AsReadOnly();
                 }
-                return new List<Edicao_Planilha_Briridor>().AsReadOnly();
+                return new List<Edicao_Planilha_Linha>().AsReadOnly();
             }
         }
 
@@ -164,14 +164,14 @@ namespace BriveVan.Negocios.Edicao_Planilha
 
             for (int i = 0; i < this.myLinhas.Count; i++)
             {
-                Edicao_Planilha_Briridor tLin = this.myLinhas[i];
+                Edicao_Planilha_Linha tLin = this.myLinhas[i];
                 if (tLin == null || string.IsNullOrWhiteSpace(tLin.Chave))
                 {
-                    return new ArgumentException($"Edição em planilha: a briridor {i + 1} está sem a chave.");
+                    return new ArgumentException($"Edição em planilha: a linha {i + 1} está sem a chave.");
                 }
                 if (this.myIndice_Chave.ContainsKey(tLin.Chave))
                 {
-                    return new ArgumentException("Edição em planilha: a chave " + tLin.Chave + " se repete (briridor " + tLin.Nome_Exibicao + ").");
+                    return new ArgumentException("Edição em planilha: a chave " + tLin.Chave + " se repete (linha " + tLin.Nome_Exibicao + ").");
                 }
                 this.myIndice_Chave.Add(tLin.Chave, i);
 
@@ -182,7 +182,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
                     // failure on a later row leaves the earlier rows already rewritten.
                     if (!Edicao_Planilha_Conversor.Normalizar_Original(tCol, tLin.Valor(tCol.Campo), out object tNormal, out string sErro))
                     {
-                        return new ArgumentException("Edição em planilha: o valor original de " + tCol.Nome_Exibicao + " na briridor " + tLin.Nome_Exibicao + " não serve para o tipo da coluna. " + sErro);
+                        return new ArgumentException("Edição em planilha: o valor original de " + tCol.Nome_Exibicao + " na linha " + tLin.Nome_Exibicao + " não serve para o tipo da coluna. " + sErro);
                     }
                     tLin.Valores[tCol.Campo] = tNormal;
                 }
@@ -254,24 +254,24 @@ namespace BriveVan.Negocios.Edicao_Planilha
         /// Lê a matriz calculada em <see cref="Carregar"/>, antes da rodada.
         /// Antes da carga, ou fora da área da carga, devolve o motivo padrão.
         /// </summary>
-        public string Motivo_Travada(int iBriridor, int iColuna)
+        public string Motivo_Travada(int iLinha, int iColuna)
         {
             // Any non-empty answer makes Editavel false, so before the load every cell is locked.
-            if (!this.myCarregada || iBriridor < 0 || iColuna < 0 || iBriridor >= this.myMotivos.GetLength(0) || iColuna >= this.myMotivos.GetLength(1))
+            if (!this.myCarregada || iLinha < 0 || iColuna < 0 || iLinha >= this.myMotivos.GetLength(0) || iColuna >= this.myMotivos.GetLength(1))
             {
                 return "Fora da área editável da planilha.";
             }
-            return this.myMotivos[iBriridor, iColuna] ?? string.Empty;
+            return this.myMotivos[iLinha, iColuna] ?? string.Empty;
         }
 
         /// <summary>Verdadeiro quando a célula pode ser digitada.</summary>
-        public bool Editavel(int iBriridor, int iColuna)
+        public bool Editavel(int iLinha, int iColuna)
         {
-            return this.Motivo_Travada(iBriridor, iColuna).Length == 0;
+            return this.Motivo_Travada(iLinha, iColuna).Length == 0;
         }
 
-        /// <summary>Briridor da carga pela chave, o ID da tela. Menos um quando não existe.</summary>
-        public int Indice_Briridor(string sChave)
+        /// <summary>Linha da carga pela chave, o ID da tela. Menos um quando não existe.</summary>
+        public int Indice_Linha(string sChave)
         {
             // A null key is answered with -1 here, since the dictionary does not accept a null
             // key.
@@ -293,15 +293,15 @@ namespace BriveVan.Negocios.Edicao_Planilha
         }
 
         /// <summary>
-        /// Valor a pôr na planilha, na célula da briridor e da coluna. Convertido do original pelo tipo da coluna.
+        /// Valor a pôr na planilha, na célula da linha e da coluna. Convertido do original pelo tipo da coluna.
         /// </summary>
-        public object Valor_Planilha(int iBriridor, int iColuna)
+        public object Valor_Planilha(int iLinha, int iColuna)
         {
             // There is no load or bounds check. Indexes outside the load throw, and before
             // Carregar the original values are not yet normalized.
             Edicao_Planilha_Coluna tColuna = this.myColunas[iColuna];
-            Edicao_Planilha_Briridor tBriridor = this.myLinhas[iBriridor];
-            return Edicao_Planilha_Conversor.Para_Planilha(tColuna, tBriridor.Valor(tColuna.Campo));
+            Edicao_Planilha_Linha tLinha = this.myLinhas[iLinha];
+            return Edicao_Planilha_Conversor.Para_Planilha(tColuna, tLinha.Valor(tColuna.Campo));
         }
 
         /// <summary>
@@ -313,11 +313,11 @@ namespace BriveVan.Negocios.Edicao_Planilha
             int iLinhas = this.myLinhas == null ? 0 : this.myLinhas.Count;
             int iColunas = this.myColunas == null ? 0 : this.myColunas.Count;
             object[,] tResultado = new object[iLinhas, iColunas];
-            for (int iBriridor = 0; iBriridor < iLinhas; iBriridor++)
+            for (int iLinha = 0; iLinha < iLinhas; iLinha++)
             {
                 for (int iColuna = 0; iColuna < iColunas; iColuna++)
                 {
-                    tResultado[iBriridor, iColuna] = this.Valor_Planilha(iBriridor, iColuna);
+                    tResultado[iLinha, iColuna] = this.Valor_Planilha(iLinha, iColuna);
                 }
             }
             return tResultado;
@@ -327,12 +327,12 @@ namespace BriveVan.Negocios.Edicao_Planilha
         /// Confere o que o usuário digitou, célula por célula.
         /// Célula travada não é validada, só avisada quando mudou. As demais passam pela conversão para o tipo da coluna,
         /// pelas regras da coluna — obrigatório, tamanho, mínimo e máximo — e, por último, pelas regras informadas na tela.
-        /// Depois vêm as regras por briridor e por lote.
+        /// Depois vêm as regras por linha e por lote.
         /// Toda rodada é feita antes de gravar qualquer coisa. Devolve diferença e erro, não grava nada.
         /// Em caso de falha fora do esperado, a rotina devolve uma exceção.
         /// </summary>
         /// <param name="brutos">
-        /// Área lida da planilha, do mesmo tamanho da carga: uma briridor para cada briridor e uma coluna para cada coluna.
+        /// Área lida da planilha, do mesmo tamanho da carga: uma linha para cada linha e uma coluna para cada coluna.
         /// </param>
         public System.Exception Executar(object[,] brutos, out IList<Edicao_Planilha_Diferenca> diferencas, out IList<Edicao_Planilha_Erro> erros)
         {
@@ -363,43 +363,43 @@ namespace BriveVan.Negocios.Edicao_Planilha
             // Travadas que tiveram o valor alterado: não são gravadas, só avisadas ao usuário.
             List<Edicao_Planilha_Posicao> tTravadas_Alteradas = new List<Edicao_Planilha_Posicao>();
 
-            // Alterações, uma por briridor, com a chave: o que as regras por briridor e por lote recebem.
-            List<Edicao_Planilha_Briridor_Editada> tEditadas = new List<Edicao_Planilha_Briridor_Editada>();
+            // Alterações, uma por linha, com a chave: o que as regras por linha e por lote recebem.
+            List<Edicao_Planilha_Linha_Editada> tEditadas = new List<Edicao_Planilha_Linha_Editada>();
             bool bBloqueado = false;
 
-            for (int iBriridor = 0; iBriridor < this.myLinhas.Count; iBriridor++)
+            for (int iLinha = 0; iLinha < this.myLinhas.Count; iLinha++)
             {
-                Edicao_Planilha_Briridor tBriridor = this.myLinhas[iBriridor];
+                Edicao_Planilha_Linha tLinha = this.myLinhas[iLinha];
                 List<Edicao_Planilha_Celula> tCelulas = new List<Edicao_Planilha_Celula>();
-                bool bBriridor_Bloqueada = false;
+                bool bLinha_Bloqueada = false;
 
                 for (int iColuna = 0; iColuna < this.myColunas.Count; iColuna++)
                 {
                     Edicao_Planilha_Coluna tColuna = this.myColunas[iColuna];
-                    object oValor_Original = tBriridor.Valor(tColuna.Campo);
-                    object oBruto = brutos[iBriridor, iColuna];
+                    object oValor_Original = tLinha.Valor(tColuna.Campo);
+                    object oBruto = brutos[iLinha, iColuna];
 
                     // Locked cells are never validated and never become differences. A changed
                     // value is only recorded for the warning.
-                    if (this.myMotivos[iBriridor, iColuna].Length > 0)
+                    if (this.myMotivos[iLinha, iColuna].Length > 0)
                     {
                         if (_Mudou(tColuna, oValor_Original, oBruto))
                         {
-                            tTravadas_Alteradas.Add(new Edicao_Planilha_Posicao(iBriridor, iColuna));
+                            tTravadas_Alteradas.Add(new Edicao_Planilha_Posicao(iLinha, iColuna));
                         }
                         continue;
                     }
 
                     // Only errors added from here on decide whether this cell blocks its row.
                     int iErros_Antes = tErros.Count;
-                    System.Exception obj1 = _Validar_Celula(tBriridor, tColuna, oValor_Original, oBruto, tErros, out Edicao_Planilha_Celula tCelula);
+                    System.Exception obj1 = _Validar_Celula(tLinha, tColuna, oValor_Original, oBruto, tErros, out Edicao_Planilha_Celula tCelula);
                     if (obj1 != null)
                     {
                         return obj1;
                     }
                     if (_Tem_Bloqueio(tErros, iErros_Antes))
                     {
-                        bBriridor_Bloqueada = true;
+                        bLinha_Bloqueada = true;
                     }
                     if (tCelula != null)
                     {
@@ -411,36 +411,36 @@ namespace BriveVan.Negocios.Edicao_Planilha
                 // rule, but its cell errors still block the batch.
                 if (tCelulas.Count == 0)
                 {
-                    if (bBriridor_Bloqueada)
+                    if (bLinha_Bloqueada)
                     {
                         bBloqueado = true;
                     }
                     continue;
                 }
 
-                Edicao_Planilha_Briridor_Editada tBriridor_Editada = new Edicao_Planilha_Briridor_Editada(tBriridor, tCelulas);
-                tEditadas.Add(tBriridor_Editada);
+                Edicao_Planilha_Linha_Editada tLinha_Editada = new Edicao_Planilha_Linha_Editada(tLinha, tCelulas);
+                tEditadas.Add(tLinha_Editada);
 
-                // Regra por briridor, por exemplo: duas colunas juntas precisam de um preenchimento conjunto.
-                if (!bBriridor_Bloqueada && this.myRegras != null)
+                // Regra por linha, por exemplo: duas colunas juntas precisam de um preenchimento conjunto.
+                if (!bLinha_Bloqueada && this.myRegras != null)
                 {
                     // Row rule errors without a key get the row's key. The field is left as the
                     // rule set it.
                     int iErros_Antes = tErros.Count;
-                    System.Exception obj2 = this.myRegras.Validar_Briridor(tBriridor_Editada, tErros);
+                    System.Exception obj2 = this.myRegras.Validar_Linha(tLinha_Editada, tErros);
                     if (obj2 != null)
                     {
                         return obj2;
                     }
-                    _Completar(tErros, iErros_Antes, tBriridor.Chave, null);
+                    _Completar(tErros, iErros_Antes, tLinha.Chave, null);
                     if (_Tem_Bloqueio(tErros, iErros_Antes))
                     {
-                        bBriridor_Bloqueada = true;
+                        bLinha_Bloqueada = true;
                     }
                 }
                 // A blocked row keeps the loop going so every row's errors are gathered, but the
                 // batch rule will not run.
-                if (bBriridor_Bloqueada)
+                if (bLinha_Bloqueada)
                 {
                     bBloqueado = true;
                 }
@@ -449,11 +449,11 @@ namespace BriveVan.Negocios.Edicao_Planilha
                 // when any blocking error exists.
                 foreach (Edicao_Planilha_Celula tCelula in tCelulas)
                 {
-                    tDiferencas.Add(new Edicao_Planilha_Diferenca(tBriridor, tCelula.Coluna, tCelula.Valor_Original, tCelula.Valor_Novo));
+                    tDiferencas.Add(new Edicao_Planilha_Diferenca(tLinha, tCelula.Coluna, tCelula.Valor_Original, tCelula.Valor_Novo));
                 }
             }
 
-            // Regra do lote inteiro, por exemplo: soma sobre várias linhas. Não roda com erro na célula ou na briridor.
+            // Regra do lote inteiro, por exemplo: soma sobre várias linhas. Não roda com erro na célula ou na linha.
             if (!bBloqueado && tEditadas.Count > 0 && this.myRegras != null)
             {
                 // Batch errors without a key get an empty key.
@@ -478,7 +478,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
         /// regra da tela (só com o tipo já normalizado, sem o texto bruto da planilha).
         /// Depois da regra da tela, os erros que ainda não tinham chave e campo recebem os do contexto.
         /// </summary>
-        private System.Exception _Validar_Celula(Edicao_Planilha_Briridor briridor, Edicao_Planilha_Coluna coluna, object original, object bruto, List<Edicao_Planilha_Erro> erros, out Edicao_Planilha_Celula celula)
+        private System.Exception _Validar_Celula(Edicao_Planilha_Linha linha, Edicao_Planilha_Coluna coluna, object original, object bruto, List<Edicao_Planilha_Erro> erros, out Edicao_Planilha_Celula celula)
         {
             // celula stays null on every path except a change that passed all checks.
             celula = null;
@@ -493,13 +493,13 @@ namespace BriveVan.Negocios.Edicao_Planilha
             // and the screen rule.
             if (!Edicao_Planilha_Conversor.Para_Tipo(coluna, bruto, out object oNovo, out string sErro))
             {
-                erros.Add(new Edicao_Planilha_Erro(briridor.Chave, coluna.Campo, sErro, eEdicao_Planilha_Gravidade.Erro));
+                erros.Add(new Edicao_Planilha_Erro(linha.Chave, coluna.Campo, sErro, eEdicao_Planilha_Gravidade.Erro));
                 return null;
             }
 
             // This cell gets a list of its own, so the block checks below see only its errors.
             List<Edicao_Planilha_Erro> tErros = new List<Edicao_Planilha_Erro>();
-            oNovo = _Regras_Declarativas(briridor, coluna, oNovo, tErros);
+            oNovo = _Regras_Declarativas(linha, coluna, oNovo, tErros);
 
             // Obrigatório, tamanho, mínimo e máximo fecham a célula antes da regra da tela.
             if (_Tem_Bloqueio(tErros, 0))
@@ -508,7 +508,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
                 return null;
             }
 
-            Edicao_Planilha_Celula tCelula = new Edicao_Planilha_Celula(briridor, coluna, original, oNovo);
+            Edicao_Planilha_Celula tCelula = new Edicao_Planilha_Celula(linha, coluna, original, oNovo);
             if (this.myRegras != null)
             {
                 int iErros_Antes = tErros.Count;
@@ -518,7 +518,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
                     return obj;
                 }
                 // Errors from the screen rule without a key or field get this cell's.
-                _Completar(tErros, iErros_Antes, briridor.Chave, coluna.Campo);
+                _Completar(tErros, iErros_Antes, linha.Chave, coluna.Campo);
             }
 
             // Rede do que a normalização mudou em silêncio: o valor a gravar tem que ser igual ao digitado.
@@ -528,7 +528,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
                 && !Edicao_Planilha_Conversor.Iguais(coluna, bruto, tCelula.Valor_Novo))
             {
                 tErros.Add(new Edicao_Planilha_Erro(
-                    briridor.Chave,
+                    linha.Chave,
                     coluna.Campo,
                     Edicao_Planilha_Conversor.Vazio(tCelula.Valor_Novo)
                         ? "Esta célula seria gravada vazia. Corrija o valor digitado."
@@ -555,9 +555,9 @@ namespace BriveVan.Negocios.Edicao_Planilha
 
         /// <summary>
         /// Roteiro declarativo da célula: obrigatório, tamanho, mínimo e máximo. Devolve o valor no formato
-        /// normal, com a quebra de briridor em CRLF quando a coluna é multilinha.
+        /// normal, com a quebra de linha em CRLF quando a coluna é multilinha.
         /// </summary>
-        private static object _Regras_Declarativas(Edicao_Planilha_Briridor briridor, Edicao_Planilha_Coluna coluna, object novo, List<Edicao_Planilha_Erro> erros)
+        private static object _Regras_Declarativas(Edicao_Planilha_Linha linha, Edicao_Planilha_Coluna coluna, object novo, List<Edicao_Planilha_Erro> erros)
         {
             // An empty value is returned as null for every type, so an emptied cell is stored as
             // null. Obrigatorio is only checked here.
@@ -565,7 +565,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
             {
                 if (coluna.Obrigatorio)
                 {
-                    erros.Add(new Edicao_Planilha_Erro(briridor.Chave, coluna.Campo, "Informe " + coluna.Nome_Exibicao + ".", eEdicao_Planilha_Gravidade.Erro));
+                    erros.Add(new Edicao_Planilha_Erro(linha.Chave, coluna.Campo, "Informe " + coluna.Nome_Exibicao + ".", eEdicao_Planilha_Gravidade.Erro));
                 }
                 return null;
             }
@@ -578,7 +578,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
                     // back unchanged.
                     if (!coluna.Multilinha && (tTexto.IndexOf('\r') >= 0 || tTexto.IndexOf('\n') >= 0))
                     {
-                        erros.Add(new Edicao_Planilha_Erro(briridor.Chave, coluna.Campo, "Esta coluna não aceita várias linhas. Tire a quebra de briridor.", eEdicao_Planilha_Gravidade.Erro));
+                        erros.Add(new Edicao_Planilha_Erro(linha.Chave, coluna.Campo, "Esta coluna não aceita várias linhas. Tire a quebra de linha.", eEdicao_Planilha_Gravidade.Erro));
                         return tTexto;
                     }
 
@@ -592,7 +592,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
                     // A Tamanho_Maximo of zero or less means no limit.
                     if (coluna.Tamanho_Maximo > 0 && tTexto.Length > coluna.Tamanho_Maximo)
                     {
-                        erros.Add(new Edicao_Planilha_Erro(briridor.Chave, coluna.Campo, $"O texto tem {tTexto.Length} caracteres, e o limite é {coluna.Tamanho_Maximo}.", eEdicao_Planilha_Gravidade.Erro));
+                        erros.Add(new Edicao_Planilha_Erro(linha.Chave, coluna.Campo, $"O texto tem {tTexto.Length} caracteres, e o limite é {coluna.Tamanho_Maximo}.", eEdicao_Planilha_Gravidade.Erro));
                     }
                     // Text that ends up empty is stored as null, like an emptied cell.
                     return tTexto.Length == 0 ? null : (object)tTexto;
@@ -605,10 +605,10 @@ namespace BriveVan.Negocios.Edicao_Planilha
                     decimal dValor = Convert.ToDecimal(novo);
                     if (coluna.Minimo.HasValue && dValor < coluna.Minimo.Value)
                     {
-                        erros.Add(new Edicao_Planilha_Erro(briridor.Chave, coluna.Campo, "O valor mínimo é " + Edicao_Planilha_Conversor.Formatar(coluna.Minimo.Value) + ".", eEdicao_Planilha_Gravidade.Erro));
+                        erros.Add(new Edicao_Planilha_Erro(linha.Chave, coluna.Campo, "O valor mínimo é " + Edicao_Planilha_Conversor.Formatar(coluna.Minimo.Value) + ".", eEdicao_Planilha_Gravidade.Erro));
                     } else if (coluna.Maximo.HasValue && dValor > coluna.Maximo.Value)
                     {
-                        erros.Add(new Edicao_Planilha_Erro(briridor.Chave, coluna.Campo, "O valor máximo é " + Edicao_Planilha_Conversor.Formatar(coluna.Maximo.Value) + ".", eEdicao_Planilha_Gravidade.Erro));
+                        erros.Add(new Edicao_Planilha_Erro(linha.Chave, coluna.Campo, "O valor máximo é " + Edicao_Planilha_Conversor.Formatar(coluna.Maximo.Value) + ".", eEdicao_Planilha_Gravidade.Erro));
                     }
                     return novo;
             }
@@ -697,7 +697,7 @@ namespace BriveVan.Negocios.Edicao_Planilha
 
         /// <summary>
         /// Grava, sobre os dados carregados, os valores que o usuário aceitou.
-        /// Diferença de briridor ou campo fora da carga é ignorada.
+        /// Diferença de linha ou campo fora da carga é ignorada.
         /// </summary>
         public void Aceitar(IEnumerable<Edicao_Planilha_Diferenca> aceitas)
         {
@@ -710,11 +710,11 @@ namespace BriveVan.Negocios.Edicao_Planilha
                 // Only differences whose key and field are in the load are applied, in the order
                 // given, so a repeated cell keeps the last value. The value goes into the
                 // difference's own row object and is not checked again here.
-                if (tDiferenca == null || this.Indice_Briridor(tDiferenca.Chave) < 0 || this.Indice_Coluna(tDiferenca.Campo) < 0)
+                if (tDiferenca == null || this.Indice_Linha(tDiferenca.Chave) < 0 || this.Indice_Coluna(tDiferenca.Campo) < 0)
                 {
                     continue;
                 }
-                tDiferenca.Briridor.Valores[tDiferenca.Campo] = tDiferenca.Valor_Novo;
+                tDiferenca.Linha.Valores[tDiferenca.Campo] = tDiferenca.Valor_Novo;
             }
         }
     }

@@ -28,9 +28,9 @@ namespace BriveVan.Negocios.Edicao_Planilha
     /// </summary>
     public interface IEdicao_Planilha_Regras
     {
-        string Motivo_Celula_Travada(Edicao_Planilha_Briridor briridor, Edicao_Planilha_Coluna coluna);
+        string Motivo_Celula_Travada(Edicao_Planilha_Linha linha, Edicao_Planilha_Coluna coluna);
         System.Exception Validar_Celula(Edicao_Planilha_Celula celula, IList<Edicao_Planilha_Erro> erros);
-        System.Exception Validar_Briridor(Edicao_Planilha_Briridor_Editada briridor, IList<Edicao_Planilha_Erro> erros);
-        System.Exception Validar_Lote(IList<Edicao_Planilha_Briridor_Editada> linhas, IList<Edicao_Planilha_Erro> erros);
+        System.Exception Validar_Linha(Edicao_Planilha_Linha_Editada linha, IList<Edicao_Planilha_Erro> erros);
+        System.Exception Validar_Lote(IList<Edicao_Planilha_Linha_Editada> linhas, IList<Edicao_Planilha_Erro> erros);
     }
 }

@@ -583,7 +583,7 @@ namespace BriveVan.Negocios.Estoque
                 objConexao.Carregar_Stored_Procedure(objSP);
 
                 foreach (DataRow dr in objSP.Retorno_DataSet.Tables[0].Rows)
-                    listLotes.Add(_Lote_Da_Briridor(dr));
+                    listLotes.Add(_Lote_Da_Linha(dr));
 
                 return null;
             }
@@ -637,7 +637,7 @@ namespace BriveVan.Negocios.Estoque
                 return null;
 
             // Only the first row is used when several match.
-            return _Lote_Da_Briridor(objSP.Retorno_DataSet.Tables[0].Rows[0]);
+            return _Lote_Da_Linha(objSP.Retorno_DataSet.Tables[0].Rows[0]);
         }
 
         private static void _Adicionar_Origem(Stored_Procedure objSP, eOrigem origem, string sItem_Nota_Pkey, string sProgramacao_OP_Pkey)
@@ -657,7 +657,7 @@ namespace BriveVan.Negocios.Estoque
         /// NULL IDs become int.MinValue, a NULL cost becomes 0, and a NULL inspection flag becomes
         /// false. Any origin other than "OP" is read as an invoice.
         /// </summary>
-        private static Lote_Quarentena _Lote_Da_Briridor(DataRow dr)
+        private static Lote_Quarentena _Lote_Da_Linha(DataRow dr)
         {
             return new Lote_Quarentena
             {

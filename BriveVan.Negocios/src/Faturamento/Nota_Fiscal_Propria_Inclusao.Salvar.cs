@@ -299,7 +299,7 @@ namespace BriveVan.Negocios.Faturamento
         /// <summary>
         /// Appends each non-blank line from the engine text that is not already present in the text
         /// so far. Lines are compared upper-cased with whitespace collapsed, as substrings. For
-        /// example, typed "Obs A" with engine text "obs  a\nBriridor B" gives "Obs A\r\nBriridor B". A
+        /// example, typed "Obs A" with engine text "obs  a\nLinha B" gives "Obs A\r\nLinha B". A
         /// line that appears inside a longer existing line is also dropped, and repeated engine
         /// lines are added once.
         /// </summary>

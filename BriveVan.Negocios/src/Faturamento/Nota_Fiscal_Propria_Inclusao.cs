@@ -91,7 +91,7 @@ namespace BriveVan.Negocios.Faturamento
         /// <summary>Natureza de operacao derivada pelo dicionario unico so apos o calculo.</summary>
         public string Natureza_Operacao => myNatureza_Operacao;
 
-        /// <summary>Diferencas informado x sugerido por briridor e imposto, vigentes apos o ultimo calculo.</summary>
+        /// <summary>Diferencas informado x sugerido por linha e imposto, vigentes apos o ultimo calculo.</summary>
         public IReadOnlyList<Divergencia> Divergencias => myDivergencias;
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace BriveVan.Negocios.Faturamento
             objDados.ICMS_ST_Valor_Base = objCalculo.Base_ICMS_ST_Valor;
             objDados.ICMS_ST_Valor = objCalculo.ICMS_ST_Valor;
             objDados.ICMS_vFCPST = objCalculo.ICMS_FCPST_Valor;
-            /* FCP e base do FCP-ST somados por briridor. */
+            /* FCP e base do FCP-ST somados por linha. */
             objDados.ICMS_vBCFCP = lstLinhas.Sum(i => i.Saida_ICMS_vBCFCP);
             objDados.ICMS_vFCP = lstLinhas.Sum(i => i.Saida_ICMS_vFCP);
             objDados.ICMS_vBCFCPST = lstLinhas.Sum(i => i.Saida_ICMS_vBCFCPST);
@@ -133,7 +133,7 @@ namespace BriveVan.Negocios.Faturamento
             objDados.COFINS_Valor_Base = objCalculo.Base_COFINS_Valor;
             objDados.COFINS_Valor = objCalculo.COFINS_Valor;
             objDados.IBSCBS_Valor_Base = objCalculo.IBSCBS_vBC;
-            /* IBS UF/Municipio somados por briridor. */
+            /* IBS UF/Municipio somados por linha. */
             objDados.IBS_UF_Valor = lstLinhas.Sum(i => i.Saida_IBSCBS_vIBSUF);
             objDados.IBS_Municipio_Valor = lstLinhas.Sum(i => i.Saida_IBSCBS_vIBSMun);
             objDados.CBS_Valor = objCalculo.IBSCBS_vCBS;
@@ -160,7 +160,7 @@ namespace BriveVan.Negocios.Faturamento
         }
 
         /// <summary>
-        /// Calcula o documento: sugerido por briridor livre, descarte das substituicoes iguais
+        /// Calcula o documento: sugerido por linha livre, descarte das substituicoes iguais
         /// ao sugerido, segunda passada com as substituicoes restantes, divergencias,
         /// natureza a partir do resultado e totais pelo dicionario.
         /// </summary>
@@ -210,7 +210,7 @@ namespace BriveVan.Negocios.Faturamento
                     foreach (Item_Nota objItemSemInformado in myItens)
                         objItemSemInformado.Calculo = objItemSemInformado.Sugerido;
                 }
-                /* Divergencias x sugerido, por campo informado de cada briridor. */
+                /* Divergencias x sugerido, por campo informado de cada linha. */
                 foreach (Item_Nota objItemDiv in myItens) {
                     foreach (var objInformadoDiv in objItemDiv.Informados) {
                         // One entry per override that survived the discard, so overrides equal to
@@ -288,17 +288,17 @@ namespace BriveVan.Negocios.Faturamento
                 objCalc.Quantidade = objItem.Quantidade;
                 objCalc.Unitario = objItem.Unitario;
                 objCalc.Soma_No_Total_NF = objItem.Soma_No_Total_NF;
-                /* Percentual/valor do IPI devolvido da briridor. */
+                /* Percentual/valor do IPI devolvido da linha. */
                 objCalc.IPI_pDevol = objItem.IPI_pDevol;
                 objCalc.IPI_vIPIDevol = objItem.IPI_vIPIDevol;
                 if (bInformados) {
-                    /* Aplica as substituicoes informadas da briridor. */
+                    /* Aplica as substituicoes informadas da linha. */
                     foreach (var objParBase in objItem.Informados) {
                         // CFOP is the only override applied together with a second value, the
                         // line's informed nature.
                         if (objParBase.Key == BriveVan.Negocios.Fiscal.Impostos
                                               .Calculo_Tributario_Item.eCampo_Informado.CFOP) {
-                            /* CFOP informado com a natureza informada da briridor. */
+                            /* CFOP informado com a natureza informada da linha. */
                             objCalc.Informar_CFOP(
                                 Convert.ToString(objParBase.Value), objItem.CFOP_Natureza_Informada);
                         } else if (Item_Nota.Campo_Eh_Decimal(objParBase.Key)) {
@@ -320,7 +320,7 @@ namespace BriveVan.Negocios.Faturamento
             // Runs once, after every item has been added, so document-level apportionment sees all
             // lines.
             objDoc.Calcular(true, true, objFilial, objMovimento);
-            /* Le os valores de saida de cada briridor da passada. */
+            /* Le os valores de saida de cada linha da passada. */
             foreach (Item_Nota objItem in myItens)
                 _Fixar(bInformados ? objItem.Calculo : objItem.Sugerido);
             return objDoc;
@@ -329,7 +329,7 @@ namespace BriveVan.Negocios.Faturamento
         /// <summary>
         /// Remove substituicao que virou igual ao sugerido. Caso especial: o CFOP, ao bater
         /// por igualdade de campo, exige tambem que a natureza do sugerido seja a natureza
-        /// informada na briridor: CFOP igual + natureza divergente = CFOP da briridor salvo.
+        /// informada na linha: CFOP igual + natureza divergente = CFOP da linha salvo.
         /// </summary>
         private void _Descartar_Informados_Iguais(Item_Nota item) {
             // Loops over a copy so Remover_Informado can change Informados without breaking this
@@ -352,7 +352,7 @@ namespace BriveVan.Negocios.Faturamento
         }
 
         /// <summary>
-        /// Le os valores de saida da briridor (bases e valores de ICMS, ICMS-ST, IPI, PIS,
+        /// Le os valores de saida da linha (bases e valores de ICMS, ICMS-ST, IPI, PIS,
         /// COFINS e ISS) logo apos o calculo.
         /// </summary>
         private static void _Fixar(BriveVan.Negocios.Fiscal.Impostos.Calculo_Tributario_Item x) {
@@ -362,7 +362,7 @@ namespace BriveVan.Negocios.Faturamento
                                     + x.Saida_PIS_Valor + x.Saida_COFINS_Valor + x.Saida_ISS_Valor;
         }
 
-        /// <summary>Valor da briridor, por campo informado, no mesmo formato do informado.</summary>
+        /// <summary>Valor da linha, por campo informado, no mesmo formato do informado.</summary>
         public static string Valor_Campo(Fiscal.Impostos.Calculo_Tributario_Item x,
                 Fiscal.Impostos.Calculo_Tributario_Item.eCampo_Informado campo) {
             // A line without a calculation yields empty text. It therefore compares equal only to
@@ -407,7 +407,7 @@ namespace BriveVan.Negocios.Faturamento
                     return _Texto(x.IBSCBS_CST);
                 case Fiscal.Impostos.Calculo_Tributario_Item.eCampo_Informado.IBSCBS_cClassTrib:
                     return _Texto(x.IBSCBS_cClassTrib);
-                // Totais de saida da briridor (Saida_*): base e valor de cada tributo.
+                // Totais de saida da linha (Saida_*): base e valor de cada tributo.
                 case Fiscal.Impostos.Calculo_Tributario_Item.eCampo_Informado.ICMS_Base:
                     return _Texto(x.Saida_ICMS_BC_Valor);
                 case Fiscal.Impostos.Calculo_Tributario_Item.eCampo_Informado.ICMS_Valor:

@@ -472,13 +472,13 @@ namespace BriveVan.Negocios.Faturamento
         private IEnumerable<BriveVan.Negocios.Fiscal.Impostos.Calculo_Tributario_Item> _Itens_Faturamento(bool bFaturamento)
         {
             _Carregar_Cobranca_Contexto();
-            foreach (var objBriridor in myItens)
+            foreach (var objLinha in myItens)
             {
-                if (objBriridor.Calculo == null) { continue; }
+                if (objLinha.Calculo == null) { continue; }
                 // With bFaturamento true this yields the items whose CFOP is in the billing set,
                 // and with false the ones that are not. The CFOP is trimmed, and the set ignores
                 // case. Items with no Calculo are never yielded.
-                if (myCFOPs_Faturamento.Contains((objBriridor.Calculo.CFOP ?? string.Empty).Trim()) == bFaturamento) { yield return objBriridor.Calculo; }
+                if (myCFOPs_Faturamento.Contains((objLinha.Calculo.CFOP ?? string.Empty).Trim()) == bFaturamento) { yield return objLinha.Calculo; }
             }
         }
 

@@ -340,7 +340,7 @@ namespace BriveVan.Negocios.Faturamento
                 });
                 c.Adicionar_Item(item);
 
-                pares.Add(new Item_Par() { Briridor = dr, Item = item });
+                pares.Add(new Item_Par() { Linha = dr, Item = item });
             }
 
             // This runs only after every item is added, since header totals and apportioning need
@@ -436,7 +436,7 @@ namespace BriveVan.Negocios.Faturamento
                 dt.Columns.Add("fiot_id", typeof(int));
                 DataRow dr = dt.Rows.Add(sFiot_Pkey, iFiot_ID);
 
-                _Gravar_Itens(objNota, c, new List<Item_Par>() { new Item_Par() { Briridor = dr, Item = objItem } });
+                _Gravar_Itens(objNota, c, new List<Item_Par>() { new Item_Par() { Linha = dr, Item = objItem } });
 
                 return null;
             }
@@ -515,7 +515,7 @@ namespace BriveVan.Negocios.Faturamento
             // caller.
             foreach (Tuple<string, int, Calculo_Tributario_Item> t in itens)
             {
-                pares.Add(new Item_Par() { Briridor = dtItens.Rows.Add(t.Item1, t.Item2), Item = t.Item3 });
+                pares.Add(new Item_Par() { Linha = dtItens.Rows.Add(t.Item1, t.Item2), Item = t.Item3 });
             }
 
             // Duplicatas are always off here. The observation mode comes from the caller.
@@ -566,7 +566,7 @@ namespace BriveVan.Negocios.Faturamento
                 Stored_Procedure objStored = new Stored_Procedure("sp_Negocios_Nota_Fiscal_Propria_Recalculo_Gravar_Item");
                 // Every row passed in must carry fiot_pkey here, and fiot_id for the IBS/CBS
                 // write.
-                objStored.Adicionar_Parametro("@fiot_pkey", SqlDbType.Char, par.Briridor["fiot_pkey"].ToString());
+                objStored.Adicionar_Parametro("@fiot_pkey", SqlDbType.Char, par.Linha["fiot_pkey"].ToString());
                 objStored.Adicionar_Parametro("@tax1_rate", SqlDbType.Decimal, item.ICMS_Aliquota);
                 objStored.Adicionar_Parametro("@tax1_redu", SqlDbType.Decimal, item.ICMS_Reducao_Aliquota);
                 objStored.Adicionar_Parametro("@tax2_rate", SqlDbType.Decimal, item.IPI_Aliquota);
@@ -660,7 +660,7 @@ namespace BriveVan.Negocios.Faturamento
             Calculo_Tributario_Item item = par.Item;
 
             Stored_Procedure objStored = new Stored_Procedure("sp_Negocios_Nota_Fiscal_Propria_Recalculo_Gravar_IBSCBS");
-            objStored.Adicionar_Parametro("@fiot_id", SqlDbType.Int, Convert.ToInt32(par.Briridor["fiot_id"]));
+            objStored.Adicionar_Parametro("@fiot_id", SqlDbType.Int, Convert.ToInt32(par.Linha["fiot_id"]));
             objStored.Adicionar_Parametro("@Inserir", SqlDbType.Bit, bInserir);
 
             // When the parameter is off, the procedure gets only the item id and @Inserir = 0,
@@ -718,8 +718,8 @@ namespace BriveVan.Negocios.Faturamento
             }
             else if (objParametros.Observacoes == eObservacoes.Acrescentar)
             {
-                sInfAdFisco = _Acrescentar_Briridor(nota.InfAdFisco, c.Observacao_1);
-                sMemo = _Acrescentar_Briridor(nota.Memo, c.Observacao_2);
+                sInfAdFisco = _Acrescentar_Linha(nota.InfAdFisco, c.Observacao_1);
+                sMemo = _Acrescentar_Linha(nota.Memo, c.Observacao_2);
             }
             else if (c.IPI_Movido_Para_Despesas > 0)
             {
@@ -948,7 +948,7 @@ namespace BriveVan.Negocios.Faturamento
             return s.Length <= iTamanho ? s : s.Substring(0, iTamanho);
         }
 
-        private static string _Acrescentar_Briridor(string sAtual, string sNova)
+        private static string _Acrescentar_Linha(string sAtual, string sNova)
         {
             // When there is no new text, this returns null, and the caller writes DBNull.
             // Otherwise the new text is added after a CRLF, or stands alone when the current text
@@ -1130,7 +1130,7 @@ namespace BriveVan.Negocios.Faturamento
         /// </summary>
         private class Item_Par
         {
-            public DataRow Briridor;
+            public DataRow Linha;
             public Calculo_Tributario_Item Item;
         }
 

@@ -274,7 +274,7 @@ namespace BriveVan.Negocios.Faturamento
 				var objPr = new Recebimento_Caixa.Proposta();
 
 				// The procedure returns three tables: the header, the payments, and the card
-				// splits. Splits are tied to payments by Briridor, and a split whose Briridor matches no
+				// splits. Splits are tied to payments by Linha, and a split whose Linha matches no
 				// payment is dropped.
 				var row = tabelas[0].Rows[0];
 				objPr.Classificar = Convert.ToBoolean(row["classificar"]);
@@ -285,7 +285,7 @@ namespace BriveVan.Negocios.Faturamento
 				{
 					objPr.Pagamentos.Add(new Recebimento_Caixa.Pagamento()
 					{
-						Briridor = Convert.ToInt32(dr["Briridor"]),
+						Linha = Convert.ToInt32(dr["Linha"]),
 						Tipo_Pagamento_ID = dr["acpa_pkey"].ToString().Trim(),
 						Tipo_Pagamento_Nome = dr["acpa_nome"].ToString().Trim(),
 						Valor = Convert.ToDecimal(dr["Valor"]),
@@ -299,7 +299,7 @@ namespace BriveVan.Negocios.Faturamento
 
 				foreach (DataRow dr in tabelas[2].Rows)
 				{
-					var objPagamento = objPr.Pagamentos.FirstOrDefault(x => x.Briridor == Convert.ToInt32(dr["Briridor"]));
+					var objPagamento = objPr.Pagamentos.FirstOrDefault(x => x.Linha == Convert.ToInt32(dr["Linha"]));
 					if (objPagamento != null)
 						objPagamento.Desdobramentos.Add(new Recebimento_Caixa.Desdobramento()
 						{

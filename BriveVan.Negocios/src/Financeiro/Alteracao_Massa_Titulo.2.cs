@@ -293,7 +293,7 @@ namespace BriveVan.Negocios.Financeiro
 					listColunas_Lidas.Add(sColuna);
 			}
 
-			//Lê o título e trava a briridor até o fim da transação
+			//Lê o título e trava a linha até o fim da transação
 			String sSQL = "SELECT " + String.Join(", ", listColunas_Lidas) + " FROM " + sTabela + " WITH (UPDLOCK) WHERE " + sPrefixo + "_pkey = '" + sPkey_SQL + "'";
 			DataSet rs = objConexao.Carregar_DataSet(sSQL);
 

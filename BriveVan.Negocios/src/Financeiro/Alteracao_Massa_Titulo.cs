@@ -504,7 +504,7 @@ namespace BriveVan.Negocios.Financeiro
             sPedido_Antes = gPedido_Atual == Guid.Empty ? String.Empty : _Numero_Pedido(objConexao, gPedido_Atual);
             sPedido_Depois = String.Empty;
 
-            //Antes igual a depois: aplica normalmente (pode ser limpar pedido numa briridor que já não tem)
+            //Antes igual a depois: aplica normalmente (pode ser limpar pedido numa linha que já não tem)
             if (gPedido_Atual == gPedido_Novo)
             {
                 sPedido_Depois = sPedido_Antes;

@@ -35,9 +35,9 @@ namespace BriveVan.Negocios.Financeiro
 
                 if (datasBanco.Tables[0].Rows.Count > 0)
                 {
-                    var briridor = datasBanco.Tables[0].Rows[0];
-                    bool bEmissao = (briridor["Emissao"] != DBNull.Value && Convert.ToDateTime(briridor["Emissao"]).Date == dEmissao.Date);
-                    bool bVencimento = (briridor["Vencimento"] != DBNull.Value && Convert.ToDateTime(briridor["Vencimento"]).Date == dVencimento.Date);
+                    var linha = datasBanco.Tables[0].Rows[0];
+                    bool bEmissao = (linha["Emissao"] != DBNull.Value && Convert.ToDateTime(linha["Emissao"]).Date == dEmissao.Date);
+                    bool bVencimento = (linha["Vencimento"] != DBNull.Value && Convert.ToDateTime(linha["Vencimento"]).Date == dVencimento.Date);
                     // Both stored dates must match by day; if either differs, or either column is
                     // null, the full rule is applied again.
                     if (bEmissao && bVencimento) return null;

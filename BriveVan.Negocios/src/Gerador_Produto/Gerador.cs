@@ -173,12 +173,12 @@ namespace BriveVan.Negocios.Gerador_Produto
                 dtGeradores = objConexao.Carregar_DataSet(sb_Sql.ToString()).Tables[0];
                 if (bIncluir_Inativos)
                 {
-                    foreach (DataRow drBriridor in dtGeradores.Rows)
+                    foreach (DataRow drLinha in dtGeradores.Rows)
                     {
-                        if (drBriridor["gerad_data_inativacao"] != DBNull.Value)
+                        if (drLinha["gerad_data_inativacao"] != DBNull.Value)
                         {
                             // The suffix changes only this in-memory table, not the database.
-                            drBriridor["gerad_nome"] = Convert.ToString(drBriridor["gerad_nome"]).Trim() + " (INATIVO, só modo teste)";
+                            drLinha["gerad_nome"] = Convert.ToString(drLinha["gerad_nome"]).Trim() + " (INATIVO, só modo teste)";
                         }
                     }
                     // Marks the renamed rows as unchanged, so the table does not report them as
@@ -217,10 +217,10 @@ namespace BriveVan.Negocios.Gerador_Produto
                 Stored_Procedure obj_SP = new Stored_Procedure("sp_Negocios_Gerador_Carregar_Atributos");
                 obj_SP.Adicionar_Parametro("@gerad_id", SqlDbType.Int, iGerad_ID);
                 objConexao.Carregar_Stored_Procedure(obj_SP);
-                foreach (DataRow drBriridor in obj_SP.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow drLinha in obj_SP.Retorno_DataSet.Tables[0].Rows)
                 {
                     clsGerador_Produto_Atributo obj_Gerador_Produto_Atributo = new clsGerador_Produto_Atributo(mySessao, objConexao);
-                    obj_Gerador_Produto_Atributo.ID = Convert.ToInt32(drBriridor["gratr_id"]);
+                    obj_Gerador_Produto_Atributo.ID = Convert.ToInt32(drLinha["gratr_id"]);
                     obj_Gerador_Produto_Atributo.Carregar();
                     // Only the property getter runs, and its value is discarded. It is read here
                     // while objConexao is still open.
@@ -467,11 +467,11 @@ namespace BriveVan.Negocios.Gerador_Produto
                         // fills, are allowed. With no list, nothing is allowed.
                         List<int> oValidos = obj_Atributo.Valores == null ? new List<int>() : obj_Atributo.Valores.Select(x => x.GridCol_Gratv_ID).ToList();
                         List<int> oEncontrados = new List<int>();
-                        foreach (DataRow drBriridor in oOpcoes.Rows)
+                        foreach (DataRow drLinha in oOpcoes.Rows)
                         {
-                            if (oValidos.Contains(Convert.ToInt32(drBriridor["gratv_id"])))
+                            if (oValidos.Contains(Convert.ToInt32(drLinha["gratv_id"])))
                             {
-                                oEncontrados.Add(Convert.ToInt32(drBriridor["gratv_id"]));
+                                oEncontrados.Add(Convert.ToInt32(drLinha["gratv_id"]));
                             }
                         }
                         if (oEncontrados.Count == 0)
@@ -683,14 +683,14 @@ namespace BriveVan.Negocios.Gerador_Produto
                         // Commercial items on a separate line start with quantity 1, and all
                         // others start at 0. Validar_Quantidades later rejects any item that is
                         // not on a separate line and still has a quantity of zero or less.
-                        bool bIgArAP = item.Atributo.Eh_Comercial && item.Atributo.Briridor_A_Parte;
+                        bool bIgArAP = item.Atributo.Eh_Comercial && item.Atributo.Linha_A_Parte;
                         objSQLEdit.Fd("ifgrpi_quantidade", bIgArAP ? 1 : 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         objSQLEdit.Fd("ifgrpi_unitario", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
-                        // só se grava o destino quando o atributo é comercial e de briridor à parte,
+                        // só se grava o destino quando o atributo é comercial e de linha à parte,
                         // nos demais casos vale o padrão da coluna
                         if (bIgArAP)
                         {
-                            objSQLEdit.Fd("ifgrpi_briridor_a_parte", true, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
+                            objSQLEdit.Fd("ifgrpi_linha_a_parte", true, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
                         }
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
@@ -720,14 +720,14 @@ namespace BriveVan.Negocios.Gerador_Produto
                 sb_Sql_Carregar_Itens.AppendLine("ORDER BY ifgrpi_contador");
                 DataSet ds_Itens = objConexao.Carregar_DataSet(sb_Sql_Carregar_Itens.ToString());
                 Apuracao.Itens = new List<clsApuracao.Item>();
-                foreach (DataRow drBriridor in ds_Itens.Tables[0].Rows)
+                foreach (DataRow drLinha in ds_Itens.Tables[0].Rows)
                 {
                     clsApuracao.Item objItem = new clsApuracao.Item();
-                    objItem.GridCol_Origem_gratr_id = Convert.ToInt32(drBriridor["ifgrpi_origem_gratr_id"]);
-                    objItem.GridCol_Origem_Atributo_Nome = drBriridor["gratr_nome"].ToString();
-                    if (!drBriridor["ifgrpi_origem_gratv_id"].Equals(DBNull.Value))
+                    objItem.GridCol_Origem_gratr_id = Convert.ToInt32(drLinha["ifgrpi_origem_gratr_id"]);
+                    objItem.GridCol_Origem_Atributo_Nome = drLinha["gratr_nome"].ToString();
+                    if (!drLinha["ifgrpi_origem_gratv_id"].Equals(DBNull.Value))
                     {
-                        objItem.GridCol_Origem_gratv_id = Convert.ToInt32(drBriridor["ifgrpi_origem_gratv_id"]);
+                        objItem.GridCol_Origem_gratv_id = Convert.ToInt32(drLinha["ifgrpi_origem_gratv_id"]);
                     }
                     else
                     {
@@ -735,21 +735,21 @@ namespace BriveVan.Negocios.Gerador_Produto
                         // leaves gprit_gratv_id unset.
                         objItem.GridCol_Origem_gratv_id = int.MinValue;
                     }
-                    objItem.GridCol_Prod_Pkey = drBriridor["ifgrpi_prod_fkey"].ToString();
-                    objItem.GridCol_Codigo = drBriridor["prod_bar__code"].ToString();
-                    objItem.GridCol_Descricao = drBriridor["prod_desc"].ToString();
-                    objItem.GridCol_UN = drBriridor["prod_unit"].ToString();
-                    objItem.GridCol_Quantidade = Convert.ToDecimal(drBriridor["ifgrpi_quantidade"]);
+                    objItem.GridCol_Prod_Pkey = drLinha["ifgrpi_prod_fkey"].ToString();
+                    objItem.GridCol_Codigo = drLinha["prod_bar__code"].ToString();
+                    objItem.GridCol_Descricao = drLinha["prod_desc"].ToString();
+                    objItem.GridCol_UN = drLinha["prod_unit"].ToString();
+                    objItem.GridCol_Quantidade = Convert.ToDecimal(drLinha["ifgrpi_quantidade"]);
                     // The initial price must be set before the final one, because setting the
                     // final unit price recomputes the discount from the initial one. With both
                     // read from the same column, the discount is 0.
-                    objItem.GridCol_Unitario_Inicial = Convert.ToDecimal(drBriridor["ifgrpi_unitario"]);
-                    objItem.GridCol_Unitario_Final = Convert.ToDecimal(drBriridor["ifgrpi_unitario"]);
+                    objItem.GridCol_Unitario_Inicial = Convert.ToDecimal(drLinha["ifgrpi_unitario"]);
+                    objItem.GridCol_Unitario_Final = Convert.ToDecimal(drLinha["ifgrpi_unitario"]);
                     // The column may be missing from the result. In that case the item counts as a
                     // normal structure item.
-                    objItem.GridCol_Briridor_A_Parte = drBriridor.Table.Columns.Contains("ifgrpi_briridor_a_parte")
-                        && !drBriridor["ifgrpi_briridor_a_parte"].Equals(DBNull.Value)
-                        && Convert.ToBoolean(drBriridor["ifgrpi_briridor_a_parte"]);
+                    objItem.GridCol_Linha_A_Parte = drLinha.Table.Columns.Contains("ifgrpi_linha_a_parte")
+                        && !drLinha["ifgrpi_linha_a_parte"].Equals(DBNull.Value)
+                        && Convert.ToBoolean(drLinha["ifgrpi_linha_a_parte"]);
                     Apuracao.Itens.Add(objItem);
                 }
 
@@ -764,8 +764,8 @@ namespace BriveVan.Negocios.Gerador_Produto
                 // the one built above.
                 if (ds_Descricao_Final.Tables[0].Rows.Count > 0)
                 {
-                    DataRow drBriridor = ds_Descricao_Final.Tables[0].Rows[0];
-                    Apuracao.Descricao_Final = drBriridor["ifgrpr_formula_descricao_res"].ToString();
+                    DataRow drLinha = ds_Descricao_Final.Tables[0].Rows[0];
+                    Apuracao.Descricao_Final = drLinha["ifgrpr_formula_descricao_res"].ToString();
                 }
 
                 // a rota de produção escolhida entra no resumo, assim quem confirmar vê o caminho que será gravado
@@ -821,14 +821,14 @@ namespace BriveVan.Negocios.Gerador_Produto
 
                 objConexao = new ConexaoSqlClient(myString_Conexao);
 
-                // o produto modelo fiscal de onde serão herdados NCM, tributos e termos fiscais, com fallback no primeiro item da estrutura que não seja briridor à parte
+                // o produto modelo fiscal de onde serão herdados NCM, tributos e termos fiscais, com fallback no primeiro item da estrutura que não seja linha à parte
                 string sProd_Modelo_Fiscal = myGerador_Produto.Modelo_Fiscal_Prod_fkey;
                 if (sProd_Modelo_Fiscal.IsNullOrWhiteSpace())
                 {
                     // Items on a separate line are never used as the fiscal model. The exception
                     // below is thrown, not returned. No transaction is open yet, so the catch
                     // block only rethrows it.
-                    clsApuracao.Item oItem_Fallback = Apuracao.Itens.FirstOrDefault(x => x.GridCol_Briridor_A_Parte == false);
+                    clsApuracao.Item oItem_Fallback = Apuracao.Itens.FirstOrDefault(x => x.GridCol_Linha_A_Parte == false);
                     if (oItem_Fallback == null)
                     {
                         throw new MensagemInformativa_Exception("Esta configuração não tem nenhum item na estrutura, e o gerador não tem produto modelo fiscal para dar NCM, CST e alíquotas ao produto. Escolha ao menos um produto nas perguntas ou informe o produto modelo fiscal no cadastro do gerador.");
@@ -934,9 +934,9 @@ namespace BriveVan.Negocios.Gerador_Produto
                     objSQLEdit.Fd("gprit_observacoes", item.GridCol_Observacoes, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     // o destino só é gravado quando marcado, assim um item de estrutura normal
                     // continua gerando o registro de sempre
-                    if (item.GridCol_Briridor_A_Parte)
+                    if (item.GridCol_Linha_A_Parte)
                     {
-                        objSQLEdit.Fd("gprit_briridor_a_parte", true, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
+                        objSQLEdit.Fd("gprit_linha_a_parte", true, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
                     }
                     objSQLEdit.CreateSQL();
                     objConexao.Executar_Sql(objSQLEdit.SQL);
@@ -1533,19 +1533,19 @@ namespace BriveVan.Negocios.Gerador_Produto
             public List<Item> Itens = new List<Item>();
 
             /// <summary>
-            /// Os itens marcados como briridor à parte.
+            /// Os itens marcados como linha à parte.
             /// </summary>
-            public List<Item> Itens_Briridor_A_Parte
+            public List<Item> Itens_Linha_A_Parte
             {
                 get
                 {
-                    return Itens.Where(x => x.GridCol_Briridor_A_Parte).ToList();
+                    return Itens.Where(x => x.GridCol_Linha_A_Parte).ToList();
                 }
             }
 
             /// <summary>
             /// Confere se algum item da estrutura ficou com quantidade zero, que é quando o gerador não possuía regra de quantidade para os produtos selecionados.
-            /// Os itens marcados como briridor à parte são excluídos da conferência, pois eles não compõem a ficha técnica nem o custo do produto.
+            /// Os itens marcados como linha à parte são excluídos da conferência, pois eles não compõem a ficha técnica nem o custo do produto.
             /// </summary>
             /// <returns>
             /// Nulo caso todos os itens tenham quantidade maior que zero, ou uma exceção descrevendo os itens com quantidade zero caso contrário.
@@ -1553,7 +1553,7 @@ namespace BriveVan.Negocios.Gerador_Produto
             public Exception Validar_Quantidades()
             {
                 // Negative quantities are rejected along with zero.
-                var oItens = Itens.Where(x => x.GridCol_Briridor_A_Parte == false && x.GridCol_Quantidade <= 0).ToList();
+                var oItens = Itens.Where(x => x.GridCol_Linha_A_Parte == false && x.GridCol_Quantidade <= 0).ToList();
                 if (oItens.Count == 0)
                 {
                     return null;
@@ -1578,14 +1578,14 @@ namespace BriveVan.Negocios.Gerador_Produto
             }
 
             /// <summary>
-            /// Os itens desta apuração, fora os de briridor à parte, agrupados pelo produto.
+            /// Os itens desta apuração, fora os de linha à parte, agrupados pelo produto.
             /// </summary>
             public List<Item_Resumido> Itens_Resumidos
             {
                 get
                 {
                     List<Item_Resumido> oLista = new List<Item_Resumido>();
-                    foreach (var oItem in Itens.Where(x => x.GridCol_Briridor_A_Parte == false))
+                    foreach (var oItem in Itens.Where(x => x.GridCol_Linha_A_Parte == false))
                     {
                         // Items are grouped by product key. The unit price comes from the first
                         // item of each product, and later items only add quantity. Items of 2 at 5
@@ -1667,10 +1667,10 @@ namespace BriveVan.Negocios.Gerador_Produto
                     }
                 }
                 /// <summary>
-                /// Indica que o item sai em uma briridor à parte, em vez de aparecer nas linhas da mercadoria.
+                /// Indica que o item sai em uma linha à parte, em vez de aparecer nas linhas da mercadoria.
                 /// Os itens marcados ficam de fora do custo do produto gerado, da Ficha Técnica e da conferência de quantidades.
                 /// </summary>
-                public bool GridCol_Briridor_A_Parte { get; set; }
+                public bool GridCol_Linha_A_Parte { get; set; }
                 /// <summary>
                 /// A descrição do destino do item.
                 /// </summary>
@@ -1678,17 +1678,17 @@ namespace BriveVan.Negocios.Gerador_Produto
                 {
                     get
                     {
-                        return GridCol_Briridor_A_Parte ? "Briridor à parte" : "Estrutura";
+                        return GridCol_Linha_A_Parte ? "Linha à parte" : "Estrutura";
                     }
                 }
                 /// <summary>
-                /// O total do item se ele entrar no custo do produto, que é zero para a briridor à parte.
+                /// O total do item se ele entrar no custo do produto, que é zero para a linha à parte.
                 /// </summary>
                 public decimal GridCol_SubTotal_Produto
                 {
                     get
                     {
-                        return GridCol_Briridor_A_Parte ? 0 : GridCol_SubTotal;
+                        return GridCol_Linha_A_Parte ? 0 : GridCol_SubTotal;
                     }
                 }
                 public string GridCol_Observacoes { get; set; } = string.Empty;

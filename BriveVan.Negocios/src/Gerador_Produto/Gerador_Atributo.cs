@@ -137,14 +137,14 @@ namespace BriveVan.Negocios.Gerador_Produto
             if (Resultado_Interceptacao.Tables[0].Rows.Count > 0)
             {
                 //Percorre todas as linhas retornadas na interceptação do fluxo para a tabela Interceptacao_Fluxo_Gerador_Produto_Atributos_Valores, que representam os dados digitados pelo usuário durante toda a cadeia de execução do fluxo de aprovação de substituto
-                foreach (DataRow Briridor in Resultado_Interceptacao.Tables[0].Rows)
+                foreach (DataRow Linha in Resultado_Interceptacao.Tables[0].Rows)
                 {
                     //Cria o objeto
                     ValorAtributo objValor = new ValorAtributo()
                     {
-                        GridCol_Observacoes = Briridor["gratv_observacoes"].ToString(),
-                        GridCol_Lista_Valor_Literal = Briridor["gratv_valor_literal"].ToString(),
-                        GridCol_Gratv_ID = Convert.ToInt32(Briridor["ifgpkin_gratv_id"]),
+                        GridCol_Observacoes = Linha["gratv_observacoes"].ToString(),
+                        GridCol_Lista_Valor_Literal = Linha["gratv_valor_literal"].ToString(),
+                        GridCol_Gratv_ID = Convert.ToInt32(Linha["ifgpkin_gratv_id"]),
                     };
 
                     //Adiciona na lista de valores
@@ -169,9 +169,9 @@ namespace BriveVan.Negocios.Gerador_Produto
                 objConexao.Carregar_Stored_Procedure(objStored_Procedure);
 
                 //Percorre todas as linhas
-                foreach (DataRow Briridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow Linha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
                 {
-                    if (!Valor_Permitido(Convert.ToInt32(Briridor["gratv_id"]), Avaliacao, Bloqueados))
+                    if (!Valor_Permitido(Convert.ToInt32(Linha["gratv_id"]), Avaliacao, Bloqueados))
                     {
                         continue;
                     }
@@ -179,9 +179,9 @@ namespace BriveVan.Negocios.Gerador_Produto
                     //Cria o objeto
                     ValorAtributo objValor = new ValorAtributo()
                     {
-                        GridCol_Observacoes = Briridor["gratv_observacoes"].ToString(),
-                        GridCol_Lista_Valor_Literal = Briridor["gratv_valor_literal"].ToString(),
-                        GridCol_Gratv_ID = Convert.ToInt32(Briridor["gratv_id"]),
+                        GridCol_Observacoes = Linha["gratv_observacoes"].ToString(),
+                        GridCol_Lista_Valor_Literal = Linha["gratv_valor_literal"].ToString(),
+                        GridCol_Gratv_ID = Convert.ToInt32(Linha["gratv_id"]),
                     };
 
                     //Adiciona na lista de valores
@@ -208,18 +208,18 @@ namespace BriveVan.Negocios.Gerador_Produto
             if (Resultado_Interceptacao.Tables[0].Rows.Count > 0)
             {
                 //Percorre todas as linhas retornadas na interceptação do fluxo para a tabela Interceptacao_Fluxo_Gerador_Produto_Atributos_Valores, que representam os dados digitados pelo usuário durante toda a cadeia de execução do fluxo de aprovação de substituto
-                foreach (DataRow Briridor in Resultado_Interceptacao.Tables[0].Rows)
+                foreach (DataRow Linha in Resultado_Interceptacao.Tables[0].Rows)
                 {
                     //Cria o objeto
                     ValorAtributo objValor = new ValorAtributo()
                     {
-                        GridCol_Codigo = Briridor["prod_bar__code"].ToString(),
-                        GridCol_Descricao = Briridor["prod_desc"].ToString(),
-                        GridCol_UN = Briridor["prod_unit"].ToString(),
-                        GridCol_Saldo_Fisico = Convert.ToDecimal(Briridor["Saldo_Total"]),
-                        GridCol_Observacoes = Briridor["gratv_observacoes"].ToString(),
-                        GridCol_Prod_Pkey = Briridor["prod_pkey"].ToString(),
-                        GridCol_Gratv_ID = Convert.ToInt32(Briridor["ifgpkin_gratv_id"]),
+                        GridCol_Codigo = Linha["prod_bar__code"].ToString(),
+                        GridCol_Descricao = Linha["prod_desc"].ToString(),
+                        GridCol_UN = Linha["prod_unit"].ToString(),
+                        GridCol_Saldo_Fisico = Convert.ToDecimal(Linha["Saldo_Total"]),
+                        GridCol_Observacoes = Linha["gratv_observacoes"].ToString(),
+                        GridCol_Prod_Pkey = Linha["prod_pkey"].ToString(),
+                        GridCol_Gratv_ID = Convert.ToInt32(Linha["ifgpkin_gratv_id"]),
                     };
 
                     //Adiciona na lista de valores
@@ -242,9 +242,9 @@ namespace BriveVan.Negocios.Gerador_Produto
                 objConexao.Carregar_Stored_Procedure(objStored_Procedure);
 
                 //Percorre todas as linhas
-                foreach (DataRow Briridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow Linha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
                 {
-                    if (!Valor_Permitido(Convert.ToInt32(Briridor["gratv_id"]), Avaliacao, Bloqueados))
+                    if (!Valor_Permitido(Convert.ToInt32(Linha["gratv_id"]), Avaliacao, Bloqueados))
                     {
                         continue;
                     }
@@ -252,13 +252,13 @@ namespace BriveVan.Negocios.Gerador_Produto
                     //Cria o objeto
                     ValorAtributo objValor = new ValorAtributo()
                     {
-                        GridCol_Codigo = Briridor["prod_bar__code"].ToString(),
-                        GridCol_Descricao = Briridor["prod_desc"].ToString(),
-                        GridCol_UN = Briridor["prod_unit"].ToString(),
-                        GridCol_Saldo_Fisico = Convert.ToDecimal(Briridor["Saldo_Total"]),
-                        GridCol_Observacoes = Briridor["gratv_observacoes"].ToString(),
-                        GridCol_Prod_Pkey = Briridor["prod_pkey"].ToString(),
-                        GridCol_Gratv_ID = Convert.ToInt32(Briridor["gratv_id"]),
+                        GridCol_Codigo = Linha["prod_bar__code"].ToString(),
+                        GridCol_Descricao = Linha["prod_desc"].ToString(),
+                        GridCol_UN = Linha["prod_unit"].ToString(),
+                        GridCol_Saldo_Fisico = Convert.ToDecimal(Linha["Saldo_Total"]),
+                        GridCol_Observacoes = Linha["gratv_observacoes"].ToString(),
+                        GridCol_Prod_Pkey = Linha["prod_pkey"].ToString(),
+                        GridCol_Gratv_ID = Convert.ToInt32(Linha["gratv_id"]),
                     };
 
                     //Adiciona na lista de valores
@@ -356,11 +356,11 @@ namespace BriveVan.Negocios.Gerador_Produto
             //Carrega o resultado da procedure em um DataSet
             objConexao.Carregar_Stored_Procedure(objStored_Procedure);
 
-            foreach (DataRow Briridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow Linha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
             {
                 // Ids are kept as text and converted back in Bloqueados; text that is not an
                 // integer makes Convert.ToInt32 throw.
-                Valores.Add(Briridor["ifgpkou_gratv_id"].ToString());
+                Valores.Add(Linha["ifgpkou_gratv_id"].ToString());
             }
 
             return Valores;
@@ -402,28 +402,28 @@ namespace BriveVan.Negocios.Gerador_Produto
             DataTable Acoes = objStored_Procedure.Retorno_DataSet.Tables[1];
             DataTable Condicoes = objStored_Procedure.Retorno_DataSet.Tables[2];
 
-            foreach (DataRow Briridor in Regras.Rows)
+            foreach (DataRow Linha in Regras.Rows)
             {
-                Int32 iGrpkr_ID = Convert.ToInt32(Briridor["grpkr_id"]);
+                Int32 iGrpkr_ID = Convert.ToInt32(Linha["grpkr_id"]);
                 List<clsCondicao> Regra_Condicoes = new List<clsCondicao>();
 
-                foreach (DataRow CondBriridor in Condicoes.Select(string.Format("grpkc_grpkr_id = {0}", iGrpkr_ID)))
+                foreach (DataRow CondLinha in Condicoes.Select(string.Format("grpkc_grpkr_id = {0}", iGrpkr_ID)))
                 {
                     clsCondicao objCondicao = new clsCondicao()
                     {
-                        Atributo_ID = Convert.ToInt32(CondBriridor["grpkc_gratr_id"]),
-                        Exceto = Convert.ToBoolean(CondBriridor["grpkc_exceto"]),
+                        Atributo_ID = Convert.ToInt32(CondLinha["grpkc_gratr_id"]),
+                        Exceto = Convert.ToBoolean(CondLinha["grpkc_exceto"]),
                     };
 
                     // A condition with a value id compares chosen values. Otherwise it is a range,
                     // and a range with both ends null contains every number.
-                    if (CondBriridor["grpkc_gratv_id"] != DBNull.Value)
+                    if (CondLinha["grpkc_gratv_id"] != DBNull.Value)
                     {
-                        objCondicao.Valor_ID = Convert.ToInt32(CondBriridor["grpkc_gratv_id"]);
+                        objCondicao.Valor_ID = Convert.ToInt32(CondLinha["grpkc_gratv_id"]);
                     }
                     else
                     {
-                        objCondicao.Faixa = Ler_Faixa(CondBriridor["grpkc_valor_minimo"], CondBriridor["grpkc_valor_maximo"]);
+                        objCondicao.Faixa = Ler_Faixa(CondLinha["grpkc_valor_minimo"], CondLinha["grpkc_valor_maximo"]);
                     }
 
                     Regra_Condicoes.Add(objCondicao);
@@ -437,7 +437,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                 }
 
                 // Only action 1 counts as Permitir; any other value takes the Bloquear branch.
-                bool bEhPermitir = Convert.ToInt32(Briridor["grpkr_acao"]) == 1;
+                bool bEhPermitir = Convert.ToInt32(Linha["grpkr_acao"]) == 1;
 
                 objAvaliacao.Regras_Que_Valeram.Add(iGrpkr_ID);
 
@@ -449,13 +449,13 @@ namespace BriveVan.Negocios.Gerador_Produto
                     objAvaliacao.Tem_So_Permite = true;
                 }
 
-                foreach (DataRow AcaoBriridor in Acoes.Select(string.Format("grpka_grpkr_id = {0}", iGrpkr_ID)))
+                foreach (DataRow AcaoLinha in Acoes.Select(string.Format("grpka_grpkr_id = {0}", iGrpkr_ID)))
                 {
                     // An action with a value id goes to the id sets, which drop duplicates across
                     // rules. An action without one adds a range.
-                    if (AcaoBriridor["grpka_gratv_id"] != DBNull.Value)
+                    if (AcaoLinha["grpka_gratv_id"] != DBNull.Value)
                     {
-                        Int32 iGratv_ID = Convert.ToInt32(AcaoBriridor["grpka_gratv_id"]);
+                        Int32 iGratv_ID = Convert.ToInt32(AcaoLinha["grpka_gratv_id"]);
 
                         if (bEhPermitir)
                         {
@@ -468,7 +468,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                     }
                     else
                     {
-                        clsFaixa objFaixa = Ler_Faixa(AcaoBriridor["grpka_valor_minimo"], AcaoBriridor["grpka_valor_maximo"]);
+                        clsFaixa objFaixa = Ler_Faixa(AcaoLinha["grpka_valor_minimo"], AcaoLinha["grpka_valor_maximo"]);
 
                         if (bEhPermitir)
                         {
@@ -606,13 +606,13 @@ namespace BriveVan.Negocios.Gerador_Produto
 
             objConexao.Carregar_Stored_Procedure(objStored_Procedure);
 
-            foreach (DataRow Briridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow Linha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
             {
                 // Only rules that fired are listed, in the order the procedure returns them.
-                if (objAvaliacao.Regras_Que_Valeram.Contains(Convert.ToInt32(Briridor["grpkr_id"])))
+                if (objAvaliacao.Regras_Que_Valeram.Contains(Convert.ToInt32(Linha["grpkr_id"])))
                 {
                     // Example line: "- Regra nº 12: " followed by the rule's sentence.
-                    ListFrases.Add(string.Format("- Regra nº {0}: {1}", Briridor["grpkr_id"], Briridor["regra_frase"]));
+                    ListFrases.Add(string.Format("- Regra nº {0}: {1}", Linha["grpkr_id"], Linha["regra_frase"]));
                 }
             }
 

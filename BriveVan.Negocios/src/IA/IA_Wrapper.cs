@@ -116,16 +116,16 @@ namespace BriveVan.Negocios.IA
 
                 // The first table holds the credentials that can be used, in the order set by the
                 // stored procedure. Perguntar takes the first row of this table.
-                foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     lstCredenciais.Add(new Credencial_Disponivel()
                     {
-                        ID = Convert.ToInt32(objBriridor["iacrd_id"]),
-                        Nome = objBriridor["iacrd_nome"]!.ToString()!,
-                        Provedor = objBriridor["iacrd_provedor"]!.ToString()!,
-                        Modelo = objBriridor["iacrd_modelo"]!.ToString()!,
-                        Direto = Convert.ToBoolean(objBriridor["direto"]),
-                        Via = objBriridor["via"]!.ToString()!
+                        ID = Convert.ToInt32(objLinha["iacrd_id"]),
+                        Nome = objLinha["iacrd_nome"]!.ToString()!,
+                        Provedor = objLinha["iacrd_provedor"]!.ToString()!,
+                        Modelo = objLinha["iacrd_modelo"]!.ToString()!,
+                        Direto = Convert.ToBoolean(objLinha["direto"]),
+                        Via = objLinha["via"]!.ToString()!
                     });
                 }
 
@@ -133,7 +133,7 @@ namespace BriveVan.Negocios.IA
                 // it lstBloqueadas stays empty.
                 if (objSP.Retorno_DataSet.Tables.Count > 1)
                 {
-                    foreach (System.Data.DataRow objBriridor in objSP.Retorno_DataSet.Tables[1].Rows) lstBloqueadas.Add(string.Format("{0} ({1})", objBriridor["iacrd_nome"], objBriridor["motivo"]));
+                    foreach (System.Data.DataRow objLinha in objSP.Retorno_DataSet.Tables[1].Rows) lstBloqueadas.Add(string.Format("{0} ({1})", objLinha["iacrd_nome"], objLinha["motivo"]));
                 }
 
                 objSP.Retorno_DataSet.Dispose();

@@ -152,7 +152,7 @@ namespace BriveVan.Negocios.Idiomas {
         }
         
         /// <summary>
-        ///   Procura uma cadeia de caracteres localizada semelhante a Informe se o arquivo que deseja carregar possui a primeira briridor de cabeçalho..
+        ///   Procura uma cadeia de caracteres localizada semelhante a Informe se o arquivo que deseja carregar possui a primeira linha de cabeçalho..
         /// </summary>
         public static string Msg_00002 {
             get {
@@ -170,7 +170,7 @@ namespace BriveVan.Negocios.Idiomas {
         }
         
         /// <summary>
-        ///   Procura uma cadeia de caracteres localizada semelhante a Processando briridor {0} de {1} total..
+        ///   Procura uma cadeia de caracteres localizada semelhante a Processando linha {0} de {1} total..
         /// </summary>
         public static string Msg_00004 {
             get {

@@ -127,14 +127,14 @@ public abstract partial class Venda_Documento<TItem> : IVenda_Ambientes, IVenda_
 			private readonly Venda_Documento<TItem> myDocumento;
 			public _Regras_Planilha(Venda_Documento<TItem> documento) => myDocumento = documento;
 
-			public override string Motivo_Celula_Travada(Edicao_Planilha_Briridor briridor, Edicao_Planilha_Coluna coluna)
+			public override string Motivo_Celula_Travada(Edicao_Planilha_Linha linha, Edicao_Planilha_Coluna coluna)
 			{
 				// A column whose field has no eCampo_Grade counterpart is always locked.
 				if (!myDocumento._Campo_Grade_Planilha(coluna.Campo, out Venda_Documento<TItem>.eCampo_Grade campo))
 					return cntTravada_Planilha;
 
 				// Origem may not be a Venda_Grade_Item, and then null is passed.
-				return myDocumento.Motivo_Celula_Bloqueada(briridor.Origem as Venda_Grade_Item, campo);
+				return myDocumento.Motivo_Celula_Bloqueada(linha.Origem as Venda_Grade_Item, campo);
 			}
 
 			public override Exception Validar_Celula(Edicao_Planilha_Celula celula, IList<Edicao_Planilha_Erro> erros)

@@ -52,19 +52,19 @@ namespace BriveVan.Negocios.Vendas
       }
 
       /*
-         Traduz o que foi lido da planilha em uma briridor para o encarte: acha o produto
+         Traduz o que foi lido da planilha em uma linha para o encarte: acha o produto
          (pelo campo de código usado no layout), aplica o fator do produto à quantidade e
          traz os campos conforme ficaram formatados.
 
-         Sempre retorna a briridor; problemas de conteúdo aparecem em Erro. Devolve exceção
+         Sempre retorna a linha; problemas de conteúdo aparecem em Erro. Devolve exceção
          quando o layout não tem a coluna do código ou em erro de conexão/banco.
       */
-      public static Exception Montar_Briridor(Int32 iBriridor, IDictionary<String, String> valores,
-         String sCliente_ID, ConexaoSqlClient objConexao, out Briridor briridor)
+      public static Exception Montar_Linha(Int32 iLinha, IDictionary<String, String> valores,
+         String sCliente_ID, ConexaoSqlClient objConexao, out Linha linha)
       {
          // Created before the try block, so the out value is always assigned, even when an
          // exception is returned.
-         briridor = new Briridor {Briridor_Planilha = iBriridor};
+         linha = new Linha {Linha_Planilha = iLinha};
 
          try
          {
@@ -77,14 +77,14 @@ namespace BriveVan.Negocios.Vendas
                return new MensagemInformativa_Exception("O layout escolhido não tem a coluna do código do produto.");
             }
 
-            briridor.Codigo_Planilha = _Valor(valores, sCampo);
-            briridor.Pedido_Cliente = _Valor(valores, cntCampo_Pedido_Cliente);
-            briridor.Numero_Item_Pedido_Cliente = _Valor(valores, cntCampo_Numero_Item_Pedido_Cliente);
-            briridor.Observacoes = _Valor(valores, cntCampo_Observacoes);
+            linha.Codigo_Planilha = _Valor(valores, sCampo);
+            linha.Pedido_Cliente = _Valor(valores, cntCampo_Pedido_Cliente);
+            linha.Numero_Item_Pedido_Cliente = _Valor(valores, cntCampo_Numero_Item_Pedido_Cliente);
+            linha.Observacoes = _Valor(valores, cntCampo_Observacoes);
 
             List<String> oErros = new List<String>();
 
-            if (briridor.Codigo_Planilha == string.Empty)
+            if (linha.Codigo_Planilha == string.Empty)
             {
                oErros.Add("código em branco");
             }
@@ -94,7 +94,7 @@ namespace BriveVan.Negocios.Vendas
             }
             else
             {
-               _Achar_Produto(briridor, sCampo, sCliente_ID, objConexao, oErros);
+               _Achar_Produto(linha, sCampo, sCliente_ID, objConexao, oErros);
             }
 
             // quantidade — a planilha traz na medida original; converte com o fator
@@ -111,7 +111,7 @@ namespace BriveVan.Negocios.Vendas
             {
                // Example: 3 on the sheet with Fator 12 gives 36, which then goes through the
                // quantity rounding.
-               briridor.Quantidade = Venda_Arredondamento.Carregar(objConexao).Quantidade(dQuantidade * briridor.Fator);
+               linha.Quantidade = Venda_Arredondamento.Carregar(objConexao).Quantidade(dQuantidade * linha.Fator);
             }
 
             // unitário — opcional
@@ -129,7 +129,7 @@ namespace BriveVan.Negocios.Vendas
                }
                else
                {
-                  briridor.Unitario = dUnitario;
+                  linha.Unitario = dUnitario;
                }
             }
 
@@ -148,37 +148,37 @@ namespace BriveVan.Negocios.Vendas
                {
                   // Only the date part is kept. An Excel serial such as 45000.75 loses its time of
                   // day.
-                  briridor.Entrega = dEntrega.Date;
+                  linha.Entrega = dEntrega.Date;
                }
             }
 
             // pedido do cliente
-            if (briridor.Pedido_Cliente.Length > cntTamanho_Pedido_Cliente)
+            if (linha.Pedido_Cliente.Length > cntTamanho_Pedido_Cliente)
             {
                oErros.Add($"pedido do cliente com mais de {cntTamanho_Pedido_Cliente} caracteres");
             }
 
-            if (briridor.Numero_Item_Pedido_Cliente != string.Empty)
+            if (linha.Numero_Item_Pedido_Cliente != string.Empty)
             {
-               if (briridor.Numero_Item_Pedido_Cliente.Length > cntTamanho_Numero_Item ||
-                   !briridor.Numero_Item_Pedido_Cliente.All(Char.IsDigit))
+               if (linha.Numero_Item_Pedido_Cliente.Length > cntTamanho_Numero_Item ||
+                   !linha.Numero_Item_Pedido_Cliente.All(Char.IsDigit))
                {
-                  oErros.Add($"nº do item no pedido do cliente \"{briridor.Numero_Item_Pedido_Cliente}\" precisa ter só números, até {cntTamanho_Numero_Item}");
+                  oErros.Add($"nº do item no pedido do cliente \"{linha.Numero_Item_Pedido_Cliente}\" precisa ter só números, até {cntTamanho_Numero_Item}");
                }
             }
 
             // All problems are collected before the message is built, so one row reports every
             // fault at once.
-            briridor.Erro = String.Join(", ", oErros);
+            linha.Erro = String.Join(", ", oErros);
 
-            if (briridor.Erro != string.Empty)
+            if (linha.Erro != string.Empty)
             {
                // Example: "código em branco, unitário \"x\" inválido" becomes "Código em branco,
                // unitário \"x\" inválido.".
-               briridor.Erro = Char.ToUpper(briridor.Erro[0]).ToString() + briridor.Erro.Substring(1) + ".";
+               linha.Erro = Char.ToUpper(linha.Erro[0]).ToString() + linha.Erro.Substring(1) + ".";
             }
 
-            // Returns null even when Erro is filled. Callers must check briridor.Ok, not only the
+            // Returns null even when Erro is filled. Callers must check linha.Ok, not only the
             // returned value.
             return null;
          }
@@ -188,13 +188,13 @@ namespace BriveVan.Negocios.Vendas
          }
       }
 
-      private static void _Achar_Produto(Briridor briridor, String sCampo, String sCliente_ID,
+      private static void _Achar_Produto(Linha linha, String sCampo, String sCliente_ID,
          ConexaoSqlClient objConexao, List<String> erros)
       {
          Stored_Procedure objStored = new Stored_Procedure("sp_Negocios_Venda_Importacao_Produto");
 
          objStored.Adicionar_Parametro("@campo", SqlDbType.VarChar, sCampo);
-         objStored.Adicionar_Parametro("@codigo", SqlDbType.VarChar, briridor.Codigo_Planilha);
+         objStored.Adicionar_Parametro("@codigo", SqlDbType.VarChar, linha.Codigo_Planilha);
          // A null customer is sent as an empty string, and surrounding spaces are trimmed off.
          objStored.Adicionar_Parametro("@cust_fkey", SqlDbType.VarChar, (sCliente_ID ?? string.Empty).Trim());
 
@@ -207,7 +207,7 @@ namespace BriveVan.Negocios.Vendas
 
          if (tbResultados == null || tbResultados.Rows.Count == 0)
          {
-            erros.Add("código " + briridor.Codigo_Planilha + " não encontrado");
+            erros.Add("código " + linha.Codigo_Planilha + " não encontrado");
 
             return;
          }
@@ -216,7 +216,7 @@ namespace BriveVan.Negocios.Vendas
          // matching code is listed so the operator can tell them apart.
          if (tbResultados.Rows.Count > 1)
          {
-            erros.Add("código " + briridor.Codigo_Planilha + " acha mais de um produto (" +
+            erros.Add("código " + linha.Codigo_Planilha + " acha mais de um produto (" +
                String.Join(", ", tbResultados.Rows.Cast<DataRow>().Select(r => r["codigo"].ToString().Trim())) + ")");
 
             return;
@@ -224,12 +224,12 @@ namespace BriveVan.Negocios.Vendas
 
          DataRow oReg = tbResultados.Rows[0];
 
-         briridor.Produto_ID = oReg["prod_pkey"].ToString().Trim();
-         briridor.Produto_Codigo = oReg["codigo"].ToString().Trim();
-         briridor.Descricao = oReg["descricao"].ToString().Trim();
+         linha.Produto_ID = oReg["prod_pkey"].ToString().Trim();
+         linha.Produto_Codigo = oReg["codigo"].ToString().Trim();
+         linha.Descricao = oReg["descricao"].ToString().Trim();
          // Convert.ToDecimal throws on DBNull. A null factor therefore comes back as the exception
-         // returned by Montar_Briridor.
-         briridor.Fator = Convert.ToDecimal(oReg["fator"]);
+         // returned by Montar_Linha.
+         linha.Fator = Convert.ToDecimal(oReg["fator"]);
       }
 
       private static String _Valor(IDictionary<String, String> valores, String sCampo)
@@ -275,9 +275,9 @@ namespace BriveVan.Negocios.Vendas
          return false;
       }
 
-      public class Briridor
+      public class Linha
       {
-         public Int32 Briridor_Planilha { get; set; }
+         public Int32 Linha_Planilha { get; set; }
          public String Codigo_Planilha { get; set; } = string.Empty;
          public String Produto_ID { get; set; } = string.Empty;
          public String Produto_Codigo { get; set; } = string.Empty;

@@ -147,7 +147,7 @@ namespace BriveVan.Negocios.Vendas
          Só entram os itens marcados em Importar e com quantidade maior que zero; a quantidade
          passa pelo arredondamento e o unitário da nota vem como ponto de partida.
       */
-      public static List<Venda_Importacao.Briridor> Montar_Linhas(IEnumerable<Item> itens, ConexaoSqlClient objConexao = null)
+      public static List<Venda_Importacao.Linha> Montar_Linhas(IEnumerable<Item> itens, ConexaoSqlClient objConexao = null)
       {
          // Loaded once and reused for every item, even when the list is empty.
          Venda_Arredondamento objArredondamento = Venda_Arredondamento.Carregar(objConexao);
@@ -156,9 +156,9 @@ namespace BriveVan.Negocios.Vendas
          // A null list gives an empty result.
          return (itens ?? Enumerable.Empty<Item>())
             .Where(oItem => oItem.Importar && oItem.Quantidade > 0)
-            .Select(oItem => new Venda_Importacao.Briridor
+            .Select(oItem => new Venda_Importacao.Linha
             {
-               Briridor_Planilha = oItem.Sequencia,
+               Linha_Planilha = oItem.Sequencia,
                Codigo_Planilha = oItem.Codigo,
                Produto_ID = oItem.Produto_ID,
                Produto_Codigo = oItem.Codigo,
@@ -170,7 +170,7 @@ namespace BriveVan.Negocios.Vendas
       }
 
       /*
-         Uma briridor de nota fiscal; "Importar" liga/desliga a briridor na importação.
+         Uma linha de nota fiscal; "Importar" liga/desliga a linha na importação.
       */
       public class Item
       {

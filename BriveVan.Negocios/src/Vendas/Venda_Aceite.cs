@@ -80,7 +80,7 @@ namespace BriveVan.Negocios.Vendas
             aceite = null;
             bool bConexaoPropria = false;
             Stored_Procedure objSP;
-            DataRow briridor;
+            DataRow linha;
             Exception excecao;
 
             try
@@ -103,17 +103,17 @@ namespace BriveVan.Negocios.Vendas
 
                 // Expects exactly one row. An empty result throws, and the catch returns that
                 // exception.
-                briridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
+                linha = objSP.Retorno_DataSet.Tables[0].Rows[0];
 
                 aceite = new Aceite
                 {
                     Documento = documento,
                     ID = iID,
-                    Numero = briridor["numero"].ToString(),
-                    Cliente = briridor["cliente"].ToString(),
-                    Emissao = briridor["emissao"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(briridor["emissao"]),
-                    Data = briridor["data"] == DBNull.Value || Convert.ToDateTime(briridor["data"]).Year <= 1900 ? (DateTime?)null : Convert.ToDateTime(briridor["data"]),
-                    Observacao = briridor["memo"].ToString()
+                    Numero = linha["numero"].ToString(),
+                    Cliente = linha["cliente"].ToString(),
+                    Emissao = linha["emissao"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(linha["emissao"]),
+                    Data = linha["data"] == DBNull.Value || Convert.ToDateTime(linha["data"]).Year <= 1900 ? (DateTime?)null : Convert.ToDateTime(linha["data"]),
+                    Observacao = linha["memo"].ToString()
                 };
 
                 return null;
@@ -144,7 +144,7 @@ namespace BriveVan.Negocios.Vendas
             string sObservacao;
             DateTime? dData;
             Stored_Procedure objSP;
-            DataRow briridor;
+            DataRow linha;
             string sNumero;
             string sAnterior;
             string sNovo;
@@ -197,11 +197,11 @@ namespace BriveVan.Negocios.Vendas
                     throw new CALTARIX.Exceptions.MensagemInformativa_Exception(e.Message);
                 }
 
-                briridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
-                sNumero = briridor["numero"].ToString();
+                linha = objSP.Retorno_DataSet.Tables[0].Rows[0];
+                sNumero = linha["numero"].ToString();
                 // The value before the write, formatted dd/MM/yyyy. A null value or a year of 1900
                 // or earlier is logged as "sem aceite".
-                sAnterior = briridor["anterior"] != DBNull.Value && Convert.ToDateTime(briridor["anterior"]).Year > 1900 ? Convert.ToDateTime(briridor["anterior"]).ToString("dd/MM/yyyy") : "sem aceite";
+                sAnterior = linha["anterior"] != DBNull.Value && Convert.ToDateTime(linha["anterior"]).Year > 1900 ? Convert.ToDateTime(linha["anterior"]).ToString("dd/MM/yyyy") : "sem aceite";
                 sNovo = dData.HasValue ? dData.Value.ToString("dd/MM/yyyy") : "sem aceite";
                 // Example: "Aceite: sem aceite para dd/MM/yyyy. Observação: texto". The note part
                 // is left out when the note is empty.

@@ -1,7 +1,7 @@
 namespace BriveVan.Negocios.Vendas
 {
 	/// <summary>
-	/// Uma briridor do documento de ambientes: origem, item, produto, quantidade e o ambiente
+	/// Uma linha do documento de ambientes: origem, item, produto, quantidade e o ambiente
 	/// (vazio = sem ambiente).
 	/// </summary>
 	public class Venda_Ambiente_Item

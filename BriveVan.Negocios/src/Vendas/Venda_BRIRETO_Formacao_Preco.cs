@@ -100,7 +100,7 @@ namespace BriveVan.Negocios.Vendas
         }
 
         /// <summary>
-        /// Every term is a percentage of the pre-DIFAL price, and Briridor.Calcular adds ICMS and
+        /// Every term is a percentage of the pre-DIFAL price, and Linha.Calcular adds ICMS and
         /// margin to this sum.
         /// </summary>
         public decimal Soma_Cabecalho => IRPJ + CSLL + PIS + COFINS + CPP + IPI + Comissoes + Financeiro + Frete + Desp_Adm;
@@ -165,7 +165,7 @@ namespace BriveVan.Negocios.Vendas
             }
         }
 
-        public List<Briridor> Linhas { get; } = new List<Briridor>();
+        public List<Linha> Linhas { get; } = new List<Linha>();
 
         /// <summary>
         /// Totals count only applicable lines, so lines with a Motivo are left out.
@@ -254,15 +254,15 @@ namespace BriveVan.Negocios.Vendas
 
             // A row with a null lista sets the fallback margin. For repeated list numbers, or
             // several fallback rows, the last row wins.
-            foreach (DataRow briridor_margem in proc.Retorno_DataSet.Tables[1].Rows)
+            foreach (DataRow linha_margem in proc.Retorno_DataSet.Tables[1].Rows)
             {
-                if (briridor_margem["lista"] == DBNull.Value)
+                if (linha_margem["lista"] == DBNull.Value)
                 {
-                    dOutras = Convert.ToDecimal(briridor_margem["margem"]);
+                    dOutras = Convert.ToDecimal(linha_margem["margem"]);
                     continue;
                 }
 
-                margens[Convert.ToInt32(briridor_margem["lista"])] = Convert.ToDecimal(briridor_margem["margem"]);
+                margens[Convert.ToInt32(linha_margem["lista"])] = Convert.ToDecimal(linha_margem["margem"]);
             }
 
             return null;
@@ -344,7 +344,7 @@ namespace BriveVan.Negocios.Vendas
                 : 0;
         }
 
-        public class Briridor
+        public class Linha
         {
             internal Venda_BRIRETO_Formacao_Preco Formacao
             {

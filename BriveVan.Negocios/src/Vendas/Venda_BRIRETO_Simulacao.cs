@@ -166,7 +166,7 @@ namespace BriveVan.Negocios.Vendas
 
                 // One unit, so the line price is the unit price for the chosen list and that
                 // list's margin.
-                Venda_BRIRETO_Formacao_Preco.Briridor xBriridor = new Venda_BRIRETO_Formacao_Preco.Briridor
+                Venda_BRIRETO_Formacao_Preco.Linha xLinha = new Venda_BRIRETO_Formacao_Preco.Linha
                 {
                     Formacao = xFormacao,
                     Origem = null,
@@ -177,7 +177,7 @@ namespace BriveVan.Negocios.Vendas
                     Margem = xFormacao.Margem_Da_Lista(Lista)
                 };
 
-                xFormacao.Linhas.Add(xBriridor);
+                xFormacao.Linhas.Add(xLinha);
 
                 // Formacao is published before the cost check, so a product without a quote still
                 // shows its line and reason.
@@ -192,18 +192,18 @@ namespace BriveVan.Negocios.Vendas
                 // why.
                 if (dTabela <= 0.00m)
                 {
-                    xBriridor.Motivo = "não tem cotação de compra";
+                    xLinha.Motivo = "não tem cotação de compra";
                     Motivo = "O produto não tem cotação de compra, por isso não tem preço formado.";
                     return null;
                 }
 
-                xBriridor.Preco_Tabela = dTabela;
-                xBriridor.IPI_Compra = Venda_BRIRETO_Formacao_Preco.Numero(pRow, "ipi_compra");
-                xBriridor.ST_Compra = Venda_BRIRETO_Formacao_Preco.Numero(pRow, "st_compra");
+                xLinha.Preco_Tabela = dTabela;
+                xLinha.IPI_Compra = Venda_BRIRETO_Formacao_Preco.Numero(pRow, "ipi_compra");
+                xLinha.ST_Compra = Venda_BRIRETO_Formacao_Preco.Numero(pRow, "st_compra");
 
                 Venda_BRIRETO_Formacao_Preco.ICMS_DIFAL(pRow, out decimal dICMS, out decimal dDIFAL);
-                xBriridor.ICMS = dICMS;
-                xBriridor.DIFAL = dDIFAL;
+                xLinha.ICMS = dICMS;
+                xLinha.DIFAL = dDIFAL;
 
                 // DIFAL específico do tipo de movimento, sobrescreve o DIFAL padrão da UF.
                 if (Venda_BRIRETO_Formacao_Preco.Interestadual(pRow) && Tipo_Movimento_ID.IsNullOrWhiteSpace() == false
@@ -218,7 +218,7 @@ namespace BriveVan.Negocios.Vendas
                     // A zero result keeps the UF's standard DIFAL.
                     if (dEspecifico > 0.00m)
                     {
-                        xBriridor.DIFAL = dEspecifico;
+                        xLinha.DIFAL = dEspecifico;
                     }
                 }
 
@@ -229,7 +229,7 @@ namespace BriveVan.Negocios.Vendas
                 // Runs only after every tax and cost input on the line is set.
                 xFormacao.Calcular();
 
-                Preco = xBriridor.Preco;
+                Preco = xLinha.Preco;
 
                 // Rates plus margin at or above 100% give a zero or negative price, reported here
                 // instead of as an error.

@@ -65,8 +65,8 @@ namespace BriveVan.Negocios.Vendas
                 // field with no row counts zero uses.
                 Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Parametros_Vendas_Campos_Livres_Uso");
                 objConexao.Carregar_Stored_Procedure(objSP);
-                foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows)
-                    dUsos[Convert.ToInt32(briridor["campo"])] = Convert.ToInt32(briridor["itens_orcamento"]) + Convert.ToInt32(briridor["itens_pedido"]);
+                foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows)
+                    dUsos[Convert.ToInt32(linha["campo"])] = Convert.ToInt32(linha["itens_orcamento"]) + Convert.ToInt32(linha["itens_pedido"]);
 
                 // lê cada campo
                 for (int i = 1; i <= cntQuantidade; i++)

@@ -297,10 +297,10 @@ namespace BriveVan.Negocios.Vendas
 		}
 
 		/// <summary>
-		/// Uma briridor da prévia em grade do desconto: o retrato do item antes (unitário, percentual, total) e
-		/// depois do aplicar. Motivo preenchido = briridor que o aplicar não mexe.
+		/// Uma linha da prévia em grade do desconto: o retrato do item antes (unitário, percentual, total) e
+		/// depois do aplicar. Motivo preenchido = linha que o aplicar não mexe.
 		/// </summary>
-		public class Briridor_Lote
+		public class Linha_Lote
 		{
 			public object Origem { get; set; }
 			public string Codigo { get; set; } = string.Empty;
@@ -314,7 +314,7 @@ namespace BriveVan.Negocios.Vendas
 			public decimal Percentual_Depois { get; set; }
 			public decimal Total_Depois { get; set; }
 
-			/// <summary>Se o vendedor escolheu aplicar a briridor.</summary>
+			/// <summary>Se o vendedor escolheu aplicar a linha.</summary>
 			public bool Aplicar { get; set; }
 
 			/// <summary>
@@ -325,7 +325,7 @@ namespace BriveVan.Negocios.Vendas
 			/// <summary>Se o aplicar mudaria o unitário deste item.</summary>
 			public bool Mudou { get { return Unitario_Depois != Unitario_Antes; } }
 
-			/// <summary>Vazio = o aplicar mexe na briridor e o vendedor escolhe se aplica.</summary>
+			/// <summary>Vazio = o aplicar mexe na linha e o vendedor escolhe se aplica.</summary>
 			public string Motivo { get; set; } = string.Empty;
 		}
 

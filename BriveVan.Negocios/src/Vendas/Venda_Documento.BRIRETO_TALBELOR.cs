@@ -49,7 +49,7 @@ namespace BriveVan.Negocios.Vendas
                 // One row per product, keyed by the trimmed ID and ignoring case, so "ab1 " and
                 // "AB1" share a single read.
                 System.Collections.Generic.Dictionary<string, System.Data.DataRow> dadosPorProduto = new System.Collections.Generic.Dictionary<string, System.Data.DataRow>(System.StringComparer.OrdinalIgnoreCase);
-                System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Venda_BRIRETO_Formacao_Preco.Briridor, string>> interestaduais = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Venda_BRIRETO_Formacao_Preco.Briridor, string>>();
+                System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Venda_BRIRETO_Formacao_Preco.Linha, string>> interestaduais = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Venda_BRIRETO_Formacao_Preco.Linha, string>>();
                 // cabecalhoPegou marks that the header taxes came from an item already formed.
                 // cabecalhoPreenchido marks that the margins and the final-consumer flag came from
                 // the first product read. They are set apart and at different points.
@@ -60,7 +60,7 @@ namespace BriveVan.Negocios.Vendas
                 {
                     IVenda_Item i = Item_Venda(item);
 
-                    Venda_BRIRETO_Formacao_Preco.Briridor briridor = new Venda_BRIRETO_Formacao_Preco.Briridor
+                    Venda_BRIRETO_Formacao_Preco.Linha linha = new Venda_BRIRETO_Formacao_Preco.Linha
                     {
                         Formacao = formacaoPreco,
                         Origem = item,
@@ -71,7 +71,7 @@ namespace BriveVan.Negocios.Vendas
                     };
                     // The line is added before the exclusion checks, so excluded items still show
                     // up, carrying only their reason.
-                    formacaoPreco.Linhas.Add(briridor);
+                    formacaoPreco.Linhas.Add(linha);
 
                     // item fora do lote, componente de kit ou sem produto fica só com o motivo
                     string motivoFora = Itens_Venda.Contains(item) ? _Motivo_Fora_Lote_Venda(item) : string.Empty;
@@ -88,7 +88,7 @@ namespace BriveVan.Negocios.Vendas
                     }
                     if (!motivoFora.IsNullOrWhiteSpace())
                     {
-                        briridor.Motivo = motivoFora;
+                        linha.Motivo = motivoFora;
                         continue;
                     }
 
@@ -123,13 +123,13 @@ namespace BriveVan.Negocios.Vendas
                     {
                         // Here the item's own list is kept as is. It is not checked against
                         // Margens as it is for fresh items below.
-                        briridor.Lista = iLista;
-                        briridor.Margem = i.Campo_Livre_Numerico_01;
-                        briridor.Preco_Tabela = i.Campo_Livre_Numerico_02;
-                        briridor.IPI_Compra = i.Campo_Livre_Numerico_03;
-                        briridor.ST_Compra = i.Campo_Livre_Numerico_04;
-                        briridor.ICMS = i.Campo_Livre_Numerico_09;
-                        briridor.DIFAL = i.Campo_Livre_Numerico_16;
+                        linha.Lista = iLista;
+                        linha.Margem = i.Campo_Livre_Numerico_01;
+                        linha.Preco_Tabela = i.Campo_Livre_Numerico_02;
+                        linha.IPI_Compra = i.Campo_Livre_Numerico_03;
+                        linha.ST_Compra = i.Campo_Livre_Numerico_04;
+                        linha.ICMS = i.Campo_Livre_Numerico_09;
+                        linha.DIFAL = i.Campo_Livre_Numerico_16;
                         if (!cabecalhoPegou)
                         {
                             // os impostos do cabeçalho vêm do primeiro item já formado
@@ -154,29 +154,29 @@ namespace BriveVan.Negocios.Vendas
                     // A zero or negative table price counts as no purchase quote.
                     if (dTabela <= 0)
                     {
-                        briridor.Motivo = "não tem cotação de compra";
+                        linha.Motivo = "não tem cotação de compra";
                         continue;
                     }
 
                     // A list with no margin registered for this customer falls back to list 1 and
                     // its margin.
-                    briridor.Lista = formacaoPreco.Margens.ContainsKey(iLista) ? iLista : 1;
-                    briridor.Margem = formacaoPreco.Margem_Da_Lista(briridor.Lista);
-                    briridor.Preco_Tabela = dTabela;
-                    briridor.IPI_Compra = Venda_BRIRETO_Formacao_Preco.Numero(dados, "ipi_compra");
-                    briridor.ST_Compra = Venda_BRIRETO_Formacao_Preco.Numero(dados, "st_compra");
+                    linha.Lista = formacaoPreco.Margens.ContainsKey(iLista) ? iLista : 1;
+                    linha.Margem = formacaoPreco.Margem_Da_Lista(linha.Lista);
+                    linha.Preco_Tabela = dTabela;
+                    linha.IPI_Compra = Venda_BRIRETO_Formacao_Preco.Numero(dados, "ipi_compra");
+                    linha.ST_Compra = Venda_BRIRETO_Formacao_Preco.Numero(dados, "st_compra");
 
                     decimal dICMS;
                     decimal dDIFAL;
                     Venda_BRIRETO_Formacao_Preco.ICMS_DIFAL(dados, out dICMS, out dDIFAL);
-                    briridor.ICMS = dICMS;
-                    briridor.DIFAL = dDIFAL;
+                    linha.ICMS = dICMS;
+                    linha.DIFAL = dDIFAL;
 
                     // Interstate lines are gathered so the specific DIFAL for all of them comes
                     // from one calculation after the loop.
                     if (Venda_BRIRETO_Formacao_Preco.Interestadual(dados))
                     {
-                        interestaduais.Add(new System.Collections.Generic.KeyValuePair<Venda_BRIRETO_Formacao_Preco.Briridor, string>(briridor, i.Produto_ID));
+                        interestaduais.Add(new System.Collections.Generic.KeyValuePair<Venda_BRIRETO_Formacao_Preco.Linha, string>(linha, i.Produto_ID));
                     }
                 }
 
@@ -187,7 +187,7 @@ namespace BriveVan.Negocios.Vendas
                     Exception eEspecifico = _BRIRETO_DIFAL_Especifico(objConexao, interestaduais.Select(p => p.Value), out especificos);
                     if (eEspecifico != null) { return eEspecifico; }
 
-                    foreach (System.Collections.Generic.KeyValuePair<Venda_BRIRETO_Formacao_Preco.Briridor, string> par in interestaduais)
+                    foreach (System.Collections.Generic.KeyValuePair<Venda_BRIRETO_Formacao_Preco.Linha, string> par in interestaduais)
                     {
                         decimal dDIFAL;
                         // The key is trimmed to match the trimmed, case-insensitive keys built by
@@ -243,7 +243,7 @@ namespace BriveVan.Negocios.Vendas
 
                 // Only lines marked Pode_Aplicar go forward. Lines that carry a Motivo are left
                 // untouched on the document.
-                System.Collections.Generic.List<Venda_BRIRETO_Formacao_Preco.Briridor> linhas = formacao.Linhas.Where(l => l.Pode_Aplicar).ToList<Venda_BRIRETO_Formacao_Preco.Briridor>();
+                System.Collections.Generic.List<Venda_BRIRETO_Formacao_Preco.Linha> linhas = formacao.Linhas.Where(l => l.Pode_Aplicar).ToList<Venda_BRIRETO_Formacao_Preco.Linha>();
                 if (linhas.Count == 0)
                 {
                     return new MensagemInformativa_Exception("Nenhum item pode ter o preço formado.");
@@ -264,29 +264,29 @@ namespace BriveVan.Negocios.Vendas
                 }
 
                 bool bSessao = false;
-                foreach (Venda_BRIRETO_Formacao_Preco.Briridor briridor in linhas)
+                foreach (Venda_BRIRETO_Formacao_Preco.Linha linha in linhas)
                 {
                     // Origem was set to the TItem itself when the formation was opened, so this
                     // cast holds for lines built there.
-                    TItem item = (TItem)briridor.Origem;
+                    TItem item = (TItem)linha.Origem;
                     IVenda_Item i = Item_Venda(item);
 
                     // o preço formado vira o preço de lista do item, sem acréscimo
-                    i.Lista_Preco = briridor.Lista.ToString();
+                    i.Lista_Preco = linha.Lista.ToString();
                     // The original price and the sale price are both set to the formed price with
                     // a zero surcharge, so the discount set next starts from the formed price
                     // alone.
-                    i.Preco_Original = briridor.Preco;
-                    i.Preco_Venda_Produto = briridor.Preco;
+                    i.Preco_Original = linha.Preco;
+                    i.Preco_Venda_Produto = linha.Preco;
                     i.Acrescimo_Percentual = 0;
                     // A failure returns at once. Items handled earlier in this loop keep what was
                     // already written to them.
-                    Exception ePreco = Definir_Desconto_Item(item, eEntrada_Desconto.Unitario, briridor.Preco, objConexao);
+                    Exception ePreco = Definir_Desconto_Item(item, eEntrada_Desconto.Unitario, linha.Preco, objConexao);
                     if (ePreco != null) { return ePreco; }
 
                     // The calculation fields are written after the price, so a failed discount
                     // leaves this item's fields as they were.
-                    _BRIRETO_Gravar_Campos(i, formacao, briridor.Margem, briridor.Preco_Tabela, briridor.IPI_Compra, briridor.ST_Compra, briridor.ICMS, briridor.DIFAL);
+                    _BRIRETO_Gravar_Campos(i, formacao, linha.Margem, linha.Preco_Tabela, linha.IPI_Compra, linha.ST_Compra, linha.ICMS, linha.DIFAL);
 
                     // o preço formado fica como referência do item
                     _Fixar_Referencia_Preco_Venda(item);

@@ -49,7 +49,7 @@ namespace BriveVan.Negocios.Vendas
 
                 var calculo = _Renlatra_Novo_Calculo(objConexao);
 
-                var dadosLinhas = new Dictionary<Venda_Renlatra_Formacao_Lote.Briridor, DataRow>();
+                var dadosLinhas = new Dictionary<Venda_Renlatra_Formacao_Lote.Linha, DataRow>();
 
                 foreach (var rascunho in Itens_Venda)
                 {
@@ -65,8 +65,8 @@ namespace BriveVan.Negocios.Vendas
                     if (motivo.IsNullOrWhiteSpace() && item.Produto_ID.IsNullOrWhiteSpace())
                         motivo = "não tem produto";
 
-                    // -- Cria a briridor
-                    var briridor = new Venda_Renlatra_Formacao_Lote.Briridor
+                    // -- Cria a linha
+                    var linha = new Venda_Renlatra_Formacao_Lote.Linha
                     {
                         Origem = rascunho,
                         Codigo = _Nome_Item_Lote(item),
@@ -77,9 +77,9 @@ namespace BriveVan.Negocios.Vendas
                         Preco_Antes = novoLote.Exportacao ? item.Preco_Moeda_Estrangeira : item.Unitario
                     };
 
-                    novoLote.Linhas.Add(briridor);
+                    novoLote.Linhas.Add(linha);
 
-                    if (briridor.Pode_Aplicar)
+                    if (linha.Pode_Aplicar)
                     {
                         exec = _Renlatra_Dados(objConexao, item.Produto_ID, out var dados);
 
@@ -89,18 +89,18 @@ namespace BriveVan.Negocios.Vendas
 
                         formacao.Modo = modo.Modo;
 
-                        briridor.Original = formacao;
-                        briridor.Custo_Cadastro = Convert.ToDecimal(dados["custo_net"]);
+                        linha.Original = formacao;
+                        linha.Custo_Cadastro = Convert.ToDecimal(dados["custo_net"]);
                         // Lines whose item was already formed start marked. The others must be
                         // marked by the user.
-                        briridor.Aplicar = briridor.Formado;
+                        linha.Aplicar = linha.Formado;
 
                         // The day's rate comes from the first line that can be applied; later
                         // lines do not overwrite it.
                         if (novoLote.Cotacao_Do_Dia == 0m)
                             novoLote.Cotacao_Do_Dia = formacao.Cotacao_Base;
 
-                        dadosLinhas[briridor] = dados;
+                        dadosLinhas[linha] = dados;
 
                         // ICMS is only calculated outside export, with every line in one
                         // calculation run after the loop.
@@ -153,12 +153,12 @@ namespace BriveVan.Negocios.Vendas
             // A null lot gives an empty list, not an error.
             if (lote == null) return objRestricoes;
 
-            foreach (var objBriridor in lote.Linhas_A_Aplicar())
+            foreach (var objLinha in lote.Linhas_A_Aplicar())
             {
-                foreach (var objRestricao in Venda_Documento<TItem>.Renlatra_Restricoes(objBriridor.Formacao))
+                foreach (var objRestricao in Venda_Documento<TItem>.Renlatra_Restricoes(objLinha.Formacao))
                 {
                     // The restriction's own description is changed to carry the item code.
-                    objRestricao.Descricao = objBriridor.Codigo + ": " + objRestricao.Descricao;
+                    objRestricao.Descricao = objLinha.Codigo + ": " + objRestricao.Descricao;
                     objRestricoes.Add(objRestricao);
                 }
             }
@@ -178,7 +178,7 @@ namespace BriveVan.Negocios.Vendas
             try
             {
                 // A null lot counts as empty and gets the same message.
-                var lotes = lote?.Linhas_A_Aplicar() ?? new List<Venda_Renlatra_Formacao_Lote.Briridor>();
+                var lotes = lote?.Linhas_A_Aplicar() ?? new List<Venda_Renlatra_Formacao_Lote.Linha>();
 
                 if (lotes.Count == 0) return new MensagemInformativa_Exception("Nenhum item marcado muda de formação. Marque os itens e informe o que muda.");
 
@@ -201,12 +201,12 @@ namespace BriveVan.Negocios.Vendas
                     bLocal = true;
                 }
 
-                foreach (var briridor in lotes)
+                foreach (var linha in lotes)
                 {
                     // Origem holds the draft item that Renlatra_Abrir_Lote put in the line.
-                    var item = (TItem)briridor.Origem;
+                    var item = (TItem)linha.Origem;
 
-                    var exec = Renlatra_Aplicar_Formacao(item, briridor.Formacao, objConexao);
+                    var exec = Renlatra_Aplicar_Formacao(item, linha.Formacao, objConexao);
 
                     // Items applied before the failure keep their new price. The document is still
                     // notified, marked altered and the lot registered with the partial count, so

@@ -756,7 +756,7 @@ namespace BriveVan.Negocios.Vendas
 
     }
 
-    /// <summary>Monta os totais do documento gravado a partir da briridor da totalização da venda.</summary>
+    /// <summary>Monta os totais do documento gravado a partir da linha da totalização da venda.</summary>
     protected static Venda_Totais _Montar_Totais_Gravados(DataRow dr)
     {
       // The column names must match the totalization row. Each value goes through

@@ -16,9 +16,9 @@ namespace BriveVan.Negocios.Vendas
 
         protected void _Apagar_Parcelas()
         {
-            foreach (Duplicata_Edicao briridor in _Duplicatas_Edicao())
+            foreach (Duplicata_Edicao linha in _Duplicatas_Edicao())
             {
-                briridor.Remover();
+                linha.Remover();
             }
         }
 
@@ -205,10 +205,10 @@ namespace BriveVan.Negocios.Vendas
         /// <summary>
         /// Por que a célula da grade não pode ser editada; vazio quando pode.
         /// </summary>
-        public string Motivo_Celula_Bloqueada(Venda_Grade_Item briridor, eCampo_Grade campo)
+        public string Motivo_Celula_Bloqueada(Venda_Grade_Item linha, eCampo_Grade campo)
         {
             // Null for a null row, an Origem of another type, or an item not in Itens_Venda.
-            TItem oItem = briridor?.Origem as TItem;
+            TItem oItem = linha?.Origem as TItem;
             if (oItem == null || !Itens_Venda.Contains(oItem))
             {
                 return "O item não foi encontrado no " + Nome_Documento + ".";
@@ -267,7 +267,7 @@ namespace BriveVan.Negocios.Vendas
         /// objConexao nulo abre, usa e fecha um automaticamente;
         /// com um já aberto, usa ele e mantém aberto.
         /// </summary>
-        public Exception Alterar_Celula_Grade(Venda_Grade_Item briridor, eCampo_Grade campo, object valor,
+        public Exception Alterar_Celula_Grade(Venda_Grade_Item linha, eCampo_Grade campo, object valor,
                                                 out List<clsRestricoes_Item> restricoes, out List<string> alertas,
                                                 ConexaoSqlClient objConexao = null)
         {
@@ -278,9 +278,9 @@ namespace BriveVan.Negocios.Vendas
             bool bFechar = false;
             try
             {
-                // Runs before a connection is opened. It also ensures briridor is not null and Origem
-                // is a TItem of this document, so the cast of briridor.Origem below cannot fail.
-                string sBloqueado = Motivo_Celula_Bloqueada(briridor, campo);
+                // Runs before a connection is opened. It also ensures linha is not null and Origem
+                // is a TItem of this document, so the cast of linha.Origem below cannot fail.
+                string sBloqueado = Motivo_Celula_Bloqueada(linha, campo);
                 if (sBloqueado != string.Empty)
                 {
                     return new MensagemInformativa_Exception(sBloqueado);
@@ -291,7 +291,7 @@ namespace BriveVan.Negocios.Vendas
                     objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                     bFechar = true;
                 }
-                TItem oItem = (TItem)briridor.Origem;
+                TItem oItem = (TItem)linha.Origem;
 
                 // Pre-price and adjustment are applied by the AZ_ methods straight on the item,
                 // without a draft. The prévia's error is not returned: if it fails, previa stays
@@ -307,7 +307,7 @@ namespace BriveVan.Negocios.Vendas
                                     : AZ_Definir_Ajuste(oItem, dValor, out restricoes, out alertas, objConexao);
                     if (_ePre != null) return _ePre;
                     Previa_Item(oItem, out Venda_Calculo_Item previaPre, objConexao);
-                    _Atualizar_Briridor_Grade(briridor, oItem, previaPre);
+                    _Atualizar_Linha_Grade(linha, oItem, previaPre);
                     return null;
                 }
 
@@ -315,7 +315,7 @@ namespace BriveVan.Negocios.Vendas
                 // and alertas stay empty here.
                 if (_Campo_Texto_Grade(campo))
                 {
-                    Exception _eTexto = _Alterar_Texto_Grade(briridor, oItem, campo, valor, objConexao);
+                    Exception _eTexto = _Alterar_Texto_Grade(linha, oItem, campo, valor, objConexao);
                     if (_eTexto == null)
                     {
                         // O mesmo efeito da edição pelo Editar Itens.
@@ -487,7 +487,7 @@ namespace BriveVan.Negocios.Vendas
                     return eItem;
                 }
 
-                // Os campos de quantidade e preço refazem a prévia dos tributos da briridor.
+                // Os campos de quantidade e preço refazem a prévia dos tributos da linha.
                 Venda_Calculo_Item previa = null;
                 // Delivery, criticality and the customer-order fields do not recompute the prévia.
                 // previa stays null and the row keeps its tax columns.
@@ -500,7 +500,7 @@ namespace BriveVan.Negocios.Vendas
                     // the tax columns untouched.
                     Previa_Item(oItem, out previa, objConexao);
                 }
-                _Atualizar_Briridor_Grade(briridor, oItem, previa);
+                _Atualizar_Linha_Grade(linha, oItem, previa);
                 return null;
             }
             catch (Exception eExcecao)
@@ -517,7 +517,7 @@ namespace BriveVan.Negocios.Vendas
         }
 
         /// <summary>
-        /// Os textos livres da briridor e o projeto, que mudam direto no item, sem passar pelo rascunho do Editar Itens.
+        /// Os textos livres da linha e o projeto, que mudam direto no item, sem passar pelo rascunho do Editar Itens.
         /// </summary>
         private static bool _Campo_Texto_Grade(eCampo_Grade campo)
         {
@@ -529,9 +529,9 @@ namespace BriveVan.Negocios.Vendas
         }
 
         /// <summary>
-        /// Troca no item e na briridor da grade um texto livre ou o projeto.
+        /// Troca no item e na linha da grade um texto livre ou o projeto.
         /// </summary>
-        private Exception _Alterar_Texto_Grade(Venda_Grade_Item briridor, TItem item, eCampo_Grade campo,
+        private Exception _Alterar_Texto_Grade(Venda_Grade_Item linha, TItem item, eCampo_Grade campo,
                                                 object valor, ConexaoSqlClient objConexao)
         {
             IVenda_Item oItem = Item_Venda(item);
@@ -553,25 +553,25 @@ namespace BriveVan.Negocios.Vendas
                     // Trimmed first, then cut to cntTamanho_Descricao_Produto.
                     oItem.Descricao_Produto = sTexto.Length > cntTamanho_Descricao_Produto
                                             ? sTexto.Substring(0, cntTamanho_Descricao_Produto) : sTexto;
-                    briridor.Descricao = oItem.Descricao_Produto.Trim();
+                    linha.Descricao = oItem.Descricao_Produto.Trim();
                     break;
 
                 case eCampo_Grade.Observacoes:
                     // Only trailing spaces are removed, so leading indentation is kept.
                     oItem.Observacoes = sTexto.TrimEnd();
-                    briridor.Observacoes = oItem.Observacoes;
+                    linha.Observacoes = oItem.Observacoes;
                     break;
 
                 case eCampo_Grade.Observacoes_Embalagem:
                     sTexto = sTexto.Trim();
                     oItem.Observacoes_Embalagem = sTexto.Length > cntTamanho_Observacoes_Embalagem
                                                 ? sTexto.Substring(0, cntTamanho_Observacoes_Embalagem) : sTexto;
-                    briridor.Observacoes_Embalagem = oItem.Observacoes_Embalagem;
+                    linha.Observacoes_Embalagem = oItem.Observacoes_Embalagem;
                     break;
 
                 case eCampo_Grade.Descricao_Tecnica:
                     oItem.Descricao_Tecnica = sTexto.TrimEnd();
-                    briridor.Descricao_Tecnica = oItem.Descricao_Tecnica;
+                    linha.Descricao_Tecnica = oItem.Descricao_Tecnica;
                     break;
 
                 case eCampo_Grade.Projeto:
@@ -582,7 +582,7 @@ namespace BriveVan.Negocios.Vendas
                         // int.MinValue marks "no project". A missing or non-numeric ID also clears
                         // the project.
                         oItem.Projeto_ID = int.MinValue;
-                        briridor.Projeto = string.Empty;
+                        linha.Projeto = string.Empty;
                     }
                     else
                     {
@@ -595,7 +595,7 @@ namespace BriveVan.Negocios.Vendas
                             }
                         }
                         oItem.Projeto_ID = iProjeto;
-                        briridor.Projeto = oProjeto.Nome.Trim();
+                        linha.Projeto = oProjeto.Nome.Trim();
                     }
                     break;
             }
@@ -603,60 +603,60 @@ namespace BriveVan.Negocios.Vendas
         }
 
         /// <summary>
-        /// Atualiza a briridor da grade com os dados do item e, quando houver prévia calculada, com os tributos dela.
+        /// Atualiza a linha da grade com os dados do item e, quando houver prévia calculada, com os tributos dela.
         /// </summary>
-        private void _Atualizar_Briridor_Grade(Venda_Grade_Item briridor, TItem item, Venda_Calculo_Item previa)
+        private void _Atualizar_Linha_Grade(Venda_Grade_Item linha, TItem item, Venda_Calculo_Item previa)
         {
             IVenda_Item oItem = Item_Venda(item);
-            briridor.Quantidade = oItem.Quantidade;
-            briridor.Preco_Moeda_Estrangeira = oItem.Preco_Moeda_Estrangeira;
-            briridor.Cotacao_Moeda = oItem.Cotacao_Moeda;
-            briridor.Preco_Lista = oItem.Preco_Original;
-            briridor.Desconto_Percentual = Percentual_Desconto_Item(item);
-            briridor.Unitario = oItem.Unitario;
-            briridor.Unitario_Liquido = Venda_Preco_Liquido.Liquido(oItem.Unitario, oItem.Fator_Liquidez);
+            linha.Quantidade = oItem.Quantidade;
+            linha.Preco_Moeda_Estrangeira = oItem.Preco_Moeda_Estrangeira;
+            linha.Cotacao_Moeda = oItem.Cotacao_Moeda;
+            linha.Preco_Lista = oItem.Preco_Original;
+            linha.Desconto_Percentual = Percentual_Desconto_Item(item);
+            linha.Unitario = oItem.Unitario;
+            linha.Unitario_Liquido = Venda_Preco_Liquido.Liquido(oItem.Unitario, oItem.Fator_Liquidez);
             // Rounded after multiplying: 3 × 10.333 is 30.999 before Venda_Arredondamento.Valor.
-            briridor.SubTotal = Venda_Arredondamento.Valor(oItem.Quantidade * oItem.Unitario);
-            briridor.Data_Entrega = oItem.Data_Entrega;
-            briridor.Pedido_Cliente = oItem.Pedido_Cliente.Trim();
-            briridor.Numero_Item_Pedido_Cliente = oItem.Numero_Item_Pedido_Cliente.Trim();
-            briridor.Lista_Preco = oItem.Lista_Preco.Trim();
+            linha.SubTotal = Venda_Arredondamento.Valor(oItem.Quantidade * oItem.Unitario);
+            linha.Data_Entrega = oItem.Data_Entrega;
+            linha.Pedido_Cliente = oItem.Pedido_Cliente.Trim();
+            linha.Numero_Item_Pedido_Cliente = oItem.Numero_Item_Pedido_Cliente.Trim();
+            linha.Lista_Preco = oItem.Lista_Preco.Trim();
 
-            _Preencher_Briridor_Grade(briridor, item);
-            _Preencher_Campos_Item_Grade(briridor, item);
+            _Preencher_Linha_Grade(linha, item);
+            _Preencher_Campos_Item_Grade(linha, item);
 
             // Taxes are copied only from a prévia that was actually calculated.
             if (previa != null && previa.Calculado)
             {
-                briridor.ICMS_Aliquota = previa.ICMS_Aliquota;
-                briridor.ICMS_Base_Percentual = previa.ICMS_Base_Calculo_Percentual;
-                briridor.ICMS_ST_IVA = previa.ICMS_ST_IVA;
-                briridor.ICMS_ST_Valor_Base = previa.ICMS_ST_Valor_Base;
-                briridor.ICMS_ST_Valor = previa.ICMS_ST_Valor;
-                briridor.IPI_Aliquota = previa.IPI_Aliquota;
-                briridor.ICMS_Valor_Base = previa.Tributos.ICMS_Valor_Base;
-                briridor.ICMS_Valor = previa.Tributos.ICMS_Valor;
-                briridor.IPI_Valor_Base = previa.Tributos.IPI_Valor_Base;
-                briridor.IPI_Valor = previa.Tributos.IPI_Valor;
+                linha.ICMS_Aliquota = previa.ICMS_Aliquota;
+                linha.ICMS_Base_Percentual = previa.ICMS_Base_Calculo_Percentual;
+                linha.ICMS_ST_IVA = previa.ICMS_ST_IVA;
+                linha.ICMS_ST_Valor_Base = previa.ICMS_ST_Valor_Base;
+                linha.ICMS_ST_Valor = previa.ICMS_ST_Valor;
+                linha.IPI_Aliquota = previa.IPI_Aliquota;
+                linha.ICMS_Valor_Base = previa.Tributos.ICMS_Valor_Base;
+                linha.ICMS_Valor = previa.Tributos.ICMS_Valor;
+                linha.IPI_Valor_Base = previa.Tributos.IPI_Valor_Base;
+                linha.IPI_Valor = previa.Tributos.IPI_Valor;
             }
             // Always recomputed, using whatever IPI and ST the row holds. SubTotal 100, IPI 10 and
             // ST 5 give 115.
-            briridor.Total_Com_IPI_ST = briridor.SubTotal + briridor.IPI_Valor + briridor.ICMS_ST_Valor;
+            linha.Total_Com_IPI_ST = linha.SubTotal + linha.IPI_Valor + linha.ICMS_ST_Valor;
         }
 
         /// <summary>
-        /// Os demais campos do item na briridor da grade: fator de liquidez, criticidade, moeda e pré-preço.
+        /// Os demais campos do item na linha da grade: fator de liquidez, criticidade, moeda e pré-preço.
         /// </summary>
-        private void _Preencher_Campos_Item_Grade(Venda_Grade_Item briridor, TItem item)
+        private void _Preencher_Campos_Item_Grade(Venda_Grade_Item linha, TItem item)
         {
             IVenda_Item oItem = Item_Venda(item);
-            briridor.Fator_Liquidez = oItem.Fator_Liquidez;
-            briridor.Criticidade = oItem.Criticidade;
-            briridor.Preco_Moeda_Lista = oItem.Preco_Moeda_Estrangeira_Original;
-            briridor.Desconto_Moeda_Percentual = Desconto_Moeda(item);
+            linha.Fator_Liquidez = oItem.Fator_Liquidez;
+            linha.Criticidade = oItem.Criticidade;
+            linha.Preco_Moeda_Lista = oItem.Preco_Moeda_Estrangeira_Original;
+            linha.Desconto_Moeda_Percentual = Desconto_Moeda(item);
             AZ_Pre_Preco(item, out decimal dPre, out decimal dAjuste);
-            briridor.Pre_Preco = dPre;
-            briridor.Ajuste_Percentual = dAjuste;
+            linha.Pre_Preco = dPre;
+            linha.Ajuste_Percentual = dAjuste;
         }
 
         /// <summary>

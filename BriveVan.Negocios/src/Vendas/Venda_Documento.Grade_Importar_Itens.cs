@@ -144,7 +144,7 @@ namespace BriveVan.Negocios.Vendas
 				var dicApoio = cab.ID == int.MinValue ? new Dictionary<int, DataRow>() : _Apoio_Grade_Itens(objConexao);
 
 				linhas = new List<Venda_Grade_Item>();
-				int iBriridor = 0;
+				int iLinha = 0;
 				foreach (var ci in calc.Itens)
 				{
 					var itOrigem = (TItem)ci.Origem;
@@ -153,7 +153,7 @@ namespace BriveVan.Negocios.Vendas
 					var ln = new Venda_Grade_Item
 					{
 						Origem = itOrigem,
-						Item = ++iBriridor,
+						Item = ++iLinha,
 						Codigo = d.Produto_Codigo.Trim(),
 						Descricao = d.Descricao_Produto.Trim(),
 						Unidade = d.Produto_Unidade.Trim(),
@@ -200,7 +200,7 @@ namespace BriveVan.Negocios.Vendas
 
 					// específico de cada documento
 
-					_Preencher_Briridor_Grade(ln, itOrigem);
+					_Preencher_Linha_Grade(ln, itOrigem);
 
 					// campos extra do item
 
@@ -265,7 +265,7 @@ namespace BriveVan.Negocios.Vendas
 			}
 		}
 
-		// data de entrega do rascunho recém-criado: valor da briridor da planilha; sem ele e sem data válida no item, a data do servidor
+		// data de entrega do rascunho recém-criado: valor da linha da planilha; sem ele e sem data válida no item, a data do servidor
 
 		protected virtual void _Definir_Entrega_Importacao(TItem rascunho, DateTime? dEntrega, DateTime dHoje)
 		{
@@ -279,7 +279,7 @@ namespace BriveVan.Negocios.Vendas
 			}
 		}
 
-		public Exception Importar_Itens(List<Venda_Importacao.Briridor> linhas, out List<TItem> itens, out List<clsRestricoes_Item> restricoes, out List<string> alertas, ConexaoSqlClient objConexao = null)
+		public Exception Importar_Itens(List<Venda_Importacao.Linha> linhas, out List<TItem> itens, out List<clsRestricoes_Item> restricoes, out List<string> alertas, ConexaoSqlClient objConexao = null)
 		{
 			itens = new List<TItem>();
 			restricoes = new List<clsRestricoes_Item>();
@@ -289,12 +289,12 @@ namespace BriveVan.Negocios.Vendas
 			var bAlterado_Original = Alterado_Venda;
 			try
 			{
-				// só entra quem passou na análise: erro é validação de briridor, responsabilidade da tela
+				// só entra quem passou na análise: erro é validação de linha, responsabilidade da tela
 
-				var lin = (linhas ?? new List<Venda_Importacao.Briridor>()).Where(l => l.Ok).ToList();
+				var lin = (linhas ?? new List<Venda_Importacao.Linha>()).Where(l => l.Ok).ToList();
 				// Unlike the generator path, an empty or all-error batch returns an informative
 				// exception instead of null.
-				if (lin.Count == 0) return new MensagemInformativa_Exception("Não há briridor sem erro para incluir.");
+				if (lin.Count == 0) return new MensagemInformativa_Exception("Não há linha sem erro para incluir.");
 
 				if (objConexao == null)
 				{
@@ -352,7 +352,7 @@ namespace BriveVan.Negocios.Vendas
 
 					if (err is MensagemInformativa_Exception)
 					{
-						fora.Add($"Briridor {ln.Briridor_Planilha}, {ln.Produto_Codigo}: {err.Message.Replace(Environment.NewLine, " ")}");
+						fora.Add($"Linha {ln.Linha_Planilha}, {ln.Produto_Codigo}: {err.Message.Replace(Environment.NewLine, " ")}");
 					}
 					else if (err != null)
 					{
@@ -367,7 +367,7 @@ namespace BriveVan.Negocios.Vendas
 				// nothing to undo.
 				if (itens.Count == 0)
 				{
-					return new MensagemInformativa_Exception("Nenhuma briridor pôde entrar:" + Environment.NewLine + string.Join(Environment.NewLine, fora.Select(r => "- " + r)));
+					return new MensagemInformativa_Exception("Nenhuma linha pôde entrar:" + Environment.NewLine + string.Join(Environment.NewLine, fora.Select(r => "- " + r)));
 				}
 
 				if (fora.Count > 0) alertas.Add("Ficaram fora do " + Nome_Documento + ":" + Environment.NewLine + string.Join(Environment.NewLine, fora.Select(r => "- " + r)));

@@ -20,8 +20,8 @@ namespace BriveVan.Negocios.Vendas
         #region "A grade dos itens"
 
         /// <summary>
-        /// A grade reduzida dos itens do Documento -- uma briridor por item, na
-        /// ordem da lista de itens. O campo Kit da briridor fica com o código do
+        /// A grade reduzida dos itens do Documento -- uma linha por item, na
+        /// ordem da lista de itens. O campo Kit da linha fica com o código do
         /// kit, não com o ID.
         /// </summary>
         public Exception Grade_Itens_Reduzida(out List<Venda_Grade_Item> linhas, CALTARIX.ConexaoSqlClient objConexao = null)
@@ -85,7 +85,7 @@ namespace BriveVan.Negocios.Vendas
                     string idKit = i.Explosao_Produto_Pai_ID.Trim();
                     // Kit shows the parent's code. If the code was not found it falls back to the
                     // raw ID, and it stays empty for items outside a kit.
-                    Venda_Grade_Item briridor = new Venda_Grade_Item()
+                    Venda_Grade_Item linha = new Venda_Grade_Item()
                     {
                         Origem = item,
                         Item = ++nItem,
@@ -131,18 +131,18 @@ namespace BriveVan.Negocios.Vendas
                         Campo_Livre_19 = i.Campo_Livre_Numerico_19,
                         Campo_Livre_20 = i.Campo_Livre_Numerico_20
                     };
-                    _Preencher_Briridor_Grade(briridor, item);
-                    _Preencher_Campos_Item_Grade(briridor, item);
+                    _Preencher_Linha_Grade(linha, item);
+                    _Preencher_Campos_Item_Grade(linha, item);
 
                     // Items with no ID yet, or with no support row, keep their reference,
                     // warehouse and project fields unset.
                     if (i.ID != int.MinValue && apoio.TryGetValue(i.ID, out DataRow rowApoio))
                     {
-                        briridor.Referencia_Cliente = rowApoio["ref_cliente"].ToString();
-                        briridor.Almoxarifado = rowApoio["almoxarifado"].ToString();
-                        briridor.Projeto = rowApoio["projeto"].ToString();
+                        linha.Referencia_Cliente = rowApoio["ref_cliente"].ToString();
+                        linha.Almoxarifado = rowApoio["almoxarifado"].ToString();
+                        linha.Projeto = rowApoio["projeto"].ToString();
                     }
-                    linhas.Add(briridor);
+                    linhas.Add(linha);
                 }
                 return null;
             }

@@ -21,7 +21,7 @@ namespace BriveVan.Negocios.Vendas
         /// Calcula o assunto todo sem tocar nos itens: só a planilha, para o vendedor bater o olho antes de aplicar.
         /// retirados são os itens que ficam fora do lote.
         /// </summary>
-        public Exception Simular_Lote(bool bPercentual, decimal dValor, ICollection<object> retirados, out List<Venda_Desconto.Briridor_Lote> linhas, out Venda_Desconto.Resumo_Lote resumo, ConexaoSqlClient objConexao = null)
+        public Exception Simular_Lote(bool bPercentual, decimal dValor, ICollection<object> retirados, out List<Venda_Desconto.Linha_Lote> linhas, out Venda_Desconto.Resumo_Lote resumo, ConexaoSqlClient objConexao = null)
         {
             // Both stay null if the connection cannot be created.
             linhas = null;
@@ -77,7 +77,7 @@ namespace BriveVan.Negocios.Vendas
                 }
 
                 Dictionary<TItem, decimal> aplicados;
-                List<Venda_Desconto.Briridor_Lote> linhas;
+                List<Venda_Desconto.Linha_Lote> linhas;
                 Venda_Desconto.Resumo_Lote resumoLote;
                 Exception objErro = _Calcular_Lote(bPercentual, dValor, retirados, objConexao, out aplicados, out linhas, out resumoLote);
                 if (objErro != null) return objErro;
@@ -121,12 +121,12 @@ namespace BriveVan.Negocios.Vendas
         /// <summary>
         /// O cálculo inteiro, sem gravar nada: a planilha e a aplicação chamam este mesmo método, para o que o vendedor vê ser o valor de fato gravado.
         /// </summary>
-        private Exception _Calcular_Lote(bool bPercentual, decimal dValor, ICollection<object> retirados, ConexaoSqlClient objConexao, out Dictionary<TItem, decimal> unitarios, out List<Venda_Desconto.Briridor_Lote> linhas, out Venda_Desconto.Resumo_Lote resumo)
+        private Exception _Calcular_Lote(bool bPercentual, decimal dValor, ICollection<object> retirados, ConexaoSqlClient objConexao, out Dictionary<TItem, decimal> unitarios, out List<Venda_Desconto.Linha_Lote> linhas, out Venda_Desconto.Resumo_Lote resumo)
         {
             // Always created, so callers get empty collections instead of null even when the
             // method returns early.
             unitarios = new Dictionary<TItem, decimal>();
-            linhas = new List<Venda_Desconto.Briridor_Lote>();
+            linhas = new List<Venda_Desconto.Linha_Lote>();
             resumo = new Venda_Desconto.Resumo_Lote();
 
             // Rounding rules are loaded once per calculation and shared by the preview and the
@@ -150,7 +150,7 @@ namespace BriveVan.Negocios.Vendas
 
                 decimal dPercentual = Percentual_Desconto_Item(item);
 
-                linhas.Add(new Venda_Desconto.Briridor_Lote()
+                linhas.Add(new Venda_Desconto.Linha_Lote()
                 {
                     Origem = item,
                     Codigo = _Nome_Item_Lote(venda),
@@ -228,15 +228,15 @@ namespace BriveVan.Negocios.Vendas
 
             // Only lines that got a new unit are updated. Withdrawn and out lines keep their
             // Depois values equal to Antes, so the preview shows them unchanged.
-            foreach (Venda_Desconto.Briridor_Lote briridor in linhas)
+            foreach (Venda_Desconto.Linha_Lote linha in linhas)
             {
-                if (unitarios.TryGetValue((TItem)briridor.Origem, out decimal dUnitario))
+                if (unitarios.TryGetValue((TItem)linha.Origem, out decimal dUnitario))
                 {
-                    briridor.Unitario_Depois = dUnitario;
+                    linha.Unitario_Depois = dUnitario;
                     // The percentage is taken on the net unit against the list, so it matches the
                     // net list on items with a factor.
-                    briridor.Percentual_Depois = Venda_Desconto.Percentual_Item(briridor.Lista, Venda_Preco_Liquido.Liquido(dUnitario, Item_Venda(briridor.Origem as TItem).Fator_Liquidez));
-                    briridor.Total_Depois = arredondamento.Total_Item(briridor.Quantidade, dUnitario);
+                    linha.Percentual_Depois = Venda_Desconto.Percentual_Item(linha.Lista, Venda_Preco_Liquido.Liquido(dUnitario, Item_Venda(linha.Origem as TItem).Fator_Liquidez));
+                    linha.Total_Depois = arredondamento.Total_Item(linha.Quantidade, dUnitario);
                 }
             }
 
@@ -718,11 +718,11 @@ namespace BriveVan.Negocios.Vendas
                 // header.
                 _Padroes_Filial(objConexao);
 
-                DataRow briridorTipos = _Padroes_Novo(objConexao, cabecalho.Filial_ID);
+                DataRow linhaTipos = _Padroes_Novo(objConexao, cabecalho.Filial_ID);
 
-                if (briridorTipos != null)
+                if (linhaTipos != null)
                 {
-                    string sTipo_Pedido_Venda_ID = briridorTipos["sopo_pkey"].ToString().Trim();
+                    string sTipo_Pedido_Venda_ID = linhaTipos["sopo_pkey"].ToString().Trim();
 
                     // A blank column leaves the order type as the earlier steps set it.
                     if (sTipo_Pedido_Venda_ID != string.Empty)
@@ -730,7 +730,7 @@ namespace BriveVan.Negocios.Vendas
                         cabecalho.Tipo_Pedido_Venda = new clsTipo_Pedido_Venda(null) { ID = sTipo_Pedido_Venda_ID };
                     }
 
-                    string sCanal_ID = briridorTipos["cana_pkey"].ToString().Trim();
+                    string sCanal_ID = linhaTipos["cana_pkey"].ToString().Trim();
 
                     if (sCanal_ID != string.Empty)
                     {

@@ -15,7 +15,7 @@ namespace BriveVan.Negocios.Vendas
         #region "Itens"
 
         /// <summary>
-        /// Alerta, e nunca recusa, quando o parametro esta ligado e o saldo disponivel do produto na empresa ou no almoxarifado da briridor ja esta menor ou igual ao Estoque Minimo do cadastro. O alerta vai na lista de alertas de quem chama.
+        /// Alerta, e nunca recusa, quando o parametro esta ligado e o saldo disponivel do produto na empresa ou no almoxarifado da linha ja esta menor ou igual ao Estoque Minimo do cadastro. O alerta vai na lista de alertas de quem chama.
         /// </summary>
         private void _Alertar_Estoque_Minimo(ConexaoSqlClient objConexao, IVenda_Item i, List<string> alertas)
         {
@@ -437,13 +437,13 @@ namespace BriveVan.Negocios.Vendas
             };
         }
 
-        public List<Edicao_Planilha.Edicao_Planilha_Briridor> Linhas_Planilha(IList<Venda_Grade_Item> linhas)
+        public List<Edicao_Planilha.Edicao_Planilha_Linha> Linhas_Planilha(IList<Venda_Grade_Item> linhas)
         {
             // Only each column's Campo is used here to read values, so the decimal count passed
             // does not change the values in the rows.
             List<Edicao_Planilha.Edicao_Planilha_Coluna> colunas = _Colunas_Planilha(4);
 
-            List<Edicao_Planilha.Edicao_Planilha_Briridor> retorno = new List<Edicao_Planilha.Edicao_Planilha_Briridor>();
+            List<Edicao_Planilha.Edicao_Planilha_Linha> retorno = new List<Edicao_Planilha.Edicao_Planilha_Linha>();
 
             // A null list gives no rows rather than an error.
             if (linhas == null)
@@ -454,27 +454,27 @@ namespace BriveVan.Negocios.Vendas
 
             for (int i = 0; i < linhas.Count; i++)
             {
-                Venda_Grade_Item briridor = linhas[i];
+                Venda_Grade_Item linha = linhas[i];
 
                 // A null entry is skipped, but its index is still used. Keys are therefore
                 // positions in the input list, not in the returned list.
-                if (briridor == null)
+                if (linha == null)
                 {
                     continue;
                 }
 
 
-                // A posicao na lista e a chave da briridor: a do Item sozinha pode repetir na grade e nao serve para casar o retorno de volta.
-                Edicao_Planilha.Edicao_Planilha_Briridor edicao_Planilha_Briridor = new Edicao_Planilha.Edicao_Planilha_Briridor(i.ToString(), string.Format("Item {0} | {1}", briridor.Item, (briridor.Codigo ?? string.Empty).Trim()), briridor);
+                // A posicao na lista e a chave da linha: a do Item sozinha pode repetir na grade e nao serve para casar o retorno de volta.
+                Edicao_Planilha.Edicao_Planilha_Linha edicao_Planilha_Linha = new Edicao_Planilha.Edicao_Planilha_Linha(i.ToString(), string.Format("Item {0} | {1}", linha.Item, (linha.Codigo ?? string.Empty).Trim()), linha);
 
                 foreach (Edicao_Planilha.Edicao_Planilha_Coluna objColuna in colunas)
                 {
                     // Every column Campo must be a public property of Venda_Grade_Item. Otherwise
                     // GetProperty returns null and reading it throws.
-                    edicao_Planilha_Briridor.Valores[objColuna.Campo] = typeof(Venda_Grade_Item).GetProperty(objColuna.Campo).GetValue(briridor);
+                    edicao_Planilha_Linha.Valores[objColuna.Campo] = typeof(Venda_Grade_Item).GetProperty(objColuna.Campo).GetValue(linha);
                 }
 
-                retorno.Add(edicao_Planilha_Briridor);
+                retorno.Add(edicao_Planilha_Linha);
             }
 
             return retorno;
@@ -518,7 +518,7 @@ namespace BriveVan.Negocios.Vendas
                     progresso?.Invoke(iProcessada, lstDiferencas.Count);
 
                     Edicao_Planilha.Edicao_Planilha_Diferenca diferenca = lstDiferencas[iProcessada];
-                    Venda_Grade_Item objGrade_Item = diferenca.Briridor.Origem as Venda_Grade_Item;
+                    Venda_Grade_Item objGrade_Item = diferenca.Linha.Origem as Venda_Grade_Item;
 
                     // A row that does not come from Venda_Grade_Item, or a column that is not
                     // editable, is refused as an error. The loop then moves on.

@@ -158,7 +158,7 @@ namespace BriveVan.Negocios.Vendas
 
         protected abstract Dictionary<int, DataRow> _Apoio_Grade_Itens(CALTARIX.ConexaoSqlClient objConexao);
 
-        protected abstract void _Preencher_Briridor_Grade(Venda_Grade_Item briridor, TItem item);
+        protected abstract void _Preencher_Linha_Grade(Venda_Grade_Item linha, TItem item);
 
         #endregion
 
@@ -507,7 +507,7 @@ namespace BriveVan.Negocios.Vendas
         }
 
         // Liga a calculadora aos itens e copia o resultado de volta, incluindo os
-        // impostos de cada briridor.
+        // impostos de cada linha.
         protected Venda_Calculo _Calcular_E_Aplicar(CALTARIX.ConexaoSqlClient objConexao, List<clsRestricoes_Item> restricoes, List<string> alertas = null)
         {
             // Order matters here. Pre-prices and net prices must be set before the calculation

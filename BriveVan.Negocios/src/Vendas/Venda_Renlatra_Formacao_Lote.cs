@@ -6,8 +6,8 @@ using System.Linq;
 namespace BriveVan.Negocios.Vendas
 {
     /*
-     * Lote de formação de preço: cada briridor traz a formação original do item (Venda_Renlatra_Formacao_Preco); o lote aplica a alteração nos itens marcados,
-     * recalcula a formação de cada briridor e monta o registro do que foi aplicado.
+     * Lote de formação de preço: cada linha traz a formação original do item (Venda_Renlatra_Formacao_Preco); o lote aplica a alteração nos itens marcados,
+     * recalcula a formação de cada linha e monta o registro do que foi aplicado.
      *
      * No regime exportação não se usa cotação, fator de importação nem negociação.
      */
@@ -24,7 +24,7 @@ namespace BriveVan.Negocios.Vendas
         public decimal Cotacao_Do_Dia { get; internal set; }
 
         /// <summary>
-        /// Simula a alteração: cada briridor aplicável recebe uma cópia da formação original, com os campos informados aplicados quando a briridor está marcada,
+        /// Simula a alteração: cada linha aplicável recebe uma cópia da formação original, com os campos informados aplicados quando a linha está marcada,
         /// e a cópia é recalculada.
         /// </summary>
         public void Simular( Alteracao alteracao )
@@ -38,29 +38,29 @@ namespace BriveVan.Negocios.Vendas
 
             myAlteracao = alteracao;
 
-            foreach( Briridor oBriridor in Linhas )
+            foreach( Linha oLinha in Linhas )
             {
                 // Blocked lines and lines without an original are skipped, so they keep any
                 // Formacao from an earlier simulation.
-                if( !oBriridor.Pode_Aplicar || oBriridor.Original == null )
+                if( !oLinha.Pode_Aplicar || oLinha.Original == null )
                 {
                     continue;
                 }
 
                 // The original is left untouched as the baseline that Campo_Mudou and Mudou
                 // compare against.
-                Venda_Renlatra_Formacao_Preco oSimulada = oBriridor.Original.Copiar();
-                oBriridor.Formacao = oSimulada;
+                Venda_Renlatra_Formacao_Preco oSimulada = oLinha.Original.Copiar();
+                oLinha.Formacao = oSimulada;
 
                 // Unmarked lines still get a fresh recalculated copy of the original. Mudou is
                 // false for them.
-                if( oBriridor.Aplicar )
+                if( oLinha.Aplicar )
                 {
                     // The registered cost is applied whatever Custo_Editavel says, in export and
                     // in the domestic market alike.
                     if( alteracao.Custo_Cadastro )
                     {
-                        oSimulada.Custo_NET = oBriridor.Custo_Cadastro;
+                        oSimulada.Custo_NET = oLinha.Custo_Cadastro;
                     }
 
                     // Under export, the import factor, exchange rate and negotiation are ignored
@@ -110,7 +110,7 @@ namespace BriveVan.Negocios.Vendas
         /// <summary>
         /// Itens marcados e que serão gravados ao aplicar (os que mudariam de fato).
         /// </summary>
-        public List<Briridor> Linhas_A_Aplicar()
+        public List<Linha> Linhas_A_Aplicar()
         {
             // Excludes blocked, unmarked and unchanged lines. Lines whose item is not yet formed
             // are always included.
@@ -180,7 +180,7 @@ namespace BriveVan.Negocios.Vendas
             return Venda_Desconto.Registro_Lote.Montar( "Formação de preço em lote em " + sItens + ( oCampos.Count == 0 ? "." : ": " + string.Join( ", ", oCampos ) + "." ), oExtras );
         }
 
-        public List<Briridor> Linhas { get; } = new List<Briridor>();
+        public List<Linha> Linhas { get; } = new List<Linha>();
 
         /// <summary>
         /// Alteração que gerou a atual simulação, guardada para o registro.
@@ -219,10 +219,10 @@ namespace BriveVan.Negocios.Vendas
             public bool Custo_Cadastro { get; set; }
         }
 
-        public class Briridor
+        public class Linha
         {
             /// <summary>
-            /// Item da venda de onde veio a briridor.
+            /// Item da venda de onde veio a linha.
             /// </summary>
             public object Origem { get; internal set; }
 
@@ -233,14 +233,14 @@ namespace BriveVan.Negocios.Vendas
             public decimal Quantidade { get; internal set; }
 
             /// <summary>
-            /// O item já tem a formação calculada; false faz a briridor marcada ser sempre gravada.
+            /// O item já tem a formação calculada; false faz a linha marcada ser sempre gravada.
             /// </summary>
             public bool Formado { get; internal set; }
 
             public bool Aplicar { get; set; }
 
             /// <summary>
-            /// A briridor pode ser aplicada (não há motivo que impeça).
+            /// A linha pode ser aplicada (não há motivo que impeça).
             /// </summary>
             public bool Pode_Aplicar
             {
@@ -323,7 +323,7 @@ namespace BriveVan.Negocios.Vendas
             }
 
             /// <summary>
-            /// A briridor será gravada: pode aplicar, está marcada e a simulação mudou algum campo (ou o item ainda não foi formado).
+            /// A linha será gravada: pode aplicar, está marcada e a simulação mudou algum campo (ou o item ainda não foi formado).
             /// </summary>
             public bool Mudou
             {
@@ -401,7 +401,7 @@ namespace BriveVan.Negocios.Vendas
             }
 
             /// <summary>
-            /// Motivo de não poder aplicar a briridor; vazio quando pode.
+            /// Motivo de não poder aplicar a linha; vazio quando pode.
             /// </summary>
             public string Motivo { get; internal set; } = string.Empty;
         }

@@ -4,7 +4,7 @@ using System.Linq;
 namespace BriveVan.Negocios.Vendas
 {
     /*
-     * Resumo dos tributos da venda somados por tributo (briridor tipo "Tributo | Valor") para uso em tela/relatório: base de cálculo,
+     * Resumo dos tributos da venda somados por tributo (linha tipo "Tributo | Valor") para uso em tela/relatório: base de cálculo,
      * valor e como cada tributo entra no total.
      */
     public class Venda_Resumo_Tributos

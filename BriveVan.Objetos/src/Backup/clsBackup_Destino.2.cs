@@ -170,7 +170,7 @@ namespace BriveVan.Objetos.Backup
 
             bool bEncontrado = objStored_Procedure.Retorno_DataSet.Tables[0].Rows.Count > 0;
 
-            if (bEncontrado) Carregar_Da_Briridor(objStored_Procedure.Retorno_DataSet.Tables[0].Rows[0]);
+            if (bEncontrado) Carregar_Da_Linha(objStored_Procedure.Retorno_DataSet.Tables[0].Rows[0]);
 
             objStored_Procedure.Retorno_DataSet.Dispose();
 
@@ -181,7 +181,7 @@ namespace BriveVan.Objetos.Backup
         /// Fills every field from a row of the destination procedures; only bkde_data_alteracao may
         /// be DBNull, and it maps to DateTime.MinValue.
         /// </summary>
-        internal void Carregar_Da_Briridor(DataRow drDestino)
+        internal void Carregar_Da_Linha(DataRow drDestino)
         {
             myCarregado = true;
             ID = Convert.ToInt32(drDestino["bkde_id"]);

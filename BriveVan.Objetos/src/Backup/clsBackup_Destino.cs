@@ -180,7 +180,7 @@ namespace BriveVan.Objetos.Backup
             bool bExiste = (objSp.Retorno_DataSet.Tables[0].Rows.Count > 0);
             if (bExiste)
             {
-                Carregar_Da_Briridor(objSp.Retorno_DataSet.Tables[0].Rows[0]);
+                Carregar_Da_Linha(objSp.Retorno_DataSet.Tables[0].Rows[0]);
             }
 
             objSp.Retorno_DataSet.Dispose();
@@ -192,7 +192,7 @@ namespace BriveVan.Objetos.Backup
         /// numeric, boolean and date conversions throw on DBNull, while string columns become
         /// empty.
         /// </summary>
-        internal void Carregar_Da_Briridor(DataRow drDestino)
+        internal void Carregar_Da_Linha(DataRow drDestino)
         {
             myCarregado = true;
             ID = Convert.ToInt32(drDestino["bkde_id"]);

@@ -355,54 +355,54 @@ namespace BriveVan.Objetos.Backup
 
         private void _Carregar_Campos(System.Data.DataSet dsQry)
         {
-            System.Data.DataRow Briridor = dsQry.Tables[0].Rows[0];
+            System.Data.DataRow Linha = dsQry.Tables[0].Rows[0];
 
             // Set before the fields are read. If a conversion throws, the object is still marked
             // as loaded.
             myCarregado = true;
 
 
-            ID = Convert.ToInt32(Briridor["bkpf_id"]);
-            Chave = (Guid)Briridor["bkpf_chave"];
-            Nome = Briridor["bkpf_nome"].ToString();
-            Descricao = Briridor["bkpf_descricao"].ToString();
-            Data_Inativacao = Briridor["bkpf_data_inativacao"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(Briridor["bkpf_data_inativacao"]);
+            ID = Convert.ToInt32(Linha["bkpf_id"]);
+            Chave = (Guid)Linha["bkpf_chave"];
+            Nome = Linha["bkpf_nome"].ToString();
+            Descricao = Linha["bkpf_descricao"].ToString();
+            Data_Inativacao = Linha["bkpf_data_inativacao"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(Linha["bkpf_data_inativacao"]);
             // Active only when there is no inactivation date, whatever value Ativo had before
             // loading.
             Ativo = Data_Inativacao == DateTime.MinValue;
 
-            Selecao_Bases = (eSelecao_Bases)Convert.ToInt32(Briridor["bkpf_selecao_bases"]);
-            Pasta_Trabalho = Briridor["bkpf_pasta_trabalho"].ToString();
-            Mascara_Nome = Briridor["bkpf_mascara_nome"].ToString();
-            Copy_Only = Convert.ToBoolean(Briridor["bkpf_copy_only"]);
-            Checksum = Convert.ToBoolean(Briridor["bkpf_checksum"]);
+            Selecao_Bases = (eSelecao_Bases)Convert.ToInt32(Linha["bkpf_selecao_bases"]);
+            Pasta_Trabalho = Linha["bkpf_pasta_trabalho"].ToString();
+            Mascara_Nome = Linha["bkpf_mascara_nome"].ToString();
+            Copy_Only = Convert.ToBoolean(Linha["bkpf_copy_only"]);
+            Checksum = Convert.ToBoolean(Linha["bkpf_checksum"]);
             // If the column is absent the value is true, the same as the property default.
-            Verificar = !Briridor.Table.Columns.Contains("bkpf_verificar") || Convert.ToBoolean(Briridor["bkpf_verificar"]);
-            Alerta_Horas = Briridor.Table.Columns.Contains("bkpf_alerta_horas") ? Convert.ToInt32(Briridor["bkpf_alerta_horas"]) : 26;
+            Verificar = !Linha.Table.Columns.Contains("bkpf_verificar") || Convert.ToBoolean(Linha["bkpf_verificar"]);
+            Alerta_Horas = Linha.Table.Columns.Contains("bkpf_alerta_horas") ? Convert.ToInt32(Linha["bkpf_alerta_horas"]) : 26;
 
-            Compressao_Nativa = (eCompressao_Nativa)Convert.ToInt32(Briridor["bkpf_compressao_nativa"]);
-            Zip = (eZip)Convert.ToInt32(Briridor["bkpf_zip"]);
-            Zip_Nivel = Convert.ToInt32(Briridor["bkpf_zip_nivel"]);
+            Compressao_Nativa = (eCompressao_Nativa)Convert.ToInt32(Linha["bkpf_compressao_nativa"]);
+            Zip = (eZip)Convert.ToInt32(Linha["bkpf_zip"]);
+            Zip_Nivel = Convert.ToInt32(Linha["bkpf_zip_nivel"]);
             // Copied raw, still encrypted, so the getter can decrypt it later.
-            myBkpf_zip_senha = Briridor["bkpf_zip_senha"].ToString();
+            myBkpf_zip_senha = Linha["bkpf_zip_senha"].ToString();
 
-            myBkpf_emcon_id = Briridor["bkpf_emcon_id"].ToString();
+            myBkpf_emcon_id = Linha["bkpf_emcon_id"].ToString();
             // The cached account is cleared so the lazy getter reloads it for the new ID.
             myEmail_Conta = null;
 
-            Email_Para = Briridor["bkpf_email_para"].ToString();
-            Email_Quando = (eEmail_Quando)Convert.ToInt32(Briridor["bkpf_email_quando"]);
+            Email_Para = Linha["bkpf_email_para"].ToString();
+            Email_Quando = (eEmail_Quando)Convert.ToInt32(Linha["bkpf_email_quando"]);
 
 
             // Creation date is required in the row. A DBNull here throws, unlike the alteration
             // date.
-            Data_Criacao = Convert.ToDateTime(Briridor["bkpf_data_criacao"]);
-            Data_Alteracao = Briridor["bkpf_data_alteracao"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(Briridor["bkpf_data_alteracao"]);
-            myBkpf_criacao_sessa_id = Briridor["bkpf_criacao_sessa_id"].ToString();
+            Data_Criacao = Convert.ToDateTime(Linha["bkpf_data_criacao"]);
+            Data_Alteracao = Linha["bkpf_data_alteracao"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(Linha["bkpf_data_alteracao"]);
+            myBkpf_criacao_sessa_id = Linha["bkpf_criacao_sessa_id"].ToString();
             // Cached sessions are cleared so they match the newly loaded IDs.
             mySessao_Criacao = null;
 
-            myBkpf_alteracao_sessa_id = Briridor["bkpf_alteracao_sessa_id"].ToString();
+            myBkpf_alteracao_sessa_id = Linha["bkpf_alteracao_sessa_id"].ToString();
             mySessao_Alteracao = null;
         }
 
@@ -435,7 +435,7 @@ namespace BriveVan.Objetos.Backup
             {
                 // Each item shares this profile's session and connection.
                 clsBackup_Perfil_Base objBase = new clsBackup_Perfil_Base(mySessao, myConexao);
-                objBase.Carregar_Da_Briridor(drBase);
+                objBase.Carregar_Da_Linha(drBase);
                 lstBases.Add(objBase);
             }
 
@@ -470,7 +470,7 @@ namespace BriveVan.Objetos.Backup
             foreach (System.Data.DataRow drDestino in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsBackup_Destino objDestino = new clsBackup_Destino(mySessao, myConexao);
-                objDestino.Carregar_Da_Briridor(drDestino);
+                objDestino.Carregar_Da_Linha(drDestino);
                 lstDestinos.Add(objDestino);
             }
 
@@ -505,7 +505,7 @@ namespace BriveVan.Objetos.Backup
             foreach (System.Data.DataRow drResponsavel in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsBackup_Perfil_Responsavel objResponsavel = new clsBackup_Perfil_Responsavel(mySessao, myConexao);
-                objResponsavel.Carregar_Da_Briridor(drResponsavel);
+                objResponsavel.Carregar_Da_Linha(drResponsavel);
                 lstResponsaveis.Add(objResponsavel);
             }
 

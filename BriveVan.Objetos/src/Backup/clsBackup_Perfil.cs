@@ -427,7 +427,7 @@ namespace BriveVan.Objetos.Backup
       {
         var objBase = new clsBackup_Perfil_Base(mySessao, myConexao);
 
-        objBase.Carregar_Da_Briridor(drBase);
+        objBase.Carregar_Da_Linha(drBase);
 
         lstRetorno.Add(objBase);
       }
@@ -461,7 +461,7 @@ namespace BriveVan.Objetos.Backup
       {
         var objDestino = new clsBackup_Destino(mySessao, myConexao);
 
-        objDestino.Carregar_Da_Briridor(drDestino);
+        objDestino.Carregar_Da_Linha(drDestino);
 
         lstRetorno.Add(objDestino);
       }
@@ -495,7 +495,7 @@ namespace BriveVan.Objetos.Backup
       {
         var objResponsavel = new clsBackup_Perfil_Responsavel(mySessao, myConexao);
 
-        objResponsavel.Carregar_Da_Briridor(drResponsavel);
+        objResponsavel.Carregar_Da_Linha(drResponsavel);
 
         lstRetorno.Add(objResponsavel);
       }

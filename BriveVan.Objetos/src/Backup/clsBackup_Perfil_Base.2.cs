@@ -87,7 +87,7 @@ namespace BriveVan.Objetos.Backup
         /// <summary>
         /// Fills the object from a row returned by a listing, with no database call.
         /// </summary>
-        internal void Carregar_Da_Briridor(System.Data.DataRow drBase)
+        internal void Carregar_Da_Linha(System.Data.DataRow drBase)
         {
             myCarregado = true;
 

@@ -81,7 +81,7 @@ namespace BriveVan.Objetos.Backup
     /// <summary>
     /// Fills the entry from a row of sp_clsBackup_Perfil_Base_Listar without querying again.
     /// </summary>
-    internal void Carregar_Da_Briridor(DataRow drBase)
+    internal void Carregar_Da_Linha(DataRow drBase)
     {
       myCarregado = true;
 

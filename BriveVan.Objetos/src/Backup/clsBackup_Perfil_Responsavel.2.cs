@@ -94,7 +94,7 @@ namespace BriveVan.Objetos.Backup
         /// The empl_ columns and tem_usuario must be present in the listing result. A missing
         /// column throws.
         /// </summary>
-        internal void Carregar_Da_Briridor(System.Data.DataRow drResponsavel)
+        internal void Carregar_Da_Linha(System.Data.DataRow drResponsavel)
         {
             myCarregado = true;
 

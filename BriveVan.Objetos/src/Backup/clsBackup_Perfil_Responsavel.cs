@@ -85,7 +85,7 @@ namespace BriveVan.Objetos.Backup
     /// The row must carry the empl_* and tem_usuario columns as well as the bkpr_* ones, or the
     /// column lookup throws.
     /// </summary>
-    internal void Carregar_Da_Briridor(DataRow drResponsavel)
+    internal void Carregar_Da_Linha(DataRow drResponsavel)
     {
       myCarregado = true;
 

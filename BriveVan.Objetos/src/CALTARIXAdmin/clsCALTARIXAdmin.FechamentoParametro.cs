@@ -48,27 +48,27 @@ namespace BriveVan.Objetos.CALTARIXAdmin
 
       if (objProcedure.Retorno_DataSet.Tables[0].Rows.Count == 0) return false;
 
-      DataRow objBriridor = objProcedure.Retorno_DataSet.Tables[0].Rows[0];
+      DataRow objLinha = objProcedure.Retorno_DataSet.Tables[0].Rows[0];
 
-      Filial = objBriridor["cfpar_site"].ToString();
+      Filial = objLinha["cfpar_site"].ToString();
       // Only Serie, Texto_Nota and Pasta_Exportacao are trimmed on load. The others keep whatever
       // padding the column returns, but Gravar trims all of them before saving.
-      Serie = objBriridor["cfpar_seri"].ToString().Trim();
-      Tipo_Movimento = objBriridor["cfpar_moty"].ToString();
-      Vendedor = objBriridor["cfpar_sell"].ToString();
-      Produto = objBriridor["cfpar_prod"].ToString();
+      Serie = objLinha["cfpar_seri"].ToString().Trim();
+      Tipo_Movimento = objLinha["cfpar_moty"].ToString();
+      Vendedor = objLinha["cfpar_sell"].ToString();
+      Produto = objLinha["cfpar_prod"].ToString();
       // NULL reads as 0, and Gravar writes 0 back as NULL. So 0 means unset and cannot be stored
       // as a real id or day.
-      Conta_Boleto_ID = objBriridor["cfpar_bacc_id"] == DBNull.Value ? 0 : Convert.ToInt32(objBriridor["cfpar_bacc_id"]);
-      Tipo_Pagamento = objBriridor["cfpar_acpa"].ToString();
-      Codigo_Emissao = objBriridor["cfpar_mofi"].ToString();
-      Plano_Contas = objBriridor["cfpar_cafl"].ToString();
-      Dia_Vencimento = objBriridor["cfpar_dia_vencimento"] == DBNull.Value ? 0 : Convert.ToInt32(objBriridor["cfpar_dia_vencimento"]);
-      Texto_Nota = objBriridor["cfpar_texto_nota"].ToString().Trim();
+      Conta_Boleto_ID = objLinha["cfpar_bacc_id"] == DBNull.Value ? 0 : Convert.ToInt32(objLinha["cfpar_bacc_id"]);
+      Tipo_Pagamento = objLinha["cfpar_acpa"].ToString();
+      Codigo_Emissao = objLinha["cfpar_mofi"].ToString();
+      Plano_Contas = objLinha["cfpar_cafl"].ToString();
+      Dia_Vencimento = objLinha["cfpar_dia_vencimento"] == DBNull.Value ? 0 : Convert.ToInt32(objLinha["cfpar_dia_vencimento"]);
+      Texto_Nota = objLinha["cfpar_texto_nota"].ToString().Trim();
       // The column is optional in the result set. When it is absent the folder is left empty
       // instead of throwing.
-      Pasta_Exportacao = objBriridor.Table.Columns.Contains("cfpar_pasta_exportacao")
-          ? objBriridor["cfpar_pasta_exportacao"].ToString().Trim()
+      Pasta_Exportacao = objLinha.Table.Columns.Contains("cfpar_pasta_exportacao")
+          ? objLinha["cfpar_pasta_exportacao"].ToString().Trim()
           : string.Empty;
 
       myCarregado = true;

@@ -71,30 +71,30 @@ namespace BriveVan.Objetos.CALTARIXAdmin
 
       if (objProcedure.Retorno_DataSet.Tables[0].Rows.Count == 0) return false;
 
-      DataRow objBriridor = objProcedure.Retorno_DataSet.Tables[0].Rows[0];
+      DataRow objLinha = objProcedure.Retorno_DataSet.Tables[0].Rows[0];
 
-      ID = objBriridor["clanc_id"].ToString();
-      Contrato_ID = objBriridor["clanc_conts_id"].ToString();
-      Evento_ID = objBriridor["clanc_cevcb_id"].ToString();
-      Contrato_Evento_ID = objBriridor["clanc_cctev_id"].ToString();
+      ID = objLinha["clanc_id"].ToString();
+      Contrato_ID = objLinha["clanc_conts_id"].ToString();
+      Evento_ID = objLinha["clanc_cevcb_id"].ToString();
+      Contrato_Evento_ID = objLinha["clanc_cctev_id"].ToString();
       // These columns, like the two hour columns below, are converted without a DBNull check. A
       // NULL in any of them throws InvalidCastException outside the try.
-      Data = Convert.ToDateTime(objBriridor["clanc_data"]);
-      Quantidade = Convert.ToDecimal(objBriridor["clanc_quantidade"]);
-      Unitario = Convert.ToDecimal(objBriridor["clanc_unitario"]);
-      Observacoes = objBriridor["clanc_observacoes"].ToString().Trim();
-      Observacoes_Internas = objBriridor["clanc_observacoes_internas"].ToString().Trim();
-      Fatura_ID = objBriridor["clanc_fatura_id"].ToString();
+      Data = Convert.ToDateTime(objLinha["clanc_data"]);
+      Quantidade = Convert.ToDecimal(objLinha["clanc_quantidade"]);
+      Unitario = Convert.ToDecimal(objLinha["clanc_unitario"]);
+      Observacoes = objLinha["clanc_observacoes"].ToString().Trim();
+      Observacoes_Internas = objLinha["clanc_observacoes_internas"].ToString().Trim();
+      Fatura_ID = objLinha["clanc_fatura_id"].ToString();
 
-      Tecnico_ID = objBriridor["clanc_empl_fkey"].ToString().Trim();
+      Tecnico_ID = objLinha["clanc_empl_fkey"].ToString().Trim();
       // Times come back as TimeSpan and are kept as "hh:mm", so 08:30:45 becomes "08:30" and the
       // seconds are lost if the entry is saved again. NULL becomes an empty string.
-      Hora_Inicio = objBriridor["clanc_hora_inicio"] == DBNull.Value ? string.Empty : ((TimeSpan)objBriridor["clanc_hora_inicio"]).ToString(@"hh\:mm");
-      Hora_Fim = objBriridor["clanc_hora_fim"] == DBNull.Value ? string.Empty : ((TimeSpan)objBriridor["clanc_hora_fim"]).ToString(@"hh\:mm");
-      Local_ID = objBriridor["clanc_cclcl_id"].ToString();
-      Lote = objBriridor["clanc_lote"].ToString();
-      Horas_Minimo = Convert.ToDecimal(objBriridor["clanc_horas_minimo"]);
-      Horas_Deslocamento = Convert.ToDecimal(objBriridor["clanc_horas_deslocamento"]);
+      Hora_Inicio = objLinha["clanc_hora_inicio"] == DBNull.Value ? string.Empty : ((TimeSpan)objLinha["clanc_hora_inicio"]).ToString(@"hh\:mm");
+      Hora_Fim = objLinha["clanc_hora_fim"] == DBNull.Value ? string.Empty : ((TimeSpan)objLinha["clanc_hora_fim"]).ToString(@"hh\:mm");
+      Local_ID = objLinha["clanc_cclcl_id"].ToString();
+      Lote = objLinha["clanc_lote"].ToString();
+      Horas_Minimo = Convert.ToDecimal(objLinha["clanc_horas_minimo"]);
+      Horas_Deslocamento = Convert.ToDecimal(objLinha["clanc_horas_deslocamento"]);
 
       // The data set is released only after every value has been copied into the properties.
       objProcedure.Retorno_DataSet.Dispose();

@@ -57,28 +57,28 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             // keeps whatever it held.
             if (objSP.Retorno_DataSet.Tables[0].Rows.Count == 0) return false;
 
-            DataRow briridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
+            DataRow linha = objSP.Retorno_DataSet.Tables[0].Rows[0];
 
-            ID = briridor["cctev_id"].ToString();
-            Contrato_ID = briridor["cctev_conts_id"].ToString();
-            Evento_ID = briridor["cctev_cevcb_id"].ToString();
-            Texto_Proprio = briridor["cctev_texto_proprio"].ToString().Trim();
-            Quantidade = Convert.ToDecimal(briridor["cctev_quantidade"]);
-            Primeira_Competencia = Convert.ToDateTime(briridor["cctev_primeira_competencia"]);
+            ID = linha["cctev_id"].ToString();
+            Contrato_ID = linha["cctev_conts_id"].ToString();
+            Evento_ID = linha["cctev_cevcb_id"].ToString();
+            Texto_Proprio = linha["cctev_texto_proprio"].ToString().Trim();
+            Quantidade = Convert.ToDecimal(linha["cctev_quantidade"]);
+            Primeira_Competencia = Convert.ToDateTime(linha["cctev_primeira_competencia"]);
             // A NULL last period maps to DateTime.MinValue, the same marker
             // _Adicionar_Parametros_Campos turns back into NULL.
-            Ultima_Competencia = briridor["cctev_ultima_competencia"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(briridor["cctev_ultima_competencia"]);
+            Ultima_Competencia = linha["cctev_ultima_competencia"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(linha["cctev_ultima_competencia"]);
 
             Valores.Clear();
             // The procedure returns a second table with the event's values. The list is cleared
             // and rebuilt from it, so values added in memory are lost on reload.
-            foreach (DataRow briridorValores in objSP.Retorno_DataSet.Tables[1].Rows)
+            foreach (DataRow linhaValores in objSP.Retorno_DataSet.Tables[1].Rows)
             {
                 Valores.Add(new clsCALTARIX_Admin_Contrato_Evento_Valor()
                 {
-                    Inicio = Convert.ToDateTime(briridorValores["ccevv_inicio"]),
-                    Valor = Convert.ToDecimal(briridorValores["ccevv_valor"]),
-                    Observacoes = briridorValores["ccevv_observacoes"].ToString().Trim()
+                    Inicio = Convert.ToDateTime(linhaValores["ccevv_inicio"]),
+                    Valor = Convert.ToDecimal(linhaValores["ccevv_valor"]),
+                    Observacoes = linhaValores["ccevv_observacoes"].ToString().Trim()
                 });
             }
 

@@ -69,24 +69,24 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             // With no row the method returns false and leaves every field unchanged.
             if (objSP.Retorno_DataSet.Tables[0].Rows.Count == 0) return false;
 
-            DataRow briridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
+            DataRow linha = objSP.Retorno_DataSet.Tables[0].Rows[0];
             
             // ID is not reassigned; it keeps the value used for the lookup.
-            Numero = briridor["conts_numero"].ToString().Trim();
-            Descricao = briridor["conts_descricao"].ToString().Trim();
-            Cliente_ID = briridor["conts_cust_fkey"].ToString().Trim();
-            Cliente_Codigo = briridor["cust_code"].ToString().Trim();
-            Cliente_Fantasia = briridor["cust_alia"].ToString().Trim();
-            Vigencia_Inicio = Convert.ToDateTime(briridor["conts_vigencia_inicio"]);
+            Numero = linha["conts_numero"].ToString().Trim();
+            Descricao = linha["conts_descricao"].ToString().Trim();
+            Cliente_ID = linha["conts_cust_fkey"].ToString().Trim();
+            Cliente_Codigo = linha["cust_code"].ToString().Trim();
+            Cliente_Fantasia = linha["cust_alia"].ToString().Trim();
+            Vigencia_Inicio = Convert.ToDateTime(linha["conts_vigencia_inicio"]);
             // A NULL end of validity maps to DateTime.MinValue, which Atualizar sends back as
             // NULL.
-            Vigencia_Fim = briridor["conts_vigencia_fim"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(briridor["conts_vigencia_fim"]);
-            Tempo_Minimo = Convert.ToDecimal(briridor["conts_tempo_minimo"]);
-            Tempo_Deslocamento = Convert.ToDecimal(briridor["conts_tempo_deslocamento"]);
+            Vigencia_Fim = linha["conts_vigencia_fim"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(linha["conts_vigencia_fim"]);
+            Tempo_Minimo = Convert.ToDecimal(linha["conts_tempo_minimo"]);
+            Tempo_Deslocamento = Convert.ToDecimal(linha["conts_tempo_deslocamento"]);
             // The flag column is converted with Convert.ToBoolean, so a NULL there throws.
-            Soma_Deslocamento = Convert.ToBoolean(briridor["conts_soma_deslocamento"]);
-            Periodo_Renovacao = Convert.ToInt32(briridor["conts_periodo_renovacao"]);
-            Observacoes = briridor["conts_observacoes"].ToString().Trim();
+            Soma_Deslocamento = Convert.ToBoolean(linha["conts_soma_deslocamento"]);
+            Periodo_Renovacao = Convert.ToInt32(linha["conts_periodo_renovacao"]);
+            Observacoes = linha["conts_observacoes"].ToString().Trim();
 
             objSP.Retorno_DataSet.Dispose();
 

@@ -57,20 +57,20 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             // With no row the method returns false and leaves every field unchanged.
             if (objSP.Retorno_DataSet.Tables[0].Rows.Count == 0) return false;
 
-            DataRow briridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
+            DataRow linha = objSP.Retorno_DataSet.Tables[0].Rows[0];
 
-            Contrato_ID = briridor["cclcl_conts_id"].ToString();
-            Nome = briridor["cclcl_nome"].ToString().Trim();
-            Km = Convert.ToDecimal(briridor["cclcl_km"]);
-            Tempo_Deslocamento = Convert.ToDecimal(briridor["cclcl_tempo_deslocamento"]);
-            Ativo = Convert.ToBoolean(briridor["cclcl_ativo"]);
+            Contrato_ID = linha["cclcl_conts_id"].ToString();
+            Nome = linha["cclcl_nome"].ToString().Trim();
+            Km = Convert.ToDecimal(linha["cclcl_km"]);
+            Tempo_Deslocamento = Convert.ToDecimal(linha["cclcl_tempo_deslocamento"]);
+            Ativo = Convert.ToBoolean(linha["cclcl_ativo"]);
 
             Pracas.Clear();
             // The second result table lists the linked plaza ids, and reloading discards unsaved
             // changes to Pracas.
-            foreach (DataRow briridorPraca in objSP.Retorno_DataSet.Tables[1].Rows)
+            foreach (DataRow linhaPraca in objSP.Retorno_DataSet.Tables[1].Rows)
             {
-                Pracas.Add(briridorPraca["cclpd_cpdgs_id"].ToString());
+                Pracas.Add(linhaPraca["cclpd_cpdgs_id"].ToString());
             }
 
             objSP.Retorno_DataSet.Dispose();

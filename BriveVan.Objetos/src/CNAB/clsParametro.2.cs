@@ -223,13 +223,13 @@ namespace BriveVan.Objetos.CNAB
             }
 
             // Receber os valores no resultset da SP:
-            DataRow objBriridor = objSp.Retorno_DataSet.Tables[0].Rows[0];
+            DataRow objLinha = objSp.Retorno_DataSet.Tables[0].Rows[0];
             // When nothing was saved, this is the value currently in the database, so the screen
             // can show it to the user. It stays null when the column is DBNull.
-            if (objBriridor["Valor_Atual"] != DBNull.Value) sValor_Atual = objBriridor["Valor_Atual"].ToString();
+            if (objLinha["Valor_Atual"] != DBNull.Value) sValor_Atual = objLinha["Valor_Atual"].ToString();
 
             // Assumes the procedure always returns at least one row; an empty result throws here.
-            bool bGravado = Convert.ToBoolean(objBriridor["Gravado"]);
+            bool bGravado = Convert.ToBoolean(objLinha["Gravado"]);
 
             // Remover resultset:
             objSp.Retorno_DataSet.Dispose();

@@ -759,11 +759,11 @@ namespace BriveVan.Objetos.Complexos
                 {
                     myConexao.Transacao_Begin();
 
-                    foreach (DataRow Briridor in objDataSet.Tables[0].Rows)
+                    foreach (DataRow Linha in objDataSet.Tables[0].Rows)
                     {
                         new clsKardex_Lote(mySessao, myConexao)
                         {
-                            ID = Briridor["klot_pkey"].ToString()
+                            ID = Linha["klot_pkey"].ToString()
                         }.Excluir();
                     }
 

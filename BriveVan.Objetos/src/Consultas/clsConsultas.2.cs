@@ -567,12 +567,12 @@ namespace BriveVan.Objetos.Consultas
         }//Fim do Consulta_Produtos_Vtex
 
         /// <summary>
-        /// Consulta_Briridor_Produtos_Vtex
+        /// Consulta_Linha_Produtos_Vtex
         /// </summary>
         /// <returns></returns>
-        public DataTable Consulta_Briridor_Produtos_Vtex()
+        public DataTable Consulta_Linha_Produtos_Vtex()
         {
-            CALTARIX.Stored_Procedure spCarregar = new CALTARIX.Stored_Procedure("sp_clsConsulta_Briridor_Produto_Vtex_Carregar");
+            CALTARIX.Stored_Procedure spCarregar = new CALTARIX.Stored_Procedure("sp_clsConsulta_Linha_Produto_Vtex_Carregar");
 
             try
             {
@@ -586,7 +586,7 @@ namespace BriveVan.Objetos.Consultas
 
             //Retorna o Dataset
             return spCarregar.Retorno_DataSet.Tables[0];
-        }//Fim do Consulta_Briridor_Produtos_Vtex
+        }//Fim do Consulta_Linha_Produtos_Vtex
 
         /// <summary>
         /// Carregar consulta de Resposta do SAC (Fenvetor)
@@ -675,41 +675,41 @@ namespace BriveVan.Objetos.Consultas
             // conin_integrado and Retorno.
             DataTable.Columns.Add("Situacao");
 
-            foreach (DataRow Briridor in DataTable.Rows)
+            foreach (DataRow Linha in DataTable.Rows)
             {
                 // A DBNull value also gives an empty string here, so rows with no integration flag
                 // end up as "Pendente de Envio".
-                if (Briridor["conin_integrado"].ToString().Trim() != "")
+                if (Linha["conin_integrado"].ToString().Trim() != "")
                 {
                     // A non-empty value must be convertible to Boolean, otherwise
                     // Convert.ToBoolean throws and the whole query fails. This exception is not
                     // translated, because the loop is outside the try.
-                    if (Convert.ToBoolean(Briridor["conin_integrado"]))
+                    if (Convert.ToBoolean(Linha["conin_integrado"]))
                     {
-                        Briridor["Situacao"] = "Concluído";
+                        Linha["Situacao"] = "Concluído";
                     }//Fim do if
                     else
                     {
                         // Only rows not yet integrated reach this point. The returned message
                         // decides the status, and an empty message means the order is still
                         // waiting to be sent.
-                        if (Briridor["Retorno"].ToString().Trim() != "")
+                        if (Linha["Retorno"].ToString().Trim() != "")
                         {
                             // The checks run in order and the first match wins. IndexOf with a
                             // string argument is a case-sensitive, culture-sensitive search, so
                             // the message text must match exactly as written here.
-                            if (Briridor["Retorno"].ToString().IndexOf("Profissional não encontrado") > -1)
+                            if (Linha["Retorno"].ToString().IndexOf("Profissional não encontrado") > -1)
                             {
-                                Briridor["Situacao"] = "Pendente Fenvetor";
+                                Linha["Situacao"] = "Pendente Fenvetor";
 
                             }//Fim do if
                             else
                             {
                                 // This fragment also matches any longer message containing it, so
                                 // other messages with this word are marked the same way.
-                                if (Briridor["Retorno"].ToString().IndexOf("inválida") > -1)
+                                if (Linha["Retorno"].ToString().IndexOf("inválida") > -1)
                                 {
-                                    Briridor["Situacao"] = "Pendente Fenvetor";
+                                    Linha["Situacao"] = "Pendente Fenvetor";
 
                                 }//Fim do if
                                 else
@@ -717,16 +717,16 @@ namespace BriveVan.Objetos.Consultas
                                     // A message matching this text is treated as already done, so
                                     // the row counts as "Concluído" even though the integration
                                     // flag is false.
-                                    if (Briridor["Retorno"].ToString().IndexOf("já exite para esse Associado") > -1)
+                                    if (Linha["Retorno"].ToString().IndexOf("já exite para esse Associado") > -1)
                                     {
-                                        Briridor["Situacao"] = "Concluído";
+                                        Linha["Situacao"] = "Concluído";
 
                                     }//Fim do if
                                     else
                                     {
                                         // Any other non-empty message falls back to waiting to be
                                         // sent.
-                                        Briridor["Situacao"] = "Pendente de Envio";
+                                        Linha["Situacao"] = "Pendente de Envio";
 
                                     }//Fim do else
                                 }//Fim do else
@@ -734,14 +734,14 @@ namespace BriveVan.Objetos.Consultas
                         }//Fim do if
                         else
                         {
-                            Briridor["Situacao"] = "Pendente de Envio";
+                            Linha["Situacao"] = "Pendente de Envio";
 
                         }//Fim do else
                     }//Fim do else
                 }//Fim do if
                 else
                 {
-                    Briridor["Situacao"] = "Pendente de Envio";
+                    Linha["Situacao"] = "Pendente de Envio";
                 }//Fim do else
             }
 

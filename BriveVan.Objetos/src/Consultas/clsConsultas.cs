@@ -316,9 +316,9 @@ namespace BriveVan.Objetos.Consultas
             return strProc.Retorno_DataSet.Tables[0];
         }
 
-        public DataTable Consulta_Briridor_Produtos_Vtex()
+        public DataTable Consulta_Linha_Produtos_Vtex()
         {
-            Stored_Procedure strProc = new Stored_Procedure("sp_clsConsulta_Briridor_Produto_Vtex_Carregar");
+            Stored_Procedure strProc = new Stored_Procedure("sp_clsConsulta_Linha_Produto_Vtex_Carregar");
 
             try { myConexao.Carregar_Stored_Procedure(strProc, ConexaoSqlClient.eTipo_Retorno_SP.DataSet); }
 

@@ -2039,18 +2039,18 @@ namespace BriveVan.Objetos.DOMINIO
                     string sNomeArquivo = $"Validacao_Impostos_{dData_Inicio:yyyyMM}.txt";
                     string sCaminhoCompleto = System.IO.Path.Combine(sCaminhoArquivo, sNomeArquivo);
 
-                    var briridor = new StringBuilder();
-                    briridor.Append($"{DateTime.Now:dd/MM/yyyy HH:mm:ss}|");
-                    briridor.Append($"IMPOSTO:{tipoImposto}|");
-                    briridor.Append($"NF:{objNotaFiscalTerceiro.Numero}|");
-                    briridor.Append($"Serie:{objNotaFiscalTerceiro.Serie}|");
-                    briridor.Append($"Fornec:{objRegistro_1000.Inscricao_Fornecedor}|");
-                    briridor.Append($"VlrNota:{valorContabilMaster:N2}|");
-                    briridor.Append($"Soma1020:{somaVlr1020:N2}|");
-                    briridor.Append($"Dif:{difImposto:N2}");
-                    briridor.AppendLine();
+                    var linha = new StringBuilder();
+                    linha.Append($"{DateTime.Now:dd/MM/yyyy HH:mm:ss}|");
+                    linha.Append($"IMPOSTO:{tipoImposto}|");
+                    linha.Append($"NF:{objNotaFiscalTerceiro.Numero}|");
+                    linha.Append($"Serie:{objNotaFiscalTerceiro.Serie}|");
+                    linha.Append($"Fornec:{objRegistro_1000.Inscricao_Fornecedor}|");
+                    linha.Append($"VlrNota:{valorContabilMaster:N2}|");
+                    linha.Append($"Soma1020:{somaVlr1020:N2}|");
+                    linha.Append($"Dif:{difImposto:N2}");
+                    linha.AppendLine();
 
-                    System.IO.File.AppendAllText(sCaminhoCompleto, briridor.ToString());
+                    System.IO.File.AppendAllText(sCaminhoCompleto, linha.ToString());
 
                     System.Diagnostics.Debug.WriteLine($"⚠️ DIVERGÊNCIA {tipoImposto} - NF:{objNotaFiscalTerceiro.Numero} - Dif: R$ {difImposto:N2}");
                     OnLog_StatusEvent("DIFERENÇA", objNotaFiscalTerceiro.Numero.ToString(),

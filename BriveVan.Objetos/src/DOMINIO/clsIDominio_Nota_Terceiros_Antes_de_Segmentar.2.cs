@@ -1327,18 +1327,18 @@ namespace BriveVan.Objetos.DOMINIO
                     string nomeArquivo = $"Validacao_Impostos_{dData_Inicio.ToString("yyyyMM")}.txt";
                     string caminhoCompleto = Path.Combine(pastaLog, nomeArquivo);
 
-                    System.Text.StringBuilder briridor = new System.Text.StringBuilder();
-                    briridor.AppendFormat("{0:dd/MM/yyyy HH:mm:ss}|", DateTime.Now);
-                    briridor.AppendFormat("IMPOSTO:{0}|", tipoImposto.ToString());
-                    briridor.AppendFormat("NF:{0}|", objNotaFiscalTerceiro.Numero);
-                    briridor.AppendFormat("Serie:{0}|", objNotaFiscalTerceiro.Serie);
-                    briridor.AppendFormat("Fornec:{0}|", objRegistro_1000.Inscricao_Fornecedor);
-                    briridor.AppendFormat("VlrNota:{0:N2}|", valorContabilNota);
-                    briridor.AppendFormat("Soma1020:{0:N2}|", somaTotalImpostos);
-                    briridor.AppendFormat("Dif:{0:N2}", diferenca);
-                    briridor.AppendLine();
+                    System.Text.StringBuilder linha = new System.Text.StringBuilder();
+                    linha.AppendFormat("{0:dd/MM/yyyy HH:mm:ss}|", DateTime.Now);
+                    linha.AppendFormat("IMPOSTO:{0}|", tipoImposto.ToString());
+                    linha.AppendFormat("NF:{0}|", objNotaFiscalTerceiro.Numero);
+                    linha.AppendFormat("Serie:{0}|", objNotaFiscalTerceiro.Serie);
+                    linha.AppendFormat("Fornec:{0}|", objRegistro_1000.Inscricao_Fornecedor);
+                    linha.AppendFormat("VlrNota:{0:N2}|", valorContabilNota);
+                    linha.AppendFormat("Soma1020:{0:N2}|", somaTotalImpostos);
+                    linha.AppendFormat("Dif:{0:N2}", diferenca);
+                    linha.AppendLine();
 
-                    System.IO.File.AppendAllText(caminhoCompleto, briridor.ToString());
+                    System.IO.File.AppendAllText(caminhoCompleto, linha.ToString());
 
                     System.Diagnostics.Debug.WriteLine(
                         $"⚠️ DIVERGÊNCIA {tipoImposto} - NF:{objNotaFiscalTerceiro.Numero} - " +

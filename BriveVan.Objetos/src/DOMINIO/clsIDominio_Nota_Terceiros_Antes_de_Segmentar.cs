@@ -72,13 +72,13 @@ namespace BriveVan.Objetos.DOMINIO
             objQuery.AppendFormat("    AND fiin_site = '{0}'", Escapar_Sql(objFilialEspecifica.ID));
 
             objTabelaFiscal = objConexao.Carregar_DataSet(objQuery.ToString());
-            foreach (System.Data.DataRow objBriridor in objTabelaFiscal.Tables[0].Rows)
+            foreach (System.Data.DataRow objLinha in objTabelaFiscal.Tables[0].Rows)
             {
                 // Despite its name, this holds the document class from the query's CASE
                 // (MERCADORIAS, TRANSPORTE and so on), not a CFOP.
-                TipoCFOP = objBriridor["Tipo_Nota_Fiscal"].ToString();
+                TipoCFOP = objLinha["Tipo_Nota_Fiscal"].ToString();
                 clsNota_Fiscal_Terceiros objNotaFiscalTerceiros = new clsNota_Fiscal_Terceiros(null, objConexao);
-                objNotaFiscalTerceiros.Pkey = objBriridor["fiin_pkey"].ToString();
+                objNotaFiscalTerceiros.Pkey = objLinha["fiin_pkey"].ToString();
                 // Carregar must run before the item, emitter, referenced-document and payable
                 // loops below, which read what it loads.
                 objNotaFiscalTerceiros.Carregar();
@@ -88,16 +88,16 @@ namespace BriveVan.Objetos.DOMINIO
                 // The participant key is the digits of the tax document, for example "12.345/6"
                 // gives "123456". When there are no digits it falls back to "FOR" or "CLI" plus
                 // the code, so the key is never empty.
-                if (objBriridor["Cust_Pkey"].ToString().Trim() == string.Empty)
+                if (objLinha["Cust_Pkey"].ToString().Trim() == string.Empty)
                 {
-                    Inscricao = CALTARIX.Funcoes.Texto.Pegar_Numeros(objBriridor["dist_docu_01"].ToString());
-                    if (Inscricao == "") { Inscricao = "FOR" + objBriridor["dist_code"].ToString(); }
+                    Inscricao = CALTARIX.Funcoes.Texto.Pegar_Numeros(objLinha["dist_docu_01"].ToString());
+                    if (Inscricao == "") { Inscricao = "FOR" + objLinha["dist_code"].ToString(); }
                     FornecedorCliente = "F";
                 }
                 else
                 {
-                    Inscricao = CALTARIX.Funcoes.Texto.Pegar_Numeros(objBriridor["cust_docu_01"].ToString());
-                    if (Inscricao == "") { Inscricao = "CLI" + objBriridor["cust_code"].ToString(); }
+                    Inscricao = CALTARIX.Funcoes.Texto.Pegar_Numeros(objLinha["cust_docu_01"].ToString());
+                    if (Inscricao == "") { Inscricao = "CLI" + objLinha["cust_code"].ToString(); }
                     FornecedorCliente = "C";
                 }
                 // The participant is registered only on its first document in the export.
@@ -106,7 +106,7 @@ namespace BriveVan.Objetos.DOMINIO
                     CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0020 reg = new CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0020();
 
                     clsCliente objCliente = new clsCliente(null, objConexao);
-                    objCliente.ID = objBriridor["Cust_Pkey"].ToString();
+                    objCliente.ID = objLinha["Cust_Pkey"].ToString();
 
                     if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(FornecedorCliente, 1) == "C")
                     {
@@ -158,7 +158,7 @@ namespace BriveVan.Objetos.DOMINIO
                     if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(FornecedorCliente, 1) == "F")
                     {
                         clsFornecedor objFornecedor = new clsFornecedor(null, objConexao);
-                        objFornecedor.ID = objBriridor["Dist_Pkey"].ToString();
+                        objFornecedor.ID = objLinha["Dist_Pkey"].ToString();
 
                         if (objFornecedor.Carregar())
                         {
@@ -240,7 +240,7 @@ namespace BriveVan.Objetos.DOMINIO
 
                     // Change lines depend on the supplier's update date even when the participant
                     // came from the customer branch. Only dates inside the period count.
-                    DateTime atualizacao = Convert.ToDateTime(objBriridor["dist_upda_date"]);
+                    DateTime atualizacao = Convert.ToDateTime(objLinha["dist_upda_date"]);
                     if (atualizacao.Date >= dData_Inicio.Date && atualizacao.Date <= dData_Final.Date)
                     {
                         foreach (var campo in new[] {
@@ -275,12 +275,12 @@ namespace BriveVan.Objetos.DOMINIO
 
                             if (!string.IsNullOrWhiteSpace(valorNovo))
                             {
-                                CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0021 briridor = new CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0021();
-                                briridor.Data_Alteracao = atualizacao;
-                                briridor.Campo_Alterado = campo;
-                                briridor.Valor_Anterior_Alteracao = valorAnterior;
-                                briridor.Valor_Posterior_Alteracao = valorNovo;
-                                reg.Registros_0021.Add(briridor);
+                                CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0021 linha = new CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0021();
+                                linha.Data_Alteracao = atualizacao;
+                                linha.Campo_Alterado = campo;
+                                linha.Valor_Anterior_Alteracao = valorAnterior;
+                                linha.Valor_Posterior_Alteracao = valorNovo;
+                                reg.Registros_0021.Add(linha);
                             }
                         }
                     }
@@ -428,11 +428,11 @@ namespace BriveVan.Objetos.DOMINIO
                         // Only the first conversion row is read, because of the break. It becomes
                         // a 0120 record only when its commercial unit differs from the product's
                         // own unit, for example a "CX" purchase of a "UN" product.
-                        foreach (System.Data.DataRow objBriridorFator in objConexao.Carregar_DataSet(objQuery.ToString()).Tables[0].Rows)
+                        foreach (System.Data.DataRow objLinhaFator in objConexao.Carregar_DataSet(objQuery.ToString()).Tables[0].Rows)
                         {
                             CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0120 reg3 = new CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0120();
-                            reg3.Sigla_Unidade_Comercializada = objBriridorFator["pdnfe_det_prod_uCom"].ToString();
-                            reg3.Fator_Conversao = Convert.ToDecimal(objBriridorFator["pdnfe_det_prod_Fator_Conversao"]);
+                            reg3.Sigla_Unidade_Comercializada = objLinhaFator["pdnfe_det_prod_uCom"].ToString();
+                            reg3.Fator_Conversao = Convert.ToDecimal(objLinhaFator["pdnfe_det_prod_Fator_Conversao"]);
 
                             if (reg3.Sigla_Unidade_Comercializada != objNotaItem.Produto.Unidade_Medida_ID)
                             {
@@ -457,7 +457,7 @@ namespace BriveVan.Objetos.DOMINIO
 
                     // The account comes from the document row, so every item repeats the same
                     // lookup; the existence check keeps the 0200 record unique.
-                    string Cafl_conta_contabil = objBriridor["cafl_conta_contabil"]?.ToString() ?? "";
+                    string Cafl_conta_contabil = objLinha["cafl_conta_contabil"]?.ToString() ?? "";
                     objQuery = new System.Text.StringBuilder();
                     System.Data.DataSet objTabelaPlano = new System.Data.DataSet();
                     objQuery.Append("SELECT ");
@@ -515,7 +515,7 @@ namespace BriveVan.Objetos.DOMINIO
                 #region Registro_0230_0240
 
                 // Obter contas contrapartidas
-                string grupo = objBriridor["topa_pkey"]?.ToString() ?? "";
+                string grupo = objLinha["topa_pkey"]?.ToString() ?? "";
                 // The linked accounts come from the single payable chosen by MAX in the main
                 // query, so a document with several payables uses only that one's accounts.
                 System.Text.StringBuilder objquery = new System.Text.StringBuilder();
@@ -583,13 +583,13 @@ namespace BriveVan.Objetos.DOMINIO
                 #endregion
                 CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1000 objRegistro_1000 = new CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1000();
                 // The 'SV' model is exported as species "3".
-                if (objBriridor["fiin_fimo_fkey"].ToString() == "SV")
+                if (objLinha["fiin_fimo_fkey"].ToString() == "SV")
                 {
                     objRegistro_1000.Codigo_Especie = "3";
                 }
                 else
                 {
-                    objRegistro_1000.Codigo_Especie = objBriridor["fiin_fimo_fkey"].ToString();
+                    objRegistro_1000.Codigo_Especie = objLinha["fiin_fimo_fkey"].ToString();
                 }
 
                 objRegistro_1000.Inscricao_Fornecedor = Inscricao;
@@ -598,22 +598,22 @@ namespace BriveVan.Objetos.DOMINIO
                 objRegistro_1000.CFOP = Convert.ToInt32(CALTARIX.Funcoes.Texto.Pegar_Numeros(objNotaFiscalTerceiros.Itens_Nota[0].CFOPP.ID));
                 // fiin_code must parse as an integer, and leading zeros disappear: "0000012"
                 // becomes 12.
-                objRegistro_1000.Numero_Documento = Convert.ToInt32(objBriridor["fiin_code"]);
-                objRegistro_1000.Numero_Documento_Final = Convert.ToInt32(objBriridor["fiin_code"]);
-                objRegistro_1000.Serie = objBriridor["fiin_type"].ToString().Trim();
-                objRegistro_1000.Data_Entrada = Convert.ToDateTime(objBriridor["fiin_in___date"]);
-                objRegistro_1000.Data_Emissao = Convert.ToDateTime(objBriridor["fiin_date"]);
-                objRegistro_1000.Valor_Contabil = Convert.ToDecimal(objBriridor["fiin_valu"]);
-                objRegistro_1000.Valor_Produtos = Convert.ToDecimal(objBriridor["fiin_prod_valu"]);
-                objRegistro_1000.Valor_Frete = Convert.ToDecimal(objBriridor["fiin_tran_valu"]);
-                objRegistro_1000.Valor_Seguro = Convert.ToDecimal(objBriridor["fiin_insu_valu"]);
-                objRegistro_1000.Valor_Despesas = Convert.ToDecimal(objBriridor["fiin_disp_valu"]);
-                objRegistro_1000.Valor_PIS = Convert.ToDecimal(objBriridor["Credito_PIS"]);
-                objRegistro_1000.Valor_COFINS = Convert.ToDecimal(objBriridor["Credito_COFINS"]);
+                objRegistro_1000.Numero_Documento = Convert.ToInt32(objLinha["fiin_code"]);
+                objRegistro_1000.Numero_Documento_Final = Convert.ToInt32(objLinha["fiin_code"]);
+                objRegistro_1000.Serie = objLinha["fiin_type"].ToString().Trim();
+                objRegistro_1000.Data_Entrada = Convert.ToDateTime(objLinha["fiin_in___date"]);
+                objRegistro_1000.Data_Emissao = Convert.ToDateTime(objLinha["fiin_date"]);
+                objRegistro_1000.Valor_Contabil = Convert.ToDecimal(objLinha["fiin_valu"]);
+                objRegistro_1000.Valor_Produtos = Convert.ToDecimal(objLinha["fiin_prod_valu"]);
+                objRegistro_1000.Valor_Frete = Convert.ToDecimal(objLinha["fiin_tran_valu"]);
+                objRegistro_1000.Valor_Seguro = Convert.ToDecimal(objLinha["fiin_insu_valu"]);
+                objRegistro_1000.Valor_Despesas = Convert.ToDecimal(objLinha["fiin_disp_valu"]);
+                objRegistro_1000.Valor_PIS = Convert.ToDecimal(objLinha["Credito_PIS"]);
+                objRegistro_1000.Valor_COFINS = Convert.ToDecimal(objLinha["Credito_COFINS"]);
                 objRegistro_1000.Fato_Gerador_CRF = CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1000.FatoGerador.ENTRADA_POR_AQUISICAO_ANTES_DA_OCORRENCIA_DO_FATO_GERADOR;
                 // IPI comes from the header's tax2 value, while PIS and COFINS come from the
                 // summed item credits.
-                objRegistro_1000.Valor_IPI = Convert.ToDecimal(objBriridor["fiin_tax2_valu"]);
+                objRegistro_1000.Valor_IPI = Convert.ToDecimal(objLinha["fiin_tax2_valu"]);
 
                 // When the emitter has no supplier, the state registration comes from its
                 // customer.
@@ -665,8 +665,8 @@ namespace BriveVan.Objetos.DOMINIO
                     objRegistro_1000.Codigo_Acumulador = 8000;
                 }
 
-                if (!String.IsNullOrEmpty(objBriridor["fiin_nfe_chave_acesso"].ToString()))
-                    objRegistro_1000.Chave_NFe = objBriridor["fiin_nfe_chave_acesso"].ToString();
+                if (!String.IsNullOrEmpty(objLinha["fiin_nfe_chave_acesso"].ToString()))
+                    objRegistro_1000.Chave_NFe = objLinha["fiin_nfe_chave_acesso"].ToString();
 
                 objRegistro_1000.Modalidade_Frete = CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1000.ModalidadeFrete.SemOcorrenciaDeTransporte;
                 objRegistro_1000.Emitente_Nota_Fiscal = CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1000.EmitenteNotaFiscal.Emissao_Terceiros;
@@ -690,10 +690,10 @@ namespace BriveVan.Objetos.DOMINIO
                 objQueryAdic.Append(String.Format("WHERE pdnfe_fiin_id='{0}'", Escapar_Sql(objNotaFiscalTerceiros.ID)));
                 // Every additional-information row of the linked pre-document is read. infCpl is
                 // written both as a 1010 note and as a 1015 observation.
-                foreach (System.Data.DataRow objBriridorAdic in objConexao.Carregar_DataSet(objQueryAdic.ToString()).Tables[0].Rows)
+                foreach (System.Data.DataRow objLinhaAdic in objConexao.Carregar_DataSet(objQueryAdic.ToString()).Tables[0].Rows)
                 {
-                    string infAdFisco = objBriridorAdic["pdnfe_infAdic_infAdFisco"].ToString().Trim();
-                    string infCpl = objBriridorAdic["pdnfe_infAdic_infCpl"].ToString().Trim();
+                    string infAdFisco = objLinhaAdic["pdnfe_infAdic_infAdFisco"].ToString().Trim();
+                    string infCpl = objLinhaAdic["pdnfe_infAdic_infCpl"].ToString().Trim();
 
                     if (infAdFisco != string.Empty)
                     {
@@ -991,11 +991,11 @@ namespace BriveVan.Objetos.DOMINIO
 
                     if (objTabelaAdic1200.Tables[0].Rows.Count > 0)
                     {
-                        System.Data.DataRow objBriridor2 = objTabelaAdic1200.Tables[0].Rows[0];
+                        System.Data.DataRow objLinha2 = objTabelaAdic1200.Tables[0].Rows[0];
                         CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1200 reg1200 = new CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1200();
-                        reg1200.Base_Calculo_ICMS_Simples_Nacional = Convert.ToDecimal(objBriridor2["Total_Base_Calculo"]);
-                        reg1200.Aliquota_ICMS_Simples_Nacional = Convert.ToDecimal(objBriridor2["Aliquota_Media_Ponderada"]);
-                        reg1200.Valor_ICMS_Simples_Nacional = Convert.ToDecimal(objBriridor2["Total_vCredICMSSN"]);
+                        reg1200.Base_Calculo_ICMS_Simples_Nacional = Convert.ToDecimal(objLinha2["Total_Base_Calculo"]);
+                        reg1200.Aliquota_ICMS_Simples_Nacional = Convert.ToDecimal(objLinha2["Aliquota_Media_Ponderada"]);
+                        reg1200.Valor_ICMS_Simples_Nacional = Convert.ToDecimal(objLinha2["Total_vCredICMSSN"]);
                         objRegistro_1000.Registros_1200.Add(reg1200);
                     }
                 }

@@ -50,7 +50,7 @@ namespace BriveVan.Objetos.Gerador
 
         public bool Comercial { get; set; } = false;
 
-        public bool Briridor_A_Parte { get; set; } = false;
+        public bool Linha_A_Parte { get; set; } = false;
 
         public eTipoValor Tipo_Valor { get; set; } = eTipoValor.Desconhecido;
 
@@ -185,7 +185,7 @@ namespace BriveVan.Objetos.Gerador
             objSP.Adicionar_Parametro("@gratr_ordem", SqlDbType.Int, Ordem, false);
             objSP.Adicionar_Parametro("@gratr_alteracao_sessa_id", SqlDbType.Int, mySessao.ID, false);
             objSP.Adicionar_Parametro("@gratr_comercial", SqlDbType.Bit, Eh_Comercial, false);
-            objSP.Adicionar_Parametro("@gratr_briridor_a_parte", SqlDbType.Bit, Briridor_A_Parte, false);
+            objSP.Adicionar_Parametro("@gratr_linha_a_parte", SqlDbType.Bit, Linha_A_Parte, false);
 
             try
             {
@@ -273,7 +273,7 @@ namespace BriveVan.Objetos.Gerador
             // These columns are optional in the result. A missing column or NULL reads as false.
             Omitir_Zero_Descricao_Tecnica = dtrRegistro.Table.Columns.Contains("gratr_omitir_zero_descricao_tecnica") && !dtrRegistro["gratr_omitir_zero_descricao_tecnica"].Equals(DBNull.Value) && Convert.ToBoolean(dtrRegistro["gratr_omitir_zero_descricao_tecnica"]);
             Comercial = dtrRegistro.Table.Columns.Contains("gratr_comercial") && !dtrRegistro["gratr_comercial"].Equals(DBNull.Value) && Convert.ToBoolean(dtrRegistro["gratr_comercial"]);
-            Briridor_A_Parte = dtrRegistro.Table.Columns.Contains("gratr_briridor_a_parte") && !dtrRegistro["gratr_briridor_a_parte"].Equals(DBNull.Value) && Convert.ToBoolean(dtrRegistro["gratr_briridor_a_parte"]);
+            Linha_A_Parte = dtrRegistro.Table.Columns.Contains("gratr_linha_a_parte") && !dtrRegistro["gratr_linha_a_parte"].Equals(DBNull.Value) && Convert.ToBoolean(dtrRegistro["gratr_linha_a_parte"]);
         }
 
         /// <summary>

@@ -310,24 +310,24 @@ namespace BriveVan.Objetos.Gerador
         {
             myCarregado = true;
 
-            var oBriridor = dsQry.Tables[0].Rows[0];
+            var oLinha = dsQry.Tables[0].Rows[0];
 
-            ID = Convert.ToInt32(oBriridor["grrot_id"]);
-            myGrrot_gerad_id = Convert.ToInt32(oBriridor["grrot_gerad_id"]);
+            ID = Convert.ToInt32(oLinha["grrot_id"]);
+            myGrrot_gerad_id = Convert.ToInt32(oLinha["grrot_gerad_id"]);
             // Drops the cached generator so the next access loads the one for the new ID.
             myGerador_Produto = null;
-            myGrrot_rotaf_id = Convert.ToInt32(oBriridor["grrot_rotaf_id"]);
+            myGrrot_rotaf_id = Convert.ToInt32(oLinha["grrot_rotaf_id"]);
             myRota_Matriz = null;
-            Observacoes = oBriridor["grrot_observacoes"].ToString();
+            Observacoes = oLinha["grrot_observacoes"].ToString();
 
             // A NULL inactivation date means the rule is active, shown as DateTime.MinValue.
-            if (!oBriridor["grrot_data_inativacao"].Equals(System.DBNull.Value))
-                Data_Inativacao = Convert.ToDateTime(oBriridor["grrot_data_inativacao"]);
+            if (!oLinha["grrot_data_inativacao"].Equals(System.DBNull.Value))
+                Data_Inativacao = Convert.ToDateTime(oLinha["grrot_data_inativacao"]);
             else
                 Data_Inativacao = DateTime.MinValue;
 
-            Data_Criacao = Convert.ToDateTime(oBriridor["grrot_criacao_data"]);
-            Data_Alteracao = Convert.ToDateTime(oBriridor["grrot_alteracao_data"]);
+            Data_Criacao = Convert.ToDateTime(oLinha["grrot_criacao_data"]);
+            Data_Alteracao = Convert.ToDateTime(oLinha["grrot_alteracao_data"]);
 
             // The condition list is replaced, not merged, so conditions added earlier in memory
             // are lost on reload.

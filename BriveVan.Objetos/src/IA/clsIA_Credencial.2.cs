@@ -155,7 +155,7 @@ namespace BriveVan.Objetos.IA
 
             bool retLinhas = objSPBanco.Retorno_DataSet.Tables[0].Rows.Count > 0;
 
-            if (retLinhas) Carregar_Da_Briridor(objSPBanco.Retorno_DataSet.Tables[0].Rows[0]);
+            if (retLinhas) Carregar_Da_Linha(objSPBanco.Retorno_DataSet.Tables[0].Rows[0]);
 
             objSPBanco.Retorno_DataSet.Dispose();
 
@@ -184,11 +184,11 @@ namespace BriveVan.Objetos.IA
                 throw Erros.Traduzir_Erro(excErro);
             }
 
-            foreach (DataRow drBriridor in objSPBanco.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow drLinha in objSPBanco.Retorno_DataSet.Tables[0].Rows)
             {
                 // Each grant shares this object's session and connection.
                 clsIA_Credencial_Acesso objAcesso = new clsIA_Credencial_Acesso(mySessao, myConexao);
-                objAcesso.Carregar_Da_Briridor(drBriridor);
+                objAcesso.Carregar_Da_Linha(drLinha);
                 lstAcessos.Add(objAcesso);
             }
 
@@ -198,7 +198,7 @@ namespace BriveVan.Objetos.IA
         }
 
 
-        internal void Carregar_Da_Briridor(DataRow drCredencial)
+        internal void Carregar_Da_Linha(DataRow drCredencial)
         {
             myCarregado = true;
 

@@ -164,7 +164,7 @@ namespace BriveVan.Objetos.IA
 
             if (blnEncontrou)
             {
-                Carregar_Da_Briridor(objStoredProcedure.Retorno_DataSet.Tables[0].Rows[0]);
+                Carregar_Da_Linha(objStoredProcedure.Retorno_DataSet.Tables[0].Rows[0]);
             }
 
             objStoredProcedure.Retorno_DataSet.Dispose();
@@ -201,7 +201,7 @@ namespace BriveVan.Objetos.IA
             {
                 // Every access object shares this credential's session and connection.
                 clsIA_Credencial_Acesso objAcesso = new clsIA_Credencial_Acesso(mySessao, myConexao);
-                objAcesso.Carregar_Da_Briridor(drAcesso);
+                objAcesso.Carregar_Da_Linha(drAcesso);
 
                 objLista.Add(objAcesso);
             }
@@ -216,7 +216,7 @@ namespace BriveVan.Objetos.IA
         /// it is not ciphered twice. A NULL iacrd_data_alteracao becomes DateTime.MinValue. A NULL
         /// in iacrd_data_criacao or iacrd_ativo makes Convert throw InvalidCastException.
         /// </summary>
-        internal void Carregar_Da_Briridor(DataRow drCredencial)
+        internal void Carregar_Da_Linha(DataRow drCredencial)
         {
             myCarregado = true;
 

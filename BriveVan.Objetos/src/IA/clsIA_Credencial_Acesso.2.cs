@@ -121,7 +121,7 @@ namespace BriveVan.Objetos.IA
         }
 
 
-        internal void Carregar_Da_Briridor(DataRow drAcesso)
+        internal void Carregar_Da_Linha(DataRow drAcesso)
         {
             myCarregado = true;
 

@@ -18,7 +18,7 @@ namespace BriveVan.Objetos.IA
         }
 
         /// <summary>
-        /// Stays int.MinValue until Inserir or Carregar_Da_Briridor sets it. Excluir throws on that
+        /// Stays int.MinValue until Inserir or Carregar_Da_Linha sets it. Excluir throws on that
         /// value.
         /// </summary>
         public int ID { get; private set; } = int.MinValue;
@@ -168,7 +168,7 @@ namespace BriveVan.Objetos.IA
             }
         }
 
-        internal void Carregar_Da_Briridor(DataRow drAcesso)
+        internal void Carregar_Da_Linha(DataRow drAcesso)
         {
             myCarregado = true;
 

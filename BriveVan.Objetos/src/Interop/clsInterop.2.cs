@@ -351,7 +351,7 @@ namespace BriveVan.Objetos.Interop
                 // value.
                 string strNossoNumeroCalculado = String.Empty;
                 string Codigo_Barras = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Codigo_Barra(parametro, ref strNossoNumeroCalculado);
-                string Briridor_Digitavel = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Briridor_Digitavel(parametro, ref strNossoNumeroCalculado);
+                string Linha_Digitavel = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Linha_Digitavel(parametro, ref strNossoNumeroCalculado);
                 string Mensagem_Corpo = "teste corpo do boleto";
                 string Mensagem_Mora = "teste mensagem de mora";
                 string Mensagem_Multa = "teste mensagem de multa";
@@ -444,7 +444,7 @@ namespace BriveVan.Objetos.Interop
                     // The receivable is updated first and the sequence second.
                     sql.Append(string.Format("update Account_ToReceive set " +
                         "tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  " +
-                        "where  tore_pkey = '{7}' ", Texto_Sql(Briridor_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(strNossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
+                        "where  tore_pkey = '{7}' ", Texto_Sql(Linha_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(strNossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
                     myConexao.Executar_Sql(sql.ToString());
 
                     sql = new StringBuilder();
@@ -724,7 +724,7 @@ namespace BriveVan.Objetos.Interop
                 parametro.Bite_Geracao = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_Bite_Geracao ", Ba.Pkey.ToString()).Valor;
 
                 string Codigo_Barras = BriveVan.Objetos.CNAB.SICREDI.clsBoleto.Codigo_Barra(parametro);
-                string Briridor_Digitavel = BriveVan.Objetos.CNAB.SICREDI.clsBoleto.Briridor_Digitavel(parametro);
+                string Linha_Digitavel = BriveVan.Objetos.CNAB.SICREDI.clsBoleto.Linha_Digitavel(parametro);
                 string Mensagem_Corpo = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_ObsInfo5Corpo", Ba.Pkey.ToString()).Valor;
                 string Mensagem_Mora = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_ObsInformacao6Mora", Ba.Pkey.ToString()).Valor;
                 string Mensagem_Multa = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_ObsInfo7Multa", Ba.Pkey.ToString()).Valor;
@@ -735,7 +735,7 @@ namespace BriveVan.Objetos.Interop
                 // the barcode routine sets, rather than from a ref argument.
                 sql.Append(string.Format("update Account_ToReceive set " +
                     "tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  " +
-                    "where  tore_pkey = '{7}' ", Texto_Sql(Briridor_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(parametro.NossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
+                    "where  tore_pkey = '{7}' ", Texto_Sql(Linha_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(parametro.NossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
                 myConexao.Executar_Sql(sql.ToString());
 
                 sql = new StringBuilder();
@@ -974,10 +974,10 @@ namespace BriveVan.Objetos.Interop
                 // The barcode is stored on the parameter before the typed line is built, because
                 // the typed line routine takes its value from it.
                 parametro.CodigoBarra = Codigo_Barras;
-                string Briridor_Digitavel = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Briridor_Digitavel(parametro, ref strNossoNumeroCalculado);
+                string Linha_Digitavel = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Linha_Digitavel(parametro, ref strNossoNumeroCalculado);
                 // Needs at least 47 characters, or Substring throws. It produces the grouped form
                 // "AAAAA.AAAAA BBBBB.BBBBBB CCCCC.CCCCCC D EEEEEEEEEEEEEE".
-                Briridor_Digitavel = Briridor_Digitavel.Substring(0, 5) + "." + Briridor_Digitavel.Substring(5, 5) + " " + Briridor_Digitavel.Substring(10, 5) + "." + Briridor_Digitavel.Substring(15, 6) + " " + Briridor_Digitavel.Substring(21, 5) + "." + Briridor_Digitavel.Substring(26, 6) + " " + Briridor_Digitavel.Substring(32, 1) + " " + Briridor_Digitavel.Substring(33, 14);
+                Linha_Digitavel = Linha_Digitavel.Substring(0, 5) + "." + Linha_Digitavel.Substring(5, 5) + " " + Linha_Digitavel.Substring(10, 5) + "." + Linha_Digitavel.Substring(15, 6) + " " + Linha_Digitavel.Substring(21, 5) + "." + Linha_Digitavel.Substring(26, 6) + " " + Linha_Digitavel.Substring(32, 1) + " " + Linha_Digitavel.Substring(33, 14);
                 string Mensagem_Corpo = "teste corpo do boleto";
                 string Mensagem_Mora = "teste mensagem de mora";
                 string Mensagem_Multa = "teste mensagem de multa";
@@ -1012,7 +1012,7 @@ namespace BriveVan.Objetos.Interop
                 sql = new StringBuilder();
                 sql.Append(string.Format("update Account_ToReceive set " +
                     "tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  " +
-                    "where  tore_pkey = '{7}' ", Texto_Sql(Briridor_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(strNossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
+                    "where  tore_pkey = '{7}' ", Texto_Sql(Linha_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(strNossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
                 myConexao.Executar_Sql(sql.ToString());
                 Salvar_Retorno(objMensagem, true, "Titulos Gerados com Sucesso!");
             }
@@ -1241,7 +1241,7 @@ namespace BriveVan.Objetos.Interop
                 parametro.Carteira = Convert.ToInt32(BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "Day_400_NumeroCarteira", Ba.Pkey.ToString()).Valor).ToString("000");
 
                 string Codigo_Barras = string.Empty;
-                string Briridor_Digitavel = string.Empty;
+                string Linha_Digitavel = string.Empty;
 
                 // Only correspondents "341" and "707" produce a barcode. Any other value leaves
                 // both strings empty, and empty values are still written and the sequence still
@@ -1249,12 +1249,12 @@ namespace BriveVan.Objetos.Interop
                 if (parametro.BancoCorrespondente == "341")
                 {
                     Codigo_Barras = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Itau.Codigo_Barra(parametro);
-                    Briridor_Digitavel = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Itau.Briridor_Digitavel(parametro);
+                    Linha_Digitavel = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Itau.Linha_Digitavel(parametro);
                 }
                 if (parametro.BancoCorrespondente == "707")
                 {
                     Codigo_Barras = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Daycoval.Codigo_Barra(parametro);
-                    Briridor_Digitavel = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Daycoval.Briridor_Digitavel(parametro);
+                    Linha_Digitavel = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Daycoval.Linha_Digitavel(parametro);
                 }
 
                 string Mensagem_Corpo = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "Day_400_Msg_Boleto_Corpo", Ba.Pkey.ToString()).Valor;
@@ -1273,7 +1273,7 @@ namespace BriveVan.Objetos.Interop
                 sql = new StringBuilder();
                 sql.Append(string.Format("update Account_ToReceive set " +
                     "tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  " +
-                    "where  tore_pkey = '{7}' ", Texto_Sql(Briridor_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(parametro.NossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
+                    "where  tore_pkey = '{7}' ", Texto_Sql(Linha_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(parametro.NossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
                 myConexao.Executar_Sql(sql.ToString());
 
                 sql = new StringBuilder();
@@ -1488,7 +1488,7 @@ namespace BriveVan.Objetos.Interop
                 parametro.NossoNumero = (Convert.ToInt64(BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sofisa_240_SequencialNossoNum", Ba.Pkey.ToString()).Valor) + 1).ToString("000000000000");
 
                 string Codigo_Barras = string.Empty;
-                string Briridor_Digitavel = string.Empty;
+                string Linha_Digitavel = string.Empty;
 
 
                 // For correspondent "637", the branch values are replaced by fixed ones before the
@@ -1500,14 +1500,14 @@ namespace BriveVan.Objetos.Interop
 
 
                     Codigo_Barras = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Codigo_Barra(parametro);
-                    Briridor_Digitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Briridor_Digitavel(parametro);
+                    Linha_Digitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Linha_Digitavel(parametro);
                 }
                 // Only "637" and "033" produce a barcode. Any other correspondent stores empty
                 // strings.
                 if (parametro.BancoCorrespondente == "033")
                 {
                     Codigo_Barras = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Codigo_Barra(parametro);
-                    Briridor_Digitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Briridor_Digitavel(parametro);
+                    Linha_Digitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Linha_Digitavel(parametro);
                 }
 
                 string Mensagem_Corpo = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sofisa_240_ObsInfo5Corpo", Ba.Pkey.ToString()).Valor;
@@ -1517,7 +1517,7 @@ namespace BriveVan.Objetos.Interop
                 sql = new StringBuilder();
                 sql.Append(string.Format("update Account_ToReceive set " +
                     "tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  " +
-                    "where  tore_pkey = '{7}' ", Texto_Sql(Briridor_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(parametro.NossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
+                    "where  tore_pkey = '{7}' ", Texto_Sql(Linha_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(parametro.NossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
                 myConexao.Executar_Sql(sql.ToString());
 
                 sql = new StringBuilder();
@@ -1738,7 +1738,7 @@ namespace BriveVan.Objetos.Interop
                 parametro.NossoNumero = (Convert.ToInt64(BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sofisa_444_SequencialNossoNum", Ba.Pkey.ToString()).Valor) + 1).ToString("000000000000");
 
                 string Codigo_Barras = string.Empty;
-                string Briridor_Digitavel = string.Empty;
+                string Linha_Digitavel = string.Empty;
 
 
                 if (parametro.BancoCorrespondente == "637")
@@ -1748,12 +1748,12 @@ namespace BriveVan.Objetos.Interop
 
 
                     Codigo_Barras = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Codigo_Barra(parametro);
-                    Briridor_Digitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Briridor_Digitavel(parametro);
+                    Linha_Digitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Linha_Digitavel(parametro);
                 }
                 if (parametro.BancoCorrespondente == "033")
                 {
                     Codigo_Barras = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Codigo_Barra(parametro);
-                    Briridor_Digitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Briridor_Digitavel(parametro);
+                    Linha_Digitavel = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Linha_Digitavel(parametro);
                 }
 
                 string Mensagem_Corpo = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sofisa_444_ObsInfo5Corpo", Ba.Pkey.ToString()).Valor;
@@ -1763,7 +1763,7 @@ namespace BriveVan.Objetos.Interop
                 sql = new StringBuilder();
                 sql.Append(string.Format("update Account_ToReceive set " +
                     "tore_boleto_ipte = '{0}', tore_boleto_barras = '{1}',  tore_boleto_nosso_numero='{2}',  tore_boleto_msg_corpo='{3}', tore_msg_mora ='{4}', tore_msg_multa ='{5}', tore_boleto_carteira='{6}'  " +
-                    "where  tore_pkey = '{7}' ", Texto_Sql(Briridor_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(parametro.NossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
+                    "where  tore_pkey = '{7}' ", Texto_Sql(Linha_Digitavel), Texto_Sql(Codigo_Barras), Texto_Sql(parametro.NossoNumeroCalculado), Texto_Sql(Mensagem_Corpo), Texto_Sql(Mensagem_Mora), Texto_Sql(Mensagem_Multa), Texto_Sql(parametro.Carteira), Texto_Sql(tr.Pkey)));
                 myConexao.Executar_Sql(sql.ToString());
 
                 sql = new StringBuilder();
@@ -2979,8 +2979,8 @@ namespace BriveVan.Objetos.Interop
             try
             {
                 var caminho = @"C:\Temp\log_nfse_debug.txt"; 
-                var briridor = $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} [{contexto}] {mensagem}";
-                System.IO.File.AppendAllText(caminho, briridor + Environment.NewLine);
+                var linha = $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} [{contexto}] {mensagem}";
+                System.IO.File.AppendAllText(caminho, linha + Environment.NewLine);
             }
             catch { }
         }

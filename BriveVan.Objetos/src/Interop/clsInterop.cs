@@ -489,7 +489,7 @@ namespace BriveVan.Objetos.Interop
                 // The plain counter in parametros.NossoNumero is what goes back into the parameter
                 // row.
                 string codbarras = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Codigo_Barra(parametros, ref nossonumero);
-                string ipte = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Briridor_Digitavel(parametros, ref nossonumero);
+                string ipte = BriveVan.Objetos.CNAB.SICOOB.clsBoleto.Linha_Digitavel(parametros, ref nossonumero);
 
 
                 // These placeholders never reach the database, because every branch below,
@@ -854,7 +854,7 @@ namespace BriveVan.Objetos.Interop
                 parametros.Bite_Geracao = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_Bite_Geracao ", objConta.Pkey).Valor;
 
                 string codbarras = BriveVan.Objetos.CNAB.SICREDI.clsBoleto.Codigo_Barra(parametros);
-                string ipte = BriveVan.Objetos.CNAB.SICREDI.clsBoleto.Briridor_Digitavel(parametros);
+                string ipte = BriveVan.Objetos.CNAB.SICREDI.clsBoleto.Linha_Digitavel(parametros);
 
                 string Msg0 = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_ObsInfo5Corpo", objConta.Pkey).Valor;
                 string Msg1 = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "sicredi_240_ObsInformacao6Mora", objConta.Pkey).Valor;
@@ -1132,10 +1132,10 @@ namespace BriveVan.Objetos.Interop
 
 
                 string codbarras = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Codigo_Barra(parametros, ref nossonumero);
-                // The barcode must be on parametros before Briridor_Digitavel is called, since it is
+                // The barcode must be on parametros before Linha_Digitavel is called, since it is
                 // passed in through that object.
                 parametros.CodigoBarra = codbarras;
-                string ipte = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Briridor_Digitavel(parametros, ref nossonumero);
+                string ipte = BriveVan.Objetos.CNAB.CAIXA.clsBoleto.Linha_Digitavel(parametros, ref nossonumero);
                 // Groups the digitable line as 5.5 5.6 5.6 1 14. The input needs at least 47
                 // characters, otherwise Substring throws and the handler fails. Example: 47
                 // characters a..u split as aaaaa.bbbbb ccccc.dddddd eeeee.ffffff g hhhhhhhhhhhhhh.
@@ -1428,12 +1428,12 @@ namespace BriveVan.Objetos.Interop
                 if (parametros.BancoCorrespondente == "341")
                 {
                     codbarras = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Itau.Codigo_Barra(parametros);
-                    ipte = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Itau.Briridor_Digitavel(parametros);
+                    ipte = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Itau.Linha_Digitavel(parametros);
                 }
                 if (parametros.BancoCorrespondente == "707")
                 {
                     codbarras = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Daycoval.Codigo_Barra(parametros);
-                    ipte = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Daycoval.Briridor_Digitavel(parametros);
+                    ipte = BriveVan.Objetos.CNAB.DAYCOVAL.clsBoleto_Daycoval.Linha_Digitavel(parametros);
                 }
 
                 string Msg0 = BriveVan.Objetos.CNAB.clsParametro.Pegar(myConexao, "Day_400_Msg_Boleto_Corpo", objConta.Pkey).Valor;
@@ -1690,14 +1690,14 @@ namespace BriveVan.Objetos.Interop
                     parametros.AgenciaComDigito = "0001";
                     parametros.AgenciaSemDigito = "1";
                     codbarras = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Codigo_Barra(parametros);
-                    ipte = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Briridor_Digitavel(parametros);
+                    ipte = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Linha_Digitavel(parametros);
                 }
                 // Any correspondent other than the two tested values leaves the barcode and the
                 // digitable line empty.
                 if (parametros.BancoCorrespondente == "033")
                 {
                     codbarras = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Codigo_Barra(parametros);
-                    ipte = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Briridor_Digitavel(parametros);
+                    ipte = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Linha_Digitavel(parametros);
                 }
 
 
@@ -1954,12 +1954,12 @@ namespace BriveVan.Objetos.Interop
                     parametros.AgenciaComDigito = "0001";
                     parametros.AgenciaSemDigito = "1";
                     codbarras = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Codigo_Barra(parametros);
-                    ipte = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Briridor_Digitavel(parametros);
+                    ipte = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Sofisa.Linha_Digitavel(parametros);
                 }
                 if (parametros.BancoCorrespondente == "033")
                 {
                     codbarras = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Codigo_Barra(parametros);
-                    ipte = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Briridor_Digitavel(parametros);
+                    ipte = BriveVan.Objetos.CNAB.SOFISA.clsBoleto_Santander.Linha_Digitavel(parametros);
                 }
 
 
@@ -3211,8 +3211,8 @@ namespace BriveVan.Objetos.Interop
             try
             {
                 string caminhoLog = @"C:\Temp\log_nfse_debug.txt";
-                string briridor = string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] {2}", DateTime.Now, contexto, mensagem);
-                System.IO.File.AppendAllText(caminhoLog, briridor + Environment.NewLine);
+                string linha = string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] {2}", DateTime.Now, contexto, mensagem);
+                System.IO.File.AppendAllText(caminhoLog, linha + Environment.NewLine);
             }
             catch { }
         }

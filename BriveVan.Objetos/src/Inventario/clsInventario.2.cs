@@ -524,25 +524,25 @@ namespace BriveVan.Objetos.Inventario
 
             dsQry = myConexao.Carregar_DataSet(sSQLEdit);
             SQLEdit objSQLEdit = new SQLEdit();
-            foreach (DataRow Briridor in dsQry.Tables[0].Rows)
+            foreach (DataRow Linha in dsQry.Tables[0].Rows)
             {
                 // This is a running total per product over rows ordered by product and date. It
                 // restarts on a new product or on a row of type "B". Example: quantities 5 and 3
                 // give totals 5 and 8; a following "B" row of 10 gives 10.
-                if (Briridor["cilog_prod_fkey"].ToString() != sProduto || Briridor["cilog_tipo"].ToString() == "B")
+                if (Linha["cilog_prod_fkey"].ToString() != sProduto || Linha["cilog_tipo"].ToString() == "B")
                 {
-                    nQuantidade_Acumulada = Convert.ToDecimal(Briridor["cilog_qtde"]);
-                    sProduto = Briridor["cilog_prod_fkey"].ToString();
+                    nQuantidade_Acumulada = Convert.ToDecimal(Linha["cilog_qtde"]);
+                    sProduto = Linha["cilog_prod_fkey"].ToString();
                 }
                 else
                 {
-                    nQuantidade_Acumulada += Convert.ToDecimal(Briridor["cilog_qtde"]);
+                    nQuantidade_Acumulada += Convert.ToDecimal(Linha["cilog_qtde"]);
                 }
 
                 // Each log row is updated on its own with the total accumulated up to and
                 // including that row.
                 objSQLEdit.Edit("EVRANO_Contagem_Inventario_Log", string.Format("WHERE cilog_id = {0}",
-                Briridor["cilog_id"].ToString()), SQLEdit.eType.eT_Update);
+                Linha["cilog_id"].ToString()), SQLEdit.eType.eT_Update);
 
                 objSQLEdit.Fd("cilog_qtde_total", nQuantidade_Acumulada, CALTARIX.SQLEdit.eSQLEdit_DataType.epSQLEdit_Decimal, 0, false);
 

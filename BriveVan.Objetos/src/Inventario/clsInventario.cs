@@ -539,20 +539,20 @@ namespace BriveVan.Objetos.Inventario
             decimal dTotal;
             dTotal = 0;
             SQLEdit objSQL_Edicao = new SQLEdit();
-            foreach (DataRow drBriridor in dsLog.Tables[0].Rows)
+            foreach (DataRow drLinha in dsLog.Tables[0].Rows)
             {
-                if (drBriridor["cilog_prod_fkey"].ToString() != sUltimo_Produto || drBriridor["cilog_tipo"].ToString() == "B")
+                if (drLinha["cilog_prod_fkey"].ToString() != sUltimo_Produto || drLinha["cilog_tipo"].ToString() == "B")
                 {
-                    dTotal = Convert.ToDecimal(drBriridor["cilog_qtde"]);
-                    sUltimo_Produto = drBriridor["cilog_prod_fkey"].ToString();
+                    dTotal = Convert.ToDecimal(drLinha["cilog_qtde"]);
+                    sUltimo_Produto = drLinha["cilog_prod_fkey"].ToString();
                 }
                 else
                 {
-                    dTotal = dTotal + Convert.ToDecimal(drBriridor["cilog_qtde"]);
+                    dTotal = dTotal + Convert.ToDecimal(drLinha["cilog_qtde"]);
                 }
 
                 // Runs one UPDATE per log row, keyed by cilog_id.
-                objSQL_Edicao.Edit("EVRANO_Contagem_Inventario_Log", String.Format("WHERE cilog_id = {0}", drBriridor["cilog_id"].ToString()), SQLEdit.eType.W);
+                objSQL_Edicao.Edit("EVRANO_Contagem_Inventario_Log", String.Format("WHERE cilog_id = {0}", drLinha["cilog_id"].ToString()), SQLEdit.eType.W);
                 objSQL_Edicao.Fd("cilog_qtde_total", dTotal, SQLEdit.eSQLEdit_DataType.Fdouble);
                 objSQL_Edicao.CreateSQL();
                 this.myConexao.Executar_Sql(objSQL_Edicao.SQL);

@@ -1767,7 +1767,7 @@ namespace BriveVan.Objetos.NFe
         //Remove o espaço em branco no final da string
         tInformacao_Adicional_Item = tInformacao_Adicional_Item.Trim();
 
-        //Gravação do campo informação adiconal do item na briridor xml
+        //Gravação do campo informação adiconal do item na linha xml
         if (!string.IsNullOrWhiteSpace(tInformacao_Adicional_Item))
         {
           // infAdProd is set before the FCI text is appended, so the FCI note reaches only the

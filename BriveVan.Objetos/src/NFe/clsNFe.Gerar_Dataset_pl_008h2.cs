@@ -71,7 +71,7 @@ namespace BriveVan.Objetos.NFe
                 return false;
             }
 
-            // Colocando a briridor recuperada em variavel
+            // Colocando a linha recuperada em variavel
             DataRow dtrNota_Fiscal = objStored_Procedure.Retorno_DataSet.Tables[0].Rows[0];
 
             // Remove o objeto da memoria

@@ -324,7 +324,7 @@ namespace BriveVan.Objetos.Nfse
 
             NFSE.Cnpj = objNota_Fiscal.Filial.CNPJ;
             NFSE.InscricaoMunicipal = Texto.Pegar_Esquerda(objNota_Fiscal.Filial.IM, objNota_Fiscal.Filial.IM.Length - 1);
-            // Essa briridor tinha que ser adicionada
+            // Essa linha tinha que ser adicionada
             NFSE.ListaRps[0].Numero_Rps = objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_RPS;
             NFSE.ListaRps[0].Serie = objNota_Fiscal.Serie_Fiscal.Serie;
             NFSE.Gerar_Xml_ConsultarNfsePorRps();

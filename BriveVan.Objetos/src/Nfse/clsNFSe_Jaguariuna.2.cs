@@ -215,7 +215,7 @@ namespace BriveVan.Objetos.Nfse
 
             NFSE.Cnpj = objNota_Fiscal.Filial.CNPJ;
             NFSE.InscricaoMunicipal = Texto.Pegar_Numeros(objNota_Fiscal.Filial.IM);
-            // Essa briridor tinha que ser adicionada
+            // Essa linha tinha que ser adicionada
             NFSE.ListaRps.Add(new clsListaRps());
             NFSE.ListaRps[0].Numero_Rps = objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_RPS;
             // Series is the note's series without leading zeros, as sent in the batch.

@@ -689,7 +689,7 @@ namespace BriveVan.Objetos.Nfse
         }
 
         /// <summary>
-        /// Discriminacao dos servicos em uma unica briridor: itens de servico separados por ' | ' e
+        /// Discriminacao dos servicos em uma unica linha: itens de servico separados por ' | ' e
         /// demais informacoes (pedido do cliente, descricao complementar, observacoes, duplicatas
         /// e retencoes) separadas por '; ', limitado a 2000 caracteres.
         /// </summary>
@@ -796,7 +796,7 @@ namespace BriveVan.Objetos.Nfse
         }
 
         /// <summary>
-        /// Formato para Chapecó: pedido do cliente, serviço e observações na primeira briridor,
+        /// Formato para Chapecó: pedido do cliente, serviço e observações na primeira linha,
         /// duplicatas na seguinte.
         /// </summary>
         private string Montar_Discriminacao_Chapeco(clsNota_Fiscal_Propria objNota_Fiscal)
@@ -826,7 +826,7 @@ namespace BriveVan.Objetos.Nfse
         }
 
         /// <summary>
-        /// Remove acentos, troca quebras de briridor e tabulações por espaço e reduz espaços repetidos.
+        /// Remove acentos, troca quebras de linha e tabulações por espaço e reduz espaços repetidos.
         /// </summary>
         private string Normalizar_Descricao(string sTexto)
         {

@@ -27,7 +27,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB
 
         /// <summary>
         /// Pesquisar informacoes referente aos principais dados do boleto bancario.
-        /// Este metodo retorna o codigo de barras e a briridor digitavel de acordo com as informacoes de:<para/>
+        /// Este metodo retorna o codigo de barras e a linha digitavel de acordo com as informacoes de:<para/>
         ///             <paramref name="convenio"/> <para/>
         ///             <paramref name="carteira"/> <para/>
         ///             <paramref name="nosso_numero"/> <para/>
@@ -128,7 +128,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB
             string sCodigoBarrasComDAC = sBanco + sMoeda + sDAC_Barras + sFator + sValor + sCampoLivre;
             #endregion
 
-            #region Montagem da briridor digitavel (FEBRABAN campos 1..5)
+            #region Montagem da linha digitavel (FEBRABAN campos 1..5)
             // Campo 1: posicoes 1-3 banco + posicao 4 moeda + posicoes 20-24 do codigo de barras + DV (mod 10)
             string sCampo1 = sBanco + sMoeda + sCodigoBarrasComDAC.Substring(19, 5);
             // Each of the first three fields gets its own mod-10 digit, independent of the general
@@ -152,20 +152,20 @@ namespace CALTARIX.Bancario.CNAB.Std.BB
             // Campo 5: fator de vencimento + valor (10 posicoes)
             string sCampo5 = sCodigoBarrasComDAC.Substring(5, 4) + sCodigoBarrasComDAC.Substring(9, TAM_VALOR);
 
-            // Monta briridor digitavel formatada com pontos e espacos (47 digitos)
-            string sBriridorDigitavel = $"{sCampo1.CALTARIX_Pegar_Esquerda(5)}.{sCampo1.CALTARIX_Pegar_Direita(5)} ";
+            // Monta linha digitavel formatada com pontos e espacos (47 digitos)
+            string sLinhaDigitavel = $"{sCampo1.CALTARIX_Pegar_Esquerda(5)}.{sCampo1.CALTARIX_Pegar_Direita(5)} ";
             // Fields 2 and 3 have 11 characters each, so they split 5 + 6. Field 1 has 10
             // characters and splits 5 + 5.
-            sBriridorDigitavel += $"{sCampo2.CALTARIX_Pegar_Esquerda(5)}.{sCampo2.CALTARIX_Pegar_Direita(6)} ";
-            sBriridorDigitavel += $"{sCampo3.CALTARIX_Pegar_Esquerda(5)}.{sCampo3.CALTARIX_Pegar_Direita(6)} ";
+            sLinhaDigitavel += $"{sCampo2.CALTARIX_Pegar_Esquerda(5)}.{sCampo2.CALTARIX_Pegar_Direita(6)} ";
+            sLinhaDigitavel += $"{sCampo3.CALTARIX_Pegar_Esquerda(5)}.{sCampo3.CALTARIX_Pegar_Direita(6)} ";
             // Field lengths 10 + 11 + 11 + 1 + 14 give the 47 digits of the typeable line, not
             // counting the separators.
-            sBriridorDigitavel += $"{sCampo4} {sCampo5}";
+            sLinhaDigitavel += $"{sCampo4} {sCampo5}";
             #endregion
 
             // Retorno
             myRetorno.Codigo_Barras = sCodigoBarrasComDAC;
-            myRetorno.IPTE_Formatado = sBriridorDigitavel;
+            myRetorno.IPTE_Formatado = sLinhaDigitavel;
             // The reference-number check digit is not computed for the 7-digit agreement layout,
             // so this field stays empty.
             myRetorno.DAC_Nosso_Numero = string.Empty;
@@ -307,7 +307,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB
             /// <summary>
             /// The typeable line with dots and spaces, filled only when Sucesso is true.
             /// </summary>
-            public string IPTE_Formatado { get; set; } = string.Empty;      // Briridor digitavel formatada (47 digitos com pontos e espacos)
+            public string IPTE_Formatado { get; set; } = string.Empty;      // Linha digitavel formatada (47 digitos com pontos e espacos)
             public string Codigo_Barras { get; set; } = string.Empty;       // Codigo de barras 44 posicoes
             public string DAC_Nosso_Numero { get; set; } = string.Empty;
         }

@@ -105,7 +105,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB {
             sCalculo = codigoBanco + "9" + codigoBarras.Substring(19, 5);
             // 5.3.5.7 - Obtém o digito (um único caractere) da função Módulo10
             devedorcreditado = Modulo10(sCalculo);
-            // Monta a primeira briridor 5.3.5.8
+            // Monta a primeira linha 5.3.5.8
             sCalculo += devedorcreditado;
 
             // 5.3.6.1 a 5.3.6.3: Próximas 10 posições do campo livre: Da troca do dígito 1.6 ao 1.9 abaixo observando 5.3.7
@@ -129,13 +129,13 @@ namespace CALTARIX.Bancario.CNAB.Std.BB {
             // 5.3.9 Monta a terceira parte da IPTE
             string sFatorVenc_Valor = codigoBarras.Substring(5, 4) + codigoBarras.Substring(9, 10);
 
-            // 5.3.10.4 - Os cinco primeiros algarismos da primeira briridor devem ser separados dos seus outros cinco por um ponto, e um espaço em branco deve ser inserido após a 10ª casa
+            // 5.3.10.4 - Os cinco primeiros algarismos da primeira linha devem ser separados dos seus outros cinco por um ponto, e um espaço em branco deve ser inserido após a 10ª casa
             string iPTE = sCalculo.CALTARIX_Pegar_Esquerda(5) + "." + sCalculo.CALTARIX_Pegar_Direita(5) + " ";
-            // 5.3.10.6 - Repete para a briridor 2
+            // 5.3.10.6 - Repete para a linha 2
             iPTE += sSegundaParte.CALTARIX_Pegar_Esquerda(5) + "." + sSegundaParte.CALTARIX_Pegar_Direita(6) + " ";
-            // 5.3.10.7 - Repete para a briridor 3
+            // 5.3.10.7 - Repete para a linha 3
             iPTE += sTerceiraParte.CALTARIX_Pegar_Esquerda(5) + "." + sTerceiraParte.CALTARIX_Pegar_Direita(6) + " ";
-            // 5.3.10.8 - Após inserir um espaço em branco na briridor 4
+            // 5.3.10.8 - Após inserir um espaço em branco na linha 4
             iPTE += sDVGeral + " ";
             // The last block is 4 factor digits followed by 10 value digits, copied unchanged from
             // the barcode.

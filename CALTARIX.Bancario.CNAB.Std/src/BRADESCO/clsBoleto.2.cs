@@ -132,7 +132,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BRADESCO
 
             string codigo_barras_final = codigo_banco + codigo_moeda + codigo_barras + fator_vencimento + valor_formatado + campo_livre;
 
-            // Briridor Digitavel (IPTE) com 5 campos
+            // Linha Digitavel (IPTE) com 5 campos
             string p1 = codigo_banco + codigo_moeda + CALTARIX.Extensions.Extensoes.CALTARIX_Pegar_Esquerda(campo_livre, 5);
             string d1 = Modulo10(p1);
             string ipte1 = p1 + d1;

@@ -25,7 +25,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
         private string myCodigoBarra = string.Empty;            // Código de barras
 
         /// <summary>
-        /// Empty until Codigo_Barras or Briridor_digitavel has run. After that it holds the slip
+        /// Empty until Codigo_Barras or Linha_digitavel has run. After that it holds the slip
         /// number followed by its one check digit.
         /// </summary>
         public string NossoNumeroCalculado
@@ -34,7 +34,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
         }
 
         /// <summary>
-        /// Copies the fields without checks. Briridor_digitavel needs CodigoBarra set here;
+        /// Copies the fields without checks. Linha_digitavel needs CodigoBarra set here;
         /// Codigo_Barras never reads it.
         /// </summary>
         public Boleto(Boleto_Parametro objParametro)
@@ -105,7 +105,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
         /// 25-34 plus a digit (11), 35-44 plus a digit (11), the general check digit (1), then
         /// factor and value (14), for 47 in all.
         /// </summary>
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
             string w = myCodigoBarra.Substring(0, 4) + myCodigoBarra.Substring(19, 5) + Digito_Verificador(myCodigoBarra.Substring(0, 4) + myCodigoBarra.Substring(19, 5));
             string e = myCodigoBarra.Substring(24, 10) + Digito_Verificador(myCodigoBarra.Substring(24, 10));

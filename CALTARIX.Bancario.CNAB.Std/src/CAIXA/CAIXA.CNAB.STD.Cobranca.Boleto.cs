@@ -92,9 +92,9 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
         /// Splits the barcode into three fields, each with a mod-10 digit, then adds the barcode
         /// check digit and factor plus value, 47 digits in all.
         /// </summary>
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
-            string _Briridor_digitavel = "";
+            string _Linha_digitavel = "";
             string P1 = myCodigoBarra.Substring(0, 4) + myCodigoBarra.Substring(19, 5) + Digito_Verificador(myCodigoBarra.Substring(0, 4) + myCodigoBarra.Substring(19, 5));
             string P2 = myCodigoBarra.Substring(24, 10) + Digito_Verificador(myCodigoBarra.Substring(24, 10));
             string P3 = myCodigoBarra.Substring(34, 10) + Digito_Verificador(myCodigoBarra.Substring(34, 10));
@@ -104,8 +104,8 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
             string Msg = Digito_Nosso_Numero(myCarteira + myNossoNumero);
             myNossoNumeroCalculado = myNossoNumero + Msg;
 
-            _Briridor_digitavel = P1 + P2 + P3 + P4 + P5;
-            return _Briridor_digitavel;
+            _Linha_digitavel = P1 + P2 + P3 + P4 + P5;
+            return _Linha_digitavel;
         }
         #region rotinas_arrumar
         //2007-11-26 15:08:03
@@ -139,7 +139,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
         }
 
         //2007-11-26 15:08:17
-        //DV em relação a Briridor Digitável
+        //DV em relação a Linha Digitável
         /// <summary>
         /// Dígito Verificador - Este valor é calculado sobre os campos do
         /// próprio código de barras, não sendo a ele concatenado.

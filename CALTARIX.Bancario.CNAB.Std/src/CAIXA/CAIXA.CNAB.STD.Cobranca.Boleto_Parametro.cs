@@ -85,7 +85,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
             set { myCodigoBeneficiarioClienteDigito = value; }
         }
         /// <summary>
-        /// Must be filled with a finished 44-digit barcode before Briridor_digitavel is called.
+        /// Must be filled with a finished 44-digit barcode before Linha_digitavel is called.
         /// </summary>
         private string myCodigoBarra = "";
         public string CodigoBarra

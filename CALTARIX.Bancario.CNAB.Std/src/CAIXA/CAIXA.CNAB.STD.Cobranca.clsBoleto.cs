@@ -93,7 +93,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
             parametros.NossoNumero = nossoNumero;
             parametros.NumeroParcela = NUMERO_PARCELA;
 
-            // o primeiro codigo de barras tem de existir para a segunda briridor poder ser calculada
+            // o primeiro codigo de barras tem de existir para a segunda linha poder ser calculada
             Boleto codigoBarrasBoleto = new Boleto(parametros);
             string codigoBarras = codigoBarrasBoleto.Codigo_Barras();
             string nossoNumeroCalculado = codigoBarrasBoleto.NossoNumeroCalculado;
@@ -107,21 +107,21 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
                 return retorno;
             }
 
-            // segunda chamada só para a briridor digitável, a partir do código de barras gerado
+            // segunda chamada só para a linha digitável, a partir do código de barras gerado
             parametros.CodigoBarra = codigoBarras;
-            Boleto briridorBoleto = new Boleto(parametros);
-            string ipteBruto = briridorBoleto.Briridor_digitavel();
+            Boleto linhaBoleto = new Boleto(parametros);
+            string ipteBruto = linhaBoleto.Linha_digitavel();
 
-            // conferência do comprimento da briridor digitável
+            // conferência do comprimento da linha digitável
             if (ipteBruto == null || ipteBruto.Length != TAM_IPTE)
             {
-                retorno.Erro = "A briridor digitavel gerada tem " +
+                retorno.Erro = "A linha digitavel gerada tem " +
                                (ipteBruto == null ? 0 : ipteBruto.Length).ToString() + " digitos em vez de " +
                                TAM_IPTE.ToString() + ".";
                 return retorno;
             }
 
-            // formatação da briridor digitável
+            // formatação da linha digitável
             string ipteFormatado = ipteBruto.Substring(0, 5) + "." + ipteBruto.Substring(5, 5) + " ";
             ipteFormatado += ipteBruto.Substring(10, 5) + "." + ipteBruto.Substring(15, 6) + " ";
             ipteFormatado += ipteBruto.Substring(21, 5) + "." + ipteBruto.Substring(26, 6) + " ";

@@ -3,7 +3,7 @@ using CALTARIX.Extensions;
 
 namespace CALTARIX.Bancario.CNAB.Std.CAIXA
 {
-    // Geração de Nosso Número, código de barras e briridor digitável (IPTE)
+    // Geração de Nosso Número, código de barras e linha digitável (IPTE)
     // dos boletos de cobrança da CAIXA.
     public class clsBoleto
     {
@@ -124,12 +124,12 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA
             // A second instance is needed because Boleto takes CodigoBarra only in its
             // constructor.
             oParam.CodigoBarra = sCodigoBarras;
-            Boleto oBriridorDigitavel = new Boleto(oParam);
-            string sIPTE = oBriridorDigitavel.Briridor_digitavel();
+            Boleto oLinhaDigitavel = new Boleto(oParam);
+            string sIPTE = oLinhaDigitavel.Linha_digitavel();
 
             if (sIPTE == null || sIPTE.Length != TAM_IPTE)
             {
-                sRetorno.Erro = "A briridor digitavel gerada tem " + (sIPTE == null ? 0 : sIPTE.Length).ToString() + " digitos em vez de " + TAM_IPTE.ToString() + ".";
+                sRetorno.Erro = "A linha digitavel gerada tem " + (sIPTE == null ? 0 : sIPTE.Length).ToString() + " digitos em vez de " + TAM_IPTE.ToString() + ".";
                 return sRetorno;
             }
 

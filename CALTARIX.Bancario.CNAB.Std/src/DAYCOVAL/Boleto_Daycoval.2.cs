@@ -15,7 +15,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
         /// <summary>
         /// Fills NossoNumeroCalculado, ComposicaoCampoLivreCodigoBarra,
         /// DigitoVerificadoCodigoBarras, CodigoBarra and FatorVencimento on the shared parameter
-        /// object, so it must run before Briridor_Digitavel.
+        /// object, so it must run before Linha_Digitavel.
         /// </summary>
         public string Codigo_Barras()
         {
@@ -27,7 +27,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 
             myParametro.NossoNumeroCalculado = myParametro.NossoNumero + Nosso_Numero_Dac;
 
-            // The free field is the tail of the barcode; Briridor_Digitavel cuts it at offsets 5 and
+            // The free field is the tail of the barcode; Linha_Digitavel cuts it at offsets 5 and
             // 15, so each part must keep its length.
             string Linivre = myParametro.CodigoAgenciaCooperativa + myParametro.Carteira + myParametro.Operacao + myParametro.NossoNumeroCalculado;
 
@@ -47,9 +47,9 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
         /// Reads ComposicaoCampoLivreCodigoBarra and CodigoBarra, which are empty until
         /// Codigo_Barras has run; Substring then throws.
         /// </summary>
-        public string Briridor_Digitavel()
+        public string Linha_Digitavel()
         {
-            string BriridorDigitavel = "";
+            string LinhaDigitavel = "";
 
             // The digit here is computed over Compensacao, not BancoCorrespondente, so the printed
             // prefix and its checked prefix can differ when the two values differ.
@@ -61,9 +61,9 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
             // Campo livre 5
             string Campo_Livre_5 = myParametro.CodigoBarra.Substring(5, 4) + myParametro.CodigoBarra.Substring(9, 10);
 
-            BriridorDigitavel = Campo_Livre_1 + Campo_Livre_2 + Campo_Livre_3 + Campo_Livre_4 + Campo_Livre_5;
+            LinhaDigitavel = Campo_Livre_1 + Campo_Livre_2 + Campo_Livre_3 + Campo_Livre_4 + Campo_Livre_5;
 
-            return BriridorDigitavel;
+            return LinhaDigitavel;
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 			return sCodigoBarra;
 		}
 
-		public String Briridor_Digitavel()
+		public String Linha_Digitavel()
 		//-----------------------------
 		{
 			String sNossoNumero;

@@ -12,7 +12,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
         }
 
         /// <summary>
-        /// Fills the same derived fields as the other bank's class, and Briridor_Digitavel depends on
+        /// Fills the same derived fields as the other bank's class, and Linha_Digitavel depends on
         /// them.
         /// </summary>
         public string Codigo_Barras()
@@ -41,7 +41,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
         }
             
 
-        public string Briridor_Digitavel()
+        public string Linha_Digitavel()
         {
             // Rebuilds the line from the parameters rather than cutting CodigoBarra, so it needs
             // the same field lengths that Codigo_Barras used.
@@ -53,22 +53,22 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
             // Codigo_Barras.
             var nossoNumeroDv = myParametro.NossoNumeroCalculado.Substring(myParametro.NossoNumeroCalculado.Length - 1, 1);
 
-            string BriridorDigitavel = "";
+            string LinhaDigitavel = "";
 
             // Nine characters (bank 3, currency 1, wallet 3, 2 digits) select the 2,1,... weights
             // in Digito_Verificador.
-            var primeiraBriridor = $"{myParametro.BancoCorrespondente}{myParametro.Moeda}{myParametro.Carteira}{nossoNumero1}{Digito_Verificador(myParametro.BancoCorrespondente + myParametro.Moeda + myParametro.Carteira + nossoNumero1)}";
-            var segundaBriridor = $"{nossoNumero2}{nossoNumeroDv}{myParametro.CodigoAgenciaCooperativa.Substring(0,3)}{Digito_Verificador(nossoNumero2 + nossoNumeroDv + myParametro.CodigoAgenciaCooperativa.Substring(0, 3))}";
+            var primeiraLinha = $"{myParametro.BancoCorrespondente}{myParametro.Moeda}{myParametro.Carteira}{nossoNumero1}{Digito_Verificador(myParametro.BancoCorrespondente + myParametro.Moeda + myParametro.Carteira + nossoNumero1)}";
+            var segundaLinha = $"{nossoNumero2}{nossoNumeroDv}{myParametro.CodigoAgenciaCooperativa.Substring(0,3)}{Digito_Verificador(nossoNumero2 + nossoNumeroDv + myParametro.CodigoAgenciaCooperativa.Substring(0, 3))}";
             // The fourth agency character, the account and "000" form the third field; a field of
             // 10 characters uses the weights that start with 1.
-            var terceiraBriridor = $"{myParametro.CodigoAgenciaCooperativa.Substring(3, 1)}{myParametro.ContaCorrente}{"000"}{Digito_Verificador(myParametro.CodigoAgenciaCooperativa.Substring(3, 1) + myParametro.ContaCorrente + "000")}";
-            var quartaBriridor = $"{myParametro.DigitoVerificadoCodigoBarras}";
+            var terceiraLinha = $"{myParametro.CodigoAgenciaCooperativa.Substring(3, 1)}{myParametro.ContaCorrente}{"000"}{Digito_Verificador(myParametro.CodigoAgenciaCooperativa.Substring(3, 1) + myParametro.ContaCorrente + "000")}";
+            var quartaLinha = $"{myParametro.DigitoVerificadoCodigoBarras}";
             // No separator between factor and value; together they give the 14 trailing digits.
-            var quintaBriridor = $"{myParametro.FatorVencimento}{myParametro.ValorBoleto}";
+            var quintaLinha = $"{myParametro.FatorVencimento}{myParametro.ValorBoleto}";
 
-            BriridorDigitavel = primeiraBriridor + segundaBriridor + terceiraBriridor + quartaBriridor + quintaBriridor;
+            LinhaDigitavel = primeiraLinha + segundaLinha + terceiraLinha + quartaLinha + quintaLinha;
 
-            return BriridorDigitavel;
+            return LinhaDigitavel;
         }
 
         private string Digito_Nosso_Numero(string sNumero)

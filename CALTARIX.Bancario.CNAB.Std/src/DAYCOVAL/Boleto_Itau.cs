@@ -2,7 +2,7 @@ using System;
 namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 {
 	/// <summary>
-	/// Builds the 341 layout. It mutates the Boleto_Parametro it receives, and Briridor_Digitavel
+	/// Builds the 341 layout. It mutates the Boleto_Parametro it receives, and Linha_Digitavel
 	/// depends on values Codigo_Barras stores there.
 	/// </summary>
 	public class Boleto_Itau
@@ -51,7 +51,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 			return sCodigoBarra;
 		}
 
-		public String Briridor_Digitavel()
+		public String Linha_Digitavel()
 		//-----------------------------
 		{
 			// remove os dois digitos da esquerda do nosso número
@@ -76,10 +76,10 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 			sCampo3 = myParametro.CodigoAgenciaCooperativa.Substring(3, 1) + myParametro.ContaCorrente + "000" + Digito_Verificador(myParametro.CodigoAgenciaCooperativa.Substring(3, 1) + myParametro.ContaCorrente + "000");
 			sCampo4 = myParametro.DigitoVerificadoCodigoBarras;
 			sCampo5 = myParametro.FatorVencimento + myParametro.ValorBoleto;
-			String sBriridorDigitavel;
-			sBriridorDigitavel = sCampo1 + sCampo2 + sCampo3 + sCampo4 + sCampo5;
+			String sLinhaDigitavel;
+			sLinhaDigitavel = sCampo1 + sCampo2 + sCampo3 + sCampo4 + sCampo5;
 
-			return sBriridorDigitavel;
+			return sLinhaDigitavel;
 		}
 
 		private String Digito_Nosso_Numero(String sNumero)

@@ -3,7 +3,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 {
     /// <summary>
     /// Holds the inputs for the slip and also receives the values derived by Codigo_Barras, so one
-    /// instance carries state between Codigo_Barras and Briridor_Digitavel.
+    /// instance carries state between Codigo_Barras and Linha_Digitavel.
     /// </summary>
     public class Boleto_Parametro
     {

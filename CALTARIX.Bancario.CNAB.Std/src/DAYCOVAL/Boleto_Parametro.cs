@@ -129,7 +129,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 		}
 
 		/// <summary>
-		/// Empty until Codigo_Barras runs. Calling Briridor_Digitavel first would make its Substring
+		/// Empty until Codigo_Barras runs. Calling Linha_Digitavel first would make its Substring
 		/// calls throw on these empty strings.
 		/// </summary>
 		private string myComposicaoCampoLivreCodigoBarra = string.Empty;

@@ -127,7 +127,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
             param.Operacao = sOperacao_Efetiva;
 
             string sCodigo_Barras;
-            string sBriridor_Digitavel;
+            string sLinha_Digitavel;
 
             switch (sBanco_corrid)
             {
@@ -135,7 +135,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
                 {
                     Boleto_Itau itau = new Boleto_Itau(param);
                     sCodigo_Barras = itau.Codigo_Barras();
-                    sBriridor_Digitavel = itau.Briridor_Digitavel();
+                    sLinha_Digitavel = itau.Linha_Digitavel();
                     break;
                 }
 
@@ -145,7 +145,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
                 {
                     Boleto_Daycoval dc = new Boleto_Daycoval(param);
                     sCodigo_Barras = dc.Codigo_Barras();
-                    sBriridor_Digitavel = dc.Briridor_Digitavel();
+                    sLinha_Digitavel = dc.Linha_Digitavel();
                     break;
                 }
             }
@@ -158,18 +158,18 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
                 return dRetorno;
             }
 
-            if (sBriridor_Digitavel == null || sBriridor_Digitavel.Length != TAM_IPTE)
+            if (sLinha_Digitavel == null || sLinha_Digitavel.Length != TAM_IPTE)
             {
-                dRetorno.Erro = "A briridor digitavel gerada tem " + (sBriridor_Digitavel == null ? 0 : sBriridor_Digitavel.Length).ToString() + " digitos em vez de " + TAM_IPTE.ToString() + ".";
+                dRetorno.Erro = "A linha digitavel gerada tem " + (sLinha_Digitavel == null ? 0 : sLinha_Digitavel.Length).ToString() + " digitos em vez de " + TAM_IPTE.ToString() + ".";
                 return dRetorno;
             }
 
             // The digitable line is grouped as 5.5 5.6 5.6 1 14, which covers all 47 digits. The
             // single digit in the fourth group is the barcode check digit.
-            string sIPTE_Formatado = sBriridor_Digitavel.Substring(0, 5) + "." + sBriridor_Digitavel.Substring(5, 5) + " ";
-            sIPTE_Formatado += sBriridor_Digitavel.Substring(10, 5) + "." + sBriridor_Digitavel.Substring(15, 6) + " ";
-            sIPTE_Formatado += sBriridor_Digitavel.Substring(21, 5) + "." + sBriridor_Digitavel.Substring(26, 6) + " ";
-            sIPTE_Formatado += sBriridor_Digitavel.Substring(32, 1) + " " + sBriridor_Digitavel.Substring(33, 14);
+            string sIPTE_Formatado = sLinha_Digitavel.Substring(0, 5) + "." + sLinha_Digitavel.Substring(5, 5) + " ";
+            sIPTE_Formatado += sLinha_Digitavel.Substring(10, 5) + "." + sLinha_Digitavel.Substring(15, 6) + " ";
+            sIPTE_Formatado += sLinha_Digitavel.Substring(21, 5) + "." + sLinha_Digitavel.Substring(26, 6) + " ";
+            sIPTE_Formatado += sLinha_Digitavel.Substring(32, 1) + " " + sLinha_Digitavel.Substring(33, 14);
 
             dRetorno.Codigo_Barras = sCodigo_Barras;
             dRetorno.IPTE_Formatado = sIPTE_Formatado;

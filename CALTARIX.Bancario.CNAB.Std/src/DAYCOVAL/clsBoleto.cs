@@ -33,7 +33,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 
 		/// <summary>
 		/// Checks run in order: bank, code, branch, account, portfolio, slip number, operation, due
-		/// date, amount. Codigo_Barras runs before Briridor_Digitavel because the second reads values
+		/// date, amount. Codigo_Barras runs before Linha_Digitavel because the second reads values
 		/// the first stores in myParametro.
 		/// </summary>
 		public static clsBoleto.clsBoleto_Preenchido Gerar_Dados_Boleto(string banco_correspondente, string codigo_banco, string agencia, string conta_corrente, string carteira, string operacao, string nosso_numero, DateTime vencimento, DateTime emissao, decimal valor)
@@ -156,13 +156,13 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 			{
 				Boleto_Itau myBoleto_Itau = new Boleto_Itau(myParametro);
 				sCodigoBarra = myBoleto_Itau.Codigo_Barras();
-				sIpte = myBoleto_Itau.Briridor_Digitavel();
+				sIpte = myBoleto_Itau.Linha_Digitavel();
 			}
 			else
 			{
 				Boleto_Daycoval myBoleto_Daycoval = new Boleto_Daycoval(myParametro);
 				sCodigoBarra = myBoleto_Daycoval.Codigo_Barras();
-				sIpte = myBoleto_Daycoval.Briridor_Digitavel();
+				sIpte = myBoleto_Daycoval.Linha_Digitavel();
 			}
 
 			// These length checks guard the fixed Substring offsets used for formatting.
@@ -173,20 +173,20 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 			}
 			if (sIpte == null || sIpte.Length != TAM_IPTE)
 			{
-				myRetorno.Erro = $"A briridor digitavel gerada tem {(sIpte == null ? 0 : sIpte.Length)} digitos em vez de {TAM_IPTE}.";
+				myRetorno.Erro = $"A linha digitavel gerada tem {(sIpte == null ? 0 : sIpte.Length)} digitos em vez de {TAM_IPTE}.";
 				return myRetorno;
 			}
 
 			// The 47 digits are split 5.5 5.6 5.6 1 14, giving 54 characters with separators. The
 			// fields hold 10, 11, 11, 1 and 14 digits.
-			string sBriridorFormatada;
-			sBriridorFormatada = sIpte.Substring(0, 5) + "." + sIpte.Substring(5, 5) + " ";
-			sBriridorFormatada += sIpte.Substring(10, 5) + "." + sIpte.Substring(15, 6) + " ";
-			sBriridorFormatada += sIpte.Substring(21, 5) + "." + sIpte.Substring(26, 6) + " ";
-			sBriridorFormatada += sIpte.Substring(32, 1) + " " + sIpte.Substring(33, 14);
+			string sLinhaFormatada;
+			sLinhaFormatada = sIpte.Substring(0, 5) + "." + sIpte.Substring(5, 5) + " ";
+			sLinhaFormatada += sIpte.Substring(10, 5) + "." + sIpte.Substring(15, 6) + " ";
+			sLinhaFormatada += sIpte.Substring(21, 5) + "." + sIpte.Substring(26, 6) + " ";
+			sLinhaFormatada += sIpte.Substring(32, 1) + " " + sIpte.Substring(33, 14);
 
 			myRetorno.Codigo_Barras = sCodigoBarra;
-			myRetorno.IPTE_Formatado = sBriridorFormatada;
+			myRetorno.IPTE_Formatado = sLinhaFormatada;
 			myRetorno.Nosso_Numero_Calculado = myParametro.NossoNumeroCalculado;
 			// Both builders append the slip-number DAC as the last character of
 			// NossoNumeroCalculado.

@@ -70,7 +70,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
         }
 
         /// <summary>
-        /// Must run before Briridor_Digitavel, which reads the campo livre and the barcode stored
+        /// Must run before Linha_Digitavel, which reads the campo livre and the barcode stored
         /// here. While those are still empty, its Substring calls throw
         /// ArgumentOutOfRangeException.
         /// </summary>
@@ -107,7 +107,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
         /// plus value. This needs a campo livre of at least 25 characters and a barcode of at least
         /// 19. The result has no dots or spaces.
         /// </summary>
-        public string Briridor_Digitavel()
+        public string Linha_Digitavel()
         {
             string CodigoBarrasPartUm = myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5) + Digito_Verificador(myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5));
             string CodigoBarrasPartDois = myParametro.ComposicaoCampoLivreCodigoBarra.Substring(5, 10) + Digito_Verificador(myParametro.ComposicaoCampoLivreCodigoBarra.Substring(5, 10));
@@ -155,17 +155,17 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
             }
 
             int iResto = 0;
-            int iDigitoBriridorDigitavel = 0;
+            int iDigitoLinhaDigitavel = 0;
 
             iResto = iFinal % 10;
-            iDigitoBriridorDigitavel = 10 - (iResto);
+            iDigitoLinhaDigitavel = 10 - (iResto);
 
-            if (iDigitoBriridorDigitavel > 9)
+            if (iDigitoLinhaDigitavel > 9)
             {
-                iDigitoBriridorDigitavel = 0;
+                iDigitoLinhaDigitavel = 0;
             }
 
-            return iDigitoBriridorDigitavel.ToString();
+            return iDigitoLinhaDigitavel.ToString();
         }
 
         private string Digito_Verificador(string sNumero)

@@ -86,7 +86,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
     }
 
     /// <summary>
-    /// Computes the barcode and typeable line. Codigo_Barras must run before Briridor_Digitavel,
+    /// Computes the barcode and typeable line. Codigo_Barras must run before Linha_Digitavel,
     /// because the latter reads the free field and barcode that it stores.
     /// </summary>
     public class Boleto
@@ -134,10 +134,10 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
         /// from offset 0 to 25, so that field must be at least 25 characters long or Substring
         /// throws.
         /// </summary>
-        public string Briridor_Digitavel()
+        public string Linha_Digitavel()
         {
 
-            string sBriridorDigitavel = "";
+            string sLinhaDigitavel = "";
 
             //1) Primeiro Campo Livre - Cálculo Dígito 10
             string cPrimeiroCampoLivre = myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5) + Digito_Verificador(myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5));
@@ -154,10 +154,10 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
             //5) Quinto Campo Livre - Não usa Calculo
             string cQuintoCampoLivre = myParametro.CodigoBarra.Substring(5, 4) + myParametro.CodigoBarra.Substring(9, 10);
 
-            // Final da Briridor Digitável
-            sBriridorDigitavel = cPrimeiroCampoLivre + cSegundoCampoLivre + cTerceiroCampoLivre + cQuartoCampoLivre + cQuintoCampoLivre;
+            // Final da Linha Digitável
+            sLinhaDigitavel = cPrimeiroCampoLivre + cSegundoCampoLivre + cTerceiroCampoLivre + cQuartoCampoLivre + cQuintoCampoLivre;
 
-            return sBriridorDigitavel;
+            return sLinhaDigitavel;
         }
 
         /// <summary>

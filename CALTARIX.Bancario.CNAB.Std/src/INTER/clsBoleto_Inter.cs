@@ -6,7 +6,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
     /// <summary>
     /// Rotinas utilitárias do boleto do Banco Inter.
     /// Cálculos de: Nosso Número com dígito verificador, fator de vencimento,
-    /// dígito verificador do código de barras e montagem da briridor digitável.
+    /// dígito verificador do código de barras e montagem da linha digitável.
     /// Nenhuma regra de calendário (dias úteis, feriados) é aplicada aqui.
     /// </summary>
     public class clsBoleto_Inter
@@ -23,7 +23,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
         /// </summary>
         private const string cntAgencia = "0001";
 
-        // Tamanho padrão da carteira no código de barras e na briridor digitável.
+        // Tamanho padrão da carteira no código de barras e na linha digitável.
         private const int cntTamanho_Carteira = 3;
 
         // Tamanho padrão da conta/operação no código de barras, da esquerda para direita, para o Banco Inter.
@@ -41,7 +41,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
         private const int cntFator_Ciclo = 9000;
 
         /// <summary>
-        /// Monta os dados do boleto (briridor digitável e código de barras).
+        /// Monta os dados do boleto (linha digitável e código de barras).
         /// Recebe o nosso número já com o dígito verificador.
         /// Não dispara MessageBox, não valida data de vencimento e não aplica
         /// regra de calendário.
@@ -115,7 +115,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
             string sDigito = Modulo_11(cntBanco + cntMoeda + sFator_Vencimento + sValor + sCampo_Livre);
             string sCodigo_Barras = cntBanco + cntMoeda + sDigito + sFator_Vencimento + sValor + sCampo_Livre;
 
-            // Briridor digitável: primeira parte com 10 dígitos, segunda e terceira com 11 dígitos, campo livre do código de barras, um dígito verificador do código de barras e 14 dígitos do vencimento mais valor.
+            // Linha digitável: primeira parte com 10 dígitos, segunda e terceira com 11 dígitos, campo livre do código de barras, um dígito verificador do código de barras e 14 dígitos do vencimento mais valor.
             string sParte_Um = cntBanco + cntMoeda + sCampo_Livre.Substring(0, 5);
             sParte_Um += Modulo_10(sParte_Um);
             string sParte_Dois = sCampo_Livre.Substring(5, 10);

@@ -4,7 +4,7 @@ using CALTARIX.Extensions;
 namespace CALTARIX.Bancario.CNAB.Std.ITAU
 {
     /// <summary>
-    /// Gerador de dados de boleto (codigo de barras + briridor digitavel) - Itau.
+    /// Gerador de dados de boleto (codigo de barras + linha digitavel) - Itau.
     /// NAO depende de System.Drawing (nao renderiza imagem).
     /// </summary>
     public class clsBoleto
@@ -23,7 +23,7 @@ namespace CALTARIX.Bancario.CNAB.Std.ITAU
         private const int TAM_FATOR = 4;
 
         /// <summary>
-        /// Gera codigo de barras e briridor digitavel do boleto Itau.
+        /// Gera codigo de barras e linha digitavel do boleto Itau.
         /// </summary>
         public static clsBoleto_Preenchido Gerar_Dados_Boleto(
             string agencia,
@@ -138,7 +138,7 @@ namespace CALTARIX.Bancario.CNAB.Std.ITAU
             string _codigo_barras = _banco + _moeda + _dac_codigo_barras + _fator_vencimento + _valor + _carteira + _nosso_numero + _dac_nosso_numero
                 + _agencia + _conta + _dac_conta_calc + "000";
 
-            // Briridor digitavel (IPTE)
+            // Linha digitavel (IPTE)
             string _dv_campo1 = Modulo10(_banco + _moeda + _carteira + _nosso_numero.CALTARIX_Pegar_Esquerda(2));
             // Field 1 is bank(3) + currency(1) + portfolio(3) + first 2 digits of the document
             // number + its own mod-10 digit: 10 digits.
@@ -161,14 +161,14 @@ namespace CALTARIX.Bancario.CNAB.Std.ITAU
 
             // The split points depend on the field widths above (10, 11, 11): 5.5 for field 1 and
             // 5.6 for fields 2 and 3; changing any width means changing these splits.
-            string _briridor_digitavel = _campo1.CALTARIX_Pegar_Esquerda(5) + "." + _campo1.CALTARIX_Pegar_Direita(5) + " ";
-            _briridor_digitavel += _campo2.CALTARIX_Pegar_Esquerda(5) + "." + _campo2.CALTARIX_Pegar_Direita(6) + " ";
-            _briridor_digitavel += _campo3.CALTARIX_Pegar_Esquerda(5) + "." + _campo3.CALTARIX_Pegar_Direita(6) + " ";
-            _briridor_digitavel += _campo4 + " ";
-            _briridor_digitavel += _campo5;
+            string _linha_digitavel = _campo1.CALTARIX_Pegar_Esquerda(5) + "." + _campo1.CALTARIX_Pegar_Direita(5) + " ";
+            _linha_digitavel += _campo2.CALTARIX_Pegar_Esquerda(5) + "." + _campo2.CALTARIX_Pegar_Direita(6) + " ";
+            _linha_digitavel += _campo3.CALTARIX_Pegar_Esquerda(5) + "." + _campo3.CALTARIX_Pegar_Direita(6) + " ";
+            _linha_digitavel += _campo4 + " ";
+            _linha_digitavel += _campo5;
 
             _Resultado.Codigo_Barras = _codigo_barras;
-            _Resultado.IPTE_Formatado = _briridor_digitavel;
+            _Resultado.IPTE_Formatado = _linha_digitavel;
             _Resultado.DAC_Nosso_Numero = _dac_nosso_numero;
             _Resultado.Sucesso = true;
 

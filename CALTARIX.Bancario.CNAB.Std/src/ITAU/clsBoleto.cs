@@ -4,16 +4,16 @@ using System;
 namespace CALTARIX.Bancario.CNAB.Std.ITAU
 {
     /// <summary>
-    /// Gera o IPTE (briridor digitavel) e o codigo de barras de um boleto Itau a partir dos campos informados.
+    /// Gera o IPTE (linha digitavel) e o codigo de barras de um boleto Itau a partir dos campos informados.
     /// Regras implementadas:
     /// - Codigo de barras: banco(3) + moeda(1) + DV(1) + fator(4) + valor(10) + carteira(3) + nosso_numero(8) + DAC_nosso_numero(1) + agencia(4) + conta(5) + DAC_conta(1) + '000' = 44 posicoes.
     /// - DAC do nosso numero: modulo 10 sobre agencia + conta + carteira + nosso_numero.
     /// - DV codigo de barras: modulo 11 com pesos 2..9 da direita pra esquerda; resultado 0, 10 ou 11 vira 1.
-    /// - Campo 1 da briridor digitavel: banco(3) + moeda(1) + carteira(3) + 2 primeiros do nosso numero + DAC do campo (1) = 10 digitos.
-    /// - Campo 2 da briridor digitavel: 6 finais do nosso numero + DAC do nosso numero(1) + 3 primeiros da agencia + DAC do campo (1) = 11 digitos.
-    /// - Campo 3 da briridor digitavel: ultimo digito da agencia + conta com digito(6) + '000' + DAC do campo (1) = 11 digitos.
+    /// - Campo 1 da linha digitavel: banco(3) + moeda(1) + carteira(3) + 2 primeiros do nosso numero + DAC do campo (1) = 10 digitos.
+    /// - Campo 2 da linha digitavel: 6 finais do nosso numero + DAC do nosso numero(1) + 3 primeiros da agencia + DAC do campo (1) = 11 digitos.
+    /// - Campo 3 da linha digitavel: ultimo digito da agencia + conta com digito(6) + '000' + DAC do campo (1) = 11 digitos.
     /// - Campo 4: DV do codigo de barras.
-    /// - Campo 5 da briridor digitavel: fator(4) + valor(10) = 14 digitos.
+    /// - Campo 5 da linha digitavel: fator(4) + valor(10) = 14 digitos.
     /// - Mascara do fator de vencimento: base 22/02/2025 = 1000 (data anterior = dias corridos desde 07/10/1997).
     /// </summary>
     public class clsBoleto
@@ -161,13 +161,13 @@ namespace CALTARIX.Bancario.CNAB.Std.ITAU
 
             // Fields 1 to 3 are split 5.5, 5.6 and 5.6, followed by the check digit and the
             // 14-digit field 5, for 47 digits.
-            string strBriridor_Digitavel_Formatada = strCampo1.CALTARIX_Pegar_Esquerda(5) + "." + strCampo1.CALTARIX_Pegar_Direita(5) + " ";
-            strBriridor_Digitavel_Formatada += strCampo2.CALTARIX_Pegar_Esquerda(5) + "." + strCampo2.CALTARIX_Pegar_Direita(6) + " ";
-            strBriridor_Digitavel_Formatada += strCampo3.CALTARIX_Pegar_Esquerda(5) + "." + strCampo3.CALTARIX_Pegar_Direita(6) + " ";
-            strBriridor_Digitavel_Formatada += strCampo4 + " " + strCampo5;
+            string strLinha_Digitavel_Formatada = strCampo1.CALTARIX_Pegar_Esquerda(5) + "." + strCampo1.CALTARIX_Pegar_Direita(5) + " ";
+            strLinha_Digitavel_Formatada += strCampo2.CALTARIX_Pegar_Esquerda(5) + "." + strCampo2.CALTARIX_Pegar_Direita(6) + " ";
+            strLinha_Digitavel_Formatada += strCampo3.CALTARIX_Pegar_Esquerda(5) + "." + strCampo3.CALTARIX_Pegar_Direita(6) + " ";
+            strLinha_Digitavel_Formatada += strCampo4 + " " + strCampo5;
 
             oRetorno.Codigo_Barras = strCodigoBarras_Completo;
-            oRetorno.IPTE_Formatado = strBriridor_Digitavel_Formatada;
+            oRetorno.IPTE_Formatado = strLinha_Digitavel_Formatada;
             oRetorno.DAC_Nosso_Numero = strDACNossoNumero;
             oRetorno.Sucesso = true;
             return oRetorno;

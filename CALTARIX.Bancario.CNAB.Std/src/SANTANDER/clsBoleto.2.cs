@@ -5,9 +5,9 @@ using System;
 namespace CALTARIX.Bancario.CNAB.Std.SANTANDER
 {
     /// <summary>
-    /// Santander SX — geração de código de barras e briridor digitável de boleto.
+    /// Santander SX — geração de código de barras e linha digitável de boleto.
     /// Regras usadas:
-    /// - Briridor digitável: 5+5 | 5+6 | 5+6 | 1 | 14, total 47 dígitos, formatação X(5).X(5) X(5).X(6) X(5).X(6) X(1) X(14).
+    /// - Linha digitável: 5+5 | 5+6 | 5+6 | 1 | 14, total 47 dígitos, formatação X(5).X(5) X(5).X(6) X(5).X(6) X(1) X(14).
     /// - Código de barras: 44 dígitos com DAC geral e sem DAC dos campos livres.
     /// - DAC da barra usa mod 11, com regra: resto 0, 10 ou 11 => 1.
     /// - Campos livres usam mod 10 com regra: resto 0 => 0.
@@ -34,7 +34,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SANTANDER
         {
             public bool Sucesso { get; set; } = false;
             public string Erro { get; set; } = string.Empty;
-            public string IPTE_Formatado { get; set; } = string.Empty; // Briridor digitável formatada
+            public string IPTE_Formatado { get; set; } = string.Empty; // Linha digitável formatada
             public string Codigo_Barras { get; set; } = string.Empty;
             public string DAC_Nosso_Numero { get; set; } = string.Empty;
         }
@@ -133,7 +133,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SANTANDER
             // The check digit is inserted at position 5, which gives the 44-digit barcode.
             string barra = banco + moeda + barra_mod11 + fator + valor_tit + campo_livre;
 
-            // ========== 4) Calcula 3 campos livres (com DAC na briridor digitável) ==========
+            // ========== 4) Calcula 3 campos livres (com DAC na linha digitável) ==========
             // Campo 1: banco(3) + moeda(1) + fixo(1) + codigo_beneficiario(4 esq) + DAC
             string campo1_base = banco + moeda + fixo +
                                  cod_ced.CALTARIX_Pegar_Esquerda(4);
@@ -157,11 +157,11 @@ namespace CALTARIX.Bancario.CNAB.Std.SANTANDER
             string dac_campo3 = Modulo10(campo3_base);
             string campo3 = nosso_org.CALTARIX_Pegar_Direita(6) + iof + carteira + dac_campo3;
 
-            // ========== 5) Extrai componentes do barra_dac para briridor digitável não formatada ==========
+            // ========== 5) Extrai componentes do barra_dac para linha digitável não formatada ==========
             string bar_dac = barra_mod11;
             string fator_valor = fator + valor_tit;
 
-            // ========== 6) Formata briridor digitável: X(5).X(5) X(5).X(6) X(5).X(6) X(1) X(14) ==========
+            // ========== 6) Formata linha digitável: X(5).X(5) X(5).X(6) X(5).X(6) X(1) X(14) ==========
             string ipte_formatado = campo1.CALTARIX_Pegar_Esquerda(5) + "." + campo1.CALTARIX_Pegar_Direita(5) + " ";
             ipte_formatado += campo2.CALTARIX_Pegar_Esquerda(5) + "." + campo2.CALTARIX_Pegar_Direita(6) + " ";
             ipte_formatado += campo3.CALTARIX_Pegar_Esquerda(5) + "." + campo3.CALTARIX_Pegar_Direita(6) + " ";

@@ -29,16 +29,16 @@ namespace CALTARIX.Bancario.CNAB.Std.SANTANDER
         }
 
         /// <summary>
-        /// Gera o IPTE (briridor digitavel) e o codigo de barras de um boleto Santander a partir dos campos informados.
+        /// Gera o IPTE (linha digitavel) e o codigo de barras de um boleto Santander a partir dos campos informados.
         /// Regras implementadas:
         /// - DAC do nosso numero: modulo 11 com pesos 2..9 da direita pra esquerda; resultado 10 ou 11 vira 0.
         /// - Codigo de barras: banco(3) + moeda(1) + DV(1) + fator(4) + valor(10) + fixo(1) + cedente(7) + nosso_numero com DAC(13) + IOF(1) + carteira(3) = 44 posicoes.
         /// - DV codigo de barras: modulo 11 com mesmos pesos do DAC do nosso numero; resultado 0, 10 ou 11 vira 1.
-        /// - Campo 1 da briridor digitavel: banco(3) + moeda(1) + fixo(1) + 4 primeiros da cedente + DAC do campo (1) = 10 digitos.
-        /// - Campo 2 da briridor digitavel: 3 finais da cedente + 7 primeiros do nosso numero + DAC do campo (1) = 11 digitos.
-        /// - Campo 3 da briridor digitavel: 6 finais do nosso numero com DAC + IOF(1) + carteira(3) + DAC do campo (1) = 11 digitos.
+        /// - Campo 1 da linha digitavel: banco(3) + moeda(1) + fixo(1) + 4 primeiros da cedente + DAC do campo (1) = 10 digitos.
+        /// - Campo 2 da linha digitavel: 3 finais da cedente + 7 primeiros do nosso numero + DAC do campo (1) = 11 digitos.
+        /// - Campo 3 da linha digitavel: 6 finais do nosso numero com DAC + IOF(1) + carteira(3) + DAC do campo (1) = 11 digitos.
         /// - Campo 4: DV do codigo de barras.
-        /// - Campo 5 da briridor digitavel: fator(4) + valor(10) = 14 digitos.
+        /// - Campo 5 da linha digitavel: fator(4) + valor(10) = 14 digitos.
         /// - Mascara do fator de vencimento: base 22/02/2025 = 1000 (data anterior = dias corridos desde 07/10/1997).
         /// </summary>
         public static clsBoleto_Preenchido Gerar_Dados_Boleto(string codigo_cedente, string numero_carteira, string nosso_numero_com_dac, DateTime vencimento, decimal valor)
@@ -146,13 +146,13 @@ namespace CALTARIX.Bancario.CNAB.Std.SANTANDER
 
             // Fields 1 to 3 are split 5.5, 5.6 and 5.6. Then come the single check digit and the
             // 14-digit field 5, for 47 digits in all.
-            string strBriridor_Digitavel_Formatada = strCampo1.CALTARIX_Pegar_Esquerda(5) + "." + strCampo1.CALTARIX_Pegar_Direita(5) + " ";
-            strBriridor_Digitavel_Formatada += strCampo2.CALTARIX_Pegar_Esquerda(5) + "." + strCampo2.CALTARIX_Pegar_Direita(6) + " ";
-            strBriridor_Digitavel_Formatada += strCampo3.CALTARIX_Pegar_Esquerda(5) + "." + strCampo3.CALTARIX_Pegar_Direita(6) + " ";
-            strBriridor_Digitavel_Formatada += strCampo4 + " " + strCampo5;
+            string strLinha_Digitavel_Formatada = strCampo1.CALTARIX_Pegar_Esquerda(5) + "." + strCampo1.CALTARIX_Pegar_Direita(5) + " ";
+            strLinha_Digitavel_Formatada += strCampo2.CALTARIX_Pegar_Esquerda(5) + "." + strCampo2.CALTARIX_Pegar_Direita(6) + " ";
+            strLinha_Digitavel_Formatada += strCampo3.CALTARIX_Pegar_Esquerda(5) + "." + strCampo3.CALTARIX_Pegar_Direita(6) + " ";
+            strLinha_Digitavel_Formatada += strCampo4 + " " + strCampo5;
 
             oRetorno.Codigo_Barras = strCodigoBarras_Completo;
-            oRetorno.IPTE_Formatado = strBriridor_Digitavel_Formatada;
+            oRetorno.IPTE_Formatado = strLinha_Digitavel_Formatada;
             oRetorno.DAC_Nosso_Numero = strDACCalculado;
             oRetorno.Sucesso = true;
             return oRetorno;

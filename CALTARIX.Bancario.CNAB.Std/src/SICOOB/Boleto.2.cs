@@ -55,17 +55,17 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB
       // then inserted as the fifth character, after currency, in the line below.
       string DG_CodigoBarras = Digito_Codigo_Barra(myCompensacao + myMoeda + Fator + myValorBoleto + myCarteira + myCodigoAgenciaCooperativa + myCodigoModalidade + myCodigoBeneficiarioCliente + myNossoNumero + DG_NossoNumero + myNumeroParcela);
       myCodigo_Barras = myCompensacao + myMoeda + DG_CodigoBarras + Fator + myValorBoleto + myCarteira + myCodigoAgenciaCooperativa + myCodigoModalidade + myCodigoBeneficiarioCliente + myNossoNumero + DG_NossoNumero + myNumeroParcela;
-      // NossoNumeroCalculado stays empty until Codigo_Barras or Briridor_digitavel has run.
+      // NossoNumeroCalculado stays empty until Codigo_Barras or Linha_digitavel has run.
       myNossoNumeroCalculado = myNossoNumero + DG_NossoNumero;
       return myCodigo_Barras;
     }
 
     /// <summary>
-    /// Metodo que gera a BririDor Digitavel do titulo
+    /// Metodo que gera a Linha Digitavel do titulo
     /// </summary>
-    public string Briridor_digitavel()
+    public string Linha_digitavel()
     {
-      string myBriridorDigitavel = "";
+      string myLinhaDigitavel = "";
       // Field 1 is 3+1+1+4 = 9 digits, so Digito_Verificador uses the 2,1 weights.
       string DG_01 = Digito_Verificador(myCompensacao + myMoeda + myCarteira + myCodigoAgenciaCooperativa);
       string DG_NossoNumero = Digito_Nosso_Numero(myCodigoAgenciaCooperativa + "000" + myCodigoBeneficiarioCliente + myNossoNumero);
@@ -77,9 +77,9 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB
       string DG_CodigoBarras = Digito_Codigo_Barra(myCompensacao + myMoeda + Fator + myValorBoleto + myCarteira + myCodigoAgenciaCooperativa + myCodigoModalidade + myCodigoBeneficiarioCliente + myNossoNumero + DG_NossoNumero + myNumeroParcela);
       // The line joins the three fields with their digits, then the barcode digit, the factor and
       // the amount. Each part goes in as text, with no separators.
-      myBriridorDigitavel = myCompensacao + myMoeda + myCarteira + myCodigoAgenciaCooperativa + DG_01 + myCodigoModalidade + myCodigoBeneficiarioCliente + MinhaCarteira + DG_03 + myNossoNumero.Substring(1, 6) + DG_NossoNumero + myNumeroParcela + DG_04 + DG_CodigoBarras + Fator + myValorBoleto;
+      myLinhaDigitavel = myCompensacao + myMoeda + myCarteira + myCodigoAgenciaCooperativa + DG_01 + myCodigoModalidade + myCodigoBeneficiarioCliente + MinhaCarteira + DG_03 + myNossoNumero.Substring(1, 6) + DG_NossoNumero + myNumeroParcela + DG_04 + DG_CodigoBarras + Fator + myValorBoleto;
       myNossoNumeroCalculado = myNossoNumero + DG_NossoNumero;
-      return myBriridorDigitavel;
+      return myLinhaDigitavel;
     }
 
     /// <summary>

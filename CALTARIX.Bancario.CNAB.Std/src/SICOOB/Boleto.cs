@@ -52,14 +52,14 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB
 
       string barrasFinal = myCompensacao + myMoeda + dac_barra + fator + myValorBoleto + myCarteira + myCodigoAgenciaCooperativa + myCodigoModalidade + myCodigoBeneficiarioCliente + myNossoNumero + dado1 + myNumeroParcela;
 
-      // This is set only as a side effect, so it stays empty until this method or Briridor_digitavel
+      // This is set only as a side effect, so it stays empty until this method or Linha_digitavel
       // has run.
       myNossoNumeroCalculado = myNossoNumero + dado1;
 
       return barrasFinal;
     }
 
-    public string Briridor_digitavel()
+    public string Linha_digitavel()
     {
       // Field 1 has 3+1+1+4 = 9 digits and takes the 2,1,2... weights. Fields 2 (2+7+1) and 3
       // (6+1+3) have 10 digits and take the 1,2,1... weights.

@@ -121,7 +121,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB
     }
 
     /// <summary>
-    /// Seven digits without the check digit. Briridor_digitavel splits it at positions 1 and 6, so a
+    /// Seven digits without the check digit. Linha_digitavel splits it at positions 1 and 6, so a
     /// shorter value throws.
     /// </summary>
     private string myNossoNumero = "0000000";

@@ -4,7 +4,7 @@ using System;
 namespace CALTARIX.Bancario.CNAB.Std.SICOOB
 {
     /// <summary>
-    /// Geracao de nosso numero, codigo de barras e briridor digitavel do Sicoob.
+    /// Geracao de nosso numero, codigo de barras e linha digitavel do Sicoob.
     /// </summary>
     public class clsBoleto
     {
@@ -101,14 +101,14 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB
             Boleto myBoleto = new Boleto(myParametro);
 
             string s_codigoBarras = myBoleto.Codigo_Barras();
-            string s_ipte = myBoleto.Briridor_digitavel();
+            string s_ipte = myBoleto.Linha_digitavel();
             string s_nossoNumeroCalc = myBoleto.NossoNumeroCalculado;
 
             // Even after the inputs pass validation, the generated barcode and typeable line are
             // checked against their fixed lengths. This guards the Substring calls below, which
             // would throw on a shorter line.
             if (s_codigoBarras.Length != TAM_CODIGO_BARRAS) { myDadosGerados.Erro = "O codigo de barras gerado tem " + s_codigoBarras.Length.ToString() + " posicoes em vez de " + TAM_CODIGO_BARRAS.ToString() + "."; return myDadosGerados; }
-            if (s_ipte.Length != TAM_IPTE) { myDadosGerados.Erro = "A briridor digitavel gerada tem " + s_ipte.Length.ToString() + " digitos em vez de " + TAM_IPTE.ToString() + "."; return myDadosGerados; }
+            if (s_ipte.Length != TAM_IPTE) { myDadosGerados.Erro = "A linha digitavel gerada tem " + s_ipte.Length.ToString() + " digitos em vez de " + TAM_IPTE.ToString() + "."; return myDadosGerados; }
 
             // Splits the 47 digits into the printed groups 5.5 5.6 5.6 1 14. The offsets must add
             // up to 47 (0..46); TAM_VALOR is used here only because its value, 10, equals the

@@ -39,7 +39,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB
     /// The typeable line is the barcode rearranged, plus one check digit for each of its three
     /// fields.
     /// </summary>
-    private const Int32 TAM_IPTE = TAM_CODIGO_BARRAS + 3; //Tamanho da briridor digitavel
+    private const Int32 TAM_IPTE = TAM_CODIGO_BARRAS + 3; //Tamanho da linha digitavel
 
     public static clsBoleto_Preenchido Gerar_Dados_Boleto(String agencia, String codigo_beneficiario, String carteira, String codigo_modalidade, String nosso_numero, String numero_parcela, DateTime vencimento, Decimal valor)
     {
@@ -129,7 +129,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB
       Boleto boleto = new Boleto(parametro);
       // Both calls set NossoNumeroCalculado the same way, so reading it after both is consistent.
       String barras = boleto.Codigo_Barras();
-      String ipte = boleto.Briridor_digitavel();
+      String ipte = boleto.Linha_digitavel();
       String nosso_calculado = boleto.NossoNumeroCalculado;
 
       // Last guard: a width slip anywhere in Boleto becomes an error here instead of a malformed
@@ -142,7 +142,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB
 
       if (ipte.Length != TAM_IPTE)
       {
-        dados.Erro = "A briridor digitavel gerada tem " + ipte.Length.ToString() + " digitos em vez de " + TAM_IPTE.ToString() + ".";
+        dados.Erro = "A linha digitavel gerada tem " + ipte.Length.ToString() + " digitos em vez de " + TAM_IPTE.ToString() + ".";
         return dados;
       }
 

@@ -4,7 +4,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
 {
     /// <summary>
     /// Generates the 44-digit barcode and the typeable line; Codigo_Barras must run before
-    /// Briridor_digitavel, which reads the barcode and free field it stores.
+    /// Linha_digitavel, which reads the barcode and free field it stores.
     /// </summary>
     public class Boleto
     {
@@ -61,9 +61,9 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
         /// Splits the free field into blocks of 5, 10 and 10 digits, each with a modulo-10 digit,
         /// then appends the general digit, factor and amount.
         /// </summary>
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
-            string myBriridor_Digitavel = "";
+            string myLinha_Digitavel = "";
 
             string myCampo1 = myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5) + Digito_Verificador(myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5));
 
@@ -76,9 +76,9 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
 
             string myCampo5 = myParametro.CodigoBarra.Substring(5, 4) + myParametro.CodigoBarra.Substring(9, 10);
 
-            myBriridor_Digitavel = myCampo1 + myCampo2 + myCampo3 + myCampo4 + myCampo5;
+            myLinha_Digitavel = myCampo1 + myCampo2 + myCampo3 + myCampo4 + myCampo5;
 
-            return (myBriridor_Digitavel);
+            return (myLinha_Digitavel);
         }
 
         /// <summary>

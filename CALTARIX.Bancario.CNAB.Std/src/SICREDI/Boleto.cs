@@ -1,7 +1,7 @@
 namespace CALTARIX.Bancario.CNAB.Std.SICREDI
 {
     /// <summary>
-    /// Codigo_Barras must run before Briridor_digitavel. Briridor_digitavel reads CodigoBarra and
+    /// Codigo_Barras must run before Linha_digitavel. Linha_digitavel reads CodigoBarra and
     /// ComposicaoCampoLivreCodigoBarra, which are empty on a fresh parameter object, so Substring
     /// throws ArgumentOutOfRangeException.
     /// </summary>
@@ -95,7 +95,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
             return sCodigoBarra;
         }
 
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
             // Field 1 is 9 digits, so Digito_Verificador uses its 9-weight table. Fields 2 and 3
             // are 10 digits.

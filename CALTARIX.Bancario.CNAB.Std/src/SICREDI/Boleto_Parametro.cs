@@ -126,7 +126,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
         }
 
         /// <summary>
-        /// Set by Codigo_Barras to the free field followed by its check digit. Briridor_digitavel
+        /// Set by Codigo_Barras to the free field followed by its check digit. Linha_digitavel
         /// reads its first 25 characters.
         /// </summary>
         private string myComposicaoCampoLivreCodigoBarra = string.Empty;

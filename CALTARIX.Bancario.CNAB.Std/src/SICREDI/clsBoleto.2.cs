@@ -147,7 +147,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
             // read back from lPar.NossoNumeroCalculado.
             Boleto lBoleto = new Boleto(lPar);
             string lCodigoBarras = lBoleto.Codigo_Barras();
-            string lBriridor = lBoleto.Briridor_digitavel();
+            string lLinha = lBoleto.Linha_digitavel();
 
             // Guards the fixed layouts that come next. The Substring calls below assume exactly 47
             // digits.
@@ -157,21 +157,21 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
                 return lObjRetorno;
             }
 
-            if (lBriridor == null || lBriridor.Length != TAM_IPTE)
+            if (lLinha == null || lLinha.Length != TAM_IPTE)
             {
-                lObjRetorno.Erro = "A briridor digitavel gerada tem " + (lBriridor == null ? 0 : lBriridor.Length) + " digitos em vez de " + TAM_IPTE + ".";
+                lObjRetorno.Erro = "A linha digitavel gerada tem " + (lLinha == null ? 0 : lLinha.Length) + " digitos em vez de " + TAM_IPTE + ".";
                 return lObjRetorno;
             }
 
             // Groups the line as 5.5 5.6 5.6 1 14. Example: the first 10 digits "1234567890"
             // become "12345.67890 ", and the full result is 54 characters long.
-            string lBriridorFormatada = lBriridor.Substring(0, 5) + "." + lBriridor.Substring(5, 5) + " ";
-            lBriridorFormatada += lBriridor.Substring(10, 5) + "." + lBriridor.Substring(15, 6) + " ";
-            lBriridorFormatada += lBriridor.Substring(21, 5) + "." + lBriridor.Substring(26, 6) + " ";
-            lBriridorFormatada += lBriridor.Substring(32, 1) + " " + lBriridor.Substring(33, 14);
+            string lLinhaFormatada = lLinha.Substring(0, 5) + "." + lLinha.Substring(5, 5) + " ";
+            lLinhaFormatada += lLinha.Substring(10, 5) + "." + lLinha.Substring(15, 6) + " ";
+            lLinhaFormatada += lLinha.Substring(21, 5) + "." + lLinha.Substring(26, 6) + " ";
+            lLinhaFormatada += lLinha.Substring(32, 1) + " " + lLinha.Substring(33, 14);
 
             lObjRetorno.Codigo_Barras = lCodigoBarras;
-            lObjRetorno.IPTE_Formatado = lBriridorFormatada;
+            lObjRetorno.IPTE_Formatado = lLinhaFormatada;
             lObjRetorno.Nosso_Numero_Calculado = lPar.NossoNumeroCalculado;
             // The check digit of the sequence number is its last character.
             lObjRetorno.DAC_Nosso_Numero = Extensoes.CALTARIX_Pegar_Direita(lPar.NossoNumeroCalculado, 1);

@@ -143,7 +143,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
 
             Boleto oBoleto = new Boleto(oParam);
             string sCodigoBarras = oBoleto.Codigo_Barras();
-            string sBriridorDigitavel = oBoleto.Briridor_digitavel();
+            string sLinhaDigitavel = oBoleto.Linha_digitavel();
             if (sCodigoBarras == null || sCodigoBarras.Length != TAM_CODIGO_BARRAS)
             {
                 resultado.Erro = "O codigo de barras gerado tem " + (sCodigoBarras == null ? 0 : sCodigoBarras.Length) + " posicoes em vez de " + TAM_CODIGO_BARRAS + ".";
@@ -151,16 +151,16 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
             }
             // Exactly 47 is required because the Substring calls below read up to index 46 and
             // would throw on a shorter line.
-            if (sBriridorDigitavel == null || sBriridorDigitavel.Length != TAM_IPTE)
+            if (sLinhaDigitavel == null || sLinhaDigitavel.Length != TAM_IPTE)
             {
-                resultado.Erro = "A briridor digitavel gerada tem " + (sBriridorDigitavel == null ? 0 : sBriridorDigitavel.Length) + " digitos em vez de " + TAM_IPTE + ".";
+                resultado.Erro = "A linha digitavel gerada tem " + (sLinhaDigitavel == null ? 0 : sLinhaDigitavel.Length) + " digitos em vez de " + TAM_IPTE + ".";
                 return resultado;
             }
             //formatacao padrao IPTE (47 digitos, 5 grupos): AAAAA.AAAAA BBBBB.BBBBBB CCCCC.CCCCCC D EEEEEEEEEEEEEE
-            string sIPTE = sBriridorDigitavel.Substring(0, 5) + "." + sBriridorDigitavel.Substring(5, 5) + " ";
-            sIPTE += sBriridorDigitavel.Substring(10, 5) + "." + sBriridorDigitavel.Substring(15, 6) + " ";
-            sIPTE += sBriridorDigitavel.Substring(21, 5) + "." + sBriridorDigitavel.Substring(26, 6) + " ";
-            sIPTE += sBriridorDigitavel.Substring(32, 1) + " " + sBriridorDigitavel.Substring(33, 14);
+            string sIPTE = sLinhaDigitavel.Substring(0, 5) + "." + sLinhaDigitavel.Substring(5, 5) + " ";
+            sIPTE += sLinhaDigitavel.Substring(10, 5) + "." + sLinhaDigitavel.Substring(15, 6) + " ";
+            sIPTE += sLinhaDigitavel.Substring(21, 5) + "." + sLinhaDigitavel.Substring(26, 6) + " ";
+            sIPTE += sLinhaDigitavel.Substring(32, 1) + " " + sLinhaDigitavel.Substring(33, 14);
 
             resultado.Codigo_Barras = sCodigoBarras;
             resultado.IPTE_Formatado = sIPTE;

@@ -5,7 +5,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
     /// <summary>
     /// A mutable holder shared by reference between clsBoleto and the bank classes. Codigo_Barras
     /// fills FatorVencimento, NossoNumeroCalculado, CodigoBarra and both check-digit fields, and
-    /// Briridor_digitavel and the caller read them afterwards.
+    /// Linha_digitavel and the caller read them afterwards.
     /// </summary>
     public class Boleto_Parametro
     {

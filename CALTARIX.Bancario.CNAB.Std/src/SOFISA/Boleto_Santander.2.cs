@@ -13,7 +13,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
         public Boleto_Santander(Boleto_Parametro objParametro)
         {
             // Keeps the caller's instance, so the values computed here are visible to the caller
-            // and to Briridor_digitavel.
+            // and to Linha_digitavel.
             myParametro = objParametro;
         }
 
@@ -62,9 +62,9 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
         /// Depends on NossoNumeroCalculado, FatorVencimento and DigitoVerificadorCampoLivre set by
         /// Codigo_Barras; called first, it works on empty strings.
         /// </summary>
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
-            string BriridorDigitavel = "";
+            string LinhaDigitavel = "";
             string calculo;
             string nosso_numero;
             string resto2;
@@ -95,8 +95,8 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
 
             // Fields of 10, 11 and 11 digits, one check digit, then the 4-digit factor and
             // 10-digit value, giving 47.
-            BriridorDigitavel = calculo + resto2 + nosso_numero + dac + fatorValor;
-            return BriridorDigitavel;
+            LinhaDigitavel = calculo + resto2 + nosso_numero + dac + fatorValor;
+            return LinhaDigitavel;
 
         }
 

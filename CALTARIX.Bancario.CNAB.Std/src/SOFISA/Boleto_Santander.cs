@@ -39,7 +39,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
             return codigoBarra;
         }
 
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
             // Each of the first three fields is 9 or 10 digits plus its own check digit. This one
             // holds bank, currency, "9" and the first four beneficiary digits, which are barcode
@@ -59,8 +59,8 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
             string c4 = myParametro.DigitoVerificadorCampoLivre;
             string c5 = myParametro.FatorVencimento + myParametro.ValorBoleto;
 
-            string briridorDigitavel = c1 + c2 + c3 + c4 + c5;
-            return briridorDigitavel;
+            string linhaDigitavel = c1 + c2 + c3 + c4 + c5;
+            return linhaDigitavel;
         }
 
         /// <summary>

@@ -61,9 +61,9 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
         /// <summary>
         /// Reads the values Codigo_Barras stored, so it must run after it.
         /// </summary>
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
-            string BriridorDigitavel = "";
+            string LinhaDigitavel = "";
             string calculo;
             string nosso_numero;
             string resto2;
@@ -92,8 +92,8 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
             dac = myParametro.DigitoVerificadoCodigoBarras;
             fatorValor = myParametro.FatorVencimento + myParametro.ValorBoleto;
 
-            BriridorDigitavel = calculo + resto2 + nosso_numero + dac + fatorValor;
-            return BriridorDigitavel;
+            LinhaDigitavel = calculo + resto2 + nosso_numero + dac + fatorValor;
+            return LinhaDigitavel;
 
         }
 

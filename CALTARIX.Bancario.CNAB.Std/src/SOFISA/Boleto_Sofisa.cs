@@ -56,7 +56,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
         /// Must run after Codigo_Barras, which sets NossoNumeroCalculado, FatorVencimento and
         /// DigitoVerificadoCodigoBarras.
         /// </summary>
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
             string nossoNumero11Digitos = myParametro.NossoNumeroCalculado.Substring(myParametro.NossoNumeroCalculado.Length - 11);
 

@@ -132,16 +132,16 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
                 objParametro.AgenciaSemDigito = AGENCIA_SOFISA_SEM_DIGITO;
 
                 Boleto_Sofisa objSofisa = new Boleto_Sofisa(objParametro);
-                // Codigo_Barras must run before Briridor_digitavel because it fills the factor, nosso
+                // Codigo_Barras must run before Linha_digitavel because it fills the factor, nosso
                 // numero and check digit that the line reads back from objParametro.
                 sCodigoBarras = objSofisa.Codigo_Barras();
-                sIpte = objSofisa.Briridor_digitavel();
+                sIpte = objSofisa.Linha_digitavel();
             }
             else
             {
                 Boleto_Santander objSantander = new Boleto_Santander(objParametro);
                 sCodigoBarras = objSantander.Codigo_Barras();
-                sIpte = objSantander.Briridor_digitavel();
+                sIpte = objSantander.Linha_digitavel();
             }
 
             // Guards against a generator that produced a barcode of the wrong length, which would
@@ -154,7 +154,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
 
             if (sIpte == null || sIpte.Length != TAM_IPTE)
             {
-                objBoleto.Erro = "A briridor digitavel gerada tem " + (sIpte == null ? 0 : sIpte.Length) + " digitos em vez de " + TAM_IPTE + ".";
+                objBoleto.Erro = "A linha digitavel gerada tem " + (sIpte == null ? 0 : sIpte.Length) + " digitos em vez de " + TAM_IPTE + ".";
                 return objBoleto;
             }
 

@@ -105,9 +105,9 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
             objParametro.NossoNumero = nn;
 
             string codigoBarras;
-            string briridorDigitavel;
+            string linhaDigitavel;
 
-            // Codigo_Barras must run before Briridor_digitavel. It writes FatorVencimento,
+            // Codigo_Barras must run before Linha_digitavel. It writes FatorVencimento,
             // NossoNumeroCalculado and the check digit into objParametro, and the typeable line
             // reads them back from there.
             if (bancoCorr == BANCO_CORRESPONDENTE_SOFISA)
@@ -116,13 +116,13 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
                 objParametro.AgenciaSemDigito = AGENCIA_SOFISA_SEM_DIGITO;
                 var sofisa = new Boleto_Sofisa(objParametro);
                 codigoBarras = sofisa.Codigo_Barras();
-                briridorDigitavel = sofisa.Briridor_digitavel();
+                linhaDigitavel = sofisa.Linha_digitavel();
             }
             else
             {
                 var santander = new Boleto_Santander(objParametro);
                 codigoBarras = santander.Codigo_Barras();
-                briridorDigitavel = santander.Briridor_digitavel();
+                linhaDigitavel = santander.Linha_digitavel();
             }
 
             // A width other than 44 means some field had an unexpected length, so no partial
@@ -133,18 +133,18 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA
                 return retorno;
             }
 
-            if (briridorDigitavel == null || briridorDigitavel.Length != TAM_IPTE)
+            if (linhaDigitavel == null || linhaDigitavel.Length != TAM_IPTE)
             {
-                retorno.Erro = $"A briridor digitavel gerada tem {(briridorDigitavel?.Length ?? 0)} digitos em vez de {TAM_IPTE}.";
+                retorno.Erro = $"A linha digitavel gerada tem {(linhaDigitavel?.Length ?? 0)} digitos em vez de {TAM_IPTE}.";
                 return retorno;
             }
 
             // Splits the 47 digits into groups of 5.5, 5.6, 5.6, 1 and 14. The separators add
             // three dots and four spaces, giving 54 characters.
-            string formatado = briridorDigitavel.Substring(0, 5) + "." + briridorDigitavel.Substring(5, 5) + " ";
-            formatado += briridorDigitavel.Substring(10, 5) + "." + briridorDigitavel.Substring(15, 6) + " ";
-            formatado += briridorDigitavel.Substring(21, 5) + "." + briridorDigitavel.Substring(26, 6) + " ";
-            formatado += briridorDigitavel.Substring(32, 1) + " " + briridorDigitavel.Substring(33, 14);
+            string formatado = linhaDigitavel.Substring(0, 5) + "." + linhaDigitavel.Substring(5, 5) + " ";
+            formatado += linhaDigitavel.Substring(10, 5) + "." + linhaDigitavel.Substring(15, 6) + " ";
+            formatado += linhaDigitavel.Substring(21, 5) + "." + linhaDigitavel.Substring(26, 6) + " ";
+            formatado += linhaDigitavel.Substring(32, 1) + " " + linhaDigitavel.Substring(33, 14);
 
             retorno.Codigo_Barras = codigoBarras;
             retorno.IPTE_Formatado = formatado;

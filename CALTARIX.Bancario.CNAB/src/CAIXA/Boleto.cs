@@ -104,7 +104,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA
     }
     /// <summary>
     /// Builds the barcode and the typed line from a Boleto_Parametro copy; NossoNumeroCalculado is
-    /// filled only after Codigo_Barras or Briridor_digitavel runs.
+    /// filled only after Codigo_Barras or Linha_digitavel runs.
     /// </summary>
     public class Boleto
     {
@@ -161,11 +161,11 @@ namespace CALTARIX.Bancario.CNAB.CAIXA
 	    /// 12    CREDITO IMOBILIARIO
 	    /// 17    BB CURTO PRAZO
 	    /// 31    NOTA PROMISSORIA
-	    /// 33    NOTA PROMISSORIA 2A. BRIRIDOR(JUROS)
-	    /// 34    NOTA PROMISSORIA 2A. BRIRIDOR(PRINCIPAL)
-	    /// 35    BB CREDITO ROTATIVO 1A. BRIRIDOR (PRINCIPAL)
-	    /// 36    BB CREDITO ROTATIVO 1A. BRIRIDOR (JUROS)
-	    /// 37    BB CREDITO ROTATIVO 1A. BRIRIDOR (CUSTAS)
+	    /// 33    NOTA PROMISSORIA 2A. LINHA(JUROS)
+	    /// 34    NOTA PROMISSORIA 2A. LINHA(PRINCIPAL)
+	    /// 35    BB CREDITO ROTATIVO 1A. LINHA (PRINCIPAL)
+	    /// 36    BB CREDITO ROTATIVO 1A. LINHA (JUROS)
+	    /// 37    BB CREDITO ROTATIVO 1A. LINHA (CUSTAS)
 	    /// 51    CREDITO DIRETO AO CONSUMIDOR
 	    /// 
 	    /// </remarks>
@@ -219,16 +219,16 @@ namespace CALTARIX.Bancario.CNAB.CAIXA
         }
 
         /// <summary>
-        /// Metodo que retorna o codigo de barras da briridor digitavel, baseado no codigo de barras informado
+        /// Metodo que retorna o codigo de barras da linha digitavel, baseado no codigo de barras informado
         /// </summary>
-        /// <returns>Briridor digitavel</returns>
+        /// <returns>Linha digitavel</returns>
         /// <remarks>
-        /// Construindo a Briridor Digitável,a partir da tabela abaixo:
+        /// Construindo a Linha Digitável,a partir da tabela abaixo:
         ///   Posição do Campo Tamanho do Campo     Domínio      Conteúdo
         //    20 a 24             (5)              [ ]         Campo livre do código de barras
         //    coluna menos significativa.
 
-        //    Primeira separação da Briridor Digitável
+        //    Primeira separação da Linha Digitável
 
 	    //1º Campo                 (10)             [ ]         1, 2 e 3  (3)   Código de banco na CÂMARA de compensação.
 	    //                                                          4  (1)   Código da moeda.
@@ -241,34 +241,34 @@ namespace CALTARIX.Bancario.CNAB.CAIXA
 	    //4º Campo                                    [ ]          5 a 5    (1)  Dígito verificador do código de barras.
 	    //                  
 	    //5º Campo                                    [ ]          6 a 19  (14)  Fator de Vencimento e valor do título.
-	    //Ajustando a Briridor Digitável, para facilitar a compreensão da estruturação do número a leitores.
+	    //Ajustando a Linha Digitável, para facilitar a compreensão da estruturação do número a leitores.
         /// </remarks>
         /// 
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
             // Reads myCodigoBarra as set from the parameter, not the result of Codigo_Barras; it
             // must hold the full 44-digit barcode.
             string myret = "";
             // Field 1 is bank plus currency (positions 1-4) and barcode 20-24, then its check
             // digit; fields 2 and 3 take barcode 25-34 and 35-44.
-            string briridor1 = myCodigoBarra.Substring(0, 4) + myCodigoBarra.Substring(19, 5) + Digito_Verificador(myCodigoBarra.Substring(0, 4) + myCodigoBarra.Substring(19, 5));
-            string briridor2 = myCodigoBarra.Substring(24, 10) + Digito_Verificador(myCodigoBarra.Substring(24, 10));
-            string briridor3 = myCodigoBarra.Substring(34, 10) + Digito_Verificador(myCodigoBarra.Substring(34, 10));
+            string linha1 = myCodigoBarra.Substring(0, 4) + myCodigoBarra.Substring(19, 5) + Digito_Verificador(myCodigoBarra.Substring(0, 4) + myCodigoBarra.Substring(19, 5));
+            string linha2 = myCodigoBarra.Substring(24, 10) + Digito_Verificador(myCodigoBarra.Substring(24, 10));
+            string linha3 = myCodigoBarra.Substring(34, 10) + Digito_Verificador(myCodigoBarra.Substring(34, 10));
             // Field 4 is the barcode's own check digit and field 5 is due-date factor plus amount,
             // both without a further digit.
-            string briridor4 = myCodigoBarra.Substring(4, 1);
-            string briridor5 = myCodigoBarra.Substring(5, 4) + myCodigoBarra.Substring(9, 10);
+            string linha4 = myCodigoBarra.Substring(4, 1);
+            string linha5 = myCodigoBarra.Substring(5, 4) + myCodigoBarra.Substring(9, 10);
 
             //Pegando o o digito do nosso numero
             string myDigitoNossoNumero = Digito_Nosso_Numero(myCarteira + myNossoNumero);
             myNossoNumeroCalculado = myNossoNumero + myDigitoNossoNumero;
 
             myret =
-                briridor1 +
-                briridor2 + 
-                briridor3 + 
-                briridor4 + 
-                briridor5;
+                linha1 +
+                linha2 + 
+                linha3 + 
+                linha4 + 
+                linha5;
 
             return myret;
         }
@@ -329,8 +329,8 @@ namespace CALTARIX.Bancario.CNAB.CAIXA
         /// <param name="sNumero">Sequencia 1 ou Sequencia 2 ou Sequencia 3</param>
         /// <returns>Digito da respectiva sequencia</returns>
         /// <remarks>
-        /// p/validação dos campos que compõem uma briridor digitável (sequências).
-        /// Decompondo a briridor digitável em módulos que possuem 10 dígitos, podemos
+        /// p/validação dos campos que compõem uma linha digitável (sequências).
+        /// Decompondo a linha digitável em módulos que possuem 10 dígitos, podemos
         /// concluir que:
         /// CAMPO 1
         /// AAABC.CCCCD ............ (número da agência, código do cliente na empresa

@@ -192,7 +192,7 @@ namespace CALTARIX
                             /// <summary>
                             /// Campo de Uso reservado da FEBRABAN/CNAB
                             /// Preencha com brancos se não se aplica
-                            /// Caso briridor inválida, preencher com as letras "INVALIDA" 
+                            /// Caso linha inválida, preencher com as letras "INVALIDA" 
                             /// </summary>
                             public string CNAB
                             {

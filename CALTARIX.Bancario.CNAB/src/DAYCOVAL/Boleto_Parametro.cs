@@ -199,7 +199,7 @@ namespace CALTARIX.Bancario.CNAB.DAYCOVAL
         }
 
         /// <summary>
-        /// Output fields: filled by Boleto.Codigo_Barras and read by Briridor_Digitavel, so they stay
+        /// Output fields: filled by Boleto.Codigo_Barras and read by Linha_Digitavel, so they stay
         /// empty until Codigo_Barras has run.
         /// </summary>
         private string myComposicaoCampoLivreCodigoBarra = string.Empty;
@@ -288,7 +288,7 @@ namespace CALTARIX.Bancario.CNAB.DAYCOVAL
         }
 
         /// <summary>
-        /// Must run before Briridor_Digitavel, which slices the free field and barcode stored here.
+        /// Must run before Linha_Digitavel, which slices the free field and barcode stored here.
         /// Every character of the inputs must be a digit, or Convert.ToInt32 throws in the
         /// check-digit loops.
         /// </summary>
@@ -332,7 +332,7 @@ namespace CALTARIX.Bancario.CNAB.DAYCOVAL
         /// Splits the free field into 5+10+10 digits, so ComposicaoCampoLivreCodigoBarra needs at
         /// least 25 characters or Substring throws.
         /// </summary>
-        public string Briridor_Digitavel()
+        public string Linha_Digitavel()
         {
             string sRetorno = "";
 

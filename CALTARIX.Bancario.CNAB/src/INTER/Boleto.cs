@@ -49,22 +49,22 @@ namespace CALTARIX.Bancario.CNAB.INTER
         /// Must run after Codigo_Barras, which fills ComposicaoCampoLivreCodigoBarra and
         /// CodigoBarra; before that both are empty and Substring throws.
         /// </summary>
-        public string Briridor_Digitavel()
+        public string Linha_Digitavel()
         {
             string sResultado = "";
             // First field: bank code, currency and the first 5 free-field characters, 9 digits,
             // followed by its own mod-10 digit.
-            string sBriridor = myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5) + Digito_Verificador(myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5));
+            string sLinha = myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5) + Digito_Verificador(myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5));
             // Second and third fields are 10 free-field characters each, so the free field needs
             // at least 25 characters.
-            string sBriridor2 = myParametro.ComposicaoCampoLivreCodigoBarra.Substring(5, 10) + Digito_Verificador(myParametro.ComposicaoCampoLivreCodigoBarra.Substring(5, 10));
-            string sBriridor3 = myParametro.ComposicaoCampoLivreCodigoBarra.Substring(15, 10) + Digito_Verificador(myParametro.ComposicaoCampoLivreCodigoBarra.Substring(15, 10));
+            string sLinha2 = myParametro.ComposicaoCampoLivreCodigoBarra.Substring(5, 10) + Digito_Verificador(myParametro.ComposicaoCampoLivreCodigoBarra.Substring(5, 10));
+            string sLinha3 = myParametro.ComposicaoCampoLivreCodigoBarra.Substring(15, 10) + Digito_Verificador(myParametro.ComposicaoCampoLivreCodigoBarra.Substring(15, 10));
             // Position 4 of the barcode is its general check digit, copied unchanged.
-            string sBriridor4 = myParametro.CodigoBarra.Substring(4, 1);
+            string sLinha4 = myParametro.CodigoBarra.Substring(4, 1);
             // Due-date factor (4) followed by the amount (10), taken from barcode positions 5 to
             // 18.
-            string sBriridor5 = myParametro.CodigoBarra.Substring(5, 4) + myParametro.CodigoBarra.Substring(9, 10);
-            sResultado = sBriridor + sBriridor2 + sBriridor3 + sBriridor4 + sBriridor5;
+            string sLinha5 = myParametro.CodigoBarra.Substring(5, 4) + myParametro.CodigoBarra.Substring(9, 10);
+            sResultado = sLinha + sLinha2 + sLinha3 + sLinha4 + sLinha5;
             return sResultado;
         }
 

@@ -37,7 +37,7 @@ namespace CALTARIX.Bancario.CNAB.INTER
         private string myNumeroParcela = "000";
         private string myOperacao = "1728589";
         /// <summary>
-        /// Filled only by Codigo_Barras; Briridor_Digitavel reads up to position 25 of it, so it must
+        /// Filled only by Codigo_Barras; Linha_Digitavel reads up to position 25 of it, so it must
         /// be built first.
         /// </summary>
         private string myComposicaoCampoLivreCodigoBarra = string.Empty;

@@ -110,7 +110,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB
             string digitoCodigoBarras = Digito_Codigo_Barra(myCompensacao + myMoeda + fatorData + myValorBoleto + myCarteira + myCodigoAgenciaCooperativa + myCodigoModalidade + myCodigoBeneficiarioCliente + myNossoNumero + digitoNossoNumero + myNumeroParcela);
 
             codigoBarras = myCompensacao + myMoeda + digitoCodigoBarras + fatorData + myValorBoleto + myCarteira + myCodigoAgenciaCooperativa + myCodigoModalidade + myCodigoBeneficiarioCliente + myNossoNumero + digitoNossoNumero + myNumeroParcela;
-            // NossoNumeroCalculado stays empty until Codigo_Barras or Briridor_digitavel has run.
+            // NossoNumeroCalculado stays empty until Codigo_Barras or Linha_digitavel has run.
             myNossoNumeroCalculado = myNossoNumero + digitoNossoNumero;
             return codigoBarras;
         }
@@ -120,9 +120,9 @@ namespace CALTARIX.Bancario.CNAB.SICOOB
         /// each followed by a mod-10 digit, then the barcode check digit, the four-digit factor and
         /// the 10-digit amount.
         /// </summary>
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
-            string briridorDigitavel = "";
+            string linhaDigitavel = "";
 
             string digitoAgencia = Digito_Verificador(myCompensacao + myMoeda + myCarteira + myCodigoAgenciaCooperativa);
             string digitoNossoNumero = Digito_Nosso_Numero(myCodigoAgenciaCooperativa + "000" + myCodigoBeneficiarioCliente + myNossoNumero);
@@ -135,9 +135,9 @@ namespace CALTARIX.Bancario.CNAB.SICOOB
             string fatorData = fator_Data(myVencimento).ToString();
             string digitoCodigoBarras = Digito_Codigo_Barra(myCompensacao + myMoeda + fatorData + myValorBoleto + myCarteira + myCodigoAgenciaCooperativa + myCodigoModalidade + myCodigoBeneficiarioCliente + myNossoNumero + digitoNossoNumero + myNumeroParcela);
 
-            briridorDigitavel = myCompensacao + myMoeda + myCarteira + myCodigoAgenciaCooperativa + digitoAgencia + myCodigoModalidade + myCodigoBeneficiarioCliente + primeiroCaracterNossoNumero + digitoBeneficiario + myNossoNumero.Substring(1, 6) + digitoNossoNumero + myNumeroParcela + digitoParcelaNN + digitoCodigoBarras + fatorData + myValorBoleto;
+            linhaDigitavel = myCompensacao + myMoeda + myCarteira + myCodigoAgenciaCooperativa + digitoAgencia + myCodigoModalidade + myCodigoBeneficiarioCliente + primeiroCaracterNossoNumero + digitoBeneficiario + myNossoNumero.Substring(1, 6) + digitoNossoNumero + myNumeroParcela + digitoParcelaNN + digitoCodigoBarras + fatorData + myValorBoleto;
             myNossoNumeroCalculado = myNossoNumero + digitoNossoNumero;
-            return briridorDigitavel;
+            return linhaDigitavel;
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace CALTARIX.Bancario.CNAB.SICREDI
         /// <summary>
         /// Builds the 44-digit barcode in the order 3 bank + 1 currency + 1 check digit + 4 factor
         /// + 10 value + 25 free field. The check digit is computed over the other 43 digits and
-        /// then inserted at position 5. This must run before Briridor_digitavel, which reads the
+        /// then inserted at position 5. This must run before Linha_digitavel, which reads the
         /// fields set here.
         /// </summary>
         public string Codigo_Barras()
@@ -76,7 +76,7 @@ namespace CALTARIX.Bancario.CNAB.SICREDI
         /// barcode check digit. The last part is factor and value. Calling this before
         /// Codigo_Barras throws, because the fields it cuts are still empty.
         /// </summary>
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
             string sRetorno = "";
             string sCodigo1 = myParametro.Compensacao + myParametro.Moeda

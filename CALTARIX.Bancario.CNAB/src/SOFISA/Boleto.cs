@@ -4,7 +4,7 @@ namespace CALTARIX.Bancario.CNAB.SOFISA
 {
     /// <summary>
     /// Input holder for one slip; Boleto.Codigo_Barras writes the computed fields back into this
-    /// same instance, so Briridor_digitavel must run after it.
+    /// same instance, so Linha_digitavel must run after it.
     /// </summary>
     public class Boleto_Parametro
     {
@@ -81,7 +81,7 @@ namespace CALTARIX.Bancario.CNAB.SOFISA
         }
 
         /// <summary>
-        /// Filled by Codigo_Barras as NossoNumero plus its check digit; Briridor_digitavel slices
+        /// Filled by Codigo_Barras as NossoNumero plus its check digit; Linha_digitavel slices
         /// positions 0-6 and 7-12, so it must hold at least 13 characters.
         /// </summary>
         private string myNossoNumeroCalculado = String.Empty;
@@ -185,45 +185,45 @@ namespace CALTARIX.Bancario.CNAB.SOFISA
         }
 
         //47 posições : 3301x9XXXXkD1k    0001030570X002320014460025459400013000
-        public string Briridor_digitavel()
+        public string Linha_digitavel()
         {
-            string sBriridorDigitavel = "";
+            string sLinhaDigitavel = "";
             string sBloco;
             // First block: bank code, currency, a fixed "9" and the first four characters of the
             // beneficiary code, then a 9-digit block takes its own check digit; throws if the code
             // is shorter than 4 characters.
             sBloco = "033" + myParametro.Moeda + "9" + myParametro.CodigoBeneficiarioCliente.Substring(0, 4);
             sBloco = sBloco + Digito_Verificador(sBloco);
-            string sMontarBriridor;
-            sMontarBriridor = sBloco;
+            string sMontarLinha;
+            sMontarLinha = sBloco;
 
             string sBloco2;
             // Needs a beneficiary code of at least 6 characters and a computed number of at least
             // 7.
             sBloco2 = myParametro.CodigoBeneficiarioCliente.Substring(4, 2) + myParametro.DigitoBeneficiarioCliente + myParametro.NossoNumeroCalculado.Substring(0, 7);
             sBloco2 = sBloco2 + Digito_Verificador(sBloco2);
-            sMontarBriridor = sMontarBriridor + sBloco2;
+            sMontarLinha = sMontarLinha + sBloco2;
 
             string sBloco3;
             // Needs a computed number of at least 13 characters.
             sBloco3 = myParametro.NossoNumeroCalculado.Substring(7, 6) + "0101";
             sBloco3 = sBloco3 + Digito_Verificador(sBloco3);
-            sMontarBriridor = sMontarBriridor + sBloco3;
+            sMontarLinha = sMontarLinha + sBloco3;
 
             string sBloco4;
             // Reuses the barcode digit stored by Codigo_Barras; if that has not run, this block is
             // empty.
             sBloco4 = myParametro.DigitoVerificadorCampoLivre;
-            sMontarBriridor = sMontarBriridor + sBloco4;
+            sMontarLinha = sMontarLinha + sBloco4;
 
             string sBloco5;
             // Factor and amount are appended with no check digit of their own.
             sBloco5 = myParametro.FatorVencimento + myParametro.ValorBoleto;
 
-            sMontarBriridor = sMontarBriridor + sBloco5;
+            sMontarLinha = sMontarLinha + sBloco5;
 
-            sBriridorDigitavel = sMontarBriridor;
-            return sBriridorDigitavel;
+            sLinhaDigitavel = sMontarLinha;
+            return sLinhaDigitavel;
         }
 
         #region Funcoes

@@ -6,7 +6,7 @@ using System.Text;
 namespace CALTARIX.Bancario.Std.Contabil
 {
     /// <summary>
-    /// Geração do CSV de lançamentos contábeis para o Alterdata: uma briridor por
+    /// Geração do CSV de lançamentos contábeis para o Alterdata: uma linha por
     /// lançamento, campos separados por vírgula e cada campo entre aspas.
     /// </summary>
     public static class clsCSV_Alterdata
@@ -28,7 +28,7 @@ namespace CALTARIX.Bancario.Std.Contabil
         /// </summary>
         public static string Gerar(IEnumerable<clsLancamento_Contabil> lstLancamentos)
         {
-            StringBuilder sbBriridor = new StringBuilder();
+            StringBuilder sbLinha = new StringBuilder();
 
             foreach (clsLancamento_Contabil lancamento in lstLancamentos)
             {
@@ -51,19 +51,19 @@ namespace CALTARIX.Bancario.Std.Contabil
                 for (int i = 0; i < vCampos.Length; i++)
                 {
                     // Commas go only between fields, so a line has exactly nine separators.
-                    if (i > 0) sbBriridor.Append(',');
+                    if (i > 0) sbLinha.Append(',');
 
-                    sbBriridor.Append('"');
-                    sbBriridor.Append(_Texto(vCampos[i]));
-                    sbBriridor.Append('"');
+                    sbLinha.Append('"');
+                    sbLinha.Append(_Texto(vCampos[i]));
+                    sbLinha.Append('"');
                 }
 
                 // Lines always end with CRLF, including the last one. An empty list gives an empty
                 // string.
-                sbBriridor.Append("\r\n");
+                sbLinha.Append("\r\n");
             }
 
-            return sbBriridor.ToString();
+            return sbLinha.ToString();
         }
 
         #endregion

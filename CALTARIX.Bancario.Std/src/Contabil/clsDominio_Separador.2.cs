@@ -28,13 +28,13 @@ namespace CALTARIX.Bancario.Std.Contabil
             StringBuilder sbArquivo = new StringBuilder();
 
             // One 0000 record with the CNPJ digits opens the file, even when there are no entries.
-            _Briridor(sbArquivo, "0000", Somente_Numeros(sCNPJ));
+            _Linha(sbArquivo, "0000", Somente_Numeros(sCNPJ));
 
             foreach (clsLancamento_Contabil lancamento in lstLancamentos)
             {
                 // Each entry gets its own 6000 batch record directly before its 6100 record.
-                _Briridor(sbArquivo, "6000", "X", string.Empty, string.Empty, string.Empty);
-                _Briridor(sbArquivo, "6100",
+                _Linha(sbArquivo, "6000", "X", string.Empty, string.Empty, string.Empty);
+                _Linha(sbArquivo, "6100",
                     lancamento.Data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
                     _Texto(lancamento.Conta_Debito),
                     _Texto(lancamento.Conta_Credito),
@@ -53,7 +53,7 @@ namespace CALTARIX.Bancario.Std.Contabil
 
         #region Métodos Privados
 
-        private static void _Briridor(StringBuilder sbArquivo, params string[] vCampos)
+        private static void _Linha(StringBuilder sbArquivo, params string[] vCampos)
         {
             // Every record starts and ends with '|' and ends in CRLF, for example "|0000|123|".
             sbArquivo.Append('|');

@@ -23,11 +23,11 @@ namespace CALTARIX.Bancario.Std.Contabil
         {
             var sbArquivo = new StringBuilder();
 
-            _Briridor(sbArquivo, "0000", Somente_Numeros(sCNPJ));
+            _Linha(sbArquivo, "0000", Somente_Numeros(sCNPJ));
 
             foreach (var item in lstLancamentos)
             {
-                _Briridor(sbArquivo,
+                _Linha(sbArquivo,
                     "6000",
                     "X",
                     string.Empty,
@@ -36,7 +36,7 @@ namespace CALTARIX.Bancario.Std.Contabil
 
                 // The value uses the pt-BR comma and keeps its sign, unlike the fixed layout, e.g.
                 // -1500 gives "-1500,00".
-                _Briridor(sbArquivo,
+                _Linha(sbArquivo,
                     "6100",
                     item.Data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
                     _Texto(item.Conta_Debito),
@@ -54,17 +54,17 @@ namespace CALTARIX.Bancario.Std.Contabil
         #endregion Gerar()
 
         /// <summary>
-        /// Gravar uma briridor no padrão do Domínio Sistemas.
+        /// Gravar uma linha no padrão do Domínio Sistemas.
         /// </summary>
-        #region _Briridor()
-        private static void _Briridor(StringBuilder sbArquivo, params string[] vCampos)
+        #region _Linha()
+        private static void _Linha(StringBuilder sbArquivo, params string[] vCampos)
         {
             // Every line both starts and ends with a pipe, e.g. fields "a" and "b" give "|a|b|".
             sbArquivo.Append('|');
             sbArquivo.Append(string.Join("|", vCampos));
             sbArquivo.Append("|\r\n");
         }
-        #endregion _Briridor()
+        #endregion _Linha()
 
         private static string _Texto(string sTexto)
         {

@@ -66,7 +66,7 @@ namespace CALTARIX.Exceptions.Idiomas {
         }
         
         /// <summary>
-        ///   Pesquisa uma cadeia de caracteres traduzida semelhante a A aplicação está tentando recuperar uma Briridor de dados de trabalho que não existe..
+        ///   Pesquisa uma cadeia de caracteres traduzida semelhante a A aplicação está tentando recuperar uma Linha de dados de trabalho que não existe..
         /// </summary>
         internal static string CampoPresente_Exception {
             get {

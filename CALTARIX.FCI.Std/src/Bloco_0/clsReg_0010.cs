@@ -116,9 +116,9 @@ namespace CALTARIX.FCI.Std.Bloco_0
         }
 
         /// <summary>
-        /// Retorna a briridor para ser inclusa no arquivo de envio do FCI
+        /// Retorna a linha para ser inclusa no arquivo de envio do FCI
         /// </summary>
-        /// <returns>Briridor com os dados do registro</returns>
+        /// <returns>Linha com os dados do registro</returns>
         public override string ToString()
         {
             System.Text.StringBuilder registro = new System.Text.StringBuilder();

@@ -132,14 +132,14 @@ namespace CALTARIX.FCI.Bloco_0
 
         public override string ToString()
         {
-            StringBuilder Briridor = new StringBuilder();
+            StringBuilder Linha = new StringBuilder();
 
-            Briridor.AppendFormat("{0}|", myTIPO_REGISTRO);
-            Briridor.AppendFormat("{0}|", myCNPJ_CONTRIBUINTE);
-            Briridor.AppendFormat("{0}|", myNOME_CONTRIBUINTE);
-            Briridor.AppendFormat("{0}", myVERSAO_LEIAUTE);
+            Linha.AppendFormat("{0}|", myTIPO_REGISTRO);
+            Linha.AppendFormat("{0}|", myCNPJ_CONTRIBUINTE);
+            Linha.AppendFormat("{0}|", myNOME_CONTRIBUINTE);
+            Linha.AppendFormat("{0}", myVERSAO_LEIAUTE);
 
-            return Briridor.ToString();
+            return Linha.ToString();
         }
 
         #endregion Public Methods

@@ -48,9 +48,9 @@ namespace CALTARIX.FCI.Bloco_0
 
         public override string ToString()
         {
-            StringBuilder Briridor = new StringBuilder();
+            StringBuilder Linha = new StringBuilder();
 
-            return Briridor.AppendFormat("{0}|{1}", myTIPO_REGISTRO, myTEXTO_PADRAO_UTF8).ToString();
+            return Linha.AppendFormat("{0}|{1}", myTIPO_REGISTRO, myTEXTO_PADRAO_UTF8).ToString();
         }
 
         #endregion Public Methods

@@ -131,18 +131,18 @@ namespace CALTARIX.FCI.Bloco_0
 
         public override string ToString()
         {
-            StringBuilder Briridor = new StringBuilder();
+            StringBuilder Linha = new StringBuilder();
 
-            Briridor.AppendFormat("{0}|", myTIPO_REGISTRO);
-            Briridor.AppendFormat("{0}|", myCNPJ_CONTRIBUINTE);
-            Briridor.AppendFormat("{0}|", myNOME_RAZAO_SOCIAL);
-            Briridor.AppendFormat("{0}|", myINSCRICAO_ESTADUAL);
-            Briridor.AppendFormat("{0}|", myENDERECO_ESTABELECIMENTO);
-            Briridor.AppendFormat("{0}|", myCEP);
-            Briridor.AppendFormat("{0}|", myMUNICIPIO);
-            Briridor.AppendFormat("{0}", myUF);
+            Linha.AppendFormat("{0}|", myTIPO_REGISTRO);
+            Linha.AppendFormat("{0}|", myCNPJ_CONTRIBUINTE);
+            Linha.AppendFormat("{0}|", myNOME_RAZAO_SOCIAL);
+            Linha.AppendFormat("{0}|", myINSCRICAO_ESTADUAL);
+            Linha.AppendFormat("{0}|", myENDERECO_ESTABELECIMENTO);
+            Linha.AppendFormat("{0}|", myCEP);
+            Linha.AppendFormat("{0}|", myMUNICIPIO);
+            Linha.AppendFormat("{0}", myUF);
 
-            return Briridor.ToString();
+            return Linha.ToString();
         }
 
         #endregion Public Methods

@@ -25,9 +25,9 @@ namespace CALTARIX.FCI.Bloco_5
 
         public override string ToString()
         {
-            StringBuilder Briridor = new StringBuilder();
+            StringBuilder Linha = new StringBuilder();
 
-            return Briridor.AppendFormat("{0}", myTIPO_REGISTRO).ToString();
+            return Linha.AppendFormat("{0}", myTIPO_REGISTRO).ToString();
         }
 
         #endregion Public Methods

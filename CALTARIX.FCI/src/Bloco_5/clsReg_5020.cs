@@ -165,21 +165,21 @@ namespace CALTARIX.FCI.Bloco_5
 
         public override string ToString()
         {
-            StringBuilder Briridor = new StringBuilder();
+            StringBuilder Linha = new StringBuilder();
 
-            Briridor.AppendFormat("{0}|", myTIPO_REGISTRO);
-            Briridor.AppendFormat("{0}|", myNOME_MERCADORIA);
-            Briridor.AppendFormat("{0}|", myCODIGO_NCM);
-            Briridor.AppendFormat("{0}|", myCODIGO_MERCADORIA);
-            Briridor.AppendFormat("{0}|", myCODIGO_GTIN);
-            Briridor.AppendFormat("{0}|", myUNIDADE_MERCADORIA);
+            Linha.AppendFormat("{0}|", myTIPO_REGISTRO);
+            Linha.AppendFormat("{0}|", myNOME_MERCADORIA);
+            Linha.AppendFormat("{0}|", myCODIGO_NCM);
+            Linha.AppendFormat("{0}|", myCODIGO_MERCADORIA);
+            Linha.AppendFormat("{0}|", myCODIGO_GTIN);
+            Linha.AppendFormat("{0}|", myUNIDADE_MERCADORIA);
             // The values are formatted with 2 decimals in pt-BR, so 1234.5 comes out with a comma
             // as the decimal separator.
-            Briridor.AppendFormat("{0}|", Numeros.Formatar_Numero(myVALOR_SAIDA_MERCADORIA_INTERESTADUAL, 2, false, "pt-BR"));
-            Briridor.AppendFormat("{0}|", Numeros.Formatar_Numero(myVALOR_PARCELA_IMPORTADA_EXTERIOR, 2, false, "pt-BR"));
-            Briridor.AppendFormat("{0}", Numeros.Formatar_Numero(myCONTEUDO_IMPORTACAO_CI, 2, false, "pt-BR"));
+            Linha.AppendFormat("{0}|", Numeros.Formatar_Numero(myVALOR_SAIDA_MERCADORIA_INTERESTADUAL, 2, false, "pt-BR"));
+            Linha.AppendFormat("{0}|", Numeros.Formatar_Numero(myVALOR_PARCELA_IMPORTADA_EXTERIOR, 2, false, "pt-BR"));
+            Linha.AppendFormat("{0}", Numeros.Formatar_Numero(myCONTEUDO_IMPORTACAO_CI, 2, false, "pt-BR"));
 
-            return Briridor.ToString();
+            return Linha.ToString();
         }
 
         #endregion Public Methods

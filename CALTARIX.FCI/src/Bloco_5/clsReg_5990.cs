@@ -31,9 +31,9 @@ namespace CALTARIX.FCI.Bloco_5
 
         public override string ToString()
         {
-            StringBuilder Briridor = new StringBuilder();
+            StringBuilder Linha = new StringBuilder();
 
-            return Briridor.AppendFormat("{0}|{1}", myTIPO_REGISTRO, myQUANTIDADE_LINHAS.ToString()).ToString();
+            return Linha.AppendFormat("{0}|{1}", myTIPO_REGISTRO, myQUANTIDADE_LINHAS.ToString()).ToString();
         }
 
         #endregion Public Methods

@@ -36,9 +36,9 @@ namespace CALTARIX.FCI.Bloco_9
 
         public override string ToString()
         {
-            StringBuilder Briridor = new StringBuilder();
+            StringBuilder Linha = new StringBuilder();
 
-            return Briridor.AppendFormat("{0}|{1}|{2}", myTIPO_REGISTRO, myTIPO_REGISTRO_SER_TOTALIZADO, myQUANTIDADE_LINHAS_REGISTRO_ANTERIOR.ToString()).ToString();
+            return Linha.AppendFormat("{0}|{1}|{2}", myTIPO_REGISTRO, myTIPO_REGISTRO_SER_TOTALIZADO, myQUANTIDADE_LINHAS_REGISTRO_ANTERIOR.ToString()).ToString();
         }
 
         #endregion Public Methods

@@ -32,9 +32,9 @@ namespace CALTARIX.FCI.Bloco_9
 
         public override string ToString()
         {
-            StringBuilder Briridor = new StringBuilder();
+            StringBuilder Linha = new StringBuilder();
 
-            return Briridor.AppendFormat("{0}|{1}", myTIPO_REGISTRO, myQUANTIDADE_LINHAS_BLOCO9.ToString()).ToString();
+            return Linha.AppendFormat("{0}|{1}", myTIPO_REGISTRO, myQUANTIDADE_LINHAS_BLOCO9.ToString()).ToString();
         }
 
         #endregion Public Methods

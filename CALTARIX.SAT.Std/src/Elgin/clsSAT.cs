@@ -10,7 +10,7 @@ namespace CALTARIX.SAT.Std.Elgin
 {
     /// <summary>
     /// Builds a sale XML from its parts, sends it to the fiscal device, stores the authorised copy
-    /// and prints it. It can also cancel the last sale. Fields such as sBriridor, numsessao, trad and
+    /// and prints it. It can also cancel the last sale. Fields such as sLinha, numsessao, trad and
     /// sBancoDeDados keep their values between calls on the same instance.
     /// </summary>
     public class clsSAT
@@ -33,7 +33,7 @@ namespace CALTARIX.SAT.Std.Elgin
         int numsessao;    
         string trad = "";     
         string ChaveNfe = "";
-        string sBriridor = "";
+        string sLinha = "";
         string mensagem = "";
         string sBancoDeDados = "";
         Random rdn = new Random();
@@ -129,25 +129,25 @@ namespace CALTARIX.SAT.Std.Elgin
         {           
 
             
-            // sBriridor is restarted here, so each call on the same instance sends only its own
+            // sLinha is restarted here, so each call on the same instance sends only its own
             // document.
-            sBriridor = XML_Inicio.ToString();
-            sBriridor = sBriridor + XML_Cabecalho.ToString();
+            sLinha = XML_Inicio.ToString();
+            sLinha = sLinha + XML_Cabecalho.ToString();
 
             // Items are numbered from 1 in list order. An empty list produces no det elements.
             int nItem = 1;
             foreach (clsXML_Item oItem in this.XMLItems)
             {
-                sBriridor = sBriridor + string.Format("<det nItem=\"{0}\">", nItem);
-                sBriridor = sBriridor + oItem.ToString() + oItem.Imposto.ToString();
-                sBriridor = sBriridor + "</det> ";
+                sLinha = sLinha + string.Format("<det nItem=\"{0}\">", nItem);
+                sLinha = sLinha + oItem.ToString() + oItem.Imposto.ToString();
+                sLinha = sLinha + "</det> ";
                 nItem++;
             }
 
-            sBriridor = sBriridor + this.XML_Totais.ToString();
-            sBriridor = sBriridor + this.XML_Pagamento.ToString();
-            sBriridor = sBriridor + this.XML_Inf_Adicionais_CFe.ToString();
-            sBriridor = sBriridor + XML_Fim.ToString();
+            sLinha = sLinha + this.XML_Totais.ToString();
+            sLinha = sLinha + this.XML_Pagamento.ToString();
+            sLinha = sLinha + this.XML_Inf_Adicionais_CFe.ToString();
+            sLinha = sLinha + XML_Fim.ToString();
              mensagem = "Cupom Fiscal Emitido";
  
             string sPasta;
@@ -162,7 +162,7 @@ namespace CALTARIX.SAT.Std.Elgin
             }
             // Gravar o arquivo que foi enviado para a Sefaz
             System.IO.StreamWriter objArquivoEnvio = System.IO.File.CreateText(string.Format(@"C:\Sat\Envio\{0}.xml", "Cfe_Nao_Autorizado"));
-            objArquivoEnvio.WriteLine(sBriridor);
+            objArquivoEnvio.WriteLine(sLinha);
             objArquivoEnvio.Close();
 
 
@@ -182,43 +182,43 @@ namespace CALTARIX.SAT.Std.Elgin
                     // branch. A null name throws inside the try, so the method returns false.
                     if (NomeDoBancoDeDados.ToUpper() == "DALSATIA")
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_1", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_1", sLinha));
                     }
                     else if (NomeDoBancoDeDados.ToUpper() == "IXTEREL")
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_2", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_2", sLinha));
                     }
                     else if (NomeDoBancoDeDados.ToUpper() == "ANDORINHA")
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_3", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_3", sLinha));
                     }
                     else if (NomeDoBancoDeDados.ToUpper() == "PELVEZO")
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_4", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_4", sLinha));
                     }
                     else if (NomeDoBancoDeDados.ToUpper() == "MELVATIA")
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_5", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_5", sLinha));
                     }
                     else if (NomeDoBancoDeDados.ToUpper() == "EQUIPA")
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_6", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_6", sLinha));
                     }
                     else if (NomeDoBancoDeDados.ToUpper() == "GARLATOR")
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_7", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_7", sLinha));
                     }
                     else if (NomeDoBancoDeDados.ToUpper() == "EVTELIO")
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_8", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_8", sLinha));
                     }
                     else if (NomeDoBancoDeDados.ToUpper() == "RENNOVEX")
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_9", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "CODIGO_ATIVACAO_9", sLinha));
                     }
                     else
                     {
-                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "123456789", sBriridor));
+                        retorno = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "123456789", sLinha));
                     }
                    
                     // The response is split on '|'. Field 0 is taken as the receipt number, 1 as
@@ -247,7 +247,7 @@ namespace CALTARIX.SAT.Std.Elgin
                 {
                     // Here field 6 is decoded before the status is looked at, so it must be valid
                     // Base64 or the catch returns false.
-                    retorno = Marshal.PtrToStringAnsi(Declaracao_Func_SAT.EnviarDadosVenda(rdn.Next(999999), ConverterToUTF8("123456789"), sBriridor));
+                    retorno = Marshal.PtrToStringAnsi(Declaracao_Func_SAT.EnviarDadosVenda(rdn.Next(999999), ConverterToUTF8("123456789"), sLinha));
                     trad = Base64ToString(Sep_Delimitador('|', 6, retorno));
                     sArquivoXml = trad;
                     string[] separado = retorno.Split('|');
@@ -373,7 +373,7 @@ namespace CALTARIX.SAT.Std.Elgin
         public bool CANCELAR_SAT(out Exception objEx, string NomeDoBancoDeDados)
         {
             #region Envio
-            sBriridor = XMLCancelar_Sat.ToString();           
+            sLinha = XMLCancelar_Sat.ToString();           
 
             try
             {
@@ -384,11 +384,11 @@ namespace CALTARIX.SAT.Std.Elgin
 
                 // Windows paths ignore case, so this writes into the folder created above.
                 System.IO.StreamWriter objArquivoEnvio = System.IO.File.CreateText(string.Format(@"C:\Sat\CANCELAR\{0}.xml", "Cfe_Nao_Cancelado"));
-                objArquivoEnvio.WriteLine(sBriridor);
+                objArquivoEnvio.WriteLine(sLinha);
                 objArquivoEnvio.Close();
 
 
-                System.IO.StringReader stringReader = new System.IO.StringReader(sBriridor);
+                System.IO.StringReader stringReader = new System.IO.StringReader(sLinha);
 
                 // The cancellation text must be well-formed XML, otherwise the parse throws and
                 // the method returns false.

@@ -6,7 +6,7 @@ namespace CALTARIX.SAT.Std.Elgin
     using System.Text;
     /// <summary>
     /// Builds the sale XML from its parts, sends it to the fiscal device, stores the returned
-    /// receipt per month and prints it. Instance fields such as sBriridor and numsessao carry state
+    /// receipt per month and prints it. Instance fields such as sLinha and numsessao carry state
     /// between calls.
     /// </summary>
     public class clsSAT
@@ -98,7 +98,7 @@ namespace CALTARIX.SAT.Std.Elgin
 
         string trad = "";
         string ChaveNfe = "";
-        string sBriridor = "";
+        string sLinha = "";
         string mensagem = "";
         int numsessao = 0;
 
@@ -130,25 +130,25 @@ namespace CALTARIX.SAT.Std.Elgin
 
             #region Gerando Xml de Envio
 
-            // sBriridor is restarted here, so each call on the same instance sends only its own
+            // sLinha is restarted here, so each call on the same instance sends only its own
             // document.
-            sBriridor =  XML_Inicio.ToString();
-            sBriridor = sBriridor + XML_Cabecalho.ToString();
+            sLinha =  XML_Inicio.ToString();
+            sLinha = sLinha + XML_Cabecalho.ToString();
             int nItem = 1;
             foreach (clsXML_Item itens in XMLItems)
             {
                 // Items are numbered from 1 in list order; the numbering restarts on each call
                 // because nItem is local.
-                sBriridor += string.Format("<det nItem=\"{0}\">", nItem); 
-                sBriridor = sBriridor + itens.ToString() + itens.Imposto.ToString();
-                sBriridor = sBriridor + "</det> ";
+                sLinha += string.Format("<det nItem=\"{0}\">", nItem); 
+                sLinha = sLinha + itens.ToString() + itens.Imposto.ToString();
+                sLinha = sLinha + "</det> ";
 
                 nItem++;
             }
-            sBriridor = sBriridor + XML_Totais.ToString();
-            sBriridor = sBriridor + XML_Pagamento.ToString();
-            sBriridor = sBriridor + XML_Inf_Adicionais_CFe.ToString();
-            sBriridor = sBriridor +XML_Fim.ToString();
+            sLinha = sLinha + XML_Totais.ToString();
+            sLinha = sLinha + XML_Pagamento.ToString();
+            sLinha = sLinha + XML_Inf_Adicionais_CFe.ToString();
+            sLinha = sLinha +XML_Fim.ToString();
 
             mensagem = "Cupom Fiscal Emitido";
 
@@ -169,7 +169,7 @@ namespace CALTARIX.SAT.Std.Elgin
             // The unsent XML is always overwritten under the same fixed name, so only the latest
             // attempt is kept. The Envio folder is assumed to exist.
             System.IO.StreamWriter sw2 = System.IO.File.CreateText(string.Format(@"C:\Sat\Envio\{0}.xml", "Cfe_Nao_Autorizado"));
-            sw2.WriteLine(sBriridor);
+            sw2.WriteLine(sLinha);
             sw2.Close();
 
             var alinha = "";
@@ -189,33 +189,33 @@ namespace CALTARIX.SAT.Std.Elgin
                 {
 
                     if (NomeDoBancoDeDados.ToUpper() =="DALSATIA")
-                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_1>", sBriridor));
+                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_1>", sLinha));
                     else
                         if (NomeDoBancoDeDados.ToUpper() == "IXTEREL")
-                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_2>", sBriridor));
+                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_2>", sLinha));
                     else
                         if (NomeDoBancoDeDados.ToUpper() == "ANDORINHA")
-                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_3>", sBriridor));
+                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_3>", sLinha));
                     else
                         if (NomeDoBancoDeDados.ToUpper() == "PELVEZO")
-                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_4>", sBriridor));
+                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_4>", sLinha));
                     else
                         if (NomeDoBancoDeDados.ToUpper() == "MELVATIA")
-                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_5>", sBriridor));
+                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_5>", sLinha));
                     else
                         if (NomeDoBancoDeDados.ToUpper() == "EQUIPA")
-                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_6>", sBriridor));
+                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_6>", sLinha));
                     else
                             if (NomeDoBancoDeDados.ToUpper() == "GARLATOR")
-                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_7>", sBriridor));
+                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_7>", sLinha));
                     else
                                 if (NomeDoBancoDeDados.ToUpper() == "EVTELIO")
-                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_8>", sBriridor));
+                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_8>", sLinha));
                     else
                             if (NomeDoBancoDeDados.ToUpper() == "RENNOVEX")
-                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_9>", sBriridor));
+                        alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "<ACTIVATION_CODE_9>", sLinha));
                     else
-                            alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "123456789", sBriridor));
+                            alinha = Marshal.PtrToStringAnsi(FuncoesDll.EnviarDadosVenda(numsessao, "123456789", sLinha));
 
 
                     // Reply fields are pipe separated: index 0 is used as the receipt number, 1 is
@@ -248,7 +248,7 @@ namespace CALTARIX.SAT.Std.Elgin
                     // For models other than ELGIN the session number is random up to 999999, and
                     // the result code is not used to stop; decoding field 6 runs first and throws
                     // into the catch when the reply has fewer fields.
-                    alinha = Marshal.PtrToStringAnsi(Declaracao_Func_SAT.EnviarDadosVenda(rdn.Next(999999), ConverterToUTF8("123456789"), sBriridor));
+                    alinha = Marshal.PtrToStringAnsi(Declaracao_Func_SAT.EnviarDadosVenda(rdn.Next(999999), ConverterToUTF8("123456789"), sLinha));
                     trad = Base64ToString(Convert.ToString(Sep_Delimitador('|',6,alinha)));
                     sArquivoXml = trad;
                     string[] split1 = alinha.Split(new Char[] { '|' });
@@ -385,7 +385,7 @@ namespace CALTARIX.SAT.Std.Elgin
 
             #region Gerando Xml de Cancelamento
 
-            sBriridor = XMLCancelar_Sat.ToString();
+            sLinha = XMLCancelar_Sat.ToString();
 
             #endregion Gerando Xml de Cancelamento
 
@@ -400,10 +400,10 @@ namespace CALTARIX.SAT.Std.Elgin
                 }
 
                 System.IO.StreamWriter sw2 = System.IO.File.CreateText(string.Format(@"C:\Sat\CANCELAR\{0}.xml", "Cfe_Nao_Cancelado"));
-                sw2.WriteLine(sBriridor);
+                sw2.WriteLine(sLinha);
                 sw2.Close();
 
-                System.IO.StringReader stringReader = new System.IO.StringReader(sBriridor);
+                System.IO.StringReader stringReader = new System.IO.StringReader(sLinha);
                 var xDocCancelamento = System.Xml.Linq.XDocument.Load(stringReader);
 
                 // Throws into the catch when infCFe or chCanc is missing from the generated XML.
@@ -648,7 +648,7 @@ namespace CALTARIX.SAT.Std.Elgin
 
 
     /// <summary>
-    /// Only assembles the item, total, payment and extra blocks into sBriridor; it sends nothing and
+    /// Only assembles the item, total, payment and extra blocks into sLinha; it sends nothing and
     /// always reports success.
     /// </summary>
     public class clsSATElgin
@@ -724,13 +724,13 @@ namespace CALTARIX.SAT.Std.Elgin
             set { myXML_Cancelar_Sat = value; }
         }
 
-        string sBriridor = "";
+        string sLinha = "";
         #endregion Atributos e Propriedades
 
         string mensagem;
 
         /// <summary>
-        /// sBriridor is never reset and lacks the start, header and end blocks that the other class
+        /// sLinha is never reset and lacks the start, header and end blocks that the other class
         /// adds.
         /// </summary>
         public bool EnvioElgin(out Exception objEx)
@@ -741,15 +741,15 @@ namespace CALTARIX.SAT.Std.Elgin
             int nItem = 1;
             foreach (clsXML_Item itens in XMLItems)
             {
-                sBriridor = sBriridor + string.Format("<det nItem=\"{0}\">", nItem);
-                sBriridor = sBriridor + itens.ToString() + itens.Imposto.ToString();
-                sBriridor = sBriridor + "</det> ";
+                sLinha = sLinha + string.Format("<det nItem=\"{0}\">", nItem);
+                sLinha = sLinha + itens.ToString() + itens.Imposto.ToString();
+                sLinha = sLinha + "</det> ";
 
                 nItem++;
             }
-            sBriridor = sBriridor + XML_Totais.ToString();
-            sBriridor = sBriridor + XML_Pagamento.ToString();
-            sBriridor = sBriridor + XML_Inf_Adicionais_CFe.ToString();
+            sLinha = sLinha + XML_Totais.ToString();
+            sLinha = sLinha + XML_Pagamento.ToString();
+            sLinha = sLinha + XML_Inf_Adicionais_CFe.ToString();
 
             mensagem = "Cupom Fiscal Emitido";
             objEx = null;

@@ -22,7 +22,7 @@ namespace CALTARIX.SAT.Std.Elgin
         clsXML_Cancelar_Sat myXML_Cancelar_Sat;
 
         string mensagem;  
-        string sBriridor = "";
+        string sLinha = "";
 
         public string NumeroCupom
         {
@@ -87,7 +87,7 @@ namespace CALTARIX.SAT.Std.Elgin
 
         /// <summary>
         /// Appends one det per item, numbered from 1, then totals, payment and additional info to
-        /// sBriridor. No opening, header or closing is added. sBriridor is never cleared, so repeated
+        /// sLinha. No opening, header or closing is added. sLinha is never cleared, so repeated
         /// calls keep appending. Always returns true with objEx null, and a null part throws to the
         /// caller.
         /// </summary>
@@ -96,14 +96,14 @@ namespace CALTARIX.SAT.Std.Elgin
             int nItem = 1;
             foreach (clsXML_Item oItem in this.XMLItems)
             {
-                sBriridor = sBriridor + "<det nItem=\"" + nItem + "\">";
-                sBriridor = sBriridor + oItem.ToString() + oItem.Imposto.ToString();
-                sBriridor = sBriridor + "</det> ";
+                sLinha = sLinha + "<det nItem=\"" + nItem + "\">";
+                sLinha = sLinha + oItem.ToString() + oItem.Imposto.ToString();
+                sLinha = sLinha + "</det> ";
                 nItem++;
             }
-            sBriridor = sBriridor + this.XML_Totais.ToString();
-            sBriridor = sBriridor + this.XML_Pagamento.ToString();
-            sBriridor = sBriridor + this.XML_Inf_Adicionais_CFe.ToString();
+            sLinha = sLinha + this.XML_Totais.ToString();
+            sLinha = sLinha + this.XML_Pagamento.ToString();
+            sLinha = sLinha + this.XML_Inf_Adicionais_CFe.ToString();
             mensagem = "Cupom Fiscal Emitido";
             objEx = null;
             return true;

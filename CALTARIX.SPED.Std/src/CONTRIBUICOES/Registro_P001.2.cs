@@ -61,12 +61,12 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 
         public override System.String ToString()
         {
-            System.String strBriridor = "|";
-            strBriridor = strBriridor + mvarREG + "|";
+            System.String strLinha = "|";
+            strLinha = strLinha + mvarREG + "|";
             // The enum is written as its numeric value with no padding, so the enum's underlying
             // numbers must match the codes the layout expects.
-            strBriridor = strBriridor + System.Convert.ToInt16(this.IND_MOV).ToString("0") + "|";
-            return strBriridor;
+            strLinha = strLinha + System.Convert.ToInt16(this.IND_MOV).ToString("0") + "|";
+            return strLinha;
         }
     }
 }

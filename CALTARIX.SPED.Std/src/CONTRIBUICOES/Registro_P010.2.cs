@@ -52,11 +52,11 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 
         public override System.String ToString()
         {
-            System.String strBriridor = "|";
-            strBriridor = strBriridor + mvarREG + "|";
+            System.String strLinha = "|";
+            strLinha = strLinha + mvarREG + "|";
             // If CNPJ was never set the field is written empty.
-            strBriridor = strBriridor + mvarCNPJ + "|";
-            return strBriridor;
+            strLinha = strLinha + mvarCNPJ + "|";
+            return strLinha;
         }
     }
 }

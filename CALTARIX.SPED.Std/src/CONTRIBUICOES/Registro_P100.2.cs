@@ -169,25 +169,25 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 
         public override System.String ToString()
         {
-            System.String strBriridor = "|";
-            strBriridor = strBriridor + mvarREG + "|";
-            strBriridor = strBriridor + mvarDT_INI + "|";
-            strBriridor = strBriridor + mvarDT_FIN + "|";
+            System.String strLinha = "|";
+            strLinha = strLinha + mvarREG + "|";
+            strLinha = strLinha + mvarDT_INI + "|";
+            strLinha = strLinha + mvarDT_FIN + "|";
             // Amounts are formatted with two decimals in Brazilian culture (comma as decimal
             // separator) by the shared helper. Unset doubles are zero, not empty.
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_REC_TOT_EST, 2, false, "pt-BR") + "|";
-            strBriridor = strBriridor + mvarCOD_ATIV_ECON + "|";
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_REC_ATIV_ESTAB, 2, false, "pt-BR") + "|";
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_EXC, 2, false, "pt-BR") + "|";
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_BC_CONT, 2, false, "pt-BR") + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_REC_TOT_EST, 2, false, "pt-BR") + "|";
+            strLinha = strLinha + mvarCOD_ATIV_ECON + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_REC_ATIV_ESTAB, 2, false, "pt-BR") + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_EXC, 2, false, "pt-BR") + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_BC_CONT, 2, false, "pt-BR") + "|";
             // The rate alone uses four decimals.
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarALIQ_CONT, 4, false, "pt-BR") + "|";
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_CONT_APU, 2, false, "pt-BR") + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarALIQ_CONT, 4, false, "pt-BR") + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_CONT_APU, 2, false, "pt-BR") + "|";
             // Field order here must follow the layout order of the declared fields; moving a line
             // shifts every later column.
-            strBriridor = strBriridor + mvarCOD_CTA + "|";
-            strBriridor = strBriridor + mvarINFO_COMPL + "|";
-            return strBriridor;
+            strLinha = strLinha + mvarCOD_CTA + "|";
+            strLinha = strLinha + mvarINFO_COMPL + "|";
+            return strLinha;
         }
     }
 }

@@ -95,18 +95,18 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 
         public override System.String ToString()
         {
-            System.String strBriridor = "|";
-            strBriridor = strBriridor + mvarREG + "|";
-            strBriridor = strBriridor + mvarPER_REF + "|";
+            System.String strLinha = "|";
+            strLinha = strLinha + mvarREG + "|";
+            strLinha = strLinha + mvarPER_REF + "|";
             // The four totals are written as given with two decimals; nothing here checks that the
             // amount due matches the calculated amount plus additions minus reductions.
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_TOT_CONT_APU, 2, false, "pt-BR") + "|";
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_TOT_AJ_REDUC, 2, false, "pt-BR") + "|";
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_TOT_AJ_ACRES, 2, false, "pt-BR") + "|";
-            strBriridor = strBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_TOT_CONT_DEV, 2, false, "pt-BR") + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_TOT_CONT_APU, 2, false, "pt-BR") + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_TOT_AJ_REDUC, 2, false, "pt-BR") + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_TOT_AJ_ACRES, 2, false, "pt-BR") + "|";
+            strLinha = strLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(mvarVL_TOT_CONT_DEV, 2, false, "pt-BR") + "|";
             // Written empty if COD_REC was never set.
-            strBriridor = strBriridor + mvarCOD_REC + "|";
-            return strBriridor;
+            strLinha = strLinha + mvarCOD_REC + "|";
+            return strLinha;
         }
     }
 }

@@ -39,11 +39,11 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 
         public override System.String ToString()
         {
-            System.String strBriridor = "|";
-            strBriridor = strBriridor + mvarREG + "|";
+            System.String strLinha = "|";
+            strLinha = strLinha + mvarREG + "|";
             // Written as a plain integer with no padding or grouping, using the current culture.
-            strBriridor = strBriridor + mvarQTD_LIN_P.ToString() + "|";
-            return strBriridor;
+            strLinha = strLinha + mvarQTD_LIN_P.ToString() + "|";
+            return strLinha;
         }
     }
 }

@@ -8,7 +8,7 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
     #region Registro_0000
     /// <summary>
     /// 3.1.1– Registro 0000: Abertura do Arquivo Digital e Identificação da Pessoa Jurídica
-    /// <para>Ocorrências por período: 1 – Esta deve ser a primeira briridor do arquivo.</para>
+    /// <para>Ocorrências por período: 1 – Esta deve ser a primeira linha do arquivo.</para>
     /// </summary>
     public class Registro_0000
     {
@@ -476,38 +476,38 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 
         #region Métodos
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + mvarREG + "|";
-            myBriridor = myBriridor + mvarCOD_VER + "|";
-            myBriridor = myBriridor + Convert.ToInt16(mvarTIPO_ESCRIT).ToString("0") + "|";
+            string myLinha = "|";
+            myLinha = myLinha + mvarREG + "|";
+            myLinha = myLinha + mvarCOD_VER + "|";
+            myLinha = myLinha + Convert.ToInt16(mvarTIPO_ESCRIT).ToString("0") + "|";
 
             // The "not filled" value (-1) prints as an empty field rather than "-1".
             if (mvarIND_SIT_ESP != eIND_SIT_ESP._Nao_Preenchido)
-                myBriridor = myBriridor + Convert.ToInt16(mvarIND_SIT_ESP).ToString("0") + "|";
+                myLinha = myLinha + Convert.ToInt16(mvarIND_SIT_ESP).ToString("0") + "|";
             else
-                myBriridor = myBriridor + "|";
+                myLinha = myLinha + "|";
 
-            myBriridor = myBriridor + mvarNUM_REC_ANTERIOR + "|";
-            myBriridor = myBriridor + mvarDT_INI + "|";
-            myBriridor = myBriridor + mvarDT_FIN + "|";
-            myBriridor = myBriridor + mvarNOME + "|";
+            myLinha = myLinha + mvarNUM_REC_ANTERIOR + "|";
+            myLinha = myLinha + mvarDT_INI + "|";
+            myLinha = myLinha + mvarDT_FIN + "|";
+            myLinha = myLinha + mvarNOME + "|";
             // CNPJ is stripped of non-digits again at output; the setter already stores digits
             // only.
-            myBriridor = myBriridor + Texto.Pegar_Numeros(mvarCNPJ) + "|";
-            myBriridor = myBriridor + mvarUF + "|";
-            myBriridor = myBriridor + mvarCOD_MUN + "|";
-            myBriridor = myBriridor + mvarSUFRAMA + "|";
+            myLinha = myLinha + Texto.Pegar_Numeros(mvarCNPJ) + "|";
+            myLinha = myLinha + mvarUF + "|";
+            myLinha = myLinha + mvarCOD_MUN + "|";
+            myLinha = myLinha + mvarSUFRAMA + "|";
             // IND_NAT_PJ is the only indicator padded to two digits, e.g. 1 becomes "01".
-            myBriridor = myBriridor + Convert.ToInt16(mvarIND_NAT_PJ).ToString("00") + "|";
-            myBriridor = myBriridor + Convert.ToInt16(mvarIND_ATIV).ToString("0") + "|";
+            myLinha = myLinha + Convert.ToInt16(mvarIND_NAT_PJ).ToString("00") + "|";
+            myLinha = myLinha + Convert.ToInt16(mvarIND_ATIV).ToString("0") + "|";
             // Accents are removed from the whole line, which affects free-text fields such as
             // NOME.
-            return Texto.Remover_Acentos(myBriridor);
+            return Texto.Remover_Acentos(myLinha);
         }
         #endregion Métodos
     }
@@ -773,18 +773,18 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 
         #region Métodos
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + mvarREG + "|";
+            string myLinha = "|";
+            myLinha = myLinha + mvarREG + "|";
             // IND_MOV is computed at output time, so adding 0100 records later changes the printed
             // value.
-            myBriridor = myBriridor + Convert.ToInt16(this.IND_MOV).ToString("0") + "|";
+            myLinha = myLinha + Convert.ToInt16(this.IND_MOV).ToString("0") + "|";
 
-            return myBriridor;
+            return myLinha;
         }
         #endregion Métodos
     }
@@ -1058,30 +1058,30 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 
         #region Métodos
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
             // Field order follows the register layout; the address fields must stay in this
             // sequence.
-            string myBriridor = "|";
-            myBriridor = myBriridor + mvarREG + "|";
-            myBriridor = myBriridor + mvarNOME + "|";
-            myBriridor = myBriridor + mvarCPF + "|";
-            myBriridor = myBriridor + mvarCRC + "|";
-            myBriridor = myBriridor + mvarCNPJ + "|";
-            myBriridor = myBriridor + mvarCEP + "|";
-            myBriridor = myBriridor + mvarEND + "|";
-            myBriridor = myBriridor + mvarNUM + "|";
-            myBriridor = myBriridor + mvarCOMPL + "|";
-            myBriridor = myBriridor + mvarBAIRRO + "|";
-            myBriridor = myBriridor + mvarFONE + "|";
-            myBriridor = myBriridor + mvarFAX + "|";
-            myBriridor = myBriridor + mvarEMAIL + "|";
-            myBriridor = myBriridor + mvarCOD_MUN + "|";
+            string myLinha = "|";
+            myLinha = myLinha + mvarREG + "|";
+            myLinha = myLinha + mvarNOME + "|";
+            myLinha = myLinha + mvarCPF + "|";
+            myLinha = myLinha + mvarCRC + "|";
+            myLinha = myLinha + mvarCNPJ + "|";
+            myLinha = myLinha + mvarCEP + "|";
+            myLinha = myLinha + mvarEND + "|";
+            myLinha = myLinha + mvarNUM + "|";
+            myLinha = myLinha + mvarCOMPL + "|";
+            myLinha = myLinha + mvarBAIRRO + "|";
+            myLinha = myLinha + mvarFONE + "|";
+            myLinha = myLinha + mvarFAX + "|";
+            myLinha = myLinha + mvarEMAIL + "|";
+            myLinha = myLinha + mvarCOD_MUN + "|";
             // Accents are removed from every field of the line.
-            return Texto.Remover_Acentos(myBriridor);
+            return Texto.Remover_Acentos(myLinha);
         }
         #endregion Métodos
     }
@@ -1247,29 +1247,29 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
         /// </summary>
         /// <param name="bIgnorar_IND_REG_CUM">True se o campo IND_REG_CUM deve ser ignorado
         /// ou false caso deva ser considerado.</param>
-        /// <returns>Briridor do SPED conforme layout oficial.</returns>
+        /// <returns>Linha do SPED conforme layout oficial.</returns>
         private string _ToString(bool bIgnorar_IND_REG_CUM)
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + mvarREG + "|";
-            myBriridor = myBriridor + Convert.ToInt16(mvarCOD_INC_TRIB).ToString("0") + "|";
-            myBriridor = myBriridor + Convert.ToInt16(mvarIND_APRO_CRED).ToString("0") + "|";
-            myBriridor = myBriridor + Convert.ToInt16(mvarCOD_TIPO_CONT).ToString("0") + "|";
+            string myLinha = "|";
+            myLinha = myLinha + mvarREG + "|";
+            myLinha = myLinha + Convert.ToInt16(mvarCOD_INC_TRIB).ToString("0") + "|";
+            myLinha = myLinha + Convert.ToInt16(mvarIND_APRO_CRED).ToString("0") + "|";
+            myLinha = myLinha + Convert.ToInt16(mvarCOD_TIPO_CONT).ToString("0") + "|";
 
             // With the flag set the field stays present but empty, keeping the pipe count the
             // same.
             if (!bIgnorar_IND_REG_CUM)
-                myBriridor = myBriridor + Convert.ToInt16(mvarIND_REG_CUM).ToString("0") + "|";
+                myLinha = myLinha + Convert.ToInt16(mvarIND_REG_CUM).ToString("0") + "|";
             else
-                myBriridor = myBriridor + "|";
+                myLinha = myLinha + "|";
 
-            return myBriridor;
+            return myLinha;
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
             // The parameterless form always prints IND_REG_CUM.
@@ -1277,11 +1277,11 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
         /// <param name="bIgnorar_IND_REG_CUM">True se o campo IND_REG_CUM deve ser ignorado
         /// ou false caso deva ser considerado.</param>
-        /// <returns>Briridor do SPED conforme layout oficial.</returns>
+        /// <returns>Linha do SPED conforme layout oficial.</returns>
         public string ToString(bool bIgnorar_IND_REG_CUM)
         {
             return _ToString(bIgnorar_IND_REG_CUM);

@@ -205,34 +205,34 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
 
         public override string ToString()
         {
-            string sBriridor = "|";
-            sBriridor = sBriridor + mvarREG + "|";
-            sBriridor = sBriridor + mvarCOD_ITEM + "|";
-            sBriridor = sBriridor + mvarDESCR_ITEM + "|";
-            sBriridor = sBriridor + mvarCOD_BARRA + "|";
-            sBriridor = sBriridor + mvarCOD_ANT_ITEM + "|";
-            sBriridor = sBriridor + mvarUNID_INV + "|";
+            string sLinha = "|";
+            sLinha = sLinha + mvarREG + "|";
+            sLinha = sLinha + mvarCOD_ITEM + "|";
+            sLinha = sLinha + mvarDESCR_ITEM + "|";
+            sLinha = sLinha + mvarCOD_BARRA + "|";
+            sLinha = sLinha + mvarCOD_ANT_ITEM + "|";
+            sLinha = sLinha + mvarUNID_INV + "|";
             // The enum's numeric value is padded to two digits, e.g. 7 becomes "07".
             // Convert.ToInt16 throws OverflowException if the value lies outside the Int16 range.
-            sBriridor = sBriridor + Convert.ToInt16(mvarTIPO_ITEM).ToString("00") + "|";
+            sLinha = sLinha + Convert.ToInt16(mvarTIPO_ITEM).ToString("00") + "|";
             // For services the NCM slot is written empty, even if COD_NCM holds a value.
             if (mvarTIPO_ITEM == Util.eTIPO_ITEM.Servicos)
             {
-                sBriridor = sBriridor + string.Empty + "|";
+                sLinha = sLinha + string.Empty + "|";
             }
             else
             {
-                sBriridor = sBriridor + mvarCOD_NCM + "|";
+                sLinha = sLinha + mvarCOD_NCM + "|";
             }
-            sBriridor = sBriridor + mvarEX_IPI + "|";
-            sBriridor = sBriridor + this.COD_GEN + "|";
-            sBriridor = sBriridor + this.COD_LST + "|";
+            sLinha = sLinha + mvarEX_IPI + "|";
+            sLinha = sLinha + this.COD_GEN + "|";
+            sLinha = sLinha + this.COD_LST + "|";
             // Written with the pt-BR decimal comma, so 17.5 comes out as "17,5". No fixed number
             // of decimals is forced.
-            sBriridor = sBriridor + this.ALIQ_ICMS.ToString(System.Globalization.CultureInfo.GetCultureInfo("pt-BR")) + "|";
-            sBriridor = sBriridor + this.CEST + "|";
+            sLinha = sLinha + this.ALIQ_ICMS.ToString(System.Globalization.CultureInfo.GetCultureInfo("pt-BR")) + "|";
+            sLinha = sLinha + this.CEST + "|";
             // Accent removal runs once over the finished line.
-            return Texto.Remover_Acentos(sBriridor);
+            return Texto.Remover_Acentos(sLinha);
         }
     }
 }

@@ -85,27 +85,27 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
 
         public override string ToString()
         {
-            string sBriridor = "|";
-            sBriridor = sBriridor + myREG + "|";
-            sBriridor = sBriridor + myDT_ALT + "|";
+            string sLinha = "|";
+            sLinha = sLinha + myREG + "|";
+            sLinha = sLinha + myDT_ALT + "|";
             // Padded to two places by Texto.Preencher_Zeros, e.g. Contas_de_Ativo (1) gives "01".
             // If never set, COD_NAT_CC holds 0, which no member names.
-            sBriridor = sBriridor + Texto.Preencher_Zeros(((int)myCOD_NAT_CC).ToString(), 2) + "|";
+            sLinha = sLinha + Texto.Preencher_Zeros(((int)myCOD_NAT_CC).ToString(), 2) + "|";
             // Any value other than Sintetica writes "A". IND_CTA defaults to Sintetica, the first
             // member.
             if (this.IND_CTA == eIndicador_Tipo_Conta.Sintetica)
             {
-                sBriridor = sBriridor + "S|";
+                sLinha = sLinha + "S|";
             }
             else
             {
-                sBriridor = sBriridor + "A|";
+                sLinha = sLinha + "A|";
             }
-            sBriridor = sBriridor + myNIVEL.ToString() + "|";
-            sBriridor = sBriridor + myCOD_CTA + "|";
-            sBriridor = sBriridor + myNOME_CTA + "|";
+            sLinha = sLinha + myNIVEL.ToString() + "|";
+            sLinha = sLinha + myCOD_CTA + "|";
+            sLinha = sLinha + myNOME_CTA + "|";
             // No accent removal here; NOME_CTA is written as given.
-            return sBriridor;
+            return sLinha;
         }
     }
 }

@@ -14,16 +14,16 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
 
         public override string ToString()
         {
-            string sBriridor = "|";
-            sBriridor = sBriridor + myREG + "|";
-            sBriridor = sBriridor + COD_PART_IP + "|";
-            sBriridor = sBriridor + COD_PART_IT + "|";
+            string sLinha = "|";
+            sLinha = sLinha + myREG + "|";
+            sLinha = sLinha + COD_PART_IP + "|";
+            sLinha = sLinha + COD_PART_IT + "|";
             // Amounts are written with two decimals, formatted for pt-BR.
-            sBriridor = sBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(TOT_VS, 2, false, "pt-BR") + "|";
-            sBriridor = sBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(TOT_ISS, 2, false, "pt-BR") + "|";
-            sBriridor = sBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(TOT_OUTROS, 2, false, "pt-BR") + "|";
+            sLinha = sLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(TOT_VS, 2, false, "pt-BR") + "|";
+            sLinha = sLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(TOT_ISS, 2, false, "pt-BR") + "|";
+            sLinha = sLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(TOT_OUTROS, 2, false, "pt-BR") + "|";
 
-            return sBriridor;
+            return sLinha;
         }
     }
 }

@@ -177,43 +177,43 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             // Field order and the leading and trailing pipes define the layout. Every field adds
             // exactly one pipe, so inserting or removing a step shifts all later columns. Unlike
             // the child records, this line is not passed through Remover_Acentos.
-            string lstrBriridor = "";
+            string lstrLinha = "";
 
-            lstrBriridor = "|" + mvarREG + "|";
+            lstrLinha = "|" + mvarREG + "|";
             // Enums are written as their numeric value. "0" gives at least one digit, and values
             // above 32767 throw in Convert.ToInt16.
-            lstrBriridor += Convert.ToInt16(mvarIND_OPER).ToString("0") + "|";
-            lstrBriridor += Convert.ToInt16(mvarIND_EMIT).ToString("0") + "|";
-            lstrBriridor += mvarCOD_PART + "|";
-            lstrBriridor += mvarCOD_MOD + "|";
+            lstrLinha += Convert.ToInt16(mvarIND_OPER).ToString("0") + "|";
+            lstrLinha += Convert.ToInt16(mvarIND_EMIT).ToString("0") + "|";
+            lstrLinha += mvarCOD_PART + "|";
+            lstrLinha += mvarCOD_MOD + "|";
             // COD_SIT is padded to two digits, so 2 becomes "02".
-            lstrBriridor += Convert.ToInt16(mvarCOD_SIT).ToString("00") + "|";
-            lstrBriridor += mvarSER + "|";
-            lstrBriridor += mvarNUM_DOC.ToString() + "|";
-            lstrBriridor += mvarCHV_NFE + "|";
-            lstrBriridor += mvarDT_DOC + "|";
-            lstrBriridor += mvarDT_E_S + "|";
+            lstrLinha += Convert.ToInt16(mvarCOD_SIT).ToString("00") + "|";
+            lstrLinha += mvarSER + "|";
+            lstrLinha += mvarNUM_DOC.ToString() + "|";
+            lstrLinha += mvarCHV_NFE + "|";
+            lstrLinha += mvarDT_DOC + "|";
+            lstrLinha += mvarDT_E_S + "|";
             // Every amount goes out with two decimal places through Formatar_Numero.
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_DOC, 2, false) + "|";
-            lstrBriridor += Convert.ToInt16(mvarIND_PGTO).ToString("0") + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_DESC, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ABAT_NT, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_MERC, 2, false) + "|";
-            lstrBriridor += Convert.ToInt16(mvarIND_FRT).ToString("0") + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_FRT, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_SEG, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_OUT_DA, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS_ST, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS_ST, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_IPI, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS_ST, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS_ST, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_DOC, 2, false) + "|";
+            lstrLinha += Convert.ToInt16(mvarIND_PGTO).ToString("0") + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_DESC, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_ABAT_NT, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_MERC, 2, false) + "|";
+            lstrLinha += Convert.ToInt16(mvarIND_FRT).ToString("0") + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_FRT, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_SEG, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_OUT_DA, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS_ST, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS_ST, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_IPI, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS_ST, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS_ST, 2, false) + "|";
 
-            return lstrBriridor;
+            return lstrLinha;
         }
 
     }

@@ -43,13 +43,13 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         
         public override string ToString()
         {
-              string lstrBriridor = "";
+              string lstrLinha = "";
 
-            lstrBriridor = "|" + mvarREG + "|";
-            lstrBriridor += mvarCOD_INF + "|";
-            lstrBriridor += mvarTXT_COMPL + "|";
+            lstrLinha = "|" + mvarREG + "|";
+            lstrLinha += mvarCOD_INF + "|";
+            lstrLinha += mvarTXT_COMPL + "|";
 
-            return Funcoes.Texto.Remover_Acentos(lstrBriridor);
+            return Funcoes.Texto.Remover_Acentos(lstrLinha);
         }
     }
 }

@@ -202,34 +202,34 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
 
         public override string ToString()
         {
-            string lstrBriridor = "|";
+            string lstrLinha = "|";
 
-            lstrBriridor += mvarREG + "|";
-            lstrBriridor += Convert.ToInt16(mvarNUM_ITEM).ToString("0") + "|";
-            lstrBriridor += mvarCOD_ITEM + "|";
-            lstrBriridor += mvarDESCR_COMPL + "|";
+            lstrLinha += mvarREG + "|";
+            lstrLinha += Convert.ToInt16(mvarNUM_ITEM).ToString("0") + "|";
+            lstrLinha += mvarCOD_ITEM + "|";
+            lstrLinha += mvarDESCR_COMPL + "|";
             // Quantity uses five decimal places; amounts use two.
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarQTD, 5, false) + "|";
-            lstrBriridor += mvarUNID + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ITEM, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_DESC, 2, false) + "|";
-            lstrBriridor += Convert.ToInt16(mvarIND_MOV).ToString("0") + "|";
-            lstrBriridor += mvarCST_ICMS + "|";
-            lstrBriridor += mvarCFOP + "|";
-            lstrBriridor += mvarCOD_NAT + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_ICMS, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS_ST, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_ST, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS_ST, 2, false) + "|";
-            lstrBriridor += Convert.ToInt16(mvarIND_APUR).ToString("0") + "|";
-            lstrBriridor += mvarCST_IPI + "|";
-            lstrBriridor += mvarCOD_ENQ + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_IPI, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_IPI, 2, false) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_IPI, 2, false) + "|";
-            lstrBriridor += mvarCST_PIS + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarQTD, 5, false) + "|";
+            lstrLinha += mvarUNID + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_ITEM, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_DESC, 2, false) + "|";
+            lstrLinha += Convert.ToInt16(mvarIND_MOV).ToString("0") + "|";
+            lstrLinha += mvarCST_ICMS + "|";
+            lstrLinha += mvarCFOP + "|";
+            lstrLinha += mvarCOD_NAT + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarALIQ_ICMS, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS_ST, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarALIQ_ST, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS_ST, 2, false) + "|";
+            lstrLinha += Convert.ToInt16(mvarIND_APUR).ToString("0") + "|";
+            lstrLinha += mvarCST_IPI + "|";
+            lstrLinha += mvarCOD_ENQ + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_IPI, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarALIQ_IPI, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_IPI, 2, false) + "|";
+            lstrLinha += mvarCST_PIS + "|";
 
             // Quantity-based PIS is used only when both the quantity base and the per-unit rate
             // are above zero. In that case the value base and percentage rate are left empty.
@@ -239,47 +239,47 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             // gives two empty fields followed by the two formatted values.
             if (mvarQUANT_BC_PIS > 0 && mvarALIQ_PIS_QUANT > 0)
             {
-                lstrBriridor += "|"; //VL_BC_PIS
-                lstrBriridor += "|"; //ALIQ_PIS
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarQUANT_BC_PIS, 2, false) + "|";
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_PIS_QUANT, 2, false) + "|";
+                lstrLinha += "|"; //VL_BC_PIS
+                lstrLinha += "|"; //ALIQ_PIS
+                lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarQUANT_BC_PIS, 2, false) + "|";
+                lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarALIQ_PIS_QUANT, 2, false) + "|";
             }
             else
             {
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_PIS, 2, false) + "|";
+                lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_PIS, 2, false) + "|";
                 // The percentage rate uses four decimal places, while the per-unit rate in the
                 // other branch uses only two.
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_PIS, 4, false) + "|";
-                lstrBriridor += "|"; //QUANT_BC_PIS
-                lstrBriridor += "|"; //ALIQ_PIS_QUANT
+                lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarALIQ_PIS, 4, false) + "|";
+                lstrLinha += "|"; //QUANT_BC_PIS
+                lstrLinha += "|"; //ALIQ_PIS_QUANT
             }
 
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS, 2, false) + "|";
-            lstrBriridor += mvarCST_COFINS + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS, 2, false) + "|";
+            lstrLinha += mvarCST_COFINS + "|";
 
             // Same choice and field count as for PIS. Both COFINS quantity fields must be above
             // zero to use the quantity pair.
             if (mvarQUANT_BC_COFINS > 0 && mvarALIQ_COFINS_QUANT > 0)
             {
-                lstrBriridor += "|"; //VL_BC_COFINS
-                lstrBriridor += "|"; //ALIQ_COFINS
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarQUANT_BC_COFINS, 2, false) + "|";
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_COFINS_QUANT, 2, false) + "|";
+                lstrLinha += "|"; //VL_BC_COFINS
+                lstrLinha += "|"; //ALIQ_COFINS
+                lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarQUANT_BC_COFINS, 2, false) + "|";
+                lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarALIQ_COFINS_QUANT, 2, false) + "|";
             }
             else
             {
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_COFINS, 2, false) + "|";
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_COFINS, 4, false) + "|";
-                lstrBriridor += "|"; //QUANT_BC_COFINS
-                lstrBriridor += "|"; //ALIQ_COFINS_QUANT
+                lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_COFINS, 2, false) + "|";
+                lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarALIQ_COFINS, 4, false) + "|";
+                lstrLinha += "|"; //QUANT_BC_COFINS
+                lstrLinha += "|"; //ALIQ_COFINS_QUANT
             }
 
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS, 2, false) + "|";
-            lstrBriridor += mvarCOD_CTA + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ABAT_NT, 2, false) + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS, 2, false) + "|";
+            lstrLinha += mvarCOD_CTA + "|";
+            lstrLinha += Funcoes.Numeros.Formatar_Numero(mvarVL_ABAT_NT, 2, false) + "|";
 
             // Accents are removed from the whole line, including descriptions and codes.
-            return Funcoes.Texto.Remover_Acentos(lstrBriridor);
+            return Funcoes.Texto.Remover_Acentos(lstrLinha);
         }
 
 

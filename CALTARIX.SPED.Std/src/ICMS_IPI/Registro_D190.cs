@@ -109,21 +109,21 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
     //Métodos
     public override string ToString()
     { 
-      string mvarBriridor = "";
+      string mvarLinha = "";
       // The line starts and ends with a pipe, and every field is followed by one, so field order
       // here is the file layout.
-      mvarBriridor = mvarBriridor + "|";
-      mvarBriridor = mvarBriridor + this.mvarREG + "|";
-      mvarBriridor = mvarBriridor + this.mvarCST_ICMS + "|";
-      mvarBriridor = mvarBriridor + this.mvarCFOP + "|";
-      mvarBriridor = mvarBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarALIQ_ICMS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarVL_OPR, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarVL_BC_ICMS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarVL_RED_BC, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + this.mvarCOD_OBS + "|";
+      mvarLinha = mvarLinha + "|";
+      mvarLinha = mvarLinha + this.mvarREG + "|";
+      mvarLinha = mvarLinha + this.mvarCST_ICMS + "|";
+      mvarLinha = mvarLinha + this.mvarCFOP + "|";
+      mvarLinha = mvarLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarALIQ_ICMS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarVL_OPR, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarVL_BC_ICMS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(this.mvarVL_RED_BC, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + this.mvarCOD_OBS + "|";
       // Accents are stripped from the whole assembled line, not per field.
-      return CALTARIX.Funcoes.Texto.Remover_Acentos(mvarBriridor);
+      return CALTARIX.Funcoes.Texto.Remover_Acentos(mvarLinha);
 
     }
   }

@@ -303,40 +303,40 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
     //Métodos
     public override string ToString()
     {
-      string mvarBriridor = "";
+      string mvarLinha = "";
 
-      mvarBriridor = mvarBriridor + "|";
-      mvarBriridor = mvarBriridor + this.mvarREG + "|";
+      mvarLinha = mvarLinha + "|";
+      mvarLinha = mvarLinha + this.mvarREG + "|";
       // Enums are written as their numeric value; IND_OPER gives 0 or 1.
-      mvarBriridor = mvarBriridor + Convert.ToInt16(this.mvarIND_OPER).ToString("0") + "|";
-      mvarBriridor = mvarBriridor + Convert.ToInt16(this.mvarIND_EMIT).ToString("0") + "|";
-      mvarBriridor = mvarBriridor + this.mvarCOD_PART + "|";
-      mvarBriridor = mvarBriridor + this.mvarCOD_MOD + "|";
+      mvarLinha = mvarLinha + Convert.ToInt16(this.mvarIND_OPER).ToString("0") + "|";
+      mvarLinha = mvarLinha + Convert.ToInt16(this.mvarIND_EMIT).ToString("0") + "|";
+      mvarLinha = mvarLinha + this.mvarCOD_PART + "|";
+      mvarLinha = mvarLinha + this.mvarCOD_MOD + "|";
       // COD_SIT is zero-padded to two digits, e.g. 8 becomes 08.
-      mvarBriridor = mvarBriridor + Convert.ToInt16(this.mvarCOD_SIT).ToString("00") + "|";
-      mvarBriridor = mvarBriridor + this.mvarSER + "|";
-      mvarBriridor = mvarBriridor + this.mvarSUB + "|";
+      mvarLinha = mvarLinha + Convert.ToInt16(this.mvarCOD_SIT).ToString("00") + "|";
+      mvarLinha = mvarLinha + this.mvarSER + "|";
+      mvarLinha = mvarLinha + this.mvarSUB + "|";
       // A NUM_DOC never set is written as 0, not left empty.
-      mvarBriridor = mvarBriridor + this.mvarNUM_DOC.ToString() + "|";
-      mvarBriridor = mvarBriridor + this.mvarDT_DOC + "|";
-      mvarBriridor = mvarBriridor + this.mvarDT_A_P + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DOC, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DESC, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SERV, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SERV_NT, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TERC, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DA, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_BC_ICMS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + this.mvarCOD_INF + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_PIS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_COFINS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + this.mvarCOD_CTA + "|";
+      mvarLinha = mvarLinha + this.mvarNUM_DOC.ToString() + "|";
+      mvarLinha = mvarLinha + this.mvarDT_DOC + "|";
+      mvarLinha = mvarLinha + this.mvarDT_A_P + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DOC, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DESC, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SERV, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SERV_NT, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TERC, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DA, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_BC_ICMS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + this.mvarCOD_INF + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_PIS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_COFINS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + this.mvarCOD_CTA + "|";
       // If TP_ASSINANTE is never set it writes 0, which is outside the declared range 1 to 6.
-      mvarBriridor = mvarBriridor + Convert.ToInt16(this.mvarTP_ASSINANTE).ToString("0") + "|";
+      mvarLinha = mvarLinha + Convert.ToInt16(this.mvarTP_ASSINANTE).ToString("0") + "|";
 
       // Unlike D190 and D590, accents are not removed from this line.
-      return mvarBriridor;
+      return mvarLinha;
     }
 
     /// <summary>

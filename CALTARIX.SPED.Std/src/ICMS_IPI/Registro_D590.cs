@@ -123,23 +123,23 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
     public override string ToString()
     {
 
-      string mvarBriridor = "";   
+      string mvarLinha = "";   
 
-      mvarBriridor = mvarBriridor + "|";
-      mvarBriridor = mvarBriridor + this.mvarREG + "|";
-      mvarBriridor = mvarBriridor + this.mvarCST_ICMS + "|";
-      mvarBriridor = mvarBriridor + this.mvarCFOP + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarALIQ_ICMS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_OPR, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_BC_ICMS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + "|";
+      mvarLinha = mvarLinha + this.mvarREG + "|";
+      mvarLinha = mvarLinha + this.mvarCST_ICMS + "|";
+      mvarLinha = mvarLinha + this.mvarCFOP + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarALIQ_ICMS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_OPR, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_BC_ICMS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS, 2, false, "pt-BR") + "|";
       // The per-state base and tax sit between VL_ICMS and VL_RED_BC in the line.
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_BC_ICMS_UF, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS_UF, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_RED_BC, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + this.mvarCOD_OBS + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_BC_ICMS_UF, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS_UF, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_RED_BC, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + this.mvarCOD_OBS + "|";
 
-      return CALTARIX.Funcoes.Texto.Remover_Acentos(mvarBriridor);
+      return CALTARIX.Funcoes.Texto.Remover_Acentos(mvarLinha);
 
     }
   }

@@ -31,12 +31,12 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
      public override string ToString()
      {
 
-       string mvarBriridor = "";
-       mvarBriridor = mvarBriridor + "|";
-       mvarBriridor = mvarBriridor + mvarREG + "|";
+       string mvarLinha = "";
+       mvarLinha = mvarLinha + "|";
+       mvarLinha = mvarLinha + mvarREG + "|";
        // Written as a plain integer with no grouping or padding.
-       mvarBriridor = mvarBriridor + mvarQTD_LIN_D.ToString() + "|";
-       return mvarBriridor;
+       mvarLinha = mvarLinha + mvarQTD_LIN_D.ToString() + "|";
+       return mvarLinha;
 
     }
 

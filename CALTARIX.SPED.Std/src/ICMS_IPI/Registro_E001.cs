@@ -68,14 +68,14 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
      public override string ToString()
      {
 
-       string mvarBriridor = "";
-       mvarBriridor = mvarBriridor + "|";
-       mvarBriridor = mvarBriridor + this.mvarREG + "|";
+       string mvarLinha = "";
+       mvarLinha = mvarLinha + "|";
+       mvarLinha = mvarLinha + this.mvarREG + "|";
        // Written as the enum's numeric value, so the result follows the list contents at the
        // moment ToString runs.
-       mvarBriridor = mvarBriridor + Convert.ToInt16(this.IND_MOV).ToString("0") + "|";
+       mvarLinha = mvarLinha + Convert.ToInt16(this.IND_MOV).ToString("0") + "|";
        
-       return mvarBriridor;
+       return mvarLinha;
      }
 
   }

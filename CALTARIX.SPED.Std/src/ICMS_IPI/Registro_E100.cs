@@ -51,13 +51,13 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
      public override string ToString()
      {
 
-       string mvarBriridor = "";
-       mvarBriridor = mvarBriridor + "|";
-       mvarBriridor = mvarBriridor + this.mvarREG + "|";
-       mvarBriridor = mvarBriridor + this.mvarDT_INI + "|";
-       mvarBriridor = mvarBriridor + this.mvarDT_FIN + "|";
+       string mvarLinha = "";
+       mvarLinha = mvarLinha + "|";
+       mvarLinha = mvarLinha + this.mvarREG + "|";
+       mvarLinha = mvarLinha + this.mvarDT_INI + "|";
+       mvarLinha = mvarLinha + this.mvarDT_FIN + "|";
        // Only the period line is written; the E110 must be written separately.
-       return mvarBriridor;
+       return mvarLinha;
 
      }
   }

@@ -166,27 +166,27 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
     public override string ToString()
     {
 
-      string mvarBriridor = "";
-      mvarBriridor = mvarBriridor + "|";
-      mvarBriridor = mvarBriridor + this.mvarREG + "|";
+      string mvarLinha = "";
+      mvarLinha = mvarLinha + "|";
+      mvarLinha = mvarLinha + this.mvarREG + "|";
       // Fourteen amounts follow in fixed order; each uses two decimals with pt-BR formatting, so
       // the decimal separator is a comma.
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_DEBITOS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_DEBITOS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_AJ_DEBITOS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ESTORNOS_CRED, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_CREDITOS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_CREDITOS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_AJ_CREDITOS, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ESTORNOS_DEB, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_CREDOR_ANT, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_APURADO, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_DED, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS_RECOLHER, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_CREDOR_TRANSPORTAR, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_DEBITOS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_DEBITOS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_AJ_DEBITOS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ESTORNOS_CRED, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_CREDITOS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_CREDITOS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_AJ_CREDITOS, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ESTORNOS_DEB, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_CREDOR_ANT, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_APURADO, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_TOT_DED, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS_RECOLHER, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_CREDOR_TRANSPORTAR, 2, false, "pt-BR") + "|";
       // DEB_ESP closes the line, after the balance to carry forward.
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarDEB_ESP, 2, false, "pt-BR") + "|";
-      return mvarBriridor;
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarDEB_ESP, 2, false, "pt-BR") + "|";
+      return mvarLinha;
 
     }
   }

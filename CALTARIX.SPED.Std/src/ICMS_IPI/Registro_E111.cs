@@ -75,15 +75,15 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
     public override string ToString()
     {
 
-      string mvarBriridor = "";
-      mvarBriridor = mvarBriridor + "|";
-      mvarBriridor = mvarBriridor + this.mvarREG + "|";
+      string mvarLinha = "";
+      mvarLinha = mvarLinha + "|";
+      mvarLinha = mvarLinha + this.mvarREG + "|";
       // COD_AJ_APUR is written untrimmed and unchecked.
-      mvarBriridor = mvarBriridor + this.mvarCOD_AJ_APUR + "|";
-      mvarBriridor = mvarBriridor + this.mvarDESCR_COMPL_AJ + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_APUR, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + this.mvarCOD_AJ_APUR + "|";
+      mvarLinha = mvarLinha + this.mvarDESCR_COMPL_AJ + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_APUR, 2, false, "pt-BR") + "|";
       
-      return mvarBriridor;
+      return mvarLinha;
 
     }
   }

@@ -138,22 +138,22 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
     public override string ToString()
     {
 
-      string mvarBriridor = "";
-      mvarBriridor = mvarBriridor + "|";
-      mvarBriridor = mvarBriridor + myREG + "|";
-      mvarBriridor = mvarBriridor + myCOD_PART + "|";
-      mvarBriridor = mvarBriridor + myCOD_MOD + "|";
-      mvarBriridor = mvarBriridor + mySER + "|";
-      mvarBriridor = mvarBriridor + mySUB + "|";
+      string mvarLinha = "";
+      mvarLinha = mvarLinha + "|";
+      mvarLinha = mvarLinha + myREG + "|";
+      mvarLinha = mvarLinha + myCOD_PART + "|";
+      mvarLinha = mvarLinha + myCOD_MOD + "|";
+      mvarLinha = mvarLinha + mySER + "|";
+      mvarLinha = mvarLinha + mySUB + "|";
       // An unset number is written as 0.
-      mvarBriridor = mvarBriridor + myNUM_DOC.ToString() + "|";
-      mvarBriridor = mvarBriridor + myDT_DOC + "|";
-      mvarBriridor = mvarBriridor + myCOD_ITEM + "|";
+      mvarLinha = mvarLinha + myNUM_DOC.ToString() + "|";
+      mvarLinha = mvarLinha + myDT_DOC + "|";
+      mvarLinha = mvarLinha + myCOD_ITEM + "|";
       // Two decimals in pt-BR format, e.g. 1234.5 is written with a comma as the decimal
       // separator.
-      mvarBriridor = mvarBriridor + CALTARIX.Funcoes.Numeros.Formatar_Numero(myVL_AJ_ITEM, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + myCHV_DOCe + "|";
-      return mvarBriridor;
+      mvarLinha = mvarLinha + CALTARIX.Funcoes.Numeros.Formatar_Numero(myVL_AJ_ITEM, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + myCHV_DOCe + "|";
+      return mvarLinha;
 
     }
 

@@ -70,13 +70,13 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
      public override string ToString()
      {
 
-        string mvarBriridor = "";
-        mvarBriridor = mvarBriridor + "|";
-        mvarBriridor = mvarBriridor + this.mvarREG + "|";
-        mvarBriridor = mvarBriridor + this.mvarUF + "|";
-        mvarBriridor = mvarBriridor + this.mvarDT_INI + "|";
-        mvarBriridor = mvarBriridor + this.mvarDT_FIN + "|";
-        return mvarBriridor;
+        string mvarLinha = "";
+        mvarLinha = mvarLinha + "|";
+        mvarLinha = mvarLinha + this.mvarREG + "|";
+        mvarLinha = mvarLinha + this.mvarUF + "|";
+        mvarLinha = mvarLinha + this.mvarDT_INI + "|";
+        mvarLinha = mvarLinha + this.mvarDT_FIN + "|";
+        return mvarLinha;
 
      }
    }

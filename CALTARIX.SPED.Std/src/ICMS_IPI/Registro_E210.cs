@@ -174,26 +174,26 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
     public override string ToString()
     {
 
-      string mvarBriridor = "";
-      mvarBriridor = mvarBriridor + "|";
-      mvarBriridor = mvarBriridor + this.mvarREG + "|";
+      string mvarLinha = "";
+      mvarLinha = mvarLinha + "|";
+      mvarLinha = mvarLinha + this.mvarREG + "|";
       // The flag is recomputed at write time from the current amounts.
-      mvarBriridor = mvarBriridor + Convert.ToInt16(this.IND_MOV_ST).ToString("0") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_CRED_ANT_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DEVOL_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_RESSARC_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_OUT_CRED_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_CREDITOS_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Convert.ToInt16(this.IND_MOV_ST).ToString("0") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_CRED_ANT_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DEVOL_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_RESSARC_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_OUT_CRED_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_CREDITOS_ST, 2, false, "pt-BR") + "|";
       // Retention sits between the adjustment credits and the other debits in the output.
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_RETENÇAO_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_OUT_DEB_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_DEBITOS_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_DEV_ANT_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DEDUÇÕES_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS_RECOL_ST, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_CRED_ST_TRANSPORTAR, 2, false, "pt-BR") + "|";
-      mvarBriridor = mvarBriridor + Funcoes.Numeros.Formatar_Numero(this.mvarDEB_ESP_ST, 2, false, "pt-BR") + "|";
-      return mvarBriridor;
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_RETENÇAO_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_OUT_DEB_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_AJ_DEBITOS_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_DEV_ANT_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_DEDUÇÕES_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_ICMS_RECOL_ST, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarVL_SLD_CRED_ST_TRANSPORTAR, 2, false, "pt-BR") + "|";
+      mvarLinha = mvarLinha + Funcoes.Numeros.Formatar_Numero(this.mvarDEB_ESP_ST, 2, false, "pt-BR") + "|";
+      return mvarLinha;
     }
   }
 }

@@ -64,21 +64,21 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
             // Layout: the line opens and closes with a pipe and every field is followed by one,
             // e.g. "|K265|ABC|1,500|0,000|" for quantities 1.5 and 0.
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myCOD_ITEM + "|";
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myCOD_ITEM + "|";
             // Quantities are printed with three decimals in pt-BR style, so the decimal separator
             // is a comma.
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD_CONS, 3, false, "pt-BR") + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD_RET, 3, false, "pt-BR") + "|";
-            return myBriridor;
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD_CONS, 3, false, "pt-BR") + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD_RET, 3, false, "pt-BR") + "|";
+            return myLinha;
         }
     }
     #endregion
@@ -190,24 +190,24 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
             // Field order here follows the register layout; changing it shifts every later column.
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myDT_INI_AP + "|";
-            myBriridor = myBriridor + this.myDT_FIN_AP + "|";
-            myBriridor = myBriridor + this.myCOD_OP_OS + "|";
-            myBriridor = myBriridor + this.myCOD_ITEM + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD_COR_POS, 3, false, "pt-BR") + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD_COR_NEG, 3, false, "pt-BR") + "|";
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myDT_INI_AP + "|";
+            myLinha = myLinha + this.myDT_FIN_AP + "|";
+            myLinha = myLinha + this.myCOD_OP_OS + "|";
+            myLinha = myLinha + this.myCOD_ITEM + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD_COR_POS, 3, false, "pt-BR") + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD_COR_NEG, 3, false, "pt-BR") + "|";
             // The enum is written as its integer value without padding, e.g. 2 becomes "2".
-            myBriridor = myBriridor + Convert.ToInt16(this.myORIGEM).ToString("0") + "|";
+            myLinha = myLinha + Convert.ToInt16(this.myORIGEM).ToString("0") + "|";
 
-            return myBriridor;
+            return myLinha;
         }
     }
 
@@ -267,20 +267,20 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myCOD_ITEM + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD_COR_POS, 3, false, "pt-BR") + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD_COR_NEG, 3, false, "pt-BR") + "|";
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myCOD_ITEM + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD_COR_POS, 3, false, "pt-BR") + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD_COR_NEG, 3, false, "pt-BR") + "|";
             // COD_INS_SUBST is written last, after both quantities; an unset value yields an empty
             // trailing field.
-            myBriridor = myBriridor + this.myCOD_INS_SUBST + "|";
-            return myBriridor;
+            myLinha = myLinha + this.myCOD_INS_SUBST + "|";
+            return myLinha;
         }
     }
     #endregion
@@ -365,22 +365,22 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myDT_EST + "|";
-            myBriridor = myBriridor + this.myCOD_ITEM + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD_COR_POS, 3, false, "pt-BR") + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD_COR_NEG, 3, false, "pt-BR") + "|";
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myDT_EST + "|";
+            myLinha = myLinha + this.myCOD_ITEM + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD_COR_POS, 3, false, "pt-BR") + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD_COR_NEG, 3, false, "pt-BR") + "|";
             // The stock indicator is printed as its integer value, one digit.
-            myBriridor = myBriridor + Convert.ToInt16(this.myIND_EST).ToString("0") + "|";
-            myBriridor = myBriridor + this.myCOD_PART + "|";
+            myLinha = myLinha + Convert.ToInt16(this.myIND_EST).ToString("0") + "|";
+            myLinha = myLinha + this.myCOD_PART + "|";
 
-            return myBriridor;
+            return myLinha;
         }
 
     }
@@ -461,18 +461,18 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
         
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
             // Only the header fields are written; the order is start date, end date, order number.
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myDT_INI_OP + "|";
-            myBriridor = myBriridor + this.myDT_FIN_OP + "|";
-            myBriridor = myBriridor + this.myCOD_DOC_OP + "|";
-            return myBriridor;
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myDT_INI_OP + "|";
+            myLinha = myLinha + this.myDT_FIN_OP + "|";
+            myLinha = myLinha + this.myCOD_DOC_OP + "|";
+            return myLinha;
         }
     }
 
@@ -508,16 +508,16 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myCOD_ITEM + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD, 3, false, "pt-BR") + "|";
-            return myBriridor;
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myCOD_ITEM + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD, 3, false, "pt-BR") + "|";
+            return myLinha;
         }
     }
 
@@ -553,16 +553,16 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myCOD_ITEM + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD, 3, false, "pt-BR") + "|";
-            return myBriridor;
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myCOD_ITEM + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD, 3, false, "pt-BR") + "|";
+            return myLinha;
         }
     }
     #endregion
@@ -604,15 +604,15 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myDT_PROD + "|";
-            return myBriridor;
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myDT_PROD + "|";
+            return myLinha;
         }
     }
 
@@ -648,16 +648,16 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myCOD_ITEM + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD, 3, false, "pt-BR") + "|";
-            return myBriridor;
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myCOD_ITEM + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD, 3, false, "pt-BR") + "|";
+            return myLinha;
         }
     }
 
@@ -693,16 +693,16 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Monta a briridor do SPED a acordo com o Layout oficial.
+        /// Monta a linha do SPED a acordo com o Layout oficial.
         /// </summary>
-        /// <returns>Briridor com registro do SPED.</returns>
+        /// <returns>Linha com registro do SPED.</returns>
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + this.myREG + "|";
-            myBriridor = myBriridor + this.myCOD_ITEM + "|";
-            myBriridor = myBriridor + Numeros.Formatar_Numero(this.myQTD, 3, false, "pt-BR") + "|";
-            return myBriridor;
+            string myLinha = "|";
+            myLinha = myLinha + this.myREG + "|";
+            myLinha = myLinha + this.myCOD_ITEM + "|";
+            myLinha = myLinha + Numeros.Formatar_Numero(this.myQTD, 3, false, "pt-BR") + "|";
+            return myLinha;
         }
     }
     #endregion
@@ -730,11 +730,11 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
 
         public override string ToString()
         {
-            string myBriridor = "|";
-            myBriridor = myBriridor + mvarREG + "|";
+            string myLinha = "|";
+            myLinha = myLinha + mvarREG + "|";
             // The count is printed as a plain integer with no padding, e.g. "|K990|42|".
-            myBriridor = myBriridor + mvarQTD_LIN_K.ToString() + "|";
-            return myBriridor;
+            myLinha = myLinha + mvarQTD_LIN_K.ToString() + "|";
+            return myLinha;
         }
     }
     #endregion

@@ -13,7 +13,7 @@ namespace CALTARIX.Winforms.Componentes {
 
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EVRANOLocalidade));
-            this.panelControl_Briridor_2 = new DevExpress.XtraEditors.PanelControl();
+            this.panelControl_Linha_2 = new DevExpress.XtraEditors.PanelControl();
             this.panelControl8 = new DevExpress.XtraEditors.PanelControl();
             this.textEdit_Pais = new DevExpress.XtraEditors.TextEdit();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
@@ -26,8 +26,8 @@ namespace CALTARIX.Winforms.Componentes {
             this.simpleButton_Buscar_Cidade = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl7 = new DevExpress.XtraEditors.PanelControl();
             this.textEdit_Cidade = new DevExpress.XtraEditors.TextEdit();
-            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Briridor_2)).BeginInit();
-            this.panelControl_Briridor_2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Linha_2)).BeginInit();
+            this.panelControl_Linha_2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl8)).BeginInit();
             this.panelControl8.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Pais.Properties)).BeginInit();
@@ -45,15 +45,15 @@ namespace CALTARIX.Winforms.Componentes {
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Cidade.Properties)).BeginInit();
             this.SuspendLayout();
             // 
-            // panelControl_Briridor_2
+            // panelControl_Linha_2
             // 
-            this.panelControl_Briridor_2.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.panelControl_Briridor_2.Controls.Add(this.panelControl8);
-            this.panelControl_Briridor_2.Controls.Add(this.panelControl2);
-            this.panelControl_Briridor_2.Controls.Add(this.panelControl3);
-            this.panelControl_Briridor_2.Controls.Add(this.panelControl4);
-            resources.ApplyResources(this.panelControl_Briridor_2, "panelControl_Briridor_2");
-            this.panelControl_Briridor_2.Name = "panelControl_Briridor_2";
+            this.panelControl_Linha_2.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControl_Linha_2.Controls.Add(this.panelControl8);
+            this.panelControl_Linha_2.Controls.Add(this.panelControl2);
+            this.panelControl_Linha_2.Controls.Add(this.panelControl3);
+            this.panelControl_Linha_2.Controls.Add(this.panelControl4);
+            resources.ApplyResources(this.panelControl_Linha_2, "panelControl_Linha_2");
+            this.panelControl_Linha_2.Name = "panelControl_Linha_2";
             // 
             // panelControl8
             // 
@@ -138,11 +138,11 @@ namespace CALTARIX.Winforms.Componentes {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.panelControl7);
             this.Controls.Add(this.panelControl6);
-            this.Controls.Add(this.panelControl_Briridor_2);
+            this.Controls.Add(this.panelControl_Linha_2);
             this.Name = "EVRANOLocalidade";
             this.Load += new System.EventHandler(this.EVRANOLocalidade_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Briridor_2)).EndInit();
-            this.panelControl_Briridor_2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Linha_2)).EndInit();
+            this.panelControl_Linha_2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl8)).EndInit();
             this.panelControl8.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Pais.Properties)).EndInit();
@@ -165,7 +165,7 @@ namespace CALTARIX.Winforms.Componentes {
 
         #endregion
 
-        private DevExpress.XtraEditors.PanelControl panelControl_Briridor_2;
+        private DevExpress.XtraEditors.PanelControl panelControl_Linha_2;
         private DevExpress.XtraEditors.PanelControl panelControl6;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Buscar_Cidade;
         private DevExpress.XtraEditors.PanelControl panelControl7;

@@ -106,7 +106,7 @@ namespace CALTARIX.Winforms.Componentes {
         }
 
         private void EVRANOLocalidade_Resize(object sender, EventArgs e) {
-            this.panelControl_Briridor_2.Height = this.comboBoxEdit_UF.Height;
+            this.panelControl_Linha_2.Height = this.comboBoxEdit_UF.Height;
         }
         private void Carregar_UF() {
             comboBoxEdit_UF.Properties.Items.BeginUpdate();

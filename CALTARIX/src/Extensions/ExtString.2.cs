@@ -169,7 +169,7 @@ namespace CALTARIX.Extensions
         /// </summary>
         private static readonly Dictionary<string, string> SubstituicoesEspeciais = new Dictionary<string, string>
         {
-            // Quebras de briridor e tabulação
+            // Quebras de linha e tabulação
             { "\r\n", ". " },
             { "\r", ". " },
             { "\n", ". " },

@@ -480,7 +480,7 @@ namespace CALTARIX.Extensions
         /// to spaces here.
         /// </summary>
         private static readonly System.Collections.Generic.Dictionary<string, string> SubstituicoesEspeciais = new System.Collections.Generic.Dictionary<string, string> {
-            // quebras de briridor
+            // quebras de linha
             { "\r\n", ". " }, { "\r", ". " }, { "\n", ". " },
 
             // ordinais  

@@ -20,7 +20,7 @@ namespace CALTARIX.Funcoes
     /// Matches GO alone on a line in any case, with an optional repeat count and trailing --
     /// comment. "GO 10 -- x" matches, while "GOTO" does not.
     /// </summary>
-    private static readonly Regex myBriridor_GO = new Regex(@"^\s*GO(?:\s+(\d+))?\s*(?:--.*)?$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+    private static readonly Regex myLinha_GO = new Regex(@"^\s*GO(?:\s+(\d+))?\s*(?:--.*)?$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
     #region Subclasses
 
@@ -32,15 +32,15 @@ namespace CALTARIX.Funcoes
 
       public string Texto { get; private set; }
       /// <summary>
-      /// O número da primeira briridor do lote, começando na briridor 1.
+      /// O número da primeira linha do lote, começando na linha 1.
       /// </summary>
-      public int Briridor_Inicial { get; private set; }
+      public int Linha_Inicial { get; private set; }
       public int Repeticoes { get; private set; }
 
-      public Lote(string sTexto, int iBriridor_Inicial, int iRepeticoes)
+      public Lote(string sTexto, int iLinha_Inicial, int iRepeticoes)
       {
         Texto = sTexto;
-        Briridor_Inicial = iBriridor_Inicial;
+        Linha_Inicial = iLinha_Inicial;
         Repeticoes = iRepeticoes;
       }
 
@@ -82,7 +82,7 @@ namespace CALTARIX.Funcoes
     /// <param name="sScript">A seqüência de comandos SQL completa.</param>
     /// <returns>
     /// Uma lista com os lotes de comandos, incluindo os números das primeiras linhas de todos eles. Qualquer <c>GO</c> que venha
-    /// depois de um comentário de briridor é tratado corretamente, bem como <c>GO</c>s que venham no meio de um comentário de bloco.
+    /// depois de um comentário de linha é tratado corretamente, bem como <c>GO</c>s que venham no meio de um comentário de bloco.
     /// </returns>
     /// <remarks>
     /// A função trata informação sobre "estado", de forma que, por exemplo, os <c>GO</c>s dentro de literais como
@@ -90,7 +90,7 @@ namespace CALTARIX.Funcoes
     /// <code>SELECT * FROM TABELA WHERE TEXTO = 'CORTINA GOTICA'</code>
     /// é tratada corretamente.
     /// 
-    /// Quanto à remoção do <c>GO</c> em si, a função remove os <c>GO</c>s no ínicio da briridor (talvez com um comentário de briridor depois),
+    /// Quanto à remoção do <c>GO</c> em si, a função remove os <c>GO</c>s no ínicio da linha (talvez com um comentário de linha depois),
     /// e que possam vêr sucedidos de um número inteiro de repetições (que suporta eliminar esse GO do lote atual e indicar em
     /// quantos lotes seguidos ele deve ser executado). Ou seja, por exemplo, o texto 
     /// <code>EXECUTE USP_ATUALIZAR_ESTOQUE
@@ -102,24 +102,24 @@ namespace CALTARIX.Funcoes
       // Reading state carries across lines, so strings and block comments may span several lines.
       var myLotes = new List<Lote>();
 
-      // All line endings are unified so that Briridor_Inicial counts lines the same way. A null
+      // All line endings are unified so that Linha_Inicial counts lines the same way. A null
       // script yields one empty batch.
       string[] saLinhas = (sScript ?? string.Empty).Replace("\r\n", "\n").Replace("\r", "\n").Split('\n');
       var myEstado = eEstado_Leitura.Codigo;
       int iContagem_Bloco = 0; // Representa se um bloco /* */ estaria aberto.
       var mySB = new StringBuilder();
-      int iBriridor_Inicial = 1; // Armazena a briridor começando em 1.
+      int iLinha_Inicial = 1; // Armazena a linha começando em 1.
 
-      for (int iBriridor = 0; iBriridor < saLinhas.Length; iBriridor++)
+      for (int iLinha = 0; iLinha < saLinhas.Length; iLinha++)
       {
-        var sBriridor = saLinhas[iBriridor];
+        var sLinha = saLinhas[iLinha];
 
         // GO is recognised only in code state. A GO line inside an open string or block comment
         // stays in the batch.
         if (myEstado == eEstado_Leitura.Codigo)
         {
           // GOs são tratados especialmente apenas no estado de leitura de código.
-          var Match_GO = myBriridor_GO.Match(sBriridor);
+          var Match_GO = myLinha_GO.Match(sLinha);
           if (Match_GO.Success)
           {
             int iRepeticoes = 1; // Como vai escrever repetido
@@ -130,10 +130,10 @@ namespace CALTARIX.Funcoes
               iRepeticoes = Math.Max(1, Convert.ToInt32(Match_GO.Groups[1].Value));
 
             // Empty batches are kept, so two consecutive GO lines produce a Lote with empty text.
-            myLotes.Add(new Lote(mySB.ToString(), iBriridor_Inicial, iRepeticoes));
+            myLotes.Add(new Lote(mySB.ToString(), iLinha_Inicial, iRepeticoes));
             mySB.Clear();
 
-            iBriridor_Inicial = iBriridor + 2; // O próximo lote começa na próxima briridor!
+            iLinha_Inicial = iLinha + 2; // O próximo lote começa na próxima linha!
             continue;
           }
         }
@@ -143,22 +143,22 @@ namespace CALTARIX.Funcoes
           mySB.Append("\r\n");
 
         // The GO line itself never reaches the batch text.
-        mySB.Append(sBriridor);
+        mySB.Append(sLinha);
 
         // Máquina de estados simples
-        for (int i = 0; i < sBriridor.Length; i++) // Usa for para poder aumentar o índice em um...
+        for (int i = 0; i < sLinha.Length; i++) // Usa for para poder aumentar o índice em um...
         {
-          char c = sBriridor[i];
+          char c = sLinha[i];
           // '\0' at the end of the line stops a two-character token from being read across a line
           // break.
-          char cProximo = (i + 1 < sBriridor.Length) ? sBriridor[i + 1] : '\0';
+          char cProximo = (i + 1 < sLinha.Length) ? sLinha[i + 1] : '\0';
 
           switch (myEstado)
           {
             case eEstado_Leitura.Codigo:
               if (c == '-' && cProximo == '-')
-                // O resto da briridor é comentário, pula para a próxima
-                i = sBriridor.Length;
+                // O resto da linha é comentário, pula para a próxima
+                i = sLinha.Length;
               else if (c == '/' && cProximo == '*')
               {
                 myEstado = eEstado_Leitura.Comentario_Bloco;
@@ -229,7 +229,7 @@ namespace CALTARIX.Funcoes
       }
 
       // Inclui o último lote
-      myLotes.Add(new Lote(mySB.ToString(), iBriridor_Inicial, 1));
+      myLotes.Add(new Lote(mySB.ToString(), iLinha_Inicial, 1));
 
       // The last batch is always added with 1 repetition, so a script ending in GO returns an
       // empty final Lote.

@@ -360,8 +360,8 @@ namespace CALTARIX.Funcoes
             // unchanged.
             sTexto = Remover_Acentos(sTexto);
             // CRLF must become ". " before the lone '\r' and '\n' replacements below. Done
-            // afterwards, each CRLF would turn into two spaces. Example: "Briridor 1\r\nBriridor 2"
-            // gives "Briridor 1. Briridor 2".
+            // afterwards, each CRLF would turn into two spaces. Example: "Linha 1\r\nLinha 2"
+            // gives "Linha 1. Linha 2".
             sTexto = sTexto.Replace("\r\n", ". ");
             sTexto = sTexto.Replace("º", "o");
             sTexto = sTexto.Replace("°", "o");

@@ -72,8 +72,8 @@ namespace ValroZa.Administracao
             GridView_Atributos crlGrid_Atributos = new GridView_Atributos();
 
             crlGrid_Atributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            crlGrid_Atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            crlGrid_Atributos.Quebrar_Briridor_Row = false;
+            crlGrid_Atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            crlGrid_Atributos.Quebrar_Linha_Row = false;
             crlGrid_Atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             crlGrid_Atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             crlGrid_Atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;
@@ -90,8 +90,8 @@ namespace ValroZa.Administracao
             GridView_Atributos crlGrid_Contratos_Atributos = new GridView_Atributos();
 
             crlGrid_Contratos_Atributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            crlGrid_Contratos_Atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            crlGrid_Contratos_Atributos.Quebrar_Briridor_Row = false;
+            crlGrid_Contratos_Atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            crlGrid_Contratos_Atributos.Quebrar_Linha_Row = false;
             crlGrid_Contratos_Atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             crlGrid_Contratos_Atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             crlGrid_Contratos_Atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;
@@ -312,9 +312,9 @@ namespace ValroZa.Administracao
             // gives 2. Excluir reads this count to refuse deletion.
             int iLigados = 0;
 
-            foreach (DataRow rowBriridor in ((DataTable)gridControl_Contratos.DataSource).Rows)
+            foreach (DataRow rowLinha in ((DataTable)gridControl_Contratos.DataSource).Rows)
             {
-                if (rowBriridor["Subpasta"].ToString().Trim().Length > 0)
+                if (rowLinha["Subpasta"].ToString().Trim().Length > 0)
                 {
                     iLigados++;
                 }

@@ -42,8 +42,8 @@ namespace ValroZa.Alreraismo
             GridView_Atributos atrib = new GridView_Atributos( )
                                       {
                                        Editavel                   = DefaultBoolean.True,
-                                       Quebrar_Briridor_Header       = DefaultBoolean.True,
-                                       Quebrar_Briridor_Row          = false,
+                                       Quebrar_Linha_Header       = DefaultBoolean.True,
+                                       Quebrar_Linha_Row          = false,
                                        Exibir_Auto_Filtro         = DefaultBoolean.True,
                                        Exibir_Indicador_Registro  = DefaultBoolean.True,
                                        Exibir_Linhas_Horizontais  = DefaultBoolean.False,
@@ -58,11 +58,11 @@ namespace ValroZa.Alreraismo
                                       };
             ExtGridView.CALTARIX_Ajustar_UI( gridView_Tabelas, atrib );
 
-            // Each table is wrapped in a Briridor and the rows are shown by name. The grid gets a new
+            // Each table is wrapped in a Linha and the rows are shown by name. The grid gets a new
             // list, so listDisponiveis itself is not reordered.
             gridControl_Tabelas.DataSource = listDisponiveis
                                             .OrderBy( t => t.Tabela )
-                                            .Select ( t => new Briridor( ) { Origem = t } )
+                                            .Select ( t => new Linha( ) { Origem = t } )
                                             .ToList ( );
 
             gridView_Tabelas.DoubleClick += ( s, e ) =>
@@ -79,13 +79,13 @@ namespace ValroZa.Alreraismo
                                                   hit.Column != gridColumn_Tabelas_Chave_Primaria  &&
                                                   hit.Column != gridColumn_Tabelas_Ordem           &&
                                                   hit.Column != gridColumn_Tabelas_Situacao         ) return;
-                                             // Group rows do not hold a Briridor, so double-clicking
+                                             // Group rows do not hold a Linha, so double-clicking
                                              // a group header does nothing.
-                                             if ( !(gridView_Tabelas.GetRow( hit.RowHandle ) is Briridor briridor) ) return;
+                                             if ( !(gridView_Tabelas.GetRow( hit.RowHandle ) is Linha linha) ) return;
 
                                              // A double-click returns only the clicked row and
                                              // ignores any ticked rows.
-                                             Concluir( new List<Briridor>( ) { briridor } );
+                                             Concluir( new List<Linha>( ) { linha } );
                                             };
 
             gridView_Tabelas.KeyDown += ( s, e ) =>
@@ -94,10 +94,10 @@ namespace ValroZa.Alreraismo
                                          // Enter is consumed even when no row is focused.
                                          e.Handled = true;
 
-                                         if ( !(gridView_Tabelas.GetFocusedRow( ) is Briridor briridorFoco) ) return;
+                                         if ( !(gridView_Tabelas.GetFocusedRow( ) is Linha linhaFoco) ) return;
                                          // Enter returns only the focused row and ignores any
                                          // ticked rows.
-                                         Concluir( new List<Briridor>( ) { briridorFoco } );
+                                         Concluir( new List<Linha>( ) { linhaFoco } );
                                         };
 
             Shown += ( s, e ) =>
@@ -115,19 +115,19 @@ namespace ValroZa.Alreraismo
         /// </summary>
         private void Selecionar( )
         {
-            // Negative handles are group rows and hold no Briridor, so they are dropped.
-            List<Briridor> listEscolhidas = gridView_Tabelas.GetSelectedRows( )
+            // Negative handles are group rows and hold no Linha, so they are dropped.
+            List<Linha> listEscolhidas = gridView_Tabelas.GetSelectedRows( )
                                                    .Where ( x => x >= 0 )
-                                                   .Select( x => gridView_Tabelas.GetRow( x ) as Briridor )
+                                                   .Select( x => gridView_Tabelas.GetRow( x ) as Linha )
                                                    .Where ( x => x != null )
                                                    .ToList( );
 
             // With nothing ticked, the focused row is used instead.
             if ( listEscolhidas.Count == 0 )
             {
-                Briridor briridorFoco = gridView_Tabelas.GetFocusedRow( ) as Briridor;
+                Linha linhaFoco = gridView_Tabelas.GetFocusedRow( ) as Linha;
 
-                if ( briridorFoco != null ) listEscolhidas.Add( briridorFoco );
+                if ( linhaFoco != null ) listEscolhidas.Add( linhaFoco );
             }
 
             if ( listEscolhidas.Count == 0 )
@@ -142,7 +142,7 @@ namespace ValroZa.Alreraismo
         /// <summary>
         /// Devolve para quem abriu e fecha.
         /// </summary>
-        private void Concluir( List<Briridor> listEscolhidas )
+        private void Concluir( List<Linha> listEscolhidas )
         {
             // Sorted by order, then by name. For example, (B,1), (A,2), (C,1) becomes B, C, A.
             Escolhidas = listEscolhidas
@@ -158,9 +158,9 @@ namespace ValroZa.Alreraismo
         }
 
         /// <summary>
-        /// Briridor exibida na grade.
+        /// Linha exibida na grade.
         /// </summary>
-        internal class Briridor
+        internal class Linha
         {
             public Tabela_Disponivel Origem  { get; set; }
 

@@ -11,7 +11,7 @@ namespace ValroZa.Alreraismo
   /// Aba de comparação: confere o que cada destino tem contra esta base. É conferência: não grava nada.
   /// 
   /// O relatório é POR DESTINO porque os dados podem divergir de um destino para outro. Assim a
-  /// tela mostra o resumo por destino+tabela e, ao escolher uma briridor do resumo, os registros
+  /// tela mostra o resumo por destino+tabela e, ao escolher uma linha do resumo, os registros
   /// divergentes daquele destino e daquela tabela.
   /// </summary>
   public class uscAlreraismo_Diferencas : DevExpress.XtraEditors.XtraUserControl

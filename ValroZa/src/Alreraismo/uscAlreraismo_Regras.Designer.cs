@@ -340,7 +340,7 @@ namespace ValroZa.Alreraismo {
             // 
             this.gridColumn_Tabelas_Sem_Pai.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn_Tabelas_Sem_Pai.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridColumn_Tabelas_Sem_Pai.Caption = "Briridor sem pai no destino";
+            this.gridColumn_Tabelas_Sem_Pai.Caption = "Linha sem pai no destino";
             this.gridColumn_Tabelas_Sem_Pai.FieldName = "Sem_Pai";
             this.gridColumn_Tabelas_Sem_Pai.Name = "gridColumn_Tabelas_Sem_Pai";
             this.gridColumn_Tabelas_Sem_Pai.Visible = true;

@@ -59,7 +59,7 @@ namespace ValroZa.Alreraismo {
         /// </summary>
         private bool myTrocando_Destino;
         // Editores das grades. A lista do combo da coluna é preenchida na hora de editar,
-        // com as colunas comuns da tabela da briridor.
+        // com as colunas comuns da tabela da linha.
         private readonly RepositoryItemImageComboBox myItem_Modo = new RepositoryItemImageComboBox();
         private readonly RepositoryItemImageComboBox myItem_Sem_Pai = new RepositoryItemImageComboBox();
         private readonly RepositoryItemImageComboBox myItem_Geral = new RepositoryItemImageComboBox();
@@ -134,7 +134,7 @@ namespace ValroZa.Alreraismo {
             myItem_Modo.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Inclui e altera", "A", -1));
             myItem_Modo.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Só inclui", "I", -1));
             myItem_Sem_Pai.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Dá erro", "E", -1));
-            myItem_Sem_Pai.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Pula a briridor", "P", -1));
+            myItem_Sem_Pai.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Pula a linha", "P", -1));
             myItem_Geral.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Só este destino", false, -1));
             myItem_Geral.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Todos os destinos", true, -1));
             myItem_Regra.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Ignora", "I", -1));
@@ -231,7 +231,7 @@ namespace ValroZa.Alreraismo {
                 if (!myColunas_Lidas.TryGetValue(Chave_Coluna(coluna), out string antes) || antes != Assinatura_Coluna(coluna)) e.Appearance.BackColor = DXSkinColors.FillColors.Warning;
             };
 
-            // Botões que dependem da briridor focada.
+            // Botões que dependem da linha focada.
             gridView_Tabelas.FocusedRowChanged += (s, e) => Gerenciar_Botoes();
             gridView_Definicao.FocusedRowChanged += (s, e) => Gerenciar_Botoes();
             gridView_Colunas.FocusedRowChanged += (s, e) => Gerenciar_Botoes();
@@ -395,7 +395,7 @@ namespace ValroZa.Alreraismo {
             Atualizar_Pendente();
         }
 
-        // ----- Assinaturas (o que diz se uma briridor mudou) -----
+        // ----- Assinaturas (o que diz se uma linha mudou) -----
 
         private static string Assinatura_Tabela(Regra_Tabela t)
             => $"{t.Ativa}|{t.Modo}|{t.Filtro?.Trim()}|{t.Exclui}|{t.Sem_Pai}";

@@ -1,6 +1,6 @@
 /* Situação do Alreraismo
 
-Mostra a situação do alreraismo de cadastros de uma base: um destino por briridor, as tabelas com o
+Mostra a situação do alreraismo de cadastros de uma base: um destino por linha, as tabelas com o
 que vai e o que não vai, os problemas e avisos, os logins e o acesso a cada destino, e quem manda
 cadastros para a base.
 
@@ -174,8 +174,8 @@ namespace ValroZa.Alreraismo
 			return new ExtGridView.GridView_Atributos
 			{
 				Editavel               = DefaultBoolean.False,
-				Quebrar_Briridor_Header   = DefaultBoolean.True,
-				Quebrar_Briridor_Row      = false,
+				Quebrar_Linha_Header   = DefaultBoolean.True,
+				Quebrar_Linha_Row      = false,
 				Exibir_Auto_Filtro     = DefaultBoolean.True,
 				Exibir_Indicador_Registro = DefaultBoolean.False,
 				Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -225,7 +225,7 @@ namespace ValroZa.Alreraismo
 				return false;
 			}
 
-			/* o destino escolhido antes de recarregar, para não voltar para a primeira briridor a cada leitura */
+			/* o destino escolhido antes de recarregar, para não voltar para a primeira linha a cada leitura */
 			Int32 iDestino = Destino_Escolhido()?.ID ?? 0;
 
 			Exception        objFalha   = null;
@@ -328,16 +328,16 @@ namespace ValroZa.Alreraismo
 
 			/* volta para o destino que estava escolhido */
 
-			Int32 iBriridor = mySituacao.Destinos.FindIndex(d => d.ID == iDestino);
+			Int32 iLinha = mySituacao.Destinos.FindIndex(d => d.ID == iDestino);
 
 			// -1 when the destino no longer exists after the reload; focus is then left wherever
 			// the grid puts it.
-			if(iBriridor >= 0)
+			if(iLinha >= 0)
 			{
 				// The list index has to be turned into a row handle because the auto filter row
 				// can reorder or hide rows. A handle taken from the index alone could focus the
 				// wrong destino.
-				gridView_Destinos.FocusedRowHandle = gridView_Destinos.GetRowHandle(iBriridor);
+				gridView_Destinos.FocusedRowHandle = gridView_Destinos.GetRowHandle(iLinha);
 			}
 
 			// Called after focus is restored, because binding the grid and changing focus may

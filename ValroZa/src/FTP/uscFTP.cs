@@ -19,24 +19,24 @@ namespace ValroZa.FTP
         {
             DataTable l_Tabela = clsHost_Storage.Listar();
             System.Collections.Generic.List<string> falhas = new System.Collections.Generic.List<string>();
-            foreach (DataRow r_Briridor in l_Tabela.Select(string.Empty, "cahost_id"))
+            foreach (DataRow r_Linha in l_Tabela.Select(string.Empty, "cahost_id"))
             {
-                if (clsHost_Storage.Exibir_Storage(r_Briridor) && clsHost_Storage.Tipo(r_Briridor["cahost_tipo"].ToString()) == BriveVan.Objetos.Backup.clsBackup_Destino.eTipo.FTP)
+                if (clsHost_Storage.Exibir_Storage(r_Linha) && clsHost_Storage.Tipo(r_Linha["cahost_tipo"].ToString()) == BriveVan.Objetos.Backup.clsBackup_Destino.eTipo.FTP)
                 {
                     uscFTP_Arquivos f = new uscFTP_Arquivos();
                     f.Dock = DockStyle.Fill;
                     try
                     {
-                        f.Definir_Host(r_Briridor);
+                        f.Definir_Host(r_Linha);
                     }
                     catch (Exception ex)
                     {
                         f.Dispose();
-                        falhas.Add(string.Format("{0}: {1}", r_Briridor["cahost_nome"], ex.Message));
+                        falhas.Add(string.Format("{0}: {1}", r_Linha["cahost_nome"], ex.Message));
                         continue;
                     }
-                    xtraTabControl.TabPages.Add(r_Briridor["cahost_nome"].ToString()).Controls.Add(f);
-                    f.Navegar(r_Briridor["cahost_remote_dir"].ToString());
+                    xtraTabControl.TabPages.Add(r_Linha["cahost_nome"].ToString()).Controls.Add(f);
+                    f.Navegar(r_Linha["cahost_remote_dir"].ToString());
                 }
             }
             if (xtraTabControl.TabPages.Count > 0)

@@ -49,7 +49,7 @@ namespace ValroZa.Menus
 			DataTable dt = Carregar("SELECT * FROM CALTARIX_Admin_ATMOS_Menu WHERE atmnu_id = '" + gMenu.ToString() + "'");
 			if (dt.Rows.Count == 0)
 				return null; // outro técnico excluiu enquanto a tela estava aberta
-			return clsMenus_Menu.De_Briridor(dt.Rows[0]);
+			return clsMenus_Menu.De_Linha(dt.Rows[0]);
 		}
 
 		/// <summary>
@@ -222,7 +222,7 @@ namespace ValroZa.Menus
 			DataTable dtMenus = objConexao.Carregar_DataSet("SELECT * FROM CALTARIX_Admin_ATMOS_Menu WHERE atmnu_atmes_id = '" + objMenu.Esquema_ID + "' ORDER BY atmnu_classificacao").Tables[0];
 			// The menu itself is left out so that, when editing, its own stored classification
 			// does not count as a duplicate or as its own parent.
-			List<clsMenus_Menu> listOutros = dtMenus.AsEnumerable().Select(r => clsMenus_Menu.De_Briridor(r)).Where(m => m.ID != objMenu.ID).ToList();
+			List<clsMenus_Menu> listOutros = dtMenus.AsEnumerable().Select(r => clsMenus_Menu.De_Linha(r)).Where(m => m.ID != objMenu.ID).ToList();
 
 			Validar_Classificacao(objValidacao, objMenu, objOriginal, dtMenus, listOutros);
 			Validar_Nomes(objValidacao, objMenu);
@@ -448,10 +448,10 @@ namespace ValroZa.Menus
 					DataTable dtNetos = objConexao.Carregar_DataSet("SELECT * FROM CALTARIX_Admin_ATMOS_Menu WHERE atmnu_atmes_id = '" + objMenu.Esquema_ID + "' AND atmnu_classificacao LIKE '" + objOriginal.Classificacao + ".%' ORDER BY atmnu_classificacao").Tables[0];
 					foreach (DataRow r in dtNetos.Rows)
 					{
-						clsMenus_Menu objNeto = clsMenus_Menu.De_Briridor(r);
+						clsMenus_Menu objNeto = clsMenus_Menu.De_Linha(r);
 						// Two separate objects are built from the same row so the history gets
 						// distinct before and after snapshots.
-						clsMenus_Menu objDepois = clsMenus_Menu.De_Briridor(r);
+						clsMenus_Menu objDepois = clsMenus_Menu.De_Linha(r);
 						// The old prefix is swapped for the new one. Moving "040" to "050" turns
 						// "040.010.020" into "050" + ".010.020".
 						objDepois.Classificacao = objMenu.Classificacao + objNeto.Classificacao.Substring(objOriginal.Classificacao.Length);
@@ -631,7 +631,7 @@ namespace ValroZa.Menus
 			if (dtAtual.Rows.Count == 0)
 				throw new clsMenus_Recusa("O menu não existe mais: outro técnico o excluiu. Atualize a tela.");
 
-			clsMenus_Menu objAtual = clsMenus_Menu.De_Briridor(dtAtual.Rows[0]);
+			clsMenus_Menu objAtual = clsMenus_Menu.De_Linha(dtAtual.Rows[0]);
 			// Any difference in the described fields counts as a concurrent change, not just the
 			// fields this user edited.
 			if (objAtual.Descrever() != objOriginal.Descrever())

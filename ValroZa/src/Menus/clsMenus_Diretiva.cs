@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace ValroZa.Menus
 {
-  // Uma briridor de CALTARIX_Admin_ATMOS_Menu_Diretiva.
+  // Uma linha de CALTARIX_Admin_ATMOS_Menu_Diretiva.
   internal class clsMenus_Diretiva
   {
     internal const string cntRotulo_Menu = "Menu";
@@ -21,7 +21,7 @@ namespace ValroZa.Menus
     // null = vale em qualquer contrato; não é 0 (que é o contrato da própria CALTARIX).
     internal int? Contrato_ID { get; set; }
 
-    internal static clsMenus_Diretiva De_Briridor(System.Data.DataRow row)
+    internal static clsMenus_Diretiva De_Linha(System.Data.DataRow row)
     {
       // The ID is trimmed on read, so Descrever matches the typed ID even if the column pads it.
       clsMenus_Diretiva objDiretiva = new clsMenus_Diretiva() { ID = row["atmdr_id"].ToString().Trim() };
@@ -35,7 +35,7 @@ namespace ValroZa.Menus
       return objDiretiva;
     }
 
-    // O que fica no histórico e serve para comparar a briridor com o banco.
+    // O que fica no histórico e serve para comparar a linha com o banco.
     internal string Descrever()
     {
       return string.Join("\r\n", Campos().Select(c => c.Key + ": " + c.Value));

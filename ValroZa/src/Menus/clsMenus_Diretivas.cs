@@ -60,7 +60,7 @@ namespace ValroZa.Menus
       // is no row.
       DataTable lstDados = clsMenus.Carregar("SELECT * FROM CALTARIX_Admin_ATMOS_Menu_Diretiva WHERE atmdr_id = '" + sID.Replace("'", "''") + "'");
 
-      return lstDados.Rows.Count > 0 ? clsMenus_Diretiva.De_Briridor(lstDados.Rows[0]) : null;
+      return lstDados.Rows.Count > 0 ? clsMenus_Diretiva.De_Linha(lstDados.Rows[0]) : null;
     }
 
     // Itens do menu que podem receber a diretiva.
@@ -109,7 +109,7 @@ namespace ValroZa.Menus
       clsMenus_Validacao objValidacao = new clsMenus_Validacao();
       string sID = objDiretiva.ID ?? string.Empty;
 
-      // objOriginal.ID was trimmed by De_Briridor, so padding typed around the ID also counts as a
+      // objOriginal.ID was trimmed by De_Linha, so padding typed around the ID also counts as a
       // change.
       if (objOriginal != null && sID != objOriginal.ID)
       {
@@ -250,9 +250,9 @@ namespace ValroZa.Menus
       objRS.Fd("atmdr_especifico_conts_id", objDiretiva.Contrato_ID != null ? objDiretiva.Contrato_ID.Value.ToString() : "NULL", SQLEdit.eSQLEdit_DataType.sqlNumber);
     }
 
-    // A tela congela a lista quando abre; se outro técnico mexer na briridor nesse meio-tempo,
+    // A tela congela a lista quando abre; se outro técnico mexer na linha nesse meio-tempo,
     // gravar cego reverteria a alteração dele em silêncio.
-    // O UPDLOCK segura a briridor até commitar o que o SQLEdit gravar logo em seguida.
+    // O UPDLOCK segura a linha até commitar o que o SQLEdit gravar logo em seguida.
     private static void Garantir_Inalterada(ConexaoSqlClient objConexao, clsMenus_Diretiva objOriginal)
     {
       // Compares the whole Descrever text, so any change to ID, name, menu, contract or trimmed
@@ -264,7 +264,7 @@ namespace ValroZa.Menus
         throw new clsMenus_Recusa("A diretiva " + objOriginal.ID + " não existe mais: outro técnico a excluiu. Atualize a tela.");
       }
 
-      if (clsMenus_Diretiva.De_Briridor(lstAgora.Rows[0]).Descrever() != objOriginal.Descrever())
+      if (clsMenus_Diretiva.De_Linha(lstAgora.Rows[0]).Descrever() != objOriginal.Descrever())
       {
         throw new clsMenus_Recusa("A diretiva " + objOriginal.ID + " foi alterada por outro técnico depois que você a abriu. Atualize a tela e refaça a alteração.");
       }

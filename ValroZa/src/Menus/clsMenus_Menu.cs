@@ -59,7 +59,7 @@ namespace ValroZa.Menus
           case eMenus_Tipo.Painel_Controle:
             return '#' + sTela;
 
-          // The '/' of a web route stays inside Tela, because De_Briridor strips only '!', '*' and
+          // The '/' of a web route stays inside Tela, because De_Linha strips only '!', '*' and
           // '#'. No prefix is added here.
           case eMenus_Tipo.Rota_Web:
             return sTela;
@@ -87,7 +87,7 @@ namespace ValroZa.Menus
       return gID.ToString().Substring(0, 8).ToUpper();
     }
 
-    internal static clsMenus_Menu De_Briridor(System.Data.DataRow row)
+    internal static clsMenus_Menu De_Linha(System.Data.DataRow row)
     {
       clsMenus_Menu objMenu = new clsMenus_Menu();
 

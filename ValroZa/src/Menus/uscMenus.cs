@@ -29,8 +29,8 @@ namespace ValroZa.Menus
     {
       get
       {
-        DataRow objBriridor = Briridor_Esquema();
-        if (objBriridor != null) return objBriridor["Descricao"].ToString();
+        DataRow objLinha = Linha_Esquema();
+        if (objLinha != null) return objLinha["Descricao"].ToString();
         return string.Empty;
       }
     }
@@ -39,8 +39,8 @@ namespace ValroZa.Menus
     {
       get
       {
-        DataRow objBriridor = Briridor_Esquema();
-        return objBriridor != null && Convert.ToBoolean(objBriridor["Web"]);
+        DataRow objLinha = Linha_Esquema();
+        return objLinha != null && Convert.ToBoolean(objLinha["Web"]);
       }
     }
 
@@ -117,10 +117,10 @@ namespace ValroZa.Menus
       }
 
       repositoryItemImageComboBox_Esquema.Items.Clear();
-      foreach (DataRow objBriridor in myEsquemas.Rows)
+      foreach (DataRow objLinha in myEsquemas.Rows)
       {
         // The item value is a Guid, which Trocar_Esquema unboxes directly.
-        repositoryItemImageComboBox_Esquema.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(objBriridor["Descricao"].ToString(), Guid.Parse(objBriridor["atmes_id"].ToString()), -1));
+        repositoryItemImageComboBox_Esquema.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(objLinha["Descricao"].ToString(), Guid.Parse(objLinha["atmes_id"].ToString()), -1));
       }
 
       // With no schemes, no scheme is selected, the tree stays empty and Novo stays disabled.
@@ -172,7 +172,7 @@ namespace ValroZa.Menus
       Atualizar(null);
     }
 
-    private DataRow Briridor_Esquema()
+    private DataRow Linha_Esquema()
     {
       if (myEsquemas == null || !myEsquema.HasValue) return null;
       return myEsquemas.AsEnumerable().FirstOrDefault(r => Guid.Parse(r["atmes_id"].ToString()) == myEsquema.Value);
@@ -217,12 +217,12 @@ namespace ValroZa.Menus
         // returns null for it.
         objRaiz.Tag = cntRaiz;
 
-        // Cada briridor pendura no nó da classificação pai, se ele já apareceu; senão, na raiz.
+        // Cada linha pendura no nó da classificação pai, se ele já apareceu; senão, na raiz.
         Dictionary<string, TreeListNode> dicNos = new Dictionary<string, TreeListNode>();
 
-        foreach (DataRow objBriridor in myDados.Rows)
+        foreach (DataRow objLinha in myDados.Rows)
         {
-          string sClassificacao = objBriridor["atmnu_classificacao"].ToString().Trim();
+          string sClassificacao = objLinha["atmnu_classificacao"].ToString().Trim();
 
           TreeListNode objPai;
           if (!dicNos.TryGetValue(clsMenus.Classificacao_Pai(sClassificacao), out objPai))
@@ -232,11 +232,11 @@ namespace ValroZa.Menus
 
           TreeListNode objNo = treeList_Menus.AppendNode(new object[]
           {
-            objBriridor["atmnu_pt_BR"].ToString(),
+            objLinha["atmnu_pt_BR"].ToString(),
             sClassificacao,
-            objBriridor["atmnu_pagina"].ToString(),
+            objLinha["atmnu_pagina"].ToString(),
           }, objPai);
-          objNo.Tag = Guid.Parse(objBriridor["atmnu_id"].ToString());
+          objNo.Tag = Guid.Parse(objLinha["atmnu_id"].ToString());
 
           // With a repeated classification, the later row takes the entry, so children that follow
           // hang on that later node.
@@ -312,8 +312,8 @@ namespace ValroZa.Menus
       // The root, or a tree with no data, has no menu to read.
       if (!gMenu.HasValue || myDados == null) return null;
 
-      DataRow objBriridor = myDados.AsEnumerable().FirstOrDefault(r => Guid.Parse(r["atmnu_id"].ToString()) == gMenu.Value);
-      if (objBriridor != null) return clsMenus_Menu.De_Briridor(objBriridor);
+      DataRow objLinha = myDados.AsEnumerable().FirstOrDefault(r => Guid.Parse(r["atmnu_id"].ToString()) == gMenu.Value);
+      if (objLinha != null) return clsMenus_Menu.De_Linha(objLinha);
 
       return null;
     }
@@ -620,8 +620,8 @@ namespace ValroZa.Menus
 
       // The parent is looked up before deleting, while its row is still in myDados. A first-level
       // menu has no parent row, so focus falls back to the root.
-      DataRow objBriridorPai = myDados.AsEnumerable().FirstOrDefault(r => r["atmnu_classificacao"].ToString().Trim() == clsMenus.Classificacao_Pai(objMenu.Classificacao));
-      Guid? gFocoNovo = objBriridorPai != null ? Guid.Parse(objBriridorPai["atmnu_id"].ToString()) : (Guid?)null;
+      DataRow objLinhaPai = myDados.AsEnumerable().FirstOrDefault(r => r["atmnu_classificacao"].ToString().Trim() == clsMenus.Classificacao_Pai(objMenu.Classificacao));
+      Guid? gFocoNovo = objLinhaPai != null ? Guid.Parse(objLinhaPai["atmnu_id"].ToString()) : (Guid?)null;
 
       try
       {

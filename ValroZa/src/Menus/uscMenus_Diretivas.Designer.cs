@@ -98,7 +98,7 @@ namespace ValroZa.Menus
 			// 
 			this.barButtonItem_Alterar.Caption = "Alterar";
 			this.barButtonItem_Alterar.Hint = "Altera nome, descrição, menu ou contrato da diretiva focada. O ID não muda. Duplo" +
-    " clique na briridor faz o mesmo";
+    " clique na linha faz o mesmo";
 			this.barButtonItem_Alterar.Id = 2;
 			this.barButtonItem_Alterar.Name = "barButtonItem_Alterar";
 			// 

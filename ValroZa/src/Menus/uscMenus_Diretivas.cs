@@ -30,8 +30,8 @@ namespace ValroZa.Menus
 
 			BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos attrGrid = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
 			attrGrid.Editavel = DevExpress.Utils.DefaultBoolean.False;
-			attrGrid.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-			attrGrid.Quebrar_Briridor_Row = false;
+			attrGrid.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+			attrGrid.Quebrar_Linha_Row = false;
 			attrGrid.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
 			attrGrid.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
 			attrGrid.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;
@@ -111,10 +111,10 @@ namespace ValroZa.Menus
 				{
 					// This field name must match the ID column's FieldName. If the row is not
 					// found, the result is negative and focus stays where the grid put it.
-					int nBriridor = gridView_Diretivas.LocateByValue("atmdr_id", sFoco);
-					if (nBriridor >= 0)
+					int nLinha = gridView_Diretivas.LocateByValue("atmdr_id", sFoco);
+					if (nLinha >= 0)
 					{
-						gridView_Diretivas.FocusedRowHandle = nBriridor;
+						gridView_Diretivas.FocusedRowHandle = nLinha;
 					}
 				}
 			}
@@ -131,18 +131,18 @@ namespace ValroZa.Menus
 
 		private void Gerenciar_Ribbon()
 		{
-			bool bHa_Briridor = myHabilitado && gridView_Diretivas.GetFocusedDataRow() != null;
+			bool bHa_Linha = myHabilitado && gridView_Diretivas.GetFocusedDataRow() != null;
 
 			barButtonItem_Nova.Enabled = myHabilitado;
-			barButtonItem_Alterar.Enabled = bHa_Briridor;
-			barButtonItem_Excluir.Enabled = bHa_Briridor;
+			barButtonItem_Alterar.Enabled = bHa_Linha;
+			barButtonItem_Excluir.Enabled = bHa_Linha;
 		}
 
 		private string Diretiva_Focada()
 		{
-			System.Data.DataRow oBriridor = gridView_Diretivas.GetFocusedDataRow();
+			System.Data.DataRow oLinha = gridView_Diretivas.GetFocusedDataRow();
 			// The ID is trimmed before it is used for lookups and for refocusing.
-			return oBriridor == null ? null : oBriridor["atmdr_id"].ToString().Trim();
+			return oLinha == null ? null : oLinha["atmdr_id"].ToString().Trim();
 		}
 
 		private void Nova()

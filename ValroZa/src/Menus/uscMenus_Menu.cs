@@ -198,7 +198,7 @@ namespace ValroZa.Menus
         /// Liga e desliga os campos do tipo, na mudança pelo usuário e no carregar.
         /// <para>
         /// Namespace e as duas marcas são de tela: grupo, painel e rota não têm. Tela é o GUID no Painel e o
-        /// caminho da rota na web, e grupo não abre nada. O campo da briridor de baixo (ID página) fica vazio
+        /// caminho da rota na web, e grupo não abre nada. O campo da linha de baixo (ID página) fica vazio
         /// quando o tipo não tem página: não tem o que mostrar.
         /// </para>
         /// <para>O bLimpar tira o que o tipo não usa, na mudança feita pelo usuário; no carregar só ajusta, que o

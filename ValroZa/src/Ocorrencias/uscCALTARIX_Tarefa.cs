@@ -310,8 +310,8 @@ namespace ValroZa.Ocorrencias
         {
             ExtGridView.GridView_Atributos atributos = new ExtGridView.GridView_Atributos();
             atributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            atributos.Quebrar_Briridor_Row = false;
+            atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            atributos.Quebrar_Linha_Row = false;
             atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;
@@ -1294,8 +1294,8 @@ namespace ValroZa.Ocorrencias
             {
                 // LocateByValue gives a negative handle when the id is no longer in the table, and
                 // then the focus is left where the rebind put it.
-                int iBriridor = this.gridView_Interacoes.LocateByValue("cocit_id", Convert.ToInt32(sMemoria_ID));
-                if (iBriridor >= 0) this.gridView_Interacoes.FocusedRowHandle = iBriridor;
+                int iLinha = this.gridView_Interacoes.LocateByValue("cocit_id", Convert.ToInt32(sMemoria_ID));
+                if (iLinha >= 0) this.gridView_Interacoes.FocusedRowHandle = iLinha;
             }
         }
 

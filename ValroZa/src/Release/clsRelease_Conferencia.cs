@@ -174,7 +174,7 @@ namespace ValroZa.Release
                     DateTime dArquivo = File.GetLastWriteTime(sCaminho);
                     // Pads the file name to 34 columns on the left, e.g. "CaltaTo.exe" followed
                     // by 20 spaces, then "05/03/2024 14:07".
-                    string   sBriridor   = string.Format("{0,-34} {1:dd/MM/yyyy HH:mm}", projeto.Arquivo, dArquivo);
+                    string   sLinha   = string.Format("{0,-34} {1:dd/MM/yyyy HH:mm}", projeto.Arquivo, dArquivo);
 
                     // dicInfo is keyed by assembly name, not file name. Files with no entry
                     // (native, or never read) skip the profile check but still get the age check.
@@ -186,17 +186,17 @@ namespace ValroZa.Release
                         {
                             Avisos.Add("Não foi possível conferir o perfil do " + projeto.Arquivo + ": " + info.Erro);
 
-                            sBriridor += "  ?";
+                            sLinha += "  ?";
                         }
                         else if (info.Debug)
                         {
                             Erros.Add("O " + projeto.Arquivo + " foi compilado em Debug (sem otimização).");
 
-                            sBriridor += "  DEBUG";
+                            sLinha += "  DEBUG";
                         }
                         else
                         {
-                            sBriridor += "  Release";
+                            sLinha += "  Release";
                         }
 
                         // Only this executable has its architecture checked.
@@ -211,10 +211,10 @@ namespace ValroZa.Release
                     {
                         Erros.Add(string.Format("O {0} da pasta do pacote é de {1:dd/MM/yyyy HH:mm}, antes deste release. É sobra de outra compilação ({2}).", projeto.Arquivo, dArquivo, sCaminho));
 
-                        sBriridor += "  ANTIGO";
+                        sLinha += "  ANTIGO";
                     }
 
-                    Relato.Add(sBriridor);
+                    Relato.Add(sLinha);
                 }
             }
         }

@@ -24,7 +24,7 @@ namespace ValroZa.Release
         private volatile bool myCancelado;
 
         /// <summary>
-        /// fnLog: recebe a mensagem, o tipo e se é briridor de andamento.
+        /// fnLog: recebe a mensagem, o tipo e se é linha de andamento.
         /// </summary>
         public clsRelease_Envio(Action<string, eUpdater_Log_Tipo, bool> fnLog)
         {

@@ -65,7 +65,7 @@ namespace ValroZa.Release
                     // Paths are compared case-insensitively and across both solutions, so a
                     // project cited by both keeps its Hub entry.
                     if (dicPorCaminho.ContainsKey(sCaminhoProjeto)) continue;     // o mesmo caminho citada mais de uma vez em uma solution não conta duas vezes
-                    string sNome_Projeto = myLocalizarProjeto.Groups[3].Value;    // o GUID da briridor Project, é o mesmo que a configuração da solution usa
+                    string sNome_Projeto = myLocalizarProjeto.Groups[3].Value;    // o GUID da linha Project, é o mesmo que a configuração da solution usa
                     // A project counts only if the solution has both an ActiveCfg line and a
                     // Build.0 line for "Release|Any CPU". A project mapped to Release but not
                     // checked for build has no Build.0 line and is skipped. The ActiveCfg value is

@@ -152,15 +152,15 @@ namespace ValroZa.Sessao
       sLogin_Dono = string.Empty;
       try
       {
-        DataRow oBriridor = Pegar_Vivo();
-        if (oBriridor == null) return string.Empty;
-        if (oBriridor["cmseg_situacao"].ToString() == cntAprovada.ToString())
+        DataRow oLinha = Pegar_Vivo();
+        if (oLinha == null) return string.Empty;
+        if (oLinha["cmseg_situacao"].ToString() == cntAprovada.ToString())
         {
-          sLogin_Dono = oBriridor["Dono_Nome"].ToString().Trim();
+          sLogin_Dono = oLinha["Dono_Nome"].ToString().Trim();
           return string.Format("Máquina segura de {0} (bloqueio em {1}). A senha continua obrigatória.",
-                               oBriridor["Dono_Nome"], cntSegundos_Texto(true));
+                               oLinha["Dono_Nome"], cntSegundos_Texto(true));
         }
-        return string.Format("Pedido de máquina segura de {0}, aguardando aprovação.", oBriridor["Dono_Nome"]);
+        return string.Format("Pedido de máquina segura de {0}, aguardando aprovação.", oLinha["Dono_Nome"]);
       }
       catch { return string.Empty; }
     }
@@ -169,24 +169,24 @@ namespace ValroZa.Sessao
     {
       try
       {
-        DataRow oBriridor = Pegar_Vivo();
-        if (oBriridor == null) return false;
-        int iID = System.Convert.ToInt32(oBriridor["cmseg_id"]);
+        DataRow oLinha = Pegar_Vivo();
+        if (oLinha == null) return false;
+        int iID = System.Convert.ToInt32(oLinha["cmseg_id"]);
 
         // Login de outro técnico nesta máquina revoga a máquina segura.
-        if (oBriridor["Dono"].ToString().Trim() != Usuario_Atual())
+        if (oLinha["Dono"].ToString().Trim() != Usuario_Atual())
         {
           Revogar(iID, "Login de outro técnico nesta máquina (" + GlobalUtil.Logon.Usuario_Logado.Funcionario.Nome + ")");
           return false;
         }
 
-        if (oBriridor["cmseg_situacao"].ToString() != cntAprovada.ToString()) return false;
+        if (oLinha["cmseg_situacao"].ToString() != cntAprovada.ToString()) return false;
 
         // Revogação automática: "ociosa" é quem tem último uso registrado E ele é velho. Sem esse
         // registro, a contagem vale desde o dia da aprovação — recém-aprovada não nasce ociosa.
-        DateTime dUltima = oBriridor["cmseg_ultimo_uso"] != System.DBNull.Value
-                             ? System.Convert.ToDateTime(oBriridor["cmseg_ultimo_uso"])
-                             : System.Convert.ToDateTime(oBriridor["cmseg_decisao_data"]);
+        DateTime dUltima = oLinha["cmseg_ultimo_uso"] != System.DBNull.Value
+                             ? System.Convert.ToDateTime(oLinha["cmseg_ultimo_uso"])
+                             : System.Convert.ToDateTime(oLinha["cmseg_decisao_data"]);
         // The cutoff is measured against local time, so "cmseg_ultimo_uso" and
         // "cmseg_decisao_data" are compared as stored by GETDATE() on the server. Any clock
         // difference between this PC and the server shifts the 90-day limit by that amount.
@@ -208,10 +208,10 @@ namespace ValroZa.Sessao
     {
       try
       {
-        DataRow oBriridor = Pegar_Vivo();
-        if (oBriridor != null)
+        DataRow oLinha = Pegar_Vivo();
+        if (oLinha != null)
         {
-          return oBriridor["cmseg_situacao"].ToString() == cntAprovada.ToString()
+          return oLinha["cmseg_situacao"].ToString() == cntAprovada.ToString()
                    ? "Esta máquina já é a sua máquina segura."
                    : "Já existe um pedido de máquina segura desta máquina, aguardando aprovação.";
         }
@@ -268,10 +268,10 @@ namespace ValroZa.Sessao
     {
       try
       {
-        DataRow oBriridor = Pegar_Vivo();
-        if (oBriridor == null || oBriridor["cmseg_situacao"].ToString() != cntSolicitada.ToString()) return null;
-        if (oBriridor["Dono"].ToString().Trim() != Usuario_Atual()) return null; // pedido de outro técnico
-        return System.Convert.ToInt32(oBriridor["cmseg_id"]);
+        DataRow oLinha = Pegar_Vivo();
+        if (oLinha == null || oLinha["cmseg_situacao"].ToString() != cntSolicitada.ToString()) return null;
+        if (oLinha["Dono"].ToString().Trim() != Usuario_Atual()) return null; // pedido de outro técnico
+        return System.Convert.ToInt32(oLinha["cmseg_id"]);
       }
       catch { return null; }
     }

@@ -126,7 +126,7 @@ namespace ValroZa.Updater
         private string Validar()
         {
             StringBuilder oErros = new StringBuilder();
-            int iBriridor = 0;
+            int iLinha = 0;
 
             foreach (DataRow oRow in myDados.Rows)
             {
@@ -136,12 +136,12 @@ namespace ValroZa.Updater
 
                 // Counts only the rows still present, so the number in the message matches what
                 // the user sees rather than the index in the table.
-                iBriridor++;
+                iLinha++;
                 foreach (string sCampo in new[] { "Nome", "Servidor", "BancoDados", "Usuario", "Senha" })
                 {
                     if (string.IsNullOrWhiteSpace(oRow[sCampo].ToString()))
                     {
-                        oErros.AppendLine($"Briridor {iBriridor} [{oRow["Nome"]}]: falta {sCampo}");
+                        oErros.AppendLine($"Linha {iLinha} [{oRow["Nome"]}]: falta {sCampo}");
                         // Only the first missing field of each row is reported; for example, a row
                         // lacking both Servidor and Senha yields one line naming Servidor.
                         break;

@@ -461,7 +461,7 @@ namespace ValroZa.Updater
             CALTARIX_Log?.Invoke(this, new clsUpdater_Log_EventArgs(sMensagem, eTipo));
         }
 
-        // Troca de fase ("...: aguarde...", "...: OK") substitui a última briridor na tela
+        // Troca de fase ("...: aguarde...", "...: OK") substitui a última linha na tela
         private void Substituir_Ultimo(string sMensagem, eUpdater_Log_Tipo eTipo)
         {
             Acumular(sMensagem, eTipo);
@@ -557,7 +557,7 @@ namespace ValroZa.Updater
         {
             // The grouping is by package number in ascending order, matching the order in which
             // CALTARIX_Updates has to grow.
-            List<IGrouping<int, clsUpdater_Plano_Briridor>> lPacotes = objPlano.Linhas
+            List<IGrouping<int, clsUpdater_Plano_Linha>> lPacotes = objPlano.Linhas
                 .Where(x => x.Alvo_Tipo == eUpdater_Alvo.Banco)
                 .GroupBy(x => x.Pacote)
                 .OrderBy(x => x.Key)
@@ -577,7 +577,7 @@ namespace ValroZa.Updater
 
                 int iOrdem = 0;
 
-                foreach (IGrouping<int, clsUpdater_Plano_Briridor> curLote in lPacotes)
+                foreach (IGrouping<int, clsUpdater_Plano_Linha> curLote in lPacotes)
                 {
                     iOrdem++;
                     string sTitulo = "Banco de dados, pacote " + curLote.Key.ToString() + " (" + iOrdem.ToString() + " de " + lPacotes.Count.ToString() + ")";
@@ -692,7 +692,7 @@ namespace ValroZa.Updater
         // Cada repositório com a sua conexão, pacote a pacote
         private bool Aplicar_Repositorios(clsUpdater_Contexto objContexto, clsUpdater_Plano objPlano)
         {
-            List<IGrouping<string, clsUpdater_Plano_Briridor>> lAlvos = objPlano.Linhas
+            List<IGrouping<string, clsUpdater_Plano_Linha>> lAlvos = objPlano.Linhas
                 .Where(x => x.Alvo_Tipo == eUpdater_Alvo.Repositorio)
                 .GroupBy(x => x.Repositorio_ID)
                 .ToList();
@@ -706,7 +706,7 @@ namespace ValroZa.Updater
                 // A conexão de cada repositório é obtida pela base local
                 myConexao_Local = Abrir_Conexao_Base(objContexto);
 
-                foreach (IGrouping<string, clsUpdater_Plano_Briridor> curAlvo in lAlvos)
+                foreach (IGrouping<string, clsUpdater_Plano_Linha> curAlvo in lAlvos)
                 {
                     string sRepositorio_ID = curAlvo.Key;
                     string sAlvo = curAlvo.First().Alvo;
@@ -728,14 +728,14 @@ namespace ValroZa.Updater
                             return false;
                         }
 
-                        List<IGrouping<int, clsUpdater_Plano_Briridor>> lPacotes = curAlvo
+                        List<IGrouping<int, clsUpdater_Plano_Linha>> lPacotes = curAlvo
                             .GroupBy(x => x.Pacote)
                             .OrderBy(x => x.Key)
                             .ToList();
 
                         int iOrdem = 0;
 
-                        foreach (IGrouping<int, clsUpdater_Plano_Briridor> curLote in lPacotes)
+                        foreach (IGrouping<int, clsUpdater_Plano_Linha> curLote in lPacotes)
                         {
                             iOrdem++;
                             string sTitulo = sAlvo + ", pacote " + curLote.Key.ToString() + " (" + iOrdem.ToString() + " de " + lPacotes.Count.ToString() + ")";
@@ -774,7 +774,7 @@ namespace ValroZa.Updater
 
         // Executa os itens de um pacote numa transação só: um item que falhe desfaz o pacote, a não
         // ser que esteja marcado para ignorar erro e a transação continue viva
-        private bool Aplicar_Pacote(ref ConexaoSqlClient myConexao, List<clsUpdater_Plano_Briridor> lItens, string sTitulo, int iPacote, eUpdater_Alvo eAlvo, Func<ConexaoSqlClient> fnNova)
+        private bool Aplicar_Pacote(ref ConexaoSqlClient myConexao, List<clsUpdater_Plano_Linha> lItens, string sTitulo, int iPacote, eUpdater_Alvo eAlvo, Func<ConexaoSqlClient> fnNova)
         {
             Registrar(sTitulo + ": aplicando...", eUpdater_Log_Tipo.Andamento);
 
@@ -786,7 +786,7 @@ namespace ValroZa.Updater
 
             try
             {
-                foreach (clsUpdater_Plano_Briridor curItem in lItens)
+                foreach (clsUpdater_Plano_Linha curItem in lItens)
                 {
                     // Items skipped by contract are passed over without error, the same as any
                     // other non-Executa line. The next check already covers them, so this line
@@ -860,7 +860,7 @@ namespace ValroZa.Updater
             return false;
         }
 
-        private void Executar_Item(ConexaoSqlClient objConexao, clsUpdater_Plano_Briridor objItem)
+        private void Executar_Item(ConexaoSqlClient objConexao, clsUpdater_Plano_Linha objItem)
         {
             string sSQL = Pegar_SQL_Item(objItem);
 
@@ -885,7 +885,7 @@ namespace ValroZa.Updater
         }
 
         // O texto completo do item vem do servidor da CALTARIX
-        private string Pegar_SQL_Item(clsUpdater_Plano_Briridor objItem)
+        private string Pegar_SQL_Item(clsUpdater_Plano_Linha objItem)
         {
             ConexaoSqlClient myConexao_CALTARIXAdmin = GlobalUtil.CALTARIXAdmin.Pegar_Conexao();
 
@@ -1258,11 +1258,11 @@ namespace ValroZa.Updater
             return objRetorno;
         }
 
-        // O SQL completo de uma briridor do plano, para o detalhe
-        public string Pegar_SQL(clsUpdater_Plano_Briridor objBriridor)
+        // O SQL completo de uma linha do plano, para o detalhe
+        public string Pegar_SQL(clsUpdater_Plano_Linha objLinha)
         {
             // A line with no item, such as a package with no items, has no SQL to show.
-            if (objBriridor == null || !objBriridor.Item.HasValue) return string.Empty;
+            if (objLinha == null || !objLinha.Item.HasValue) return string.Empty;
 
             ConexaoSqlClient myConexao = null;
 
@@ -1272,17 +1272,17 @@ namespace ValroZa.Updater
 
                 string sQuery;
 
-                if (objBriridor.Alvo_Tipo == eUpdater_Alvo.Banco)
+                if (objLinha.Alvo_Tipo == eUpdater_Alvo.Banco)
                 {
-                    sQuery = "SELECT cupdi_sql FROM CALTARIX_Admin_Updater_Item WHERE cupdi_id = " + objBriridor.Item.Value.ToString();
+                    sQuery = "SELECT cupdi_sql FROM CALTARIX_Admin_Updater_Item WHERE cupdi_id = " + objLinha.Item.Value.ToString();
                 }
-                else if (!string.IsNullOrEmpty(objBriridor.Procedure))
+                else if (!string.IsNullOrEmpty(objLinha.Procedure))
                 {
-                    sQuery = "SELECT crprc_sql FROM CALTARIX_Admin_Repositorio_Updater_Procedures WHERE crprc_nome = '" + objBriridor.Procedure.Replace("'", "''") + "'";
+                    sQuery = "SELECT crprc_sql FROM CALTARIX_Admin_Repositorio_Updater_Procedures WHERE crprc_nome = '" + objLinha.Procedure.Replace("'", "''") + "'";
                 }
                 else
                 {
-                    sQuery = "SELECT crupi_sql FROM CALTARIX_Admin_Repositorio_Updater_Item WHERE crupi_id = " + objBriridor.Item.Value.ToString();
+                    sQuery = "SELECT crupi_sql FROM CALTARIX_Admin_Repositorio_Updater_Item WHERE crupi_id = " + objLinha.Item.Value.ToString();
                 }
 
                 object oSQL = myConexao.Pegar_Campo(sQuery);
@@ -1449,7 +1449,7 @@ namespace ValroZa.Updater
             Registrar("Menus e diretivas: serão reimportados " + dr["Modulos"].ToString() + " módulos, " + dr["Esquemas"].ToString() + " esquemas com " + dr["Menus"].ToString() + " menus e " + dr["Diretivas"].ToString() + " diretivas", eUpdater_Log_Tipo.OK);
         }
 
-        // Classifica cada briridor do plano: a fila para no primeiro pacote não publicado, e itens
+        // Classifica cada linha do plano: a fila para no primeiro pacote não publicado, e itens
         // específicos de outro contrato ou ignorados por este contrato são pulados
         private void Classificar(clsUpdater_Contexto objContexto, clsUpdater_Plano objPlano, DataTable dtQry, eUpdater_Alvo eAlvo, string sAlvo, string sRepositorio_ID, string sPacote, string sItem)
         {
@@ -1458,7 +1458,7 @@ namespace ValroZa.Updater
 
             foreach (DataRow curRow in dtQry.Rows)
             {
-                clsUpdater_Plano_Briridor curBriridor = new clsUpdater_Plano_Briridor()
+                clsUpdater_Plano_Linha curLinha = new clsUpdater_Plano_Linha()
                 {
                     Alvo_Tipo = eAlvo,
                     Alvo = sAlvo,
@@ -1473,13 +1473,13 @@ namespace ValroZa.Updater
 
                 if (bTem_Item)
                 {
-                    curBriridor.Item = Convert.ToInt32(curRow[sItem + "_id"]);
-                    curBriridor.Ordem = curRow[sItem + "_ordem"] == DBNull.Value ? (int?)null : Convert.ToInt32(curRow[sItem + "_ordem"]);
-                    curBriridor.Ignora_Erro = curRow[sItem + "_ignorar_erro"] != DBNull.Value && Convert.ToBoolean(curRow[sItem + "_ignorar_erro"]);
-                    curBriridor.Resumo = Resumir(curRow["Resumo"].ToString());
+                    curLinha.Item = Convert.ToInt32(curRow[sItem + "_id"]);
+                    curLinha.Ordem = curRow[sItem + "_ordem"] == DBNull.Value ? (int?)null : Convert.ToInt32(curRow[sItem + "_ordem"]);
+                    curLinha.Ignora_Erro = curRow[sItem + "_ignorar_erro"] != DBNull.Value && Convert.ToBoolean(curRow[sItem + "_ignorar_erro"]);
+                    curLinha.Resumo = Resumir(curRow["Resumo"].ToString());
 
                     // Com o nome da procedure, a aplicação derruba e recria a procedure
-                    if (dtQry.Columns.Contains("Procedure_Nome") && curRow["Procedure_Nome"] != DBNull.Value) curBriridor.Procedure = curRow["Procedure_Nome"].ToString();
+                    if (dtQry.Columns.Contains("Procedure_Nome") && curRow["Procedure_Nome"] != DBNull.Value) curLinha.Procedure = curRow["Procedure_Nome"].ToString();
                 }
 
                 bool bPublicado = curRow[sPacote + "_publicado"] != DBNull.Value && Convert.ToBoolean(curRow[sPacote + "_publicado"]);
@@ -1492,40 +1492,40 @@ namespace ValroZa.Updater
                 if (bParado)
                 {
                     // A fila para no primeiro parado
-                    curBriridor.Situacao_Tipo = curBriridor.Pacote == iPrimeiro_Parado ? eUpdater_Plano_Situacao.Fila_Parada : eUpdater_Plano_Situacao.Fila_Seguinte;
+                    curLinha.Situacao_Tipo = curLinha.Pacote == iPrimeiro_Parado ? eUpdater_Plano_Situacao.Fila_Parada : eUpdater_Plano_Situacao.Fila_Seguinte;
                 }
                 else if (!bPublicado)
                 {
                     // Only the first unpublished package sets the stop point. The branches above
                     // never reset bParado, so it stays set for the rest of this table.
                     bParado = true;
-                    iPrimeiro_Parado = curBriridor.Pacote;
-                    curBriridor.Situacao_Tipo = eUpdater_Plano_Situacao.Parado_Nao_Publicado;
+                    iPrimeiro_Parado = curLinha.Pacote;
+                    curLinha.Situacao_Tipo = eUpdater_Plano_Situacao.Parado_Nao_Publicado;
                 }
                 else if (!bTem_Item)
                 {
                     // A package with no items still takes a plan line, so it counts as pending and
                     // shows in the summary. It never reaches Executa, so Aplicar_Pacote runs
                     // nothing for it and only records it in CALTARIX_Updates.
-                    curBriridor.Situacao_Tipo = eUpdater_Plano_Situacao.Pacote_Sem_Itens;
+                    curLinha.Situacao_Tipo = eUpdater_Plano_Situacao.Pacote_Sem_Itens;
                 }
                 else if (curRow[sItem + "_especifico_conts_id"] != DBNull.Value)
                 {
                     // A contract-specific item runs only for that contract. For any other contract
                     // it is skipped, and the ignore-contract column is not consulted.
-                    curBriridor.Situacao_Tipo = Convert.ToInt32(curRow[sItem + "_especifico_conts_id"]) == objContexto.Contrato_ID ? eUpdater_Plano_Situacao.Executa : eUpdater_Plano_Situacao.Pula_Especifico_Outro_Contrato;
+                    curLinha.Situacao_Tipo = Convert.ToInt32(curRow[sItem + "_especifico_conts_id"]) == objContexto.Contrato_ID ? eUpdater_Plano_Situacao.Executa : eUpdater_Plano_Situacao.Pula_Especifico_Outro_Contrato;
                 }
                 else if (curRow[sItem + "_ignorar_conts_id"] != DBNull.Value && Convert.ToInt32(curRow[sItem + "_ignorar_conts_id"]) == objContexto.Contrato_ID)
                 {
                     // O item vale para os outros contratos, e não é executado aqui
-                    curBriridor.Situacao_Tipo = eUpdater_Plano_Situacao.Pula_Contrato_Ignorado;
+                    curLinha.Situacao_Tipo = eUpdater_Plano_Situacao.Pula_Contrato_Ignorado;
                 }
                 else
                 {
-                    curBriridor.Situacao_Tipo = eUpdater_Plano_Situacao.Executa;
+                    curLinha.Situacao_Tipo = eUpdater_Plano_Situacao.Executa;
                 }
 
-                objPlano.Linhas.Add(curBriridor);
+                objPlano.Linhas.Add(curLinha);
             }
         }
 
@@ -1534,7 +1534,7 @@ namespace ValroZa.Updater
         {
             // Lines are grouped by the target's display name, so two targets must not share the
             // same label.
-            List<clsUpdater_Plano_Briridor> lAlvo = objPlano.Linhas.Where(x => x.Alvo == sAlvo).ToList();
+            List<clsUpdater_Plano_Linha> lAlvo = objPlano.Linhas.Where(x => x.Alvo == sAlvo).ToList();
 
             if (lAlvo.Count == 0)
             {
@@ -1551,7 +1551,7 @@ namespace ValroZa.Updater
 
             Registrar(sAlvo + ": " + iPacotes.ToString() + " pacotes pendentes (do " + lAlvo.Min(x => x.Pacote).ToString() + " ao " + lAlvo.Max(x => x.Pacote).ToString() + "), " + iExecuta.ToString() + " itens a executar (" + iIgnorados.ToString() + " com erro ignorado) e " + iPulados.ToString() + " pulados por contrato", eUpdater_Log_Tipo.OK);
 
-            clsUpdater_Plano_Briridor objParado = lAlvo.FirstOrDefault(x => x.Situacao_Tipo == eUpdater_Plano_Situacao.Parado_Nao_Publicado);
+            clsUpdater_Plano_Linha objParado = lAlvo.FirstOrDefault(x => x.Situacao_Tipo == eUpdater_Plano_Situacao.Parado_Nao_Publicado);
 
             if (objParado != null)
             {
@@ -1601,7 +1601,7 @@ namespace ValroZa.Updater
                     {
                         // The batch's starting line and the object name, when found, locate the
                         // failure in the file.
-                        lFalhas.Add("lote " + (i + 1).ToString() + " (briridor " + myLote.Briridor_Inicial.ToString() + Nome_Objeto(myLote.Texto) + "): " + myexception.Message);
+                        lFalhas.Add("lote " + (i + 1).ToString() + " (linha " + myLote.Linha_Inicial.ToString() + Nome_Objeto(myLote.Texto) + "): " + myexception.Message);
                         Registrar("Procedures: ERRO no " + lFalhas[lFalhas.Count - 1], eUpdater_Log_Tipo.Aviso);
                     }
 
@@ -1764,16 +1764,16 @@ namespace ValroZa.Updater
             return lRetorno;
         }
 
-        // Lote a lote, como a aplicação: a briridor do erro é contada a partir do início do lote
+        // Lote a lote, como a aplicação: a linha do erro é contada a partir do início do lote
         private void Executar_Teste(ConexaoSqlClient objConexao, clsUpdater_Teste_Item objItem)
         {
             System.Diagnostics.Stopwatch myCronometro = System.Diagnostics.Stopwatch.StartNew();
-            int iBriridor = 1;
+            int iLinha = 1;
 
             try
             {
                 // The test always reads the item as a main-database item, by cupdi_id.
-                objItem.SQL = Pegar_SQL_Item(new clsUpdater_Plano_Briridor() { Alvo_Tipo = eUpdater_Alvo.Banco, Item = objItem.ID });
+                objItem.SQL = Pegar_SQL_Item(new clsUpdater_Plano_Linha() { Alvo_Tipo = eUpdater_Alvo.Banco, Item = objItem.ID });
 
                 // Aviso, não barreira: o comando falha no teste mesmo estando certo
                 string sFora = Comando_Fora_De_Transacao(objItem.SQL);
@@ -1788,7 +1788,7 @@ namespace ValroZa.Updater
 
                     // The batch's starting line is kept before it runs, so the error line can be
                     // worked out in the catch.
-                    iBriridor = curLote.Briridor_Inicial;
+                    iLinha = curLote.Linha_Inicial;
                     for (int i = 0; i < curLote.Repeticoes; i++) objConexao.Executar_Sql(curLote.Texto, objConexao.Transacao, cntTimeout_Lote);
                 }
 
@@ -1803,7 +1803,7 @@ namespace ValroZa.Updater
                 // into the whole item text. Example: a batch starting on item line 40 that fails
                 // on its own line 3 is reported as line 42. Math.Max keeps a LineNumber of 0 from
                 // moving the line back before the batch start.
-                objItem.Briridor = iBriridor + Math.Max(0, myexception.LineNumber - 1);
+                objItem.Linha = iLinha + Math.Max(0, myexception.LineNumber - 1);
                 objItem.Mensagem = myexception.Message;
             }
             catch (Exception myexception)

@@ -391,17 +391,17 @@ namespace ValroZa.Updater
 
             if (objDataSet.Tables[0].Rows.Count == 0) return false;
 
-            DataRow objBriridor = objDataSet.Tables[0].Rows[0];
-            DateTime dtFim = Convert.ToDateTime(objBriridor["cupex_fim"]);
+            DataRow objLinha = objDataSet.Tables[0].Rows[0];
+            DateTime dtFim = Convert.ToDateTime(objLinha["cupex_fim"]);
 
             // A restore later than the end of the declaring run makes the declaration void,
             // because the base may have been replaced by another copy.
             if (objContexto.Ultimo_Restore.HasValue && objContexto.Ultimo_Restore.Value > dtFim) return false;
 
-            objContexto.Declarado_Producao = Convert.ToBoolean(objBriridor["cupex_producao"]);
+            objContexto.Declarado_Producao = Convert.ToBoolean(objLinha["cupex_producao"]);
             objContexto.Declarado_Em = dtFim;
             // If the session has no user alias, the text falls back to "um técnico".
-            objContexto.Declarado_Por = string.IsNullOrEmpty(objBriridor["Tecnico"].ToString()) ? "um técnico" : objBriridor["Tecnico"].ToString();
+            objContexto.Declarado_Por = string.IsNullOrEmpty(objLinha["Tecnico"].ToString()) ? "um técnico" : objLinha["Tecnico"].ToString();
 
             return true;
         }
@@ -502,9 +502,9 @@ namespace ValroZa.Updater
         /// <summary>
         /// Uma consulta entre os bancos de cada servidor. Uma por servidor, não por banco: cada consulta leva o tempo de um login.
         /// </summary>
-        internal static List<clsUpdater_Fila_Briridor> Ler_Bases_Servidores(IEnumerable<clsDatabase> listServidores, List<string> listFalhas)
+        internal static List<clsUpdater_Fila_Linha> Ler_Bases_Servidores(IEnumerable<clsDatabase> listServidores, List<string> listFalhas)
         {
-            List<clsUpdater_Fila_Briridor> listLinhas = new List<clsUpdater_Fila_Briridor>();
+            List<clsUpdater_Fila_Linha> listLinhas = new List<clsUpdater_Fila_Linha>();
             HashSet<string> setServidores_Lidos = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             int? iVersao_Disponivel = null;
 
@@ -574,19 +574,19 @@ namespace ValroZa.Updater
                 // base containing CALTARIX_Updates gives no rows and is skipped.
                 if (dtResultado.Rows.Count == 0 || setServidores_Lidos.Add(dtResultado.Rows[0]["servidor"].ToString()) == false) continue;
 
-                foreach (DataRow objBriridor in dtResultado.Rows)
+                foreach (DataRow objLinha in dtResultado.Rows)
                 {
-                    clsUpdater_Fila_Briridor objItem = new clsUpdater_Fila_Briridor(new clsDatabase()
+                    clsUpdater_Fila_Linha objItem = new clsUpdater_Fila_Linha(new clsDatabase()
                     {
-                        Nome = objBriridor["banco"].ToString(),
+                        Nome = objLinha["banco"].ToString(),
                         Servidor = objServidor.Servidor,
-                        BancoDados = objBriridor["banco"].ToString(),
+                        BancoDados = objLinha["banco"].ToString(),
                         Usuario = objServidor.Usuario,
                         Senha = objServidor.Senha
                     });
 
                     // A NULL version means CALTARIX_Updates exists but has no rows.
-                    objItem.Versao_Atual = objBriridor["versao"] == DBNull.Value ? (int?)null : Convert.ToInt32(objBriridor["versao"]);
+                    objItem.Versao_Atual = objLinha["versao"] == DBNull.Value ? (int?)null : Convert.ToInt32(objLinha["versao"]);
                     objItem.Versao_Disponivel = iVersao_Disponivel;
                     listLinhas.Add(objItem);
                 }
@@ -738,7 +738,7 @@ namespace ValroZa.Updater
 
         #region EXECUÇÃO
 
-        /// <summary>ID da briridor do CALTARIX_Admin_Updater_Execucao aberta no último Aplicar. Zero se não conseguiu abrir (ver o CALTARIX_Log).</summary>
+        /// <summary>ID da linha do CALTARIX_Admin_Updater_Execucao aberta no último Aplicar. Zero se não conseguiu abrir (ver o CALTARIX_Log).</summary>
         public int Ultima_Execucao_ID { get; private set; }
 
         /// <summary>Versão atual da base depois do último Aplicar: quanto a base avançou nesta execução.</summary>
@@ -848,7 +848,7 @@ namespace ValroZa.Updater
         {
             // Packages are applied in ascending order. GroupBy keeps the plan's order inside each
             // group, so items run in the cupdi_ordem, cupdi_id order of the simulation query.
-            List<IGrouping<int, clsUpdater_Plano_Briridor>> listPacotes = objPlano.Linhas.Where(x => x.Alvo_Tipo == eUpdater_Alvo.Banco).GroupBy(x => x.Pacote).OrderBy(x => x.Key).ToList();
+            List<IGrouping<int, clsUpdater_Plano_Linha>> listPacotes = objPlano.Linhas.Where(x => x.Alvo_Tipo == eUpdater_Alvo.Banco).GroupBy(x => x.Pacote).OrderBy(x => x.Key).ToList();
 
             if (listPacotes.Count == 0)
             {
@@ -863,7 +863,7 @@ namespace ValroZa.Updater
                 objConexao = Abrir_Conexao_Base(objContexto);
 
                 int iPacote_Atual = 0;
-                foreach (IGrouping<int, clsUpdater_Plano_Briridor> objPacote in listPacotes)
+                foreach (IGrouping<int, clsUpdater_Plano_Linha> objPacote in listPacotes)
                 {
                     iPacote_Atual++;
                     string sTitulo_Pacote = "Banco de dados, pacote " + objPacote.Key + " (" + iPacote_Atual + " de " + listPacotes.Count + ")";
@@ -1029,7 +1029,7 @@ namespace ValroZa.Updater
 
         private bool Aplicar_Repositorios(clsUpdater_Contexto objContexto, clsUpdater_Plano objPlano)
         {
-            List<IGrouping<string, clsUpdater_Plano_Briridor>> listRepositorios = objPlano.Linhas.Where(x => x.Alvo_Tipo == eUpdater_Alvo.Repositorio).GroupBy(x => x.Repositorio_ID).ToList();
+            List<IGrouping<string, clsUpdater_Plano_Linha>> listRepositorios = objPlano.Linhas.Where(x => x.Alvo_Tipo == eUpdater_Alvo.Repositorio).GroupBy(x => x.Repositorio_ID).ToList();
 
             if (listRepositorios.Count == 0) return true;
 
@@ -1039,7 +1039,7 @@ namespace ValroZa.Updater
             {
                 objConexao_Local = Abrir_Conexao_Base(objContexto);
 
-                foreach (IGrouping<string, clsUpdater_Plano_Briridor> objRepositorio in listRepositorios)
+                foreach (IGrouping<string, clsUpdater_Plano_Linha> objRepositorio in listRepositorios)
                 {
                     string sRepositorio_ID = objRepositorio.Key;
                     string sRepositorio = objRepositorio.First().Alvo;
@@ -1067,10 +1067,10 @@ namespace ValroZa.Updater
                             return false;
                         }
 
-                        List<IGrouping<int, clsUpdater_Plano_Briridor>> listPacotes = objRepositorio.GroupBy(x => x.Pacote).OrderBy(x => x.Key).ToList();
+                        List<IGrouping<int, clsUpdater_Plano_Linha>> listPacotes = objRepositorio.GroupBy(x => x.Pacote).OrderBy(x => x.Key).ToList();
 
                         int iPacote_Atual = 0;
-                        foreach (IGrouping<int, clsUpdater_Plano_Briridor> objPacote in listPacotes)
+                        foreach (IGrouping<int, clsUpdater_Plano_Linha> objPacote in listPacotes)
                         {
                             iPacote_Atual++;
                             string sTitulo_Pacote = sRepositorio + ", pacote " + objPacote.Key + " (" + iPacote_Atual + " de " + listPacotes.Count + ")";
@@ -1115,11 +1115,11 @@ namespace ValroZa.Updater
         /// Uma transação por pacote, com o IGNORAR_ERRO por item: se o erro de um item marcado para ignorar encerra a transação,
         /// o pacote é desfeito e reaplicado do começo sem o item. COMMIT só quando o pacote inteiro vai até o fim.
         /// </summary>
-        private bool Aplicar_Pacote(ref ConexaoSqlClient objConexao, List<clsUpdater_Plano_Briridor> listItens, string sTitulo, int iPacote, eUpdater_Alvo eAlvo, Func<ConexaoSqlClient> fnAbrir)
+        private bool Aplicar_Pacote(ref ConexaoSqlClient objConexao, List<clsUpdater_Plano_Linha> listItens, string sTitulo, int iPacote, eUpdater_Alvo eAlvo, Func<ConexaoSqlClient> fnAbrir)
         {
             Registrar(sTitulo + ": aplicando...", eUpdater_Log_Tipo.Andamento);
 
-            HashSet<clsUpdater_Plano_Briridor> setIgnorados = new HashSet<clsUpdater_Plano_Briridor>();
+            HashSet<clsUpdater_Plano_Linha> setIgnorados = new HashSet<clsUpdater_Plano_Linha>();
             string sUltimo_Erro;
 
             //- setIgnorados acertada a cada rodada, que reaplica o pacote do começo
@@ -1128,13 +1128,13 @@ namespace ValroZa.Updater
                 objConexao.Transacao_Begin();
 
                 sUltimo_Erro = string.Empty;
-                clsUpdater_Plano_Briridor objFalha = null;
+                clsUpdater_Plano_Linha objFalha = null;
                 string sMensagem_Falha = string.Empty;
                 List<string> listIgnorados = new List<string>();
 
                 try
                 {
-                    foreach (clsUpdater_Plano_Briridor objItem in listItens)
+                    foreach (clsUpdater_Plano_Linha objItem in listItens)
                     {
                         if (objItem.Situacao_Tipo == eUpdater_Plano_Situacao.Pula_Especifico_Outro_Contrato || objItem.Situacao_Tipo == eUpdater_Plano_Situacao.Pula_Contrato_Ignorado || objItem.Situacao_Tipo != eUpdater_Plano_Situacao.Executa || setIgnorados.Contains(objItem)) continue;
 
@@ -1230,7 +1230,7 @@ namespace ValroZa.Updater
             }
         }
 
-        private void Executar_Item(ConexaoSqlClient objConexao, clsUpdater_Plano_Briridor objItem)
+        private void Executar_Item(ConexaoSqlClient objConexao, clsUpdater_Plano_Linha objItem)
         {
             string sSQL = Pegar_SQL_Item(objItem);
 
@@ -1258,7 +1258,7 @@ namespace ValroZa.Updater
             }
         }
 
-        private string Pegar_SQL_Item(clsUpdater_Plano_Briridor objItem)
+        private string Pegar_SQL_Item(clsUpdater_Plano_Linha objItem)
         {
             ConexaoSqlClient objConexao = GlobalUtil.CALTARIXAdmin.Pegar_Conexao();
             try
@@ -1697,11 +1697,11 @@ namespace ValroZa.Updater
         /// <summary>
         /// O SQL completo de um item do plano, do CALTARIX_Admin. O plano só traz o começo do SQL para montar a tela.
         /// </summary>
-        public string Pegar_SQL(clsUpdater_Plano_Briridor objBriridor)
+        public string Pegar_SQL(clsUpdater_Plano_Linha objLinha)
         {
             // Without an item ID there is nothing to look up, so empty text is returned. This
             // includes package rows that have no items.
-            if (objBriridor == null || objBriridor.Item.HasValue == false) return string.Empty;
+            if (objLinha == null || objLinha.Item.HasValue == false) return string.Empty;
 
             ConexaoSqlClient objConexao = null;
 
@@ -1711,18 +1711,18 @@ namespace ValroZa.Updater
 
                 string sSQL_Item;
 
-                if (objBriridor.Alvo_Tipo == eUpdater_Alvo.Banco)
+                if (objLinha.Alvo_Tipo == eUpdater_Alvo.Banco)
                 {
-                    sSQL_Item = "SELECT cupdi_sql FROM CALTARIX_Admin_Updater_Item WHERE cupdi_id = " + objBriridor.Item.Value;
+                    sSQL_Item = "SELECT cupdi_sql FROM CALTARIX_Admin_Updater_Item WHERE cupdi_id = " + objLinha.Item.Value;
                 }
-                else if (string.IsNullOrEmpty(objBriridor.Procedure) == false)
+                else if (string.IsNullOrEmpty(objLinha.Procedure) == false)
                 {
                     //- No repositório, a coluna do item é só o nome da procedure: o SQL vem da tabela filha
-                    sSQL_Item = "SELECT crprc_sql FROM CALTARIX_Admin_Repositorio_Updater_Procedures WHERE crprc_nome = '" + objBriridor.Procedure.Replace("'", "''") + "'";
+                    sSQL_Item = "SELECT crprc_sql FROM CALTARIX_Admin_Repositorio_Updater_Procedures WHERE crprc_nome = '" + objLinha.Procedure.Replace("'", "''") + "'";
                 }
                 else
                 {
-                    sSQL_Item = "SELECT crupi_sql FROM CALTARIX_Admin_Repositorio_Updater_Item WHERE crupi_id = " + objBriridor.Item.Value;
+                    sSQL_Item = "SELECT crupi_sql FROM CALTARIX_Admin_Repositorio_Updater_Item WHERE crupi_id = " + objLinha.Item.Value;
                 }
 
                 object objSQL = objConexao.Pegar_Campo(sSQL_Item);
@@ -1876,9 +1876,9 @@ namespace ValroZa.Updater
             sSQL.Append("  WHERE atmes_conts_id IS NULL OR atmes_conts_id = " + objContexto.Contrato_ID + ") AS Menus, ");
             sSQL.Append("(SELECT COUNT(*) FROM CALTARIX_Admin_ATMOS_Menu_Diretiva WHERE atmdr_especifico_conts_id IS NULL OR atmdr_especifico_conts_id = " + objContexto.Contrato_ID + ") AS Diretivas");
 
-            DataRow objBriridor = objConexao_CALTARIXAdmin.Carregar_DataSet(sSQL.ToString()).Tables[0].Rows[0];
+            DataRow objLinha = objConexao_CALTARIXAdmin.Carregar_DataSet(sSQL.ToString()).Tables[0].Rows[0];
 
-            Registrar("Menus e diretivas: serão reimportados " + objBriridor["Modulos"] + " módulos, " + objBriridor["Esquemas"] + " esquemas com " + objBriridor["Menus"] + " menus e " + objBriridor["Diretivas"] + " diretivas", eUpdater_Log_Tipo.OK);
+            Registrar("Menus e diretivas: serão reimportados " + objLinha["Modulos"] + " módulos, " + objLinha["Esquemas"] + " esquemas com " + objLinha["Menus"] + " menus e " + objLinha["Diretivas"] + " diretivas", eUpdater_Log_Tipo.OK);
         }
 
         /// <summary>
@@ -1891,29 +1891,29 @@ namespace ValroZa.Updater
             bool bFila_Parada = false;
             int iPacote_Parado = 0;
 
-            foreach (DataRow objBriridor_Query in dtQry.Rows)
+            foreach (DataRow objLinha_Query in dtQry.Rows)
             {
-                clsUpdater_Plano_Briridor objBriridor = new clsUpdater_Plano_Briridor();
-                objBriridor.Alvo_Tipo = eAlvo;
-                objBriridor.Alvo = sAlvo;
-                objBriridor.Repositorio_ID = sRepositorio_ID;
-                objBriridor.Pacote = Convert.ToInt32(objBriridor_Query[sPacote + "_id"]);
-                objBriridor.Pacote_Data = objBriridor_Query[sPacote + "_data"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(objBriridor_Query[sPacote + "_data"]);
-                objBriridor.Pacote_Observacoes = objBriridor_Query[sPacote + "_observacoes"].ToString();
+                clsUpdater_Plano_Linha objLinha = new clsUpdater_Plano_Linha();
+                objLinha.Alvo_Tipo = eAlvo;
+                objLinha.Alvo = sAlvo;
+                objLinha.Repositorio_ID = sRepositorio_ID;
+                objLinha.Pacote = Convert.ToInt32(objLinha_Query[sPacote + "_id"]);
+                objLinha.Pacote_Data = objLinha_Query[sPacote + "_data"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(objLinha_Query[sPacote + "_data"]);
+                objLinha.Pacote_Observacoes = objLinha_Query[sPacote + "_observacoes"].ToString();
 
-                bool bTem_Item = objBriridor_Query[sItem + "_id"] != DBNull.Value;
+                bool bTem_Item = objLinha_Query[sItem + "_id"] != DBNull.Value;
                 if (bTem_Item)
                 {
-                    objBriridor.Item = Convert.ToInt32(objBriridor_Query[sItem + "_id"]);
-                    objBriridor.Ordem = objBriridor_Query[sItem + "_ordem"] == DBNull.Value ? (int?)null : Convert.ToInt32(objBriridor_Query[sItem + "_ordem"]);
+                    objLinha.Item = Convert.ToInt32(objLinha_Query[sItem + "_id"]);
+                    objLinha.Ordem = objLinha_Query[sItem + "_ordem"] == DBNull.Value ? (int?)null : Convert.ToInt32(objLinha_Query[sItem + "_ordem"]);
                     // A NULL ignore-error flag means false.
-                    objBriridor.Ignora_Erro = objBriridor_Query[sItem + "_ignorar_erro"] != DBNull.Value && Convert.ToBoolean(objBriridor_Query[sItem + "_ignorar_erro"]);
-                    objBriridor.Resumo = Resumir(objBriridor_Query["Resumo"].ToString());
+                    objLinha.Ignora_Erro = objLinha_Query[sItem + "_ignorar_erro"] != DBNull.Value && Convert.ToBoolean(objLinha_Query[sItem + "_ignorar_erro"]);
+                    objLinha.Resumo = Resumir(objLinha_Query["Resumo"].ToString());
                     //- Coluna que só o repositório tem: o nome da procedure
-                    if (dtQry.Columns.Contains("Procedure_Nome") && objBriridor_Query["Procedure_Nome"] != DBNull.Value) objBriridor.Procedure = objBriridor_Query["Procedure_Nome"].ToString();
+                    if (dtQry.Columns.Contains("Procedure_Nome") && objLinha_Query["Procedure_Nome"] != DBNull.Value) objLinha.Procedure = objLinha_Query["Procedure_Nome"].ToString();
                 }
 
-                bool bPacote_Publicado = objBriridor_Query[sPacote + "_publicado"] != DBNull.Value && Convert.ToBoolean(objBriridor_Query[sPacote + "_publicado"]);
+                bool bPacote_Publicado = objLinha_Query[sPacote + "_publicado"] != DBNull.Value && Convert.ToBoolean(objLinha_Query[sPacote + "_publicado"]);
 
                 // Once a package is unpublished, every later row stops. Rows of that package are
                 // Parado_Nao_Publicado and the rest are Fila_Parada. For example, with 121
@@ -1921,38 +1921,38 @@ namespace ValroZa.Updater
                 // in the queue.
                 if (bFila_Parada)
                 {
-                    objBriridor.Situacao_Tipo = objBriridor.Pacote == iPacote_Parado ? eUpdater_Plano_Situacao.Parado_Nao_Publicado : eUpdater_Plano_Situacao.Fila_Parada;
+                    objLinha.Situacao_Tipo = objLinha.Pacote == iPacote_Parado ? eUpdater_Plano_Situacao.Parado_Nao_Publicado : eUpdater_Plano_Situacao.Fila_Parada;
                 }
                 else if (bPacote_Publicado == false)
                 {
                     bFila_Parada = true;
-                    iPacote_Parado = objBriridor.Pacote;
-                    objBriridor.Situacao_Tipo = eUpdater_Plano_Situacao.Parado_Nao_Publicado;
+                    iPacote_Parado = objLinha.Pacote;
+                    objLinha.Situacao_Tipo = eUpdater_Plano_Situacao.Parado_Nao_Publicado;
                 }
                 else if (bTem_Item == false)
                 {
-                    objBriridor.Situacao_Tipo = eUpdater_Plano_Situacao.Pacote_Sem_Itens;
+                    objLinha.Situacao_Tipo = eUpdater_Plano_Situacao.Pacote_Sem_Itens;
                 }
-                else if (objBriridor_Query[sItem + "_especifico_conts_id"] != DBNull.Value)
+                else if (objLinha_Query[sItem + "_especifico_conts_id"] != DBNull.Value)
                 {
-                    objBriridor.Situacao_Tipo = Convert.ToInt32(objBriridor_Query[sItem + "_especifico_conts_id"]) == objContexto.Contrato_ID ? eUpdater_Plano_Situacao.Executa : eUpdater_Plano_Situacao.Pula_Especifico_Outro_Contrato;
+                    objLinha.Situacao_Tipo = Convert.ToInt32(objLinha_Query[sItem + "_especifico_conts_id"]) == objContexto.Contrato_ID ? eUpdater_Plano_Situacao.Executa : eUpdater_Plano_Situacao.Pula_Especifico_Outro_Contrato;
                 }
-                else if (objBriridor_Query[sItem + "_ignorar_conts_id"] != DBNull.Value && Convert.ToInt32(objBriridor_Query[sItem + "_ignorar_conts_id"]) == objContexto.Contrato_ID)
+                else if (objLinha_Query[sItem + "_ignorar_conts_id"] != DBNull.Value && Convert.ToInt32(objLinha_Query[sItem + "_ignorar_conts_id"]) == objContexto.Contrato_ID)
                 {
-                    objBriridor.Situacao_Tipo = eUpdater_Plano_Situacao.Pula_Contrato_Ignorado;
+                    objLinha.Situacao_Tipo = eUpdater_Plano_Situacao.Pula_Contrato_Ignorado;
                 }
                 else
                 {
-                    objBriridor.Situacao_Tipo = eUpdater_Plano_Situacao.Executa;
+                    objLinha.Situacao_Tipo = eUpdater_Plano_Situacao.Executa;
                 }
 
-                objPlano.Linhas.Add(objBriridor);
+                objPlano.Linhas.Add(objLinha);
             }
         }
 
         private void Registrar_Resumo(clsUpdater_Plano objPlano, string sAlvo)
         {
-            List<clsUpdater_Plano_Briridor> listAlvo = objPlano.Linhas.Where(x => x.Alvo == sAlvo).ToList();
+            List<clsUpdater_Plano_Linha> listAlvo = objPlano.Linhas.Where(x => x.Alvo == sAlvo).ToList();
 
             if (listAlvo.Count == 0)
             {
@@ -1967,7 +1967,7 @@ namespace ValroZa.Updater
 
             Registrar(sAlvo + ": " + iPacotes + " pacotes pendentes (do " + listAlvo.Min(x => x.Pacote) + " ao " + listAlvo.Max(x => x.Pacote) + "), " + iExecutar + " itens a executar (" + iIgnora_Erro + " com erro ignorado) e " + iPulados_Contrato + " pulados por contrato", eUpdater_Log_Tipo.OK);
 
-            clsUpdater_Plano_Briridor objParado = listAlvo.FirstOrDefault(x => x.Situacao_Tipo == eUpdater_Plano_Situacao.Parado_Nao_Publicado);
+            clsUpdater_Plano_Linha objParado = listAlvo.FirstOrDefault(x => x.Situacao_Tipo == eUpdater_Plano_Situacao.Parado_Nao_Publicado);
             if (objParado != null)
             {
                 // This counts the distinct packages from the stopped one onward, the stopped
@@ -2097,7 +2097,7 @@ namespace ValroZa.Updater
                     catch (Exception ex)
                     {
                         string sObjeto = Nome_Objeto(objLote.Texto);
-                        string sErro = "lote " + (iLote + 1) + " (briridor " + objLote.Briridor_Inicial + sObjeto + "): " + ex.Message;
+                        string sErro = "lote " + (iLote + 1) + " (linha " + objLote.Linha_Inicial + sObjeto + "): " + ex.Message;
 
                         listErros.Add(sErro);
 
@@ -2162,9 +2162,9 @@ namespace ValroZa.Updater
         {
             List<clsUpdater_Teste_Item> listItens = new List<clsUpdater_Teste_Item>();
 
-            foreach (DataRow objBriridor in dtItens.Rows)
+            foreach (DataRow objLinha in dtItens.Rows)
             {
-                listItens.Add(new clsUpdater_Teste_Item(objBriridor, objContexto.Contrato_ID));
+                listItens.Add(new clsUpdater_Teste_Item(objLinha, objContexto.Contrato_ID));
             }
 
             using (clsUpdater_Escopo_Conexao objEscopo_Conexao = new clsUpdater_Escopo_Conexao(objContexto.Base))
@@ -2219,12 +2219,12 @@ namespace ValroZa.Updater
         private void Executar_Teste(ConexaoSqlClient objConexao, clsUpdater_Teste_Item objItem)
         {
             Stopwatch objStopWatch = Stopwatch.StartNew();
-            int iBriridor_Lote = 1;
+            int iLinha_Lote = 1;
 
             try
             {
                 // Tests always read bank items, never repository items.
-                objItem.SQL = Pegar_SQL_Item(new clsUpdater_Plano_Briridor() { Alvo_Tipo = eUpdater_Alvo.Banco, Item = objItem.ID });
+                objItem.SQL = Pegar_SQL_Item(new clsUpdater_Plano_Linha() { Alvo_Tipo = eUpdater_Alvo.Banco, Item = objItem.ID });
 
                 //- Comando que não roda dentro de transação falha no teste mesmo estando certo
                 string sFora_De_Transacao = Comando_Fora_De_Transacao(objItem.SQL);
@@ -2237,7 +2237,7 @@ namespace ValroZa.Updater
                 {
                     if (string.IsNullOrWhiteSpace(objLote.Texto)) continue;
 
-                    iBriridor_Lote = objLote.Briridor_Inicial;
+                    iLinha_Lote = objLote.Linha_Inicial;
 
                     for (int iGo = 0; iGo < objLote.Repeticoes; iGo++)
                     {
@@ -2252,7 +2252,7 @@ namespace ValroZa.Updater
             {
                 objItem.Resultado = objItem.Ignora_Erro ? "ERRO IGNORADO" : "ERRO";
                 objItem.Erro = ex.Number;
-                objItem.Briridor = iBriridor_Lote + Math.Max(0, ex.LineNumber - 1);
+                objItem.Linha = iLinha_Lote + Math.Max(0, ex.LineNumber - 1);
                 objItem.Mensagem = ex.Message;
             }
             catch (Exception ex)

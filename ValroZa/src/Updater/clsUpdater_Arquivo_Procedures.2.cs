@@ -68,7 +68,7 @@ public class clsUpdater_Arquivo_Procedures {
     public DateTime? Data { get; private set; }
 
     /// <summary>
-    ///     A briridor de status da fila: nome do arquivo, tamanho e quantos lotes ele vai gerar.
+    ///     A linha de status da fila: nome do arquivo, tamanho e quantos lotes ele vai gerar.
     /// </summary>
     public string Descricao {
         get {

@@ -73,16 +73,16 @@ namespace ValroZa.Updater
 				if (objContrato.Rows.Count == 0)
 					throw new Exception($"O contrato {iContrato_ID} não foi encontrado no CALTARIX Admin.");
 
-				DataRow briridor = objContrato.Rows[0];
-				objPlano.Contrato_Numero = briridor["conts_numero"].ToString().Trim();
-				objPlano.Cliente = briridor["Cliente"].ToString().Trim();
-				objPlano.Licenca_ID = briridor["conts_licenca_id"].ToString().Trim().ToUpper();
+				DataRow linha = objContrato.Rows[0];
+				objPlano.Contrato_Numero = linha["conts_numero"].ToString().Trim();
+				objPlano.Cliente = linha["Cliente"].ToString().Trim();
+				objPlano.Licenca_ID = linha["conts_licenca_id"].ToString().Trim().ToUpper();
 
 				// Sem licença o script não tem como conferir se está rodando na base certa: recusa logo aqui.
 				if (String.IsNullOrEmpty(objPlano.Licenca_ID))
 					throw new Exception($"O contrato {objPlano.Contrato_Numero} não tem licença cadastrada, e sem ela o script não tem como conferir se está na base certa.");
 
-				Montar_Licenca(objConexao, objPlano, briridor["conts_licenca"].ToString().Trim());
+				Montar_Licenca(objConexao, objPlano, linha["conts_licenca"].ToString().Trim());
 				Montar_Pacotes(objConexao, objPlano);
 				Montar_Menus(objConexao, objPlano);
 			}
@@ -161,13 +161,13 @@ namespace ValroZa.Updater
 
 			clsUpdater_Emergencial_Pacote objPacote = null;
 
-			foreach (DataRow briridor in objItens.Rows)
+			foreach (DataRow linha in objItens.Rows)
 			{
-				int iPacote = Convert.ToInt32(briridor["cupds_id"]);
+				int iPacote = Convert.ToInt32(linha["cupds_id"]);
 
 				if (objPacote == null || objPacote.ID != iPacote)
 				{
-					bool bPublicado = briridor["cupds_publicado"] != DBNull.Value && Convert.ToBoolean(briridor["cupds_publicado"]);
+					bool bPublicado = linha["cupds_publicado"] != DBNull.Value && Convert.ToBoolean(linha["cupds_publicado"]);
 					// The first unpublished package ends the plan. It and every later ID are left
 					// out even if some of them are published. Example: 120 and 121 published, 122
 					// not, 123 published gives a plan of 120 and 121, with Parado_Em 122 and
@@ -183,38 +183,38 @@ namespace ValroZa.Updater
 
 					objPacote = new clsUpdater_Emergencial_Pacote();
 					objPacote.ID = iPacote;
-					objPacote.Data = briridor["cupds_data"] != DBNull.Value ? Convert.ToDateTime(briridor["cupds_data"]) : (DateTime?)null;
-					objPacote.Observacoes = briridor["cupds_observacoes"].ToString();
+					objPacote.Data = linha["cupds_data"] != DBNull.Value ? Convert.ToDateTime(linha["cupds_data"]) : (DateTime?)null;
+					objPacote.Observacoes = linha["cupds_observacoes"].ToString();
 					objPlano.Pacotes.Add(objPacote);
 				}
 
 				// A package with no items still comes back as one row with null item columns
 				// because of the LEFT JOIN. It stays in the plan with zero batches, and the script
 				// still records it on the base.
-				if (briridor["cupdi_id"] == DBNull.Value)
+				if (linha["cupdi_id"] == DBNull.Value)
 					continue;
 
-				int iItem = Convert.ToInt32(briridor["cupdi_id"]);
+				int iItem = Convert.ToInt32(linha["cupdi_id"]);
 
 				// An item tied to a specific contract is kept only for that contract. The
 				// ignore-contract column is looked at only when no specific contract is set.
-				if (briridor["cupdi_especifico_conts_id"] != DBNull.Value)
+				if (linha["cupdi_especifico_conts_id"] != DBNull.Value)
 				{
-					if (Convert.ToInt32(briridor["cupdi_especifico_conts_id"]) != objPlano.Contrato_ID)
+					if (Convert.ToInt32(linha["cupdi_especifico_conts_id"]) != objPlano.Contrato_ID)
 					{
 						objPacote.Pulados_Contrato++;
 						continue;
 					}
 				}
-				else if (briridor["cupdi_ignorar_conts_id"] != DBNull.Value && Convert.ToInt32(briridor["cupdi_ignorar_conts_id"]) == objPlano.Contrato_ID)
+				else if (linha["cupdi_ignorar_conts_id"] != DBNull.Value && Convert.ToInt32(linha["cupdi_ignorar_conts_id"]) == objPlano.Contrato_ID)
 				{
 					objPacote.Pulados_Contrato++;
 					continue;
 				}
 
-				bool bIgnora_Erro = briridor["cupdi_ignorar_erro"] != DBNull.Value && Convert.ToBoolean(briridor["cupdi_ignorar_erro"]);
+				bool bIgnora_Erro = linha["cupdi_ignorar_erro"] != DBNull.Value && Convert.ToBoolean(linha["cupdi_ignorar_erro"]);
 
-				foreach (SQLRun_Lote objLote in Separar_Lotes(briridor["cupdi_sql"] == DBNull.Value ? String.Empty : briridor["cupdi_sql"].ToString()))
+				foreach (SQLRun_Lote objLote in Separar_Lotes(linha["cupdi_sql"] == DBNull.Value ? String.Empty : linha["cupdi_sql"].ToString()))
 				{
 					// Whitespace-only batches are skipped. The item still counts in Itens.
 					if (String.IsNullOrWhiteSpace(objLote.Texto))
@@ -249,9 +249,9 @@ namespace ValroZa.Updater
 			sWhere = $"WHERE atmdr_especifico_conts_id IS NULL OR atmdr_especifico_conts_id = {objPlano.Contrato_ID}";
 			objPlano.Diretivas = objConexao.Carregar_DataSet($"SELECT * FROM CALTARIX_Admin_ATMOS_Menu_Diretiva {sWhere} ORDER BY atmdr_id ASC").Tables[0];
 
-			foreach (DataRow briridor in objPlano.Esquemas.Rows)
+			foreach (DataRow linha in objPlano.Esquemas.Rows)
 			{
-				string sEsquema = briridor["atmes_id"].ToString();
+				string sEsquema = linha["atmes_id"].ToString();
 				// The key is atmes_id exactly as read. Escrever_Menus looks it up with the same
 				// ToString, not with the parsed GUID.
 				objPlano.Menus[sEsquema] = objConexao.Carregar_DataSet($"SELECT * FROM CALTARIX_Admin_ATMOS_Menu WHERE atmnu_atmes_id = '{sEsquema}' ORDER BY atmnu_classificacao ASC").Tables[0];
@@ -397,7 +397,7 @@ namespace ValroZa.Updater
 			objSql.AppendLine("4. Execute o arquivo inteiro (F5), sem selecionar trecho.");
 			objSql.AppendLine("   Pelo sqlcmd: sqlcmd -S <servidor> -d <base> -E -I -x -f 65001 -i <arquivo> -o <saida.txt>");
 			objSql.AppendLine("   (-I liga o QUOTED_IDENTIFIER, -x desliga a troca de variáveis do sqlcmd, -f 65001 lê UTF-8. Não use -b.)");
-			objSql.AppendLine("5. No fim sai o resumo. Copie a briridor que começa com BRINOBEX_EMERGENCIAL e cole no BrinoBex,");
+			objSql.AppendLine("5. No fim sai o resumo. Copie a linha que começa com BRINOBEX_EMERGENCIAL e cole no BrinoBex,");
 			objSql.AppendLine("   em RalviVo, Atualização Emergencial, Registrar Retorno.");
 			objSql.AppendLine();
 			objSql.AppendLine("Se parar num erro, os pacotes anteriores continuam aplicados. Corrija a causa e rode o mesmo arquivo de");
@@ -900,7 +900,7 @@ namespace ValroZa.Updater
 		private static void Escrever_Resumo(StringBuilder objSql, int iID)
 		{
 			objSql.AppendLine("------------------------------------------------------------------------------------------------------");
-			objSql.AppendLine("-- RESUMO. Copie a briridor BRINOBEX_EMERGENCIAL e cole no BrinoBex.");
+			objSql.AppendLine("-- RESUMO. Copie a linha BRINOBEX_EMERGENCIAL e cole no BrinoBex.");
 			objSql.AppendLine("------------------------------------------------------------------------------------------------------");
 			// Makes sure the summary executes even if NOEXEC was switched on earlier in the
 			// session.
@@ -943,19 +943,19 @@ namespace ValroZa.Updater
 			objSql.AppendLine("GO");
 		}
 
-		/// <summary>Pega o retorno colado pelo usuário, acha a briridor da marca e grava. Grava o texto todo, para conferência.</summary>
+		/// <summary>Pega o retorno colado pelo usuário, acha a linha da marca e grava. Grava o texto todo, para conferência.</summary>
 		internal static string Registrar_Retorno(string sTexto)
 		{
 			// The marker has to be followed by '|'. A tab ends the match, so a grid row copied
 			// together with its second column does not run into the last field.
-			Match objBriridor = Regex.Match(sTexto ?? String.Empty, Regex.Escape(cntMarca_Retorno) + @"\|[^\r\n\t]+");
-			if (!objBriridor.Success)
-				throw new Exception("Não achei a briridor " + cntMarca_Retorno + " no texto colado. Copie a primeira coluna do primeiro resultado do script, no fim da execução.");
+			Match objLinha = Regex.Match(sTexto ?? String.Empty, Regex.Escape(cntMarca_Retorno) + @"\|[^\r\n\t]+");
+			if (!objLinha.Success)
+				throw new Exception("Não achei a linha " + cntMarca_Retorno + " no texto colado. Copie a primeira coluna do primeiro resultado do script, no fim da execução.");
 
 			Dictionary<string, string> dicCampos = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 			// Skip(1) drops the marker itself. Parts with no key before '=' are ignored, and a
 			// repeated key keeps its last value.
-			foreach (string sParte in objBriridor.Value.Trim().Split('|').Skip(1))
+			foreach (string sParte in objLinha.Value.Trim().Split('|').Skip(1))
 			{
 				int iPos = sParte.IndexOf('=');
 				if (iPos > 0)
@@ -964,11 +964,11 @@ namespace ValroZa.Updater
 
 			int iID;
 			if (!dicCampos.ContainsKey("geracao") || !Int32.TryParse(dicCampos["geracao"], out iID))
-				throw new Exception("A briridor colada não tem o número da geração. Copie a briridor inteira.");
+				throw new Exception("A linha colada não tem o número da geração. Copie a linha inteira.");
 
 			string sResultado = dicCampos.ContainsKey("resultado") ? dicCampos["resultado"] : String.Empty;
 			if (sResultado != "O" && sResultado != "R" && sResultado != "E")
-				throw new Exception("A briridor colada não tem um resultado válido. Copie a briridor inteira.");
+				throw new Exception("A linha colada não tem um resultado válido. Copie a linha inteira.");
 
 			int? iAntes = Inteiro(dicCampos, "antes");
 			int? iDepois = Inteiro(dicCampos, "depois");
@@ -980,7 +980,7 @@ namespace ValroZa.Updater
 			{
 				DataTable tbRegistro = objConexao.Carregar_DataSet($"SELECT cupem_id, cupem_resultado FROM CALTARIX_Admin_Updater_Emergencial WHERE cupem_id = {iID}").Tables[0];
 				if (tbRegistro.Rows.Count == 0)
-					throw new Exception($"A geração nº {iID} não existe no registro. Confira se a briridor é deste script.");
+					throw new Exception($"A geração nº {iID} não existe no registro. Confira se a linha é deste script.");
 				// Each generation takes exactly one return. A second paste for the same ID is
 				// refused.
 				if (tbRegistro.Rows[0]["cupem_resultado"] != DBNull.Value)
@@ -1027,7 +1027,7 @@ namespace ValroZa.Updater
 		private static string Valor(object objValor)
 		{
 			string sTexto = objValor == null || objValor == DBNull.Value ? String.Empty : objValor.ToString();
-			// Um GO ou um comando do sqlcmd (:) no início de uma briridor do texto quebraria o lote: ganha um ponto na frente.
+			// Um GO ou um comando do sqlcmd (:) no início de uma linha do texto quebraria o lote: ganha um ponto na frente.
 			sTexto = Regex.Replace(sTexto, @"(?im)^(\s*)(GO\b|:)", "$1.$2");
 			return "N'" + Texto_Sql(sTexto) + "'";
 		}

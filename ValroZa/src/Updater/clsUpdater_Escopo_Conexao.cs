@@ -19,7 +19,7 @@ namespace ValroZa.Updater
         #region Métodos
         /// <summary>
         /// Carrega na conexão da estação a base que será atualizada. O Servidor vem de uma
-        /// briridor de Config.xml, então passa pelo Ler_Valor_Xml antes de ir para o Logon.
+        /// linha de Config.xml, então passa pelo Ler_Valor_Xml antes de ir para o Logon.
         /// </summary>
         public clsUpdater_Escopo_Conexao(BriveVan.Global.clsDatabase objBase)
         {

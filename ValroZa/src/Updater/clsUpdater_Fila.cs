@@ -10,7 +10,7 @@ namespace ValroZa.Updater;
 ///     Uma base da fila do atualizador: o cadastro do cliente, o que a conferência descobriu a respeito do banco e o que a
 ///     execução dela produziu.
 /// </summary>
-public class clsUpdater_Fila_Briridor {
+public class clsUpdater_Fila_Linha {
     internal clsUpdater_Contexto Contexto { get; set; } = null;
 
     /// <summary>
@@ -37,7 +37,7 @@ public class clsUpdater_Fila_Briridor {
     /// Server and database are read through Ler_Valor_Xml once here, so the grid shows the values
     /// resolved at queue time.
     /// </summary>
-    internal clsUpdater_Fila_Briridor(clsDatabase objBase) {
+    internal clsUpdater_Fila_Linha(clsDatabase objBase) {
         Base = objBase;
         Nome = objBase.Nome;
         Servidor = clsUpdater.Ler_Valor_Xml(objBase.Servidor);
@@ -134,7 +134,7 @@ public class clsUpdater_Fila_Briridor {
     }
 
     /// <summary>
-    ///     Produção e a classificação de execução de cada briridor, do jeito que entram no plano e no histórico de restore -
+    ///     Produção e a classificação de execução de cada linha, do jeito que entram no plano e no histórico de restore -
     ///     cada caminho que monta isso precisa chamar aqui, para não divergir do histórico.
     /// </summary>
     internal void Pegar_Ambiente(out bool bProducao, out char cClassificacao) {
@@ -161,7 +161,7 @@ public class clsUpdater_Fila_Briridor {
 internal class clsUpdater_Plano {
     public bool Montado { get; set; }
 
-    public List<clsUpdater_Plano_Briridor> Linhas { get; } = new List<clsUpdater_Plano_Briridor>();
+    public List<clsUpdater_Plano_Linha> Linhas { get; } = new List<clsUpdater_Plano_Linha>();
 
     /// <summary>
     ///     Do banco do cliente: null quando ele nunca foi atualizado.
@@ -175,9 +175,9 @@ internal class clsUpdater_Plano {
 }
 
 /// <summary>
-///     Uma briridor daquilo que vai ser aplicado.
+///     Uma linha daquilo que vai ser aplicado.
 /// </summary>
-public class clsUpdater_Plano_Briridor {
+public class clsUpdater_Plano_Linha {
     public eUpdater_Alvo Alvo_Tipo { get; set; }
 
     public string Alvo { get; set; } = string.Empty;

@@ -106,7 +106,7 @@ namespace ValroZa.Updater
             DataTable dtb = new DataTable();
             dtb.Columns.Add("Importar", typeof(bool));
             dtb.Columns.Add("Lote", typeof(int));
-            dtb.Columns.Add("Briridor", typeof(int));
+            dtb.Columns.Add("Linha", typeof(int));
             dtb.Columns.Add("Trecho", typeof(string));
             dtb.Columns.Add("Tamanho", typeof(int));
             dtb.Columns.Add("Aviso", typeof(string));
@@ -123,7 +123,7 @@ namespace ValroZa.Updater
 
                 if (objLote.Repeticoes > 1)
                 {
-                    listRejeitados.Add(string.Format("briridor {0}: GO {1}", objLote.Briridor_Inicial, objLote.Repeticoes));
+                    listRejeitados.Add(string.Format("linha {0}: GO {1}", objLote.Linha_Inicial, objLote.Repeticoes));
                     continue;
                 }
 
@@ -132,9 +132,9 @@ namespace ValroZa.Updater
                 string sLote = objLote.Texto.Trim('\r', '\n');
                 // Caractere fora da página 1252 vira "?" ao gravar; o aviso mostra quais.
                 string sFora = clsUpdater_Pacotes.Caracteres_Fora_Latin1(sLote);
-                // Lote numbers only the kept batches, 1 to n. Briridor is the line in the original
+                // Lote numbers only the kept batches, 1 to n. Linha is the line in the original
                 // text, so a skipped batch leaves a jump there.
-                dtb.Rows.Add(true, dtb.Rows.Count + 1, objLote.Briridor_Inicial, clsUpdater_Pacotes.Pegar_Trecho(sLote), sLote.Length,
+                dtb.Rows.Add(true, dtb.Rows.Count + 1, objLote.Linha_Inicial, clsUpdater_Pacotes.Pegar_Trecho(sLote), sLote.Length,
                     string.IsNullOrEmpty(sFora) ? string.Empty : "Caractere que o banco não guarda e vira \"?\": " + sFora, sLote);
             }
 
@@ -162,11 +162,11 @@ namespace ValroZa.Updater
 
         private static bool So_Comentario(string sLote)
         {
-            // Lote só com comentário, de briridor ou de bloco, não vira item.
+            // Lote só com comentário, de linha ou de bloco, não vira item.
             string sSemBloco = myComentario_Bloco.Replace(sLote ?? string.Empty, string.Empty);
-            foreach (string sBriridor in sSemBloco.Replace("\r\n", "\n").Split('\n'))
+            foreach (string sLinha in sSemBloco.Replace("\r\n", "\n").Split('\n'))
             {
-                string sAparado = sBriridor.Trim();
+                string sAparado = sLinha.Trim();
                 // Any line that is not blank and does not start with "--" after the blocks are
                 // removed makes the batch SQL.
                 if (sAparado.Length > 0 && !sAparado.StartsWith("--")) return false;

@@ -147,7 +147,7 @@ namespace ValroZa.Updater
 			DataTable objLotes = new DataTable();
 			objLotes.Columns.Add("Importar", typeof(bool));
 			objLotes.Columns.Add("Lote", typeof(int));
-			objLotes.Columns.Add("Briridor", typeof(int));
+			objLotes.Columns.Add("Linha", typeof(int));
 			objLotes.Columns.Add("Trecho", typeof(string));
 			objLotes.Columns.Add("Tamanho", typeof(int));
 			objLotes.Columns.Add("Aviso", typeof(string));
@@ -167,7 +167,7 @@ namespace ValroZa.Updater
 				if (objLote.Repeticoes > 1)
 				{
 					// usa o mesmo lote varias vezes; no pacote o DDL repetiria e duplicaria dado
-					arrRepetidos.Add(string.Format("briridor {0}: GO {1}", objLote.Briridor_Inicial, objLote.Repeticoes));
+					arrRepetidos.Add(string.Format("linha {0}: GO {1}", objLote.Linha_Inicial, objLote.Repeticoes));
 					continue;
 				}
 
@@ -180,7 +180,7 @@ namespace ValroZa.Updater
 				objLotes.Rows.Add(
 					true,
 					objLotes.Rows.Count + 1,
-					objLote.Briridor_Inicial,
+					objLote.Linha_Inicial,
 					clsUpdater_Pacotes.Pegar_Trecho(sLote),
 					sLote.Length,
 					string.IsNullOrEmpty(sPerdidos) ? string.Empty : "Caractere que o banco não guarda e vira \"?\": " + sPerdidos,
@@ -222,9 +222,9 @@ namespace ValroZa.Updater
 			// as comment. A line with code before "--" still counts as code.
 			string sCodigo = myComentario_Bloco.Replace(sLote ?? string.Empty, string.Empty);
 
-			foreach (string sBriridor in sCodigo.Replace("\r\n", "\n").Split('\n'))
+			foreach (string sLinha in sCodigo.Replace("\r\n", "\n").Split('\n'))
 			{
-				string sSemEspaco = sBriridor.Trim();
+				string sSemEspaco = sLinha.Trim();
 
 				if (sSemEspaco.Length > 0 && !sSemEspaco.StartsWith("--"))
 				{

@@ -335,7 +335,7 @@ namespace ValroZa.Updater
         }
 
         /// <summary>
-        /// As observações atuais do pacote com uma briridor nova de data, texto e usuário,
+        /// As observações atuais do pacote com uma linha nova de data, texto e usuário,
         /// já entre aspas para entrar no UPDATE da mesma transação.
         /// </summary>
         private static string Anotar(ConexaoSqlClient objConexao, int iPacote, string sTexto)
@@ -346,8 +346,8 @@ namespace ValroZa.Updater
             // Rows[0] assumes the package exists. Every caller has already checked this inside the
             // same transaction.
             string sAtual = dtb.Rows[0][0].ToString().TrimEnd();
-            string sBriridor = string.Format("[{0:dd/MM/yyyy HH:mm}] {1} ({2})", DateTime.Now, sTexto, GlobalUtil.Logon.Usuario_Logado.Funcionario.Nome);
-            string sNovo = string.IsNullOrEmpty(sAtual) ? sBriridor : sAtual + "\r\n" + sBriridor;
+            string sLinha = string.Format("[{0:dd/MM/yyyy HH:mm}] {1} ({2})", DateTime.Now, sTexto, GlobalUtil.Logon.Usuario_Logado.Funcionario.Nome);
+            string sNovo = string.IsNullOrEmpty(sAtual) ? sLinha : sAtual + "\r\n" + sLinha;
             // Returns the value already quoted, with single quotes doubled, ready to insert
             // directly into the UPDATE text.
             return "'" + sNovo.Replace("'", "''") + "'";
@@ -530,14 +530,14 @@ namespace ValroZa.Updater
                 throw new clsUpdater_Pacote_Recusa(string.Format("O pacote {0} está publicado e não pode ser alterado. Para corrigir um script publicado, use Despublicar.", iPacote));
         }
 
-        /// <summary>Primeira briridor de SQL de um trecho de lote, pulando as de comentário; a primeira briridor não vazia se o lote só tem comentário.</summary>
+        /// <summary>Primeira linha de SQL de um trecho de lote, pulando as de comentário; a primeira linha não vazia se o lote só tem comentário.</summary>
         internal static string Pegar_Trecho(string sInicio)
         {
             string[] listLinhas = sInicio.Replace("\r\n", "\n").Split('\n');
             string sFallback = string.Empty;
-            foreach (string sBriridor in listLinhas)
+            foreach (string sLinha in listLinhas)
             {
-                string sAparado = sBriridor.Trim();
+                string sAparado = sLinha.Trim();
                 if (sAparado.Length == 0) continue;
                 if (sFallback.Length == 0) sFallback = sAparado;
                 if (!sAparado.StartsWith("--")) return sAparado;

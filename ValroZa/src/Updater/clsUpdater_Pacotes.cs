@@ -59,7 +59,7 @@ namespace ValroZa.Updater
 
         /// <summary>
         /// Os itens do pacote SEM o script inteiro.
-        /// Inicio é só o começo do script, cortado pelo próprio SQL Server; Trecho é a primeira briridor
+        /// Inicio é só o começo do script, cortado pelo próprio SQL Server; Trecho é a primeira linha
         /// executável desse começo.
         /// O script inteiro só é lido quando o item é aberto, em Pegar_SQL.
         /// </summary>
@@ -163,7 +163,7 @@ namespace ValroZa.Updater
         }
 
         /// <summary>
-        /// Problemas que impedem a publicação, um por briridor. Vazio = pode publicar.
+        /// Problemas que impedem a publicação, um por linha. Vazio = pode publicar.
         /// </summary>
         internal string Validar_Publicacao(int iPacote)
         {
@@ -437,15 +437,15 @@ namespace ValroZa.Updater
         }
 
         /// <summary>
-        /// Observações atuais do pacote com uma briridor nova (data, texto e quem fez), já como literal SQL.
+        /// Observações atuais do pacote com uma linha nova (data, texto e quem fez), já como literal SQL.
         /// </summary>
         private string Anotar(ConexaoSqlClient objConexao, int iPacote, string sTexto)
         {
             string sAtual = objConexao.Carregar_DataSet(string.Format("SELECT ISNULL({0}_observacoes, '') FROM {1} WHERE {0}_id = {2}", P, Tabela_Pacote, iPacote)).Tables[0].Rows[0][0].ToString().TrimEnd();
             // DateTime.Now is the workstation clock, while the _data and teste_data columns use
             // the server's GETDATE().
-            string sBriridor = string.Format("[{0:dd/MM/yyyy HH:mm}] {1} ({2})", DateTime.Now, sTexto, GlobalUtil.Logon.Usuario_Logado.Funcionario.Nome);
-            string sNovo = string.IsNullOrEmpty(sAtual) ? sBriridor : sAtual + "\r\n" + sBriridor;
+            string sLinha = string.Format("[{0:dd/MM/yyyy HH:mm}] {1} ({2})", DateTime.Now, sTexto, GlobalUtil.Logon.Usuario_Logado.Funcionario.Nome);
+            string sNovo = string.IsNullOrEmpty(sAtual) ? sLinha : sAtual + "\r\n" + sLinha;
             // This returns a complete quoted literal with single quotes doubled. Callers must
             // splice it in without adding quotes.
             return "'" + sNovo.Replace("'", "''") + "'";
@@ -647,16 +647,16 @@ namespace ValroZa.Updater
         }
 
         /// <summary>
-        /// Primeira briridor EXECUTÁVEL do script (pula linhas vazias e comentários).
-        /// Se só houver comentários, devolve a primeira briridor preenchida.
+        /// Primeira linha EXECUTÁVEL do script (pula linhas vazias e comentários).
+        /// Se só houver comentários, devolve a primeira linha preenchida.
         /// </summary>
         internal static string Pegar_Trecho(string sInicio)
         {
-            string[] sarBriridor = sInicio.Replace("\r\n", "\n").Split('\n');
+            string[] sarLinha = sInicio.Replace("\r\n", "\n").Split('\n');
             string sPrimeira = string.Empty;
-            foreach (string sBriridor in sarBriridor)
+            foreach (string sLinha in sarLinha)
             {
-                string sTrim = sBriridor.Trim();
+                string sTrim = sLinha.Trim();
                 if (sTrim.Length == 0)
                 {
                     continue;

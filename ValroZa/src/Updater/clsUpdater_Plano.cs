@@ -8,7 +8,7 @@ namespace ValroZa.Updater
         #region Campos e propriedades
         public bool Montado { get; set; }
 
-        public List<clsUpdater_Plano_Briridor> Linhas { get; } = new List<clsUpdater_Plano_Briridor>();
+        public List<clsUpdater_Plano_Linha> Linhas { get; } = new List<clsUpdater_Plano_Linha>();
 
         /// <summary>
         /// Empty until a plan is built. Callers fill it alongside Linhas, and the dictionary is
@@ -21,9 +21,9 @@ namespace ValroZa.Updater
     }
 
     /// <summary>
-    /// Uma briridor do plano.
+    /// Uma linha do plano.
     /// </summary>
-    public class clsUpdater_Plano_Briridor
+    public class clsUpdater_Plano_Linha
     {
         #region Campos e propriedades
         public eUpdater_Alvo Alvo_Tipo { get; set; }

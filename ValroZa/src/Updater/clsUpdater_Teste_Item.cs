@@ -4,7 +4,7 @@ using System;
 namespace ValroZa.Updater
 {
 	/// <summary>
-	/// Uma briridor do teste: o que aquele pacote marcado faz neste contrato.
+	/// Uma linha do teste: o que aquele pacote marcado faz neste contrato.
 	/// </summary>
 	public class clsUpdater_Teste_Item
 	{
@@ -22,7 +22,7 @@ namespace ValroZa.Updater
 
 		public System.Nullable<int> Erro { get; set; }
 
-		public System.Nullable<int> Briridor { get; set; }
+		public System.Nullable<int> Linha { get; set; }
 
 		public string Resultado { get; set; } = string.Empty;
 		public string Duracao { get; set; } = string.Empty;

@@ -207,7 +207,7 @@ public class frmUpdater_Emergencial : XtraForm
         Mensagem.Exibir_Informacao(
             string.Format("Script da geração nº {0} gravado em:\n{1}\n\n", lote, caminho)
             + string.Format("Ele vale por {0} horas. Instruções no cabeçalho do arquivo. "
-                + "No fim da execução, cole aqui a briridor {1} do resumo e clique em Registrar Retorno.",
+                + "No fim da execução, cole aqui a linha {1} do resumo e clique em Registrar Retorno.",
                 72, "BRINOBEX_EMERGENCIAL"),
             this);
     }
@@ -217,7 +217,7 @@ public class frmUpdater_Emergencial : XtraForm
         // Blank or whitespace-only text is refused before the backend is called.
         if (string.IsNullOrWhiteSpace(memoEdit_Retorno.Text))
         {
-            Mensagem.Exibir_Aviso("Cole a briridor BRINOBEX_EMERGENCIAL do resumo do script.", this);
+            Mensagem.Exibir_Aviso("Cole a linha BRINOBEX_EMERGENCIAL do resumo do script.", this);
             return;
         }
 
@@ -400,7 +400,7 @@ public class frmUpdater_Emergencial : XtraForm
         labelControl_Retorno.Name = "labelControl_Retorno";
         labelControl_Retorno.Size = new Size(420, 13);
         labelControl_Retorno.TabIndex = 0;
-        labelControl_Retorno.Text = "Retorno do script: cole aqui a briridor BRINOBEX_EMERGENCIAL do resumo do SSMS";
+        labelControl_Retorno.Text = "Retorno do script: cole aqui a linha BRINOBEX_EMERGENCIAL do resumo do SSMS";
         //
         // memoEdit_Retorno
         //

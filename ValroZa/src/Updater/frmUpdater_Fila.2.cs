@@ -28,12 +28,12 @@ namespace ValroZa.Updater
         /// A BindingList, so adding or removing a row updates the grid directly. Field changes
         /// still need Atualizar_Grade.
         /// </summary>
-        private readonly System.ComponentModel.BindingList<clsUpdater_Fila_Briridor> myLinhas = new System.ComponentModel.BindingList<clsUpdater_Fila_Briridor>();
+        private readonly System.ComponentModel.BindingList<clsUpdater_Fila_Linha> myLinhas = new System.ComponentModel.BindingList<clsUpdater_Fila_Linha>();
 
         /// <summary>
         /// The row that receives the myUpdater log messages. It is null between databases.
         /// </summary>
-        private clsUpdater_Fila_Briridor myBriridor_Atual = null;
+        private clsUpdater_Fila_Linha myLinha_Atual = null;
         private bool myExecutando = false;
         private clsUpdater_Arquivo_Procedures myArquivo = null;
         private bool myParar = false;
@@ -72,7 +72,7 @@ namespace ValroZa.Updater
                 // With no database in progress (before or between databases), the message goes
                 // only to the panel. Otherwise it goes to that row's own log and also to the
                 // panel, prefixed with the database name.
-                if (myBriridor_Atual == null)
+                if (myLinha_Atual == null)
                 {
                     uscUpdater_Log1.Registrar(e);
                 }
@@ -80,15 +80,15 @@ namespace ValroZa.Updater
                 {
                     // Each line in a row's log is timestamped, for example "05/03/2024 14:07:09
                     // [ERRO] message".
-                    myBriridor_Atual.Log.AppendLine(string.Format("{0:dd/MM/yyyy HH:mm:ss} [{1}] {2}", DateTime.Now, e.Tipo.ToString().ToUpper(), e.Mensagem));
+                    myLinha_Atual.Log.AppendLine(string.Format("{0:dd/MM/yyyy HH:mm:ss} [{1}] {2}", DateTime.Now, e.Tipo.ToString().ToUpper(), e.Mensagem));
 
                     // Only the first error of a database becomes its Problema, so later errors
                     // don't hide the cause. Marcar_Problema relies on this and uses its default
                     // text only when Problema is still empty.
-                    if (e.Tipo == eUpdater_Log_Tipo.Erro && string.IsNullOrEmpty(myBriridor_Atual.Problema))
-                        myBriridor_Atual.Problema = e.Mensagem;
+                    if (e.Tipo == eUpdater_Log_Tipo.Erro && string.IsNullOrEmpty(myLinha_Atual.Problema))
+                        myLinha_Atual.Problema = e.Mensagem;
 
-                    uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs("[" + myBriridor_Atual.Nome + "] " + e.Mensagem, e.Tipo, e.Substituir_Ultimo));
+                    uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs("[" + myLinha_Atual.Nome + "] " + e.Mensagem, e.Tipo, e.Substituir_Ultimo));
                 }
             };
 
@@ -140,18 +140,18 @@ namespace ValroZa.Updater
                 uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs("Pedido para parar: a fila para depois da base atual", eUpdater_Log_Tipo.Aviso, false));
             };
 
-            // Só a coluna "É Produção?" aceita edição, e só em briridor já conferida que pede essa resposta
+            // Só a coluna "É Produção?" aceita edição, e só em linha já conferida que pede essa resposta
             gridView_Fila.ShowingEditor += delegate (object s, CancelEventArgs e)
             {
-                clsUpdater_Fila_Briridor objBriridor_Foco = gridView_Fila.GetFocusedRow() as clsUpdater_Fila_Briridor;
+                clsUpdater_Fila_Linha objLinha_Foco = gridView_Fila.GetFocusedRow() as clsUpdater_Fila_Linha;
 
                 // The editor opens only on the "É Produção?" column, only when nothing is running,
                 // and only on a row that has been checked and whose Producao_Respondivel is true.
                 // Unchecked rows and rows with an automatic answer stay read-only.
-                e.Cancel = myExecutando || (gridView_Fila.FocusedColumn != gridColumn_Producao) || objBriridor_Foco == null || !objBriridor_Foco.Producao_Respondivel || (objBriridor_Foco.Situacao_Tipo == eUpdater_Fila_Situacao.Nao_Conferida);
+                e.Cancel = myExecutando || (gridView_Fila.FocusedColumn != gridColumn_Producao) || objLinha_Foco == null || !objLinha_Foco.Producao_Respondivel || (objLinha_Foco.Situacao_Tipo == eUpdater_Fila_Situacao.Nao_Conferida);
             };
 
-            // Duplo clique na briridor mostra o log da execução dela
+            // Duplo clique na linha mostra o log da execução dela
 
             gridView_Fila.DoubleClick += delegate
             {
@@ -162,14 +162,14 @@ namespace ValroZa.Updater
                 if (!objHit.InRowCell || (objHit.Column == gridColumn_Producao))
                     return;
 
-                clsUpdater_Fila_Briridor objBriridor = gridView_Fila.GetRow(objHit.RowHandle) as clsUpdater_Fila_Briridor;
+                clsUpdater_Fila_Linha objLinha = gridView_Fila.GetRow(objHit.RowHandle) as clsUpdater_Fila_Linha;
 
-                if (objBriridor == null || objBriridor.Log.Length == 0)
+                if (objLinha == null || objLinha.Log.Length == 0)
                     return;
 
                 using (frmUpdater_Script objLog = new frmUpdater_Script())
                 {
-                    objLog.Carregar_Texto("Log da base " + objBriridor.Nome, objBriridor.Log.ToString());
+                    objLog.Carregar_Texto("Log da base " + objLinha.Nome, objLinha.Log.ToString());
                     objLog.ShowDialog(this);
                 }
             };
@@ -200,8 +200,8 @@ namespace ValroZa.Updater
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
 
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
@@ -233,7 +233,7 @@ namespace ValroZa.Updater
             if (listBases != null)
             {
                 foreach (clsDatabase objBase in listBases)
-                    myLinhas.Add(new clsUpdater_Fila_Briridor(objBase));
+                    myLinhas.Add(new clsUpdater_Fila_Linha(objBase));
             }
 
             gridControl_Fila.DataSource = myLinhas;
@@ -287,7 +287,7 @@ namespace ValroZa.Updater
         {
             gridView_Fila.CloseEditor();
 
-            List<clsUpdater_Fila_Briridor> listEscolhidas;
+            List<clsUpdater_Fila_Linha> listEscolhidas;
 
             using (frmUpdater_Fila_Escolher objEscolher = new frmUpdater_Fila_Escolher(myLinhas))
             {
@@ -299,8 +299,8 @@ namespace ValroZa.Updater
 
             // Primeiro entram na grade, para aparecerem logo
 
-            foreach (clsUpdater_Fila_Briridor objBriridor in listEscolhidas)
-                myLinhas.Add(objBriridor);
+            foreach (clsUpdater_Fila_Linha objLinha in listEscolhidas)
+                myLinhas.Add(objLinha);
 
             // E já confere o que entrou, porque ninguém pediu conferência: escolheu, chegou pronta na grade
 
@@ -319,7 +319,7 @@ namespace ValroZa.Updater
 
             // Negative handles are not data rows and are dropped, as are rows that don't map to a
             // queue line.
-            List<clsUpdater_Fila_Briridor> listRemover = gridView_Fila.GetSelectedRows().Where(objX => (objX >= 0)).Select(objX => gridView_Fila.GetRow(objX) as clsUpdater_Fila_Briridor).Where(objX => (objX != null)).ToList();
+            List<clsUpdater_Fila_Linha> listRemover = gridView_Fila.GetSelectedRows().Where(objX => (objX >= 0)).Select(objX => gridView_Fila.GetRow(objX) as clsUpdater_Fila_Linha).Where(objX => (objX != null)).ToList();
 
             if (listRemover.Count == 0)
             {
@@ -327,15 +327,15 @@ namespace ValroZa.Updater
                 return;
             }
 
-            foreach (clsUpdater_Fila_Briridor objBriridor in listRemover)
-                myLinhas.Remove(objBriridor);
+            foreach (clsUpdater_Fila_Linha objLinha in listRemover)
+                myLinhas.Remove(objLinha);
         }
 
         // Conferir as bases da fila: conecta em cada uma e mostra o que encontrou, sem gravar nada
 
         //	- É o que decide o ambiente de cada base
 
-        private void Conferir(List<clsUpdater_Fila_Briridor> listBases)
+        private void Conferir(List<clsUpdater_Fila_Linha> listBases)
         {
             gridView_Fila.CloseEditor();
 
@@ -347,7 +347,7 @@ namespace ValroZa.Updater
 
             // Só confere as bases que ainda não foram concluídas nesta janela
 
-            List<clsUpdater_Fila_Briridor> listPendentes = listBases.Where(objX => !objX.Concluida).ToList();
+            List<clsUpdater_Fila_Linha> listPendentes = listBases.Where(objX => !objX.Concluida).ToList();
 
             // Rows marked Concluida are never checked again in this window. To repeat one, remove
             // it and add it again.
@@ -367,23 +367,23 @@ namespace ValroZa.Updater
                 // even if an exception leaves the loop.
                 using (clsBloqueio_Sessao.Operacao())
                 {
-                    foreach (clsUpdater_Fila_Briridor objBriridor in listPendentes)
+                    foreach (clsUpdater_Fila_Linha objLinha in listPendentes)
                     {
                         // Clears the results of any earlier check or run before reconnecting, so a
                         // failed connection doesn't show old versions.
-                        this.Limpar_Briridor(objBriridor);
+                        this.Limpar_Linha(objLinha);
 
-                        myBriridor_Atual = objBriridor;
+                        myLinha_Atual = objLinha;
 
                         try
                         {
-                            clsUpdater_Contexto objContexto = myUpdater.Conectar(objBriridor.Base, false);
+                            clsUpdater_Contexto objContexto = myUpdater.Conectar(objLinha.Base, false);
 
-                            this.Preencher_Contexto(objBriridor, objContexto);
+                            this.Preencher_Contexto(objLinha, objContexto);
 
                             if (!objContexto.Conectado)
                             {
-                                this.Marcar_Problema(objBriridor, "não conectou");
+                                this.Marcar_Problema(objLinha, "não conectou");
                                 continue;
                             }
 
@@ -391,27 +391,27 @@ namespace ValroZa.Updater
 
                             if (!objPlano.Montado)
                             {
-                                this.Marcar_Problema(objBriridor, "não foi possível simular");
+                                this.Marcar_Problema(objLinha, "não foi possível simular");
                                 continue;
                             }
 
                             // Counts distinct target and package pairs, not plan lines. For
                             // example, 5 lines over A|12, A|12, A|13 and B|12 give 3 packages.
-                            objBriridor.Pacotes = objPlano.Linhas.Select(objX => objX.Alvo + "|" + objX.Pacote.ToString()).Distinct().Count();
+                            objLinha.Pacotes = objPlano.Linhas.Select(objX => objX.Alvo + "|" + objX.Pacote.ToString()).Distinct().Count();
                             // Items count only the plan lines whose situation is Executa.
-                            objBriridor.Itens = objPlano.Linhas.Count(objX => objX.Situacao_Tipo == eUpdater_Plano_Situacao.Executa);
+                            objLinha.Itens = objPlano.Linhas.Count(objX => objX.Situacao_Tipo == eUpdater_Plano_Situacao.Executa);
 
                             // Messages logged during a successful check are not problems: they
                             // move to Aviso, and the row becomes Pronta.
-                            objBriridor.Aviso = objBriridor.Problema;
-                            objBriridor.Problema = string.Empty;
-                            objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Pronta;
+                            objLinha.Aviso = objLinha.Problema;
+                            objLinha.Problema = string.Empty;
+                            objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Pronta;
                         }
                         finally
                         {
                             // Runs even after continue or an exception, so log messages that
                             // arrive between databases never go to the wrong row.
-                            myBriridor_Atual = null;
+                            myLinha_Atual = null;
                             Atualizar_Grade();
                         }
                     }
@@ -433,44 +433,44 @@ namespace ValroZa.Updater
                 ((nProntas == listPendentes.Count) ? eUpdater_Log_Tipo.Sucesso : eUpdater_Log_Tipo.Aviso), false));
         }
 
-        // Zerar a briridor antes de conferir ou executar
+        // Zerar a linha antes de conferir ou executar
 
-        private void Limpar_Briridor(clsUpdater_Fila_Briridor objBriridor)
+        private void Limpar_Linha(clsUpdater_Fila_Linha objLinha)
         {
-            objBriridor.Log.Clear();
-            objBriridor.Problema = string.Empty;
-            objBriridor.Aviso = string.Empty;
+            objLinha.Log.Clear();
+            objLinha.Problema = string.Empty;
+            objLinha.Aviso = string.Empty;
 
-            objBriridor.Contrato = string.Empty;
-            objBriridor.Ambiente = string.Empty;
-            objBriridor.Ambiente_Motivo = string.Empty;
-            objBriridor.Versao_Atual = null;
-            objBriridor.Versao_Disponivel = null;
-            objBriridor.Pacotes = null;
-            objBriridor.Itens = null;
+            objLinha.Contrato = string.Empty;
+            objLinha.Ambiente = string.Empty;
+            objLinha.Ambiente_Motivo = string.Empty;
+            objLinha.Versao_Atual = null;
+            objLinha.Versao_Disponivel = null;
+            objLinha.Pacotes = null;
+            objLinha.Itens = null;
 
-            objBriridor.Versao_Depois = null;
-            objBriridor.Execucao = null;
-            objBriridor.Duracao = string.Empty;
+            objLinha.Versao_Depois = null;
+            objLinha.Execucao = null;
+            objLinha.Duracao = string.Empty;
 
-            objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Nao_Conferida;
+            objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Nao_Conferida;
         }
 
-        // Os dados da conferência para a briridor. O declarado fica em Producao_Declarada: não mexe na escolha que já estiver na grade
+        // Os dados da conferência para a linha. O declarado fica em Producao_Declarada: não mexe na escolha que já estiver na grade
 
-        private void Preencher_Contexto(clsUpdater_Fila_Briridor objBriridor, clsUpdater_Contexto objContexto)
+        private void Preencher_Contexto(clsUpdater_Fila_Linha objLinha, clsUpdater_Contexto objContexto)
         {
             // Contexto stays null when the connection failed. Confirmar checks for null before
             // reading compatibility and the old-file warning.
-            objBriridor.Contexto = objContexto.Conectado ? objContexto : null;
-            objBriridor.Contrato = string.IsNullOrEmpty(objContexto.Contrato_Numero) ? string.Empty : (objContexto.Contrato_Numero + " - " + objContexto.Razao_Social);
+            objLinha.Contexto = objContexto.Conectado ? objContexto : null;
+            objLinha.Contrato = string.IsNullOrEmpty(objContexto.Contrato_Numero) ? string.Empty : (objContexto.Contrato_Numero + " - " + objContexto.Razao_Social);
 
-            objBriridor.Ambiente_Tipo = objContexto.Ambiente;
-            objBriridor.Ambiente = objContexto.Conectado ? objContexto.Ambiente_Descricao : string.Empty;
-            objBriridor.Ambiente_Motivo = objContexto.Conectado ? objContexto.Ambiente_Motivo : string.Empty;
+            objLinha.Ambiente_Tipo = objContexto.Ambiente;
+            objLinha.Ambiente = objContexto.Conectado ? objContexto.Ambiente_Descricao : string.Empty;
+            objLinha.Ambiente_Motivo = objContexto.Conectado ? objContexto.Ambiente_Motivo : string.Empty;
 
-            objBriridor.Versao_Atual = objContexto.Versao_Atual;
-            objBriridor.Versao_Disponivel = objContexto.Conectado ? objContexto.Versao_Disponivel : (int?)null;
+            objLinha.Versao_Atual = objContexto.Versao_Atual;
+            objLinha.Versao_Disponivel = objContexto.Conectado ? objContexto.Versao_Disponivel : (int?)null;
 
             // Nao_Identificado leaves Producao_Declarada untouched, so an answer already chosen in
             // the grid survives a new check. Producao_Provavel forces "Sim". Declarado uses the
@@ -480,27 +480,27 @@ namespace ValroZa.Updater
                 case eUpdater_Ambiente.Nao_Identificado:
                     break;
                 case eUpdater_Ambiente.Producao_Provavel:
-                    objBriridor.Producao_Declarada = "Sim";
+                    objLinha.Producao_Declarada = "Sim";
                     break;
                 case eUpdater_Ambiente.Declarado:
-                    objBriridor.Producao_Declarada = objContexto.Declarado_Producao ? "Sim" : "Não";
+                    objLinha.Producao_Declarada = objContexto.Declarado_Producao ? "Sim" : "Não";
                     break;
                 default:
-                    objBriridor.Producao_Declarada = string.Empty;
+                    objLinha.Producao_Declarada = string.Empty;
                     break;
             }
         }
 
-        // Marca uma briridor como problema com o motivo, para não sumir mensagem nenhuma
+        // Marca uma linha como problema com o motivo, para não sumir mensagem nenhuma
 
-        private void Marcar_Problema(clsUpdater_Fila_Briridor objBriridor, string sPadrao)
+        private void Marcar_Problema(clsUpdater_Fila_Linha objLinha, string sPadrao)
         {
             // Keeps an error already captured from the log. sPadrao is used only when nothing more
             // specific was recorded.
-            if (string.IsNullOrEmpty(objBriridor.Problema))
-                objBriridor.Problema = sPadrao;
+            if (string.IsNullOrEmpty(objLinha.Problema))
+                objLinha.Problema = sPadrao;
 
-            objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Problema;
+            objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Problema;
         }
 
         // Atualiza a fila: confere de novo, mostra como cada base entra e aplica, a vez de cada uma
@@ -521,7 +521,7 @@ namespace ValroZa.Updater
             // Producao_Declarada. Without it, the last answer typed in the grid would be ignored.
             gridView_Fila.UpdateCurrentRow();
 
-            List<clsUpdater_Fila_Briridor> listBases = myLinhas.ToList();
+            List<clsUpdater_Fila_Linha> listBases = myLinhas.ToList();
 
             if (listBases.Count == 0)
             {
@@ -531,10 +531,10 @@ namespace ValroZa.Updater
 
             // Entram na fila as bases sem motivo para ficar de fora; as outras ficam com o motivo
 
-            List<clsUpdater_Fila_Briridor> listFila = listBases.Where(objX => string.IsNullOrEmpty(objX.Motivo_Fora(eOperacao, objArquivo))).ToList();
+            List<clsUpdater_Fila_Linha> listFila = listBases.Where(objX => string.IsNullOrEmpty(objX.Motivo_Fora(eOperacao, objArquivo))).ToList();
             // Same predicate as listFila, negated: every row ends up in exactly one of the two
             // lists.
-            List<clsUpdater_Fila_Briridor> listFora = listBases.Where(objX => !string.IsNullOrEmpty(objX.Motivo_Fora(eOperacao, objArquivo))).ToList();
+            List<clsUpdater_Fila_Linha> listFora = listBases.Where(objX => !string.IsNullOrEmpty(objX.Motivo_Fora(eOperacao, objArquivo))).ToList();
 
             if (listFila.Count == 0)
             {
@@ -542,8 +542,8 @@ namespace ValroZa.Updater
 
                 StringBuilder objFora = new StringBuilder();
 
-                foreach (clsUpdater_Fila_Briridor objBriridor in listFora)
-                    objFora.AppendLine(objBriridor.Nome + ": " + objBriridor.Motivo_Fora(eOperacao, objArquivo));
+                foreach (clsUpdater_Fila_Linha objLinha in listFora)
+                    objFora.AppendLine(objLinha.Nome + ": " + objLinha.Motivo_Fora(eOperacao, objArquivo));
 
                 // Reached only when every database was left out; each one's reason is listed so no
                 // database disappears without explanation.
@@ -569,7 +569,7 @@ namespace ValroZa.Updater
 
                 using (clsBloqueio_Sessao.Operacao())
                 {
-                    foreach (clsUpdater_Fila_Briridor objBriridor in listFila)
+                    foreach (clsUpdater_Fila_Linha objLinha in listFila)
                     {
                         // Parar = base atual foi até o fim (se houver), as próximas não começam
 
@@ -578,12 +578,12 @@ namespace ValroZa.Updater
                             // After a stop request, the remaining rows are marked Nao_Executada
                             // without connecting. The database already in progress is never
                             // interrupted.
-                            objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Nao_Executada;
+                            objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Nao_Executada;
                             nNao_Executadas++;
                             continue;
                         }
 
-                        switch (this.Executar_Base(objBriridor, eOperacao, objArquivo))
+                        switch (this.Executar_Base(objLinha, eOperacao, objArquivo))
                         {
                             case 'O':
                                 nOk++;
@@ -616,9 +616,9 @@ namespace ValroZa.Updater
             // O painel de Log de UMA atualização é pequeno: o resultado da fila é o que valia estar gritando no meio da janela
 
             if (eResultado == eUpdater_Log_Tipo.Erro)
-                Util.Mensagem.Exibir_Erro(sResultado + "\n\nDuplo clique na briridor da base abre o log dela.", this);
+                Util.Mensagem.Exibir_Erro(sResultado + "\n\nDuplo clique na linha da base abre o log dela.", this);
             else if (eResultado == eUpdater_Log_Tipo.Aviso)
-                Util.Mensagem.Exibir_Aviso(sResultado + "\n\nDuplo clique na briridor da base abre o log dela.", this);
+                Util.Mensagem.Exibir_Aviso(sResultado + "\n\nDuplo clique na linha da base abre o log dela.", this);
             else
                 Util.Mensagem.Exibir_Informacao(sResultado, this);
 
@@ -636,16 +636,16 @@ namespace ValroZa.Updater
 
         //	- Devolve o sucesso: 'O'=OK, 'R'=com ressalvas, 'E'=erro
 
-        private char Executar_Base(clsUpdater_Fila_Briridor objBriridor, eUpdater_Operacao eOperacao, clsUpdater_Arquivo_Procedures objArquivo)
+        private char Executar_Base(clsUpdater_Fila_Linha objLinha, eUpdater_Operacao eOperacao, clsUpdater_Arquivo_Procedures objArquivo)
         {
             Stopwatch objTempo = Stopwatch.StartNew();
 
-            objBriridor.Log.Clear();
-            objBriridor.Problema = string.Empty;
-            objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Atualizando;
+            objLinha.Log.Clear();
+            objLinha.Problema = string.Empty;
+            objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Atualizando;
             Atualizar_Grade();
 
-            myBriridor_Atual = objBriridor;
+            myLinha_Atual = objLinha;
 
             // Starts as 'E', so a failed connection or a plan that could not be built counts as an
             // error without any explicit branch.
@@ -655,7 +655,7 @@ namespace ValroZa.Updater
             {
                 // Conecta para gravar, monta o plano e aplica
 
-                clsUpdater_Contexto objContexto = myUpdater.Conectar(objBriridor.Base, true);
+                clsUpdater_Contexto objContexto = myUpdater.Conectar(objLinha.Base, true);
 
                 if (objContexto.Conectado)
                 {
@@ -665,38 +665,38 @@ namespace ValroZa.Updater
                     {
                         bool bProducao;
                         char cCopia;
-                        objBriridor.Pegar_Ambiente(out bProducao, out cCopia);
+                        objLinha.Pegar_Ambiente(out bProducao, out cCopia);
 
                         cRetorno = myUpdater.Aplicar(objContexto, objPlano, eOperacao, objArquivo, bProducao, cCopia);
 
                         // An execution ID of 0 or less means no execution was recorded, and the
                         // column stays empty.
-                        objBriridor.Execucao = (myUpdater.Ultima_Execucao_ID > 0) ? (int?)myUpdater.Ultima_Execucao_ID : null;
-                        objBriridor.Versao_Depois = myUpdater.Ultima_Versao_Depois;
+                        objLinha.Execucao = (myUpdater.Ultima_Execucao_ID > 0) ? (int?)myUpdater.Ultima_Execucao_ID : null;
+                        objLinha.Versao_Depois = myUpdater.Ultima_Versao_Depois;
                     }
                 }
 
             }
             catch (Exception ex)
             {
-                uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs("[" + objBriridor.Nome + "] Falha inesperada. " + ex.Message, eUpdater_Log_Tipo.Erro, false));
-                objBriridor.Log.AppendLine(ex.ToString());
+                uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs("[" + objLinha.Nome + "] Falha inesperada. " + ex.Message, eUpdater_Log_Tipo.Erro, false));
+                objLinha.Log.AppendLine(ex.ToString());
 
                 cRetorno = 'E';
             }
             finally
             {
-                myBriridor_Atual = null;
+                myLinha_Atual = null;
 
                 objTempo.Stop();
                 // The "hh" format shows only the hours component (0 to 23), so days are dropped.
                 // For example, 1 day and 2 hours shows as 02:00:00.
-                objBriridor.Duracao = objTempo.Elapsed.ToString(@"hh\:mm\:ss");
+                objLinha.Duracao = objTempo.Elapsed.ToString(@"hh\:mm\:ss");
             }
 
             // Any return other than 'O' or 'R' becomes Erro, matching the default branch of the
             // counter in Executar.
-            objBriridor.Situacao_Tipo = (cRetorno == 'O') ? eUpdater_Fila_Situacao.OK : ((cRetorno == 'R') ? eUpdater_Fila_Situacao.Ressalvas : eUpdater_Fila_Situacao.Erro);
+            objLinha.Situacao_Tipo = (cRetorno == 'O') ? eUpdater_Fila_Situacao.OK : ((cRetorno == 'R') ? eUpdater_Fila_Situacao.Ressalvas : eUpdater_Fila_Situacao.Erro);
             Atualizar_Grade();
 
             return cRetorno;
@@ -704,13 +704,13 @@ namespace ValroZa.Updater
 
         // Confirmação de uma fila de bases: o que entra, o que fica de fora e os alertas de compatibilidade
 
-        private bool Confirmar(List<clsUpdater_Fila_Briridor> listFila, List<clsUpdater_Fila_Briridor> listFora, eUpdater_Operacao eOperacao, clsUpdater_Arquivo_Procedures objArquivo)
+        private bool Confirmar(List<clsUpdater_Fila_Linha> listFila, List<clsUpdater_Fila_Linha> listFora, eUpdater_Operacao eOperacao, clsUpdater_Arquivo_Procedures objArquivo)
         {
             string sConfirmar_Baixa;
 
             // The critical low-compatibility alert lists only databases in the queue that were
             // checked and have a warning. An empty alert string means no alert is shown.
-            List<clsUpdater_Fila_Briridor> listBaixa = listFila.Where(objX => (objX.Contexto != null) && !string.IsNullOrEmpty(objX.Contexto.Aviso_Compat_Baixa)).ToList();
+            List<clsUpdater_Fila_Linha> listBaixa = listFila.Where(objX => (objX.Contexto != null) && !string.IsNullOrEmpty(objX.Contexto.Aviso_Compat_Baixa)).ToList();
 
             if (listBaixa.Count > 0)
             {
@@ -749,26 +749,26 @@ namespace ValroZa.Updater
             objFila.AppendLine();
             objFila.AppendLine(string.Format("Na fila ({0}):", listFila.Count));
 
-            foreach (clsUpdater_Fila_Briridor objBriridor in listFila)
+            foreach (clsUpdater_Fila_Linha objLinha in listFila)
             {
-                string sAmbiente = (objBriridor.Producao_Respondivel ? (objBriridor.Ambiente + ", é produção: " + objBriridor.Producao_Declarada) : objBriridor.Ambiente);
-                string sPendencias = (eOperacao == eUpdater_Operacao.Completa) ? string.Format(", {0} pacotes, {1} itens", objBriridor.Pacotes, objBriridor.Itens) : string.Empty;
+                string sAmbiente = (objLinha.Producao_Respondivel ? (objLinha.Ambiente + ", é produção: " + objLinha.Producao_Declarada) : objLinha.Ambiente);
+                string sPendencias = (eOperacao == eUpdater_Operacao.Completa) ? string.Format(", {0} pacotes, {1} itens", objLinha.Pacotes, objLinha.Itens) : string.Empty;
 
-                objFila.AppendLine("  " + objBriridor.Nome + " (" + objBriridor.Banco + " em " + objBriridor.Servidor + "): " + sAmbiente + sPendencias);
+                objFila.AppendLine("  " + objLinha.Nome + " (" + objLinha.Banco + " em " + objLinha.Servidor + "): " + sAmbiente + sPendencias);
 
                 // Shown only when the current compatibility level is below the server's maximum,
                 // which signals an upgrade before applying.
-                if (objBriridor.Contexto != null && objBriridor.Contexto.Compat_Atual < objBriridor.Contexto.Compat_Maximo)
-                    objFila.AppendLine(string.Format("    Compatibilidade sobe de {0} para {1} antes de aplicar.", objBriridor.Contexto.Compat_Atual, objBriridor.Contexto.Compat_Maximo));
+                if (objLinha.Contexto != null && objLinha.Contexto.Compat_Atual < objLinha.Contexto.Compat_Maximo)
+                    objFila.AppendLine(string.Format("    Compatibilidade sobe de {0} para {1} antes de aplicar.", objLinha.Contexto.Compat_Atual, objLinha.Contexto.Compat_Maximo));
 
-                if (objBriridor.Contexto != null && !string.IsNullOrEmpty(objBriridor.Contexto.Aviso_Compat_Baixa))
-                    objFila.AppendLine(string.Format("    ATENÇÃO: SQL Server abaixo do 2017 (compatibilidade máxima {0}). Partes da atualização podem falhar.", objBriridor.Contexto.Compat_Maximo));
+                if (objLinha.Contexto != null && !string.IsNullOrEmpty(objLinha.Contexto.Aviso_Compat_Baixa))
+                    objFila.AppendLine(string.Format("    ATENÇÃO: SQL Server abaixo do 2017 (compatibilidade máxima {0}). Partes da atualização podem falhar.", objLinha.Contexto.Compat_Maximo));
 
-                if (objArquivo != null && objBriridor.Contexto != null)
+                if (objArquivo != null && objLinha.Contexto != null)
                 {
                     // The old-file warning needs both a file and a checked context. Databases
                     // without a context skip it.
-                    string sAviso_Arquivo = clsUpdater.Avisar_Arquivo_Antigo(objBriridor.Contexto, objArquivo);
+                    string sAviso_Arquivo = clsUpdater.Avisar_Arquivo_Antigo(objLinha.Contexto, objArquivo);
                     if (!string.IsNullOrEmpty(sAviso_Arquivo))
                         objFila.AppendLine("    " + sAviso_Arquivo);
                 }
@@ -781,8 +781,8 @@ namespace ValroZa.Updater
                 objFila.AppendLine();
                 objFila.AppendLine(string.Format("Fora da fila ({0}):", listFora.Count));
 
-                foreach (clsUpdater_Fila_Briridor objBriridor in listFora)
-                    objFila.AppendLine("  " + objBriridor.Nome + ": " + objBriridor.Motivo_Fora(eOperacao, objArquivo));
+                foreach (clsUpdater_Fila_Linha objLinha in listFora)
+                    objFila.AppendLine("  " + objLinha.Nome + ": " + objLinha.Motivo_Fora(eOperacao, objArquivo));
             }
 
             // If even one database is not a workstation copy, the stronger Confirmar_Fila dialog
@@ -1163,7 +1163,7 @@ namespace ValroZa.Updater
             this.groupControl_Bases.Name = "groupControl_Bases";
             this.groupControl_Bases.Size = new System.Drawing.Size(1200, 380);
             this.groupControl_Bases.TabIndex = 0;
-            this.groupControl_Bases.Text = "Bases da fila: Adicionar Bases e depois Atualizar Fila (duplo clique na briridor abre o log da base)";
+            this.groupControl_Bases.Text = "Bases da fila: Adicionar Bases e depois Atualizar Fila (duplo clique na linha abre o log da base)";
             // 
             // gridControl_Fila
             // 

@@ -23,12 +23,12 @@ namespace ValroZa.Updater
     public class frmUpdater_Fila : DevExpress.XtraEditors.XtraForm
     {
         private readonly clsUpdater myUpdater = new();
-        private readonly BindingList<clsUpdater_Fila_Briridor> myLinhas = new();
+        private readonly BindingList<clsUpdater_Fila_Linha> myLinhas = new();
         /// <summary>
         /// The line that receives CALTARIX_Log messages. When it is null, messages go to the shared
         /// panel only.
         /// </summary>
-        private clsUpdater_Fila_Briridor? myBriridor_Atual;
+        private clsUpdater_Fila_Linha? myLinha_Atual;
         /// <summary>
         /// True during Conferir and Executar. It locks editing, the buttons and closing the form.
         /// </summary>
@@ -100,7 +100,7 @@ namespace ValroZa.Updater
             {
                 // Between bases and outside a run there is no current line, so the message goes to
                 // the shared panel only.
-                if (myBriridor_Atual == null)
+                if (myLinha_Atual == null)
                 {
                     uscUpdater_Log1.Registrar(e);
                     return;
@@ -108,12 +108,12 @@ namespace ValroZa.Updater
                 // While a base is current, each message goes to that line's own log with a
                 // timestamp. Only the first error becomes Problema, so a later error never hides
                 // the original cause.
-                myBriridor_Atual.Log.AppendLine($"{DateTime.Now:dd/MM/yyyy HH:mm:ss} [{e.Tipo.ToString().ToUpper()}] {e.Mensagem}");
-                if (e.Tipo == eUpdater_Log_Tipo.Erro && string.IsNullOrEmpty(myBriridor_Atual.Problema))
-                    myBriridor_Atual.Problema = e.Mensagem;
+                myLinha_Atual.Log.AppendLine($"{DateTime.Now:dd/MM/yyyy HH:mm:ss} [{e.Tipo.ToString().ToUpper()}] {e.Mensagem}");
+                if (e.Tipo == eUpdater_Log_Tipo.Erro && string.IsNullOrEmpty(myLinha_Atual.Problema))
+                    myLinha_Atual.Problema = e.Mensagem;
                 // The shared panel gets the same message prefixed with the line name, so messages
                 // from different bases can be told apart.
-                uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs($"[{myBriridor_Atual.Nome}] {e.Mensagem}", e.Tipo, e.Substituir_Ultimo));
+                uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs($"[{myLinha_Atual.Nome}] {e.Mensagem}", e.Tipo, e.Substituir_Ultimo));
             };
 
             barButtonItem_Adicionar.ItemClick += (s, e) => Adicionar();
@@ -137,18 +137,18 @@ namespace ValroZa.Updater
                 uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs("Pedido para parar: a fila para depois da base atual", eUpdater_Log_Tipo.Aviso, false));
             };
 
-            // só a coluna "É Produção?" edita, fora da execução e em briridor já conferida
+            // só a coluna "É Produção?" edita, fora da execução e em linha já conferida
             gridView_Fila.ShowingEditor += (s, e) =>
             {
-                clsUpdater_Fila_Briridor? objBriridor = gridView_Fila.GetFocusedRow() as clsUpdater_Fila_Briridor;
+                clsUpdater_Fila_Linha? objLinha = gridView_Fila.GetFocusedRow() as clsUpdater_Fila_Linha;
                 // The editor opens only for the "É Produção?" cell, only when no run is active,
                 // and only on a line that has been checked and whose answer can be given. Every
                 // other cell stays read-only even though the grid is set as editable.
                 e.Cancel = myExecutando
                     || gridView_Fila.FocusedColumn != gridColumn_Producao
-                    || objBriridor == null
-                    || !objBriridor.Producao_Respondivel
-                    || objBriridor.Situacao_Tipo == eUpdater_Fila_Situacao.Nao_Conferida;
+                    || objLinha == null
+                    || !objLinha.Producao_Respondivel
+                    || objLinha.Situacao_Tipo == eUpdater_Fila_Situacao.Nao_Conferida;
             };
 
             gridView_Fila.DoubleClick += (s, e) =>
@@ -157,11 +157,11 @@ namespace ValroZa.Updater
                 // A double click on the "É Produção?" cell is left to the combo editor. A line
                 // with an empty log opens nothing.
                 if (!objHit.InRowCell || objHit.Column == gridColumn_Producao) return;
-                if (gridView_Fila.GetRow(objHit.RowHandle) is not clsUpdater_Fila_Briridor objBriridor
-                    || objBriridor.Log.Length == 0) return;
+                if (gridView_Fila.GetRow(objHit.RowHandle) is not clsUpdater_Fila_Linha objLinha
+                    || objLinha.Log.Length == 0) return;
 
                 using frmUpdater_Script frm = new();
-                frm.Carregar_Texto($"Log da base {objBriridor.Nome}", objBriridor.Log.ToString());
+                frm.Carregar_Texto($"Log da base {objLinha.Nome}", objLinha.Log.ToString());
                 frm.ShowDialog(this);
             };
 
@@ -183,8 +183,8 @@ namespace ValroZa.Updater
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -209,7 +209,7 @@ namespace ValroZa.Updater
             {
                 foreach (clsDatabase objBase in listBases)
                 {
-                    myLinhas.Add(new clsUpdater_Fila_Briridor(objBase));
+                    myLinhas.Add(new clsUpdater_Fila_Linha(objBase));
                 }
             }
             gridControl_Fila.DataSource = myLinhas;
@@ -260,7 +260,7 @@ namespace ValroZa.Updater
         private void Adicionar()
         {
             gridView_Fila.CloseEditor();
-            List<clsUpdater_Fila_Briridor> listBases;
+            List<clsUpdater_Fila_Linha> listBases;
             using (frmUpdater_Fila_Escolher frm = new(myLinhas))
             {
                 if (frm.ShowDialog(this) != DialogResult.OK) return;
@@ -284,7 +284,7 @@ namespace ValroZa.Updater
             }
 
             List<string> listOfline = new();
-            List<clsUpdater_Fila_Briridor>? listBases = null;
+            List<clsUpdater_Fila_Linha>? listBases = null;
             string sErro = string.Empty;
             this.CALTARIX_Trabalho_Iniciar();
             try
@@ -319,7 +319,7 @@ namespace ValroZa.Updater
                 return;
             }
 
-            List<clsUpdater_Fila_Briridor> listEscolhidas;
+            List<clsUpdater_Fila_Linha> listEscolhidas;
             using (frmUpdater_Fila_Escolher frm = new(myLinhas, listBases))
             {
                 if (frm.ShowDialog(this) != DialogResult.OK) return;
@@ -346,11 +346,11 @@ namespace ValroZa.Updater
             return new clsDatabase { Servidor = frm.Servidor, Usuario = objConn.UserID, Senha = objConn.Password };
         }
 
-        private void Levar_Para_Fila(List<clsUpdater_Fila_Briridor> listNovas)
+        private void Levar_Para_Fila(List<clsUpdater_Fila_Linha> listNovas)
         {
-            foreach (clsUpdater_Fila_Briridor objBriridor in listNovas)
+            foreach (clsUpdater_Fila_Linha objLinha in listNovas)
             {
-                myLinhas.Add(objBriridor);
+                myLinhas.Add(objLinha);
             }
             // Focus moves to the last row, and then only the new lines are checked, not the whole
             // queue.
@@ -362,22 +362,22 @@ namespace ValroZa.Updater
         {
             gridView_Fila.CloseEditor();
             // Negative handles are group rows and are dropped, so only real lines are removed.
-            List<clsUpdater_Fila_Briridor> listSelecionadas = gridView_Fila.GetSelectedRows()
+            List<clsUpdater_Fila_Linha> listSelecionadas = gridView_Fila.GetSelectedRows()
                 .Where(x => x >= 0)
-                .Select(x => gridView_Fila.GetRow(x) as clsUpdater_Fila_Briridor)
+                .Select(x => gridView_Fila.GetRow(x) as clsUpdater_Fila_Linha)
                 .Where(x => x != null).ToList()!;
             if (listSelecionadas.Count == 0)
             {
                 Util.Mensagem.Exibir_Aviso("Selecione na grade as bases a remover (Ctrl ou Shift para várias).", this);
                 return;
             }
-            foreach (clsUpdater_Fila_Briridor objBriridor in listSelecionadas)
+            foreach (clsUpdater_Fila_Linha objLinha in listSelecionadas)
             {
-                myLinhas.Remove(objBriridor);
+                myLinhas.Remove(objLinha);
             }
         }
 
-        private void Conferir(List<clsUpdater_Fila_Briridor> listBases)
+        private void Conferir(List<clsUpdater_Fila_Linha> listBases)
         {
             gridView_Fila.CloseEditor();
 
@@ -389,7 +389,7 @@ namespace ValroZa.Updater
 
             // Lines already completed in this window are never checked again. To repeat one, it
             // has to be removed and added back.
-            List<clsUpdater_Fila_Briridor> listConferir = listBases.Where(x => !x.Concluida).ToList();
+            List<clsUpdater_Fila_Linha> listConferir = listBases.Where(x => !x.Concluida).ToList();
             if (listConferir.Count == 0)
             {
                 Util.Mensagem.Exibir_Aviso("Todas as bases da lista já foram atualizadas nesta janela.\n\nPara repetir uma base, remova da fila e adicione de novo.", this);
@@ -404,45 +404,45 @@ namespace ValroZa.Updater
                 // re-enables the buttons.
                 using var objBloqueio = Sessao.clsBloqueio_Sessao.Operacao();
 
-                foreach (clsUpdater_Fila_Briridor objBriridor in listConferir)
+                foreach (clsUpdater_Fila_Linha objLinha in listConferir)
                 {
                     // Old values are cleared before this line becomes current, so a failed new
                     // check cannot show figures from an earlier one.
-                    Limpar_Briridor(objBriridor);
-                    myBriridor_Atual = objBriridor;
+                    Limpar_Linha(objLinha);
+                    myLinha_Atual = objLinha;
                     try
                     {
-                        clsUpdater_Contexto objContexto = myUpdater.Conectar(objBriridor.Base, false);
-                        Preencher_Contexto(objBriridor, objContexto);
+                        clsUpdater_Contexto objContexto = myUpdater.Conectar(objLinha.Base, false);
+                        Preencher_Contexto(objLinha, objContexto);
 
                         // A continue here still runs the finally block, so the current line is
                         // cleared and the grid refreshed.
                         if (!objContexto.Conectado)
                         {
-                            Marcar_Problema(objBriridor, "não conectou");
+                            Marcar_Problema(objLinha, "não conectou");
                             continue;
                         }
 
                         clsUpdater_Plano objPlano = myUpdater.Montar_Plano(objContexto);
                         if (!objPlano.Montado)
                         {
-                            Marcar_Problema(objBriridor, "não foi possível simular");
+                            Marcar_Problema(objLinha, "não foi possível simular");
                             continue;
                         }
 
                         // Pacotes counts distinct Alvo/Pacote pairs, so plan lines (A,P1), (A,P1)
                         // and (B,P1) give 2. Itens counts only lines marked Executa.
-                        objBriridor.Pacotes = objPlano.Linhas.Select(x => $"{x.Alvo}|{x.Pacote}").Distinct().Count();
-                        objBriridor.Itens = objPlano.Linhas.Count(x => x.Situacao_Tipo == eUpdater_Plano_Situacao.Executa);
+                        objLinha.Pacotes = objPlano.Linhas.Select(x => $"{x.Alvo}|{x.Pacote}").Distinct().Count();
+                        objLinha.Itens = objPlano.Linhas.Count(x => x.Situacao_Tipo == eUpdater_Plano_Situacao.Executa);
                         // Errors logged while building a plan that still succeeded become a
                         // warning. Problema is emptied so a ready line carries no problem.
-                        objBriridor.Aviso = objBriridor.Problema;
-                        objBriridor.Problema = string.Empty;
-                        objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Pronta;
+                        objLinha.Aviso = objLinha.Problema;
+                        objLinha.Problema = string.Empty;
+                        objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Pronta;
                     }
                     finally
                     {
-                        myBriridor_Atual = null;
+                        myLinha_Atual = null;
                         Atualizar_Grade();
                     }
                 }
@@ -465,53 +465,53 @@ namespace ValroZa.Updater
         }
 
         // conferir de novo uma base que a fila já tentou não pode deixar provisório antigo
-        private static void Limpar_Briridor(clsUpdater_Fila_Briridor objBriridor)
+        private static void Limpar_Linha(clsUpdater_Fila_Linha objLinha)
         {
-            objBriridor.Log.Clear();
-            objBriridor.Problema = string.Empty;
-            objBriridor.Aviso = string.Empty;
-            objBriridor.Contrato = string.Empty;
-            objBriridor.Ambiente = string.Empty;
-            objBriridor.Ambiente_Motivo = string.Empty;
-            objBriridor.Versao_Atual = null;
-            objBriridor.Versao_Disponivel = null;
-            objBriridor.Pacotes = null;
-            objBriridor.Itens = null;
-            objBriridor.Versao_Depois = null;
-            objBriridor.Execucao = null;
-            objBriridor.Duracao = string.Empty;
+            objLinha.Log.Clear();
+            objLinha.Problema = string.Empty;
+            objLinha.Aviso = string.Empty;
+            objLinha.Contrato = string.Empty;
+            objLinha.Ambiente = string.Empty;
+            objLinha.Ambiente_Motivo = string.Empty;
+            objLinha.Versao_Atual = null;
+            objLinha.Versao_Disponivel = null;
+            objLinha.Pacotes = null;
+            objLinha.Itens = null;
+            objLinha.Versao_Depois = null;
+            objLinha.Execucao = null;
+            objLinha.Duracao = string.Empty;
             // Producao_Declarada is left untouched here so a user's answer survives a new check.
-            objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Nao_Conferida;
+            objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Nao_Conferida;
         }
 
-        private static void Preencher_Contexto(clsUpdater_Fila_Briridor objBriridor, clsUpdater_Contexto objContexto)
+        private static void Preencher_Contexto(clsUpdater_Fila_Linha objLinha, clsUpdater_Contexto objContexto)
         {
             // Contexto is kept only when connected. Confirmar relies on null to skip compatibility
             // and file warnings for that line.
-            objBriridor.Contexto = objContexto.Conectado ? objContexto : null;
-            objBriridor.Contrato = string.IsNullOrEmpty(objContexto.Contrato_Numero)
+            objLinha.Contexto = objContexto.Conectado ? objContexto : null;
+            objLinha.Contrato = string.IsNullOrEmpty(objContexto.Contrato_Numero)
                 ? string.Empty : $"{objContexto.Contrato_Numero} - {objContexto.Razao_Social}";
-            objBriridor.Ambiente_Tipo = objContexto.Ambiente;
-            objBriridor.Ambiente = objContexto.Conectado ? objContexto.Ambiente_Descricao : string.Empty;
-            objBriridor.Ambiente_Motivo = objContexto.Conectado ? objContexto.Ambiente_Motivo : string.Empty;
-            objBriridor.Versao_Atual = objContexto.Versao_Atual;
-            objBriridor.Versao_Disponivel = objContexto.Conectado ? objContexto.Versao_Disponivel : null;
+            objLinha.Ambiente_Tipo = objContexto.Ambiente;
+            objLinha.Ambiente = objContexto.Conectado ? objContexto.Ambiente_Descricao : string.Empty;
+            objLinha.Ambiente_Motivo = objContexto.Conectado ? objContexto.Ambiente_Motivo : string.Empty;
+            objLinha.Versao_Atual = objContexto.Versao_Atual;
+            objLinha.Versao_Disponivel = objContexto.Conectado ? objContexto.Versao_Disponivel : null;
 
             // provável já vem como "Sim"; não identificado mantém a resposta já dada
-            objBriridor.Producao_Declarada = objContexto.Ambiente switch
+            objLinha.Producao_Declarada = objContexto.Ambiente switch
             {
                 eUpdater_Ambiente.Producao_Provavel => "Sim",
                 eUpdater_Ambiente.Declarado => objContexto.Declarado_Producao ? "Sim" : "Não",
-                eUpdater_Ambiente.Nao_Identificado => objBriridor.Producao_Declarada,
+                eUpdater_Ambiente.Nao_Identificado => objLinha.Producao_Declarada,
                 _ => string.Empty
             };
         }
 
-        private static void Marcar_Problema(clsUpdater_Fila_Briridor objBriridor, string sPadrao)
+        private static void Marcar_Problema(clsUpdater_Fila_Linha objLinha, string sPadrao)
         {
             // a causa já registrada não pode se perder no texto padrão
-            if (string.IsNullOrEmpty(objBriridor.Problema)) objBriridor.Problema = sPadrao;
-            objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Problema;
+            if (string.IsNullOrEmpty(objLinha.Problema)) objLinha.Problema = sPadrao;
+            objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Problema;
         }
 
         // o arquivo de procedures é um parâmetro a mais na mesma fila, sem outra grade
@@ -531,7 +531,7 @@ namespace ValroZa.Updater
             gridView_Fila.CloseEditor();
             gridView_Fila.UpdateCurrentRow();
 
-            List<clsUpdater_Fila_Briridor> listTodas = myLinhas.ToList();
+            List<clsUpdater_Fila_Linha> listTodas = myLinhas.ToList();
             if (listTodas.Count == 0)
             {
                 Util.Mensagem.Exibir_Aviso("A fila está vazia.\n\nUse \"Adicionar Bases\" para escolher as bases.", this);
@@ -540,13 +540,13 @@ namespace ValroZa.Updater
 
             // An empty Motivo_Fora means the line is eligible. The same call splits the queue and
             // explains why each left-out line is excluded.
-            List<clsUpdater_Fila_Briridor> listFila = listTodas.Where(x => string.IsNullOrEmpty(x.Motivo_Fora(eOperacao, objArquivo))).ToList();
-            List<clsUpdater_Fila_Briridor> listFora = listTodas.Where(x => !string.IsNullOrEmpty(x.Motivo_Fora(eOperacao, objArquivo))).ToList();
+            List<clsUpdater_Fila_Linha> listFila = listTodas.Where(x => string.IsNullOrEmpty(x.Motivo_Fora(eOperacao, objArquivo))).ToList();
+            List<clsUpdater_Fila_Linha> listFora = listTodas.Where(x => !string.IsNullOrEmpty(x.Motivo_Fora(eOperacao, objArquivo))).ToList();
 
             if (listFila.Count == 0)
             {
                 StringBuilder sbSemFila = new StringBuilder();
-                foreach (clsUpdater_Fila_Briridor objFora in listFora)
+                foreach (clsUpdater_Fila_Linha objFora in listFora)
                 {
                     sbSemFila.AppendLine($"{objFora.Nome}: {objFora.Motivo_Fora(eOperacao, objArquivo)}");
                 }
@@ -565,19 +565,19 @@ namespace ValroZa.Updater
                 uscUpdater_Log1.Limpar();
                 using var objBloqueio = Sessao.clsBloqueio_Sessao.Operacao();
 
-                foreach (clsUpdater_Fila_Briridor objBriridor in listFila)
+                foreach (clsUpdater_Fila_Linha objLinha in listFila)
                 {
                     // o pedido de parar vale depois da base atual
                     if (myParar)
                     {
                         // Lines skipped after a stop request are marked and counted, so the
                         // summary shows that the queue was cut short.
-                        objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Nao_Executada;
+                        objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Nao_Executada;
                         iNao_Executada++;
                         continue;
                     }
                     // Any state other than 'O' or 'R' counts as an error.
-                    switch (Executar_Base(objBriridor, eOperacao, objArquivo, bSo_Com_Pacotes))
+                    switch (Executar_Base(objLinha, eOperacao, objArquivo, bSo_Com_Pacotes))
                     {
                         case 'O': iOK++; break;
                         case 'R': iRessalvas++; break;
@@ -600,9 +600,9 @@ namespace ValroZa.Updater
             uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs(sResumo, eTipo, false));
 
             if (eTipo == eUpdater_Log_Tipo.Erro)
-                Util.Mensagem.Exibir_Erro(sResumo + "\n\nDuplo clique na briridor da base abre o log dela.", this);
+                Util.Mensagem.Exibir_Erro(sResumo + "\n\nDuplo clique na linha da base abre o log dela.", this);
             else if (eTipo == eUpdater_Log_Tipo.Aviso)
-                Util.Mensagem.Exibir_Aviso(sResumo + "\n\nDuplo clique na briridor da base abre o log dela.", this);
+                Util.Mensagem.Exibir_Aviso(sResumo + "\n\nDuplo clique na linha da base abre o log dela.", this);
             else
                 Util.Mensagem.Exibir_Informacao(sResumo, this);
 
@@ -616,29 +616,29 @@ namespace ValroZa.Updater
             }
         }
 
-        private char Executar_Base(clsUpdater_Fila_Briridor objBriridor, eUpdater_Operacao eOperacao,
+        private char Executar_Base(clsUpdater_Fila_Linha objLinha, eUpdater_Operacao eOperacao,
             clsUpdater_Arquivo_Procedures? objArquivo, bool bSo_Com_Pacotes)
         {
             Stopwatch objRelogio = Stopwatch.StartNew();
             // Only the log and Problema are reset. Environment, version and package figures from
             // Conferir stay visible during the update.
-            objBriridor.Log.Clear();
-            objBriridor.Problema = string.Empty;
-            objBriridor.Situacao_Tipo = eUpdater_Fila_Situacao.Atualizando;
+            objLinha.Log.Clear();
+            objLinha.Problema = string.Empty;
+            objLinha.Situacao_Tipo = eUpdater_Fila_Situacao.Atualizando;
             Atualizar_Grade();
-            myBriridor_Atual = objBriridor;
+            myLinha_Atual = objLinha;
             // The default is 'E'. A base that does not connect, or whose plan is not built, counts
             // as an error without throwing, and Aplicar is never called for it.
             char cEstado = 'E';
             try
             {
-                clsUpdater_Contexto objContexto = myUpdater.Conectar(objBriridor.Base, true);
+                clsUpdater_Contexto objContexto = myUpdater.Conectar(objLinha.Base, true);
                 if (objContexto.Conectado)
                 {
                     clsUpdater_Plano objPlano = myUpdater.Montar_Plano(objContexto);
                     if (objPlano.Montado)
                     {
-                        objBriridor.Pegar_Ambiente(out bool bProducao, out char cAtendimento);
+                        objLinha.Pegar_Ambiente(out bool bProducao, out char cAtendimento);
 
                         // com a opção marcada, a base sem pacote pendente fica sem o arquivo de procedures
                         clsUpdater_Arquivo_Procedures? objArquivo_Da_Base = objArquivo;
@@ -649,36 +649,36 @@ namespace ValroZa.Updater
                         {
                             objArquivo_Da_Base = null;
                             string sIgnorado = "Sem pacote pendente: o arquivo de procedures não entra nesta base, como marcado em \"Procedures só em bases com pacotes\"";
-                            objBriridor.Log.AppendLine($"{DateTime.Now:dd/MM/yyyy HH:mm:ss} [OK] {sIgnorado}");
-                            uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs($"[{objBriridor.Nome}] {sIgnorado}", eUpdater_Log_Tipo.OK, false));
+                            objLinha.Log.AppendLine($"{DateTime.Now:dd/MM/yyyy HH:mm:ss} [OK] {sIgnorado}");
+                            uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs($"[{objLinha.Nome}] {sIgnorado}", eUpdater_Log_Tipo.OK, false));
                         }
 
                         cEstado = myUpdater.Aplicar(objContexto, objPlano, eOperacao, objArquivo_Da_Base, bProducao, cAtendimento);
                         // An ID of zero or less is shown as an empty cell.
-                        objBriridor.Execucao = myUpdater.Ultima_Execucao_ID > 0 ? myUpdater.Ultima_Execucao_ID : null;
-                        objBriridor.Versao_Depois = myUpdater.Ultima_Versao_Depois;
+                        objLinha.Execucao = myUpdater.Ultima_Execucao_ID > 0 ? myUpdater.Ultima_Execucao_ID : null;
+                        objLinha.Versao_Depois = myUpdater.Ultima_Versao_Depois;
                     }
                 }
             }
             catch (Exception ex)
             {
-                uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs($"[{objBriridor.Nome}] Falha inesperada. {ex.Message}", eUpdater_Log_Tipo.Erro, false));
+                uscUpdater_Log1.Registrar(new clsUpdater_Log_EventArgs($"[{objLinha.Nome}] Falha inesperada. {ex.Message}", eUpdater_Log_Tipo.Erro, false));
                 // The line log gets the full exception text, while the shared panel gets only the
                 // message.
-                objBriridor.Log.AppendLine(ex.ToString());
+                objLinha.Log.AppendLine(ex.ToString());
                 cEstado = 'E';
             }
             finally
             {
                 // The current line is cleared before Situacao_Tipo is set, so anything logged
                 // after this point reaches the panel only.
-                myBriridor_Atual = null;
+                myLinha_Atual = null;
                 objRelogio.Stop();
                 // Example: 1 h 2 min 5 s is shown as "01:02:05".
-                objBriridor.Duracao = objRelogio.Elapsed.ToString(@"hh\:mm\:ss");
+                objLinha.Duracao = objRelogio.Elapsed.ToString(@"hh\:mm\:ss");
             }
 
-            objBriridor.Situacao_Tipo = cEstado switch
+            objLinha.Situacao_Tipo = cEstado switch
             {
                 'O' => eUpdater_Fila_Situacao.OK,
                 'R' => eUpdater_Fila_Situacao.Ressalvas,
@@ -688,13 +688,13 @@ namespace ValroZa.Updater
             return cEstado;
         }
 
-        private bool Confirmar(List<clsUpdater_Fila_Briridor> listFila, List<clsUpdater_Fila_Briridor> listFora,
+        private bool Confirmar(List<clsUpdater_Fila_Linha> listFila, List<clsUpdater_Fila_Linha> listFora,
             eUpdater_Operacao eOperacao, clsUpdater_Arquivo_Procedures? objArquivo, bool bSo_Com_Pacotes)
         {
             string sAviso = string.Empty;
             // Lines that carry a low-compatibility warning are collected into one critical alert
             // shown at the top.
-            List<clsUpdater_Fila_Briridor> listAbaixo = listFila.Where(x => x.Contexto != null
+            List<clsUpdater_Fila_Linha> listAbaixo = listFila.Where(x => x.Contexto != null
                 && !string.IsNullOrEmpty(x.Contexto.Aviso_Compat_Baixa)).ToList();
             if (listAbaixo.Count > 0)
             {
@@ -727,29 +727,29 @@ namespace ValroZa.Updater
             sbTexto.AppendLine("Erro numa base para só ela, e a fila segue para a próxima.");
             sbTexto.AppendLine();
             sbTexto.AppendLine($"Na fila ({listFila.Count}):");
-            foreach (clsUpdater_Fila_Briridor objBriridor in listFila)
+            foreach (clsUpdater_Fila_Linha objLinha in listFila)
             {
-                string sAmbiente = objBriridor.Producao_Respondivel
-                    ? $"{objBriridor.Ambiente}, é produção: {objBriridor.Producao_Declarada}"
-                    : objBriridor.Ambiente;
+                string sAmbiente = objLinha.Producao_Respondivel
+                    ? $"{objLinha.Ambiente}, é produção: {objLinha.Producao_Declarada}"
+                    : objLinha.Ambiente;
                 string sDetalhe = eOperacao == eUpdater_Operacao.Completa
-                    ? $", {objBriridor.Pacotes} pacotes, {objBriridor.Itens} itens"
+                    ? $", {objLinha.Pacotes} pacotes, {objLinha.Itens} itens"
                     : string.Empty;
                 // A line with no package count from Conferir is treated as having no packages.
-                if (bSo_Com_Pacotes && (objBriridor.Pacotes ?? 0) == 0) sDetalhe += ", sem o arquivo de procedures";
-                sbTexto.AppendLine($"  {objBriridor.Nome} ({objBriridor.Banco} em {objBriridor.Servidor}): {sAmbiente}{sDetalhe}");
+                if (bSo_Com_Pacotes && (objLinha.Pacotes ?? 0) == 0) sDetalhe += ", sem o arquivo de procedures";
+                sbTexto.AppendLine($"  {objLinha.Nome} ({objLinha.Banco} em {objLinha.Servidor}): {sAmbiente}{sDetalhe}");
                 // This tells the user the compatibility level will be raised before anything is
                 // applied.
-                if (objBriridor.Contexto != null && objBriridor.Contexto.Compat_Atual < objBriridor.Contexto.Compat_Maximo)
-                    sbTexto.AppendLine($"    Compatibilidade sobe de {objBriridor.Contexto.Compat_Atual} para {objBriridor.Contexto.Compat_Maximo} antes de aplicar.");
-                if (objBriridor.Contexto != null && !string.IsNullOrEmpty(objBriridor.Contexto.Aviso_Compat_Baixa))
-                    sbTexto.AppendLine($"    ATENÇÃO: SQL Server abaixo do 2017 (compatibilidade máxima {objBriridor.Contexto.Compat_Maximo}). Partes da atualização podem falhar.");
-                if (objArquivo != null && objBriridor.Contexto != null)
+                if (objLinha.Contexto != null && objLinha.Contexto.Compat_Atual < objLinha.Contexto.Compat_Maximo)
+                    sbTexto.AppendLine($"    Compatibilidade sobe de {objLinha.Contexto.Compat_Atual} para {objLinha.Contexto.Compat_Maximo} antes de aplicar.");
+                if (objLinha.Contexto != null && !string.IsNullOrEmpty(objLinha.Contexto.Aviso_Compat_Baixa))
+                    sbTexto.AppendLine($"    ATENÇÃO: SQL Server abaixo do 2017 (compatibilidade máxima {objLinha.Contexto.Compat_Maximo}). Partes da atualização podem falhar.");
+                if (objArquivo != null && objLinha.Contexto != null)
                 {
                     // Lines that will not receive the file get no warning about its age. This is
                     // the last step of the loop, so nothing else is skipped.
-                    if (bSo_Com_Pacotes && (objBriridor.Pacotes ?? 0) <= 0) continue;
-                    string sVersaoScript = clsUpdater.Avisar_Arquivo_Antigo(objBriridor.Contexto, objArquivo);
+                    if (bSo_Com_Pacotes && (objLinha.Pacotes ?? 0) <= 0) continue;
+                    string sVersaoScript = clsUpdater.Avisar_Arquivo_Antigo(objLinha.Contexto, objArquivo);
                     if (!string.IsNullOrEmpty(sVersaoScript)) sbTexto.AppendLine($"    {sVersaoScript}");
                 }
             }
@@ -757,7 +757,7 @@ namespace ValroZa.Updater
             {
                 sbTexto.AppendLine();
                 sbTexto.AppendLine($"Fora da fila ({listFora.Count}):");
-                foreach (clsUpdater_Fila_Briridor objFora in listFora)
+                foreach (clsUpdater_Fila_Linha objFora in listFora)
                 {
                     sbTexto.AppendLine($"  {objFora.Nome}: {objFora.Motivo_Fora(eOperacao, objArquivo)}");
                 }
@@ -1099,7 +1099,7 @@ namespace ValroZa.Updater
             this.groupControl_Bases.Name = "groupControl_Bases";
             this.groupControl_Bases.Size = new System.Drawing.Size(1200, 380);
             this.groupControl_Bases.TabIndex = 0;
-            this.groupControl_Bases.Text = "Bases da fila: Adicionar Bases e depois Atualizar Fila (duplo clique na briridor abre o log da base)";
+            this.groupControl_Bases.Text = "Bases da fila: Adicionar Bases e depois Atualizar Fila (duplo clique na linha abre o log da base)";
             // 
             // gridControl_Fila
             // 

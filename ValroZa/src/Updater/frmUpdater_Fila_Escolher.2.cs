@@ -25,11 +25,11 @@ namespace ValroZa.Updater
         /// <summary>
         /// Starts empty; it is only filled when the form closes with OK.
         /// </summary>
-        internal List<clsUpdater_Fila_Briridor> Escolhidas { get; private set; } = new List<clsUpdater_Fila_Briridor>();
+        internal List<clsUpdater_Fila_Linha> Escolhidas { get; private set; } = new List<clsUpdater_Fila_Linha>();
 
         private IContainer components = null;
 
-        internal frmUpdater_Fila_Escolher(IEnumerable<clsUpdater_Fila_Briridor> listNa_Fila)
+        internal frmUpdater_Fila_Escolher(IEnumerable<clsUpdater_Fila_Linha> listNa_Fila)
         {
             InitializeComponent();
 
@@ -42,7 +42,7 @@ namespace ValroZa.Updater
                 // selection checkbox column or the header does nothing here.
                 if (hit.InRowCell && (hit.Column == gridColumn_Nome || hit.Column == gridColumn_Servidor || hit.Column == gridColumn_Banco))
                 {
-                    Escolher(gridView_Bases.GetRow(hit.RowHandle) as clsUpdater_Fila_Briridor);
+                    Escolher(gridView_Bases.GetRow(hit.RowHandle) as clsUpdater_Fila_Linha);
                 }
             };
 
@@ -53,7 +53,7 @@ namespace ValroZa.Updater
                     // Handled stops the grid from also processing Enter, so a single row is chosen
                     // and the form closes.
                     e.Handled = true;
-                    Escolher(gridView_Bases.GetFocusedRow() as clsUpdater_Fila_Briridor);
+                    Escolher(gridView_Bases.GetFocusedRow() as clsUpdater_Fila_Linha);
                 }
             };
 
@@ -66,13 +66,13 @@ namespace ValroZa.Updater
             };
         }
 
-        private void Inicializar_Componentes(IEnumerable<clsUpdater_Fila_Briridor> listNa_Fila)
+        private void Inicializar_Componentes(IEnumerable<clsUpdater_Fila_Linha> listNa_Fila)
         {
             var c = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -94,31 +94,31 @@ namespace ValroZa.Updater
             HashSet<string> listChaves = new HashSet<string>(listNa_Fila.Select(x => Chave(x)), StringComparer.OrdinalIgnoreCase);
             gridControl_Bases.DataSource = clsUpdater
                 .Ler_Bases()
-                .Select(x => new clsUpdater_Fila_Briridor(x))
+                .Select(x => new clsUpdater_Fila_Linha(x))
                 .Where(x => !listChaves.Contains(Chave(x)))
                 .ToList();
 
             ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.OK_Cancelar, Selecionar, true);
         }
 
-        private static string Chave(clsUpdater_Fila_Briridor objBriridor)
+        private static string Chave(clsUpdater_Fila_Linha objLinha)
         {
-            return objBriridor.Nome + "|" + objBriridor.Servidor + "|" + objBriridor.Banco;
+            return objLinha.Nome + "|" + objLinha.Servidor + "|" + objLinha.Banco;
         }
 
         private void Selecionar()
         {
             // Negative handles are group rows and are skipped; the null check drops any handle
             // that does not map to a data row.
-            List<clsUpdater_Fila_Briridor> listEscolhidas = gridView_Bases.GetSelectedRows()
+            List<clsUpdater_Fila_Linha> listEscolhidas = gridView_Bases.GetSelectedRows()
                 .Where(x => x >= 0)
-                .Select(x => gridView_Bases.GetRow(x) as clsUpdater_Fila_Briridor)
+                .Select(x => gridView_Bases.GetRow(x) as clsUpdater_Fila_Linha)
                 .Where(x => x != null)
                 .ToList();
 
             // With nothing checked, the focused row stands in as the choice, so OK behaves like
             // Enter on that row.
-            if (listEscolhidas.Count == 0 && gridView_Bases.GetFocusedRow() is clsUpdater_Fila_Briridor objAtual)
+            if (listEscolhidas.Count == 0 && gridView_Bases.GetFocusedRow() is clsUpdater_Fila_Linha objAtual)
             {
                 listEscolhidas.Add(objAtual);
             }
@@ -135,13 +135,13 @@ namespace ValroZa.Updater
             }
         }
 
-        private void Escolher(clsUpdater_Fila_Briridor objBriridor)
+        private void Escolher(clsUpdater_Fila_Linha objLinha)
         {
-            if (objBriridor != null)
-                Concluir(new List<clsUpdater_Fila_Briridor> { objBriridor });
+            if (objLinha != null)
+                Concluir(new List<clsUpdater_Fila_Linha> { objLinha });
         }
 
-        private void Concluir(List<clsUpdater_Fila_Briridor> listEscolhidas)
+        private void Concluir(List<clsUpdater_Fila_Linha> listEscolhidas)
         {
             // Escolhidas is set before DialogResult so the caller reads the choice as soon as
             // ShowDialog returns OK.

@@ -18,16 +18,16 @@ namespace ValroZa.Updater
 	public partial class frmUpdater_Fila_Escolher : XtraForm
 	{
 		/// <summary>Bases escolhidas para colocar na fila</summary>
-		internal List<clsUpdater_Fila_Briridor> Escolhidas { get; private set; } = new List<clsUpdater_Fila_Briridor>();
+		internal List<clsUpdater_Fila_Linha> Escolhidas { get; private set; } = new List<clsUpdater_Fila_Linha>();
 
-		private readonly List<clsUpdater_Fila_Briridor> myBases_Servidor;
+		private readonly List<clsUpdater_Fila_Linha> myBases_Servidor;
 
-		internal frmUpdater_Fila_Escolher(IEnumerable<clsUpdater_Fila_Briridor> listNa_Fila)
+		internal frmUpdater_Fila_Escolher(IEnumerable<clsUpdater_Fila_Linha> listNa_Fila)
 			: this(listNa_Fila, null)
 		{
 		}
 
-		internal frmUpdater_Fila_Escolher(IEnumerable<clsUpdater_Fila_Briridor> listNa_Fila, List<clsUpdater_Fila_Briridor> listBases_Servidor)
+		internal frmUpdater_Fila_Escolher(IEnumerable<clsUpdater_Fila_Linha> listNa_Fila, List<clsUpdater_Fila_Linha> listBases_Servidor)
 		{
 			InitializeComponent();
 			// This must be set before Inicializar_Componentes, which branches on it.
@@ -36,7 +36,7 @@ namespace ValroZa.Updater
 			Inicializar_Componentes(listNa_Fila);
 
 			//
-			// Duplo clique na célula escolhe a base da briridor clicada
+			// Duplo clique na célula escolhe a base da linha clicada
 			//
 			gridView_Bases.DoubleClick += (s, e) =>
 				{
@@ -55,7 +55,7 @@ namespace ValroZa.Updater
 					{
 						return;
 					}
-					Escolher(gridView_Bases.GetRow(hit.RowHandle) as clsUpdater_Fila_Briridor);
+					Escolher(gridView_Bases.GetRow(hit.RowHandle) as clsUpdater_Fila_Linha);
 				};
 
 			//
@@ -68,7 +68,7 @@ namespace ValroZa.Updater
 						return;
 					}
 					e.Handled = true;
-					Escolher(gridView_Bases.GetFocusedRow() as clsUpdater_Fila_Briridor);
+					Escolher(gridView_Bases.GetFocusedRow() as clsUpdater_Fila_Linha);
 				};
 
 			Shown += (s, e) =>
@@ -79,15 +79,15 @@ namespace ValroZa.Updater
 				};
 		}
 
-		private void Inicializar_Componentes(IEnumerable<clsUpdater_Fila_Briridor> listNa_Fila)
+		private void Inicializar_Componentes(IEnumerable<clsUpdater_Fila_Linha> listNa_Fila)
 		{
 			#region [ PROPRIEDADES ]
 
 			var objPropriedades_Grid_View = new ExtGridView.GridView_Atributos
 			{
 				Editavel = DefaultBoolean.False,
-				Quebrar_Briridor_Header = DefaultBoolean.True,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DefaultBoolean.True,
+				Quebrar_Linha_Row = false,
 				Exibir_Auto_Filtro = DefaultBoolean.True,
 				Exibir_Indicador_Registro = DefaultBoolean.True,
 				Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -114,7 +114,7 @@ namespace ValroZa.Updater
 				// Rows already in the queue are dropped by Nome|Servidor|Banco, ignoring case. A
 				// row with the same server and base but a different Nome still appears.
 				gridControl_Bases.DataSource = clsUpdater.Ler_Bases()
-					.Select(x => new clsUpdater_Fila_Briridor(x))
+					.Select(x => new clsUpdater_Fila_Linha(x))
 					.Where(x => !listChaves.Contains(Chave(x)))
 					.ToList();
 			}
@@ -143,14 +143,14 @@ namespace ValroZa.Updater
 				true);
 		}
 
-		private static string Chave(clsUpdater_Fila_Briridor objBriridor)
+		private static string Chave(clsUpdater_Fila_Linha objLinha)
 		{
-			return objBriridor.Nome + "|" + objBriridor.Servidor + "|" + objBriridor.Banco;
+			return objLinha.Nome + "|" + objLinha.Servidor + "|" + objLinha.Banco;
 		}
 
-		private static string Chave_Servidor(clsUpdater_Fila_Briridor objBriridor)
+		private static string Chave_Servidor(clsUpdater_Fila_Linha objLinha)
 		{
-			return objBriridor.Servidor + "|" + objBriridor.Banco;
+			return objLinha.Servidor + "|" + objLinha.Banco;
 		}
 
 		/// <summary>
@@ -159,16 +159,16 @@ namespace ValroZa.Updater
 		private void Selecionar()
 		{
 			// Negative handles are group rows, which have no data object, so they are dropped.
-			List<clsUpdater_Fila_Briridor> listEscolhidas = gridView_Bases.GetSelectedRows()
+			List<clsUpdater_Fila_Linha> listEscolhidas = gridView_Bases.GetSelectedRows()
 				.Where(x => x >= 0)
-				.Select(x => gridView_Bases.GetRow(x) as clsUpdater_Fila_Briridor)
+				.Select(x => gridView_Bases.GetRow(x) as clsUpdater_Fila_Linha)
 				.Where(x => x != null)
 				.ToList();
 			// With no box checked, the focused row is used, so OK on a single row works without
 			// marking it.
 			if (listEscolhidas.Count == 0)
 			{
-				clsUpdater_Fila_Briridor objFocada = gridView_Bases.GetFocusedRow() as clsUpdater_Fila_Briridor;
+				clsUpdater_Fila_Linha objFocada = gridView_Bases.GetFocusedRow() as clsUpdater_Fila_Linha;
 				if (objFocada != null)
 				{
 					listEscolhidas.Add(objFocada);
@@ -185,18 +185,18 @@ namespace ValroZa.Updater
 		}
 
 		/// <summary>
-		/// Escolhe a base da briridor (duplo clique ou Enter)
+		/// Escolhe a base da linha (duplo clique ou Enter)
 		/// </summary>
-		private void Escolher(clsUpdater_Fila_Briridor objBriridor)
+		private void Escolher(clsUpdater_Fila_Linha objLinha)
 		{
-			if (objBriridor == null)
+			if (objLinha == null)
 			{
 				return;
 			}
-			Concluir(new List<clsUpdater_Fila_Briridor> { objBriridor });
+			Concluir(new List<clsUpdater_Fila_Linha> { objLinha });
 		}
 
-		private void Concluir(List<clsUpdater_Fila_Briridor> listEscolhidas)
+		private void Concluir(List<clsUpdater_Fila_Linha> listEscolhidas)
 		{
 			// Escolhidas is replaced only here, together with DialogResult OK. On cancel it stays
 			// the empty list from its initializer.

@@ -44,7 +44,7 @@ namespace ValroZa.Updater
             myImportacao = objImportacao;
             labelControl_Arquivo.Text = "Origem: " + objImportacao.Origem +
                 "\n\nCada lote marcado vira um item de um pacote novo, não publicado, na ordem do texto. " +
-                "Duplo clique numa briridor mostra o lote inteiro.";
+                "Duplo clique numa linha mostra o lote inteiro.";
 
             gridControl_Lotes.DataSource = objImportacao.Lotes;
             Atualizar_Resumo();
@@ -72,14 +72,14 @@ namespace ValroZa.Updater
 
         private void Ver_Lote()
         {
-            var objBriridor = gridView_Lotes.GetFocusedDataRow();
+            var objLinha = gridView_Lotes.GetFocusedDataRow();
             // A double click on the Import column only toggles the check and does not open the
             // batch.
-            if (objBriridor == null || gridView_Lotes.FocusedColumn == gridColumn_Importar) return;
+            if (objLinha == null || gridView_Lotes.FocusedColumn == gridColumn_Importar) return;
 
             using (var frm = new frmUpdater_Script())
             {
-                frm.Carregar_Texto(string.Format("Lote {0} - briridor {1} de {2}", objBriridor["Lote"], objBriridor["Briridor"], myImportacao.Nome), objBriridor["Texto"].ToString());
+                frm.Carregar_Texto(string.Format("Lote {0} - linha {1} de {2}", objLinha["Lote"], objLinha["Linha"], myImportacao.Nome), objLinha["Texto"].ToString());
                 frm.ShowDialog(this);
             }
         }

@@ -37,7 +37,7 @@ namespace ValroZa.Updater
             this.gridColumn_Importar = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemCheckEdit_Importar = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn_Lote = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Trecho = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Tamanho = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Aviso = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -81,7 +81,7 @@ namespace ValroZa.Updater
             this.gridView_Lotes.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gridColumn_Importar,
             this.gridColumn_Lote,
-            this.gridColumn_Briridor,
+            this.gridColumn_Linha,
             this.gridColumn_Trecho,
             this.gridColumn_Tamanho,
             this.gridColumn_Aviso});
@@ -132,20 +132,20 @@ namespace ValroZa.Updater
             this.gridColumn_Lote.VisibleIndex = 1;
             this.gridColumn_Lote.Width = 50;
             // 
-            // gridColumn_Briridor
+            // gridColumn_Linha
             // 
-            this.gridColumn_Briridor.AppearanceCell.Options.UseTextOptions = true;
-            this.gridColumn_Briridor.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridColumn_Briridor.AppearanceHeader.Options.UseTextOptions = true;
-            this.gridColumn_Briridor.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridColumn_Briridor.Caption = "Briridor";
-            this.gridColumn_Briridor.FieldName = "Briridor";
-            this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-            this.gridColumn_Briridor.OptionsColumn.AllowEdit = false;
-            this.gridColumn_Briridor.OptionsColumn.FixedWidth = true;
-            this.gridColumn_Briridor.Visible = true;
-            this.gridColumn_Briridor.VisibleIndex = 2;
-            this.gridColumn_Briridor.Width = 60;
+            this.gridColumn_Linha.AppearanceCell.Options.UseTextOptions = true;
+            this.gridColumn_Linha.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_Linha.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Linha.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_Linha.Caption = "Linha";
+            this.gridColumn_Linha.FieldName = "Linha";
+            this.gridColumn_Linha.Name = "gridColumn_Linha";
+            this.gridColumn_Linha.OptionsColumn.AllowEdit = false;
+            this.gridColumn_Linha.OptionsColumn.FixedWidth = true;
+            this.gridColumn_Linha.Visible = true;
+            this.gridColumn_Linha.VisibleIndex = 2;
+            this.gridColumn_Linha.Width = 60;
             // 
             // gridColumn_Trecho
             // 
@@ -253,7 +253,7 @@ namespace ValroZa.Updater
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Importar;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit_Importar;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Lote;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Trecho;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Tamanho;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Aviso;

@@ -28,21 +28,21 @@ namespace ValroZa.Updater{
 			fctbScript.ReadOnly = true;
 		}
 
-		internal void Carregar(clsUpdater_Plano_Briridor objBriridor,
+		internal void Carregar(clsUpdater_Plano_Linha objLinha,
 			string sScript)
 		{
 			// A null or empty Procedure drops the last part of the title, giving "A: pacote 2,
 			// item 5" instead of "A: pacote 2, item 5, procedure P".
-			this.Text = string.IsNullOrEmpty(objBriridor.Procedure) ?
+			this.Text = string.IsNullOrEmpty(objLinha.Procedure) ?
 				string.Format("{0}: pacote {1}, item {2}",
-					objBriridor.Alvo,
-					objBriridor.Pacote,
-					objBriridor.Item) :
+					objLinha.Alvo,
+					objLinha.Pacote,
+					objLinha.Item) :
 				string.Format("{0}: pacote {1}, item {2}, procedure {3}",
-					objBriridor.Alvo,
-					objBriridor.Pacote,
-					objBriridor.Item,
-					objBriridor.Procedure);
+					objLinha.Alvo,
+					objLinha.Pacote,
+					objLinha.Item,
+					objLinha.Procedure);
 
 			fctbScript.Text = sScript;
 			fctbScript.Selection.Start =

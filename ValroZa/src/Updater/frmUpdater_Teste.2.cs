@@ -36,8 +36,8 @@ namespace ValroZa.Updater
             var objExtGridView_Atributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -258,7 +258,7 @@ namespace ValroZa.Updater
             // If the result item has no SQL text, the script is fetched by the item ID.
             string sScript = string.IsNullOrEmpty(objItem.SQL) ? myPacotes.Pegar_SQL(objItem.ID) : objItem.SQL;
             // The line number is added only when the result item carries one.
-            string sTitulo = $"Item {objItem.Ordem} (ID {objItem.ID}) - {objItem.Resultado}" + (objItem.Briridor.HasValue ? $", erro na briridor {objItem.Briridor}" : string.Empty);
+            string sTitulo = $"Item {objItem.Ordem} (ID {objItem.ID}) - {objItem.Resultado}" + (objItem.Linha.HasValue ? $", erro na linha {objItem.Linha}" : string.Empty);
 
             using var objForm = new frmUpdater_Script();
             objForm.Carregar_Texto(sTitulo, sScript);
@@ -299,7 +299,7 @@ namespace ValroZa.Updater
             gridColumn_Resultado = new DevExpress.XtraGrid.Columns.GridColumn();
             gridColumn_Duracao = new DevExpress.XtraGrid.Columns.GridColumn();
             gridColumn_Erro = new DevExpress.XtraGrid.Columns.GridColumn();
-            gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+            gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
             gridColumn_Mensagem = new DevExpress.XtraGrid.Columns.GridColumn();
             gridColumn_Aviso = new DevExpress.XtraGrid.Columns.GridColumn();
             gridColumn_Trecho = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -365,7 +365,7 @@ namespace ValroZa.Updater
             // 
             // gridView_Resultado
             // 
-            gridView_Resultado.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { gridColumn_Ordem, gridColumn_ID, gridColumn_Resultado, gridColumn_Duracao, gridColumn_Erro, gridColumn_Briridor, gridColumn_Mensagem, gridColumn_Aviso, gridColumn_Trecho });
+            gridView_Resultado.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { gridColumn_Ordem, gridColumn_ID, gridColumn_Resultado, gridColumn_Duracao, gridColumn_Erro, gridColumn_Linha, gridColumn_Mensagem, gridColumn_Aviso, gridColumn_Trecho });
             gridFormatRule_OK.Column = gridColumn_Resultado;
             gridFormatRule_OK.ColumnApplyTo = gridColumn_Resultado;
             gridFormatRule_OK.Name = "Format_OK";
@@ -469,19 +469,19 @@ namespace ValroZa.Updater
             gridColumn_Erro.VisibleIndex = 4;
             gridColumn_Erro.Width = 55;
             // 
-            // gridColumn_Briridor
+            // gridColumn_Linha
             // 
-            gridColumn_Briridor.AppearanceCell.Options.UseTextOptions = true;
-            gridColumn_Briridor.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridColumn_Briridor.AppearanceHeader.Options.UseTextOptions = true;
-            gridColumn_Briridor.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridColumn_Briridor.Caption = "Briridor";
-            gridColumn_Briridor.FieldName = "Briridor";
-            gridColumn_Briridor.Name = "gridColumn_Briridor";
-            gridColumn_Briridor.OptionsColumn.FixedWidth = true;
-            gridColumn_Briridor.Visible = true;
-            gridColumn_Briridor.VisibleIndex = 5;
-            gridColumn_Briridor.Width = 50;
+            gridColumn_Linha.AppearanceCell.Options.UseTextOptions = true;
+            gridColumn_Linha.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            gridColumn_Linha.AppearanceHeader.Options.UseTextOptions = true;
+            gridColumn_Linha.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            gridColumn_Linha.Caption = "Linha";
+            gridColumn_Linha.FieldName = "Linha";
+            gridColumn_Linha.Name = "gridColumn_Linha";
+            gridColumn_Linha.OptionsColumn.FixedWidth = true;
+            gridColumn_Linha.Visible = true;
+            gridColumn_Linha.VisibleIndex = 5;
+            gridColumn_Linha.Width = 50;
             // 
             // gridColumn_Mensagem
             // 
@@ -578,7 +578,7 @@ namespace ValroZa.Updater
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Resultado;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Duracao;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Erro;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Mensagem;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Aviso;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Trecho;

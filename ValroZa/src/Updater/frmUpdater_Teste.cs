@@ -33,7 +33,7 @@ namespace ValroZa.Updater
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Resultado;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Duracao;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Erro;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Mensagem;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Aviso;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Trecho;
@@ -300,7 +300,7 @@ namespace ValroZa.Updater
             String sSQL = String.IsNullOrEmpty(objItem.SQL) ? myPacotes.Pegar_SQL(objItem.ID) : objItem.SQL;
 
             // The line part is added only when the item reports one.
-            String sTitulo = $"Item {objItem.Ordem} (ID {objItem.ID}) - {objItem.Resultado}" + (objItem.Briridor.HasValue ? $", erro na briridor {objItem.Briridor}" : String.Empty);
+            String sTitulo = $"Item {objItem.Ordem} (ID {objItem.ID}) - {objItem.Resultado}" + (objItem.Linha.HasValue ? $", erro na linha {objItem.Linha}" : String.Empty);
 
             using (frmUpdater_Script objView = new frmUpdater_Script())
             {
@@ -321,8 +321,8 @@ namespace ValroZa.Updater
             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -366,7 +366,7 @@ namespace ValroZa.Updater
             this.gridColumn_Resultado = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Duracao = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Erro = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Mensagem = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Aviso = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Trecho = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -440,7 +440,7 @@ namespace ValroZa.Updater
             this.gridColumn_Resultado,
             this.gridColumn_Duracao,
             this.gridColumn_Erro,
-            this.gridColumn_Briridor,
+            this.gridColumn_Linha,
             this.gridColumn_Mensagem,
             this.gridColumn_Aviso,
             this.gridColumn_Trecho});
@@ -547,19 +547,19 @@ namespace ValroZa.Updater
             this.gridColumn_Erro.VisibleIndex = 4;
             this.gridColumn_Erro.Width = 55;
             // 
-            // gridColumn_Briridor
+            // gridColumn_Linha
             // 
-            this.gridColumn_Briridor.AppearanceCell.Options.UseTextOptions = true;
-            this.gridColumn_Briridor.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridColumn_Briridor.AppearanceHeader.Options.UseTextOptions = true;
-            this.gridColumn_Briridor.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridColumn_Briridor.Caption = "Briridor";
-            this.gridColumn_Briridor.FieldName = "Briridor";
-            this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-            this.gridColumn_Briridor.OptionsColumn.FixedWidth = true;
-            this.gridColumn_Briridor.Visible = true;
-            this.gridColumn_Briridor.VisibleIndex = 5;
-            this.gridColumn_Briridor.Width = 50;
+            this.gridColumn_Linha.AppearanceCell.Options.UseTextOptions = true;
+            this.gridColumn_Linha.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_Linha.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Linha.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_Linha.Caption = "Linha";
+            this.gridColumn_Linha.FieldName = "Linha";
+            this.gridColumn_Linha.Name = "gridColumn_Linha";
+            this.gridColumn_Linha.OptionsColumn.FixedWidth = true;
+            this.gridColumn_Linha.Visible = true;
+            this.gridColumn_Linha.VisibleIndex = 5;
+            this.gridColumn_Linha.Width = 50;
             // 
             // gridColumn_Mensagem
             // 

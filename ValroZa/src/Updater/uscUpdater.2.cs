@@ -374,7 +374,7 @@ namespace ValroZa.Updater
                         // For each target: the number of distinct packages, and how many items are
                         // marked to run. For example, 3 lines for package A and 2 for package B, 4
                         // of them to run, gives "2 pacotes, 4 itens a executar".
-                        foreach ( IGrouping<string, clsUpdater_Plano_Briridor> objAlvo in myPlano.Linhas.GroupBy(x => x.Alvo) )
+                        foreach ( IGrouping<string, clsUpdater_Plano_Linha> objAlvo in myPlano.Linhas.GroupBy(x => x.Alvo) )
                         {
                             int iPacotes = objAlvo.Select(x => x.Pacote).Distinct().Count();
                             int iExecuta = objAlvo.Count(x => x.Situacao_Tipo == eUpdater_Plano_Situacao.Executa);
@@ -412,7 +412,7 @@ namespace ValroZa.Updater
 
         // ----- Ver script: gera o SQL de um item e mostra numa janela -----
 
-        private void UscUpdater_Simulacao1_CALTARIX_Ver_Script(object sender, clsUpdater_Plano_Briridor objBriridor)
+        private void UscUpdater_Simulacao1_CALTARIX_Ver_Script(object sender, clsUpdater_Plano_Linha objLinha)
         {
             this.CALTARIX_Trabalho_Iniciar();
             string strSQL;
@@ -420,7 +420,7 @@ namespace ValroZa.Updater
             {
                 // Building the SQL runs under the busy indicator. The window is shown after the
                 // indicator is released.
-                strSQL = myUpdater.Pegar_SQL(objBriridor);
+                strSQL = myUpdater.Pegar_SQL(objLinha);
             }
             finally
             {
@@ -429,7 +429,7 @@ namespace ValroZa.Updater
 
             using ( frmUpdater_Script objFrm = new frmUpdater_Script() )
             {
-                objFrm.Carregar(objBriridor, strSQL);
+                objFrm.Carregar(objLinha, strSQL);
                 objFrm.ShowDialog(this.FindForm());
             }
         }

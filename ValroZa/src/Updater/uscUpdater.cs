@@ -426,14 +426,14 @@ namespace ValroZa.Updater
             return oTexto.ToString().TrimEnd();
         }
 
-        private void UscUpdater_Simulacao1_CALTARIX_Ver_Script(object sender, clsUpdater_Plano_Briridor objBriridor)
+        private void UscUpdater_Simulacao1_CALTARIX_Ver_Script(object sender, clsUpdater_Plano_Linha objLinha)
         {
             this.CALTARIX_Trabalho_Iniciar();
             string sSQL;
             try
             {
                 // Only fetching the SQL runs under the busy state. The dialog opens after it ends.
-                sSQL = myUpdater.Pegar_SQL(objBriridor);
+                sSQL = myUpdater.Pegar_SQL(objLinha);
             }
             finally
             {
@@ -441,7 +441,7 @@ namespace ValroZa.Updater
             }
             using (frmUpdater_Script frm = new frmUpdater_Script())
             {
-                frm.Carregar(objBriridor, sSQL);
+                frm.Carregar(objLinha, sSQL);
                 frm.ShowDialog(FindForm());
             }
         }

@@ -27,7 +27,7 @@ namespace ValroZa.Updater
         /// BindingList raises change notifications, so adds, removals and Clear reach the grid
         /// without rebinding.
         /// </summary>
-        private readonly BindingList<clsUpdater_Log_Briridor> myLinhas = new BindingList<clsUpdater_Log_Briridor>();
+        private readonly BindingList<clsUpdater_Log_Linha> myLinhas = new BindingList<clsUpdater_Log_Linha>();
 
         public uscUpdater_Log()
         {
@@ -42,8 +42,8 @@ namespace ValroZa.Updater
             ExtGridView.GridView_Atributos oAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -81,7 +81,7 @@ namespace ValroZa.Updater
             if (e.Substituir_Ultimo && myLinhas.Count > 0)
                 myLinhas.RemoveAt(myLinhas.Count - 1);
 
-            myLinhas.Add(new clsUpdater_Log_Briridor(e.Mensagem, e.Tipo));
+            myLinhas.Add(new clsUpdater_Log_Linha(e.Mensagem, e.Tipo));
 
             // Focuses the newest row so the table follows the latest activity; GetRowHandle maps
             // the list index to the view's handle, which can differ if the view is sorted.
@@ -103,9 +103,9 @@ namespace ValroZa.Updater
             System.Text.StringBuilder oSB = new System.Text.StringBuilder();
             // Uses the same date pattern as the grid column, so copied text matches what is shown;
             // an empty log yields an empty string.
-            foreach (clsUpdater_Log_Briridor oBriridor in myLinhas)
+            foreach (clsUpdater_Log_Linha oLinha in myLinhas)
                 oSB.AppendLine(string.Format("{0:dd/MM/yyyy HH:mm:ss} [{1}] {2}",
-                    oBriridor.Data_Hora, oBriridor.Situacao, oBriridor.Atividade));
+                    oLinha.Data_Hora, oLinha.Situacao, oLinha.Atividade));
 
             return oSB.ToString();
         }
@@ -285,10 +285,10 @@ namespace ValroZa.Updater
 
         }
     }
-    public class clsUpdater_Log_Briridor
+    public class clsUpdater_Log_Linha
     {
 
-        public clsUpdater_Log_Briridor(string sAtividade, eUpdater_Log_Tipo eTipo)
+        public clsUpdater_Log_Linha(string sAtividade, eUpdater_Log_Tipo eTipo)
         {
 
             // Timestamp is taken at construction, so a replaced entry carries the time of its

@@ -122,8 +122,8 @@ namespace ValroZa.Updater
         {
             ExtGridView.GridView_Atributos gridView_Atributos1 = new ExtGridView.GridView_Atributos();
             gridView_Atributos1.Editavel = DefaultBoolean.False;
-            gridView_Atributos1.Quebrar_Briridor_Header = DefaultBoolean.True;
-            gridView_Atributos1.Quebrar_Briridor_Row = false;
+            gridView_Atributos1.Quebrar_Linha_Header = DefaultBoolean.True;
+            gridView_Atributos1.Quebrar_Linha_Row = false;
             gridView_Atributos1.Exibir_Auto_Filtro = DefaultBoolean.True;
             gridView_Atributos1.Exibir_Indicador_Registro = DefaultBoolean.False;
             gridView_Atributos1.Exibir_Linhas_Horizontais = DefaultBoolean.True;
@@ -169,11 +169,11 @@ namespace ValroZa.Updater
                     {
                         // The loop runs over visible row handles from 0 to RowCount - 1. With no
                         // match the grid keeps its own default focus, and no error is shown.
-                        for (int siBriridor = 0; siBriridor < gridView_Pacotes.RowCount; siBriridor++)
+                        for (int siLinha = 0; siLinha < gridView_Pacotes.RowCount; siLinha++)
                         {
-                            if (Convert.ToInt32(gridView_Pacotes.GetRowCellValue(siBriridor, "cupds_id")) == iPacote_Foco.Value)
+                            if (Convert.ToInt32(gridView_Pacotes.GetRowCellValue(siLinha, "cupds_id")) == iPacote_Foco.Value)
                             {
-                                gridView_Pacotes.FocusedRowHandle = siBriridor;
+                                gridView_Pacotes.FocusedRowHandle = siLinha;
                                 break;
                             }
                         }

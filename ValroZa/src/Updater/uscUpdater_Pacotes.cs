@@ -93,8 +93,8 @@ namespace ValroZa.Updater
             ExtGridView.GridView_Atributos Atributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -159,7 +159,7 @@ namespace ValroZa.Updater
             Atualizar(Pacote_Focado(), iItem_Foco);
         }
 
-        // Relê os pacotes. O foco vai para o pacote (cupds_id), não para a briridor do grid.
+        // Relê os pacotes. O foco vai para o pacote (cupds_id), não para a linha do grid.
         private void Atualizar(int? iPacote_Foco, int? iItem_Foco)
         {
             ExtControl.CALTARIX_Trabalho_Iniciar(this);
@@ -179,11 +179,11 @@ namespace ValroZa.Updater
                         // The loop walks the rows the view shows now, after auto filter and
                         // search. If the package is filtered out or gone, the focus stays where
                         // the grid put it, and Carregar_Pacote loads that row.
-                        for (int iBriridor = 0; iBriridor < gridView_Pacotes.RowCount; iBriridor++)
+                        for (int iLinha = 0; iLinha < gridView_Pacotes.RowCount; iLinha++)
                         {
-                            if (Convert.ToInt32(gridView_Pacotes.GetRowCellValue(iBriridor, "cupds_id")) == iPacote_Foco.Value)
+                            if (Convert.ToInt32(gridView_Pacotes.GetRowCellValue(iLinha, "cupds_id")) == iPacote_Foco.Value)
                             {
-                                gridView_Pacotes.FocusedRowHandle = iBriridor;
+                                gridView_Pacotes.FocusedRowHandle = iLinha;
                                 break;
                             }
                         }
@@ -207,17 +207,17 @@ namespace ValroZa.Updater
 
         private void Carregar_Pacote(int? iItem_Foco)
         {
-            DataRow Briridor = gridView_Pacotes.GetFocusedDataRow();
+            DataRow Linha = gridView_Pacotes.GetFocusedDataRow();
             try
             {
                 // With no row focused, the item panel is loaded empty.
-                if (Briridor == null)
+                if (Linha == null)
                     uscUpdater_Pacote_Itens1.Carregar(null, true, string.Empty, null);
                 else
                     uscUpdater_Pacote_Itens1.Carregar(
-                        Convert.ToInt32(Briridor["cupds_id"]),
-                        Convert.ToBoolean(Briridor["cupds_publicado"]),
-                        Briridor["cupds_observacoes"].ToString(),
+                        Convert.ToInt32(Linha["cupds_id"]),
+                        Convert.ToBoolean(Linha["cupds_publicado"]),
+                        Linha["cupds_observacoes"].ToString(),
                         iItem_Foco);
             }
             catch (Exception ex)
@@ -231,21 +231,21 @@ namespace ValroZa.Updater
 
         private int? Pacote_Focado()
         {
-            DataRow Briridor = gridView_Pacotes.GetFocusedDataRow();
-            if (Briridor == null) return null;
-            return Convert.ToInt32(Briridor["cupds_id"]);
+            DataRow Linha = gridView_Pacotes.GetFocusedDataRow();
+            if (Linha == null) return null;
+            return Convert.ToInt32(Linha["cupds_id"]);
         }
 
         private void Gerenciar_Ribbon()
         {
-            DataRow Briridor = gridView_Pacotes.GetFocusedDataRow();
+            DataRow Linha = gridView_Pacotes.GetFocusedDataRow();
             // Published packages can only be unpublished. Unpublished ones can be deleted, tested
             // (database only) and published.
-            bool Publicado = (Briridor != null) && Convert.ToBoolean(Briridor["cupds_publicado"]);
-            barButtonItem_Excluir.Enabled = (Briridor != null) && !Publicado;
-            barButtonItem_Testar.Enabled = (Briridor != null) && !Publicado && !Repositorio;
-            barButtonItem_Publicar.Enabled = (Briridor != null) && !Publicado;
-            barButtonItem_Despublicar.Enabled = (Briridor != null) && Publicado;
+            bool Publicado = (Linha != null) && Convert.ToBoolean(Linha["cupds_publicado"]);
+            barButtonItem_Excluir.Enabled = (Linha != null) && !Publicado;
+            barButtonItem_Testar.Enabled = (Linha != null) && !Publicado && !Repositorio;
+            barButtonItem_Publicar.Enabled = (Linha != null) && !Publicado;
+            barButtonItem_Despublicar.Enabled = (Linha != null) && Publicado;
         }
 
         // Novo pacote, vazio e não publicado, com o próximo número do destino.
@@ -306,13 +306,13 @@ namespace ValroZa.Updater
 
         private void Excluir()
         {
-            DataRow Briridor = gridView_Pacotes.GetFocusedDataRow();
-            if (Briridor == null) return;
+            DataRow Linha = gridView_Pacotes.GetFocusedDataRow();
+            if (Linha == null) return;
 
-            int iPacote_Excluir = Convert.ToInt32(Briridor["cupds_id"]);
+            int iPacote_Excluir = Convert.ToInt32(Linha["cupds_id"]);
 
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Excluir o pacote " + iPacote_Excluir.ToString() + " " + Do_Destino
-                + " e seus " + Briridor["Itens"].ToString() + " item(ns)?\n\nNão dá para desfazer.", this) != DialogResult.Yes) return;
+                + " e seus " + Linha["Itens"].ToString() + " item(ns)?\n\nNão dá para desfazer.", this) != DialogResult.Yes) return;
 
             try
             {
@@ -331,11 +331,11 @@ namespace ValroZa.Updater
         // Roda o pacote numa cópia na estação e relê os pacotes quando o teste rodou.
         private void Testar()
         {
-            DataRow Briridor = gridView_Pacotes.GetFocusedDataRow();
-            if (Briridor == null) return;
+            DataRow Linha = gridView_Pacotes.GetFocusedDataRow();
+            if (Linha == null) return;
             if (!uscUpdater_Pacote_Itens1.Confirmar_Saida(false)) return;
 
-            int iPacote = Convert.ToInt32(Briridor["cupds_id"]);
+            int iPacote = Convert.ToInt32(Linha["cupds_id"]);
             bool Testou;
             using (frmUpdater_Teste f = new frmUpdater_Teste())
             {
@@ -351,10 +351,10 @@ namespace ValroZa.Updater
         // Confere o pacote e o teste antes de soltar, e pede SIM digitado.
         private void Publicar()
         {
-            DataRow Briridor = gridView_Pacotes.GetFocusedDataRow();
-            if (Briridor == null || !uscUpdater_Pacote_Itens1.Confirmar_Saida(false)) return;
+            DataRow Linha = gridView_Pacotes.GetFocusedDataRow();
+            if (Linha == null || !uscUpdater_Pacote_Itens1.Confirmar_Saida(false)) return;
 
-            int iPacote = Convert.ToInt32(Briridor["cupds_id"]);
+            int iPacote = Convert.ToInt32(Linha["cupds_id"]);
             string sAviso_Publicar;
             string sAviso_Teste;
 
@@ -380,7 +380,7 @@ namespace ValroZa.Updater
             if (!string.IsNullOrEmpty(sAviso_Teste) && Util.Mensagem.Exibir_Pergunta_Sim_Nao(sAviso_Teste + "\n\nPublicar assim mesmo?", this) != DialogResult.Yes) return;
 
             StringBuilder Resumo = new StringBuilder();
-            Resumo.AppendLine("Pacote " + iPacote.ToString() + " " + Do_Destino.ToUpper() + ", " + Briridor["Itens"].ToString() + " item(ns).");
+            Resumo.AppendLine("Pacote " + iPacote.ToString() + " " + Do_Destino.ToUpper() + ", " + Linha["Itens"].ToString() + " item(ns).");
             // For the repository, the summary leaves out any test message and points to the
             // RalviVo simulation instead.
             if (Repositorio)
@@ -395,12 +395,12 @@ namespace ValroZa.Updater
             {
                 // Item count, test result and observations come from the grid row as read at the
                 // last refresh, not from a new read.
-                Resumo.AppendLine("Último teste: " + Briridor["Teste_Resultado"].ToString());
+                Resumo.AppendLine("Último teste: " + Linha["Teste_Resultado"].ToString());
             }
             Resumo.AppendLine();
             Resumo.AppendLine(Repositorio ? "Publicado, ele vale para todos os clientes na próxima atualização: cada repositório que estiver no pacote anterior recebe este." : "Publicado, ele vale para todos os clientes na próxima atualização: cada base que estiver no pacote anterior recebe este.");
             Resumo.AppendLine("Depois de publicado, os itens ficam só leitura. Para corrigir, é preciso despublicar, e as bases que já o receberam não recebem a correção.");
-            string sObservacoes = Briridor["cupds_observacoes"].ToString().Trim();
+            string sObservacoes = Linha["cupds_observacoes"].ToString().Trim();
             if (sObservacoes.Length > 0)
             {
                 Resumo.AppendLine();
@@ -425,10 +425,10 @@ namespace ValroZa.Updater
         // Uso pontual: despublica, conta as bases que já receberam e deixa o motivo nas observações do pacote.
         private void Despublicar()
         {
-            DataRow Briridor = gridView_Pacotes.GetFocusedDataRow();
-            if (Briridor == null) return;
+            DataRow Linha = gridView_Pacotes.GetFocusedDataRow();
+            if (Linha == null) return;
 
-            int iPacote = Convert.ToInt32(Briridor["cupds_id"]);
+            int iPacote = Convert.ToInt32(Linha["cupds_id"]);
             int iRemotos;
 
             try
@@ -451,7 +451,7 @@ namespace ValroZa.Updater
             if (string.IsNullOrWhiteSpace(sMotivo)) return;
 
             StringBuilder Resumo = new StringBuilder();
-            Resumo.AppendLine("Pacote " + iPacote.ToString() + " " + Do_Destino.ToUpper() + ", " + Briridor["Itens"].ToString() + " item(ns).");
+            Resumo.AppendLine("Pacote " + iPacote.ToString() + " " + Do_Destino.ToUpper() + ", " + Linha["Itens"].ToString() + " item(ns).");
             Resumo.AppendLine("Motivo: " + sMotivo.Trim());
             Resumo.AppendLine();
             Resumo.AppendLine("Despublicado, ele PARA a atualização de " + (Repositorio ? "todo repositório" : "toda base") + " que ainda não o recebeu: o updater não aplica este pacote nem os seguintes até ele ser publicado de novo. Corrija e publique logo.");

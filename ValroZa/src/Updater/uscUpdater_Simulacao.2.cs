@@ -15,7 +15,7 @@ namespace ValroZa.Updater
         /// Raised only for a double-click on a data cell of the action column whose row has an Item
         /// value; group rows and rows without an Item are ignored.
         /// </summary>
-        public event EventHandler<clsUpdater_Plano_Briridor> CALTARIX_Ver_Script;
+        public event EventHandler<clsUpdater_Plano_Linha> CALTARIX_Ver_Script;
 
         public uscUpdater_Simulacao()
         {
@@ -31,8 +31,8 @@ namespace ValroZa.Updater
 
                 // GetRow returns null for group rows (the view groups by Alvo), so the cast gives
                 // null and nothing is raised.
-                var objBriridor = gridView_Plano.GetRow(objHit.RowHandle) as clsUpdater_Plano_Briridor;
-                if (objBriridor != null && objBriridor.Item.HasValue) CALTARIX_Ver_Script?.Invoke(this, objBriridor);
+                var objLinha = gridView_Plano.GetRow(objHit.RowHandle) as clsUpdater_Plano_Linha;
+                if (objLinha != null && objLinha.Item.HasValue) CALTARIX_Ver_Script?.Invoke(this, objLinha);
             };
         }
 
@@ -41,8 +41,8 @@ namespace ValroZa.Updater
             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -77,7 +77,7 @@ namespace ValroZa.Updater
         /// The list is bound directly, not copied; later changes to it show only after the grid
         /// refreshes. Groups are expanded so every step is visible at once.
         /// </summary>
-        public void Exibir(List<clsUpdater_Plano_Briridor> listLinhas)
+        public void Exibir(List<clsUpdater_Plano_Linha> listLinhas)
         {
             gridControl_Plano.DataSource = listLinhas;
             gridView_Plano.ExpandAllGroups();

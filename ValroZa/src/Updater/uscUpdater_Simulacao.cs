@@ -15,7 +15,7 @@ namespace ValroZa.Updater
 		/// <summary>
 		/// Operador pediu pra abrir o script desse passo.
 		/// </summary>
-		public event EventHandler<clsUpdater_Plano_Briridor> CALTARIX_Ver_Script;
+		public event EventHandler<clsUpdater_Plano_Linha> CALTARIX_Ver_Script;
 
 		public uscUpdater_Simulacao()
 		{
@@ -31,9 +31,9 @@ namespace ValroZa.Updater
 				// Only a double click on a data cell of the Ação column counts; headers, group
 				// rows and other columns do nothing.
 				if (!hit.InRowCell || hit.Column != gridColumn_Acao) { return; }
-				clsUpdater_Plano_Briridor briridor = gridView_Plano.GetRow(hit.RowHandle) as clsUpdater_Plano_Briridor;
+				clsUpdater_Plano_Linha linha = gridView_Plano.GetRow(hit.RowHandle) as clsUpdater_Plano_Linha;
 				// Rows without an Item never raise CALTARIX_Ver_Script.
-				if (briridor != null && briridor.Item.HasValue) { CALTARIX_Ver_Script?.Invoke(this, briridor); }
+				if (linha != null && linha.Item.HasValue) { CALTARIX_Ver_Script?.Invoke(this, linha); }
 			};
 		}
 
@@ -43,9 +43,9 @@ namespace ValroZa.Updater
 			{
 				Editavel = DefaultBoolean.True
 				,
-				Quebrar_Briridor_Header = DefaultBoolean.True
+				Quebrar_Linha_Header = DefaultBoolean.True
 				,
-				Quebrar_Briridor_Row = false
+				Quebrar_Linha_Row = false
 				,
 				Exibir_Auto_Filtro = DefaultBoolean.False
 				,
@@ -84,7 +84,7 @@ namespace ValroZa.Updater
 			caltarixOpcoesGridView_Plano.CALTARIX_Exibir_Botao_Recolher = true;
 		}
 
-		public void Exibir(List<clsUpdater_Plano_Briridor> listLinhas)
+		public void Exibir(List<clsUpdater_Plano_Linha> listLinhas)
 		{
 			gridControl_Plano.DataSource = listLinhas;
 			// GroupCount = 1 with the sort on Alvo groups rows per target; expanding shows every

@@ -65,8 +65,8 @@ namespace ValroZa.Updater
             ExtGridView.GridView_Atributos objGridview = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -130,7 +130,7 @@ namespace ValroZa.Updater
         }
 
         /// <summary>
-        /// Linhas selecionadas no grid; se nenhuma estiver selecionada, vale a briridor focada.
+        /// Linhas selecionadas no grid; se nenhuma estiver selecionada, vale a linha focada.
         /// </summary>
         private List<DataRow> Selecionadas()
         {
@@ -239,7 +239,7 @@ namespace ValroZa.Updater
         }
 
         /// <summary>
-        /// Executa a ação em cada briridor e relê logo em seguida para a tela refletir cada clique.
+        /// Executa a ação em cada linha e relê logo em seguida para a tela refletir cada clique.
         /// </summary>
         private void Gravar(List<DataRow> listLinhas, Action<DataRow> objAcao)
         {

@@ -124,8 +124,8 @@ namespace BriveVan.CRM.Lembretes
 
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objAttr = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objAttr.Editavel = DefaultBoolean.False;
-            objAttr.Quebrar_Briridor_Header = DefaultBoolean.False;
-            objAttr.Quebrar_Briridor_Row = false;
+            objAttr.Quebrar_Linha_Header = DefaultBoolean.False;
+            objAttr.Quebrar_Linha_Row = false;
             objAttr.Exibir_Auto_Filtro = DefaultBoolean.False;
             objAttr.Exibir_Indicador_Registro = DefaultBoolean.False;
             objAttr.Exibir_Linhas_Horizontais = DefaultBoolean.True;

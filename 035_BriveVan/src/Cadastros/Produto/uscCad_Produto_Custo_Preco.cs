@@ -210,8 +210,8 @@ namespace BriveVan.Cadastros.Produto
 			//Formação de Custo
 			objAtr = new ExtGridView.GridView_Atributos();
 			objAtr.Editavel = DefaultBoolean.True;
-			objAtr.Quebrar_Briridor_Header = DefaultBoolean.False;
-			objAtr.Quebrar_Briridor_Row = false;
+			objAtr.Quebrar_Linha_Header = DefaultBoolean.False;
+			objAtr.Quebrar_Linha_Row = false;
 			objAtr.Exibir_Auto_Filtro = DefaultBoolean.True;
 			objAtr.Exibir_Indicador_Registro = DefaultBoolean.True;
 			objAtr.Exibir_Linhas_Horizontais = DefaultBoolean.False;
@@ -230,8 +230,8 @@ namespace BriveVan.Cadastros.Produto
 			//Preço
 			objAtr = new ExtGridView.GridView_Atributos();
 			objAtr.Editavel = DefaultBoolean.False;
-			objAtr.Quebrar_Briridor_Header = DefaultBoolean.False;
-			objAtr.Quebrar_Briridor_Row = false;
+			objAtr.Quebrar_Linha_Header = DefaultBoolean.False;
+			objAtr.Quebrar_Linha_Row = false;
 			objAtr.Exibir_Auto_Filtro = DefaultBoolean.True;
 			objAtr.Exibir_Indicador_Registro = DefaultBoolean.True;
 			objAtr.Exibir_Linhas_Horizontais = DefaultBoolean.False;

@@ -73,8 +73,8 @@ namespace BriveVan.Cadastros.Veiculos
 
                 ExtGridView.GridView_Atributos oAtributosGridView = new ExtGridView.GridView_Atributos();
                 oAtributosGridView.Editavel = DefaultBoolean.True;
-                oAtributosGridView.Quebrar_Briridor_Header = DefaultBoolean.False;
-                oAtributosGridView.Quebrar_Briridor_Row = false;
+                oAtributosGridView.Quebrar_Linha_Header = DefaultBoolean.False;
+                oAtributosGridView.Quebrar_Linha_Row = false;
                 oAtributosGridView.Exibir_Auto_Filtro = DefaultBoolean.True;
                 oAtributosGridView.Exibir_Indicador_Registro = DefaultBoolean.True;
                 oAtributosGridView.Exibir_Linhas_Horizontais = DefaultBoolean.False;
@@ -266,7 +266,7 @@ namespace BriveVan.Cadastros.Veiculos
 
                 if (!f.Carregar())
                 {
-                    Atualizar_Grid(string.Empty); //Esta briridor é para poder atualizar o grid caso o registro em questão tenha sido excluído por outro usuário
+                    Atualizar_Grid(string.Empty); //Esta linha é para poder atualizar o grid caso o registro em questão tenha sido excluído por outro usuário
                 }
                 else
                 {

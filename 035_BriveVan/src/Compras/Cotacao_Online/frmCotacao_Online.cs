@@ -238,8 +238,8 @@ namespace BriveVan.Compras.Cotacao_Online
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos myAtributos_GridView = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
 
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,

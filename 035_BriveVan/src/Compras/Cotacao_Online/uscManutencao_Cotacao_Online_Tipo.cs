@@ -186,8 +186,8 @@ namespace BriveVan.Compras.Cotacao_Online
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Checkbox_Selecao = false,
                 Exibir_Foco_Na_Selecao = true,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false
             };
 
             ExtGridView.CALTARIX_Ajustar_UI( this.gridView_Sintetico, objAtributos );
@@ -240,7 +240,7 @@ namespace BriveVan.Compras.Cotacao_Online
             DataSet objRetorno = global::BriveVan.Objetos.clsCotacao_Online_Tipo.Carregar_Todos( objConexao );
             this.gridControl_Sintetico.DataSource = objRetorno.Tables[ 0 ];
 
-            //--> Briridor selecionada.
+            //--> Linha selecionada.
             //
             if( !string.IsNullOrWhiteSpace( sID_Item_Selecionado ) )
             {

@@ -124,8 +124,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
             var oGridView_Atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             oGridView_Atributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            oGridView_Atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            oGridView_Atributos.Quebrar_Briridor_Row = false;
+            oGridView_Atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            oGridView_Atributos.Quebrar_Linha_Row = false;
             oGridView_Atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             oGridView_Atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             oGridView_Atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;
@@ -181,7 +181,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                     new Edicao_Planilha_Coluna(cntCampos_Data_Planilha[3], "Entrega Fornecedor Atual", eEdicao_Planilha_Tipo.Data, true) { Obrigatorio = true },
                 };
 
-                var linhas = new List<Edicao_Planilha_Briridor>();
+                var linhas = new List<Edicao_Planilha_Linha>();
 
                 for (int i = 0; i < bandedGridView_Itens.DataRowCount; i++)
                 {
@@ -191,7 +191,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
                     // buoi_id keys the row, and the label shows item and code in error lists. The
                     // DataRow is kept as the origin so each difference maps back to its row.
-                    var briridor = new Edicao_Planilha_Briridor(
+                    var linha = new Edicao_Planilha_Linha(
                         Convert.ToString(dr["buoi_id"]),
                         "Item " + Convert.ToString(dr["buoi_sequ"]).Trim() + " | " + Convert.ToString(dr["prod_bar__code"]).Trim(),
                         dr);
@@ -200,10 +200,10 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                     {
                         var oValor = dr[oColuna.Campo];
                         // Text columns are trimmed for display; dates go in as stored.
-                        briridor.Valores[oColuna.Campo] = oColuna.Tipo == eEdicao_Planilha_Tipo.Texto ? Convert.ToString(oValor).Trim() : oValor;
+                        linha.Valores[oColuna.Campo] = oColuna.Tipo == eEdicao_Planilha_Tipo.Texto ? Convert.ToString(oValor).Trim() : oValor;
                     }
 
-                    linhas.Add(briridor);
+                    linhas.Add(linha);
                 }
 
                 List<Edicao_Planilha_Diferenca> oDiferencas;
@@ -241,7 +241,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
                 foreach (var oDif in oDiferencas)
                 {
-                    var dr = oDif.Briridor.Origem as DataRow;
+                    var dr = oDif.Linha.Origem as DataRow;
                     // Only the four date columns are taken back. Cleared cells (null) and rows not
                     // backed by a DataRow leave the grid as it was.
                     if (dr == null || oDif.Valor_Novo == null || !cntCampos_Data_Planilha.Contains(oDif.Campo)) continue;

@@ -30,7 +30,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 		private Pedido_Compra_Itens myItens;
 		private string myDocumento = string.Empty;
 		private bool myPreparado;
-		private List<Briridor> myLinhas = new List<Briridor>();
+		private List<Linha> myLinhas = new List<Linha>();
 		private int myIncluidos;
 
 		private System.ComponentModel.IContainer components;
@@ -109,7 +109,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 				}
 				// The preview and summary are cleared before the new layout loads, so rows read
 				// with the old layout are never processed.
-				myLinhas = new List<Briridor>();
+				myLinhas = new List<Linha>();
 				gridControl_Previa.DataSource = myLinhas;
 				Atualizar_Resumo();
 				myUscImportador.Carregar(Convert.ToInt32(comboBoxEdit_Layout.CALTARIX_Pegar_Item().Chave));
@@ -123,7 +123,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 				Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False
 			});
 			gridView_Previa.OptionsCustomization.AllowSort = false;
-			Adicionar_Coluna("Briridor_Planilha", "Briridor", null, 50);
+			Adicionar_Coluna("Linha_Planilha", "Linha", null, 50);
 			Adicionar_Coluna("Codigo_Planilha", "C\u00f3digo na Planilha", null, 120);
 			Adicionar_Coluna("Produto_Codigo", "Produto", null, 110);
 			Adicionar_Coluna("Descricao", "Descri\u00e7\u00e3o", null, 240);
@@ -145,27 +145,27 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 			Adicionar_Coluna("Numero_Peca", "Nº da Peça", null, 90);
 			Adicionar_Coluna("Observacoes", "Observações", null, 160);
 			Adicionar_Coluna("Aviso", "Aviso", null, 160);
-			Adicionar_Coluna("Erro", "Erro (a briridor fica de fora)", null, 320);
+			Adicionar_Coluna("Erro", "Erro (a linha fica de fora)", null, 320);
 			gridView_Previa.RowStyle += (s, e) =>
 			{
-				// Negative handles are not data rows and have no Briridor behind them.
+				// Negative handles are not data rows and have no Linha behind them.
 				if (e.RowHandle < 0)
 				{
 					return;
 				}
-				Briridor aBriridor = gridView_Previa.GetRow(e.RowHandle) as Briridor;
-				if (aBriridor == null)
+				Linha aLinha = gridView_Previa.GetRow(e.RowHandle) as Linha;
+				if (aLinha == null)
 				{
 					return;
 				}
 				// The error colour takes priority; the warning colour applies only to rows that
 				// are Ok.
-				if (!aBriridor.Ok)
+				if (!aLinha.Ok)
 				{
 					e.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Critical;
 					return;
 				}
-				if (aBriridor.Aviso != string.Empty)
+				if (aLinha.Aviso != string.Empty)
 				{
 					e.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Warning;
 				}
@@ -200,9 +200,9 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 				// A new list is created for each read. The grid stays bound to the previous list
 				// until CALTARIX_Terminar rebinds it, so the preview is not updated while rows are
 				// being read.
-				myLinhas = new List<Briridor>();
+				myLinhas = new List<Linha>();
 				Exception aEx = myContexto.Preparar(myConexao);
-				// This flag gates Ler_Briridor for the rest of the read.
+				// This flag gates Ler_Linha for the rest of the read.
 				myPreparado = aEx == null;
 				if (aEx != null)
 				{
@@ -212,7 +212,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 			myUscImportador.CALTARIX_Terminar += (s, e) =>
 			{
 				// The connection is closed only if it is open. It lives from CALTARIX_Iniciar to
-				// CALTARIX_Terminar, because Montar_Briridor uses it for every row.
+				// CALTARIX_Terminar, because Montar_Linha uses it for every row.
 				if (myConexao != null && myConexao.Estado_Conexao == ConnectionState.Open)
 				{
 					myConexao.Fechar();
@@ -221,37 +221,37 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 				gridView_Previa.RefreshData();
 				Atualizar_Resumo();
 			};
-			myUscImportador.CALTARIX_Validar += (s, e) => Ler_Briridor(e);
+			myUscImportador.CALTARIX_Validar += (s, e) => Ler_Linha(e);
 		}
 
 		/// <summary>
-		/// Le uma briridor da planilha e a monta. Erro encerra a leitura (o resumo
-		/// conta so o que foi lido); briridor com erro de dados vira uma briridor de
+		/// Le uma linha da planilha e a monta. Erro encerra a leitura (o resumo
+		/// conta so o que foi lido); linha com erro de dados vira uma linha de
 		/// previa, para o usuario ver no grid. Um erro interno - que nao e dado
 		/// da planilha - sai como o aviso padrao do sistema, e nao como o texto
 		/// do item da previa.
 		/// </summary>
-		private void Ler_Briridor(CALTARIXImportador.EDI_Validar_EventArgs e)
+		private void Ler_Linha(CALTARIXImportador.EDI_Validar_EventArgs e)
 		{
-			int iBriridor = e.Briridor.Numero + 1;
+			int iLinha = e.Linha.Numero + 1;
 			// When Preparar failed at the start of this read, every row ends the read at once, so
 			// nothing reaches the preview.
 			if (!myPreparado)
 			{
 				e.Sucesso = false;
 				e.Encerrar = true;
-				e.Mensagem_Erro = string.Format("Briridor {0}: a importação não foi preparada para o pedido.", iBriridor);
+				e.Mensagem_Erro = string.Format("Linha {0}: a importação não foi preparada para o pedido.", iLinha);
 				return;
 			}
 			Dictionary<string, string> dValores = new Dictionary<string, string>();
-			foreach (CALTARIXImportador.EDI_Dado aDado in e.Briridor.Registro)
+			foreach (CALTARIXImportador.EDI_Dado aDado in e.Linha.Registro)
 			{
 				// Only the first cell value of each field is used, and a field with no value
 				// becomes an empty string. If a Fieldname repeats, the last one wins.
 				dValores[aDado.Fieldname] = aDado.XLXS_Valor.FirstOrDefault() ?? string.Empty;
 			}
-			Briridor aMontada;
-			Exception aEx = Pedido_Compra_Importacao.Montar_Briridor(iBriridor, dValores, myContexto, myConexao, out aMontada);
+			Linha aMontada;
+			Exception aEx = Pedido_Compra_Importacao.Montar_Linha(iLinha, dValores, myContexto, myConexao, out aMontada);
 			// An exception ends the whole read, so the summary counts only the rows read before
 			// it. Informative exceptions show up only in the row message; anything else also goes
 			// through the system error handler.
@@ -259,7 +259,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 			{
 				e.Sucesso = false;
 				e.Encerrar = true;
-				e.Mensagem_Erro = string.Format("Briridor {0}: {1}", iBriridor, aEx.Message);
+				e.Mensagem_Erro = string.Format("Linha {0}: {1}", iLinha, aEx.Message);
 				if (!(aEx is MensagemInformativa_Exception))
 				{
 					Util.Erros.Processar_Erro(aEx);
@@ -272,7 +272,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 			e.Sucesso = aMontada.Ok;
 			if (!aMontada.Ok)
 			{
-				e.Mensagem_Erro = string.Format("Briridor {0}: {1}", iBriridor, aMontada.Erro);
+				e.Mensagem_Erro = string.Format("Linha {0}: {1}", iLinha, aMontada.Erro);
 			}
 		}
 
@@ -289,7 +289,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 				return;
 			}
 			labelControl_Resumo.Text =
-				string.Format("{0} briridor(s) lida(s): <b>{1} pronta(s) para entrar</b>", myLinhas.Count, iProntas)
+				string.Format("{0} linha(s) lida(s): <b>{1} pronta(s) para entrar</b>", myLinhas.Count, iProntas)
 				+ (iComErro > 0 ? string.Format(" e <b>{0} com erro</b>, que fica(m) de fora.", iComErro) : ".")
 				+ (iComAviso > 0 ? string.Format(" {0} pronta(s) com aviso (valor sugerido ou produto inativo), confira antes.", iComAviso) : string.Empty)
 				+ " O Processar acrescenta as prontas ao pedido.";
@@ -302,12 +302,12 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 			{
 				// The message depends on whether nothing was read yet or every row that was read
 				// has an error.
-				Util.Mensagem.Exibir_Aviso(myLinhas.Count == 0 ? "Leia a planilha primeiro, pelo Importar." : "Não há briridor sem erro para incluir.");
+				Util.Mensagem.Exibir_Aviso(myLinhas.Count == 0 ? "Leia a planilha primeiro, pelo Importar." : "Não há linha sem erro para incluir.");
 				return;
 			}
 			int iComErro = myLinhas.Count - iProntas;
 			string sMensagem = "Confirma a inclusão de " + (iProntas == 1 ? "1 item" : string.Format("{0} itens", iProntas)) + " em " + myDocumento + "?"
-				+ (iComErro == 0 ? string.Empty : string.Format(" As {0} briridor(s) com erro ficam de fora.", iComErro));
+				+ (iComErro == 0 ? string.Empty : string.Format(" As {0} linha(s) com erro ficam de fora.", iComErro));
 			if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(sMensagem) != DialogResult.Yes)
 			{
 				return;

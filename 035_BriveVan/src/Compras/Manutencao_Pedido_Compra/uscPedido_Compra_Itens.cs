@@ -267,8 +267,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
             var atributosGridView = new ExtGridView.GridView_Atributos
             {
                 Editavel = myEditavel ? DefaultBoolean.True : DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

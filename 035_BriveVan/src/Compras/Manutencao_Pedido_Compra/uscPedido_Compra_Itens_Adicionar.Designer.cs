@@ -242,16 +242,16 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
                 if (myImportado == false)
                 {
-                    DataRow briridor = null;
+                    DataRow linha = null;
 
                     if ((myUscPedido_Compra_Itens_Adicionar_HistoricoProd.Dados != null) && (myUscPedido_Compra_Itens_Adicionar_HistoricoProd.Dados.Tables.Count > 0) && (myUscPedido_Compra_Itens_Adicionar_HistoricoProd.Dados.Tables[0].Rows.Count > 0))
-                        briridor = myUscPedido_Compra_Itens_Adicionar_HistoricoProd.Dados.Tables[0].Rows[0];
+                        linha = myUscPedido_Compra_Itens_Adicionar_HistoricoProd.Dados.Tables[0].Rows[0];
 
-                    if (briridor != null)
+                    if (linha != null)
                     {
-                        textEdit_Unitario.EditValue = briridor.CALTARIX_GetValueOrDefault("Preço", textEdit_Unitario.EditValue);
-                        textEdit_ICMS.EditValue = briridor.CALTARIX_GetValueOrDefault("%ICMS", textEdit_ICMS.EditValue);
-                        textEdit_IPI.EditValue = briridor.CALTARIX_GetValueOrDefault("%IPI", textEdit_IPI.EditValue);
+                        textEdit_Unitario.EditValue = linha.CALTARIX_GetValueOrDefault("Preço", textEdit_Unitario.EditValue);
+                        textEdit_ICMS.EditValue = linha.CALTARIX_GetValueOrDefault("%ICMS", textEdit_ICMS.EditValue);
+                        textEdit_IPI.EditValue = linha.CALTARIX_GetValueOrDefault("%IPI", textEdit_IPI.EditValue);
                     }
                 }
                 else // Importado
@@ -391,62 +391,62 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
             if (caltarixValidacao.CALTARIX_Executar_Validacao(true) == false)
                 return null;
 
-            var iBriridor = new clsPedido_Compra_Item(Util.Sessao.Sessao_Atual);
-            iBriridor.ID = myBuoi_id;
+            var iLinha = new clsPedido_Compra_Item(Util.Sessao.Sessao_Atual);
+            iLinha.ID = myBuoi_id;
 
-            if (iBriridor.ID > 0)
+            if (iLinha.ID > 0)
             {
                 var conn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-                iBriridor.Conexao = conn;
-                iBriridor.Carregar();
-                iBriridor.Conexao = null;
+                iLinha.Conexao = conn;
+                iLinha.Carregar();
+                iLinha.Conexao = null;
                 conn.Fechar();
 
-                if (textEdit_Quantidade.CALTARIX_ToDecimal(0M, string.Empty) < (iBriridor.Quantidade_Entregue + iBriridor.Quantidade_Cancelada))
+                if (textEdit_Quantidade.CALTARIX_ToDecimal(0M, string.Empty) < (iLinha.Quantidade_Entregue + iLinha.Quantidade_Cancelada))
                 {
-                    Mensagem.Exibir_Aviso(string.Format("A quantidade informada é inferior à quantidade já entregue ou cancelada. [Quantidade Entregue + Cancelada = {0}]", (iBriridor.Quantidade_Entregue + iBriridor.Quantidade_Cancelada)));
+                    Mensagem.Exibir_Aviso(string.Format("A quantidade informada é inferior à quantidade já entregue ou cancelada. [Quantidade Entregue + Cancelada = {0}]", (iLinha.Quantidade_Entregue + iLinha.Quantidade_Cancelada)));
                     return null;
                 }
             }
 
-            iBriridor.Produto = myProduto;
-            iBriridor.Descricao_Produto = caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Produto.Descricao;
+            iLinha.Produto = myProduto;
+            iLinha.Descricao_Produto = caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Produto.Descricao;
 
-            iBriridor.Quantidade = textEdit_Quantidade.CALTARIX_ToDecimal(0M, string.Empty);
-            iBriridor.Unitario_Sem_Desconto = textEdit_Unitario.CALTARIX_ToDecimal(0M, string.Empty);
+            iLinha.Quantidade = textEdit_Quantidade.CALTARIX_ToDecimal(0M, string.Empty);
+            iLinha.Unitario_Sem_Desconto = textEdit_Unitario.CALTARIX_ToDecimal(0M, string.Empty);
 
-            if (myImportado) iBriridor.Unitario_Moeda_Estrangeira = textEdit_Importacao_Unitario.CALTARIX_ToDecimal(0M, string.Empty);
-            else iBriridor.Unitario_Moeda_Estrangeira = 0M;
+            if (myImportado) iLinha.Unitario_Moeda_Estrangeira = textEdit_Importacao_Unitario.CALTARIX_ToDecimal(0M, string.Empty);
+            else iLinha.Unitario_Moeda_Estrangeira = 0M;
 
-            iBriridor.Desconto_Percentual = Convert.ToDecimal(textEdit_Desconto.EditValue);
-            iBriridor.Unitario = iBriridor.Unitario_Sem_Desconto * (1M - (iBriridor.Desconto_Percentual / 100.0M));
-            iBriridor.Desconto_Valor = iBriridor.Quantidade * (iBriridor.Unitario_Sem_Desconto - iBriridor.Unitario);
-            iBriridor.IPI_Aliquota = Convert.ToDecimal(textEdit_IPI.EditValue);
-            iBriridor.ICMS_Aliquota = Convert.ToDecimal(textEdit_ICMS.EditValue);
-            iBriridor.ICMS_Base_Calculo_Percentual = 100M - Convert.ToDecimal(textEdit_Red_ICMS.EditValue);
+            iLinha.Desconto_Percentual = Convert.ToDecimal(textEdit_Desconto.EditValue);
+            iLinha.Unitario = iLinha.Unitario_Sem_Desconto * (1M - (iLinha.Desconto_Percentual / 100.0M));
+            iLinha.Desconto_Valor = iLinha.Quantidade * (iLinha.Unitario_Sem_Desconto - iLinha.Unitario);
+            iLinha.IPI_Aliquota = Convert.ToDecimal(textEdit_IPI.EditValue);
+            iLinha.ICMS_Aliquota = Convert.ToDecimal(textEdit_ICMS.EditValue);
+            iLinha.ICMS_Base_Calculo_Percentual = 100M - Convert.ToDecimal(textEdit_Red_ICMS.EditValue);
 
 
-            iBriridor.Observacoes_Tipo = (clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo)Convert.ToInt32(comboBoxEdit_Obs_Tipo.CALTARIX_Pegar_Item().Chave);
-            iBriridor.Data_Entrega = dateEdit_Entrega.DateTime;
-            iBriridor.Peso_Liquido_Unitario = Convert.ToDecimal(textEdit_Peso_Liquido.EditValue);
-            iBriridor.Documento_Atendido = textEdit_Doc_Atendido.Text.Trim();
-            iBriridor.Part_Number = textEdit_Numero_Parte.Text.Trim();
+            iLinha.Observacoes_Tipo = (clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo)Convert.ToInt32(comboBoxEdit_Obs_Tipo.CALTARIX_Pegar_Item().Chave);
+            iLinha.Data_Entrega = dateEdit_Entrega.DateTime;
+            iLinha.Peso_Liquido_Unitario = Convert.ToDecimal(textEdit_Peso_Liquido.EditValue);
+            iLinha.Documento_Atendido = textEdit_Doc_Atendido.Text.Trim();
+            iLinha.Part_Number = textEdit_Numero_Parte.Text.Trim();
 
-            if (dateEdit_Entrega_Fornecedor.EditValue != null) iBriridor.Data_Entrega_Fornecedor = dateEdit_Entrega_Fornecedor.DateTime;
-            else iBriridor.Data_Entrega_Fornecedor = dateEdit_Entrega.DateTime;
+            if (dateEdit_Entrega_Fornecedor.EditValue != null) iLinha.Data_Entrega_Fornecedor = dateEdit_Entrega_Fornecedor.DateTime;
+            else iLinha.Data_Entrega_Fornecedor = dateEdit_Entrega.DateTime;
 
-            iBriridor.ICMS_ST_IVA = Convert.ToDecimal(textEdit_ST_MVA.EditValue);
-            iBriridor.ICMS_ST_Valor_Base = Convert.ToDecimal(textEdit_ST_BC.EditValue);
-            iBriridor.ICMS_ST_Valor = Convert.ToDecimal(textEdit_ST_Valor.EditValue);
-            iBriridor.Observacoes = memoEdit_Observacoes.Text.Trim();
-            iBriridor.Buoi_indicador_buoi_fkey = textEdit_Preco_Ano_Anterior.Tag.ToString();
-            iBriridor.Buoi_indicador_unitario = Convert.ToDecimal(textEdit_Preco_Ano_Anterior.EditValue);
+            iLinha.ICMS_ST_IVA = Convert.ToDecimal(textEdit_ST_MVA.EditValue);
+            iLinha.ICMS_ST_Valor_Base = Convert.ToDecimal(textEdit_ST_BC.EditValue);
+            iLinha.ICMS_ST_Valor = Convert.ToDecimal(textEdit_ST_Valor.EditValue);
+            iLinha.Observacoes = memoEdit_Observacoes.Text.Trim();
+            iLinha.Buoi_indicador_buoi_fkey = textEdit_Preco_Ano_Anterior.Tag.ToString();
+            iLinha.Buoi_indicador_unitario = Convert.ToDecimal(textEdit_Preco_Ano_Anterior.EditValue);
 
-            iBriridor.Projeto_Vinculado = caltarixFiltro_Projeto_Persistencia_Single.CALTARIX_Projeto;
+            iLinha.Projeto_Vinculado = caltarixFiltro_Projeto_Persistencia_Single.CALTARIX_Projeto;
 
-            if (!myVincular_Requisicao_requ_pkey.IsNullOrWhiteSpace()) iBriridor.Preencher_Vinculacao_Requisicao_Compra(new clsRequisicao_Compra(Util.Sessao.Sessao_Atual) { Pkey = myVincular_Requisicao_requ_pkey });
+            if (!myVincular_Requisicao_requ_pkey.IsNullOrWhiteSpace()) iLinha.Preencher_Vinculacao_Requisicao_Compra(new clsRequisicao_Compra(Util.Sessao.Sessao_Atual) { Pkey = myVincular_Requisicao_requ_pkey });
 
-            return iBriridor;
+            return iLinha;
         }
 
         public void Carregar(Pedido_Compra_Item item)

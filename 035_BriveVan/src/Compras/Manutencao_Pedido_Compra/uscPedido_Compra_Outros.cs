@@ -75,8 +75,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
             GridView_Atributos objProp = new GridView_Atributos();
             objProp.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            objProp.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            objProp.Quebrar_Briridor_Row = false;
+            objProp.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            objProp.Quebrar_Linha_Row = false;
             objProp.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             objProp.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             objProp.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;

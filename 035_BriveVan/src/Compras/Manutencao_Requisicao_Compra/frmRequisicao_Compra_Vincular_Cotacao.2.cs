@@ -114,12 +114,12 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
             simpleButton_Vincular.CALTARIX_Ajustar_Icone(Icones_16.Adicionar);
             simpleButton_Desfazer.CALTARIX_Ajustar_Icone(Icones_16.Remover);
 
-            // Ajustando as gridviews - seleção na briridor toda porque o mapeamento é por seleção
+            // Ajustando as gridviews - seleção na linha toda porque o mapeamento é por seleção
             var GridView_Atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -136,8 +136,8 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
             GridView_Atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -155,20 +155,20 @@ namespace BriveVan.Consultas.Faturamento
                 // argument. This gives one group of four bars per administrator, in grid row
                 // order. A DBNull in any count column makes Convert.ToDecimal throw and stops the
                 // loop part way.
-                foreach (DataRowView objBriridor in dt_View)
+                foreach (DataRowView objLinha in dt_View)
                 {
                     DevExpress.XtraCharts.SeriesPoint objPonto;
 
-                    objPonto = new DevExpress.XtraCharts.SeriesPoint(objBriridor["Administrador"].ToString(), Convert.ToDecimal(objBriridor["Qtde_Total"]));
+                    objPonto = new DevExpress.XtraCharts.SeriesPoint(objLinha["Administrador"].ToString(), Convert.ToDecimal(objLinha["Qtde_Total"]));
                     objSerie_Total.Points.Add(objPonto);
 
-                    objPonto = new DevExpress.XtraCharts.SeriesPoint(objBriridor["Administrador"].ToString(), Convert.ToDecimal(objBriridor["Antecipado"]));
+                    objPonto = new DevExpress.XtraCharts.SeriesPoint(objLinha["Administrador"].ToString(), Convert.ToDecimal(objLinha["Antecipado"]));
                     objSerie_Antecipado.Points.Add(objPonto);
 
-                    objPonto = new DevExpress.XtraCharts.SeriesPoint(objBriridor["Administrador"].ToString(), Convert.ToDecimal(objBriridor["Pontual"]));
+                    objPonto = new DevExpress.XtraCharts.SeriesPoint(objLinha["Administrador"].ToString(), Convert.ToDecimal(objLinha["Pontual"]));
                     objSerie_Pontual.Points.Add(objPonto);
 
-                    objPonto = new DevExpress.XtraCharts.SeriesPoint(objBriridor["Administrador"].ToString(), Convert.ToDecimal(objBriridor["Atrasado"]));
+                    objPonto = new DevExpress.XtraCharts.SeriesPoint(objLinha["Administrador"].ToString(), Convert.ToDecimal(objLinha["Atrasado"]));
                     objSerie_Atrasado.Points.Add(objPonto);
                 }
             }

@@ -119,16 +119,16 @@ namespace BriveVan.Consultas.Faturamento
             this.progressBarControl_Geral.Properties.Maximum = objStored_Procedure.Retorno_DataSet.Tables[0].Rows.Count;
             this.progressBarControl_Geral.Properties.Minimum = 0;
 
-            foreach (DataRow objBriridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
             {
                 //prepara a barra de progresso
-                this.labelControl_Progresso_Total.Text = string.Format("Processando documento {0} de {1} - {2}", ((int)this.progressBarControl_Geral.EditValue + 1), objStored_Procedure.Retorno_DataSet.Tables[0].Rows.Count, objBriridor["fiou_docu_numb"].ToString());
+                this.labelControl_Progresso_Total.Text = string.Format("Processando documento {0} de {1} - {2}", ((int)this.progressBarControl_Geral.EditValue + 1), objStored_Procedure.Retorno_DataSet.Tables[0].Rows.Count, objLinha["fiou_docu_numb"].ToString());
                 Application.DoEvents();
 
                 // A new object for each row keeps state from one invoice out of the next, while
                 // all of them share one connection.
                 objNota_Fiscal = new clsNota_Fiscal_Propria(Sessao.Sessao_Atual, objConexao);
-                objNota_Fiscal.Pkey = objBriridor["fiou_pkey"].ToString();
+                objNota_Fiscal.Pkey = objLinha["fiou_pkey"].ToString();
 
                 // "SIM" and "NAO" are the radio item values; the default "NAO" costs the finished
                 // product directly.

@@ -99,8 +99,8 @@ namespace BriveVan.Consultas.Faturamento
 
 			BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos evranoGridView_Atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
 			evranoGridView_Atributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-			evranoGridView_Atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-			evranoGridView_Atributos.Quebrar_Briridor_Row = false;
+			evranoGridView_Atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+			evranoGridView_Atributos.Quebrar_Linha_Row = false;
 			evranoGridView_Atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
 			evranoGridView_Atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
 			evranoGridView_Atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

@@ -78,10 +78,10 @@ namespace BriveVan.Consultas.Financeiro
 			TreeListNode objNode2;
 			// Each row becomes a top-level centre under DESEMBOLSOS, and its whole subtree is
 			// loaded and added recursively.
-			foreach (System.Data.DataRow objBriridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+			foreach (System.Data.DataRow objLinha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
 			{
 				objCentro_Custo_Receita = new BriveVan.Objetos.clsCentro_Custo_Receita(Util.Sessao.Sessao_Atual, objConexao);
-				objCentro_Custo_Receita.ID = objBriridor["acco_pkey"].ToString();
+				objCentro_Custo_Receita.ID = objLinha["acco_pkey"].ToString();
 				objCentro_Custo_Receita.Carregar();
 				objNode2 = myTreeList_Control.AppendNode(new object[]{
 				string.Format("{0} - {1}",  objCentro_Custo_Receita.Classificacao, objCentro_Custo_Receita.Nome)
@@ -212,30 +212,30 @@ namespace BriveVan.Consultas.Financeiro
 				string sPlano_Contas_Referencia = string.Empty;
 				// Rows must arrive ordered by cafl_cfgr_fkey: a group node is opened each time the
 				// key changes, so an unordered result would split one group into several nodes.
-				foreach (System.Data.DataRow objBriridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+				foreach (System.Data.DataRow objLinha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
 				{
-					if (sPlano_Contas_Referencia != objBriridor["cafl_cfgr_fkey"].ToString())
+					if (sPlano_Contas_Referencia != objLinha["cafl_cfgr_fkey"].ToString())
 					{
-						objNode = myTreeList_Control.AppendNode(new object[] { objBriridor["cfgr_desc"].ToString(), System.Convert.ToDecimal( objBriridor["total"] )}, objNode_Pai);
+						objNode = myTreeList_Control.AppendNode(new object[] { objLinha["cfgr_desc"].ToString(), System.Convert.ToDecimal( objLinha["total"] )}, objNode_Pai);
 						objNode.Tag = string.Empty;
 						objNode.ImageIndex = 34;
 						objNode.SelectImageIndex = 34;
 						objNode.StateImageIndex = 34;
-						sPlano_Contas_Referencia = objBriridor["cafl_cfgr_fkey"].ToString();
+						sPlano_Contas_Referencia = objLinha["cafl_cfgr_fkey"].ToString();
 					}
 					else
-						objNode[1] = System.Convert.ToDecimal(objNode[1]) + System.Convert.ToDecimal(objBriridor["total"]);
+						objNode[1] = System.Convert.ToDecimal(objNode[1]) + System.Convert.ToDecimal(objLinha["total"]);
 
 					TreeListNode objNode_Aux = myTreeList_Control.AppendNode(new object[]
 					{
-						objBriridor["cafl_desc"].ToString(),
-						System.Convert.ToDecimal(objBriridor["total"])
+						objLinha["cafl_desc"].ToString(),
+						System.Convert.ToDecimal(objLinha["total"])
 					}, objNode);
 					// Only the income root adds row totals to its own column 1, on top of the
 					// value set by the centre pass; spending leaves keep the centre total
 					// unchanged.
 					if (objNode_Pai.Tag.ToString() == "RECEBER")
-						objNode_Pai[1] = System.Convert.ToDecimal(objNode_Pai[1]) + System.Convert.ToDecimal( objBriridor["total"] );
+						objNode_Pai[1] = System.Convert.ToDecimal(objNode_Pai[1]) + System.Convert.ToDecimal( objLinha["total"] );
 					objNode_Aux.ImageIndex = 35;
 					objNode_Aux.SelectImageIndex = 35;
 					objNode_Aux.StateImageIndex = 35;

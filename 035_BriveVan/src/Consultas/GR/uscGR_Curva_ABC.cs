@@ -191,7 +191,7 @@ namespace BriveVan.Consultas.GR
                 Exibir_Linhas_Zebradas = DefaultBoolean.True,
                 Exibir_Rodape = DefaultBoolean.True,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True
+                Quebrar_Linha_Header = DefaultBoolean.True
             };
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Curva_ABC, objGridView_Atributos);
 

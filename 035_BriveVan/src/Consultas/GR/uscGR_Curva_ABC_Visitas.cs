@@ -176,7 +176,7 @@ namespace BriveVan.Consultas.GR
                 Exibir_Linhas_Zebradas = DefaultBoolean.True,
                 Exibir_Rodape = DefaultBoolean.True,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True
+                Quebrar_Linha_Header = DefaultBoolean.True
             };
 
             // Controles da GridView e Dados 
@@ -255,7 +255,7 @@ namespace BriveVan.Consultas.GR
                 // Calcular total da coluna Ocorrencias
                 decimal dTotalOcorrencias = Convert.ToInt32(myFonte_Dados.Compute("SUM(Ocorrencias)", string.Empty));
 
-                // Laço de repetição para percorrer cada briridor do DataTable
+                // Laço de repetição para percorrer cada linha do DataTable
                 foreach (DataRow objRowCabecalho in myFonte_Dados.Select(string.Empty, "Ocorrencias DESC"))
                 {
                     // Calcular Participacao

@@ -51,8 +51,8 @@ namespace BriveVan.Consultas.GR
             // the runtime setting is the one that holds. The same applies to the auto-filter row,
             // which the designer turns on and this code turns off below.
             myGridView_Sintetico_Attr.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            myGridView_Sintetico_Attr.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            myGridView_Sintetico_Attr.Quebrar_Briridor_Row = false;
+            myGridView_Sintetico_Attr.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            myGridView_Sintetico_Attr.Quebrar_Linha_Row = false;
             myGridView_Sintetico_Attr.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             myGridView_Sintetico_Attr.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
 

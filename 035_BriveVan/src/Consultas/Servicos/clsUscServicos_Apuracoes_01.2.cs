@@ -132,16 +132,16 @@ namespace BriveVan.Consultas.Servicos
 			// control yields its default view here.
 			if ((myGrid_Control.Views[0].DataSource != null))
 			{
-				foreach (DataRowView objBriridor in (DataView)myGrid_Control.Views[0].DataSource)
+				foreach (DataRowView objLinha in (DataView)myGrid_Control.Views[0].DataSource)
 				{
 					DevExpress.XtraCharts.SeriesPoint objPonto;
 					// Each point reads Total_Previsto, Total_Realizado and Perc_Desvio with
 					// Convert.ToDecimal, so a DBNull in any of these columns throws.
-					objPonto = new DevExpress.XtraCharts.SeriesPoint(objBriridor["Criticidade"].ToString(), new object[] { System.Convert.ToDecimal(objBriridor["Total_Previsto"]) });
+					objPonto = new DevExpress.XtraCharts.SeriesPoint(objLinha["Criticidade"].ToString(), new object[] { System.Convert.ToDecimal(objLinha["Total_Previsto"]) });
 					objSerie_Previsto.Points.Add(objPonto);
-					objPonto = new DevExpress.XtraCharts.SeriesPoint(objBriridor["Criticidade"].ToString(), new object[] { System.Convert.ToDecimal(objBriridor["Total_Realizado"]) });
+					objPonto = new DevExpress.XtraCharts.SeriesPoint(objLinha["Criticidade"].ToString(), new object[] { System.Convert.ToDecimal(objLinha["Total_Realizado"]) });
 					objSerie_Realizado.Points.Add(objPonto);
-					objPonto = new DevExpress.XtraCharts.SeriesPoint(objBriridor["Criticidade"].ToString(), new object[] { System.Convert.ToDecimal(objBriridor["Perc_Desvio"]) });
+					objPonto = new DevExpress.XtraCharts.SeriesPoint(objLinha["Criticidade"].ToString(), new object[] { System.Convert.ToDecimal(objLinha["Perc_Desvio"]) });
 					objSerie_Desvio.Points.Add(objPonto);
 				}
 			}

@@ -154,20 +154,20 @@ namespace BriveVan.Consultas.Servicos
             DataView myView = (DataView)myGrid_Control.Views[0].DataSource;
             if (myView != null)
             {
-                foreach (DataRowView objBriridor in myView)
+                foreach (DataRowView objLinha in myView)
                 {
                     //Série 1 - Previsto
                     SeriesPoint objPonto;
                     // Each grid row adds one point to each series, keyed by the criticality text.
                     // A DBNull in any of the three numeric columns makes Convert.ToDecimal throw.
-                    objPonto = new SeriesPoint(objBriridor["Criticidade"].ToString(), Convert.ToDecimal(objBriridor["Total_Previsto"]));
+                    objPonto = new SeriesPoint(objLinha["Criticidade"].ToString(), Convert.ToDecimal(objLinha["Total_Previsto"]));
                     objSerieP.Points.Add(objPonto);
 
                     //Série 2 - Realizado
-                    objPonto = new SeriesPoint(objBriridor["Criticidade"].ToString(), Convert.ToDecimal(objBriridor["Total_Realizado"]));
+                    objPonto = new SeriesPoint(objLinha["Criticidade"].ToString(), Convert.ToDecimal(objLinha["Total_Realizado"]));
                     objSerieR.Points.Add(objPonto);
 
-                    objPonto = new SeriesPoint(objBriridor["Criticidade"].ToString(), Convert.ToDecimal(objBriridor["Perc_Desvio"]));
+                    objPonto = new SeriesPoint(objLinha["Criticidade"].ToString(), Convert.ToDecimal(objLinha["Perc_Desvio"]));
                     objSerieD.Points.Add(objPonto);
                 }
             }

@@ -91,7 +91,7 @@ namespace BriveVan.Consultas._Bom_Dia
                 myConexao.Carregar_Stored_Procedure(mySP);
                 foreach (DataRow r in mySP.Retorno_DataSet.Tables[0].Rows)
                 {
-                    // Trimmed to match how Importar_Briridor trims the cell before the lookup. With
+                    // Trimmed to match how Importar_Linha trims the cell before the lookup. With
                     // an ordinal case-insensitive set, " Bom dia " already stored makes "BOM DIA"
                     // in the sheet count as a duplicate.
                     myFrases_Existentes.Add(r["mens_desc"].ToString().Trim());
@@ -116,11 +116,11 @@ namespace BriveVan.Consultas._Bom_Dia
 
             myUscImportador.CALTARIX_Validar += (s, e) =>
             {
-                Importar_Briridor(e);
+                Importar_Linha(e);
             };
         }
 
-        private void Importar_Briridor(Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Validar_EventArgs row)
+        private void Importar_Linha(Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Validar_EventArgs row)
         {
             string myColuna = string.Empty;
             try
@@ -133,13 +133,13 @@ namespace BriveVan.Consultas._Bom_Dia
                 string myAutor = string.Empty;
                 string myErro = string.Empty;
 
-                foreach (Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Dado myItem in row.Briridor.Registro)
+                foreach (Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Dado myItem in row.Linha.Registro)
                 {
                     myColuna = myItem.XLXS_Coluna;
                     string myValor = myItem.XLXS_Valor[0].Trim();
                     string myCampo = myItem.Fieldname.ToUpper();
-                    // Numero is shown plus one, so a Numero of 4 in column B reads "Briridor B5".
-                    string myLocal = $"Briridor {myItem.XLXS_Coluna}{row.Briridor.Numero + 1}";
+                    // Numero is shown plus one, so a Numero of 4 in column B reads "Linha B5".
+                    string myLocal = $"Linha {myItem.XLXS_Coluna}{row.Linha.Numero + 1}";
 
                     if (myCampo == "MENS_DESC")
                     {
@@ -170,7 +170,7 @@ namespace BriveVan.Consultas._Bom_Dia
                 if (myFrase == string.Empty)
                 {
                     row.Sucesso = false;
-                    row.Mensagem_Erro = $"Briridor {row.Briridor.Numero + 1}: Frase em branco.";
+                    row.Mensagem_Erro = $"Linha {row.Linha.Numero + 1}: Frase em branco.";
                     myErros += 1;
                     return;
                 }
@@ -199,7 +199,7 @@ namespace BriveVan.Consultas._Bom_Dia
                 row.Sucesso = false;
                 // myColuna holds the last cell reached. An exception before the loop leaves it
                 // empty, and the message then carries only the row number.
-                row.Mensagem_Erro = $"Briridor {myColuna}{row.Briridor.Numero + 1}: {ex.Message}";
+                row.Mensagem_Erro = $"Linha {myColuna}{row.Linha.Numero + 1}: {ex.Message}";
                 myErros += 1;
             }
             finally

@@ -136,14 +136,14 @@ namespace BriveVan.Consultas._Bom_Dia {
             };
 
             // -----------------------------------------
-            // Evento Validar Briridor
+            // Evento Validar Linha
             // -----------------------------------------
             this.myUscImportador.CALTARIX_Validar += delegate (object s, CALTARIXImportador.EDI_Validar_EventArgs e) {
-                this.Importar_Briridor(e);
+                this.Importar_Linha(e);
             };
         }
 
-        private void Importar_Briridor(CALTARIXImportador.EDI_Validar_EventArgs row) {
+        private void Importar_Linha(CALTARIXImportador.EDI_Validar_EventArgs row) {
             // Declared outside the try so the catch can name the last column read. It stays empty
             // if the failure happens before the loop.
             string Coluna_XLSX = string.Empty;
@@ -155,15 +155,15 @@ namespace BriveVan.Consultas._Bom_Dia {
                 string Autor = string.Empty;
                 string Erro = string.Empty;
 
-                foreach (CALTARIXImportador.EDI_Dado Dado in row.Briridor.Registro) {
+                foreach (CALTARIXImportador.EDI_Dado Dado in row.Linha.Registro) {
                     Coluna_XLSX = Dado.XLXS_Coluna;
                     string Valor = Dado.XLXS_Valor[0].Trim();
                     string Campo = Dado.Fieldname.ToUpper();
 
                     // The zero-based row number is shown one higher. For example, column B with
-                    // Numero 4 gives "Briridor B5".
-                    string Descricao = string.Format("Briridor {0}{1}",
-                        Dado.XLXS_Coluna, (row.Briridor.Numero + 1));
+                    // Numero 4 gives "Linha B5".
+                    string Descricao = string.Format("Linha {0}{1}",
+                        Dado.XLXS_Coluna, (row.Linha.Numero + 1));
 
                     if (Campo == "MENS_DESC") {
                         if (Valor == string.Empty) {
@@ -197,7 +197,7 @@ namespace BriveVan.Consultas._Bom_Dia {
                     // Reached only when the row has no MENS_DESC column at all, because a blank
                     // MENS_DESC value already returns from inside the loop.
                     row.Sucesso = false;
-                    row.Mensagem_Erro = string.Format("Briridor {0}: Frase em branco.", row.Briridor.Numero + 1);
+                    row.Mensagem_Erro = string.Format("Linha {0}: Frase em branco.", row.Linha.Numero + 1);
                     ++this.myErros;
                     return;
                 }
@@ -228,7 +228,7 @@ namespace BriveVan.Consultas._Bom_Dia {
 
             } catch (Exception Erro) {
                 row.Sucesso = false;
-                row.Mensagem_Erro = string.Format("Briridor {0}{1}: {2}", Coluna_XLSX, (row.Briridor.Numero + 1), Erro.Message);
+                row.Mensagem_Erro = string.Format("Linha {0}{1}: {2}", Coluna_XLSX, (row.Linha.Numero + 1), Erro.Message);
                 ++this.myErros;
             } finally {
                 // Runs on every exit, including the early returns, so each Iniciar is matched by a

@@ -60,8 +60,8 @@ public partial class uscBom_Dia_Mensagens_Sintetico : UserControl
         gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
         {
             Editavel = DevExpress.Utils.DefaultBoolean.False,
-            Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-            Quebrar_Briridor_Row = true,
+            Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+            Quebrar_Linha_Row = true,
             Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
             Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
             Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,

@@ -49,8 +49,8 @@ namespace BriveVan.Consultas._SQLQuery
         #region Constantes
 
         public const bool cntAparencia_Exibir_AutoFiltro = true;
-        public const bool cntAparencia_Exibir_BriridorHorizontal = true;
-        public const bool cntAparencia_Exibir_BriridorVertical = false;
+        public const bool cntAparencia_Exibir_LinhaHorizontal = true;
+        public const bool cntAparencia_Exibir_LinhaVertical = false;
         public const bool cntAparencia_Exibir_PainelBusca = true;
         public const bool cntAparencia_Exibir_PainelGrupo = true;
         public const bool cntAparencia_LarguraAuto = false;
@@ -806,15 +806,15 @@ namespace BriveVan.Consultas._SQLQuery
                 dsDados: dsDados,
                 iColunas_Visiveis: objConsulta.Colunas_Visiveis,
                 Aparencia_Exibir_AutoFiltro: objConsulta.Aparencia_Exibir_AutoFiltro,
-                Aparencia_Exibir_BriridorHorizontal: objConsulta.Aparencia_Exibir_BriridorHorizontal,
-                Aparencia_Exibir_BriridorVertical: objConsulta.Aparencia_Exibir_BriridorVertical,
+                Aparencia_Exibir_LinhaHorizontal: objConsulta.Aparencia_Exibir_LinhaHorizontal,
+                Aparencia_Exibir_LinhaVertical: objConsulta.Aparencia_Exibir_LinhaVertical,
                 Aparencia_Exibir_PainelBusca: objConsulta.Aparencia_Exibir_PainelBusca,
                 Aparencia_Exibir_PainelGrupo: objConsulta.Aparencia_Exibir_PainelGrupo,
                 Aparencia_LarguraAuto: objConsulta.Aparencia_LarguraAuto,
                 Aparencia_Zebrar: objConsulta.Aparencia_Zebrar);
         }
 
-        public static void Exibir_Tela_Cheia(string sTitulo, string sGrid_Layout_ID, string sPivot_Layout_ID, Action OnFecharForm, DataTable dsDados, int iColunas_Visiveis = cntPadrao_Qtde_Colunas_Visiveis, bool Aparencia_Exibir_AutoFiltro = cntAparencia_Exibir_AutoFiltro, bool Aparencia_Exibir_BriridorHorizontal = cntAparencia_Exibir_BriridorHorizontal, bool Aparencia_Exibir_BriridorVertical = cntAparencia_Exibir_BriridorVertical, bool Aparencia_Exibir_PainelBusca = cntAparencia_Exibir_PainelBusca, bool Aparencia_Exibir_PainelGrupo = cntAparencia_Exibir_PainelGrupo, bool Aparencia_LarguraAuto = cntAparencia_LarguraAuto, bool Aparencia_Zebrar = cntAparencia_Zebrar)
+        public static void Exibir_Tela_Cheia(string sTitulo, string sGrid_Layout_ID, string sPivot_Layout_ID, Action OnFecharForm, DataTable dsDados, int iColunas_Visiveis = cntPadrao_Qtde_Colunas_Visiveis, bool Aparencia_Exibir_AutoFiltro = cntAparencia_Exibir_AutoFiltro, bool Aparencia_Exibir_LinhaHorizontal = cntAparencia_Exibir_LinhaHorizontal, bool Aparencia_Exibir_LinhaVertical = cntAparencia_Exibir_LinhaVertical, bool Aparencia_Exibir_PainelBusca = cntAparencia_Exibir_PainelBusca, bool Aparencia_Exibir_PainelGrupo = cntAparencia_Exibir_PainelGrupo, bool Aparencia_LarguraAuto = cntAparencia_LarguraAuto, bool Aparencia_Zebrar = cntAparencia_Zebrar)
         {
             try
             {
@@ -830,15 +830,15 @@ namespace BriveVan.Consultas._SQLQuery
                 objForm.Controls.Add(evranoPivotTable_Consulta);
 
                 evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_AutoFiltro = Aparencia_Exibir_AutoFiltro;
-                if (Aparencia_Exibir_BriridorHorizontal)
-                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DevExpress.Utils.DefaultBoolean.True;
+                if (Aparencia_Exibir_LinhaHorizontal)
+                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal = DevExpress.Utils.DefaultBoolean.True;
                 else
-                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DevExpress.Utils.DefaultBoolean.False;
+                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal = DevExpress.Utils.DefaultBoolean.False;
 
-                if (Aparencia_Exibir_BriridorVertical)
-                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DevExpress.Utils.DefaultBoolean.True;
+                if (Aparencia_Exibir_LinhaVertical)
+                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_LinhaVertical = DevExpress.Utils.DefaultBoolean.True;
                 else
-                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DevExpress.Utils.DefaultBoolean.False;
+                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_LinhaVertical = DevExpress.Utils.DefaultBoolean.False;
 
                 evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_PainelBusca = Aparencia_Exibir_PainelBusca;
                 evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_PainelGrupo = Aparencia_Exibir_PainelGrupo;
@@ -1292,8 +1292,8 @@ namespace BriveVan.Consultas._SQLQuery
                             Ext_Grid.GridView_Atributos objGrid_Atributos = new Ext_Grid.GridView_Atributos
                             {
                                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                                Quebrar_Briridor_Row = false,
+                                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                                Quebrar_Linha_Row = false,
                                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -1469,15 +1469,15 @@ namespace BriveVan.Consultas._SQLQuery
                         objPivotTable.Size = new Size(888, 462);
                         objPivotTable.TabIndex = 1;
                         objPivotTable.CALTARIX_GridView_Aparencia_Exibir_AutoFiltro = objConsulta.Aparencia_Exibir_AutoFiltro;
-                        if (objConsulta.Aparencia_Exibir_BriridorHorizontal)
-                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DevExpress.Utils.DefaultBoolean.True;
+                        if (objConsulta.Aparencia_Exibir_LinhaHorizontal)
+                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal = DevExpress.Utils.DefaultBoolean.True;
                         else
-                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DevExpress.Utils.DefaultBoolean.False;
+                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal = DevExpress.Utils.DefaultBoolean.False;
 
-                        if (objConsulta.Aparencia_Exibir_BriridorVertical)
-                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DevExpress.Utils.DefaultBoolean.True;
+                        if (objConsulta.Aparencia_Exibir_LinhaVertical)
+                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_LinhaVertical = DevExpress.Utils.DefaultBoolean.True;
                         else
-                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DevExpress.Utils.DefaultBoolean.False;
+                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_LinhaVertical = DevExpress.Utils.DefaultBoolean.False;
 
                         objPivotTable.CALTARIX_GridView_Aparencia_Exibir_PainelBusca = objConsulta.Aparencia_Exibir_PainelBusca;
                         objPivotTable.CALTARIX_GridView_Aparencia_Exibir_PainelGrupo = objConsulta.Aparencia_Exibir_PainelGrupo;

@@ -40,10 +40,10 @@ namespace BriveVan.Consultas._SQLQuery
 
         //AÇÕES PADRÃO DA TELA DE CONSULTA SQL
         public const bool cntAparencia_Exibir_AutoFiltro = true;//Exibir auto-filtro no rodapé do grid
-        public const bool cntAparencia_Exibir_BriridorHorizontal = true;//Quebrar célula e exibir briridor horizontal
-        public const bool cntAparencia_Exibir_BriridorVertical = false;//Exibir briridor vertical no grid
-        public const bool cntAparencia_Exibir_PainelBusca = true;//Briridor que an área de campos visíveis um campo BUSCA (quando houver)
-        public const bool cntAparencia_Exibir_PainelGrupo = true;//Briridor acima do grid para o usuário agrupar por campo, arrastando
+        public const bool cntAparencia_Exibir_LinhaHorizontal = true;//Quebrar célula e exibir linha horizontal
+        public const bool cntAparencia_Exibir_LinhaVertical = false;//Exibir linha vertical no grid
+        public const bool cntAparencia_Exibir_PainelBusca = true;//Linha que an área de campos visíveis um campo BUSCA (quando houver)
+        public const bool cntAparencia_Exibir_PainelGrupo = true;//Linha acima do grid para o usuário agrupar por campo, arrastando
         public const bool cntAparencia_LarguraAuto = false;//Ajuste de coluna, se true, um refresh executa o "Melhor Ajuste" nas colunas visíveis
         public const bool cntAparencia_Zebrar = true;//Linhas do grid intercalam cores como em linhas de excel
         public const int cntPadrao_Qtde_Colunas_Visiveis = 20;
@@ -450,7 +450,7 @@ namespace BriveVan.Consultas._SQLQuery
                     ((DXSubMenuItem)e.Menu).Items.Add(item2);
                 }
 
-                //Depois de ações de pasta, por uma briridor no menu
+                //Depois de ações de pasta, por uma linha no menu
                 if (bPodeCriarQuery)
                 {
                     DXMenuItem item2 = new DXMenuItem("Nova Consulta", PopupMenu_Nova_Query);
@@ -848,8 +848,8 @@ namespace BriveVan.Consultas._SQLQuery
                 , OnFecharForm, dsDados
                 , objConsulta.Colunas_Visiveis
                 , objConsulta.Aparencia_Exibir_AutoFiltro
-                , objConsulta.Aparencia_Exibir_BriridorHorizontal
-                , objConsulta.Aparencia_Exibir_BriridorVertical
+                , objConsulta.Aparencia_Exibir_LinhaHorizontal
+                , objConsulta.Aparencia_Exibir_LinhaVertical
                 , objConsulta.Aparencia_Exibir_PainelBusca
                 , objConsulta.Aparencia_Exibir_PainelGrupo
                 , objConsulta.Aparencia_LarguraAuto
@@ -862,8 +862,8 @@ namespace BriveVan.Consultas._SQLQuery
             , Action OnFecharForm, DataTable dsDados
             , int iColunas_Visiveis = cntPadrao_Qtde_Colunas_Visiveis
             , bool Aparencia_Exibir_AutoFiltro = cntAparencia_Exibir_AutoFiltro
-            , bool Aparencia_Exibir_BriridorHorizontal = cntAparencia_Exibir_BriridorHorizontal
-            , bool Aparencia_Exibir_BriridorVertical = cntAparencia_Exibir_BriridorVertical
+            , bool Aparencia_Exibir_LinhaHorizontal = cntAparencia_Exibir_LinhaHorizontal
+            , bool Aparencia_Exibir_LinhaVertical = cntAparencia_Exibir_LinhaVertical
             , bool Aparencia_Exibir_PainelBusca = cntAparencia_Exibir_PainelBusca
             , bool Aparencia_Exibir_PainelGrupo = cntAparencia_Exibir_PainelGrupo
             , bool Aparencia_LarguraAuto = cntAparencia_LarguraAuto
@@ -887,21 +887,21 @@ namespace BriveVan.Consultas._SQLQuery
                 frTelaCheia.Controls.Add(evranoPivotTable_Consulta);
 
                 evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_AutoFiltro = Aparencia_Exibir_AutoFiltro;
-                if (Aparencia_Exibir_BriridorHorizontal)
+                if (Aparencia_Exibir_LinhaHorizontal)
                 {
-                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DefaultBoolean.True;
+                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal = DefaultBoolean.True;
                 }
                 else
                 {
-                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DefaultBoolean.False;
+                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal = DefaultBoolean.False;
                 }
-                if (Aparencia_Exibir_BriridorVertical)
+                if (Aparencia_Exibir_LinhaVertical)
                 {
-                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DefaultBoolean.True;
+                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_LinhaVertical = DefaultBoolean.True;
                 }
                 else
                 {
-                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DefaultBoolean.False;
+                    evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_LinhaVertical = DefaultBoolean.False;
                 }
                 evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_PainelBusca = Aparencia_Exibir_PainelBusca;
                 evranoPivotTable_Consulta.CALTARIX_GridView_Aparencia_Exibir_PainelGrupo = Aparencia_Exibir_PainelGrupo;
@@ -1317,8 +1317,8 @@ namespace BriveVan.Consultas._SQLQuery
                             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos()
                             {
                                 Editavel = DefaultBoolean.False,
-                                Quebrar_Briridor_Header = DefaultBoolean.True,
-                                Quebrar_Briridor_Row = false,
+                                Quebrar_Linha_Header = DefaultBoolean.True,
+                                Quebrar_Linha_Row = false,
                                 Exibir_Auto_Filtro = DefaultBoolean.True,
                                 Exibir_Indicador_Registro = DefaultBoolean.False,
                                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -1486,21 +1486,21 @@ namespace BriveVan.Consultas._SQLQuery
                         //Atributos da Tabela Dinâmica
 
                         objPivotTable.CALTARIX_GridView_Aparencia_Exibir_AutoFiltro = objConsulta.Aparencia_Exibir_AutoFiltro;
-                        if (objConsulta.Aparencia_Exibir_BriridorHorizontal)
+                        if (objConsulta.Aparencia_Exibir_LinhaHorizontal)
                         {
-                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DefaultBoolean.True;
+                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal = DefaultBoolean.True;
                         }
                         else
                         {
-                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DefaultBoolean.False;
+                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal = DefaultBoolean.False;
                         }
-                        if (objConsulta.Aparencia_Exibir_BriridorVertical)
+                        if (objConsulta.Aparencia_Exibir_LinhaVertical)
                         {
-                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DefaultBoolean.True;
+                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_LinhaVertical = DefaultBoolean.True;
                         }
                         else
                         {
-                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DefaultBoolean.False;
+                            objPivotTable.CALTARIX_GridView_Aparencia_Exibir_LinhaVertical = DefaultBoolean.False;
                         }
                         objPivotTable.CALTARIX_GridView_Aparencia_Exibir_PainelBusca = objConsulta.Aparencia_Exibir_PainelBusca;
                         objPivotTable.CALTARIX_GridView_Aparencia_Exibir_PainelGrupo = objConsulta.Aparencia_Exibir_PainelGrupo;

@@ -304,8 +304,8 @@ namespace BriveVan.Consultas._SQLQuery;
           var autributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
           {
               Editavel = DevExpress.Utils.DefaultBoolean.True,
-              Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-              Quebrar_Briridor_Row = false,
+              Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+              Quebrar_Linha_Row = false,
               Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
               Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
               Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -348,8 +348,8 @@ namespace BriveVan.Consultas._SQLQuery;
           autributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
           {
               Editavel = DevExpress.Utils.DefaultBoolean.False,
-              Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-              Quebrar_Briridor_Row = false,
+              Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+              Quebrar_Linha_Row = false,
               Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
               Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
               Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -629,8 +629,8 @@ namespace BriveVan.Consultas._SQLQuery;
               if (!string.IsNullOrWhiteSpace(sql.Arquivo_RPT)) checkEdit_RPT.Checked = true; else checkEdit_RPT.Checked = false;
 
               checkEdit_Aparencia_Autofiltro.Checked = sql.Aparencia_Exibir_AutoFiltro;
-              checkEdit_Aparencia_LinhasHorizontais.Checked = sql.Aparencia_Exibir_BriridorHorizontal;
-              checkEdit_Aparencia_LinhasVerticais.Checked = sql.Aparencia_Exibir_BriridorVertical;
+              checkEdit_Aparencia_LinhasHorizontais.Checked = sql.Aparencia_Exibir_LinhaHorizontal;
+              checkEdit_Aparencia_LinhasVerticais.Checked = sql.Aparencia_Exibir_LinhaVertical;
               checkEdit_Aparencia_PainelBusca.Checked = sql.Aparencia_Exibir_PainelBusca;
               checkEdit_Aparencia_PainelGrupo.Checked = sql.Aparencia_Exibir_PainelGrupo;
               checkEdit_Aparencia_LarguraAutomatica.Checked = sql.Aparencia_LarguraAuto;
@@ -742,8 +742,8 @@ namespace BriveVan.Consultas._SQLQuery;
                       }
 
                       sqlEdit.Aparencia_Exibir_AutoFiltro = checkEdit_Aparencia_Autofiltro.Checked;
-                      sqlEdit.Aparencia_Exibir_BriridorHorizontal = checkEdit_Aparencia_LinhasHorizontais.Checked;
-                      sqlEdit.Aparencia_Exibir_BriridorVertical = checkEdit_Aparencia_LinhasVerticais.Checked;
+                      sqlEdit.Aparencia_Exibir_LinhaHorizontal = checkEdit_Aparencia_LinhasHorizontais.Checked;
+                      sqlEdit.Aparencia_Exibir_LinhaVertical = checkEdit_Aparencia_LinhasVerticais.Checked;
                       sqlEdit.Aparencia_Exibir_PainelBusca = checkEdit_Aparencia_PainelBusca.Checked;
                       sqlEdit.Aparencia_Exibir_PainelGrupo = checkEdit_Aparencia_PainelGrupo.Checked;
                       sqlEdit.Aparencia_LarguraAuto = checkEdit_Aparencia_LarguraAutomatica.Checked;
@@ -1155,7 +1155,7 @@ namespace BriveVan.Consultas._SQLQuery;
           this.checkEdit_Aparencia_Autofiltro.Location = new System.Drawing.Point(14, 283);
           this.checkEdit_Aparencia_Autofiltro.MenuManager = this.ribbonControl1;
           this.checkEdit_Aparencia_Autofiltro.Name = "checkEdit_Aparencia_Autofiltro";
-          this.checkEdit_Aparencia_Autofiltro.Properties.Caption = "Exibir briridor de Autofiltro";
+          this.checkEdit_Aparencia_Autofiltro.Properties.Caption = "Exibir linha de Autofiltro";
           this.checkEdit_Aparencia_Autofiltro.Size = new System.Drawing.Size(191, 20);
           this.checkEdit_Aparencia_Autofiltro.StyleController = this.layoutControl_Principal;
           this.checkEdit_Aparencia_Autofiltro.TabIndex = 32;

@@ -301,11 +301,11 @@ namespace BriveVan.Consultas._SQLQuery
                 Exibir_Linhas_Zebradas = DefaultBoolean.False,
                 Exibir_Rodape = DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
+                Quebrar_Linha_Header = DefaultBoolean.True,
                 Exibir_Checkbox_Selecao = false,
                 Exibir_Foco_Na_Selecao = true,
                 Exibir_Painel_Busca = true,
-                Quebrar_Briridor_Row = true
+                Quebrar_Linha_Row = true
             };
             gridView_Consultas.CALTARIX_Ajustar_UI(oAtributos);
             //Delay da pesquisa

@@ -344,11 +344,11 @@ namespace BriveVan.Consultas._SQLQuery
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Checkbox_Selecao = false,
                 Exibir_Foco_Na_Selecao = true,
                 Exibir_Painel_Busca = true,
-                Quebrar_Briridor_Row = true
+                Quebrar_Linha_Row = true
             };
             gridView_Consultas.CALTARIX_Ajustar_UI(objGridView_Atributos);
             gridView_Consultas.OptionsFind.FindDelay = 250;

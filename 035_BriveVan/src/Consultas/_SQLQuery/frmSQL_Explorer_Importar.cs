@@ -53,9 +53,9 @@ namespace BriveVan.Consultas._SQLQuery
             textEdit_Nome.SelectAll();
         }
 
-        private static string Pegar_Texto(DataRow drBriridor, string sColuna)
+        private static string Pegar_Texto(DataRow drLinha, string sColuna)
         {
-            return drBriridor.Table.Columns.Contains(sColuna) == false || drBriridor.IsNull(sColuna) ? string.Empty : drBriridor[sColuna].ToString();
+            return drLinha.Table.Columns.Contains(sColuna) == false || drLinha.IsNull(sColuna) ? string.Empty : drLinha[sColuna].ToString();
         }
 
         private void Confirmar()

@@ -84,7 +84,7 @@ namespace BriveVan.Consultas._SQLQuery
                 Exibir_Linhas_Zebradas = DefaultBoolean.True,
                 Exibir_Rodape = DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.False
+                Quebrar_Linha_Header = DefaultBoolean.False
             };
             Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Parametros, objAtributos);
 
@@ -136,22 +136,22 @@ namespace BriveVan.Consultas._SQLQuery
 
         private void Ajustar_Parametros(ConexaoSqlClient objConexao, DataTable dtDados)
         {
-            foreach (DataRow drBriridor in dtDados.Rows)
+            foreach (DataRow drLinha in dtDados.Rows)
             {
-                int qTipo = Convert.ToInt32(drBriridor["sqlpr_tipo"]);
+                int qTipo = Convert.ToInt32(drLinha["sqlpr_tipo"]);
                 if (qTipo == 100)
                 {
                     if (!Logon.Usuario_Logado.Pode_Alternar_Filiais)
                     {
-                        drBriridor["sqlpr_valor_padrao"] = Logon.Usuario_Logado.Filial_Padrao.ID;
+                        drLinha["sqlpr_valor_padrao"] = Logon.Usuario_Logado.Filial_Padrao.ID;
                     }
                 }
                 
-                string sValorPadrao = drBriridor["sqlpr_valor_padrao"].ToString();
+                string sValorPadrao = drLinha["sqlpr_valor_padrao"].ToString();
                 string sPrimeiroCaractere = sValorPadrao.CALTARIX_Pegar_Esquerda(1);
                 if (sPrimeiroCaractere == "#")
                 {
-                    drBriridor["sqlpr_valor_padrao"] = clsConsulta_SQL_Parametro.Resolver_Formula(objConexao, sValorPadrao);
+                    drLinha["sqlpr_valor_padrao"] = clsConsulta_SQL_Parametro.Resolver_Formula(objConexao, sValorPadrao);
                 }
             }
         }

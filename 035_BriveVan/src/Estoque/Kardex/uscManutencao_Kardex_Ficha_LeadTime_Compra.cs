@@ -21,8 +21,8 @@ namespace BriveVan.Estoque.Kardex
         {
             Componentes.Extensoes.ExtGridView.GridView_Atributos stcAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             stcAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            stcAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            stcAtributos.Quebrar_Briridor_Row = false;
+            stcAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            stcAtributos.Quebrar_Linha_Row = false;
             stcAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             stcAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             stcAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;

@@ -91,8 +91,8 @@ namespace BriveVan.Estoque.Kardex
                 GridView_Atributos gridView_Atributos = new GridView_Atributos
                 {
                     Editavel = DefaultBoolean.False,
-                    Quebrar_Briridor_Header = DefaultBoolean.True,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DefaultBoolean.True,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DefaultBoolean.False,
                     Exibir_Indicador_Registro = DefaultBoolean.False,
                     Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -51,8 +51,8 @@ namespace BriveVan.Estoque.Quarentena
       var oAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
       {
         Editavel = DevExpress.Utils.DefaultBoolean.True,
-        Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-        Quebrar_Briridor_Row = false,
+        Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+        Quebrar_Linha_Row = false,
         Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
         Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
         Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -74,8 +74,8 @@ namespace BriveVan.Estoque.Quarentena
       var oComplementares = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
       {
         Editavel = DevExpress.Utils.DefaultBoolean.False,
-        Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-        Quebrar_Briridor_Row = false,
+        Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+        Quebrar_Linha_Row = false,
         Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
         Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
         Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -246,9 +246,9 @@ namespace BriveVan.Estoque.Quarentena
 
     private BriveVan.Negocios.Estoque.Quarentena.Lote_Quarentena Lote_Em_Foco()
     {
-      int iBriridor = this.gridView_Lotes.FocusedRowHandle;
+      int iLinha = this.gridView_Lotes.FocusedRowHandle;
       // A negative handle means no data row has focus.
-      if (iBriridor < 0)
+      if (iLinha < 0)
         return null;
       object oIndice = this.gridView_Lotes.GetFocusedRowCellValue(cntColuna_Indice);
       if (oIndice == null || oIndice == DBNull.Value)
@@ -379,20 +379,20 @@ namespace BriveVan.Estoque.Quarentena
       BriveVan.Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Iniciar(this);
       try
       {
-        foreach (var briridor in linhas)
+        foreach (var linha in linhas)
         {
           // The Indice cell holds the row's position in myLotes, written by Montar_Tabela. Lots
           // are found through it rather than the grid row handle, so sorting the grid does not
           // change which lot a row points to. myLotes and the grid's DataSource are replaced
           // together in Atualizar_Grid and must stay in step.
-          var oLote = this.myLotes[Convert.ToInt32(briridor[cntColuna_Indice])];
+          var oLote = this.myLotes[Convert.ToInt32(linha[cntColuna_Indice])];
           var oLiberacao = new BriveVan.Negocios.Estoque.Quarentena.Liberacao()
           {
             Origem = oLote.Origem,
             Item_Nota_Pkey = oLote.Item_Nota_Pkey,
             Programacao_OP_Pkey = oLote.Programacao_OP_Pkey,
             Lote = oLote.Lote,
-            Quantidade = Convert.ToDecimal(briridor[cntColuna_Liberar]),
+            Quantidade = Convert.ToDecimal(linha[cntColuna_Liberar]),
           };
 
           Exception oExLote = BriveVan.Negocios.Estoque.Quarentena.Liberar(
@@ -429,8 +429,8 @@ namespace BriveVan.Estoque.Quarentena
 
     private void Estornar()
     {
-      int iBriridor = this.gridView_Lotes.FocusedRowHandle;
-      if (iBriridor < 0)
+      int iLinha = this.gridView_Lotes.FocusedRowHandle;
+      if (iLinha < 0)
       {
         Util.Mensagem.Exibir_Aviso(
           Idiomas.Mensagens_Telas.frmLiberacao_Quarentena__Selecione_Lote, this);

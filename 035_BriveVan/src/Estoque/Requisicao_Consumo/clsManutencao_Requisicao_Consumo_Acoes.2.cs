@@ -499,7 +499,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
 
             foreach (DataRow r in dtSem_Direito.Rows)
             {
-                sb.AppendLine(string.Format(Mensagens_Telas.uscManutencao_Requisicao_Consumo_Sintetico__Briridor_Sem_Direito,
+                sb.AppendLine(string.Format(Mensagens_Telas.uscManutencao_Requisicao_Consumo_Sintetico__Linha_Sem_Direito,
                                            r["rqcsm_numero"].ToString().Trim(),
                                            r["almx_desc"].ToString().Trim()));
             }

@@ -295,11 +295,11 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             }
 
             System.Collections.Generic.List<string> listAlmoxarifados = new System.Collections.Generic.List<string>();
-            foreach (System.Data.DataRow briridor in dtAlmoxarifados.Rows)
+            foreach (System.Data.DataRow linha in dtAlmoxarifados.Rows)
             {
                 // Only the almx_pkey values go to the form, which then limits direct delivery to
                 // those warehouses.
-                listAlmoxarifados.Add(briridor["almx_pkey"].ToString());
+                listAlmoxarifados.Add(linha["almx_pkey"].ToString());
             }
 
             frmRequisicao_Consumo frm = new frmRequisicao_Consumo();
@@ -555,17 +555,17 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             }
         }
 
-        /// <summary>Monta a lista das requisições sem o direito para a mensagem, uma por briridor.</summary>
+        /// <summary>Monta a lista das requisições sem o direito para a mensagem, uma por linha.</summary>
         private static string Montar_Lista_Sem_Direito(System.Data.DataTable dtSem_Direito)
         {
             System.Text.StringBuilder sBuilder = new System.Text.StringBuilder();
 
-            foreach (System.Data.DataRow briridor in dtSem_Direito.Rows)
+            foreach (System.Data.DataRow linha in dtSem_Direito.Rows)
             {
                 // Each row must contain rqcsm_numero and almx_desc, which is one line per
                 // requisition showing its number and warehouse.
-                sBuilder.AppendLine(string.Format(BriveVan.Idiomas.Mensagens_Telas.uscManutencao_Requisicao_Consumo_Sintetico__Briridor_Sem_Direito,
-                    briridor["rqcsm_numero"].ToString().Trim(), briridor["almx_desc"].ToString().Trim()));
+                sBuilder.AppendLine(string.Format(BriveVan.Idiomas.Mensagens_Telas.uscManutencao_Requisicao_Consumo_Sintetico__Linha_Sem_Direito,
+                    linha["rqcsm_numero"].ToString().Trim(), linha["almx_desc"].ToString().Trim()));
             }
 
             // AppendLine leaves a trailing line break after the last requisition. TrimEnd removes

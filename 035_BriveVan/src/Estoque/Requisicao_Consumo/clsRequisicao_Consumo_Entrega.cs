@@ -36,28 +36,28 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         }
 
         //-----------------------------------------------------------------------------------------------------
-        public static bool Validar_Saldo_Disponivel(List<Briridor_Saldo> listLinhas, bool bPermitir_Movimentacao_Sem_Saldo, string sTipo_Movimento_Nome)
+        public static bool Validar_Saldo_Disponivel(List<Linha_Saldo> listLinhas, bool bPermitir_Movimentacao_Sem_Saldo, string sTipo_Movimento_Nome)
         {
             // When movement without balance is allowed, nothing is checked and no connection is
             // opened.
             if (bPermitir_Movimentacao_Sem_Saldo) return true;
             Dictionary<string, decimal> dicQuantidade = new Dictionary<string, decimal>();
             Dictionary<string, string> dicProduto = new Dictionary<string, string>();
-            foreach (Briridor_Saldo objBriridor in listLinhas)
+            foreach (Linha_Saldo objLinha in listLinhas)
             {
                 // Lines with zero or negative quantity are skipped, so they never cause a
                 // shortfall.
-                if (objBriridor.Quantidade <= 0) continue;
+                if (objLinha.Quantidade <= 0) continue;
                 // The key is warehouse (upper-cased, so case-insensitive) plus "|" plus product
                 // (case-sensitive). Neither key may contain "|", because the split below relies on
                 // it.
-                string sChave = objBriridor.Almoxarifado_Pkey.ToUpper() + "|" + objBriridor.Produto_Pkey;
+                string sChave = objLinha.Almoxarifado_Pkey.ToUpper() + "|" + objLinha.Produto_Pkey;
                 // Lines for the same warehouse and product are summed and checked together. For
                 // example, lines of 3 and 4 against a balance of 5 give 7 > 5, which fails even
                 // though each line fits alone. The description kept is the one from the first
                 // line.
-                if (dicQuantidade.ContainsKey(sChave)) dicQuantidade[sChave] += objBriridor.Quantidade;
-                else { dicQuantidade.Add(sChave, objBriridor.Quantidade); dicProduto.Add(sChave, objBriridor.Produto); }
+                if (dicQuantidade.ContainsKey(sChave)) dicQuantidade[sChave] += objLinha.Quantidade;
+                else { dicQuantidade.Add(sChave, objLinha.Quantidade); dicProduto.Add(sChave, objLinha.Produto); }
             }
             StringBuilder strErros = new StringBuilder();
             ConexaoSqlClient objConexao = null;
@@ -77,7 +77,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                         // The warehouse is loaded only when a shortfall needs its description for
                         // the message.
                         objAlmoxarifado.Carregar();
-                        strErros.AppendLine(string.Format(Idiomas.Mensagens_Telas.frmRequisicao_Consumo_Movimentar__Briridor_Saldo_Insuficiente, dicProduto[par.Key], objAlmoxarifado.Descricao.Trim(), par.Value.ToString("#,##0.####"), dSaldo.ToString("#,##0.####")));
+                        strErros.AppendLine(string.Format(Idiomas.Mensagens_Telas.frmRequisicao_Consumo_Movimentar__Linha_Saldo_Insuficiente, dicProduto[par.Key], objAlmoxarifado.Descricao.Trim(), par.Value.ToString("#,##0.####"), dSaldo.ToString("#,##0.####")));
                     }
                 }
             }
@@ -269,10 +269,10 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             objConexao.Carregar_Stored_Procedure(objStored);
             // One report is rendered for each row returned, filtered by that row's requisition and
             // this batch.
-            foreach (DataRow objBriridor in objStored.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objStored.Retorno_DataSet.Tables[0].Rows)
             {
                 BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalReports objCrystalReports = new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalReports();
-                objCrystalReports.CALTARIX_SelectionFormula = string.Format("{{Requisicao_Consumo.rqcsm_id}}={0} and {{Requisicao_Consumo_Item_Movimento.rcitm_lote_baixa}}={1}", objBriridor["rcsit_rqcsm_id"], iLote_Baixa);
+                objCrystalReports.CALTARIX_SelectionFormula = string.Format("{{Requisicao_Consumo.rqcsm_id}}={0} and {{Requisicao_Consumo_Item_Movimento.rcitm_lote_baixa}}={1}", objLinha["rcsit_rqcsm_id"], iLote_Baixa);
                 Exception objException = objCrystalReports.CALTARIX_Renderizar_e_Exibir("Requisicao_Consumo_Movimentacao.rpt", "");
                 Util.Trabalho.Descansar();
                 if (objException != null) { Util.Erros.Processar_Erro(objException); }
@@ -280,7 +280,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         }
 
         //-----------------------------------------------------------------------------------------------------
-        public class Briridor_Saldo
+        public class Linha_Saldo
         {
             public string Almoxarifado_Pkey { get; set; }
             public string Produto_Pkey { get; set; }

@@ -481,14 +481,14 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                         objConexaoPre.Fechar();
             }
 
-            List<clsRequisicao_Consumo_Entrega.Briridor_Saldo> linhasPre = new List<clsRequisicao_Consumo_Entrega.Briridor_Saldo>();
-            foreach (DataRow objBriridorPre in myDt_Produtos.Rows)
-                linhasPre.Add(new clsRequisicao_Consumo_Entrega.Briridor_Saldo()
+            List<clsRequisicao_Consumo_Entrega.Linha_Saldo> linhasPre = new List<clsRequisicao_Consumo_Entrega.Linha_Saldo>();
+            foreach (DataRow objLinhaPre in myDt_Produtos.Rows)
+                linhasPre.Add(new clsRequisicao_Consumo_Entrega.Linha_Saldo()
                 {
-                    Almoxarifado_Pkey = objBriridorPre["almx_pkey"].ToString(),
-                    Produto_Pkey = objBriridorPre["prod_pkey"].ToString(),
-                    Produto = objBriridorPre["Codigo"].ToString().Trim() + " - " + objBriridorPre["Descricao"].ToString().Trim(),
-                    Quantidade = Convert.ToDecimal(objBriridorPre["Quantidade"])
+                    Almoxarifado_Pkey = objLinhaPre["almx_pkey"].ToString(),
+                    Produto_Pkey = objLinhaPre["prod_pkey"].ToString(),
+                    Produto = objLinhaPre["Codigo"].ToString().Trim() + " - " + objLinhaPre["Descricao"].ToString().Trim(),
+                    Quantidade = Convert.ToDecimal(objLinhaPre["Quantidade"])
                 });
 
             // Stops when stock is short, unless the movement type allows moving stock without a
@@ -553,19 +553,19 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                 objRequisicao_Consumo.Entrega_Direta = true;
                 objRequisicao_Consumo.Salvar();
 
-                foreach (DataRow objBriridor in myDt_Produtos.Rows)
+                foreach (DataRow objLinha in myDt_Produtos.Rows)
                 {
-                    decimal dblQuantidade = Convert.ToDecimal(objBriridor["Quantidade"]);
+                    decimal dblQuantidade = Convert.ToDecimal(objLinha["Quantidade"]);
 
                     clsRequisicao_Consumo_Item objItem = new clsRequisicao_Consumo_Item(Util.Sessao.Sessao_Atual, objConexao);
                     objItem.Requisicao_Consumo = objRequisicao_Consumo;
-                    objItem.Produto = new clsProduto(Util.Sessao.Sessao_Atual) { Pkey = objBriridor["prod_pkey"].ToString() };
+                    objItem.Produto = new clsProduto(Util.Sessao.Sessao_Atual) { Pkey = objLinha["prod_pkey"].ToString() };
                     objItem.Quantidade = dblQuantidade;
-                    objItem.Unitario = Convert.ToDecimal(objBriridor["Unitario"]);
-                    objItem.Almoxarifado = new clsAlmoxarifado(Util.Sessao.Sessao_Atual) { Pkey = objBriridor["almx_pkey"].ToString() };
+                    objItem.Unitario = Convert.ToDecimal(objLinha["Unitario"]);
+                    objItem.Almoxarifado = new clsAlmoxarifado(Util.Sessao.Sessao_Atual) { Pkey = objLinha["almx_pkey"].ToString() };
                     objItem.Salvar();
 
-                    string rcsit_observacoes = Convert.ToString(objBriridor["rcsit_observacoes"]);
+                    string rcsit_observacoes = Convert.ToString(objLinha["rcsit_observacoes"]);
                     if (!string.IsNullOrWhiteSpace(rcsit_observacoes))
                         objItem.Atualizar_Observacoes(rcsit_observacoes);
 
@@ -579,7 +579,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                     objItemCarregado.Carregar();
 
                     clsProduto objProduto = new clsProduto(Util.Sessao.Sessao_Atual, objConexao);
-                    objProduto.Pkey = objBriridor["prod_pkey"].ToString();
+                    objProduto.Pkey = objLinha["prod_pkey"].ToString();
                     // Full product data is loaded only when the EPI log needs its code and
                     // description. Otherwise Registrar_Consumo receives an object with only Pkey
                     // set.
@@ -774,8 +774,8 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             var atributosGrid = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -111,9 +111,9 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         private void GridView_Itens_ValidatingEditor(object sender, BaseContainerValidateEditorEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView iGridView = (DevExpress.XtraGrid.Views.Grid.GridView)sender;
-            int iBriridor = iGridView.FocusedRowHandle;
+            int iLinha = iGridView.FocusedRowHandle;
 
-            decimal iQtde_Pendente = Convert.ToDecimal(gridView_Itens.GetRowCellValue(iBriridor, "Qtde_Pendente"));
+            decimal iQtde_Pendente = Convert.ToDecimal(gridView_Itens.GetRowCellValue(iLinha, "Qtde_Pendente"));
             decimal iQtde_EditAtual = 0;
 
             // Only the two quantity columns are range-checked. Each may be at most the pending
@@ -144,9 +144,9 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                 decimal iValor_Subtrator = iQtde_Pendente - Convert.ToDecimal(e.Value);
 
                 if (iGridView.FocusedColumn.FieldName == "rcsit_quantidade_aprovada")
-                    gridView_Itens.SetRowCellValue(iBriridor, "rcsit_quantidade_rejeitada", iValor_Subtrator);
+                    gridView_Itens.SetRowCellValue(iLinha, "rcsit_quantidade_rejeitada", iValor_Subtrator);
                 else if (iGridView.FocusedColumn.FieldName == "rcsit_quantidade_rejeitada")
-                    gridView_Itens.SetRowCellValue(iBriridor, "rcsit_quantidade_aprovada", iValor_Subtrator);
+                    gridView_Itens.SetRowCellValue(iLinha, "rcsit_quantidade_aprovada", iValor_Subtrator);
             }
         }
 
@@ -221,8 +221,8 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             var iGridViewAttributes = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -250,8 +250,8 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             var iGridViewAttributes_Historico_Consumos_Realizados = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -180,7 +180,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True
             };
 
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Itens, objGridView_Atributos);
@@ -556,7 +556,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                         // The storeroom is loaded only for the message, so it is loaded only when
                         // a shortage is found.
                         objAlmoxarifado.Carregar();
-                        sbInsuficiencias.AppendLine(string.Format(Mensagens_Telas.frmRequisicao_Consumo_Movimentar__Briridor_Saldo_Insuficiente, dicProduto_desc_por_chave[kv.Key], objAlmoxarifado.Descricao.Trim(), kv.Value.ToString("#,##0.####"), dSaldo.ToString("#,##0.####")));
+                        sbInsuficiencias.AppendLine(string.Format(Mensagens_Telas.frmRequisicao_Consumo_Movimentar__Linha_Saldo_Insuficiente, dicProduto_desc_por_chave[kv.Key], objAlmoxarifado.Descricao.Trim(), kv.Value.ToString("#,##0.####"), dSaldo.ToString("#,##0.####")));
                     }
                 }
             }

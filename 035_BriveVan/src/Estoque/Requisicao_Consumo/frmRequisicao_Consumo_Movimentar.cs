@@ -154,7 +154,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True
             };
             gridView_Itens.CALTARIX_Ajustar_UI(aOpcoes_GridView);
             gridView_Itens.OptionsBehavior.EditorShowMode = DevExpress.Utils.EditorShowMode.MouseUp;
@@ -453,11 +453,11 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         private bool Validar_Saldo_Disponivel()
         {
             // Montar lista de validação de saldo
-            var aLinhas = new List<clsRequisicao_Consumo_Entrega.Briridor_Saldo>();
+            var aLinhas = new List<clsRequisicao_Consumo_Entrega.Linha_Saldo>();
             // Every row is sent, including zero quantities.
             for (var i = 0; i <= gridView_Itens.DataRowCount - 1; i++)
             {
-                aLinhas.Add(new clsRequisicao_Consumo_Entrega.Briridor_Saldo
+                aLinhas.Add(new clsRequisicao_Consumo_Entrega.Linha_Saldo
                 {
                     Almoxarifado_Pkey = gridView_Itens.GetRowCellValue(i, "rcsit_almx_fkey").ToString(),
                     Produto_Pkey      = gridView_Itens.GetRowCellValue(i, "rcsit_prod_fkey").ToString(),

@@ -70,8 +70,8 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Produtos, new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False
-                , Quebrar_Briridor_Header = DefaultBoolean.True
-                , Quebrar_Briridor_Row = false
+                , Quebrar_Linha_Header = DefaultBoolean.True
+                , Quebrar_Linha_Row = false
                 , Exibir_Auto_Filtro = DefaultBoolean.True
                 , Exibir_Indicador_Registro = DefaultBoolean.False
                 , Exibir_Linhas_Horizontais = DefaultBoolean.True

@@ -92,8 +92,8 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             caltarixOpcoesGridView_Principal.CALTARIX_Carregar_Layouts(Guid.Parse(myGrid_Layout_ID), Util.Logon.Usuario_Logado);
 
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos() { Editavel = DefaultBoolean.False,
-                                                                                     Quebrar_Briridor_Header = DefaultBoolean.True,
-                                                                                     Quebrar_Briridor_Row = false,
+                                                                                     Quebrar_Linha_Header = DefaultBoolean.True,
+                                                                                     Quebrar_Linha_Row = false,
                                                                                      Exibir_Auto_Filtro = DefaultBoolean.True,
                                                                                      Exibir_Indicador_Registro = DefaultBoolean.True,
                                                                                      Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -129,7 +129,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                 obj.Lote_Numero = string.Empty;
                 obj.Lote_Validade = DateTime.MinValue;
                                 
-                foreach (EDI_Dado edi_dado in row.Briridor.Registro)
+                foreach (EDI_Dado edi_dado in row.Linha.Registro)
                 {
                     string Msg = string.Empty;
                     string strItem = string.Empty;
@@ -155,8 +155,8 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         else
                         {
                             // The line reference is the column letter plus the 1-based row number.
-                            // For example, column "B" with Numero 4 gives "Briridor B5".
-                            Msg = string.Format("Briridor {0}{1}: Almoxarifado '{2}' não encontrado.", edi_dado.XLXS_Coluna, row.Briridor.Numero + 1, edi_dado.XLXS_Valor[0]);
+                            // For example, column "B" with Numero 4 gives "Linha B5".
+                            Msg = string.Format("Linha {0}{1}: Almoxarifado '{2}' não encontrado.", edi_dado.XLXS_Coluna, row.Linha.Numero + 1, edi_dado.XLXS_Valor[0]);
                         }
                     }
                     //**********************************************
@@ -171,7 +171,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         }
                         else
                         {
-                            Msg = string.Format("Briridor {0}{1}: Tipo de Código '{2}' inválido.", edi_dado.XLXS_Coluna, row.Briridor.Numero + 1, edi_dado.XLXS_Valor[0]);
+                            Msg = string.Format("Linha {0}{1}: Tipo de Código '{2}' inválido.", edi_dado.XLXS_Coluna, row.Linha.Numero + 1, edi_dado.XLXS_Valor[0]);
                         }
                     }
                     //**********************************************
@@ -209,7 +209,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
 
                                 if (ct > 0)
                                 {
-                                    Msg = string.Format("Briridor {0}{1}: O Produto código ['{2}'] e ID [{3}] já consta na listagem e será ignorado.", edi_dado.XLXS_Coluna, row.Briridor.Numero + 1, obj_Aux.Codigo, obj_Aux.Pkey);
+                                    Msg = string.Format("Linha {0}{1}: O Produto código ['{2}'] e ID [{3}] já consta na listagem e será ignorado.", edi_dado.XLXS_Coluna, row.Linha.Numero + 1, obj_Aux.Codigo, obj_Aux.Pkey);
                                     aprovado = false;
                                 }
                             }
@@ -219,7 +219,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         }
                         else
                         {
-                            Msg = string.Format("Briridor {0}{1}: Produto '{2}' não encontrado.", edi_dado.XLXS_Coluna, row.Briridor.Numero + 1, edi_dado.XLXS_Valor[0]);
+                            Msg = string.Format("Linha {0}{1}: Produto '{2}' não encontrado.", edi_dado.XLXS_Coluna, row.Linha.Numero + 1, edi_dado.XLXS_Valor[0]);
                         }
                     }
                     //**********************************************
@@ -241,7 +241,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         }
                         else
                         {
-                            Msg = string.Format("Briridor {0}{1}: Operação '{2}' inválida.", edi_dado.XLXS_Coluna, row.Briridor.Numero + 1, edi_dado.XLXS_Valor[0]);
+                            Msg = string.Format("Linha {0}{1}: Operação '{2}' inválida.", edi_dado.XLXS_Coluna, row.Linha.Numero + 1, edi_dado.XLXS_Valor[0]);
                         }
                     }
                     //**********************************************
@@ -268,7 +268,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         }
                         else
                         {
-                            Msg = string.Format("Briridor {0}{1}: Quantidade '{2}' inválida.", edi_dado.XLXS_Coluna, row.Briridor.Numero + 1, edi_dado.XLXS_Valor[0]);
+                            Msg = string.Format("Linha {0}{1}: Quantidade '{2}' inválida.", edi_dado.XLXS_Coluna, row.Linha.Numero + 1, edi_dado.XLXS_Valor[0]);
                         }
                     }
                     //**********************************************
@@ -328,7 +328,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                 row.Sucesso = false;
                 // Exceptions are turned into a row error that names the last column read, instead
                 // of stopping the whole import.
-                row.Mensagem_Erro = string.Format("Briridor {0}{1} Coluna {2}: {3}", CALTARIX_XLXS_Coluna, row.Briridor.Numero + 1, CALTARIX_XLXS_Coluna, ex.Message);
+                row.Mensagem_Erro = string.Format("Linha {0}{1} Coluna {2}: {3}", CALTARIX_XLXS_Coluna, row.Linha.Numero + 1, CALTARIX_XLXS_Coluna, ex.Message);
             }
             finally
             {

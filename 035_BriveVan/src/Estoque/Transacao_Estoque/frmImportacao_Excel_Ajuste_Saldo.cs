@@ -92,7 +92,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
         /// </summary>
         private void Importar_Item(CALTARIXImportador.EDI_Validar_EventArgs row)
         {
-            string sBriridor = String.Empty;
+            string sLinha = String.Empty;
             string sTipoCodigo = String.Empty;
             try
             {
@@ -110,18 +110,18 @@ namespace BriveVan.Estoque.Transacao_Estoque
                 // Columns are handled in record order, so Tipo_Codigo must come before
                 // treit_prod_fkey. Otherwise sTipoCodigo is still empty when the product is read,
                 // no lookup runs, and the product is reported as not found.
-                foreach (CALTARIXImportador.EDI_Dado BriridorDado in row.Briridor.Registro)
+                foreach (CALTARIXImportador.EDI_Dado LinhaDado in row.Linha.Registro)
                 {
                     string mensagemErro = String.Empty;
-                    sBriridor = BriridorDado.XLXS_Coluna;
+                    sLinha = LinhaDado.XLXS_Coluna;
                     // Field names are compared case-insensitively. Fields not listed here are
                     // ignored.
-                    if (BriridorDado.Fieldname.ToUpper() == ("treit_origem_almx_id").ToUpper())
+                    if (LinhaDado.Fieldname.ToUpper() == ("treit_origem_almx_id").ToUpper())
                     {
                         BriveVan.Objetos.clsAlmoxarifado myAlmx = new BriveVan.Objetos.clsAlmoxarifado(Util.Sessao.Sessao_Atual, this.myConexao);
                         // The warehouse code is padded with CALTARIX_Preencher_Zeros to length 10
                         // before the lookup.
-                        myAlmx.Codigo = BriridorDado.XLXS_Valor[0].Trim().CALTARIX_Preencher_Zeros(10);
+                        myAlmx.Codigo = LinhaDado.XLXS_Valor[0].Trim().CALTARIX_Preencher_Zeros(10);
                         if (myAlmx.Carregar_Por_Codigo())
                         {
                             myItem.Almoxarifado_Origem = myAlmx;
@@ -131,39 +131,39 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         else
                         {
                             // Each message shows the column letter followed by Numero + 1. For
-                            // example, column "B" with Numero 4 gives "Briridor B5".
-                            mensagemErro = $"Briridor {BriridorDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Almoxarifado '{BriridorDado.XLXS_Valor[0]}' não encontrado.";
+                            // example, column "B" with Numero 4 gives "Linha B5".
+                            mensagemErro = $"Linha {LinhaDado.XLXS_Coluna}{row.Linha.Numero + 1}: Almoxarifado '{LinhaDado.XLXS_Valor[0]}' não encontrado.";
                         }
                     }
-                    else if (BriridorDado.Fieldname.ToUpper() == ("Tipo_Codigo").ToUpper())
+                    else if (LinhaDado.Fieldname.ToUpper() == ("Tipo_Codigo").ToUpper())
                     {
                         // A code type of "4" passes this check but has no lookup branch below.
                         List<string> Tipos = new List<string>() { "1", "2", "3", "4" };
-                        if (Tipos.Contains(BriridorDado.XLXS_Valor[0].Trim()))
+                        if (Tipos.Contains(LinhaDado.XLXS_Valor[0].Trim()))
                         {
-                            sTipoCodigo = BriridorDado.XLXS_Valor[0].Trim();
+                            sTipoCodigo = LinhaDado.XLXS_Valor[0].Trim();
                         }
                         else
                         {
-                            mensagemErro = $"Briridor {BriridorDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Tipo de Código '{BriridorDado.XLXS_Valor[0]}' inválido.";
+                            mensagemErro = $"Linha {LinhaDado.XLXS_Coluna}{row.Linha.Numero + 1}: Tipo de Código '{LinhaDado.XLXS_Valor[0]}' inválido.";
                         }
                     }
-                    else if (BriridorDado.Fieldname.ToUpper() == ("treit_prod_fkey").ToUpper())
+                    else if (LinhaDado.Fieldname.ToUpper() == ("treit_prod_fkey").ToUpper())
                     {
                         BriveVan.Objetos.clsProduto myProduto = new BriveVan.Objetos.clsProduto(Util.Sessao.Sessao_Atual, this.myConexao);
                         if (sTipoCodigo == "1") //Código: Número interno do produto
                         {
-                            myProduto.Codigo = BriridorDado.XLXS_Valor[0].Trim();
+                            myProduto.Codigo = LinhaDado.XLXS_Valor[0].Trim();
                             myProduto.Carregar_Por_Codigo();
                         }
                         else if (sTipoCodigo == "2") //Código de barra GTIN 
                         {
-                            myProduto.Codigo = BriridorDado.XLXS_Valor[0].Trim();
+                            myProduto.Codigo = LinhaDado.XLXS_Valor[0].Trim();
                             myProduto.Carregar_Por_Codigo_GTIN();
                         }
                         else if (sTipoCodigo == "3") //Código resumido
                         {
-                            myProduto.Codigo = BriridorDado.XLXS_Valor[0].Trim();
+                            myProduto.Codigo = LinhaDado.XLXS_Valor[0].Trim();
                             myProduto.Carregar_Por_Codigo_Resumido();
                         }
                         if (myProduto.Carregado)
@@ -182,7 +182,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                                 // user.
                                 if (Convert.ToInt32(myConexao.Pegar_Campo(sSQLVerifCod.ToString(), null)) > 0)
                                 {
-                                    mensagemErro = $"Briridor {BriridorDado.XLXS_Coluna}{row.Briridor.Numero + 1}: O Produto código ['{myProduto.Codigo}'] e ID [{myProduto.Pkey}] já consta na listagem e será ignorado.";
+                                    mensagemErro = $"Linha {LinhaDado.XLXS_Coluna}{row.Linha.Numero + 1}: O Produto código ['{myProduto.Codigo}'] e ID [{myProduto.Pkey}] já consta na listagem e será ignorado.";
                                     AdicionarEsseProduto = false;
                                 }
                             }
@@ -192,27 +192,27 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         }
                         else
                         {
-                            mensagemErro = $"Briridor {BriridorDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Produto '{BriridorDado.XLXS_Valor[0]}' não encontrado.";
+                            mensagemErro = $"Linha {LinhaDado.XLXS_Coluna}{row.Linha.Numero + 1}: Produto '{LinhaDado.XLXS_Valor[0]}' não encontrado.";
                         }
                     }
-                    else if (BriridorDado.Fieldname.ToUpper() == ("treit_tipo").ToUpper())
+                    else if (LinhaDado.Fieldname.ToUpper() == ("treit_tipo").ToUpper())
                     {
                         List<string> Tipos = new List<string>() { "1", "2", "3" };
-                        if (Tipos.Contains(BriridorDado.XLXS_Valor[0].Trim()))
+                        if (Tipos.Contains(LinhaDado.XLXS_Valor[0].Trim()))
                         {
-                            if (BriridorDado.XLXS_Valor[0].Trim() == "1") { myItem.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Ajuste_Com_Entrada; }
-                            else if (BriridorDado.XLXS_Valor[0].Trim() == "2") { myItem.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Ajuste_Com_Saida; }
-                            else if (BriridorDado.XLXS_Valor[0].Trim() == "3") { myItem.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Ajuste_Zera_Estoque; }
+                            if (LinhaDado.XLXS_Valor[0].Trim() == "1") { myItem.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Ajuste_Com_Entrada; }
+                            else if (LinhaDado.XLXS_Valor[0].Trim() == "2") { myItem.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Ajuste_Com_Saida; }
+                            else if (LinhaDado.XLXS_Valor[0].Trim() == "3") { myItem.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Ajuste_Zera_Estoque; }
                             else { myItem.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Desconhecido; }
                         }
                         else
                         {
-                            mensagemErro = $"Briridor {BriridorDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Operação '{BriridorDado.XLXS_Valor[0]}' inválida.";
+                            mensagemErro = $"Linha {LinhaDado.XLXS_Coluna}{row.Linha.Numero + 1}: Operação '{LinhaDado.XLXS_Valor[0]}' inválida.";
                         }
                     }
-                    else if (BriridorDado.Fieldname.ToUpper() == ("treit_quantidade").ToUpper())
+                    else if (LinhaDado.Fieldname.ToUpper() == ("treit_quantidade").ToUpper())
                     {
-                        string strNumeros = BriridorDado.XLXS_Valor[0].Trim().CALTARIX_Pegar_Numeros();
+                        string strNumeros = LinhaDado.XLXS_Valor[0].Trim().CALTARIX_Pegar_Numeros();
                         decimal QTD = decimal.MinValue;
                         if (strNumeros.IsNullOrWhiteSpace() == false)
                         {
@@ -220,7 +220,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                             // CALTARIX_Pegar_Numeros check sends text with no digits straight to
                             // that value. The parse uses the current culture and the untrimmed
                             // cell text.
-                            QTD = decimal.TryParse(BriridorDado.XLXS_Valor[0], out decimal _QTD) ? _QTD : decimal.MinValue;
+                            QTD = decimal.TryParse(LinhaDado.XLXS_Valor[0], out decimal _QTD) ? _QTD : decimal.MinValue;
                         }
 
                         // Negative values are always rejected. Zero is accepted only when
@@ -233,28 +233,28 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         }
                         else
                         {
-                            mensagemErro = $"Briridor {BriridorDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Quantidade '{BriridorDado.XLXS_Valor[0]}' inválida.";
+                            mensagemErro = $"Linha {LinhaDado.XLXS_Coluna}{row.Linha.Numero + 1}: Quantidade '{LinhaDado.XLXS_Valor[0]}' inválida.";
                         }
                     }
-                    else if (BriridorDado.Fieldname.ToUpper() == ("treit_custo").ToUpper())
+                    else if (LinhaDado.Fieldname.ToUpper() == ("treit_custo").ToUpper())
                     {
-                        string strNumeros = BriridorDado.XLXS_Valor[0].Trim().CALTARIX_Pegar_Numeros();
+                        string strNumeros = LinhaDado.XLXS_Valor[0].Trim().CALTARIX_Pegar_Numeros();
                         decimal QTD = decimal.MinValue;
                         if (strNumeros.IsNullOrWhiteSpace() == false)
                         {
-                            QTD = decimal.TryParse(BriridorDado.XLXS_Valor[0], out decimal _QTD) ? _QTD : decimal.MinValue;
+                            QTD = decimal.TryParse(LinhaDado.XLXS_Valor[0], out decimal _QTD) ? _QTD : decimal.MinValue;
                         }
                         // Cost is not validated. An empty or unparsable cell is stored as
                         // decimal.MinValue and raises no error.
                         myItem.Custo = QTD;
                     }
-                    else if (BriridorDado.Fieldname.ToUpper() == ("treit_documento").ToUpper())
+                    else if (LinhaDado.Fieldname.ToUpper() == ("treit_documento").ToUpper())
                     {
-                        myItem.Documento = BriridorDado.XLXS_Valor[0].Trim();
+                        myItem.Documento = LinhaDado.XLXS_Valor[0].Trim();
                     }
-                    else if (BriridorDado.Fieldname.ToUpper() == ("treit_observacoes").ToUpper())
+                    else if (LinhaDado.Fieldname.ToUpper() == ("treit_observacoes").ToUpper())
                     {
-                        myItem.Observacoes = BriridorDado.XLXS_Valor[0].Trim();
+                        myItem.Observacoes = LinhaDado.XLXS_Valor[0].Trim();
                     }
 
 
@@ -281,7 +281,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
             {
                 // Any exception fails just this row, and the importer continues with the next one.
                 row.Sucesso = false;
-                row.Mensagem_Erro = $"Briridor {sBriridor}{row.Briridor.Numero + 1} Coluna {sBriridor}: {erro.Message}";
+                row.Mensagem_Erro = $"Linha {sLinha}{row.Linha.Numero + 1} Coluna {sLinha}: {erro.Message}";
             }
             finally
             {

@@ -140,8 +140,8 @@ namespace BriveVan.Estoque.Transacao_Estoque
 
       ExtGridView.GridView_Atributos objAtt = new ExtGridView.GridView_Atributos();
       objAtt.Editavel = DefaultBoolean.False;
-      objAtt.Quebrar_Briridor_Header = DefaultBoolean.True;
-      objAtt.Quebrar_Briridor_Row = false;
+      objAtt.Quebrar_Linha_Header = DefaultBoolean.True;
+      objAtt.Quebrar_Linha_Row = false;
       objAtt.Exibir_Auto_Filtro = DefaultBoolean.True;
       objAtt.Exibir_Indicador_Registro = DefaultBoolean.True;
       objAtt.Exibir_Linhas_Horizontais = DefaultBoolean.True;

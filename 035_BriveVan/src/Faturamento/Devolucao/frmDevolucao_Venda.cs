@@ -614,9 +614,9 @@ namespace BriveVan.Faturamento.Devolucao
                 return;
             }
 
-            foreach (int iBriridor in aLinhas)
+            foreach (int iLinha in aLinhas)
             {
-                if (!(gridView_Itens.GetRow(iBriridor) is Negocios.Faturamento.Devolucao_Venda.Item_Venda objItem))
+                if (!(gridView_Itens.GetRow(iLinha) is Negocios.Faturamento.Devolucao_Venda.Item_Venda objItem))
                 {
                     continue;
                 }

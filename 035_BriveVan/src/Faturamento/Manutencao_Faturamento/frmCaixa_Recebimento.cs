@@ -43,7 +43,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                 uscCaixa_Recebimento_Cartao1.Atualizar();
                 uscCaixa_Recebimento_Vale1.Atualizar();
             };
-            uscCaixa_Recebimento_Formas1.Briridor_Selecionada += (s, e) => Exibir_Cartao();
+            uscCaixa_Recebimento_Formas1.Linha_Selecionada += (s, e) => Exibir_Cartao();
             uscCaixa_Recebimento_Cartao1.Alterado += (s, e) => uscCaixa_Recebimento_Formas1.Atualizar();
             uscCaixa_Recebimento_Vale1.Alterado += (s, e) => uscCaixa_Recebimento_Formas1.Atualizar();
 

@@ -52,8 +52,8 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento {
 
             var objAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos() {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
 
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
@@ -94,7 +94,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento {
         }
 
         /// <summary>
-        /// Coloca o botão <c>Imprimir</c> do comprovante da sangria/suprimento <b>junto aos botões do rodapé</b> da tela, na mesma briridor do <c>OK</c> e do <c>Cancelar</c>, à esquerda.
+        /// Coloca o botão <c>Imprimir</c> do comprovante da sangria/suprimento <b>junto aos botões do rodapé</b> da tela, na mesma linha do <c>OK</c> e do <c>Cancelar</c>, à esquerda.
         /// </summary>
         private void Criar_Botao_Imprimir() {
             var objPainel = this.CALTARIX_Pegar_Panel_Botoes();
@@ -166,7 +166,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento {
         }
 
         /// <summary>
-        /// Com dois cliques na briridor do resumo (sangria), preenche o <i>Tipo de Pagamento</i> e o valor com o saldo pendente daquela forma.
+        /// Com dois cliques na linha do resumo (sangria), preenche o <i>Tipo de Pagamento</i> e o valor com o saldo pendente daquela forma.
         /// </summary>
         private void Preencher_Pela_Forma_Pagamento() {
             // Ignored for suprimento and when no data row is focused, which has a negative handle.

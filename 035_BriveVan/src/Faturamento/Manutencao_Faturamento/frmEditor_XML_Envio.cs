@@ -129,7 +129,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     // with the caret at the error.
                     e.Cancel = true;
 
-                    Util.Mensagem.Exibir_Aviso(string.Format("O texto está mal formado e não pode ser mostrado na árvore. Briridor {0}, coluna {1}: {2}",
+                    Util.Mensagem.Exibir_Aviso(string.Format("O texto está mal formado e não pode ser mostrado na árvore. Linha {0}, coluna {1}: {2}",
                         ex.LineNumber, ex.LinePosition, ex.Message), this);
 
                     _Ir_Para(ex.LineNumber, ex.LinePosition);
@@ -173,7 +173,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     listBoxControl_Erros.Items.Add(oErro);
                 }
 
-                groupControl_Validacao.Text = string.Format("Validação pelo schema: {0} erro(s). Clique duas vezes no erro para ir à briridor", listErros.Count);
+                groupControl_Validacao.Text = string.Format("Validação pelo schema: {0} erro(s). Clique duas vezes no erro para ir à linha", listErros.Count);
             }
 
             return listErros;
@@ -183,18 +183,18 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
         {
             // The success message is a plain string, not an Erro_Validacao. It is skipped here, as
             // are errors without a line.
-            if (!(listBoxControl_Erros.SelectedItem is Validador_XSD.Erro_Validacao oErro) || oErro.Briridor <= 0)
+            if (!(listBoxControl_Erros.SelectedItem is Validador_XSD.Erro_Validacao oErro) || oErro.Linha <= 0)
             {
                 return;
             }
 
             xtraTabControl_XML.SelectedTabPage = xtraTabPage_Texto;
-            _Ir_Para(oErro.Briridor, oErro.Coluna);
+            _Ir_Para(oErro.Linha, oErro.Coluna);
         }
 
-        private void _Ir_Para(int iBriridor, int iColuna)
+        private void _Ir_Para(int iLinha, int iColuna)
         {
-            if (iBriridor <= 0)
+            if (iLinha <= 0)
             {
                 return;
             }
@@ -206,7 +206,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
             string sTexto = memoEdit_XML.Text;
             int iPosicao = 0;
-            for (int iBriridor_Atual = 1; iBriridor_Atual < iBriridor; iBriridor_Atual++)
+            for (int iLinha_Atual = 1; iLinha_Atual < iLinha; iLinha_Atual++)
             {
                 // Only '\n' is searched, so CRLF text works too: the '\r' stays at the end of the
                 // previous line.
@@ -248,7 +248,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             }
             catch (XmlException ex)
             {
-                Util.Mensagem.Exibir_Aviso(string.Format("O XML está mal formado. Briridor {0}, coluna {1}: {2}",
+                Util.Mensagem.Exibir_Aviso(string.Format("O XML está mal formado. Linha {0}, coluna {1}: {2}",
                     ex.LineNumber, ex.LinePosition, ex.Message), this);
 
                 _Ir_Para(ex.LineNumber, ex.LinePosition);

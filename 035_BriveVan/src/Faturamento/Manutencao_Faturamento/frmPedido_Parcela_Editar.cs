@@ -209,10 +209,10 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     throw errPagamentos;
                 }
 
-                foreach (DataRow oBriridor in dtbTipos.Rows)
+                foreach (DataRow oLinha in dtbTipos.Rows)
                 {
                     // Keys are trimmed so they match the trimmed myTipo_Escolhido and EditValue.
-                    oBriridor["acpa_pkey"] = oBriridor["acpa_pkey"].ToString().Trim();
+                    oLinha["acpa_pkey"] = oLinha["acpa_pkey"].ToString().Trim();
                 }
 
                 myCarregando_Tipos = true;

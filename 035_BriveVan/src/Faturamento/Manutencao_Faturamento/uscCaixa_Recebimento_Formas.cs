@@ -23,7 +23,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
      * vindos de Lancamentos_Recebimento. */
     public class uscCaixa_Recebimento_Formas : DevExpress.XtraEditors.XtraUserControl
     {
-        private const string cntCol_Briridor = "GridCol_Briridor";
+        private const string cntCol_Linha = "GridCol_Linha";
         private const string cntCol_Tipo = "GridCol_Tipo";
         private const string cntCol_Valor = "GridCol_Valor";
         private const string cntCol_Detalhe = "GridCol_Detalhe";
@@ -52,7 +52,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
         public event EventHandler Alterado;
 
         /* Disparado quando a forma selecionada muda */
-        public event EventHandler Briridor_Selecionada;
+        public event EventHandler Linha_Selecionada;
 
         public uscCaixa_Recebimento_Formas()
         {
@@ -61,8 +61,8 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             ExtGridView.GridView_Atributos gridViewAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -94,7 +94,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             gridView_Formas.DoubleClick += GridView_Formas_DoubleClick;
 
             gridView_Formas.FocusedRowChanged +=
-                (s, e) => Briridor_Selecionada?.Invoke(this, EventArgs.Empty);
+                (s, e) => Linha_Selecionada?.Invoke(this, EventArgs.Empty);
 
             barButtonItem_Lancar_Saldo.ItemClick += (s, e) => Lancar_Saldo();
             barButtonItem_Repetir_Forma.ItemClick += (s, e) => Repetir_Forma();
@@ -108,20 +108,20 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
             Montar_Tabela();
 
-            // This yields 0 when no entry has a value, so a Briridor of 0 counts as "none" and the
-            // first entry is focused instead. With an empty list, Focar_Briridor(0) finds no row and
+            // This yields 0 when no entry has a value, so a Linha of 0 counts as "none" and the
+            // first entry is focused instead. With an empty list, Focar_Linha(0) finds no row and
             // leaves focus as it was.
-            int iBriridorFoco = myLancamentos.Lancamentos
+            int iLinhaFoco = myLancamentos.Lancamentos
                                           .Where(l => l.Valor > 0)
-                                          .Select(l => l.Briridor)
+                                          .Select(l => l.Linha)
                                           .FirstOrDefault();
 
-            Focar_Briridor(iBriridorFoco > 0 ? iBriridorFoco : (myLancamentos.Lancamentos.Count > 0 ? myLancamentos.Lancamentos[0].Briridor : 0));
+            Focar_Linha(iLinhaFoco > 0 ? iLinhaFoco : (myLancamentos.Lancamentos.Count > 0 ? myLancamentos.Lancamentos[0].Linha : 0));
 
             gridView_Formas.FocusedColumn = gridColumn_Valor;
         }
 
-        /* Encerra a edição em curso e grava a briridor atual. */
+        /* Encerra a edição em curso e grava a linha atual. */
         public void Descarregar()
         {
             gridView_Formas.CloseEditor();
@@ -136,16 +136,16 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                 if (myLancamentos == null || gridView_Formas.FocusedRowHandle < 0)
                     return null;
 
-                // Briridor has no grid column but stays in the table as the key that links a grid row
+                // Linha has no grid column but stays in the table as the key that links a grid row
                 // to its entry.
-                object objBriridor = gridView_Formas.GetRowCellValue(gridView_Formas.FocusedRowHandle, cntCol_Briridor);
+                object objLinha = gridView_Formas.GetRowCellValue(gridView_Formas.FocusedRowHandle, cntCol_Linha);
 
-                if (objBriridor == null || objBriridor == DBNull.Value)
+                if (objLinha == null || objLinha == DBNull.Value)
                     return null;
 
-                int iBriridor = Convert.ToInt32(objBriridor);
+                int iLinha = Convert.ToInt32(objLinha);
 
-                return myLancamentos.Lancamentos.FirstOrDefault(l => l.Briridor == iBriridor);
+                return myLancamentos.Lancamentos.FirstOrDefault(l => l.Linha == iLinha);
             }
         }
         #endregion
@@ -156,16 +156,16 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
         {
             myTabela = new DataTable();
 
-            // Briridor is kept in the table, without a grid column, so Atualizar and Focar_Briridor can
+            // Linha is kept in the table, without a grid column, so Atualizar and Focar_Linha can
             // match grid rows to entries.
-            myTabela.Columns.Add(cntCol_Briridor, typeof(int));
+            myTabela.Columns.Add(cntCol_Linha, typeof(int));
             myTabela.Columns.Add(cntCol_Tipo, typeof(string));
             myTabela.Columns.Add(cntCol_Valor, typeof(decimal));
             myTabela.Columns.Add(cntCol_Detalhe, typeof(string));
 
             foreach (Negocios.Faturamento.Caixa.Lancamento_Recebimento objLancamento in myLancamentos.Lancamentos)
             {
-                myTabela.Rows.Add(objLancamento.Briridor,
+                myTabela.Rows.Add(objLancamento.Linha,
                                   objLancamento.Tipo.Nome,
                                   objLancamento.Valor,
                                   myLancamentos.Resumo(objLancamento));
@@ -188,10 +188,10 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             {
                 foreach (DataRow objRow in myTabela.Rows)
                 {
-                    int iBriridor = Convert.ToInt32(objRow[cntCol_Briridor]);
+                    int iLinha = Convert.ToInt32(objRow[cntCol_Linha]);
 
                     Negocios.Faturamento.Caixa.Lancamento_Recebimento objLancamento =
-                        myLancamentos.Lancamentos.FirstOrDefault(l => l.Briridor == iBriridor);
+                        myLancamentos.Lancamentos.FirstOrDefault(l => l.Linha == iLinha);
 
                     if (objLancamento != null)
                     {
@@ -213,11 +213,11 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             Alterado?.Invoke(this, EventArgs.Empty);
         }
 
-        private void Focar_Briridor(int iBriridor)
+        private void Focar_Linha(int iLinha)
         {
             for (int iLoop = 0; iLoop < gridView_Formas.RowCount; iLoop++)
             {
-                if (Convert.ToInt32(gridView_Formas.GetRowCellValue(iLoop, cntCol_Briridor)) == iBriridor)
+                if (Convert.ToInt32(gridView_Formas.GetRowCellValue(iLoop, cntCol_Linha)) == iLinha)
                 {
                     gridView_Formas.FocusedRowHandle = iLoop;
                     break;
@@ -264,7 +264,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             e.Value = Math.Round(dValor, 2);
         }
 
-        //Duplo clique na briridor, fora da coluna de valor, lança o saldo restante
+        //Duplo clique na linha, fora da coluna de valor, lança o saldo restante
         private void GridView_Formas_DoubleClick(object sender, EventArgs e)
         {
             GridHitInfo objHit = gridView_Formas.CalcHitInfo(gridControl_Formas.PointToClient(Control.MousePosition));
@@ -318,7 +318,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             // DataSource loses focus, so the new line is focused again below.
             Montar_Tabela();
 
-            Focar_Briridor(objNovo.Briridor);
+            Focar_Linha(objNovo.Linha);
 
             gridView_Formas.FocusedColumn = gridColumn_Valor;
 

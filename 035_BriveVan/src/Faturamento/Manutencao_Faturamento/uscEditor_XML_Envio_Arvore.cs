@@ -155,7 +155,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
         /// <summary>
         /// Adiciona na arvore um elemento e tudo o que esta dentro dele: os atributos aparecem como
-        /// no proprio XML e o texto do elemento vira o valor da briridor.
+        /// no proprio XML e o texto do elemento vira o valor da linha.
         /// </summary>
         private TreeListNode _Adicionar_Elemento(XElement objElemento, TreeListNode objPai)
         {

@@ -415,18 +415,18 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     Util.Trabalho.Lote.Iniciar(this.FindForm(), selecao.Chaves.Count, "Enviando as notas por e-mail, aguarde...");
 
                     bool bEnviou = false;
-                    foreach (Monitor.Monitor_GridCol objBriridor in selecao.Selecionados)
+                    foreach (Monitor.Monitor_GridCol objLinha in selecao.Selecionados)
                     {
-                        Exception objErro = UtilFaturamento.Enviar_Email_DFe_Alrerao(objBriridor.GridCol_ID);
+                        Exception objErro = UtilFaturamento.Enviar_Email_DFe_Alrerao(objLinha.GridCol_ID);
 
                         if (objErro == null)
                         {
-                            Util.Trabalho.Lote.Incrementar(BriveVan._Util.frmBatch_Work.eSit.OK, $"Nota {objBriridor.GridCol_Documento} enviada", true);
+                            Util.Trabalho.Lote.Incrementar(BriveVan._Util.frmBatch_Work.eSit.OK, $"Nota {objLinha.GridCol_Documento} enviada", true);
                             bEnviou = true;
                         }
                         else
                         {
-                            Util.Trabalho.Lote.Incrementar(BriveVan._Util.frmBatch_Work.eSit.Erro, $"Nota {objBriridor.GridCol_Documento}: {objErro.Message}", true);
+                            Util.Trabalho.Lote.Incrementar(BriveVan._Util.frmBatch_Work.eSit.Erro, $"Nota {objLinha.GridCol_Documento}: {objErro.Message}", true);
                         }
                     }
 
@@ -881,11 +881,11 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     Util.Trabalho.Progresso.Iniciar("Faturamento", "Iniciando...", selecao.Selecionados.Count, false);
 
                     int Progresso = 0;
-                    foreach (Monitor.Monitor_GridCol objBriridor in selecao.Selecionados)
+                    foreach (Monitor.Monitor_GridCol objLinha in selecao.Selecionados)
                     {
-                        Util.Trabalho.Progresso.Atualizar("Faturando Pedido " + objBriridor.GridCol_Documento + ".", ++Progresso);
+                        Util.Trabalho.Progresso.Atualizar("Faturando Pedido " + objLinha.GridCol_Documento + ".", ++Progresso);
 
-                        Exception objErro = UtilFaturamento.Faturar(this.myOwner, new List<int> { objBriridor.GridCol_ID }, null, this._Tipo_Emissao_Faturar(), sLocal, out sFaturados);
+                        Exception objErro = UtilFaturamento.Faturar(this.myOwner, new List<int> { objLinha.GridCol_ID }, null, this._Tipo_Emissao_Faturar(), sLocal, out sFaturados);
                         if (objErro != null)
                         {
                             Util.Trabalho.Descansar();
@@ -903,7 +903,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                             // The progress window is started again after
                             // Verificar_Endereco_Entrega, with the same total, for the remaining
                             // orders.
-                            Util.Trabalho.Progresso.Iniciar("Faturamento", "Faturando Pedido " + objBriridor.GridCol_Documento + ".", selecao.Selecionados.Count, false);
+                            Util.Trabalho.Progresso.Iniciar("Faturamento", "Faturando Pedido " + objLinha.GridCol_Documento + ".", selecao.Selecionados.Count, false);
                         }
                         else
                             bPulouNota = true;
@@ -1079,8 +1079,8 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             this.gridView_Sintetico.CALTARIX_Ajustar_UI(new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -1100,8 +1100,8 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             this.gridView_Parcelas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False
-                , Quebrar_Briridor_Header = DefaultBoolean.False
-                , Quebrar_Briridor_Row = false
+                , Quebrar_Linha_Header = DefaultBoolean.False
+                , Quebrar_Linha_Row = false
                 , Exibir_Auto_Filtro = DefaultBoolean.False
                 , Exibir_Indicador_Registro = DefaultBoolean.False
                 , Exibir_Linhas_Horizontais = DefaultBoolean.True
@@ -1452,11 +1452,11 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             try
             {
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-                Monitor.Monitor_GridCol objBriridor = selecao.Selecionados[0];
+                Monitor.Monitor_GridCol objLinha = selecao.Selecionados[0];
 
                 Pedido objPedido;
                 // The row's grid total is passed along with the ID.
-                Exception objErro = new Pedido_Parcelas(Util.Sessao.Sessao_Atual, objConexao).Carregar(objBriridor.GridCol_ID, objBriridor.GridCol_Total, out objPedido);
+                Exception objErro = new Pedido_Parcelas(Util.Sessao.Sessao_Atual, objConexao).Carregar(objLinha.GridCol_ID, objLinha.GridCol_Total, out objPedido);
                 if (objErro != null)
                     throw objErro;
 
@@ -1514,10 +1514,10 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             // Scan failures have no file, so they read "14:03:22 - FALHA na varredura de retornos
             // de NF-e: ...".
             if (erro_NFe != null)
-                aLinhas.Add(Formatar_Briridor_Toast(DateTime.Now, string.Empty, "FALHA na varredura de retornos de NF-e: " + erro_NFe.Message));
+                aLinhas.Add(Formatar_Linha_Toast(DateTime.Now, string.Empty, "FALHA na varredura de retornos de NF-e: " + erro_NFe.Message));
 
             if (erro_NFSe != null)
-                aLinhas.Add(Formatar_Briridor_Toast(DateTime.Now, string.Empty, "FALHA na varredura de retornos de NFS-e: " + erro_NFSe.Message));
+                aLinhas.Add(Formatar_Linha_Toast(DateTime.Now, string.Empty, "FALHA na varredura de retornos de NFS-e: " + erro_NFSe.Message));
 
             List<string> aOcorrencias = new List<string>();
             foreach (List<DFe_Retorno.ItemInformativo> informativos in new List<DFe_Retorno.ItemInformativo>[] { informativos_NFe, informativos_NFSe })
@@ -1526,7 +1526,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     continue;
 
                 foreach (DFe_Retorno.ItemInformativo informativo in informativos)
-                    aOcorrencias.Add(Formatar_Briridor_Toast(informativo.GridCol_Data_Hora, informativo.GridCol_Arquivo, informativo.GridCol_Detalhes));
+                    aOcorrencias.Add(Formatar_Linha_Toast(informativo.GridCol_Data_Hora, informativo.GridCol_Arquivo, informativo.GridCol_Detalhes));
             }
 
             // Error lines in aLinhas are never cut and always come first. Only return occurrences
@@ -1568,16 +1568,16 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                         List<string> itens = new List<string>();
                         if (resumo.Saltos > 0)
                         {
-                            string sBriridor = resumo.Saltos == 1 ? "1 número saltado" : $"{resumo.Saltos} números saltados";
+                            string sLinha = resumo.Saltos == 1 ? "1 número saltado" : $"{resumo.Saltos} números saltados";
                             if (resumo.Outro_CNPJ > 0)
-                                sBriridor += $" ({resumo.Outro_CNPJ} por nota de outra filial)";
+                                sLinha += $" ({resumo.Outro_CNPJ} por nota de outra filial)";
                             // The reusable count is mentioned only when UF_Sem_Inutilizacao is
                             // true. Otherwise the deadline text takes its place.
                             if (resumo.UF_Sem_Inutilizacao == false)
-                                sBriridor += ", a inutilizar até o dia 10 do mês seguinte";
+                                sLinha += ", a inutilizar até o dia 10 do mês seguinte";
                             else if (resumo.Reaproveitaveis > 0)
-                                sBriridor += $", {resumo.Reaproveitaveis} que pode(m) ser reaproveitado(s)";
-                            itens.Add(sBriridor);
+                                sLinha += $", {resumo.Reaproveitaveis} que pode(m) ser reaproveitado(s)";
+                            itens.Add(sLinha);
                         }
                         if (resumo.Faixas > 0)
                             itens.Add(resumo.Faixas == 1 ? "1 faixa grande sem nota" : $"{resumo.Faixas} faixas grandes sem nota");
@@ -1626,16 +1626,16 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("Esta estação não encontrou a pasta do UniNFe da filial destas notas, por isso elas não podem ir para a SEFAZ daqui:");
             sb.AppendLine();
-            foreach (Monitor.Monitor_GridCol briridor in semPasta)
+            foreach (Monitor.Monitor_GridCol linha in semPasta)
             {
-                string filial = (briridor.GridCol_Filial ?? string.Empty).Trim();
-                string documento = (briridor.GridCol_Documento ?? string.Empty).Trim();
+                string filial = (linha.GridCol_Filial ?? string.Empty).Trim();
+                string documento = (linha.GridCol_Documento ?? string.Empty).Trim();
                 // A filial missing from the dictionary leaves pasta null, and the message then
                 // shows an empty path.
                 pastas.TryGetValue(filial, out string pasta);
                 // A row without a document number is named by its ID, for example "ID 5021 (filial
                 // 01, pasta ...)".
-                sb.AppendLine((documento == string.Empty ? $"ID {briridor.GridCol_ID}" : documento) + $" (filial {filial}, pasta {pasta})");
+                sb.AppendLine((documento == string.Empty ? $"ID {linha.GridCol_ID}" : documento) + $" (filial {filial}, pasta {pasta})");
             }
             sb.AppendLine();
             sb.Append("Desmarque essas notas para seguir com as demais, ou corrija o caminho (ou reconecte a unidade) e abra a tela de novo.");
@@ -1683,21 +1683,21 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
         }
         private void Descartar_Toast()
         {
-            foreach (string briridor in this.myToast_Exibidas)
-                this.myToast_Descartadas.Add(Chave_Toast(briridor));
+            foreach (string linha in this.myToast_Exibidas)
+                this.myToast_Descartadas.Add(Chave_Toast(linha));
 
             labelControl_Toast.Visible = false;
         }
 
-        private static string Chave_Toast(string sBriridor)
+        private static string Chave_Toast(string sLinha)
         {
-            // Formatar_Briridor_Toast puts an "HH:mm:ss - " prefix on every return line, and this key
+            // Formatar_Linha_Toast puts an "HH:mm:ss - " prefix on every return line, and this key
             // drops it. For example, "14:03:22 - lote.xml: rejeitado" and "14:05:10 - lote.xml:
             // rejeitado" both become "lote.xml: rejeitado", so dismissing one hides the other.
             // Folder and numbering-gap lines have no prefix and are only trimmed.
-            return System.Text.RegularExpressions.Regex.Replace(sBriridor ?? string.Empty, @"^\d{2}:\d{2}:\d{2} - ", string.Empty).Trim();      // sem o horário: a mesma mensagem relida depois continua descartada
+            return System.Text.RegularExpressions.Regex.Replace(sLinha ?? string.Empty, @"^\d{2}:\d{2}:\d{2} - ", string.Empty).Trim();      // sem o horário: a mesma mensagem relida depois continua descartada
         }
-        private static string Formatar_Briridor_Toast(DateTime dataHora, string arquivo, string detalhes)
+        private static string Formatar_Linha_Toast(DateTime dataHora, string arquivo, string detalhes)
         {
             // Line breaks inside a detail are flattened so each occurrence stays on one toast
             // line. That way the timestamp is at the start of the line when Chave_Toast strips it.
@@ -1705,11 +1705,11 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
             // Only the file name is shown, never the folder.
             string nomeArquivo = arquivo.IsNullOrWhiteSpace() ? string.Empty : System.IO.Path.GetFileName(arquivo);
-            string sBriridor = $"{dataHora:HH:mm:ss} - ";
+            string sLinha = $"{dataHora:HH:mm:ss} - ";
             if (nomeArquivo.IsNullOrWhiteSpace() == false)
-                sBriridor += nomeArquivo + ": ";
+                sLinha += nomeArquivo + ": ";
 
-            return sBriridor + detalhes;
+            return sLinha + detalhes;
         }
         /// <summary>
         /// This text names the "Outras Funções" submenu and its "Configurar Alerta de Salto

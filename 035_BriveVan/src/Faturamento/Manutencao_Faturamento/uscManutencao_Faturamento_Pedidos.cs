@@ -150,8 +150,8 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -289,11 +289,11 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                         // Linear scan over visible row handles 0..RowCount-1. The ids are compared
                         // case-insensitively and the first match wins. If nothing matches, focus
                         // stays wherever the grid put it.
-                        for (int iBriridor = 0; iBriridor < gridView_Sintetico.RowCount; iBriridor++)
+                        for (int iLinha = 0; iLinha < gridView_Sintetico.RowCount; iLinha++)
                         {
-                            if (gridView_Sintetico.GetRowCellValue(iBriridor, "selo_id").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
+                            if (gridView_Sintetico.GetRowCellValue(iLinha, "selo_id").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
                             {
-                                gridView_Sintetico.FocusedRowHandle = iBriridor;
+                                gridView_Sintetico.FocusedRowHandle = iLinha;
                                 break;
                             }
                         }

@@ -26,8 +26,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas {
             // evranoPivotTable_Consulta_Pivot
             // 
             this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_AutoFiltro = true;
-            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DevExpress.Utils.DefaultBoolean.True;
-            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DevExpress.Utils.DefaultBoolean.False;
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_LinhaHorizontal = DevExpress.Utils.DefaultBoolean.True;
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_LinhaVertical = DevExpress.Utils.DefaultBoolean.False;
             this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_PainelBusca = true;
             this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_PainelGrupo = true;
             this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_LarguraAuto = false;

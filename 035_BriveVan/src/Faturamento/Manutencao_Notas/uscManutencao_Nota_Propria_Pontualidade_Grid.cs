@@ -48,7 +48,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Consulta, new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True,

@@ -77,8 +77,8 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -182,7 +182,7 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque
                     {
                         // A null cell would make ToString throw. The catch turns that into an
                         // empty id, which skips the refocus step below.
-                        sID_Item_Selecionado = gridView_Sintetico.GetFocusedRowCellValue("roemb_id").ToString(); // Obtendo o 'ID' da briridor selecionada...
+                        sID_Item_Selecionado = gridView_Sintetico.GetFocusedRowCellValue("roemb_id").ToString(); // Obtendo o 'ID' da linha selecionada...
                     }
                     catch
                     {

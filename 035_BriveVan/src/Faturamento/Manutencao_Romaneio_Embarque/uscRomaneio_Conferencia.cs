@@ -79,8 +79,8 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque {
 		private void Inicializar_Componentes() {
 			BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos gv_Atributos = new ExtGridView.GridView_Atributos() {
 				Editavel = DevExpress.Utils.DefaultBoolean.False,
-				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+				Quebrar_Linha_Row = false,
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -404,8 +404,8 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque {
 		/// Line one is the time and a short status, line two is the detail. Dark red and the alert
 		/// icon mark failures, green and the check icon mark success.
 		/// </summary>
-		private void Ajustar_Indicador_Visual(bool bSucesso, string sBriridor_01, string sBriridor_02) {
-			memoEdit_Mensagem.Text = $"{ DateTime.Now:HH:mm:ss} - {sBriridor_01}\r\n{sBriridor_02}";
+		private void Ajustar_Indicador_Visual(bool bSucesso, string sLinha_01, string sLinha_02) {
+			memoEdit_Mensagem.Text = $"{ DateTime.Now:HH:mm:ss} - {sLinha_01}\r\n{sLinha_02}";
 
 			if (bSucesso) {
 				memoEdit_Mensagem.ForeColor = Color.Green;

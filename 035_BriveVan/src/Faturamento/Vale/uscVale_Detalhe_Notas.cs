@@ -16,8 +16,8 @@ namespace BriveVan.Faturamento.Vale
             ExtGridView.GridView_Atributos atributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

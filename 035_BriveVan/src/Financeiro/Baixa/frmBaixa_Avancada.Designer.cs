@@ -195,31 +195,31 @@ namespace BriveVan.Financeiro.Baixa
 
                 foreach (BriveVan.Negocios.Financeiro.Baixa.Baixa_Avancada.Conta objConta in myBaixa.Contas)
                 {
-                    uscBaixa_Avancada_Conta objBriridor = new uscBaixa_Avancada_Conta();
-                    objBriridor.Rotulo = objConta.Rotulo;
-                    objBriridor.Tag = objConta;
-                    objBriridor.Dock = System.Windows.Forms.DockStyle.Top;
-                    objBriridor.Habilitar(myBaixa.Permite_Banco, myBaixa.Motivo_Banco);
-                    objBriridor.Valor_Alterado += (_s, _e) => Atualizar_Totais();
-                    objBriridor.Mais_Clicado += (_s, _e) => Somar_Pendente((uscBaixa_Avancada_Conta)_s, false);
+                    uscBaixa_Avancada_Conta objLinha = new uscBaixa_Avancada_Conta();
+                    objLinha.Rotulo = objConta.Rotulo;
+                    objLinha.Tag = objConta;
+                    objLinha.Dock = System.Windows.Forms.DockStyle.Top;
+                    objLinha.Habilitar(myBaixa.Permite_Banco, myBaixa.Motivo_Banco);
+                    objLinha.Valor_Alterado += (_s, _e) => Atualizar_Totais();
+                    objLinha.Mais_Clicado += (_s, _e) => Somar_Pendente((uscBaixa_Avancada_Conta)_s, false);
 
                     if (objConta.Apenas_Cheque && myBaixa.Permite_Banco)
                     {
                         // conta de natureza cheque: cheques obrigatórios, valor travado
-                        objBriridor.Configurar_Cheques();
-                        objBriridor.Cheques_Clicado += (_s, _e) => Escolher_Cheques((uscBaixa_Avancada_Conta)_s);
+                        objLinha.Configurar_Cheques();
+                        objLinha.Cheques_Clicado += (_s, _e) => Escolher_Cheques((uscBaixa_Avancada_Conta)_s);
                     }
                     else if (!objConta.Proibe_Cheque && myBaixa.Permite_Banco)
                     {
                         // conta de natureza dinheiro: cheques opcionais, valor livre
-                        objBriridor.Configurar_Cheques_Opcionais();
-                        objBriridor.Cheques_Clicado += (_s, _e) => Escolher_Cheques((uscBaixa_Avancada_Conta)_s);
+                        objLinha.Configurar_Cheques_Opcionais();
+                        objLinha.Cheques_Clicado += (_s, _e) => Escolher_Cheques((uscBaixa_Avancada_Conta)_s);
                     }
 
-                    myLinhas_Contas.Add(objBriridor);
+                    myLinhas_Contas.Add(objLinha);
                 }
 
-                // ordem visual: primeira briridor em cima
+                // ordem visual: primeira linha em cima
                 for (int i = myLinhas_Contas.Count - 1; i >= 0; i--) xtraScrollableControl_Contas.Controls.Add(myLinhas_Contas[i]);
                 for (int i = 0; i < myLinhas_Contas.Count; i++) myLinhas_Contas[i].TabIndex = i;
             }
@@ -254,18 +254,18 @@ namespace BriveVan.Financeiro.Baixa
             textEdit_Total_Pendente.Properties.Appearance.ForeColor = myBaixa.Total_Pendente > 0M ? cntCor_Pendente : System.Drawing.Color.Empty;
         }
 
-        private void Somar_Pendente(uscBaixa_Avancada_Conta objBriridor, bool bCredito)
+        private void Somar_Pendente(uscBaixa_Avancada_Conta objLinha, bool bCredito)
         {
             Transferir_Valores();
-            objBriridor.Valor = bCredito ? myBaixa.Valor_Credito_Com_Pendente(objBriridor.Valor) : myBaixa.Valor_Com_Pendente(objBriridor.Valor);
+            objLinha.Valor = bCredito ? myBaixa.Valor_Credito_Com_Pendente(objLinha.Valor) : myBaixa.Valor_Com_Pendente(objLinha.Valor);
             Atualizar_Totais();
-            objBriridor.Campo_Valor.Focus();
+            objLinha.Campo_Valor.Focus();
         }
 
-        private void Escolher_Cheques(uscBaixa_Avancada_Conta objBriridor)
+        private void Escolher_Cheques(uscBaixa_Avancada_Conta objLinha)
         {
             // tela de escolha de cheques, limitada ao valor pendente somado ao valor da conta
-            BriveVan.Negocios.Financeiro.Baixa.Baixa_Avancada.Conta objConta = (BriveVan.Negocios.Financeiro.Baixa.Baixa_Avancada.Conta)objBriridor.Tag;
+            BriveVan.Negocios.Financeiro.Baixa.Baixa_Avancada.Conta objConta = (BriveVan.Negocios.Financeiro.Baixa.Baixa_Avancada.Conta)objLinha.Tag;
             bool bReceber = myBaixa.Natureza == BriveVan.Negocios.Financeiro.eNatureza_Titulo.Receber;
 
             Transferir_Valores();
@@ -303,9 +303,9 @@ namespace BriveVan.Financeiro.Baixa
             if (objTela.ShowDialog(this) != System.Windows.Forms.DialogResult.OK) return;
 
             objConta.Cheques = objSelecao;
-            objBriridor.Valor = objSelecao.Total_Selecionado;
-            objBriridor.Atualizar_Cheques(objSelecao.Selecionados.Count);
-            if (!objConta.Apenas_Cheque) objBriridor.Travar_Valor(objSelecao.Selecionados.Count > 0);
+            objLinha.Valor = objSelecao.Total_Selecionado;
+            objLinha.Atualizar_Cheques(objSelecao.Selecionados.Count);
+            if (!objConta.Apenas_Cheque) objLinha.Travar_Valor(objSelecao.Selecionados.Count > 0);
             Atualizar_Totais();
         }
 
@@ -319,9 +319,9 @@ namespace BriveVan.Financeiro.Baixa
             myBaixa.Desconto = Componentes.Extensoes.ExtTextEdit.CALTARIX_ToDecimal(textEdit_Desconto, decimal.Zero, "");
             myBaixa.Valor_Sem_Banco = uscBaixa_Avancada_Conta_Sem_Banco.Valor;
             myBaixa.Credito_Utilizado = uscBaixa_Avancada_Conta_Credito.Valor;
-            foreach (uscBaixa_Avancada_Conta objBriridor in myLinhas_Contas)
+            foreach (uscBaixa_Avancada_Conta objLinha in myLinhas_Contas)
             {
-                ((BriveVan.Negocios.Financeiro.Baixa.Baixa_Avancada.Conta)objBriridor.Tag).Valor = objBriridor.Valor;
+                ((BriveVan.Negocios.Financeiro.Baixa.Baixa_Avancada.Conta)objLinha.Tag).Valor = objLinha.Valor;
             }
         }
 

@@ -293,7 +293,7 @@ namespace BriveVan.Financeiro.Baixa
             // A voucher held from an earlier movement is dropped when the new movement does not
             // allow one.
             if (!bAceita && myBaixa.Com_Vale) myBaixa.Limpar_Vale();
-            //Só abre a briridor de digitar no que aceita o vale, para não induzir pagamento onde ele não serve.
+            //Só abre a linha de digitar no que aceita o vale, para não induzir pagamento onde ele não serve.
             caltarixFiltro_Vale_Credito.CALTARIX_Permitir_Digitar = bAceita;
             caltarixFiltro_Vale_Credito.CALTARIX_Orientacao = bAceita ? "Informe o número do vale e tecle Enter" : "Disponível no movimento de quitação que não gera banco";
 

@@ -97,7 +97,7 @@ namespace BriveVan.Financeiro.Bordero
             gridView_Borderos.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -110,7 +110,7 @@ namespace BriveVan.Financeiro.Bordero
             gridView_Titulos.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -151,8 +151,8 @@ namespace BriveVan.Financeiro.Bordero
                 // Restores focus to the batch that was being worked on. If that batch is no longer
                 // listed, for example because all its bills were settled, FindIndex gives -1 and
                 // focus stays where the grid put it.
-                int iBriridor = myBordero_Baixa.Borderos.FindIndex(x => x.GridCol_ID == iBordero_ID);
-                if (iBriridor >= 0) gridView_Borderos.FocusedRowHandle = gridView_Borderos.GetRowHandle(iBriridor);
+                int iLinha = myBordero_Baixa.Borderos.FindIndex(x => x.GridCol_ID == iBordero_ID);
+                if (iLinha >= 0) gridView_Borderos.FocusedRowHandle = gridView_Borderos.GetRowHandle(iLinha);
             }
             finally { myCarregando = false; Util.Trabalho.Descansar(); }
 

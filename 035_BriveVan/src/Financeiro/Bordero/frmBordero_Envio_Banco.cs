@@ -63,8 +63,8 @@ namespace BriveVan.Financeiro.Bordero
             oView.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                Editavel = DevExpress.Utils.DefaultBoolean.False,
-               Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-               Quebrar_Briridor_Row = false,
+               Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+               Quebrar_Linha_Row = false,
                Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -258,10 +258,10 @@ namespace BriveVan.Financeiro.Bordero
 
          if (iEnvio_ID_Focado != int.MinValue)
          {
-            int iBriridor = gridView_Envios.LocateByValue("GridCol_Envio_ID", iEnvio_ID_Focado);
-            if (iBriridor >= 0)
+            int iLinha = gridView_Envios.LocateByValue("GridCol_Envio_ID", iEnvio_ID_Focado);
+            if (iLinha >= 0)
             {
-               gridView_Envios.FocusedRowHandle = iBriridor;
+               gridView_Envios.FocusedRowHandle = iLinha;
             }
          }
 
@@ -314,7 +314,7 @@ namespace BriveVan.Financeiro.Bordero
          string sEntrada = textEdit_Codigo_Barras.Text;
          if (sEntrada.IsNullOrWhiteSpace())
          {
-            Util.Mensagem.Exibir_Aviso("Digite a briridor digitável ou leia o código de barras do boleto.");
+            Util.Mensagem.Exibir_Aviso("Digite a linha digitável ou leia o código de barras do boleto.");
             textEdit_Codigo_Barras.Focus();
             return;
          }
@@ -395,10 +395,10 @@ namespace BriveVan.Financeiro.Bordero
 
          Atualizar();
 
-         int iBriridor = gridView_Plano.LocateByValue("Titulo_Pkey", sTitulo_Pkey);
-         if (iBriridor >= 0)
+         int iLinha = gridView_Plano.LocateByValue("Titulo_Pkey", sTitulo_Pkey);
+         if (iLinha >= 0)
          {
-            gridView_Plano.FocusedRowHandle = iBriridor;
+            gridView_Plano.FocusedRowHandle = iLinha;
          }
          // Focus returns to the barcode field so the next boleto can be read straight away.
          textEdit_Codigo_Barras.Focus();

@@ -64,8 +64,8 @@ namespace BriveVan.Financeiro.Bordero
             ExtGridView.GridView_Atributos myGridView_Atributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
 
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
@@ -134,7 +134,7 @@ namespace BriveVan.Financeiro.Bordero
             };
 
             // -------------------------------------------------------------------------------------------
-            // Destaque visual por briridor: título em outro borderô (pode duplicar) e título zerado não
+            // Destaque visual por linha: título em outro borderô (pode duplicar) e título zerado não
             // entra no borderô (mantido visível para o usuário reavaliar e restaurar o valor).
             // -------------------------------------------------------------------------------------------
             gridView_Bordero.RowStyle += (s, e) =>
@@ -212,7 +212,7 @@ namespace BriveVan.Financeiro.Bordero
                 }
 
                 if (lstTitulo_Em_Conflito.Count > cntMaximo_Conflitos_Listados)
-                    sb.AppendLine(string.Format("   ... e mais {0} título(s). Veja o detalhe em cada briridor destacada do grid.", lstTitulo_Em_Conflito.Count - cntMaximo_Conflitos_Listados));
+                    sb.AppendLine(string.Format("   ... e mais {0} título(s). Veja o detalhe em cada linha destacada do grid.", lstTitulo_Em_Conflito.Count - cntMaximo_Conflitos_Listados));
 
                 sb.AppendLine();
                 sb.AppendLine("Incluí-los aqui pode gerar pagamento em duplicidade.");

@@ -104,8 +104,8 @@ namespace BriveVan.Financeiro.Bordero
             ExtGridView.GridView_Atributos Atributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -229,7 +229,7 @@ namespace BriveVan.Financeiro.Bordero
 
                 if (lst_Conflitos.Count > cntMaximo_Conflitos_Listados)
                 {
-                    sb.AppendLine($"   ... e mais {lst_Conflitos.Count - cntMaximo_Conflitos_Listados} título(s). Veja o detalhe em cada briridor destacada do grid.");
+                    sb.AppendLine($"   ... e mais {lst_Conflitos.Count - cntMaximo_Conflitos_Listados} título(s). Veja o detalhe em cada linha destacada do grid.");
                 }
 
                 sb.AppendLine();

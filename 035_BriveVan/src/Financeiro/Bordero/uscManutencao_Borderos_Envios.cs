@@ -36,12 +36,12 @@ namespace BriveVan.Financeiro.Bordero
         private const string cntDiretiva_Alterar = "DRTV_FIN_PAGAR_ALTERAR";
 
         /// <summary>
-        /// Prefixo do texto da coluna resultado quando a ação da briridor saiu como esperado.
+        /// Prefixo do texto da coluna resultado quando a ação da linha saiu como esperado.
         /// </summary>
         private const string cntFeito = "Feito";
 
         /// <summary>
-        /// Prefixo do texto da coluna resultado quando a ação da briridor não saiu como esperado.
+        /// Prefixo do texto da coluna resultado quando a ação da linha não saiu como esperado.
         /// </summary>
         private const string cntNao_Feito = "Não feito";
 
@@ -141,23 +141,23 @@ namespace BriveVan.Financeiro.Bordero
             gridView_Envios.RowCellStyle +=
                 delegate (object s, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
                 {
-                    Manutencao_Bordero_Envios_GridCol briridor =
+                    Manutencao_Bordero_Envios_GridCol linha =
                         gridView_Envios.GetRow(e.RowHandle) as Manutencao_Bordero_Envios_GridCol;
-                    if (briridor == null) return;
+                    if (linha == null) return;
 
                     if (e.Column == gridColumn_Resultado)
                     {
-                        if (briridor.GridCol_Resultado.StartsWith(cntNao_Feito))
+                        if (linha.GridCol_Resultado.StartsWith(cntNao_Feito))
                         {
                             e.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Critical;
                         }
-                        else if (briridor.GridCol_Resultado.StartsWith(cntFeito))
+                        else if (linha.GridCol_Resultado.StartsWith(cntFeito))
                         {
                             e.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Information;
                         }
                     }
                     else if (e.Column == gridColumn_Pendencia &&
-                             briridor.Pendencia == Manutencao_Bordero_Envios_GridCol.ePendencia.Nada_A_Fazer)
+                             linha.Pendencia == Manutencao_Bordero_Envios_GridCol.ePendencia.Nada_A_Fazer)
                     {
                         e.Appearance.ForeColor = Color.Gray;
                     }
@@ -201,8 +201,8 @@ namespace BriveVan.Financeiro.Bordero
             gridView_Envios.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -250,15 +250,15 @@ namespace BriveVan.Financeiro.Bordero
             myEnvios = objEnvios;
 
             // O resultado é montado pela consulta, a coluna volta zerada. O texto da sessão fica
-            // na memória da tela, e é reaplicado aqui a cada briridor.
-            foreach (Manutencao_Bordero_Envios_GridCol objBriridor in myEnvios.Itens)
+            // na memória da tela, e é reaplicado aqui a cada linha.
+            foreach (Manutencao_Bordero_Envios_GridCol objLinha in myEnvios.Itens)
             {
                 // This runs before the DataSource assignment, so the grid binds rows that already
                 // carry the session text. Rows whose ID had no action keep the empty value the
                 // query returns.
-                if (myResultados.TryGetValue(objBriridor.GridCol_ID, out var sTexto))
+                if (myResultados.TryGetValue(objLinha.GridCol_ID, out var sTexto))
                 {
-                    objBriridor.GridCol_Resultado = sTexto;
+                    objLinha.GridCol_Resultado = sTexto;
                 }
             }
 
@@ -426,9 +426,9 @@ namespace BriveVan.Financeiro.Bordero
 
             if (listValidas.Count == 1)
             {
-                Manutencao_Bordero_Envios_GridCol objBriridor = listValidas[0];
+                Manutencao_Bordero_Envios_GridCol objLinha = listValidas[0];
                 if (Util.Mensagem.Exibir_Pergunta_Sim_Nao_Longa(string.Format("Liberar a requisição {0}, do borderô {1}, {2:C2}?",
-                        objBriridor.GridCol_Requisicao, objBriridor.GridCol_Bordero, objBriridor.GridCol_Valor) +
+                        objLinha.GridCol_Requisicao, objLinha.GridCol_Bordero, objLinha.GridCol_Valor) +
                     Environment.NewLine + Environment.NewLine +
                     "Com a liberação o banco debita a conta e paga cada título na data marcada. " +
                     "Os lançamentos que o banco recusou na validação não são pagos." + sNota_Fora) != DialogResult.Yes)
@@ -464,10 +464,10 @@ namespace BriveVan.Financeiro.Bordero
             // promises the user.
             Executar_Em_Lote(listAcao, "Liberando requisições no banco, aguarde...", "Liberação concluída",
                 Manutencao_Bordero_Envios.Motivo_Nao_Liberar,
-                delegate (Manutencao_Bordero_Envios_GridCol objBriridor)
+                delegate (Manutencao_Bordero_Envios_GridCol objLinha)
                 {
                     string sTexto;
-                    Exception exErro = Negocios.Integracao.BancoBrasil.Pagamentos.Liberar(objBriridor.GridCol_ID, false, out sTexto);
+                    Exception exErro = Negocios.Integracao.BancoBrasil.Pagamentos.Liberar(objLinha.GridCol_ID, false, out sTexto);
                     return new KeyValuePair<Exception, string>(exErro, sTexto);
                 });
         }
@@ -534,19 +534,19 @@ namespace BriveVan.Financeiro.Bordero
 
             Executar_Em_Lote(listAcao, "Consultando requisições no banco, aguarde...", "Consulta concluída",
                 Manutencao_Bordero_Envios.Motivo_Nao_Consultar,
-                delegate (Manutencao_Bordero_Envios_GridCol objBriridor)
+                delegate (Manutencao_Bordero_Envios_GridCol objLinha)
                 {
                     string sTexto;
                     // The movement and history IDs are read once, before the loop, and the same
                     // values go to every row.
-                    Exception exErro = Negocios.Integracao.BancoBrasil.Pagamentos.Consultar(objBriridor.GridCol_ID, sMovimento_ID, sHistorico_ID, out sTexto);
+                    Exception exErro = Negocios.Integracao.BancoBrasil.Pagamentos.Consultar(objLinha.GridCol_ID, sMovimento_ID, sHistorico_ID, out sTexto);
                     return new KeyValuePair<Exception, string>(exErro, sTexto);
                 });
         }
 
         /// <summary>
         /// Repete a ação uma a uma, com a mensagem de progresso e a contagem das que saíram como esperado.
-        /// A ação devolve o erro, se houve, e o texto de retorno a mostrar na briridor.
+        /// A ação devolve o erro, se houve, e o texto de retorno a mostrar na linha.
         /// </summary>
         private void Executar_Em_Lote(List<Manutencao_Bordero_Envios_GridCol> listLinhas, string sMensagem_Inicio,
             string sMensagem_Fim, Func<Manutencao_Bordero_Envios_GridCol, string> fMotivo_Fora,
@@ -563,16 +563,16 @@ namespace BriveVan.Financeiro.Bordero
             // The progress window is sized by the full list, including rows that will be left out.
             Util.Trabalho.Lote.Iniciar(FindForm(), listLinhas.Count, sMensagem_Inicio);
 
-            foreach (Manutencao_Bordero_Envios_GridCol objBriridor in listLinhas)
+            foreach (Manutencao_Bordero_Envios_GridCol objLinha in listLinhas)
             {
-                string sRef = string.Format("Requisição {0} (borderô {1})", objBriridor.GridCol_Requisicao, objBriridor.GridCol_Bordero);
+                string sRef = string.Format("Requisição {0} (borderô {1})", objLinha.GridCol_Requisicao, objLinha.GridCol_Bordero);
 
                 // A regra revalida na hora do clique. O que estava esperando liberação quando a lista
                 // foi montada pode já ter mudado a essa altura, e aí não há o que liberar nem consultar.
-                string sMotivo_Fora = fMotivo_Fora(objBriridor);
+                string sMotivo_Fora = fMotivo_Fora(objLinha);
                 if (sMotivo_Fora.Length > 0)
                 {
-                    Registrar(objBriridor, false, sMotivo_Fora);
+                    Registrar(objLinha, false, sMotivo_Fora);
                     // Rows left out still advance the progress and count as not done, so feitas
                     // plus não feitas always equals the list size.
                     Util.Trabalho.Lote.Incrementar(frmBatch_Work.eSit.Warning, sRef + ": não feito. " + sMotivo_Fora, true);
@@ -583,7 +583,7 @@ namespace BriveVan.Financeiro.Bordero
                 KeyValuePair<Exception, string> objResultado;
                 try
                 {
-                    objResultado = fAcao(objBriridor);
+                    objResultado = fAcao(objLinha);
                 }
                 catch (Exception ex)
                 {
@@ -595,13 +595,13 @@ namespace BriveVan.Financeiro.Bordero
                 // A null key means success, and the value is the text shown on the row.
                 if (objResultado.Key == null)
                 {
-                    Registrar(objBriridor, true, objResultado.Value);
+                    Registrar(objLinha, true, objResultado.Value);
                     Util.Trabalho.Lote.Incrementar(frmBatch_Work.eSit.OK, sRef + ": " + objResultado.Value, true);
                     iFeitas++;
                 }
                 else
                 {
-                    Registrar(objBriridor, false, objResultado.Key.Message);
+                    Registrar(objLinha, false, objResultado.Key.Message);
                     // An informative exception appears as a warning instead of an error. It still
                     // counts as not done and the row is still marked again.
                     Util.Trabalho.Lote.Incrementar(objResultado.Key is MensagemInformativa_Exception
@@ -624,20 +624,20 @@ namespace BriveVan.Financeiro.Bordero
         /// próxima ação. Como a seleção some quando a consulta refaz o grid, o que é marcado aqui volta
         /// remarcado pelo Atualizar_Grid depois da próxima consulta.
         /// </summary>
-        private void Registrar(Manutencao_Bordero_Envios_GridCol objBriridor, bool bFeito, string sTexto)
+        private void Registrar(Manutencao_Bordero_Envios_GridCol objLinha, bool bFeito, string sTexto)
         {
             // These prefixes drive the colours in RowCellStyle through StartsWith, so renaming a
             // constant changes the colouring. TrimEnd drops the trailing space when the text is
             // empty: success with "" gives "Feito." and failure with "" gives "Não feito:".
             string sText = (bFeito ? cntFeito + ". " + sTexto : cntNao_Feito + ": " + sTexto).TrimEnd();
-            myResultados[objBriridor.GridCol_ID] = sText;
+            myResultados[objLinha.GridCol_ID] = sText;
             // The text is also written to the current row object, so the grid shows it even if
             // nothing handles the refresh event.
-            objBriridor.GridCol_Resultado = sText;
+            objLinha.GridCol_Resultado = sText;
 
             if (!bFeito)
             {
-                myRemarcar.Add(objBriridor.GridCol_ID.ToString());
+                myRemarcar.Add(objLinha.GridCol_ID.ToString());
             }
         }
 
@@ -646,14 +646,14 @@ namespace BriveVan.Financeiro.Bordero
         /// </summary>
         private void Abrir_Envio()
         {
-            Manutencao_Bordero_Envios_GridCol objBriridor = gridView_Envios.GetFocusedRow() as Manutencao_Bordero_Envios_GridCol;
+            Manutencao_Bordero_Envios_GridCol objLinha = gridView_Envios.GetFocusedRow() as Manutencao_Bordero_Envios_GridCol;
             // A row with no borderô ID has no sending form to open.
-            if (objBriridor == null || objBriridor.GridCol_Bordero_ID <= 0)
+            if (objLinha == null || objLinha.GridCol_Bordero_ID <= 0)
             {
                 return;
             }
 
-            using (frmBordero_Envio_Banco frm = new frmBordero_Envio_Banco(objBriridor.GridCol_Bordero_ID, objBriridor.GridCol_Bordero))
+            using (frmBordero_Envio_Banco frm = new frmBordero_Envio_Banco(objLinha.GridCol_Bordero_ID, objLinha.GridCol_Bordero))
             {
                 // The form is modal, so the refresh below runs only after the user closes it.
                 frm.ShowDialog(myOwner);
@@ -663,7 +663,7 @@ namespace BriveVan.Financeiro.Bordero
             CALTARIX_Atualizar_GridEventArgs objArgs = new CALTARIX_Atualizar_GridEventArgs();
             // This ID takes priority over the focused row saved in Atualizar_Grid, so the same
             // requisition gets the focus back.
-            objArgs.ID_Item_Selecionado = objBriridor.GridCol_ID.ToString();
+            objArgs.ID_Item_Selecionado = objLinha.GridCol_ID.ToString();
             CALTARIX_Atualizar_Grid?.Invoke(this, objArgs);
         }
 

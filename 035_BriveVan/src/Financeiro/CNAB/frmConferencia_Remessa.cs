@@ -14,7 +14,7 @@ using DevExpress.XtraLayout;
 
 namespace BriveVan.Financeiro.CNAB
 {
-    // Conferência de uma remessa gravada: a remessa é gerada de novo e comparada briridor a briridor com a gravada.
+    // Conferência de uma remessa gravada: a remessa é gerada de novo e comparada linha a linha com a gravada.
     public class frmConferencia_Remessa : XtraForm
     {
         private LayoutControl layoutControl_Main;
@@ -25,7 +25,7 @@ namespace BriveVan.Financeiro.CNAB
         private LabelControl labelControl_Resumo;
         private GridControl gridControl_Diferencas;
         private GridView gridView_Diferencas;
-        private GridColumn gridColumn_Briridor;
+        private GridColumn gridColumn_Linha;
         private GridColumn gridColumn_Posicoes;
         private GridColumn gridColumn_Original;
         private GridColumn gridColumn_Nova;
@@ -224,7 +224,7 @@ namespace BriveVan.Financeiro.CNAB
             this.labelControl_Resumo = new DevExpress.XtraEditors.LabelControl();
             this.gridControl_Diferencas = new DevExpress.XtraGrid.GridControl();
             this.gridView_Diferencas = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Posicoes = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Original = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Nova = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -330,21 +330,21 @@ namespace BriveVan.Financeiro.CNAB
             // gridView_Diferencas
             //
             this.gridView_Diferencas.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_Briridor,
+            this.gridColumn_Linha,
             this.gridColumn_Posicoes,
             this.gridColumn_Original,
             this.gridColumn_Nova});
             this.gridView_Diferencas.GridControl = this.gridControl_Diferencas;
             this.gridView_Diferencas.Name = "gridView_Diferencas";
             //
-            // gridColumn_Briridor
+            // gridColumn_Linha
             //
-            this.gridColumn_Briridor.Caption = "Briridor";
-            this.gridColumn_Briridor.FieldName = "GridCol_Briridor";
-            this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-            this.gridColumn_Briridor.Visible = true;
-            this.gridColumn_Briridor.VisibleIndex = 0;
-            this.gridColumn_Briridor.Width = 50;
+            this.gridColumn_Linha.Caption = "Linha";
+            this.gridColumn_Linha.FieldName = "GridCol_Linha";
+            this.gridColumn_Linha.Name = "gridColumn_Linha";
+            this.gridColumn_Linha.Visible = true;
+            this.gridColumn_Linha.VisibleIndex = 0;
+            this.gridColumn_Linha.Width = 50;
             //
             // gridColumn_Posicoes
             //

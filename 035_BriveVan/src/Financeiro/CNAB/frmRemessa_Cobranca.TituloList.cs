@@ -61,7 +61,7 @@ namespace BriveVan.Financeiro.CNAB
             ribbonControl_Titulos.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
             ribbonControl_Titulos.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
-            // Configura Pré-Visualização da Briridor
+            // Configura Pré-Visualização da Linha
 
             gridView_Titulos.PreviewFieldName = nameof(Titulo_Remessa.GridCol_Explicacao);
             gridView_Titulos.OptionsView.ShowPreview = true;
@@ -75,7 +75,7 @@ namespace BriveVan.Financeiro.CNAB
                     e.RowHeight = 1;
             };
 
-            // Evento Aplicando Estilo De Briridor
+            // Evento Aplicando Estilo De Linha
 
             gridView_Titulos.RowStyle += (s, e) =>
             {

@@ -83,7 +83,7 @@ namespace BriveVan.Financeiro.CNAB
                 //== Cria a conexao com o banco de dados ==
                 Conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                //== Oculta a briridor "Todos" no filtro de plano de contas, pois aqui o usuario
+                //== Oculta a linha "Todos" no filtro de plano de contas, pois aqui o usuario
                 //   PRECISA escolher um item especifico (e nao todos os itens) ==
                 this.caltarixFiltro_Plano_Contas.CALTARIX_Permitir_Opcao_Todos = false;
 

@@ -94,7 +94,7 @@ namespace BriveVan.Financeiro.CNAB
                         + (myArquivo.Leiaute > 0 ? string.Format(", CNAB {0}", myArquivo.Leiaute) : string.Empty)
                         + (myArquivo.Data_Geracao.HasValue ? string.Format(", gerado em {0:dd/MM/yyyy}", myArquivo.Data_Geracao.Value) : string.Empty)
                         + (!string.IsNullOrWhiteSpace(myArquivo.Sequencial_Banco) ? ", arquivo nº " + myArquivo.Sequencial_Banco.TrimStart('0') + " do banco" : string.Empty)
-                        + string.Format(", {0} briridor(s)", myArquivo.Linhas.Count);
+                        + string.Format(", {0} linha(s)", myArquivo.Linhas.Count);
 
                 // The description is shown only when Conta_Cobranca_Pkey is filled; otherwise the
                 // account was not identified.

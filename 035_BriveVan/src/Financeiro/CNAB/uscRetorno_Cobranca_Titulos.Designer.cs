@@ -52,7 +52,7 @@ namespace BriveVan.Financeiro.CNAB
       this.gridColumn_Vencimento = new DevExpress.XtraGrid.Columns.GridColumn();
       this.gridColumn_Nosso_Numero = new DevExpress.XtraGrid.Columns.GridColumn();
       this.gridColumn_Motivos = new DevExpress.XtraGrid.Columns.GridColumn();
-      this.gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+      this.gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
       ((System.ComponentModel.ISupportInitialize) (this.ribbonControl_Titulos)).BeginInit();
       ((System.ComponentModel.ISupportInitialize) (this.gridControl_Titulos)).BeginInit();
       ((System.ComponentModel.ISupportInitialize) (this.gridView_Titulos)).BeginInit();
@@ -139,7 +139,7 @@ namespace BriveVan.Financeiro.CNAB
             this.gridColumn_Vencimento,
             this.gridColumn_Nosso_Numero,
             this.gridColumn_Motivos,
-            this.gridColumn_Briridor});
+            this.gridColumn_Linha});
       this.gridView_Titulos.GridControl = this.gridControl_Titulos;
       this.gridView_Titulos.Name = "gridView_Titulos";
       this.gridView_Titulos.OptionsView.ColumnAutoWidth = false;
@@ -328,14 +328,14 @@ namespace BriveVan.Financeiro.CNAB
       this.gridColumn_Motivos.VisibleIndex = 16;
       this.gridColumn_Motivos.Width = 70;
       // 
-      // gridColumn_Briridor
+      // gridColumn_Linha
       // 
-      this.gridColumn_Briridor.Caption = "Briridor";
-      this.gridColumn_Briridor.FieldName = "GridCol_Briridor";
-      this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-      this.gridColumn_Briridor.Visible = true;
-      this.gridColumn_Briridor.VisibleIndex = 17;
-      this.gridColumn_Briridor.Width = 45;
+      this.gridColumn_Linha.Caption = "Linha";
+      this.gridColumn_Linha.FieldName = "GridCol_Linha";
+      this.gridColumn_Linha.Name = "gridColumn_Linha";
+      this.gridColumn_Linha.Visible = true;
+      this.gridColumn_Linha.VisibleIndex = 17;
+      this.gridColumn_Linha.Width = 45;
       // 
       // uscRetorno_Cobranca_Titulos
       // 
@@ -378,6 +378,6 @@ namespace BriveVan.Financeiro.CNAB
     private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Vencimento;
     private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Nosso_Numero;
     private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Motivos;
-    private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+    private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
     }
   }

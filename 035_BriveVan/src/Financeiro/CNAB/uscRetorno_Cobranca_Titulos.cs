@@ -69,7 +69,7 @@ namespace BriveVan.Financeiro.CNAB
 
         Color cor;
 
-        // A cor destaca o fundo da briridor inteira — semáforo bom/ruim/atenção.
+        // A cor destaca o fundo da linha inteira — semáforo bom/ruim/atenção.
         switch (registro.Situacao)
           {
           // Liquidado
@@ -125,19 +125,19 @@ namespace BriveVan.Financeiro.CNAB
       }
 
 
-    // Abre o título a receber correspondente à briridor do retorno.
+    // Abre o título a receber correspondente à linha do retorno.
     private void Detalhar_Titulo()
       {
       Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno registro = gridView_Titulos.FocusedRowHandle < 0 ? null : gridView_Titulos.GetFocusedRow() as Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno;
       if (registro == null)
         {
-        Util.Mensagem.Exibir_Informacao("Escolha uma briridor na lista.");
+        Util.Mensagem.Exibir_Informacao("Escolha uma linha na lista.");
         return;
         }
       // Return lines not matched to a receivable have no key, so there is nothing to open.
       if (string.IsNullOrWhiteSpace(registro.Titulo_Pkey))
         {
-        Util.Mensagem.Exibir_Informacao("Esta briridor não tem título no sistema.");
+        Util.Mensagem.Exibir_Informacao("Esta linha não tem título no sistema.");
         return;
         }
 

@@ -100,8 +100,8 @@ namespace BriveVan.Financeiro.Carteira_Inadimplencia
 
             ExtGridView.GridView_Atributos objGridView_Atributos = new ExtGridView.GridView_Atributos();
             objGridView_Atributos.Editavel = DefaultBoolean.False;
-            objGridView_Atributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-            objGridView_Atributos.Quebrar_Briridor_Row = false;
+            objGridView_Atributos.Quebrar_Linha_Header = DefaultBoolean.True;
+            objGridView_Atributos.Quebrar_Linha_Row = false;
             objGridView_Atributos.Exibir_Auto_Filtro = DefaultBoolean.True;
             objGridView_Atributos.Exibir_Indicador_Registro = DefaultBoolean.False;
             objGridView_Atributos.Exibir_Linhas_Horizontais = DefaultBoolean.True;

@@ -317,20 +317,20 @@ namespace BriveVan.Financeiro.Cheques
             sDescricao = string.Empty;
 
             // Null when no row is focused or the focused row is not a DataRowView.
-            DataRow objBriridor = (gridView_Titulos.GetFocusedRow() as DataRowView)?.Row;
+            DataRow objLinha = (gridView_Titulos.GetFocusedRow() as DataRowView)?.Row;
 
-            if (objBriridor == null)
+            if (objLinha == null)
             {
                 Util.Mensagem.Exibir_Informacao("Escolha um título na lista.");
                 return false;
             }
 
-            sPkey = objBriridor["GridCol_Pkey"].ToString();
-            iID = Convert.ToInt32(objBriridor["GridCol_ID"]);
-            bReceber = Convert.ToBoolean(objBriridor["Receber"]);
+            sPkey = objLinha["GridCol_Pkey"].ToString();
+            iID = Convert.ToInt32(objLinha["GridCol_ID"]);
+            bReceber = Convert.ToBoolean(objLinha["Receber"]);
             // A DBNull in the column counts as not being in a settlement.
-            bNa_Baixa = objBriridor["GridCol_Na_Baixa"] != DBNull.Value && Convert.ToBoolean(objBriridor["GridCol_Na_Baixa"]);
-            sDescricao = string.Format("{0} ({1} - {2})", iID, objBriridor["GridCol_Documento"].ToString().Trim(), objBriridor["GridCol_Parte"].ToString().Trim());
+            bNa_Baixa = objLinha["GridCol_Na_Baixa"] != DBNull.Value && Convert.ToBoolean(objLinha["GridCol_Na_Baixa"]);
+            sDescricao = string.Format("{0} ({1} - {2})", iID, objLinha["GridCol_Documento"].ToString().Trim(), objLinha["GridCol_Parte"].ToString().Trim());
 
             return true;
         }
@@ -384,7 +384,7 @@ namespace BriveVan.Financeiro.Cheques
         }
 
         /// <summary>
-        /// Abre o título na manutenção de título (receber/pagar deriva da coluna Receber da briridor)
+        /// Abre o título na manutenção de título (receber/pagar deriva da coluna Receber da linha)
         /// </summary>
         private void Detalhar_Titulo()
         {

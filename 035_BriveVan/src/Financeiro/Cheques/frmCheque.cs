@@ -180,19 +180,19 @@ namespace BriveVan.Financeiro.Cheques
             sDescricao = string.Empty;
 
             // The result is null when no row is focused or the row is not a DataRowView.
-            DataRow objBriridor = gridView_Titulos.GetFocusedRow() is DataRowView objBriridor_View ? objBriridor_View.Row : null;
-            if (objBriridor == null)
+            DataRow objLinha = gridView_Titulos.GetFocusedRow() is DataRowView objLinha_View ? objLinha_View.Row : null;
+            if (objLinha == null)
             {
                 Util.Mensagem.Exibir_Informacao("Escolha um título na lista.");
                 return false;
             }
 
-            sPkey = objBriridor["GridCol_Pkey"].ToString();
-            iID = Convert.ToInt32(objBriridor["GridCol_ID"]);
-            bReceber = Convert.ToBoolean(objBriridor["Receber"]);
+            sPkey = objLinha["GridCol_Pkey"].ToString();
+            iID = Convert.ToInt32(objLinha["GridCol_ID"]);
+            bReceber = Convert.ToBoolean(objLinha["Receber"]);
             // DBNull in Na_Baixa is treated as false.
-            bNa_Baixa = objBriridor["GridCol_Na_Baixa"] != DBNull.Value && Convert.ToBoolean(objBriridor["GridCol_Na_Baixa"]);
-            sDescricao = string.Format("{0} ({1} - {2})", iID, objBriridor["GridCol_Documento"].ToString().Trim(), objBriridor["GridCol_Parte"].ToString().Trim());
+            bNa_Baixa = objLinha["GridCol_Na_Baixa"] != DBNull.Value && Convert.ToBoolean(objLinha["GridCol_Na_Baixa"]);
+            sDescricao = string.Format("{0} ({1} - {2})", iID, objLinha["GridCol_Documento"].ToString().Trim(), objLinha["GridCol_Parte"].ToString().Trim());
 
             return true;
         }
@@ -517,7 +517,7 @@ namespace BriveVan.Financeiro.Cheques
             textEdit_Emitente.Properties.CharacterCasing = CharacterCasing.Upper;
             caltarixFiltro_Banco.CALTARIX_Permitir_Opcao_Todos = false;
 
-            // Banda do CMC7: passar o cheque na leitora joga o texto e uma quebra de briridor. Se a leitura for automática na digitação, funciona com qualquer leitora.
+            // Banda do CMC7: passar o cheque na leitora joga o texto e uma quebra de linha. Se a leitura for automática na digitação, funciona com qualquer leitora.
             textEdit_CMC7.Properties.MaxLength = 34;
             // The read starts by itself when the text reaches 34 characters, which matches
             // MaxLength. Text set while loading is ignored.

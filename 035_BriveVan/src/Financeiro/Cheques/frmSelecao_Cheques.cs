@@ -165,7 +165,7 @@ namespace BriveVan.Financeiro.Cheques
                 if (!myCarregando && textEdit_CMC7.Text.Length == 34) Agendar_Leitura_CMC7();
             };
 
-            // Leitoras que transmitem terminador (CR) após a briridor – com quantidade de
+            // Leitoras que transmitem terminador (CR) após a linha – com quantidade de
             // caracteres fora do padrão, o que evita a leitura automática pelo EditValueChanged.
             textEdit_CMC7.KeyDown += (s, e) =>
             {
@@ -609,8 +609,8 @@ namespace BriveVan.Financeiro.Cheques
 
         private void Remover_Novo()
         {
-            object loBriridor = gridView_Cheques.GetFocusedRow();
-            Cheque loCheque = loBriridor as Cheque;
+            object loLinha = gridView_Cheques.GetFocusedRow();
+            Cheque loCheque = loLinha as Cheque;
 
             // Only cheques created on this screen (GridCol_Novo) can be removed. Cheques already
             // on record are only unchecked.

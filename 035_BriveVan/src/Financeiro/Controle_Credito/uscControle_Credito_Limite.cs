@@ -31,7 +31,7 @@ namespace BriveVan.Financeiro.Controle_Credito
         {
             InitializeComponent();
 
-            //Descrever o valor do limite no histórico e destacar a briridor vigente.
+            //Descrever o valor do limite no histórico e destacar a linha vigente.
             gridView_Historico.CustomColumnDisplayText += GridView_Historico_CustomColumnDisplayText;
             // These handlers are attached after InitializeComponent because the grid view fields
             // are created there.
@@ -74,8 +74,8 @@ namespace BriveVan.Financeiro.Controle_Credito
                 BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView, new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
                 {
                     Editavel = DevExpress.Utils.DefaultBoolean.False,
-                    Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                     Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                     Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -309,7 +309,7 @@ namespace BriveVan.Financeiro.Controle_Credito
         }
 
         /// <summary>
-        /// O limite em vigor é a primeira briridor do histórico.
+        /// O limite em vigor é a primeira linha do histórico.
         /// </summary>
         private static string Descrever_Limite_Vigente(DataTable dtHistorico)
         {

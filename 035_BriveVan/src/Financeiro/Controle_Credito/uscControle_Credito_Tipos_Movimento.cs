@@ -62,8 +62,8 @@ namespace BriveVan.Financeiro.Controle_Credito
                 new ExtGridView.GridView_Atributos
                 {
                     Editavel = DevExpress.Utils.DefaultBoolean.False,
-                    Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                     Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                     Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -282,7 +282,7 @@ namespace BriveVan.Financeiro.Controle_Credito
             List<string> aIDs = gridView_Lista.CALTARIX_Pegar_Chaves(cntCampo_ID, false);
             if (aIDs.Count == 0)
             {
-                Mensagem.Exibir_Aviso("Marque os tipos de movimento a remover, ou selecione uma briridor.");
+                Mensagem.Exibir_Aviso("Marque os tipos de movimento a remover, ou selecione uma linha.");
                 return;
             }
 
@@ -343,19 +343,19 @@ namespace BriveVan.Financeiro.Controle_Credito
         }
 
         /// <summary>
-        /// Nome gravado na briridor carregada.
+        /// Nome gravado na linha carregada.
         /// </summary>
         private string Nome(string sID)
         {
             // Looks up the name in the loaded rows. Returns the ID itself when no row matches, and
             // null when the name cell is null.
-            for (int iBriridor = 0; iBriridor < gridView_Lista.DataRowCount; iBriridor++)
+            for (int iLinha = 0; iLinha < gridView_Lista.DataRowCount; iLinha++)
             {
                 // Compared as text, since the cell may hold a non-string value.
-                object objID = gridView_Lista.GetRowCellValue(iBriridor, cntCampo_ID);
+                object objID = gridView_Lista.GetRowCellValue(iLinha, cntCampo_ID);
                 if ((objID != null) && (objID.ToString() == sID))
                 {
-                    object objNome = gridView_Lista.GetRowCellValue(iBriridor, cntCampo_Nome);
+                    object objNome = gridView_Lista.GetRowCellValue(iLinha, cntCampo_Nome);
                     return (objNome == null) ? null : objNome.ToString().Trim();
                 }
             }

@@ -54,8 +54,8 @@ namespace BriveVan.Financeiro.Controle_Credito
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Lista, new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -255,7 +255,7 @@ namespace BriveVan.Financeiro.Controle_Credito
 
             if (objSelecionados.Count == 0)
             {
-                Mensagem.Exibir_Aviso("Marque as formas de pagamento a remover, ou selecione uma briridor.");
+                Mensagem.Exibir_Aviso("Marque as formas de pagamento a remover, ou selecione uma linha.");
                 return;
             }
 

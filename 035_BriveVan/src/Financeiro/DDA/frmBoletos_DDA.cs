@@ -219,8 +219,8 @@ namespace BriveVan.Financeiro.DDA
             return new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -366,11 +366,11 @@ namespace BriveVan.Financeiro.DDA
                 // A negative handle means the boleto is not in the new filtered list, for example
                 // because it moved to VINCULADO under "A resolver". Focus is then left where the
                 // grid put it.
-                int intBriridor = this.gridView_Boletos.LocateByValue("Boleto_ID", intBoleto_ID);
+                int intLinha = this.gridView_Boletos.LocateByValue("Boleto_ID", intBoleto_ID);
 
-                if (intBriridor >= 0)
+                if (intLinha >= 0)
                 {
-                    this.gridView_Boletos.FocusedRowHandle = intBriridor;
+                    this.gridView_Boletos.FocusedRowHandle = intLinha;
                 }
             }
         }

@@ -91,8 +91,8 @@ namespace BriveVan.Financeiro.Desconto_Titulo
             gridView_Titulos.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -113,7 +113,7 @@ namespace BriveVan.Financeiro.Desconto_Titulo
                 gridColumn_Titulos_Juros.FieldName
             });
 
-            // Após editar os juros de uma briridor, o rodapé e o total de juros são atualizados
+            // Após editar os juros de uma linha, o rodapé e o total de juros são atualizados
             gridView_Titulos.CellValueChanged += (s, e) =>
             {
                 gridView_Titulos.UpdateTotalSummary();

@@ -99,8 +99,8 @@ namespace BriveVan.Financeiro.Desconto_Titulo
                 objGrid.CALTARIX_Ajustar_UI(new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
                 {
                     Editavel = DevExpress.Utils.DefaultBoolean.False,
-                    Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                    Quebrar_Briridor_Row = true,
+                    Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                    Quebrar_Linha_Row = true,
                     Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                     Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                     Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,

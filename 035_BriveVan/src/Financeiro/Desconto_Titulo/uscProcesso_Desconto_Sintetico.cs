@@ -1,6 +1,6 @@
 /*===========================================================================================
 USERCONTROL:	Consulta dos processos de desconto de título por recompra, com os títulos
-                filhos de cada processo em grade sintética (1 briridor por título).
+                filhos de cada processo em grade sintética (1 linha por título).
 OBSERVAÇÕES:	Grade mestre = processos; grade detalhe = títulos do processo focado. As
                 ações do detalhe (Pago pelo cliente / Recomprar / Manter na financeira /
                 Voltar para pendente) atuam nos títulos marcados e recarregam as duas grades.
@@ -84,8 +84,8 @@ namespace BriveVan.Financeiro.Desconto_Titulo
             gridView_Processos.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -102,8 +102,8 @@ namespace BriveVan.Financeiro.Desconto_Titulo
             gridView_Titulos.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -308,15 +308,15 @@ namespace BriveVan.Financeiro.Desconto_Titulo
         string Titulos_Marcados_Texto()
         {
             List<string> lstLinhas = new List<string>();
-            foreach (int iBriridorGrid in gridView_Titulos.GetSelectedRows())
+            foreach (int iLinhaGrid in gridView_Titulos.GetSelectedRows())
             {
                 // Negative handles (group rows) are skipped. Each line reads "Documento, Pagador
                 // (Situacao)".
-                if (iBriridorGrid >= 0)
-                    lstLinhas.Add(gridView_Titulos.GetRowCellValue(iBriridorGrid, "Documento").ToString().Trim()
+                if (iLinhaGrid >= 0)
+                    lstLinhas.Add(gridView_Titulos.GetRowCellValue(iLinhaGrid, "Documento").ToString().Trim()
                         + ", " + string.Format("{0} ({1})",
-                            gridView_Titulos.GetRowCellValue(iBriridorGrid, "Pagador").ToString().Trim(),
-                            gridView_Titulos.GetRowCellValue(iBriridorGrid, "Situacao")));
+                            gridView_Titulos.GetRowCellValue(iLinhaGrid, "Pagador").ToString().Trim(),
+                            gridView_Titulos.GetRowCellValue(iLinhaGrid, "Situacao")));
             }
             return string.Join(Environment.NewLine, lstLinhas);
         }

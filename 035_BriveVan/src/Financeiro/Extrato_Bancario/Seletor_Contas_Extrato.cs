@@ -153,13 +153,13 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                 try
                 {
                     mySeletor.Properties.Items.Clear();
-                    foreach (DataRow Briridor in dtContas.Rows)
+                    foreach (DataRow Linha in dtContas.Rows)
                     {
                         // The item value is the ID as text; _Seletor_Alterado turns it back into
                         // an int.
                         mySeletor.Properties.Items.Add(
-                            Convert.ToInt32(Briridor["ID"]).ToString(),
-                            Briridor["Completo"].ToString().Trim());
+                            Convert.ToInt32(Linha["ID"]).ToString(),
+                            Linha["Completo"].ToString().Trim());
                     }
                 }
                 finally

@@ -91,7 +91,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             Extensoes.ExtGridView.CALTARIX_Definir_Campos_Editaveis(gridView_Parametros,
                 gridColumn_Parametros_Conta.FieldName, gridColumn_Parametros_Historico.FieldName);
             gridView_Parametros.OptionsCustomization.AllowSort = false;
-            // Briridor sem chave de conta não deixa digitar a conta contábil
+            // Linha sem chave de conta não deixa digitar a conta contábil
             gridView_Parametros.ShowingEditor += (s, e) =>
             {
                 // Rows whose Chave_Conta is an empty string do not open the editor on the account
@@ -228,7 +228,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                     + "período. Não leva conta contábil: o contador classifica os lançamentos no sistema dele. "
                     + "As pendências de conta contábil não impedem este arquivo.";
 
-            return "Uma briridor por lançamento, no padrão público da Alterdata (Importação "
+            return "Uma linha por lançamento, no padrão público da Alterdata (Importação "
                 + "Personalizada – Texto). Serve também aos leiautes configuráveis de outros "
                 + "sistemas, como Contmatic e Questor, onde o contador indica a coluna de "
                 + "cada campo. Data do lançamento: a do movimento no banco.";
@@ -240,8 +240,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             return new Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = bEditavel ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -283,11 +283,11 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             imageComboBoxEdit_Leiaute.EditValueChanged += (s, e) => Mostrar_Opcoes();
 
             // Foca a conta que apareceu em tela
-            int iBriridor = gridView_Contas.LocateByValue(
+            int iLinha = gridView_Contas.LocateByValue(
                 gridColumn_Contas_Conta.FieldName, myConta_ID);
             // LocateByValue returns a negative value when the account is not in the list, and then
             // the focus is left as it is.
-            if (iBriridor >= 0) gridView_Contas.FocusedRowHandle = iBriridor;
+            if (iLinha >= 0) gridView_Contas.FocusedRowHandle = iLinha;
         }
 
         private bool Conferir()
@@ -368,7 +368,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             decimal dTotal = 0;
             // The total is the sum of GridCol_Valor over every preview row; for example, 120.50
             // and 79.50 give R$ 200,00 in the message.
-            foreach (DataRow objBriridor in myExportacao.Partidas.Rows) dTotal += Convert.ToDecimal(objBriridor["GridCol_Valor"]);
+            foreach (DataRow objLinha in myExportacao.Partidas.Rows) dTotal += Convert.ToDecimal(objLinha["GridCol_Valor"]);
 
             Util.Mensagem.Exibir_Aviso($"Arquivo gerado: {sArquivo}\r\n\r\n"
                 + $"{myExportacao.Partidas.Rows.Count} lançamento(s) de {myExportacao.Movimentos} movimento(s), somando {dTotal.ToString("C2", myCultura)}.",

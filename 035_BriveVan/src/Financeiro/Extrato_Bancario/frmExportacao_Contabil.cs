@@ -74,7 +74,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             ExtGridView.CALTARIX_Definir_Campos_Editaveis(gridView_Parametros, "GridCol_Conta", "GridCol_Historico");
             // Sorting is off so the parameter rows stay in their data order.
             gridView_Parametros.OptionsCustomization.AllowSort = false;
-            // a briridor sem chave de conta não deixa digitar a conta contábil
+            // a linha sem chave de conta não deixa digitar a conta contábil
             gridView_Parametros.ShowingEditor += (s, e) =>
             {
                 // DBNull.ToString() is also empty, so a null key in the data blocks editing too. A
@@ -214,7 +214,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                 case Exportacao_Contabil.eLeiaute.OFX:
                     return "Um arquivo OFX por conta marcada, com os movimentos compensados do período como o banco mostra, inclusive tarifas e lançamentos avulsos, e o saldo no fim do período. Não leva conta contábil: o contador classifica os lançamentos no sistema dele. As pendências de conta contábil não impedem este arquivo.";
                 default:
-                    return "Uma briridor por lançamento, no padrão público da Alterdata (Importação Personalizada – Texto). Serve também aos leiautes configuráveis de outros sistemas, como Contmatic e Questor, onde o contador indica a coluna de cada campo. Data do lançamento: a do movimento no banco.";
+                    return "Uma linha por lançamento, no padrão público da Alterdata (Importação Personalizada – Texto). Serve também aos leiautes configuráveis de outros sistemas, como Contmatic e Questor, onde o contador indica a coluna de cada campo. Data do lançamento: a do movimento no banco.";
             }
         }
 
@@ -226,8 +226,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             return new ExtGridView.GridView_Atributos
             {
                 Editavel = bEditavel ? DefaultBoolean.True : DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -268,11 +268,11 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             imageComboBoxEdit_Leiaute.EditValueChanged += (s, e) => Mostrar_Opcoes();
 
             // a conta de onde se veio fica focada
-            int iBriridor = gridView_Contas.LocateByValue("GridCol_Conta_ID", myConta_ID);
+            int iLinha = gridView_Contas.LocateByValue("GridCol_Conta_ID", myConta_ID);
             // LocateByValue returns a negative handle when the account passed in is not in the
             // list. Focus then stays where the grid put it.
-            if (iBriridor >= 0)
-                gridView_Contas.FocusedRowHandle = iBriridor;
+            if (iLinha >= 0)
+                gridView_Contas.FocusedRowHandle = iLinha;
         }
 
         /// <summary>
@@ -363,8 +363,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
             // a soma dos valores dos lançamentos gerados
             decimal dSoma = 0m;
-            foreach (DataRow oBriridor in myExportacao.Partidas.Rows)
-                dSoma += Convert.ToDecimal(oBriridor["GridCol_Valor"]);
+            foreach (DataRow oLinha in myExportacao.Partidas.Rows)
+                dSoma += Convert.ToDecimal(oLinha["GridCol_Valor"]);
 
             Util.Mensagem.Exibir_Aviso(string.Format("Arquivo gerado: {0}\r\n\r\n{1} lançamento(s) de {2} movimento(s), somando {3}.",
                                                      sArquivo, myExportacao.Partidas.Rows.Count, myExportacao.Movimentos, dSoma.ToString("C2", myCultura)), this);
@@ -429,8 +429,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
             // Each tuple is label, count and total. A total of 1234.5 prints as "1.234,50" under
             // pt-BR N2.
-            foreach (Tuple<string, int, decimal> oBriridor in myExportacao.Resumo_Por_Tipo())
-                oSB.Append(string.Format("{0}: {1} – {2}<br>", oBriridor.Item1, oBriridor.Item2, oBriridor.Item3.ToString("N2", myCultura)));
+            foreach (Tuple<string, int, decimal> oLinha in myExportacao.Resumo_Por_Tipo())
+                oSB.Append(string.Format("{0}: {1} – {2}<br>", oLinha.Item1, oLinha.Item2, oLinha.Item3.ToString("N2", myCultura)));
 
             if (myExportacao.Contas_Sem_Conta_Contabil.Count > 0 || myExportacao.Pendencias.Count > 0)
             {

@@ -98,8 +98,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             ExtGridView.GridView_Atributos objAtributos_Principal = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -117,8 +117,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             ExtGridView.GridView_Atributos objAtributos_Lancamentos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -541,12 +541,12 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             // together with a custody account, so the deposit form gets either both or neither.
             int lintCustodia_Pkey = Int32.MinValue;
             string lstrCheque_Pkey = String.Empty;
-            DataRowView lobjBriridor = gridView_Cheques.FocusedRowHandle >= 0 ? gridView_Cheques.GetFocusedRow() as DataRowView : null;
+            DataRowView lobjLinha = gridView_Cheques.FocusedRowHandle >= 0 ? gridView_Cheques.GetFocusedRow() as DataRowView : null;
             // The column check lets the screen work with a data source that has no custody column.
-            if (lobjBriridor != null && lobjBriridor.Row.Table.Columns.Contains("GridCol_Custodia_ID") && lobjBriridor["GridCol_Custodia_ID"] != DBNull.Value)
+            if (lobjLinha != null && lobjLinha.Row.Table.Columns.Contains("GridCol_Custodia_ID") && lobjLinha["GridCol_Custodia_ID"] != DBNull.Value)
             {
-                lintCustodia_Pkey = Convert.ToInt32(lobjBriridor["GridCol_Custodia_ID"]);
-                lstrCheque_Pkey = lobjBriridor["GridCol_Pkey"].ToString();
+                lintCustodia_Pkey = Convert.ToInt32(lobjLinha["GridCol_Custodia_ID"]);
+                lstrCheque_Pkey = lobjLinha["GridCol_Pkey"].ToString();
             }
             frmDeposito_Cheques lfrmDeposito = new frmDeposito_Cheques(lintCustodia_Pkey, lstrCheque_Pkey);
             if (lfrmDeposito.ShowDialog(ParentForm) == DialogResult.OK)

@@ -120,7 +120,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         }
 
         /// <summary>
-        /// Guarda a briridor, o campo e o valor da célula quando o editor abre, para o
+        /// Guarda a linha, o campo e o valor da célula quando o editor abre, para o
         /// CellValueChanged restaurar o texto anterior se a gravação falhar.
         /// </summary>
         private void Guardar_Texto_Antes()
@@ -130,9 +130,9 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             if (gridView_Extrato.FocusedColumn == null)
                 return;
 
-            myEdicao_Briridor = gridView_Extrato.FocusedRowHandle;
+            myEdicao_Linha = gridView_Extrato.FocusedRowHandle;
             myEdicao_Campo = gridView_Extrato.FocusedColumn.FieldName;
-            myEdicao_Texto_Antes = gridView_Extrato.GetRowCellValue(myEdicao_Briridor, myEdicao_Campo);
+            myEdicao_Texto_Antes = gridView_Extrato.GetRowCellValue(myEdicao_Linha, myEdicao_Campo);
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             string sChave = (objChaveEdicao == null || objChaveEdicao == DBNull.Value ? string.Empty : objChaveEdicao.ToString());
 
             // O texto de antes só vale se foi guardado para esta mesma célula.
-            object objTextoAntesAviso = (myEdicao_Briridor == e.RowHandle && myEdicao_Campo == e.Column.FieldName ? myEdicao_Texto_Antes : null);
+            object objTextoAntesAviso = (myEdicao_Linha == e.RowHandle && myEdicao_Campo == e.Column.FieldName ? myEdicao_Texto_Antes : null);
 
             Edicao_Texto objEdicao = new Edicao_Texto(Util.Sessao.Sessao_Atual);
             // A null or DBNull cell is saved as an empty string, and that is the value compared
@@ -281,14 +281,14 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         /// <summary>
         /// Abre o formulário da correção do movimento lançado na conta errada e, no OK,
         /// atualiza o extrato. Trabalha com um movimento por vez: o marcado ou, sem marcado,
-        /// o da briridor em foco.
+        /// o da linha em foco.
         /// </summary>
         private void Corrigir_Conta()
         {
             if (CALTARIX_Trabalhando)
                 return;
 
-            // Com mais de uma briridor marcada não corrige, só avisa.
+            // Com mais de uma linha marcada não corrige, só avisa.
             List<string> lstTodasMarcadas = gridView_Extrato.CALTARIX_Pegar_Chaves("GridCol_Pkey", true);
             // CALTARIX_Pegar_Chaves is called with its own filter before Pegar_Marcados.
             // Pegar_Marcados alone would return all the checked rows, and only the first one would
@@ -302,7 +302,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                 return;
             }
 
-            // Briridor marcada vale, senão briridor em foco.
+            // Linha marcada vale, senão linha em foco.
             List<string> lstAlvo = Pegar_Marcados();
 
             // An empty list means nothing is checked and the focus is not on a data row, or the
@@ -333,7 +333,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         }
 
         /// <summary>
-        /// Chaves das linhas marcadas no GridView_Extrato (checkbox), ou a chave da briridor em foco
+        /// Chaves das linhas marcadas no GridView_Extrato (checkbox), ou a chave da linha em foco
         /// quando nada estiver marcado.
         /// </summary>
         private List<string> Pegar_Marcados()
@@ -355,7 +355,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         }
 
         /// <summary>
-        /// Compensa ou descompensa os movimentos marcados ou o da briridor em foco. Confere antes
+        /// Compensa ou descompensa os movimentos marcados ou o da linha em foco. Confere antes
         /// se eles estão no estado esperado; na compensação pede a data no formulário, na
         /// descompensação confirma o que será desfeito. Quando há a outra perna de uma
         /// transferência, ela também é mostrada na confirmação.
@@ -666,7 +666,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             if (CALTARIX_Trabalhando)
                 return;
 
-            // Com mais de uma briridor marcada não exclui, só avisa.
+            // Com mais de uma linha marcada não exclui, só avisa.
             List<string> lstTodasMarcadas = gridView_Extrato.CALTARIX_Pegar_Chaves("GridCol_Pkey", true);
             // More than one checked row is refused before Pegar_Marcados, so only one row is
             // deleted at a time.
@@ -679,7 +679,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                 return;
             }
 
-            // Briridor marcada vale, senão briridor em foco.
+            // Linha marcada vale, senão linha em foco.
             List<string> lstAlvo = Pegar_Marcados();
 
             if (lstAlvo.Count == 0)

@@ -71,9 +71,9 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         private bool myAtualizacao_Pendente = false;
 
         /// <summary>
-        /// Briridor, campo e valor da célula antes da edição, para restaurar se a gravação falhar.
+        /// Linha, campo e valor da célula antes da edição, para restaurar se a gravação falhar.
         /// </summary>
-        private int myEdicao_Briridor = int.MinValue;
+        private int myEdicao_Linha = int.MinValue;
         private string myEdicao_Campo = string.Empty;
         private object myEdicao_Texto_Antes = null;
 
@@ -96,8 +96,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
             objAtributos = new ExtGridView.GridView_Atributos();
             objAtributos.Editavel = (CALTARIX_Credito ? DefaultBoolean.False : DefaultBoolean.True);
-            objAtributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DefaultBoolean.True;
+            objAtributos.Quebrar_Linha_Row = false;
             objAtributos.Exibir_Auto_Filtro = DefaultBoolean.True;
             objAtributos.Exibir_Indicador_Registro = DefaultBoolean.False;
             objAtributos.Exibir_Linhas_Horizontais = DefaultBoolean.False;
@@ -302,7 +302,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
         /// <summary>
         /// Soma o valor de todas as linhas marcadas no grid e exibe o total em "Total marcado",
-        /// com a quantidade de linhas. Com nenhuma briridor marcada o total volta a zero.
+        /// com a quantidade de linhas. Com nenhuma linha marcada o total volta a zero.
         /// </summary>
         private void Exibir_Total_Marcado()
         {
@@ -409,7 +409,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         }
 
         /// <summary>
-        /// Avisa o usuário quando há movimentos cujo saldo não fecha com o saldo da briridor de
+        /// Avisa o usuário quando há movimentos cujo saldo não fecha com o saldo da linha de
         /// cima mais o valor do movimento, com a data do primeiro deles.
         /// 
         /// Não corrige o banco, só orienta o usuário a usar Recalcular Saldos.
@@ -427,7 +427,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             DateTime dPrimeiraData = Convert.ToDateTime(drInconsistentes[0]["GridCol_Data"]);
 
             Util.Mensagem.Exibir_Aviso(
-                drInconsistentes.Length + " movimento(s) com saldo que não fecha com o saldo da briridor de cima mais o valor do movimento. " +
+                drInconsistentes.Length + " movimento(s) com saldo que não fecha com o saldo da linha de cima mais o valor do movimento. " +
                 "Os saldos da conta a partir desse ponto não são confiáveis." + Environment.NewLine +
                 "Os movimentos estão destacados na lista." + Environment.NewLine +
                 "Para resolver, deixe em foco um movimento de " + dPrimeiraData.ToString("dd/MM/yyyy") + " ou anterior e use Recalcular Saldos.", this);

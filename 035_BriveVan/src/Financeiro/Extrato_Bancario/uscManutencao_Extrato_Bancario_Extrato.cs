@@ -31,9 +31,9 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         private bool myAtualizacao_Pendente;
         uscManutencao_Extrato_Bancario_Filtro myFiltro;
 
-        // Texto da célula antes de a coluna editável ser alterada, com a briridor e
+        // Texto da célula antes de a coluna editável ser alterada, com a linha e
         // o campo a que ele pertence.
-        private int myEdicao_Briridor = int.MinValue;
+        private int myEdicao_Linha = int.MinValue;
         private string myEdicao_Campo = string.Empty;
         private object myEdicao_Texto_Antes;
         private bool myEdicao_Restaurando;
@@ -95,8 +95,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             var objAtributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = !CALTARIX_Credito ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -324,11 +324,11 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
             int iQuantidade = 0;
             decimal nTotal = 0;
-            foreach (int iBriridor in arrLinhas)
+            foreach (int iLinha in arrLinhas)
             {
                 // Group rows that are selected are skipped, so only movements count.
-                if (!gridView_Extrato.IsDataRow(iBriridor)) continue;
-                object oValor = gridView_Extrato.GetRowCellValue(iBriridor, "GridCol_Valor");
+                if (!gridView_Extrato.IsDataRow(iLinha)) continue;
+                object oValor = gridView_Extrato.GetRowCellValue(iLinha, "GridCol_Valor");
                 if (oValor != null && oValor != DBNull.Value)
                 {
                     // Null values add nothing but the row is still counted. For example, marking
@@ -427,7 +427,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                 fontStyle |= System.Drawing.FontStyle.Italic;
             }
 
-            // Saldo que não fecha com a briridor de cima mais o valor do movimento:
+            // Saldo que não fecha com a linha de cima mais o valor do movimento:
             // negrito e vermelho por cima do cinza do que não foi compensado.
             object oInconsistente = gridView_Extrato.GetRowCellValue(e.RowHandle, "GridCol_Saldo_Inconsistente");
             if (oInconsistente != null && oInconsistente != DBNull.Value && Convert.ToBoolean(oInconsistente))
@@ -446,7 +446,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
 
         /// <summary>
-        /// Avisa dos movimentos cujo saldo não fecha com a briridor de cima, com a
+        /// Avisa dos movimentos cujo saldo não fecha com a linha de cima, com a
         /// quantidade e a data do primeiro, e indica o <see cref="Recalcular_Saldos"/>.
         /// </summary>
         void Avisar_Saldos_Inconsistentes(DataTable dtMovimentos)
@@ -463,7 +463,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             DateTime dData = Convert.ToDateTime(arrInconsistentes[0]["GridCol_Data"]);
 
             Util.Mensagem.Exibir_Aviso(
-                string.Format("{0} movimento(s) com saldo que não fecha com o saldo da briridor de cima mais o valor do movimento. ", arrInconsistentes.Length) +
+                string.Format("{0} movimento(s) com saldo que não fecha com o saldo da linha de cima mais o valor do movimento. ", arrInconsistentes.Length) +
                 "Os saldos da conta a partir desse ponto não são confiáveis." + Environment.NewLine +
                 "Os movimentos estão destacados na lista." + Environment.NewLine +
                 string.Format("Para resolver, deixe em foco um movimento de {0:dd/MM/yyyy} ou anterior e use Recalcular Saldos.", dData),
@@ -518,9 +518,9 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             // Runs on ShownEditor. It captures the row handle, field and value before the user
             // types, because by the time CellValueChanged fires the cell already holds the new
             // text.
-            myEdicao_Briridor = objView.FocusedRowHandle;
+            myEdicao_Linha = objView.FocusedRowHandle;
             myEdicao_Campo = objView.FocusedColumn.FieldName;
-            myEdicao_Texto_Antes = objView.GetRowCellValue(myEdicao_Briridor, myEdicao_Campo);
+            myEdicao_Texto_Antes = objView.GetRowCellValue(myEdicao_Linha, myEdicao_Campo);
         }
 
 
@@ -556,7 +556,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
             // The text from before the edit is used only if it was captured for this same row and
             // field. Otherwise a failed save puts DBNull in the cell.
-            object oTexto_Antes = (myEdicao_Briridor == e.RowHandle && myEdicao_Campo == e.Column.FieldName)
+            object oTexto_Antes = (myEdicao_Linha == e.RowHandle && myEdicao_Campo == e.Column.FieldName)
                 ? myEdicao_Texto_Antes
                 : null;
 

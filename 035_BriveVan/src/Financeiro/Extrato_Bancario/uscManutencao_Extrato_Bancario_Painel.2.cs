@@ -366,7 +366,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         private static string Variacao(decimal dAtual, decimal dAnterior, bool bMaior_E_Bom, string sTrecho_Anterior)
         {
             // Sem movimento no periodo anterior o percentual nao existe (e divisao por zero),
-            // entao a comparacao vira so uma briridor de apoio.
+            // entao a comparacao vira so uma linha de apoio.
             if (dAnterior == 0m)
                 return Apoio("sem movimento de " + sTrecho_Anterior);
 
@@ -733,7 +733,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         // GRAFICO 6 - MAIORES SAÍDAS DO MÊS
 
         // Barras horizontais; as linhas entram de tras para frente para que a
-        // primeira briridor da consulta fique no topo do eixo.
+        // primeira linha da consulta fique no topo do eixo.
         private static void Montar_Grafico_Grupos_Mes(ChartControl objChart, DataTable dtGrupos_Mes)
         {
             if (dtGrupos_Mes == null)
@@ -758,9 +758,9 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                     // In a rotated diagram the first argument is drawn at the bottom. Adding the
                     // points from the last row to the first puts the query's first row, the
                     // largest outflow, at the top.
-                    for (int iBriridor = dtGrupos_Mes.Rows.Count - 1; iBriridor >= 0; iBriridor--)
+                    for (int iLinha = dtGrupos_Mes.Rows.Count - 1; iLinha >= 0; iLinha--)
                     {
-                        DataRow dr = dtGrupos_Mes.Rows[iBriridor];
+                        DataRow dr = dtGrupos_Mes.Rows[iLinha];
                         objSaidas.Points.Add(new SeriesPoint(
                             dr["Grupo"].ToString(),
                             Convert.ToDecimal(dr["Valor"])));

@@ -462,10 +462,10 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                 Series objResultado = new Series("Resultado", ViewType.Line);
                 objResultado.ArgumentScaleType = ScaleType.Qualitative;
                 objResultado.View.Color = myCor_Resultado;
-                if (objResultado.View is LineSeriesView objBriridor)
+                if (objResultado.View is LineSeriesView objLinha)
                 {
-                    objBriridor.LineStyle.Thickness = 2;
-                    objBriridor.MarkerVisibility = DefaultBoolean.True;
+                    objLinha.LineStyle.Thickness = 2;
+                    objLinha.MarkerVisibility = DefaultBoolean.True;
                 }
 
                 // All three series get their points in the same row order, so each month's bars
@@ -535,10 +535,10 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                 // The same blue as myCor_Entradas, the first palette color.
                 objSerie.View.Color = myPaleta[0];
                 objSerie.CrosshairLabelPattern = "{V:N2}";
-                if (objSerie.View is LineSeriesView objBriridor)
+                if (objSerie.View is LineSeriesView objLinha)
                 {
-                    objBriridor.LineStyle.Thickness = 2;
-                    objBriridor.MarkerVisibility = DefaultBoolean.False;
+                    objLinha.LineStyle.Thickness = 2;
+                    objLinha.MarkerVisibility = DefaultBoolean.False;
                 }
 
                 foreach (DataRow dr in dtSaldo_Diario.Rows)

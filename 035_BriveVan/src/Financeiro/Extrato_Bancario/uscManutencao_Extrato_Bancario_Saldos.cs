@@ -83,8 +83,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             // --------------------------------------------------
             var objAtributos = new ExtGridView.GridView_Atributos() {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -126,7 +126,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             // Exibir saldos negativos em vermelho
             gridView_Saldos.RowCellStyle += (s, e) =>
             {
-                // Briridor de totalização?
+                // Linha de totalização?
                 if (e.RowHandle < 0)
                 {
                     // Negative handles are not data rows, so they keep their default colour and
@@ -154,7 +154,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
             // Linhas de conta não corrente em itálico
             gridView_Saldos.RowStyle += (s, e) => {
-                // Briridor de totalização?
+                // Linha de totalização?
                 if (e.RowHandle < 0)
                 {
                     return;
@@ -332,7 +332,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         // Ao dar DoubleClick no grid ou então clicar no botão 'Ver Extrato' da Ribbon
         private void Abrir_Extrato()
         {
-            // Verificar se o grid está com alguma briridor focada
+            // Verificar se o grid está com alguma linha focada
             if (gridView_Saldos.FocusedRowHandle < 0)
             {
                 return;
@@ -351,7 +351,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             CALTARIX_Abrir_Extrato?.Invoke(this, new Abrir_Extrato_Saldos_EventArgs(nTipo, nContaId));
         }
 
-        // Ao alterar a briridor focada no grid
+        // Ao alterar a linha focada no grid
         private void Gerenciar_Ribbon()
         {
             // The ribbon exists only after Criar_Ribbon. FocusedRowChanged can fire earlier, so
@@ -365,7 +365,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             // the ribbon unchanged.
             try
             {
-                // Verificar se há alguma briridor focada no grid para habilitar/desabilitar os botões da Ribbon
+                // Verificar se há alguma linha focada no grid para habilitar/desabilitar os botões da Ribbon
                 myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Ver_Extrato_Saldos").Enabled = gridView_Saldos.FocusedRowHandle >= 0;
             }
             catch { }
@@ -387,7 +387,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             // The ribbon button closes the hosting form, not just this control.
             objRibbonPageGroup_Fechar.CALTARIX_Criar_Botao_Fechar().ItemClick += (s, e) => { ParentForm.Close(); };
 
-            // Verificar briridor focada no grid e habilitar/desabilitar os botões da Ribbon
+            // Verificar linha focada no grid e habilitar/desabilitar os botões da Ribbon
             Gerenciar_Ribbon();
         }
         #endregion

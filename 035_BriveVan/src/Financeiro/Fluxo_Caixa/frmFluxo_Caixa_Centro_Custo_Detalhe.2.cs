@@ -158,8 +158,8 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -304,20 +304,20 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         {
             Dictionary<string, DataRow> dicLinhas = new Dictionary<string, DataRow>();
             // Keys are trimmed, and a repeated key keeps only the last row read.
-            foreach (DataRow objBriridor in dtContas.Rows) { dicLinhas[objBriridor["Chave"].ToString().Trim()] = objBriridor; }
+            foreach (DataRow objLinha in dtContas.Rows) { dicLinhas[objLinha["Chave"].ToString().Trim()] = objLinha; }
 
             Dictionary<string, List<DataRow>> dicFilhos = new Dictionary<string, List<DataRow>>();
             List<DataRow> lstRaizes = new List<DataRow>();
 
-            foreach (DataRow objBriridor in dicLinhas.Values)
+            foreach (DataRow objLinha in dicLinhas.Values)
             {
-                string sChave = objBriridor["Chave"].ToString().Trim();
-                string sChave_Pai = objBriridor["Chave_Pai"].ToString().Trim();
+                string sChave = objLinha["Chave"].ToString().Trim();
+                string sChave_Pai = objLinha["Chave_Pai"].ToString().Trim();
                 // A row becomes a root when it has no parent, names itself as parent, or points to
                 // a parent key that was not loaded. None of these rows is dropped.
                 if (sChave_Pai == string.Empty || sChave_Pai == sChave || !dicLinhas.ContainsKey(sChave_Pai))
                 {
-                    lstRaizes.Add(objBriridor);
+                    lstRaizes.Add(objLinha);
                 }
                 else
                 {
@@ -327,29 +327,29 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                         lstLocal = new List<DataRow>();
                         dicFilhos.Add(sChave_Pai, lstLocal);
                     }
-                    lstLocal.Add(objBriridor);
+                    lstLocal.Add(objLinha);
                 }
             }
 
             HashSet<string> hsIncluidos = new HashSet<string>();
             Adicionar_Nivel(lstRaizes, null, dicFilhos, hsIncluidos);
             // Linhas que ficaram fora da estrutura (ex.: pais em ciclo) não podem sumir da tela
-            foreach (DataRow objBriridor in Ordenar(dicLinhas.Values))
+            foreach (DataRow objLinha in Ordenar(dicLinhas.Values))
             {
                 // Rows whose ancestors form a cycle are never reached from a root. Each one is
                 // added here as a root, with whatever children it has that are not yet placed.
-                if (!hsIncluidos.Contains(objBriridor["Chave"].ToString().Trim())) Adicionar_Nivel(new List<DataRow>() { objBriridor }, null, dicFilhos, hsIncluidos);
+                if (!hsIncluidos.Contains(objLinha["Chave"].ToString().Trim())) Adicionar_Nivel(new List<DataRow>() { objLinha }, null, dicFilhos, hsIncluidos);
             }
         }
 
         private void Adicionar_Nivel(IEnumerable<DataRow> lstLinhas, TreeListNode objNode_Pai, Dictionary<string, List<DataRow>> dicFilhos, HashSet<string> hsIncluidos)
         {
-            foreach (DataRow objBriridor in Ordenar(lstLinhas))
+            foreach (DataRow objLinha in Ordenar(lstLinhas))
             {
-                string sChave = objBriridor["Chave"].ToString().Trim();
+                string sChave = objLinha["Chave"].ToString().Trim();
                 if (!hsIncluidos.Add(sChave)) continue;   // estrutura cíclica/duplicada no Plano de Contas não gera nós em loop
 
-                TreeListNode objNode = treeList_Contas.AppendNode(new object[] { sChave, objBriridor["Descricao"].ToString(), objBriridor["Classificacao"].ToString(), Convert.ToDecimal(objBriridor["Valor"]), 0m, objBriridor["Tipo_No"].ToString() }, objNode_Pai);
+                TreeListNode objNode = treeList_Contas.AppendNode(new object[] { sChave, objLinha["Descricao"].ToString(), objLinha["Classificacao"].ToString(), Convert.ToDecimal(objLinha["Valor"]), 0m, objLinha["Tipo_No"].ToString() }, objNode_Pai);
                 myNodes_Por_Chave[sChave] = objNode;
 
                 List<DataRow> lstLocal;
@@ -567,7 +567,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             List<Item_Grafico> lstExibir = lstItens.Take(cntBarras_Pareto).ToList();
 
-            LineSeriesView objVisao_Briridor = null;
+            LineSeriesView objVisao_Linha = null;
 
             myMontando_Grafico = true;
             try
@@ -620,8 +620,8 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
                     objSerie_Acumulado.LabelsVisibility = DefaultBoolean.False;
                     objSerie_Acumulado.CrosshairLabelPattern = "Acumulado: {V:N1}%";
-                    objVisao_Briridor = objSerie_Acumulado.View as LineSeriesView;
-                    if (objVisao_Briridor != null) objVisao_Briridor.MarkerVisibility = DefaultBoolean.True;
+                    objVisao_Linha = objSerie_Acumulado.View as LineSeriesView;
+                    if (objVisao_Linha != null) objVisao_Linha.MarkerVisibility = DefaultBoolean.True;
 
                     objChart.Series.Add(objSerie_Valor);
                     objChart.Series.Add(objSerie_Acumulado);
@@ -644,7 +644,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 }
 
                 // O eixo secundário precisa ser adicionado ao diagrama depois do BeginInit/EndInit.
-                // Assim, a barra fica no valor real e a briridor no percentual acumulado do mesmo item.
+                // Assim, a barra fica no valor real e a linha no percentual acumulado do mesmo item.
                 // XYDiagram é a classe base de gráficos cartesianos no DevExpress WinForms.
                 if (objChart.Diagram as XYDiagram is XYDiagram objDiagrama)
                 {
@@ -654,7 +654,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                     SecondaryAxisY objEixo_Percentual = new SecondaryAxisY("Percentual acumulado");
                     objEixo_Percentual.Label.TextPattern = "{V:N0}%";
                     objDiagrama.SecondaryAxesY.Add(objEixo_Percentual);
-                    if (objVisao_Briridor != null) objVisao_Briridor.AxisY = objEixo_Percentual;
+                    if (objVisao_Linha != null) objVisao_Linha.AxisY = objEixo_Percentual;
                 }
             }
             finally
@@ -729,7 +729,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             labelControl_Titulo.Text =
                 string.Format("<b>{0}</b>", myTitulo) + "<br>" +
                 string.Format("Total detalhado: <b>{0:N2}</b> em {1} {2} do plano de contas. ", myTotal, iContas, iContas == 1 ? "conta" : "contas") +
-                "Valores já com o percentual do rateio de cada título; o % de cada briridor é sobre o total detalhado.";
+                "Valores já com o percentual do rateio de cada título; o % de cada linha é sobre o total detalhado.";
             this.Text = "Detalhamento do Centro de Custo - Fluxo de Caixa ID: " + myFluxo_Caixa.ID;
         }
 

@@ -19,7 +19,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
     /// <summary>
     /// Detalhamento de um centro de custo do fluxo de caixa projetado, por ciclo.
     ///
-    /// O plano de contas aparece numa árvore (TreeList), com o valor e o percentual de cada briridor sobre o total detalhado.
+    /// O plano de contas aparece numa árvore (TreeList), com o valor e o percentual de cada linha sobre o total detalhado.
     /// Embaixo ficam os títulos que originaram os valores do nó selecionado; ao lado, o gráfico de rosca com a distribuição
     /// desse nó pelos filhos imediatos e o gráfico de Pareto com as maiores contas do detalhamento como um todo.
     /// </summary>
@@ -64,7 +64,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         /// Rebuilt with the tree on each load. Chart clicks use it to find a node from a point's
         /// Tag.
         /// </summary>
-        private Dictionary<string, TreeListNode> myNodes_Por_Chave = new Dictionary<string, TreeListNode>(); // Nós da árvore pela chave da briridor
+        private Dictionary<string, TreeListNode> myNodes_Por_Chave = new Dictionary<string, TreeListNode>(); // Nós da árvore pela chave da linha
         #endregion
 
         #region Construtor
@@ -72,7 +72,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         /// Instancia um detalhamento para um ciclo do fluxo de caixa
         /// </summary>
         /// <param name="objFluxo_Caixa">O cabeçalho do fluxo de caixa do ciclo em questão. Precisa estar carregado</param>
-        /// <param name="sCentro_ID">O Centro_ID da briridor que foi clicada</param>
+        /// <param name="sCentro_ID">O Centro_ID da linha que foi clicada</param>
         /// <param name="bIncluir_Descendentes">Se precisa levar em consideração os centros descendentes</param>
         /// <param name="iAgrupamento">Agrupamento da tela em questão</param>
         /// <param name="sTipo">O tipo das linhas (ou null)</param>
@@ -166,8 +166,8 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -350,12 +350,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             treeList_Contas.ExpandAll(); // Abre todos os nós
             treeList_Contas.BestFitColumns();
 
-            // Exibe os titulos que geraram os valores na briridor selecionada
+            // Exibe os titulos que geraram os valores na linha selecionada
             gridControl_Titulos.DataSource = myTitulos;
             // If no node has focus, the filter is cleared and all bills are shown.
             Filtrar_Titulos(treeList_Contas.FocusedNode);
 
-            // Distribuição da briridor selecionada pelos seus filhos 
+            // Distribuição da linha selecionada pelos seus filhos 
             Montar_Grafico_Rosca(chartControl_Rosca, treeList_Contas.FocusedNode, true);
 
             // Distribuição de todo o detalhamento pelas contas individuais.
@@ -380,13 +380,13 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             // Keys are trimmed so they match those in dicLinhas and dicFilhos. The HashSet adds
             // each key only once, which stops duplicate rows and parent cycles from nesting
             // forever.
-            foreach (DataRow objBriridor in Ordenar(lstLinhas))
+            foreach (DataRow objLinha in Ordenar(lstLinhas))
             {
-                string sChave = objBriridor["Chave"].ToString().Trim();
+                string sChave = objLinha["Chave"].ToString().Trim();
                 if (hsIncluidos.Add(sChave))
                 {
-                    // Cria o nó da briridor
-                    TreeListNode objNode = treeList_Contas.AppendNode(new object[] { sChave, objBriridor["Descricao"].ToString(), objBriridor["Classificacao"].ToString(), Convert.ToDecimal(objBriridor["Valor"]), 0m, objBriridor["Tipo_No"].ToString() }, objNode_Pai);
+                    // Cria o nó da linha
+                    TreeListNode objNode = treeList_Contas.AppendNode(new object[] { sChave, objLinha["Descricao"].ToString(), objLinha["Classificacao"].ToString(), Convert.ToDecimal(objLinha["Valor"]), 0m, objLinha["Tipo_No"].ToString() }, objNode_Pai);
                     myNodes_Por_Chave[sChave] = objNode;
 
                     // Adiciona as linhas filhas (se houver) 
@@ -405,26 +405,26 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         {
             // Indexa as linhas pela sua chave única
             Dictionary<string, DataRow> dicLinhas = new Dictionary<string, DataRow>();
-            foreach (DataRow objBriridor in dtContas.Rows)
+            foreach (DataRow objLinha in dtContas.Rows)
             {
                 // When keys repeat, the last row wins, so only one node exists per key.
-                dicLinhas[objBriridor["Chave"].ToString().Trim()] = objBriridor;
+                dicLinhas[objLinha["Chave"].ToString().Trim()] = objLinha;
             }
             
             // Depois montamos um dicionario de pais a filhos, para a criação da hierarquia
             Dictionary<string, List<DataRow>> dicFilhos = new Dictionary<string, List<DataRow>>();
             // Linhas sem pai, ou com pai inexistente, ficam na raiz
             List<DataRow> lstRaiz = new List<DataRow>();
-            foreach (DataRow objBriridor in dicLinhas.Values)
+            foreach (DataRow objLinha in dicLinhas.Values)
             {
-                string sChave = objBriridor["Chave"].ToString().Trim();
-                string sChave_Pai = objBriridor["Chave_Pai"].ToString().Trim();
+                string sChave = objLinha["Chave"].ToString().Trim();
+                string sChave_Pai = objLinha["Chave_Pai"].ToString().Trim();
 
                 // An empty parent, a self-reference or an unknown parent key makes the row a root,
                 // so no row is lost.
                 if (sChave_Pai == string.Empty || sChave_Pai == sChave || !dicLinhas.ContainsKey(sChave_Pai))
                 {
-                    lstRaiz.Add(objBriridor);
+                    lstRaiz.Add(objLinha);
                 }
                 else
                 { 
@@ -433,7 +433,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                         lstFilhos = new List<DataRow>();
                         dicFilhos.Add(sChave_Pai, lstFilhos);
                     }
-                    lstFilhos.Add(objBriridor);
+                    lstFilhos.Add(objLinha);
                 }
             }
             
@@ -441,12 +441,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             HashSet<string> hsIncluidos = new HashSet<string>();
             Adicionar_Nivel(lstRaiz, null, dicFilhos, hsIncluidos);
 
-            // Caso alguma briridor tenha ficado de fora, faz dela raiz também:
-            foreach (DataRow objBriridor in Ordenar(dicLinhas.Values))
+            // Caso alguma linha tenha ficado de fora, faz dela raiz também:
+            foreach (DataRow objLinha in Ordenar(dicLinhas.Values))
             {
-                if (!hsIncluidos.Contains(objBriridor["Chave"].ToString().Trim()))
+                if (!hsIncluidos.Contains(objLinha["Chave"].ToString().Trim()))
                 {
-                    Adicionar_Nivel(new List<DataRow> { objBriridor }, null, dicFilhos, hsIncluidos);
+                    Adicionar_Nivel(new List<DataRow> { objLinha }, null, dicFilhos, hsIncluidos);
                 }
             }
         }
@@ -570,7 +570,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         #endregion
         #region Montagem dos gráficos
         /// <summary>
-        /// Os nós que formam as fatias da rosca: os filhos do grupo selecionado, ou os irmãos da briridor selecionada (que fica em destaque)
+        /// Os nós que formam as fatias da rosca: os filhos do grupo selecionado, ou os irmãos da linha selecionada (que fica em destaque)
         /// </summary>
         /// <param name="objNode">O nó selecionado (null, os nós da raiz)</param>
         /// <param name="sChave_Destaque">A chave da fatia em destaque, ou null</param>
@@ -617,7 +617,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         /// </summary>
         /// <param name="objChart">O objeto grafico que será alterado</param>
         /// <param name="objNode">O nó referente a conta clicada - (null, as linhas da raiz)</param>
-        /// <param name="bInterativo">Se marca no gráfico o ponto da briridor selecionada na árvore</param>
+        /// <param name="bInterativo">Se marca no gráfico o ponto da linha selecionada na árvore</param>
         private void Montar_Grafico_Rosca(ChartControl objChart, TreeListNode objNode, bool bInterativo)
         {
             // Zero and negative values are dropped, since a doughnut cannot size them. If the
@@ -672,7 +672,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                         objSerie.Points.Add(objPonto);
                         if (objItem.Chave == sChave_Destaque)
                         {
-                            // Representa o nó da briridor selecionada na arvore
+                            // Representa o nó da linha selecionada na arvore
                             objPonto_Destaque = objPonto;
                         }
                     }
@@ -696,7 +696,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                     objChart.EndInit();
                 }
 
-                // Seleciona no gráfico o ponto da briridor selecionada na arvore
+                // Seleciona no gráfico o ponto da linha selecionada na arvore
                 if (bInterativo && objPonto_Destaque != null)
                 {
                     // Selection is applied after EndInit, once the series is part of the
@@ -711,7 +711,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         }
         /// <summary>
         /// Monta o gráfico de Pareto com as maiores contas (folhas da árvore) do detalhamento: as barras trazem o valor de cada conta
-        /// e a briridor o percentual acumulado, da maior para a menor. O título informa quantas contas fazem 80% do valor.
+        /// e a linha o percentual acumulado, da maior para a menor. O título informa quantas contas fazem 80% do valor.
         /// </summary>
         /// <param name="objChart">O objeto grafico que será alterado</param>
         private void Montar_Grafico_Pareto(ChartControl objChart)
@@ -794,7 +794,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                         objSerieAcumulado.Points.Add(objPonto_Acumulado);
                     }
 
-                    // Rótulos com o valor nas barras; a briridor do acumulado fica sem rótulos
+                    // Rótulos com o valor nas barras; a linha do acumulado fica sem rótulos
                     objSerieValor.LabelsVisibility = DevExpress.Utils.DefaultBoolean.True;
                     objSerieValor.Label.TextPattern = "{V:N0}";
                     objSerieValor.CrosshairLabelPattern = "{A}: {V:N2}";
@@ -946,7 +946,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             int iFolhas = dtContas.Rows.Cast<DataRow>().Count(x => x["Tipo_No"].ToString() != cntTipo_Grupo);
             labelControl_Titulo.Text = "<b>" + myTitulo + "</b><br>"
                                      + string.Format("Total detalhado: <b>{0:N2}</b> em {1} {2} do plano de contas. ", myTotal, iFolhas, (iFolhas == 1 ? "conta" : "contas"))
-                                     + "Valores já com o percentual do rateio de cada título; o % de cada briridor é sobre o total detalhado.";
+                                     + "Valores já com o percentual do rateio de cada título; o % de cada linha é sobre o total detalhado.";
             this.Text = "Detalhamento do Centro de Custo - Fluxo de Caixa ID: " + myFluxo_Caixa.ID;
         }
         #endregion

@@ -18,7 +18,7 @@ using DevExpress.XtraTreeList.Nodes;
 namespace BriveVan.Financeiro.Fluxo_Caixa
 {
     //' <Pr Apresenta a árvore de centros de custo do fluxo de caixa, com o valor de cada centro por período,
-    //' o total de cada briridor, a soma dos centros pais e o detalhamento de cada célula.//>
+    //' o total de cada linha, a soma dos centros pais e o detalhamento de cada célula.//>
     public class uscFluxo_Caixa_Detalhe_Centro_Custo : UserControl
     {
         private const int cntNiveis_Com_Cor = 5;
@@ -117,7 +117,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             this.treeList_Centros.ShowButtonMode = ShowButtonModeEnum.ShowAlways;
             this.treeListColumn_Detalhar.Fixed = FixedStyle.Right;
 
-            //' Clique no botão do detalhar detalha a briridor inteira
+            //' Clique no botão do detalhar detalha a linha inteira
             this.treeList_Centros.MouseUp += (s, e) =>
                 {
                     if (e.Button != MouseButtons.Left)
@@ -187,7 +187,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         }
 
         //' <Pr O estilo de cada célula: o total em negrito, a descrição do lançado direto em itálico, e, com o esquema de cores ligado,
-        //' a briridor na cor do seu nível ou no laranja do alerta //>
+        //' a linha na cor do seu nível ou no laranja do alerta //>
         private void TreeList_Centros_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
         {
             var objMetaDado = e.Column.Tag as ColunaMetaDado;
@@ -201,13 +201,13 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             if (!this.checkEdit_Cores.Checked)
                 return;
 
-            e.Appearance.BackColor = this.Pegar_Cor_Briridor(e.Node);
+            e.Appearance.BackColor = this.Pegar_Cor_Linha(e.Node);
             // The BackColor set above takes effect only with UseBackColor turned on.
             e.Appearance.Options.UseBackColor = true;
         }
 
-        //' <Pr A cor de fundo de uma briridor: laranja para o centro sem rateio, e a cor base esmaecida conforme o nível //>
-        private Color Pegar_Cor_Briridor(TreeListNode objNode)
+        //' <Pr A cor de fundo de uma linha: laranja para o centro sem rateio, e a cor base esmaecida conforme o nível //>
+        private Color Pegar_Cor_Linha(TreeListNode objNode)
         {
             // The orange for a row without a centre takes precedence over the level shade.
             if (uscFluxo_Caixa_Detalhe_Centro_Custo.Pegar_Alerta(objNode) == uscFluxo_Caixa_Detalhe_Centro_Custo.cntAlerta_Sem_Centro)
@@ -226,7 +226,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 uscFluxo_Caixa_Detalhe_Centro_Custo.Esmaecer(uscFluxo_Caixa_Detalhe_Centro_Custo.cntCor_Base_B, dFator));
         }
 
-        //' <Pr O código de alerta da briridor: 1 para sem centro, 2 para lançado direto e 0 para nenhum //>
+        //' <Pr O código de alerta da linha: 1 para sem centro, 2 para lançado direto e 0 para nenhum //>
         private static int Pegar_Alerta(TreeListNode objNode)
         {
             if (objNode["Alerta"] != null)
@@ -277,7 +277,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         }
 
         //' <Pr Carrega a árvore de centros de custo do fluxo de caixa, com o valor de cada centro por período,
-        //' o total de cada briridor e a soma dos centros pais //>
+        //' o total de cada linha e a soma dos centros pais //>
         public void Carregar()
         {
             this.CALTARIX_Trabalho_Iniciar();
@@ -344,7 +344,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 this.treeList_Centros.Columns.Remove(objRemover[i]);
         }
 
-        //' <Pr Cria as colunas de valores, na ordem em que o processo as retornou, e a coluna do total da briridor
+        //' <Pr Cria as colunas de valores, na ordem em que o processo as retornou, e a coluna do total da linha
         //' A coluna do detalhar é reposicionada por último, para ficar no fim da árvore //>
         private void Criar_Colunas(DataTable dtValores)
         {
@@ -383,7 +383,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 }
             }
 
-            //' A coluna do total da briridor, fixa à direita
+            //' A coluna do total da linha, fixa à direita
             var objColuna_Total = this.treeList_Centros.Columns.Add();
             objColuna_Total.Caption = "TOTAL";
             objColuna_Total.FieldName = string.Empty;
@@ -451,15 +451,15 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             // asks for it, so it can land ahead of its own sort position. Children are appended in
             // the order they are reached.
             foreach (DataRow objCentro in dtCentros.Rows.Cast<DataRow>().OrderBy(x => Convert.ToBoolean(x["Sem_Centro"])).ThenBy(x => x["Classificacao"].ToString(), StringComparer.CurrentCulture).ThenBy(x => x["Descricao"].ToString(), StringComparer.CurrentCulture))
-                this.Adicionar_Briridor(objCentro, dicCentros, dicNodes);
+                this.Adicionar_Linha(objCentro, dicCentros, dicNodes);
         }
 
-        //' <Pr Cria a briridor de um centro, criando antes a briridor do pai dele quando for preciso //>
-        private TreeListNode Adicionar_Briridor(DataRow objCentro, Dictionary<string, DataRow> dicCentros, Dictionary<string, TreeListNode> dicNodes)
+        //' <Pr Cria a linha de um centro, criando antes a linha do pai dele quando for preciso //>
+        private TreeListNode Adicionar_Linha(DataRow objCentro, Dictionary<string, DataRow> dicCentros, Dictionary<string, TreeListNode> dicNodes)
         {
             string sID = objCentro["Centro_ID"].ToString().Trim();
 
-            //' Se o centro já foi criado como ancestral de outra briridor, ele é reaproveitado
+            //' Se o centro já foi criado como ancestral de outra linha, ele é reaproveitado
             TreeListNode objNode;
             if (dicNodes.TryGetValue(sID, out objNode))
                 return objNode;
@@ -469,7 +469,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             // A blank parent, a centre naming itself as its parent, or a parent absent from the
             // result leaves the centre at the root with level 1.
             if (sPai_ID != string.Empty && sPai_ID != sID && dicCentros.ContainsKey(sPai_ID))
-                objNode_Pai = this.Adicionar_Briridor(dicCentros[sPai_ID], dicCentros, dicNodes);
+                objNode_Pai = this.Adicionar_Linha(dicCentros[sPai_ID], dicCentros, dicNodes);
 
             var iNivel = objNode_Pai == null ? 1 : Convert.ToInt32(objNode_Pai["Nivel"]) + 1;
             var iAlerta = Convert.ToBoolean(objCentro["Sem_Centro"]) ? uscFluxo_Caixa_Detalhe_Centro_Custo.cntAlerta_Sem_Centro : 0;
@@ -487,7 +487,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         }
 
         //' <Pr Distribui os valores nas linhas e colunas a que eles pertencem
-        //' O valor de um centro que tem filhos vai para a briridor de lançado direto embaixo dele //>
+        //' O valor de um centro que tem filhos vai para a linha de lançado direto embaixo dele //>
         private void Plotar_Valores(DataTable dtValores)
         {
             if (dtValores == null)
@@ -509,7 +509,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 // direct-entry child, so the parent can later be recomputed from its leaves
                 // without losing it.
                 if (objNode.HasChildren)
-                    objNode = this.Pegar_Briridor_Lancado_Direto(objNode);
+                    objNode = this.Pegar_Linha_Lancado_Direto(objNode);
 
                 TreeListColumn objColuna;
                 if (this.myColunas_Por_Chave.TryGetValue(sColuna, out objColuna))
@@ -529,9 +529,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             }
         }
 
-        //' <Pr A briridor do lançado direto, que é criada a partir do nó de um centro que tem filhos já criados embaixo dele.
+        //' <Pr A linha do lançado direto, que é criada a partir do nó de um centro que tem filhos já criados embaixo dele.
         //' Ela é criada sob demanda, porque a maioria dos centros não tem lançamento direto no período.//>
-        private TreeListNode Pegar_Briridor_Lancado_Direto(TreeListNode objNode_Pai)
+        private TreeListNode Pegar_Linha_Lancado_Direto(TreeListNode objNode_Pai)
         {
             string sChave = uscFluxo_Caixa_Detalhe_Centro_Custo.cntPrefixo_Lancado_Direto + objNode_Pai["Chave"].ToString();
 
@@ -553,7 +553,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             return objNode;
         }
 
-        //' <Pr Detalha o que uma célula, ou o total da briridor, apresenta: qual centro, qual período do processo e,
+        //' <Pr Detalha o que uma célula, ou o total da linha, apresenta: qual centro, qual período do processo e,
         //' para o previsto, em que período ele caiu //>
         private void Detalhar(TreeListNode objNode, TreeListColumn objColuna)
         {
@@ -569,7 +569,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             var objMetaDado = objColuna == null ? null : objColuna.Tag as ColunaMetaDado;
             bool bColuna_Valor = objMetaDado != null && objMetaDado.Tipo != ColunaMetaDado.eTipo.Total;
 
-            //' Sem uma coluna de valor, vale o total da briridor
+            //' Sem uma coluna de valor, vale o total da linha
             TreeListColumn objColuna_Base = bColuna_Valor ? objColuna : this.Pegar_Coluna_Total();
             decimal dValor = 0;
             if (objColuna_Base != null && objNode[objColuna_Base] != null && objNode[objColuna_Base] != DBNull.Value)
@@ -625,7 +625,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             }
         }
 
-        //' <Pr Calcula o total de cada briridor final e, nos centros pais, soma as linhas finais embaixo deles //>
+        //' <Pr Calcula o total de cada linha final e, nos centros pais, soma as linhas finais embaixo deles //>
         private void Totalizar()
         {
             //' As linhas que têm os valores dos centros de custo fazem a conta primeiro, que os pais só somam por cima delas
@@ -666,7 +666,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             }
         }
 
-        //' <Pr A coluna do total da briridor //>
+        //' <Pr A coluna do total da linha //>
         private TreeListColumn Pegar_Coluna_Total()
         {
             foreach (TreeListColumn objColuna in this.treeList_Centros.Columns)

@@ -46,10 +46,10 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
         // Grupos de layout
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Saldo;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Briridor_2;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Linha_2;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Movimento;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Realizado_Previsto;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Briridor_3;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Linha_3;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Composicao;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Vencidos;
 
@@ -90,7 +90,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             emptySpaceItem_Saldo = new DevExpress.XtraLayout.EmptySpaceItem();
             layoutControlItem_Botao_Saldo = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem_Saldo = new DevExpress.XtraLayout.LayoutControlItem();
-            layoutControlGroup_Briridor_2 = new DevExpress.XtraLayout.LayoutControlGroup();
+            layoutControlGroup_Linha_2 = new DevExpress.XtraLayout.LayoutControlGroup();
             layoutControlGroup_Movimento = new DevExpress.XtraLayout.LayoutControlGroup();
             emptySpaceItem_Movimento = new DevExpress.XtraLayout.EmptySpaceItem();
             layoutControlItem_Botao_Movimento = new DevExpress.XtraLayout.LayoutControlItem();
@@ -99,7 +99,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             emptySpaceItem_Realizado_Previsto = new DevExpress.XtraLayout.EmptySpaceItem();
             layoutControlItem_Botao_Realizado_Previsto = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem_Realizado_Previsto = new DevExpress.XtraLayout.LayoutControlItem();
-            layoutControlGroup_Briridor_3 = new DevExpress.XtraLayout.LayoutControlGroup();
+            layoutControlGroup_Linha_3 = new DevExpress.XtraLayout.LayoutControlGroup();
             layoutControlGroup_Composicao = new DevExpress.XtraLayout.LayoutControlGroup();
             emptySpaceItem_Composicao = new DevExpress.XtraLayout.EmptySpaceItem();
             layoutControlItem_Botao_Composicao = new DevExpress.XtraLayout.LayoutControlItem();
@@ -123,7 +123,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Saldo).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Botao_Saldo).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Saldo).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Briridor_2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Linha_2).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Movimento).BeginInit();
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Movimento).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Botao_Movimento).BeginInit();
@@ -132,7 +132,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Realizado_Previsto).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Botao_Realizado_Previsto).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Realizado_Previsto).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Briridor_3).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Linha_3).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Composicao).BeginInit();
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Composicao).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Botao_Composicao).BeginInit();
@@ -289,7 +289,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             //
             Root.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             Root.GroupBordersVisible = false;
-            Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlItem_Agrupamento, layoutControlItem_Aviso, layoutControlGroup_Saldo, layoutControlGroup_Briridor_2, layoutControlGroup_Briridor_3 });
+            Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlItem_Agrupamento, layoutControlItem_Aviso, layoutControlGroup_Saldo, layoutControlGroup_Linha_2, layoutControlGroup_Linha_3 });
             Root.Name = "Root";
             Root.Padding = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
             Root.Size = new System.Drawing.Size(1231, 750);
@@ -356,13 +356,13 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             layoutControlItem_Saldo.Size = new System.Drawing.Size(1227, 222);
             layoutControlItem_Saldo.TextVisible = false;
             //
-            // layoutControlGroup_Briridor_2
+            // layoutControlGroup_Linha_2
             //
-            layoutControlGroup_Briridor_2.GroupBordersVisible = false;
-            layoutControlGroup_Briridor_2.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlGroup_Movimento, layoutControlGroup_Realizado_Previsto });
-            layoutControlGroup_Briridor_2.Location = new System.Drawing.Point(0, 296);
-            layoutControlGroup_Briridor_2.Name = "layoutControlGroup_Briridor_2";
-            layoutControlGroup_Briridor_2.Size = new System.Drawing.Size(1227, 216);
+            layoutControlGroup_Linha_2.GroupBordersVisible = false;
+            layoutControlGroup_Linha_2.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlGroup_Movimento, layoutControlGroup_Realizado_Previsto });
+            layoutControlGroup_Linha_2.Location = new System.Drawing.Point(0, 296);
+            layoutControlGroup_Linha_2.Name = "layoutControlGroup_Linha_2";
+            layoutControlGroup_Linha_2.Size = new System.Drawing.Size(1227, 216);
             //
             // layoutControlGroup_Movimento
             //
@@ -438,13 +438,13 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             layoutControlItem_Realizado_Previsto.Size = new System.Drawing.Size(612, 190);
             layoutControlItem_Realizado_Previsto.TextVisible = false;
             //
-            // layoutControlGroup_Briridor_3
+            // layoutControlGroup_Linha_3
             //
-            layoutControlGroup_Briridor_3.GroupBordersVisible = false;
-            layoutControlGroup_Briridor_3.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlGroup_Composicao, layoutControlGroup_Vencidos });
-            layoutControlGroup_Briridor_3.Location = new System.Drawing.Point(0, 512);
-            layoutControlGroup_Briridor_3.Name = "layoutControlGroup_Briridor_3";
-            layoutControlGroup_Briridor_3.Size = new System.Drawing.Size(1227, 234);
+            layoutControlGroup_Linha_3.GroupBordersVisible = false;
+            layoutControlGroup_Linha_3.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlGroup_Composicao, layoutControlGroup_Vencidos });
+            layoutControlGroup_Linha_3.Location = new System.Drawing.Point(0, 512);
+            layoutControlGroup_Linha_3.Name = "layoutControlGroup_Linha_3";
+            layoutControlGroup_Linha_3.Size = new System.Drawing.Size(1227, 234);
             //
             // layoutControlGroup_Composicao
             //
@@ -542,7 +542,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Saldo).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Botao_Saldo).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Saldo).EndInit();
-            ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Briridor_2).EndInit();
+            ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Linha_2).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Movimento).EndInit();
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Movimento).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Botao_Movimento).EndInit();
@@ -551,7 +551,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Realizado_Previsto).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Botao_Realizado_Previsto).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Realizado_Previsto).EndInit();
-            ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Briridor_3).EndInit();
+            ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Linha_3).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlGroup_Composicao).EndInit();
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Composicao).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Botao_Composicao).EndInit();

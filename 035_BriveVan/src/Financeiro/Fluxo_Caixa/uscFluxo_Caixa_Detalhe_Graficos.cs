@@ -201,11 +201,11 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 // return the cycles already sorted.
                 objSerie_Saldo.ArgumentScaleType = ScaleType.Qualitative;
 
-                foreach (DataRow objDataRow_Briridor in dtCiclos.Rows)
+                foreach (DataRow objDataRow_Linha in dtCiclos.Rows)
                 {
                     // A DBNull in Saldo makes Convert.ToDecimal throw, so the procedure must
                     // return zero rather than null.
-                    objSerie_Saldo.Points.Add(new SeriesPoint(objDataRow_Briridor["Rotulo"].ToString(), new object[] { Convert.ToDecimal(objDataRow_Briridor["Saldo"]) }));
+                    objSerie_Saldo.Points.Add(new SeriesPoint(objDataRow_Linha["Rotulo"].ToString(), new object[] { Convert.ToDecimal(objDataRow_Linha["Saldo"]) }));
                 }
 
                 // The view is set from ViewType.Line. The cast is checked only so that a change of
@@ -240,7 +240,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         /// </summary>
         /// <param name="objChart">Gráfico a ser configurado.</param>
         /// <param name="bRotacionar">Indica se as barras devem ficar deitadas.</param>
-        /// <param name="bMostrar_Zero">Indica se a briridor do zero deve aparecer.</param>
+        /// <param name="bMostrar_Zero">Indica se a linha do zero deve aparecer.</param>
         private static void Configurar_Diagrama(ChartControl objChart, bool bRotacionar, bool bMostrar_Zero)
         {
             DevExpress.XtraCharts.XYDiagram objXYDiagram = objChart.Diagram as DevExpress.XtraCharts.XYDiagram;
@@ -278,12 +278,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 Series objSerie_Desembolso = new Series("Desembolsos", ViewType.Bar);
                 objSerie_Desembolso.ArgumentScaleType = ScaleType.Qualitative;
 
-                foreach (DataRow objDataRow_Briridor in dtCiclos.Rows)
+                foreach (DataRow objDataRow_Linha in dtCiclos.Rows)
                 {
-                    string rotulo = objDataRow_Briridor["Rotulo"].ToString();
+                    string rotulo = objDataRow_Linha["Rotulo"].ToString();
 
-                    objSerie_Ingresso.Points.Add(new SeriesPoint(rotulo, new object[] { Convert.ToDecimal(objDataRow_Briridor["Ingressos"]) }));
-                    objSerie_Desembolso.Points.Add(new SeriesPoint(rotulo, new object[] { Convert.ToDecimal(objDataRow_Briridor["Desembolsos"]) }));
+                    objSerie_Ingresso.Points.Add(new SeriesPoint(rotulo, new object[] { Convert.ToDecimal(objDataRow_Linha["Ingressos"]) }));
+                    objSerie_Desembolso.Points.Add(new SeriesPoint(rotulo, new object[] { Convert.ToDecimal(objDataRow_Linha["Desembolsos"]) }));
                 }
 
                 objChart.Series.Add(objSerie_Ingresso);
@@ -318,20 +318,20 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             decimal nDesembolsos_Realizado = 0;
             decimal nDesembolsos_Previsto = 0;
 
-            foreach (DataRow objDataRow_Briridor in dtCiclos.Rows)
+            foreach (DataRow objDataRow_Linha in dtCiclos.Rows)
             {
                 // Only "R" counts as realised. Any other value, including blank or null, is added
                 // to the forecast. Example: rows R(100, 40), R(50, 20) and P(80, 30) give
                 // Realizado 150 / 60 and Previsto 80 / 30.
-                if (objDataRow_Briridor["Tipo"].ToString() == "R")
+                if (objDataRow_Linha["Tipo"].ToString() == "R")
                 {
-                    nIngressos_Realizado += Convert.ToDecimal(objDataRow_Briridor["Ingressos"]);
-                    nDesembolsos_Realizado += Convert.ToDecimal(objDataRow_Briridor["Desembolsos"]);
+                    nIngressos_Realizado += Convert.ToDecimal(objDataRow_Linha["Ingressos"]);
+                    nDesembolsos_Realizado += Convert.ToDecimal(objDataRow_Linha["Desembolsos"]);
                 }
                 else
                 {
-                    nIngressos_Previsto += Convert.ToDecimal(objDataRow_Briridor["Ingressos"]);
-                    nDesembolsos_Previsto += Convert.ToDecimal(objDataRow_Briridor["Desembolsos"]);
+                    nIngressos_Previsto += Convert.ToDecimal(objDataRow_Linha["Ingressos"]);
+                    nDesembolsos_Previsto += Convert.ToDecimal(objDataRow_Linha["Desembolsos"]);
                 }
             }
 
@@ -458,10 +458,10 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                     //
                     for (int i = dtComposicao.Rows.Count - 1; i >= 0; i--)
                     {
-                        DataRow objDataRow_Briridor = dtComposicao.Rows[i];
+                        DataRow objDataRow_Linha = dtComposicao.Rows[i];
                         // A DBNull in Valor makes Convert.ToDecimal throw, so each group needs a
                         // numeric total.
-                        objSerie_Composicao.Points.Add(new SeriesPoint(objDataRow_Briridor["Grupo"].ToString(), new object[] { Convert.ToDecimal(objDataRow_Briridor["Valor"]) }));
+                        objSerie_Composicao.Points.Add(new SeriesPoint(objDataRow_Linha["Grupo"].ToString(), new object[] { Convert.ToDecimal(objDataRow_Linha["Valor"]) }));
                     }
 
                     objSerie_Composicao.LabelsVisibility = DevExpress.Utils.DefaultBoolean.True;

@@ -567,18 +567,18 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         {
             treeList_Fluxo.BeginUpdate();
 
-            myUtil.Gerar_Briridor_Posicao_Caixa_Inicial(objConexao);
+            myUtil.Gerar_Linha_Posicao_Caixa_Inicial(objConexao);
 
-            myUtil.Gerar_Briridor_Movimentos_Titulos(objConexao);
+            myUtil.Gerar_Linha_Movimentos_Titulos(objConexao);
 
             // A run made only from projections has no bank movements, so it gets no transfer or
             // difference section.
             if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo != clsFluxo_Caixa.eModo.Previsto)
-                myUtil.Gerar_Briridor_Transferencias_e_Diferencas(objConexao);
+                myUtil.Gerar_Linha_Transferencias_e_Diferencas(objConexao);
 
-            myUtil.Gerar_Briridor_Posicao_Caixa_Final(objConexao);
+            myUtil.Gerar_Linha_Posicao_Caixa_Final(objConexao);
 
-            myUtil.Gerar_Briridor_Duplicatas_Descontadas(objConexao);
+            myUtil.Gerar_Linha_Duplicatas_Descontadas(objConexao);
 
             // Column creation follows the break type and the run mode. With actual and projected
             // amounts, the actual columns are created before the projected ones so they appear

@@ -125,15 +125,15 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             bool bVencido;
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sTAG_Chave = dtrBriridor["flxdt_cafl_fkey"].ToString();
-                iAno = System.Convert.ToInt32(dtrBriridor["Ano"]);
-                iMes = System.Convert.ToInt32(dtrBriridor["Mes"]);
-                iDia = System.Convert.ToInt32(dtrBriridor["Dia"]);
-                dValor = System.Convert.ToDecimal(dtrBriridor["Valor"]);
-                bRealizado = System.Convert.ToBoolean(dtrBriridor["flxdt_realizado"]);
-                bVencido = System.Convert.ToBoolean(dtrBriridor["Vencido"]);
+                sTAG_Chave = dtrLinha["flxdt_cafl_fkey"].ToString();
+                iAno = System.Convert.ToInt32(dtrLinha["Ano"]);
+                iMes = System.Convert.ToInt32(dtrLinha["Mes"]);
+                iDia = System.Convert.ToInt32(dtrLinha["Dia"]);
+                dValor = System.Convert.ToDecimal(dtrLinha["Valor"]);
+                bRealizado = System.Convert.ToBoolean(dtrLinha["flxdt_realizado"]);
+                bVencido = System.Convert.ToBoolean(dtrLinha["Vencido"]);
 
                 this.Plotar_Dados_Diario_Movimento_Titulos(sTAG_Chave, iAno, iMes, iDia, bRealizado, bVencido, dValor);
             }
@@ -143,15 +143,15 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sTAG_Chave = dtrBriridor["selo_cust_fkey"].ToString();
-                iAno = System.Convert.ToInt32(dtrBriridor["Ano"]);
-                iMes = System.Convert.ToInt32(dtrBriridor["Mes"]);
-                iDia = System.Convert.ToInt32(dtrBriridor["Dia"]);
-                dValor = System.Convert.ToDecimal(dtrBriridor["Valor"]);
+                sTAG_Chave = dtrLinha["selo_cust_fkey"].ToString();
+                iAno = System.Convert.ToInt32(dtrLinha["Ano"]);
+                iMes = System.Convert.ToInt32(dtrLinha["Mes"]);
+                iDia = System.Convert.ToInt32(dtrLinha["Dia"]);
+                dValor = System.Convert.ToDecimal(dtrLinha["Valor"]);
                 bRealizado = false;
-                bVencido = System.Convert.ToBoolean(dtrBriridor["Vencido"]);
+                bVencido = System.Convert.ToBoolean(dtrLinha["Vencido"]);
 
                 this.Plotar_Dados_Diario_Movimento_Titulos(sTAG_Chave, iAno, iMes, iDia, bRealizado, bVencido, dValor);
             }
@@ -161,15 +161,15 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sTAG_Chave = dtrBriridor["buyo_dist_fkey"].ToString();
-                iAno = System.Convert.ToInt32(dtrBriridor["Ano"]);
-                iMes = System.Convert.ToInt32(dtrBriridor["Mes"]);
-                iDia = System.Convert.ToInt32(dtrBriridor["Dia"]);
-                dValor = System.Convert.ToDecimal(dtrBriridor["Valor"]);
+                sTAG_Chave = dtrLinha["buyo_dist_fkey"].ToString();
+                iAno = System.Convert.ToInt32(dtrLinha["Ano"]);
+                iMes = System.Convert.ToInt32(dtrLinha["Mes"]);
+                iDia = System.Convert.ToInt32(dtrLinha["Dia"]);
+                dValor = System.Convert.ToDecimal(dtrLinha["Valor"]);
                 bRealizado = false;
-                bVencido = System.Convert.ToBoolean(dtrBriridor["Vencido"]);
+                bVencido = System.Convert.ToBoolean(dtrLinha["Vencido"]);
 
                 this.Plotar_Dados_Diario_Movimento_Titulos(sTAG_Chave, iAno, iMes, iDia, bRealizado, bVencido, dValor);
             }
@@ -179,15 +179,15 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.Duplicatas_Descontadas };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sTAG_Chave = dtrBriridor["cust_pkey"].ToString();
-                iAno = System.Convert.ToInt32(dtrBriridor["Ano"]);
-                iMes = System.Convert.ToInt32(dtrBriridor["Mes"]);
-                iDia = System.Convert.ToInt32(dtrBriridor["Dia"]);
-                dValor = System.Convert.ToDecimal(dtrBriridor["Valor"]);
+                sTAG_Chave = dtrLinha["cust_pkey"].ToString();
+                iAno = System.Convert.ToInt32(dtrLinha["Ano"]);
+                iMes = System.Convert.ToInt32(dtrLinha["Mes"]);
+                iDia = System.Convert.ToInt32(dtrLinha["Dia"]);
+                dValor = System.Convert.ToDecimal(dtrLinha["Valor"]);
                 bRealizado = false;
-                bVencido = System.Convert.ToBoolean(dtrBriridor["Vencido"]);
+                bVencido = System.Convert.ToBoolean(dtrLinha["Vencido"]);
 
                 this.Plotar_Dados_Diario_Movimento_Titulos(sTAG_Chave, iAno, iMes, iDia, bRealizado, bVencido, dValor);
             }
@@ -200,14 +200,14 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             string sChave;
 
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sChave = dtrBriridor["flxdt_bacc_id"].ToString();
-                iAno = (Convert.ToDateTime(dtrBriridor["utcld_inicio"]).Year);
-                iMes = (Convert.ToDateTime(dtrBriridor["utcld_inicio"]).Month);
-                iDia = (Convert.ToDateTime(dtrBriridor["utcld_inicio"]).Day);
-                decimal dSaldo_Inicial = Convert.ToDecimal(dtrBriridor["Saldo_Inicial"]);
-                decimal dSaldo_Final = Convert.ToDecimal(dtrBriridor["Saldo_Final"]);
+                sChave = dtrLinha["flxdt_bacc_id"].ToString();
+                iAno = (Convert.ToDateTime(dtrLinha["utcld_inicio"]).Year);
+                iMes = (Convert.ToDateTime(dtrLinha["utcld_inicio"]).Month);
+                iDia = (Convert.ToDateTime(dtrLinha["utcld_inicio"]).Day);
+                decimal dSaldo_Inicial = Convert.ToDecimal(dtrLinha["Saldo_Inicial"]);
+                decimal dSaldo_Final = Convert.ToDecimal(dtrLinha["Saldo_Final"]);
 
                 this.Plotar_Dados_Diario_Posicao_Saldos(sChave, iAno, iMes, iDia, dSaldo_Inicial, dSaldo_Final);
             }
@@ -438,14 +438,14 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             bool bVencido;
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sTAG_Chave = dtrBriridor["flxdt_cafl_fkey"].ToString();
-                iAno = System.Convert.ToInt32(dtrBriridor["Ano"]);
-                iMes = System.Convert.ToInt32(dtrBriridor["Mes"]);
-                dValor = System.Convert.ToDecimal(dtrBriridor["Valor"]);
-                bRealizado = System.Convert.ToBoolean(dtrBriridor["flxdt_realizado"]);
-                bVencido = System.Convert.ToBoolean(dtrBriridor["Vencido"]);
+                sTAG_Chave = dtrLinha["flxdt_cafl_fkey"].ToString();
+                iAno = System.Convert.ToInt32(dtrLinha["Ano"]);
+                iMes = System.Convert.ToInt32(dtrLinha["Mes"]);
+                dValor = System.Convert.ToDecimal(dtrLinha["Valor"]);
+                bRealizado = System.Convert.ToBoolean(dtrLinha["flxdt_realizado"]);
+                bVencido = System.Convert.ToBoolean(dtrLinha["Vencido"]);
 
                 this.Plotar_Dados_Mensal_Movimento_Titulos(sTAG_Chave, iAno, iMes, bRealizado, bVencido, dValor);
             }
@@ -455,14 +455,14 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sTAG_Chave = dtrBriridor["selo_cust_fkey"].ToString();
-                iAno = System.Convert.ToInt32(dtrBriridor["Ano"]);
-                iMes = System.Convert.ToInt32(dtrBriridor["Mes"]);
-                dValor = System.Convert.ToDecimal(dtrBriridor["Valor"]);
+                sTAG_Chave = dtrLinha["selo_cust_fkey"].ToString();
+                iAno = System.Convert.ToInt32(dtrLinha["Ano"]);
+                iMes = System.Convert.ToInt32(dtrLinha["Mes"]);
+                dValor = System.Convert.ToDecimal(dtrLinha["Valor"]);
                 bRealizado = false;
-                bVencido = System.Convert.ToBoolean(dtrBriridor["Vencido"]);
+                bVencido = System.Convert.ToBoolean(dtrLinha["Vencido"]);
 
                 this.Plotar_Dados_Mensal_Movimento_Titulos(sTAG_Chave, iAno, iMes, bRealizado, bVencido, dValor);
             }
@@ -472,14 +472,14 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sTAG_Chave = dtrBriridor["buyo_dist_fkey"].ToString();
-                iAno = System.Convert.ToInt32(dtrBriridor["Ano"]);
-                iMes = System.Convert.ToInt32(dtrBriridor["Mes"]);
-                dValor = System.Convert.ToDecimal(dtrBriridor["Valor"]);
+                sTAG_Chave = dtrLinha["buyo_dist_fkey"].ToString();
+                iAno = System.Convert.ToInt32(dtrLinha["Ano"]);
+                iMes = System.Convert.ToInt32(dtrLinha["Mes"]);
+                dValor = System.Convert.ToDecimal(dtrLinha["Valor"]);
                 bRealizado = false;
-                bVencido = System.Convert.ToBoolean(dtrBriridor["Vencido"]);
+                bVencido = System.Convert.ToBoolean(dtrLinha["Vencido"]);
 
                 this.Plotar_Dados_Mensal_Movimento_Titulos(sTAG_Chave, iAno, iMes, bRealizado, bVencido, dValor);
             }
@@ -489,14 +489,14 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.Duplicatas_Descontadas };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sTAG_Chave = dtrBriridor["cust_pkey"].ToString();
-                iAno = System.Convert.ToInt32(dtrBriridor["Ano"]);
-                iMes = System.Convert.ToInt32(dtrBriridor["Mes"]);
-                dValor = System.Convert.ToDecimal(dtrBriridor["Valor"]);
+                sTAG_Chave = dtrLinha["cust_pkey"].ToString();
+                iAno = System.Convert.ToInt32(dtrLinha["Ano"]);
+                iMes = System.Convert.ToInt32(dtrLinha["Mes"]);
+                dValor = System.Convert.ToDecimal(dtrLinha["Valor"]);
                 bRealizado = false;
-                bVencido = System.Convert.ToBoolean(dtrBriridor["Vencido"]);
+                bVencido = System.Convert.ToBoolean(dtrLinha["Vencido"]);
 
                 this.Plotar_Dados_Mensal_Movimento_Titulos(sTAG_Chave, iAno, iMes, bRealizado, bVencido, dValor);
             }
@@ -509,13 +509,13 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             string sChave;
 
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                sChave = dtrBriridor["flxdt_bacc_id"].ToString();
-                iAno = System.Convert.ToInt32(dtrBriridor["utclm_ano"]);
-                iMes = System.Convert.ToInt32(dtrBriridor["utclm_mes"]);
-                decimal dSaldo_Inicial = Convert.ToDecimal(dtrBriridor["Saldo_Inicial"]);
-                decimal dSaldo_Final = Convert.ToDecimal(dtrBriridor["Saldo_Final"]);
+                sChave = dtrLinha["flxdt_bacc_id"].ToString();
+                iAno = System.Convert.ToInt32(dtrLinha["utclm_ano"]);
+                iMes = System.Convert.ToInt32(dtrLinha["utclm_mes"]);
+                decimal dSaldo_Inicial = Convert.ToDecimal(dtrLinha["Saldo_Inicial"]);
+                decimal dSaldo_Final = Convert.ToDecimal(dtrLinha["Saldo_Final"]);
 
                 this.Plotar_Dados_Mensal_Posicao_Saldos(sChave, iAno, iMes, dSaldo_Inicial, dSaldo_Final);
             }
@@ -775,9 +775,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrBriridor["flxdt_cafl_fkey"].ToString(), this.Pegar_Data_Briridor_Diaria(dtrBriridor), Convert.ToBoolean(dtrBriridor["flxdt_realizado"]), Convert.ToBoolean(dtrBriridor["Vencido"]), Convert.ToDecimal(dtrBriridor["Valor"]));
+                this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrLinha["flxdt_cafl_fkey"].ToString(), this.Pegar_Data_Linha_Diaria(dtrLinha), Convert.ToBoolean(dtrLinha["flxdt_realizado"]), Convert.ToBoolean(dtrLinha["Vencido"]), Convert.ToDecimal(dtrLinha["Valor"]));
             }
 
             objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Carregar_Dados_Diario_Titulos_PV_Previstos");
@@ -785,9 +785,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrBriridor["selo_cust_fkey"].ToString(), this.Pegar_Data_Briridor_Diaria(dtrBriridor), false, Convert.ToBoolean(dtrBriridor["Vencido"]), Convert.ToDecimal(dtrBriridor["Valor"]));
+                this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrLinha["selo_cust_fkey"].ToString(), this.Pegar_Data_Linha_Diaria(dtrLinha), false, Convert.ToBoolean(dtrLinha["Vencido"]), Convert.ToDecimal(dtrLinha["Valor"]));
             }
 
             objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Carregar_Dados_Diario_Titulos_PC_Previstos");
@@ -795,9 +795,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrBriridor["buyo_dist_fkey"].ToString(), this.Pegar_Data_Briridor_Diaria(dtrBriridor), false, Convert.ToBoolean(dtrBriridor["Vencido"]), Convert.ToDecimal(dtrBriridor["Valor"]));
+                this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrLinha["buyo_dist_fkey"].ToString(), this.Pegar_Data_Linha_Diaria(dtrLinha), false, Convert.ToBoolean(dtrLinha["Vencido"]), Convert.ToDecimal(dtrLinha["Valor"]));
             }
 
             objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Carregar_Dados_Diario_Duplicatas_Descontadas");
@@ -805,9 +805,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objConexao.Carregar_Stored_Procedure(objSql);
 
             myTipos_Movimento_Alvo = new[] { eTipoRow.Duplicatas_Descontadas };
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrBriridor["cust_pkey"].ToString(), this.Pegar_Data_Briridor_Diaria(dtrBriridor), false, Convert.ToBoolean(dtrBriridor["Vencido"]), Convert.ToDecimal(dtrBriridor["Valor"]));
+                this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrLinha["cust_pkey"].ToString(), this.Pegar_Data_Linha_Diaria(dtrLinha), false, Convert.ToBoolean(dtrLinha["Vencido"]), Convert.ToDecimal(dtrLinha["Valor"]));
             }
 
             objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Carregar_Dados_Diario_Posicao_Saldos");
@@ -816,9 +816,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@Data_Fim", SqlDbType.DateTime, this.myFluxo_Caixa.Periodo_Fim.CALTARIX_Hora_Final());
             objConexao.Carregar_Stored_Procedure(objSql);
 
-            foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtrLinha in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                this.Plotar_Dados_Por_Intervalo_Posicao_Saldos(dtrBriridor["flxdt_bacc_id"].ToString(), Convert.ToDateTime(dtrBriridor["utcld_inicio"]).Date, Convert.ToDecimal(dtrBriridor["Saldo_Inicial"]), Convert.ToDecimal(dtrBriridor["Saldo_Final"]));
+                this.Plotar_Dados_Por_Intervalo_Posicao_Saldos(dtrLinha["flxdt_bacc_id"].ToString(), Convert.ToDateTime(dtrLinha["utcld_inicio"]).Date, Convert.ToDecimal(dtrLinha["Saldo_Inicial"]), Convert.ToDecimal(dtrLinha["Saldo_Final"]));
             }
 
             this._Carregar_Dados_Por_Intervalo_Projetar_Saldos();
@@ -829,7 +829,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             return metaDado.Periodo == ColunaMetaDado.ePeriodo.Semana || metaDado.Periodo == ColunaMetaDado.ePeriodo.Trimestre;
         }
 
-        private DateTime Pegar_Data_Briridor_Diaria(DataRow item)
+        private DateTime Pegar_Data_Linha_Diaria(DataRow item)
         {
             return new DateTime(Convert.ToInt32(item["Ano"]), Convert.ToInt32(item["Mes"]), Convert.ToInt32(item["Dia"]));
         }
@@ -975,7 +975,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
         private Dictionary<string, TreeListNode> myNodes_Diferencas = new Dictionary<string, TreeListNode>();
 
-        private static readonly eTipoRow[] cntTipos_Briridor_Diferencas =
+        private static readonly eTipoRow[] cntTipos_Linha_Diferencas =
         {
             eTipoRow.TransrerenciasEntreContas_Creditos_ContaBancaria,
             eTipoRow.TransrerenciasEntreContas_Debitos_ContaBancaria,
@@ -1079,64 +1079,64 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             myTreeList.EndUpdate();
         }
 
-        public void Gerar_Briridor_Posicao_Caixa_Inicial(ConexaoSqlClient objConexao)
+        public void Gerar_Linha_Posicao_Caixa_Inicial(ConexaoSqlClient objConexao)
         {
-            TreeListNode NodePosicaoCaixaInicial = Adicionar_Briridor(null, eTipoRow.PosicaoCaixaInicial, string.Empty, string.Empty, string.Empty, "Posição de Caixa Inicial");
+            TreeListNode NodePosicaoCaixaInicial = Adicionar_Linha(null, eTipoRow.PosicaoCaixaInicial, string.Empty, string.Empty, string.Empty, "Posição de Caixa Inicial");
 
-            Stored_Procedure objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Posicao_Caixa");
+            Stored_Procedure objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Posicao_Caixa");
             objSql.Adicionar_Parametro("@flxdt_flxcx_id", System.Data.SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
             objConexao.Carregar_Stored_Procedure(objSql);
 
             foreach (DataRow item in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                Adicionar_Briridor(NodePosicaoCaixaInicial, eTipoRow.PosicaoCaixaInicial_ContaBancaria, item["flxdt_bacc_id"].ToString(), string.Empty, string.Empty, item["Descricao"].ToString());
+                Adicionar_Linha(NodePosicaoCaixaInicial, eTipoRow.PosicaoCaixaInicial_ContaBancaria, item["flxdt_bacc_id"].ToString(), string.Empty, string.Empty, item["Descricao"].ToString());
             }
 
-            Adicionar_Briridor(NodePosicaoCaixaInicial, eTipoRow.PosicaoCaixaInicial_ContaBancaria_Futura, string.Empty, string.Empty, string.Empty, "Movimento Previsto");
+            Adicionar_Linha(NodePosicaoCaixaInicial, eTipoRow.PosicaoCaixaInicial_ContaBancaria_Futura, string.Empty, string.Empty, string.Empty, "Movimento Previsto");
         }
 
-        public void Gerar_Briridor_Movimentos_Titulos(ConexaoSqlClient objConexao)
+        public void Gerar_Linha_Movimentos_Titulos(ConexaoSqlClient objConexao)
         {
-            TreeListNode NodeMovimentoTitulos = Adicionar_Briridor(null, eTipoRow.MovimentoTitulos, string.Empty, string.Empty, string.Empty, "Movimento de Contas a Pagar e Receber");
+            TreeListNode NodeMovimentoTitulos = Adicionar_Linha(null, eTipoRow.MovimentoTitulos, string.Empty, string.Empty, string.Empty, "Movimento de Contas a Pagar e Receber");
 
-            TreeListNode nodeIngressos = Adicionar_Briridor(NodeMovimentoTitulos, eTipoRow.MovimentoTitulos_Ingressos, string.Empty, string.Empty, string.Empty, "Ingressos");
-            TreeListNode nodeDesembolsos = Adicionar_Briridor(NodeMovimentoTitulos, eTipoRow.MovimentoTitulos_Desembolsos, string.Empty, string.Empty, string.Empty, "Desembolsos");
+            TreeListNode nodeIngressos = Adicionar_Linha(NodeMovimentoTitulos, eTipoRow.MovimentoTitulos_Ingressos, string.Empty, string.Empty, string.Empty, "Ingressos");
+            TreeListNode nodeDesembolsos = Adicionar_Linha(NodeMovimentoTitulos, eTipoRow.MovimentoTitulos_Desembolsos, string.Empty, string.Empty, string.Empty, "Desembolsos");
 
             TreeListNode nodeAux = null;
-            Stored_Procedure objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Movimentos_Titulos_PV_Previstos");
+            Stored_Procedure objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Movimentos_Titulos_PV_Previstos");
             objSql.Adicionar_Parametro("@flxdt_flxcx_id", System.Data.SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
             objConexao.Carregar_Stored_Procedure(objSql);
 
             if (objSql.Retorno_DataSet.Tables[0].Rows.Count > 0)
             {
-                nodeAux = Adicionar_Briridor(nodeIngressos, eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto, string.Empty, string.Empty, string.Empty, "Pedidos de Venda Previstos");
+                nodeAux = Adicionar_Linha(nodeIngressos, eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto, string.Empty, string.Empty, string.Empty, "Pedidos de Venda Previstos");
 
                 foreach (DataRow item in objSql.Retorno_DataSet.Tables[0].Rows)
                 {
-                    Adicionar_Briridor(nodeAux, eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente, item["cust_pkey"].ToString(), string.Empty, string.Empty, item["cust_alia"].ToString());
+                    Adicionar_Linha(nodeAux, eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente, item["cust_pkey"].ToString(), string.Empty, string.Empty, item["cust_alia"].ToString());
                 }
             }
 
-            objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Movimentos_Titulos_PC_Previstos");
+            objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Movimentos_Titulos_PC_Previstos");
             objSql.Adicionar_Parametro("@flxdt_flxcx_id", System.Data.SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
             objConexao.Carregar_Stored_Procedure(objSql);
 
             if (objSql.Retorno_DataSet.Tables[0].Rows.Count > 0)
             {
-                nodeAux = Adicionar_Briridor(nodeDesembolsos, eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto, string.Empty, string.Empty, string.Empty, "Pedidos de Compra Previstos");
+                nodeAux = Adicionar_Linha(nodeDesembolsos, eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto, string.Empty, string.Empty, string.Empty, "Pedidos de Compra Previstos");
 
                 foreach (DataRow item in objSql.Retorno_DataSet.Tables[0].Rows)
                 {
-                    Adicionar_Briridor(nodeAux, eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor, item["dist_pkey"].ToString(), string.Empty, string.Empty, item["dist_alia"].ToString());
+                    Adicionar_Linha(nodeAux, eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor, item["dist_pkey"].ToString(), string.Empty, string.Empty, item["dist_alia"].ToString());
                 }
             }
 
-            objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Movimentos_Titulos");
+            objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Movimentos_Titulos");
             objSql.Adicionar_Parametro("@flxdt_flxcx_id", System.Data.SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
             objConexao.Carregar_Stored_Procedure(objSql);
 
-            Gerar_Briridor_Grupos_e_Contas(objSql.Retorno_DataSet, "I", nodeIngressos, eTipoRow.MovimentoTitulos_Ingressos_Grupo, eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo);
-            Gerar_Briridor_Grupos_e_Contas(objSql.Retorno_DataSet, "D", nodeDesembolsos, eTipoRow.MovimentoTitulos_Desembolsos_Grupo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo);
+            Gerar_Linha_Grupos_e_Contas(objSql.Retorno_DataSet, "I", nodeIngressos, eTipoRow.MovimentoTitulos_Ingressos_Grupo, eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo);
+            Gerar_Linha_Grupos_e_Contas(objSql.Retorno_DataSet, "D", nodeDesembolsos, eTipoRow.MovimentoTitulos_Desembolsos_Grupo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo);
         }
 
         /// <summary>
@@ -1145,7 +1145,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         /// (Grupo_ID / Grupo_Pai_ID / Grupo_Classificacao). A arvore de grupos eh montada em memoria
         /// e depois gerada recursivamente, com subgrupos aninhados e contas ordenadas.
         /// </summary>
-        private void Gerar_Briridor_Grupos_e_Contas(DataSet dsDados, string sNatureza, TreeListNode nodeRaiz, eTipoRow tipoGrupo, eTipoRow tipoConta)
+        private void Gerar_Linha_Grupos_e_Contas(DataSet dsDados, string sNatureza, TreeListNode nodeRaiz, eTipoRow tipoGrupo, eTipoRow tipoConta)
         {
             // Cataloga os grupos da natureza.
             Dictionary<string, Grupo_Arvore> dicGrupos = new Dictionary<string, Grupo_Arvore>();
@@ -1216,30 +1216,30 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             foreach (Grupo_Arvore objGrupo in Ordenar_Grupos(lstGrupos_Raiz))
             {
-                Adicionar_Briridor_Grupo(nodeRaiz, objGrupo, tipoGrupo, tipoConta, bClassificacao_Conta);
+                Adicionar_Linha_Grupo(nodeRaiz, objGrupo, tipoGrupo, tipoConta, bClassificacao_Conta);
             }
         }
 
         /// <summary>
-        /// Cria a briridor de um grupo e, recursivamente, de seus subgrupos e contas.
+        /// Cria a linha de um grupo e, recursivamente, de seus subgrupos e contas.
         /// </summary>
-        private void Adicionar_Briridor_Grupo(TreeListNode nodePai, Grupo_Arvore objGrupo, eTipoRow tipoGrupo, eTipoRow tipoConta, bool bClassificacao_Conta)
+        private void Adicionar_Linha_Grupo(TreeListNode nodePai, Grupo_Arvore objGrupo, eTipoRow tipoGrupo, eTipoRow tipoConta, bool bClassificacao_Conta)
         {
-            TreeListNode nodeGrupo = Adicionar_Briridor(nodePai, tipoGrupo, objGrupo.ID, string.Empty, string.Empty, objGrupo.Descricao);
+            TreeListNode nodeGrupo = Adicionar_Linha(nodePai, tipoGrupo, objGrupo.ID, string.Empty, string.Empty, objGrupo.Descricao);
 
             foreach (Grupo_Arvore objSubgrupo in Ordenar_Grupos(objGrupo.Subgrupos))
             {
-                Adicionar_Briridor_Grupo(nodeGrupo, objSubgrupo, tipoGrupo, tipoConta, bClassificacao_Conta);
+                Adicionar_Linha_Grupo(nodeGrupo, objSubgrupo, tipoGrupo, tipoConta, bClassificacao_Conta);
             }
 
-            // Cada conta tem sua propria briridor, em ordem de classificacao (quando disponivel) e depois pela descricao.
+            // Cada conta tem sua propria linha, em ordem de classificacao (quando disponivel) e depois pela descricao.
             IEnumerable<DataRow> enuContas = objGrupo.Contas
                 .OrderBy(x => bClassificacao_Conta ? x["Conta_Classificacao"].ToString() : string.Empty, StringComparer.CurrentCulture)
                 .ThenBy(x => x["Conta"].ToString(), StringComparer.CurrentCulture);
 
             foreach (DataRow item in enuContas)
             {
-                Adicionar_Briridor(nodeGrupo, tipoConta, item["flxdt_cafl_fkey"].ToString(), item["Recorrencia"].ToString(), item["Variacao"].ToString(), item["Conta"].ToString());
+                Adicionar_Linha(nodeGrupo, tipoConta, item["flxdt_cafl_fkey"].ToString(), item["Recorrencia"].ToString(), item["Variacao"].ToString(), item["Conta"].ToString());
             }
         }
 
@@ -1253,7 +1253,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
         /// <summary>
         /// Verifica se um grupo participa de um ciclo na hierarquia de pais,
-        /// caso em que sua briridor eh gerada na raiz para que o grupo e suas contas nao se percam.
+        /// caso em que sua linha eh gerada na raiz para que o grupo e suas contas nao se percam.
         /// </summary>
         private bool Grupo_Esta_Em_Ciclo(Grupo_Arvore objGrupo, Dictionary<string, Grupo_Arvore> dicGrupos)
         {
@@ -1273,27 +1273,27 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             return false;
         }
 
-        public void Gerar_Briridor_Posicao_Caixa_Final(ConexaoSqlClient objConexao)
+        public void Gerar_Linha_Posicao_Caixa_Final(ConexaoSqlClient objConexao)
         {
-            TreeListNode NodePosicaoCaixaFinal = Adicionar_Briridor(null, eTipoRow.PosicaoCaixaFinal, string.Empty, string.Empty, string.Empty, "Posição de Caixa Final");
+            TreeListNode NodePosicaoCaixaFinal = Adicionar_Linha(null, eTipoRow.PosicaoCaixaFinal, string.Empty, string.Empty, string.Empty, "Posição de Caixa Final");
 
-            Stored_Procedure objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Posicao_Caixa");
+            Stored_Procedure objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Posicao_Caixa");
             objSql.Adicionar_Parametro("@flxdt_flxcx_id", System.Data.SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
             objConexao.Carregar_Stored_Procedure(objSql);
 
             foreach (DataRow item in objSql.Retorno_DataSet.Tables[0].Rows)
             {
-                Adicionar_Briridor(NodePosicaoCaixaFinal, eTipoRow.PosicaoCaixaFinal_ContaBancaria, item["flxdt_bacc_id"].ToString(), string.Empty, string.Empty, item["Descricao"].ToString());
+                Adicionar_Linha(NodePosicaoCaixaFinal, eTipoRow.PosicaoCaixaFinal_ContaBancaria, item["flxdt_bacc_id"].ToString(), string.Empty, string.Empty, item["Descricao"].ToString());
             }
 
-            Adicionar_Briridor(NodePosicaoCaixaFinal, eTipoRow.PosicaoCaixaFinal_ContaBancaria_Futura, string.Empty, string.Empty, string.Empty, "Movimento Previsto");
+            Adicionar_Linha(NodePosicaoCaixaFinal, eTipoRow.PosicaoCaixaFinal_ContaBancaria_Futura, string.Empty, string.Empty, string.Empty, "Movimento Previsto");
         }
 
         /// <summary>
         /// Carrega os dados de diferencas do processo e monta as seções de Transferências entre
         /// Contas e Diferenças, criando apenas os grupos que possuem linhas.
         /// </summary>
-        public void Gerar_Briridor_Transferencias_e_Diferencas(ConexaoSqlClient objConexao)
+        public void Gerar_Linha_Transferencias_e_Diferencas(ConexaoSqlClient objConexao)
         {
             Stored_Procedure objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Carregar_Dados_Diferencas");
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
@@ -1310,18 +1310,18 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             if (Tem_Linhas_Diferencas(eTipoRow.TransrerenciasEntreContas_Creditos_ContaBancaria, eTipoRow.TransrerenciasEntreContas_Debitos_ContaBancaria))
             {
-                TreeListNode NodeTransfContas = Adicionar_Briridor(null, eTipoRow.TransrerenciasEntreContas, string.Empty, string.Empty, string.Empty, "Transferências entre Contas");
+                TreeListNode NodeTransfContas = Adicionar_Linha(null, eTipoRow.TransrerenciasEntreContas, string.Empty, string.Empty, string.Empty, "Transferências entre Contas");
                 Adicionar_Grupo_Diferencas(NodeTransfContas, eTipoRow.TransrerenciasEntreContas_Creditos, "Créditos", eTipoRow.TransrerenciasEntreContas_Creditos_ContaBancaria);
                 Adicionar_Grupo_Diferencas(NodeTransfContas, eTipoRow.TransrerenciasEntreContas_Debitos, "Débitos", eTipoRow.TransrerenciasEntreContas_Debitos_ContaBancaria);
             }
 
             // The "Diferenças" parent and the residual line are always created, even when no
             // detailed difference rows exist.
-            TreeListNode NodeDiferencas = Adicionar_Briridor(null, eTipoRow.Diferencas, string.Empty, string.Empty, string.Empty, "Diferenças");
+            TreeListNode NodeDiferencas = Adicionar_Linha(null, eTipoRow.Diferencas, string.Empty, string.Empty, string.Empty, "Diferenças");
 
             if (Tem_Linhas_Diferencas(eTipoRow.Diferencas_MovtoBancarioDireto_Creditos_ContaBancaria, eTipoRow.Diferencas_MovtoBancarioDireto_Debitos_ContaBancaria))
             {
-                TreeListNode NodeMovtoDireto = Adicionar_Briridor(NodeDiferencas, eTipoRow.Diferencas_MovtoBancarioDireto, string.Empty, string.Empty, string.Empty, "Movimento Bancário sem Título");
+                TreeListNode NodeMovtoDireto = Adicionar_Linha(NodeDiferencas, eTipoRow.Diferencas_MovtoBancarioDireto, string.Empty, string.Empty, string.Empty, "Movimento Bancário sem Título");
                 Adicionar_Grupo_Diferencas(NodeMovtoDireto, eTipoRow.Diferencas_MovtoBancarioDireto_Creditos, "Créditos", eTipoRow.Diferencas_MovtoBancarioDireto_Creditos_ContaBancaria);
                 Adicionar_Grupo_Diferencas(NodeMovtoDireto, eTipoRow.Diferencas_MovtoBancarioDireto_Debitos, "Débitos", eTipoRow.Diferencas_MovtoBancarioDireto_Debitos_ContaBancaria);
             }
@@ -1332,21 +1332,21 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             if (Tem_Linhas_Diferencas(eTipoRow.Diferencas_BaixaSemMovtoBancario_Ingressos_ContaFluxo, eTipoRow.Diferencas_BaixaSemMovtoBancario_Desembolso_ContaFluxo))
             {
-                TreeListNode NodeSemMovto = Adicionar_Briridor(NodeDiferencas, eTipoRow.Diferencas_BaixaSemMovtoBancario, string.Empty, string.Empty, string.Empty, "Baixas sem Movimento Bancário");
+                TreeListNode NodeSemMovto = Adicionar_Linha(NodeDiferencas, eTipoRow.Diferencas_BaixaSemMovtoBancario, string.Empty, string.Empty, string.Empty, "Baixas sem Movimento Bancário");
                 Adicionar_Grupo_Diferencas(NodeSemMovto, eTipoRow.Diferencas_BaixaSemMovtoBancario_Ingressos, "Ingressos", eTipoRow.Diferencas_BaixaSemMovtoBancario_Ingressos_ContaFluxo);
                 Adicionar_Grupo_Diferencas(NodeSemMovto, eTipoRow.Diferencas_BaixaSemMovtoBancario_Desembolso, "Desembolsos", eTipoRow.Diferencas_BaixaSemMovtoBancario_Desembolso_ContaFluxo);
             }
 
-            Adicionar_Briridor(NodeDiferencas, eTipoRow.Diferencas_DataConciliacaoSaldo, string.Empty, string.Empty, string.Empty, Diferencas_Detalhadas ? "Diferença de Data, Conciliação e Saldo" : "Demais Diferenças (não detalhadas neste processo)");
+            Adicionar_Linha(NodeDiferencas, eTipoRow.Diferencas_DataConciliacaoSaldo, string.Empty, string.Empty, string.Empty, Diferencas_Detalhadas ? "Diferença de Data, Conciliação e Saldo" : "Demais Diferenças (não detalhadas neste processo)");
         }
 
         private bool Tem_Linhas_Diferencas(params eTipoRow[] lstTipos)
         {
             if (myDiferencas == null) return false;
 
-            foreach (DataRow dtrBriridor in myDiferencas.Rows)
+            foreach (DataRow dtrLinha in myDiferencas.Rows)
             {
-                if (lstTipos.Contains((eTipoRow)Convert.ToInt32(dtrBriridor["Tipo_Row"])))
+                if (lstTipos.Contains((eTipoRow)Convert.ToInt32(dtrLinha["Tipo_Row"])))
                     return true;
             }
 
@@ -1366,32 +1366,32 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             if (lstContas.Count == 0)
                 return;
 
-            TreeListNode nodeGrupo = Adicionar_Briridor(objNode_Pai, tipoGrupo, string.Empty, string.Empty, string.Empty, sDescricao);
+            TreeListNode nodeGrupo = Adicionar_Linha(objNode_Pai, tipoGrupo, string.Empty, string.Empty, string.Empty, sDescricao);
 
             foreach (var (Chave, Descricao) in lstContas)
             {
-                TreeListNode nodeConta = Adicionar_Briridor(nodeGrupo, tipoConta, Chave, string.Empty, string.Empty, Descricao);
+                TreeListNode nodeConta = Adicionar_Linha(nodeGrupo, tipoConta, Chave, string.Empty, string.Empty, Descricao);
                 // Registers the node under "type|key" so that Carregar_Dados_Diferencas can route
                 // values to it. A repeated key keeps the last node.
                 myNodes_Diferencas[$"{(int)tipoConta}|{Chave}"] = nodeConta;
             }
         }
 
-        public void Gerar_Briridor_Duplicatas_Descontadas(ConexaoSqlClient objConexao)
+        public void Gerar_Linha_Duplicatas_Descontadas(ConexaoSqlClient objConexao)
         {
-            TreeListNode NodeBriridor;
+            TreeListNode NodeLinha;
 
-            Stored_Procedure objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Duplicatas_Descontadas");
+            Stored_Procedure objSql = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Duplicatas_Descontadas");
             objSql.Adicionar_Parametro("@flxdt_flxcx_id", System.Data.SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
             objConexao.Carregar_Stored_Procedure(objSql);
 
             if (objSql.Retorno_DataSet.Tables[0].Rows.Count > 0)
             {
-                NodeBriridor = Adicionar_Briridor(null, eTipoRow.Duplicatas_Descontadas, string.Empty, string.Empty, string.Empty, "Duplicatas Descontadas a Receber");
+                NodeLinha = Adicionar_Linha(null, eTipoRow.Duplicatas_Descontadas, string.Empty, string.Empty, string.Empty, "Duplicatas Descontadas a Receber");
 
                 foreach (DataRow item in objSql.Retorno_DataSet.Tables[0].Rows)
                 {
-                    Adicionar_Briridor(NodeBriridor, eTipoRow.Duplicatas_Descontadas, item["cust_pkey"].ToString(), string.Empty, string.Empty, item["cust_alia"].ToString());
+                    Adicionar_Linha(NodeLinha, eTipoRow.Duplicatas_Descontadas, item["cust_pkey"].ToString(), string.Empty, string.Empty, item["cust_alia"].ToString());
                 }
             }
         }
@@ -1469,7 +1469,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             myTreeList.EndUpdate();
         }
 
-        private TreeListNode Adicionar_Briridor(TreeListNode nodePai, eTipoRow Tipo, string sChave, string sRecorrente, string sVariavel, string sDescricao)
+        private TreeListNode Adicionar_Linha(TreeListNode nodePai, eTipoRow Tipo, string sChave, string sRecorrente, string sVariavel, string sDescricao)
         {
             // The value order must match the TreeList's first columns: Tipo, TAG_Chave,
             // recurrence, variation and description.
@@ -1479,9 +1479,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             return node;
         }
 
-        public static bool E_Briridor_Diferencas(eTipoRow tipoRow)
+        public static bool E_Linha_Diferencas(eTipoRow tipoRow)
         {
-            return cntTipos_Briridor_Diferencas.Contains(tipoRow);
+            return cntTipos_Linha_Diferencas.Contains(tipoRow);
         }
 
         private static bool Coluna_Contem_Data(ColunaMetaDado objMeta, DateTime dData)
@@ -1502,12 +1502,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         }
 
         /// <summary>
-        /// Reparte os valores de diferencas nas colunas de Realizado e calcula a briridor de
+        /// Reparte os valores de diferencas nas colunas de Realizado e calcula a linha de
         /// Diferença de Data, Conciliação e Saldo como resíduo das linhas já plotadas.
         /// </summary>
         public void Carregar_Dados_Diferencas()
         {
-            // Only does anything after Gerar_Briridor_Transferencias_e_Diferencas has built the
+            // Only does anything after Gerar_Linha_Transferencias_e_Diferencas has built the
             // section. Otherwise there are no difference rows to fill.
             if (!Tem_Secao_Diferencas) return;
 
@@ -1522,16 +1522,16 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             if (myDiferencas != null)
             {
-                foreach (DataRow dtrBriridor in myDiferencas.Rows)
+                foreach (DataRow dtrLinha in myDiferencas.Rows)
                 {
                     TreeListNode node;
                     // The key is "Tipo_Row|Chave", the same format Adicionar_Grupo_Diferencas uses
                     // when it registers nodes. Rows whose group was never built are skipped.
-                    if (!myNodes_Diferencas.TryGetValue($"{Convert.ToInt32(dtrBriridor["Tipo_Row"])}|{dtrBriridor["Chave"]}", out node))
+                    if (!myNodes_Diferencas.TryGetValue($"{Convert.ToInt32(dtrLinha["Tipo_Row"])}|{dtrLinha["Chave"]}", out node))
                         continue;
 
-                    DateTime dData = Convert.ToDateTime(dtrBriridor["Data"]);
-                    decimal dValor = Convert.ToDecimal(dtrBriridor["Valor"]);
+                    DateTime dData = Convert.ToDateTime(dtrLinha["Data"]);
+                    decimal dValor = Convert.ToDecimal(dtrLinha["Valor"]);
 
                     // Each difference row goes only into the first realized column whose period
                     // contains its date. The break keeps it from being counted twice when column
@@ -1553,7 +1553,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             {
                 decimal dSoma = 0;
 
-                foreach (eTipoRow tipo in cntTipos_Briridor_Diferencas)
+                foreach (eTipoRow tipo in cntTipos_Linha_Diferencas)
                 {
                     // The residual row is skipped so that it is not counted in the sum it is being
                     // computed from.
@@ -1592,7 +1592,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                     || Tipo == eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor
                     || Tipo == eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente
                     || Tipo == eTipoRow.Duplicatas_Descontadas
-                    || E_Briridor_Diferencas(Tipo))
+                    || E_Linha_Diferencas(Tipo))
                 {
                     decimal dSubTotal = 0;
                     decimal dVencidos = 0;
@@ -1711,7 +1711,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                     || Tipo == eTipoRow.PosicaoCaixaFinal_ContaBancaria
                     || Tipo == eTipoRow.PosicaoCaixaFinal_ContaBancaria_Futura
                     || Tipo == eTipoRow.Duplicatas_Descontadas
-                    || E_Briridor_Diferencas(Tipo))
+                    || E_Linha_Diferencas(Tipo))
                 {
                     foreach (TreeListColumn objColuna in myTreeList.Columns)
                     {
@@ -1819,7 +1819,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         /// <returns>Texto em HTML para o painel, ou string vazia quando nada a avisar.</returns>
         public static string Montar_Texto_Painel_Desatualizado(ConexaoSqlClient objConexao, BriveVan.Objetos.clsFluxo_Caixa objFluxo_Caixa)
         {
-            DataRow dtrBriridor;
+            DataRow dtrLinha;
 
             // Any failure in the query just leaves the warning out.
             try
@@ -1831,7 +1831,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 if (objSql.Retorno_DataSet.Tables[0].Rows.Count == 0)
                     return string.Empty;
 
-                dtrBriridor = objSql.Retorno_DataSet.Tables[0].Rows[0];
+                dtrLinha = objSql.Retorno_DataSet.Tables[0].Rows[0];
             }
             catch
             {
@@ -1840,9 +1840,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             List<string> lstMudancas = new List<string>();
 
-            Montar_Trecho_Painel_Desatualizado(dtrBriridor, "Titulos", "título", "títulos", "previstos", lstMudancas);
-            Montar_Trecho_Painel_Desatualizado(dtrBriridor, "Baixas", "baixa", "baixas", "realizadas", lstMudancas);
-            Montar_Trecho_Painel_Desatualizado(dtrBriridor, "Pedidos", "item de pedido", "itens de pedido", "previstos", lstMudancas);
+            Montar_Trecho_Painel_Desatualizado(dtrLinha, "Titulos", "título", "títulos", "previstos", lstMudancas);
+            Montar_Trecho_Painel_Desatualizado(dtrLinha, "Baixas", "baixa", "baixas", "realizadas", lstMudancas);
+            Montar_Trecho_Painel_Desatualizado(dtrLinha, "Pedidos", "item de pedido", "itens de pedido", "previstos", lstMudancas);
 
             if (lstMudancas.Count == 0)
                 return string.Empty;
@@ -1855,16 +1855,16 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 "Desde a geração: " + string.Join("; ", lstMudancas) + ". Gere um novo processo para ver a posição atual.";
         }
 
-        private static void Montar_Trecho_Painel_Desatualizado(DataRow objBriridor, string sPrefixo_Coluna, string sSingular, string sPlural, string sComplemento, List<string> lstMudancas)
+        private static void Montar_Trecho_Painel_Desatualizado(DataRow objLinha, string sPrefixo_Coluna, string sSingular, string sPlural, string sComplemento, List<string> lstMudancas)
         {
-            int iNovos = Pegar_Contagem_Painel_Desatualizado(objBriridor, sPrefixo_Coluna + "_Novos");
-            int iSairam = Pegar_Contagem_Painel_Desatualizado(objBriridor, sPrefixo_Coluna + "_Sairam");
-            int iAlterados = Pegar_Contagem_Painel_Desatualizado(objBriridor, sPrefixo_Coluna + "_Alterados");
+            int iNovos = Pegar_Contagem_Painel_Desatualizado(objLinha, sPrefixo_Coluna + "_Novos");
+            int iSairam = Pegar_Contagem_Painel_Desatualizado(objLinha, sPrefixo_Coluna + "_Sairam");
+            int iAlterados = Pegar_Contagem_Painel_Desatualizado(objLinha, sPrefixo_Coluna + "_Alterados");
 
             // Accepts the masculine or the feminine column name, taking the second only when the
             // first is zero or missing.
             if (iAlterados == 0)
-                iAlterados = Pegar_Contagem_Painel_Desatualizado(objBriridor, sPrefixo_Coluna + "_Alteradas");
+                iAlterados = Pegar_Contagem_Painel_Desatualizado(objLinha, sPrefixo_Coluna + "_Alteradas");
 
             if (iNovos == 0 && iSairam == 0 && iAlterados == 0)
                 return;
@@ -1882,12 +1882,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             lstMudancas.Add((iNovos + iSairam + iAlterados == 1 ? sSingular : sPlural) + " " + sComplemento + ": " + string.Join(", ", lstPartes));
         }
 
-        private static int Pegar_Contagem_Painel_Desatualizado(DataRow objBriridor, string sColuna)
+        private static int Pegar_Contagem_Painel_Desatualizado(DataRow objLinha, string sColuna)
         {
-            if (!objBriridor.Table.Columns.Contains(sColuna) || objBriridor[sColuna] == DBNull.Value)
+            if (!objLinha.Table.Columns.Contains(sColuna) || objLinha[sColuna] == DBNull.Value)
                 return 0;
 
-            return Convert.ToInt32(objBriridor[sColuna]);
+            return Convert.ToInt32(objLinha[sColuna]);
         }
 
         /// <summary>

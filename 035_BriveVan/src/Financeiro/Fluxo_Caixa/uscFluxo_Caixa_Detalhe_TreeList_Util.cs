@@ -77,7 +77,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       private TreeList myTreeList;
       /// <summary>
       /// Movement rows from the differences procedure. Null until
-      /// Gerar_Briridor_Transferencias_e_Diferencas runs.
+      /// Gerar_Linha_Transferencias_e_Diferencas runs.
       /// </summary>
       private DataTable myDiferencas;
       /// <summary>
@@ -105,7 +105,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       #endregion
       /// <summary>
       /// Resets the grid for a new build. Only columns tagged with ColunaMetaDado are removed, so
-      /// columns without that tag, including the ones Adicionar_Briridor fills, stay.
+      /// columns without that tag, including the ones Adicionar_Linha fills, stay.
       /// </summary>
       public void Limpar()
       {
@@ -145,16 +145,16 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// Opening balance section: one row per bank account keyed by flxdt_bacc_id, then a keyless
       /// projected-movement row.
       /// </summary>
-      public void Gerar_Briridor_Posicao_Caixa_Inicial(ConexaoSqlClient objConexao)
+      public void Gerar_Linha_Posicao_Caixa_Inicial(ConexaoSqlClient objConexao)
       {
-         TreeListNode nodePai = Adicionar_Briridor(null,
+         TreeListNode nodePai = Adicionar_Linha(null,
                                                 eTipoRow.PosicaoCaixaInicial,
                                                 string.Empty,
                                                 string.Empty,
                                                 string.Empty,
                                                 "Posição de Caixa Inicial");
 
-         Stored_Procedure spDados = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Posicao_Caixa");
+         Stored_Procedure spDados = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Posicao_Caixa");
 
          spDados.Adicionar_Parametro("@flxdt_flxcx_id", SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
 
@@ -162,7 +162,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
-            Adicionar_Briridor(nodePai,
+            Adicionar_Linha(nodePai,
                             eTipoRow.PosicaoCaixaInicial_ContaBancaria,
                             dr["flxdt_bacc_id"].ToString(),
                             string.Empty,
@@ -172,7 +172,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          // Empty key, so no balance plotting matches this row. Only Plotar_Dado fills it during
          // the projection.
-         Adicionar_Briridor(nodePai,
+         Adicionar_Linha(nodePai,
                          eTipoRow.PosicaoCaixaInicial_ContaBancaria_Futura,
                          string.Empty,
                          string.Empty,
@@ -184,23 +184,23 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// The Ingressos and Desembolsos rows are always created. Order forecast subsections come
       /// first under each one, and only when the procedure returns customers or suppliers.
       /// </summary>
-      public void Gerar_Briridor_Movimentos_Titulos(ConexaoSqlClient objConexao)
+      public void Gerar_Linha_Movimentos_Titulos(ConexaoSqlClient objConexao)
       {
-         TreeListNode nodePai = Adicionar_Briridor(null,
+         TreeListNode nodePai = Adicionar_Linha(null,
                                                 eTipoRow.MovimentoTitulos,
                                                 string.Empty,
                                                 string.Empty,
                                                 string.Empty,
                                                 "Movimento de Contas a Pagar e Receber");
 
-         TreeListNode nodeIngressos = Adicionar_Briridor(nodePai,
+         TreeListNode nodeIngressos = Adicionar_Linha(nodePai,
                                                       eTipoRow.MovimentoTitulos_Ingressos,
                                                       string.Empty,
                                                       string.Empty,
                                                       string.Empty,
                                                       "Ingressos");
 
-         TreeListNode nodeDesembolsos = Adicionar_Briridor(nodePai,
+         TreeListNode nodeDesembolsos = Adicionar_Linha(nodePai,
                                                         eTipoRow.MovimentoTitulos_Desembolsos,
                                                         string.Empty,
                                                         string.Empty,
@@ -209,7 +209,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          TreeListNode nodeTitulosPV_Previstos = null;
 
-         Stored_Procedure spTitulos_PV_Previsto = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Movimentos_Titulos_PV_Previstos");
+         Stored_Procedure spTitulos_PV_Previsto = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Movimentos_Titulos_PV_Previstos");
 
          spTitulos_PV_Previsto.Adicionar_Parametro("@flxdt_flxcx_id", SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
 
@@ -217,7 +217,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          if (spTitulos_PV_Previsto.Retorno_DataSet.Tables[0].Rows.Count > 0)
          {
-            nodeTitulosPV_Previstos = Adicionar_Briridor(nodeIngressos,
+            nodeTitulosPV_Previstos = Adicionar_Linha(nodeIngressos,
                                                       eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto,
                                                       string.Empty,
                                                       string.Empty,
@@ -226,7 +226,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             foreach (DataRow dr in spTitulos_PV_Previsto.Retorno_DataSet.Tables[0].Rows)
             {
-               Adicionar_Briridor(nodeTitulosPV_Previstos,
+               Adicionar_Linha(nodeTitulosPV_Previstos,
                                eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente,
                                dr["cust_pkey"].ToString(),
                                string.Empty,
@@ -237,7 +237,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          TreeListNode nodeTitulosPC_Previstos = null;
 
-         Stored_Procedure spTitulos_PC_Previsto = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Movimentos_Titulos_PC_Previstos");
+         Stored_Procedure spTitulos_PC_Previsto = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Movimentos_Titulos_PC_Previstos");
 
          spTitulos_PC_Previsto.Adicionar_Parametro("@flxdt_flxcx_id", SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
 
@@ -245,7 +245,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          if (spTitulos_PC_Previsto.Retorno_DataSet.Tables[0].Rows.Count > 0)
          {
-            nodeTitulosPC_Previstos = Adicionar_Briridor(nodeDesembolsos,
+            nodeTitulosPC_Previstos = Adicionar_Linha(nodeDesembolsos,
                                                       eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto,
                                                       string.Empty,
                                                       string.Empty,
@@ -254,7 +254,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             foreach (DataRow dr in spTitulos_PC_Previsto.Retorno_DataSet.Tables[0].Rows)
             {
-               Adicionar_Briridor(nodeTitulosPC_Previstos,
+               Adicionar_Linha(nodeTitulosPC_Previstos,
                                eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor,
                                dr["dist_pkey"].ToString(),
                                string.Empty,
@@ -263,7 +263,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             }
          }
 
-         Stored_Procedure spTitulos = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Movimentos_Titulos");
+         Stored_Procedure spTitulos = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Movimentos_Titulos");
 
          spTitulos.Adicionar_Parametro("@flxdt_flxcx_id", SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
 
@@ -271,16 +271,16 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          // hierarchy, both tagged with nature "I" or "D".
          objConexao.Carregar_Stored_Procedure(spTitulos);
 
-         #region Gerar Briridor Ingressos
-         Gerar_Briridor_Grupos_e_Contas(spTitulos.Retorno_DataSet,
+         #region Gerar Linha Ingressos
+         Gerar_Linha_Grupos_e_Contas(spTitulos.Retorno_DataSet,
                                      "I",
                                      nodeIngressos,
                                      eTipoRow.MovimentoTitulos_Ingressos_Grupo,
                                      eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo);
          #endregion
 
-         #region Gerar Briridor Desembolsos
-         Gerar_Briridor_Grupos_e_Contas(spTitulos.Retorno_DataSet,
+         #region Gerar Linha Desembolsos
+         Gerar_Linha_Grupos_e_Contas(spTitulos.Retorno_DataSet,
                                      "D",
                                      nodeDesembolsos,
                                      eTipoRow.MovimentoTitulos_Desembolsos_Grupo,
@@ -291,7 +291,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// <summary>
       /// Builds the group tree of one nature under nodeRaiz.
       /// </summary>
-      private void Gerar_Briridor_Grupos_e_Contas(DataSet dsDados,
+      private void Gerar_Linha_Grupos_e_Contas(DataSet dsDados,
                                                string sNatureza,
                                                TreeListNode nodeRaiz,
                                                eTipoRow tipoGrupo,
@@ -371,7 +371,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          foreach (Grupo_Arvore objG in Ordenar_Grupos(lstRaiz))
          {
-            Adicionar_Briridor_Grupo(nodeRaiz, objG, tipoGrupo, tipoConta, bTemClassificacao_Conta);
+            Adicionar_Linha_Grupo(nodeRaiz, objG, tipoGrupo, tipoConta, bTemClassificacao_Conta);
          }
       }
 
@@ -380,13 +380,13 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// sit above the group's own accounts. Every member of a cycle is made a root, so the
       /// subgroup links form a tree and the recursion ends.
       /// </summary>
-      private void Adicionar_Briridor_Grupo(TreeListNode nodePai,
+      private void Adicionar_Linha_Grupo(TreeListNode nodePai,
                                          Grupo_Arvore objGrupo,
                                          eTipoRow tipoGrupo,
                                          eTipoRow tipoConta,
                                          bool bClassificacao_Conta)
       {
-         TreeListNode nodeGrupo = Adicionar_Briridor(nodePai,
+         TreeListNode nodeGrupo = Adicionar_Linha(nodePai,
                                                   tipoGrupo,
                                                   objGrupo.ID,
                                                   string.Empty,
@@ -395,7 +395,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          foreach (Grupo_Arvore objSub in Ordenar_Grupos(objGrupo.Subgrupos))
          {
-            Adicionar_Briridor_Grupo(nodeGrupo, objSub, tipoGrupo, tipoConta, bClassificacao_Conta);
+            Adicionar_Linha_Grupo(nodeGrupo, objSub, tipoGrupo, tipoConta, bClassificacao_Conta);
          }
 
          // Ordena pela classificação da conta, quando a STP traz essa coluna, e depois pela descrição.
@@ -405,7 +405,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          foreach (DataRow dr in lstContasOrdenadas)
          {
-            Adicionar_Briridor(nodeGrupo,
+            Adicionar_Linha(nodeGrupo,
                             tipoConta,
                             dr["flxdt_cafl_fkey"].ToString(),
                             dr["Recorrencia"].ToString(),
@@ -474,16 +474,16 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// Uses the same procedure as the opening section, so both sections list the same accounts
       /// under the same keys, and plotting tells them apart by row type.
       /// </summary>
-      public void Gerar_Briridor_Posicao_Caixa_Final(ConexaoSqlClient objConexao)
+      public void Gerar_Linha_Posicao_Caixa_Final(ConexaoSqlClient objConexao)
       {
-         TreeListNode nodePai = Adicionar_Briridor(null,
+         TreeListNode nodePai = Adicionar_Linha(null,
                                                 eTipoRow.PosicaoCaixaFinal,
                                                 string.Empty,
                                                 string.Empty,
                                                 string.Empty,
                                                 "Posição de Caixa Final");
 
-         Stored_Procedure spDados = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Posicao_Caixa");
+         Stored_Procedure spDados = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Posicao_Caixa");
 
          spDados.Adicionar_Parametro("@flxdt_flxcx_id", SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
 
@@ -491,7 +491,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
-            Adicionar_Briridor(nodePai,
+            Adicionar_Linha(nodePai,
                             eTipoRow.PosicaoCaixaFinal_ContaBancaria,
                             dr["flxdt_bacc_id"].ToString(),
                             string.Empty,
@@ -499,7 +499,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                             dr["Descricao"].ToString());
          }
 
-         Adicionar_Briridor(nodePai,
+         Adicionar_Linha(nodePai,
                          eTipoRow.PosicaoCaixaFinal_ContaBancaria_Futura,
                          string.Empty,
                          string.Empty,
@@ -510,7 +510,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       #region Transferências e Diferenças
 
       // Linhas de conta da parte de transferências e diferenças; entram no subtotal/total.
-      private static readonly eTipoRow[] cntTipos_Briridor_Diferencas = new []
+      private static readonly eTipoRow[] cntTipos_Linha_Diferencas = new []
       {
          eTipoRow.TransrerenciasEntreContas_Creditos_ContaBancaria,
          eTipoRow.TransrerenciasEntreContas_Debitos_ContaBancaria,
@@ -525,9 +525,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// <summary>
       /// Rows of these types are handled as leaf rows by Totalizar_Linhas and Zerar_Campos_Vazios.
       /// </summary>
-      public static bool E_Briridor_Diferencas(eTipoRow tipoRow)
+      public static bool E_Linha_Diferencas(eTipoRow tipoRow)
       {
-         return cntTipos_Briridor_Diferencas.Contains(tipoRow);
+         return cntTipos_Linha_Diferencas.Contains(tipoRow);
       }
 
       public bool Tem_Secao_Diferencas { get; private set; }
@@ -537,7 +537,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// One procedure call feeds both sections. The first table holds movement rows with Tipo_Row,
       /// Chave, Descricao, Data and Valor, and the optional second table holds the Detalhado flag.
       /// </summary>
-      public void Gerar_Briridor_Transferencias_e_Diferencas(ConexaoSqlClient objConexao)
+      public void Gerar_Linha_Transferencias_e_Diferencas(ConexaoSqlClient objConexao)
       {
          Stored_Procedure spDados = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Carregar_Dados_Diferencas");
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
@@ -562,7 +562,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          {
             // The transfer root is added only when credit or debit transfer rows exist, while the
             // Diferencas root below is always added.
-            TreeListNode nodeTransf = Adicionar_Briridor(null,
+            TreeListNode nodeTransf = Adicionar_Linha(null,
                                                       eTipoRow.TransrerenciasEntreContas,
                                                       string.Empty,
                                                       string.Empty,
@@ -581,7 +581,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          }
          
          // ---- Diferenças ----
-         TreeListNode nodeDif = Adicionar_Briridor(null,
+         TreeListNode nodeDif = Adicionar_Linha(null,
                                                 eTipoRow.Diferencas,
                                                 string.Empty,
                                                 string.Empty,
@@ -592,7 +592,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          if (Tem_Linhas_Diferencas(eTipoRow.Diferencas_MovtoBancarioDireto_Creditos_ContaBancaria,
                                    eTipoRow.Diferencas_MovtoBancarioDireto_Debitos_ContaBancaria))
          {
-            TreeListNode nodeMB = Adicionar_Briridor(nodeDif,
+            TreeListNode nodeMB = Adicionar_Linha(nodeDif,
                                                   eTipoRow.Diferencas_MovtoBancarioDireto,
                                                   string.Empty,
                                                   string.Empty,
@@ -621,7 +621,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          if (Tem_Linhas_Diferencas(eTipoRow.Diferencas_BaixaSemMovtoBancario_Ingressos_ContaFluxo,
                                    eTipoRow.Diferencas_BaixaSemMovtoBancario_Desembolso_ContaFluxo))
          {
-            TreeListNode nodeBS = Adicionar_Briridor(nodeDif,
+            TreeListNode nodeBS = Adicionar_Linha(nodeDif,
                                                   eTipoRow.Diferencas_BaixaSemMovtoBancario,
                                                   string.Empty,
                                                   string.Empty,
@@ -639,8 +639,8 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                                        eTipoRow.Diferencas_BaixaSemMovtoBancario_Desembolso_ContaFluxo);
          }
          
-         // Briridor própria para a conferência de saldos (valorada no Carregar_Dados_Diferencas).
-         Adicionar_Briridor(nodeDif,
+         // Linha própria para a conferência de saldos (valorada no Carregar_Dados_Diferencas).
+         Adicionar_Linha(nodeDif,
                          eTipoRow.Diferencas_DataConciliacaoSaldo,
                          string.Empty,
                          string.Empty,
@@ -698,7 +698,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             return;
          }
 
-         TreeListNode nodeGrupo = Adicionar_Briridor(objNode_Pai,
+         TreeListNode nodeGrupo = Adicionar_Linha(objNode_Pai,
                                                   tipoGrupo,
                                                   string.Empty,
                                                   string.Empty,
@@ -707,7 +707,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          foreach (var objConta in lstContas)
          {
-            TreeListNode nodeConta = Adicionar_Briridor(nodeGrupo,
+            TreeListNode nodeConta = Adicionar_Linha(nodeGrupo,
                                                      tipoConta,
                                                      objConta.Chave,
                                                      string.Empty,
@@ -728,9 +728,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// empty, so only the children receive plotted values, and the header's values come from
       /// Totalizar_Grupos.
       /// </summary>
-      public void Gerar_Briridor_Duplicatas_Descontadas(ConexaoSqlClient objConexao)
+      public void Gerar_Linha_Duplicatas_Descontadas(ConexaoSqlClient objConexao)
       {
-         Stored_Procedure spDados = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Briridor_Duplicatas_Descontadas");
+         Stored_Procedure spDados = new Stored_Procedure("sp_uscFluxo_Caixa_Detalhe_TreeList_Util_Gerar_Linha_Duplicatas_Descontadas");
 
          spDados.Adicionar_Parametro("@flxdt_flxcx_id", SqlDbType.Int, Convert.ToInt32(myFluxo_Caixa.ID));
 
@@ -738,7 +738,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          if (spDados.Retorno_DataSet.Tables[0].Rows.Count > 0)
          {
-            TreeListNode nodeDuplicatas = Adicionar_Briridor(null,
+            TreeListNode nodeDuplicatas = Adicionar_Linha(null,
                                                           eTipoRow.Duplicatas_Descontadas,
                                                           string.Empty,
                                                           string.Empty,
@@ -747,7 +747,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
             {
-               Adicionar_Briridor(nodeDuplicatas,
+               Adicionar_Linha(nodeDuplicatas,
                                eTipoRow.Duplicatas_Descontadas,
                                dr["cust_pkey"].ToString(),
                                string.Empty,
@@ -823,7 +823,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          myTreeList.EndUpdate();
       }
 
-      private TreeListNode Adicionar_Briridor(TreeListNode nodePai,
+      private TreeListNode Adicionar_Linha(TreeListNode nodePai,
                                            eTipoRow Tipo,
                                            string sChave,
                                            string sRecorrente,
@@ -874,7 +874,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
       public void Carregar_Dados_Diferencas()
       {
-         // Only runs after Gerar_Briridor_Transferencias_e_Diferencas has built the section. The
+         // Only runs after Gerar_Linha_Transferencias_e_Diferencas has built the section. The
          // realised columns must already exist and the balance and title values must already be
          // plotted, because step 2 reads them.
          if (!Tem_Secao_Diferencas)
@@ -882,7 +882,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             return;
          }
 
-         // 1) Plota o movimento de cada briridor de diferenças na coluna realizada da sua data.
+         // 1) Plota o movimento de cada linha de diferenças na coluna realizada da sua data.
          List<TreeListColumn> lstColunasRealizado = new List<TreeListColumn>();
 
          foreach (TreeListColumn objColuna in myTreeList.Columns)
@@ -933,7 +933,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          {
             decimal dMovEDiferencas = 0;
 
-            foreach (eTipoRow tipoCelula in cntTipos_Briridor_Diferencas)
+            foreach (eTipoRow tipoCelula in cntTipos_Linha_Diferencas)
             {
                // The reconciliation row is the value being computed here, so its own cell is left
                // out of the sum of the other differences.
@@ -992,7 +992,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 || tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor
                 || tipoRow == eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente
                 || tipoRow == eTipoRow.Duplicatas_Descontadas
-                || E_Briridor_Diferencas(tipoRow))
+                || E_Linha_Diferencas(tipoRow))
             {
                // Diferenças / transferências entram no subtotal/total.
                decimal d1 = 0;
@@ -1105,7 +1105,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 || tipoRow == eTipoRow.PosicaoCaixaFinal_ContaBancaria
                 || tipoRow == eTipoRow.PosicaoCaixaFinal_ContaBancaria_Futura
                 || tipoRow == eTipoRow.Duplicatas_Descontadas
-                || E_Briridor_Diferencas(tipoRow))
+                || E_Linha_Diferencas(tipoRow))
             {
                foreach (TreeListColumn objColuna in myTreeList.Columns)
                {
@@ -1235,7 +1235,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       public static string Montar_Texto_Painel_Desatualizado(ConexaoSqlClient objConexao,
                                                              clsFluxo_Caixa objFluxo_Caixa)
       {
-         DataRow objBriridor;
+         DataRow objLinha;
 
          try
          {
@@ -1252,7 +1252,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             }
 
             // Only the first row is read, and any further rows are ignored.
-            objBriridor = spVerificar.Retorno_DataSet.Tables[0].Rows[0];
+            objLinha = spVerificar.Retorno_DataSet.Tables[0].Rows[0];
          }
          catch
          {
@@ -1262,9 +1262,9 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
          List<string> lstMudancas = new List<string>();
 
-         Montar_Trecho_Painel_Desatualizado(objBriridor, "Titulos", "título", "títulos", "previstos", lstMudancas);
-         Montar_Trecho_Painel_Desatualizado(objBriridor, "Baixas", "baixa", "baixas", "realizadas", lstMudancas);
-         Montar_Trecho_Painel_Desatualizado(objBriridor, "Pedidos", "item de pedido", "itens de pedido", "previstos", lstMudancas);
+         Montar_Trecho_Painel_Desatualizado(objLinha, "Titulos", "título", "títulos", "previstos", lstMudancas);
+         Montar_Trecho_Painel_Desatualizado(objLinha, "Baixas", "baixa", "baixas", "realizadas", lstMudancas);
+         Montar_Trecho_Painel_Desatualizado(objLinha, "Pedidos", "item de pedido", "itens de pedido", "previstos", lstMudancas);
 
          if (lstMudancas.Count == 0)
          {
@@ -1303,22 +1303,22 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// and Titulos_Sairam 1 give "títulos previstos: 1 saiu, 2 entraram". The singular noun is
       /// used only when the three counts add up to exactly 1.
       /// </summary>
-      private static void Montar_Trecho_Painel_Desatualizado(DataRow objBriridor,
+      private static void Montar_Trecho_Painel_Desatualizado(DataRow objLinha,
                                                              string sPrefixo_Coluna,
                                                              string sSingular,
                                                              string sPlural,
                                                              string sComplemento,
                                                              List<string> lstMudancas)
       {
-         int iNovos = Pegar_Contagem_Painel_Desatualizado(objBriridor, sPrefixo_Coluna + "_Novos");
-         int iSairam = Pegar_Contagem_Painel_Desatualizado(objBriridor, sPrefixo_Coluna + "_Sairam");
-         int iAlterados = Pegar_Contagem_Painel_Desatualizado(objBriridor, sPrefixo_Coluna + "_Alterados");
+         int iNovos = Pegar_Contagem_Painel_Desatualizado(objLinha, sPrefixo_Coluna + "_Novos");
+         int iSairam = Pegar_Contagem_Painel_Desatualizado(objLinha, sPrefixo_Coluna + "_Sairam");
+         int iAlterados = Pegar_Contagem_Painel_Desatualizado(objLinha, sPrefixo_Coluna + "_Alterados");
 
          // When the masculine column is absent or zero, the feminine spelling is read instead,
          // which covers the baixas columns.
          if (iAlterados == 0)
          {
-            iAlterados = Pegar_Contagem_Painel_Desatualizado(objBriridor, sPrefixo_Coluna + "_Alteradas");
+            iAlterados = Pegar_Contagem_Painel_Desatualizado(objLinha, sPrefixo_Coluna + "_Alteradas");
          }
 
          if (iNovos == 0 && iSairam == 0 && iAlterados == 0)
@@ -1355,16 +1355,16 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// A missing column or a DBNull value counts as zero, so the procedure may leave out any
       /// count.
       /// </summary>
-      private static int Pegar_Contagem_Painel_Desatualizado(DataRow objBriridor,
+      private static int Pegar_Contagem_Painel_Desatualizado(DataRow objLinha,
                                                              string sColuna)
       {
-         if (!objBriridor.Table.Columns.Contains(sColuna)
-             || objBriridor[sColuna] == DBNull.Value)
+         if (!objLinha.Table.Columns.Contains(sColuna)
+             || objLinha[sColuna] == DBNull.Value)
          {
             return 0;
          }
 
-         return Convert.ToInt32(objBriridor[sColuna]);
+         return Convert.ToInt32(objLinha[sColuna]);
       }
 
       /// <summary>
@@ -2217,7 +2217,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Por_Intervalo_Movimento_Titulos(dr["flxdt_cafl_fkey"].ToString(),
-                                                         Pegar_Data_Briridor_Diaria(dr),
+                                                         Pegar_Data_Linha_Diaria(dr),
                                                          Convert.ToBoolean(dr["flxdt_realizado"]),
                                                          Convert.ToBoolean(dr["Vencido"]),
                                                          Convert.ToDecimal(dr["Valor"]));
@@ -2231,7 +2231,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Por_Intervalo_Movimento_Titulos(dr["selo_cust_fkey"].ToString(),
-                                                         Pegar_Data_Briridor_Diaria(dr),
+                                                         Pegar_Data_Linha_Diaria(dr),
                                                          false,
                                                          Convert.ToBoolean(dr["Vencido"]),
                                                          Convert.ToDecimal(dr["Valor"]));
@@ -2245,7 +2245,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Por_Intervalo_Movimento_Titulos(dr["buyo_dist_fkey"].ToString(),
-                                                         Pegar_Data_Briridor_Diaria(dr),
+                                                         Pegar_Data_Linha_Diaria(dr),
                                                          false,
                                                          Convert.ToBoolean(dr["Vencido"]),
                                                          Convert.ToDecimal(dr["Valor"]));
@@ -2259,7 +2259,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Por_Intervalo_Movimento_Titulos(dr["cust_pkey"].ToString(),
-                                                         Pegar_Data_Briridor_Diaria(dr),
+                                                         Pegar_Data_Linha_Diaria(dr),
                                                          false,
                                                          Convert.ToBoolean(dr["Vencido"]),
                                                          Convert.ToDecimal(dr["Valor"]));
@@ -2328,7 +2328,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// <summary>
       /// Throws ArgumentOutOfRangeException when the year, month and day do not form a valid date.
       /// </summary>
-      private DateTime Pegar_Data_Briridor_Diaria(DataRow item)
+      private DateTime Pegar_Data_Linha_Diaria(DataRow item)
       {
          return new DateTime(Convert.ToInt32(item["Ano"]),
                              Convert.ToInt32(item["Mes"]),

@@ -112,7 +112,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
         #region SUBTOTAL
 
-        // Uma briridor de subtotal por grupo, com soma e contagem, a partir dos resumos já definidos nas colunas.
+        // Uma linha de subtotal por grupo, com soma e contagem, a partir dos resumos já definidos nas colunas.
         // A célula do rodapé do grupo segue o alinhamento do cabeçalho da coluna.
         public static List<GridGroupSummaryItem> Criar_Subtotal_Grupo(DevExpress.XtraGrid.Views.Grid.GridView gridView)
         {
@@ -1017,16 +1017,16 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 return null;
             }
 
-            foreach (System.Data.DataRow objBriridor in objTabela.Rows)
+            foreach (System.Data.DataRow objLinha in objTabela.Rows)
             {
                 // The first matching row wins, so IDs that differ only in case resolve to the
                 // earlier row.
-                if (string.Equals(objBriridor["ID"].ToString().Trim(), sID.Trim(), StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(objLinha["ID"].ToString().Trim(), sID.Trim(), StringComparison.OrdinalIgnoreCase))
                 {
                     // The cell object is returned as stored, keeping the column's type, so the
                     // assigned EditValue matches the lookup key. For example, an int column gives
                     // 12, not "12".
-                    return objBriridor["ID"];
+                    return objLinha["ID"];
                 }
             }
 

@@ -90,13 +90,13 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
                 clsTitulo_Pagar oTitulo = new clsTitulo_Pagar(Util.Sessao.Sessao_Atual, myConexao);
 
-                foreach (BriveVan.Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Dado col in row.Briridor.Registro)
+                foreach (BriveVan.Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Dado col in row.Linha.Registro)
                 {
                     string mensagem_Erro = string.Empty;
 
                     // The first failing column stops the loop. Its message becomes the row's error
                     // and the title is not saved, so the remaining columns are never checked.
-                    mensagem_Erro = _Preencher_Titulo(oTitulo, col, row.Briridor.Numero);
+                    mensagem_Erro = _Preencher_Titulo(oTitulo, col, row.Linha.Numero);
                     if (mensagem_Erro != string.Empty)
                     {
                         Valido = false;
@@ -122,7 +122,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             }
         }
 
-        private string _Preencher_Titulo(clsTitulo_Pagar titulo, BriveVan.Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Dado col, int iBriridor_Numero)
+        private string _Preencher_Titulo(clsTitulo_Pagar titulo, BriveVan.Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Dado col, int iLinha_Numero)
         {
             string retorno = string.Empty;
 
@@ -139,7 +139,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 {
                     // The message shows the column letter with the row number plus one, matching
                     // how the sheet is numbered.
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Filial '{col.XLXS_Valor[0]}' não encontrada.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Filial '{col.XLXS_Valor[0]}' não encontrada.";
                     return retorno;
                 }
             }
@@ -152,7 +152,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     titulo.Fornecedor = oFornecedor;
                 else
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Fornecedor '{col.XLXS_Valor[0]}' não encontrado.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Fornecedor '{col.XLXS_Valor[0]}' não encontrado.";
                     return retorno;
                 }
             }
@@ -162,7 +162,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     titulo.Descricao = CALTARIX.Funcoes.Texto.Resolver_Formula_Ano_Mes(col.XLXS_Valor[0], DateTime.Now, null);
                 else
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Descrição '{col.XLXS_Valor[0]}' inválida.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Descrição '{col.XLXS_Valor[0]}' inválida.";
                     return retorno;
                 }
             }
@@ -172,7 +172,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     titulo.Documento = CALTARIX.Funcoes.Texto.Resolver_Formula_Ano_Mes(col.XLXS_Valor[0], DateTime.Now, null);
                 else
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Documento '{col.XLXS_Valor[0]}' inválido.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Documento '{col.XLXS_Valor[0]}' inválido.";
                     return retorno;
                 }
             }
@@ -184,7 +184,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     titulo.Conta_Fluxo_Caixa = oConta;
                 else
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Conta Fluxo Caixa '{col.XLXS_Valor[0]}' não encontrada.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Conta Fluxo Caixa '{col.XLXS_Valor[0]}' não encontrada.";
                     return retorno;
                 }
             }
@@ -196,7 +196,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     titulo.Data_Emissao = Data;
                 else
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Emissão '{col.XLXS_Valor[0]}' inválido.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Emissão '{col.XLXS_Valor[0]}' inválido.";
                     return retorno;
                 }
             }
@@ -206,7 +206,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     titulo.Vencimento_Atual = Data;
                 else
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Vencimento '{col.XLXS_Valor[0]}' inválido.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Vencimento '{col.XLXS_Valor[0]}' inválido.";
                     return retorno;
                 }
             }
@@ -219,7 +219,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     titulo.Valor_Emissao = Valor;
                 else
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Valor '{col.XLXS_Valor[0]}' inválido.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Valor '{col.XLXS_Valor[0]}' inválido.";
                     return retorno;
                 }
             }
@@ -236,7 +236,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                         titulo.Tipo_Pagamento = oTipo;
                     else
                     {
-                        retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Tipo de Pagamento '{col.XLXS_Valor[0]}' não encontrado.";
+                        retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Tipo de Pagamento '{col.XLXS_Valor[0]}' não encontrado.";
                         return retorno;
                     }
                 }
@@ -259,7 +259,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
                 if (repetido != null)
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Centro de Custo '{repetido}' está repetido para um mesmo título.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Centro de Custo '{repetido}' está repetido para um mesmo título.";
                     return retorno;
                 }
 
@@ -283,7 +283,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                         // Multi-value columns take one spreadsheet row per value. Adding i makes
                         // the message point at the row of the failing value rather than the
                         // title's first row.
-                        retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + i + 1}: Centro de Custo '{col.XLXS_Valor[i]}' não encontrado.";
+                        retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + i + 1}: Centro de Custo '{col.XLXS_Valor[i]}' não encontrado.";
                         return retorno;
                     }
                 }
@@ -303,7 +303,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                         titulo.Centros_Custo_Rateio[i].Percentual_Rateio = Valor;
                     else
                     {
-                        retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + i + 1}: Rateio de Centro de Custo '{col.XLXS_Valor[i]}' percentual inválido.";
+                        retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + i + 1}: Rateio de Centro de Custo '{col.XLXS_Valor[i]}' percentual inválido.";
                         return retorno;
                     }
                 }
@@ -314,7 +314,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
                 if (soma != 100.0M)
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: A soma do Rateio de Centro de Custo deve ser igual a 100%. Soma atual: '{soma}'%.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: A soma do Rateio de Centro de Custo deve ser igual a 100%. Soma atual: '{soma}'%.";
                     return retorno;
                 }
             }
@@ -323,7 +323,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 // Validar Perfil Centro Custo.
                 if (col.XLXS_Valor[0].IsNullOrWhiteSpace() == true)
                 {
-                    retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Perfil Centro de Custo '{col.XLXS_Valor[0]}' inválido.";
+                    retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Perfil Centro de Custo '{col.XLXS_Valor[0]}' inválido.";
                     return retorno;
                 }
                 else
@@ -333,7 +333,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
                     if (oCentro_Custo.Carregar_Por_Nome() == false)
                     {
-                        retorno = $"Briridor {col.XLXS_Coluna}{iBriridor_Numero + 1}: Perfil Centro de Custo '{oCentro_Custo.Nome}' inválido.";
+                        retorno = $"Linha {col.XLXS_Coluna}{iLinha_Numero + 1}: Perfil Centro de Custo '{oCentro_Custo.Nome}' inválido.";
                         return retorno;
                     }
 

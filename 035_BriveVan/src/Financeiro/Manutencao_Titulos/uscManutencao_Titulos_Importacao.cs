@@ -100,14 +100,14 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 // This uses the connection opened in CALTARIX_Iniciar, so validation depends on
                 // that event having run first.
                 objTitulo = new clsTitulo_Pagar(Util.Sessao.Sessao_Atual, myConexao);
-                foreach (var item in row.Briridor.Registro)
+                foreach (var item in row.Linha.Registro)
                 {
                     string sRetorno;
 
                     sRetorno = string.Empty;
                     // The loop stops at the first failing field, so each row reports one error
                     // even if several fields are bad.
-                    sRetorno = _Preencher_Titulo(objTitulo, item, row.Briridor.Numero);
+                    sRetorno = _Preencher_Titulo(objTitulo, item, row.Linha.Numero);
 
                     if (sRetorno != string.Empty)
                     {
@@ -137,7 +137,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             }
         }
 
-        private string _Preencher_Titulo(clsTitulo_Pagar titulo, CALTARIXImportador.EDI_Dado col, int iBriridor_Numero)
+        private string _Preencher_Titulo(clsTitulo_Pagar titulo, CALTARIXImportador.EDI_Dado col, int iLinha_Numero)
         {
             string sRetorno = string.Empty;
 
@@ -153,8 +153,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 else
                 {
                     // The text reads as column then Numero + 1. For example, column "B" and Numero
-                    // 4 give "Briridor B5".
-                    return string.Format("Briridor {0}{1}: Filial '{2}' não encontrada.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                    // 4 give "Linha B5".
+                    return string.Format("Linha {0}{1}: Filial '{2}' não encontrada.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                 }
             }
             else if (col.Fieldname.ToUpper() == "topa_dist_fkey".ToUpper())
@@ -170,7 +170,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 }
                 else
                 {
-                    return string.Format("Briridor {0}{1}: Fornecedor '{2}' não encontrado.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                    return string.Format("Linha {0}{1}: Fornecedor '{2}' não encontrado.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                 }
             }
             else if (col.Fieldname.ToUpper() == "topa_desc".ToUpper())
@@ -184,7 +184,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 }
                 else
                 {
-                    return string.Format("Briridor {0}{1}: Descrição '{2}' inválida.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                    return string.Format("Linha {0}{1}: Descrição '{2}' inválida.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                 }
             }
             else if (col.Fieldname.ToUpper() == "topa_docu_numb".ToUpper())
@@ -196,7 +196,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 }
                 else
                 {
-                    return string.Format("Briridor {0}{1}: Documento '{2}' inválido.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                    return string.Format("Linha {0}{1}: Documento '{2}' inválido.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                 }
             }
             else if (col.Fieldname.ToUpper() == "topa_cafl_fkey".ToUpper())
@@ -212,7 +212,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 }
                 else
                 {
-                    return string.Format("Briridor {0}{1}: Conta Fluxo Caixa '{2}' não encontrada.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                    return string.Format("Linha {0}{1}: Conta Fluxo Caixa '{2}' não encontrada.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                 }
             }
             else if (col.Fieldname.ToUpper() == "topa_prin_date".ToUpper())
@@ -224,7 +224,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 }
                 else
                 {
-                    return string.Format("Briridor {0}{1}: Emissão '{2}' inválido.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                    return string.Format("Linha {0}{1}: Emissão '{2}' inválido.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                 }
             }
             else if (col.Fieldname.ToUpper() == "topa_due__date".ToUpper())
@@ -236,7 +236,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 }
                 else
                 {
-                    return string.Format("Briridor {0}{1}: Vencimento '{2}' inválido.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                    return string.Format("Linha {0}{1}: Vencimento '{2}' inválido.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                 }
             }
             else if (col.Fieldname.ToUpper() == "topa_valu".ToUpper())
@@ -251,7 +251,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 }
                 else
                 {
-                    return string.Format("Briridor {0}{1}: Valor '{2}' inválido.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                    return string.Format("Linha {0}{1}: Valor '{2}' inválido.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                 }
             }
             else if (col.Fieldname.ToUpper() == "topa_acpa_fkey".ToUpper())
@@ -267,7 +267,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     }
                     else
                     {
-                        return string.Format("Briridor {0}{1}: Tipo de Pagamento '{2}' não encontrado.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                        return string.Format("Linha {0}{1}: Tipo de Pagamento '{2}' não encontrado.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                     }
                 }
             }
@@ -293,7 +293,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
                 if (sCopia != null)
                 {
-                    return string.Format("Briridor {0}{1}: Centro de Custo '{2}' está repetido para um mesmo título.", col.XLXS_Coluna, (iBriridor_Numero + 1), sCopia);
+                    return string.Format("Linha {0}{1}: Centro de Custo '{2}' está repetido para um mesmo título.", col.XLXS_Coluna, (iLinha_Numero + 1), sCopia);
                 }
 
                 //Centro de custo
@@ -312,7 +312,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     }
                     else
                     {
-                        return string.Format("Briridor {0}{1}: Centro de Custo '{2}' não encontrado.", col.XLXS_Coluna, (iBriridor_Numero + (i + 1)), col.XLXS_Valor[i]);
+                        return string.Format("Linha {0}{1}: Centro de Custo '{2}' não encontrado.", col.XLXS_Coluna, (iLinha_Numero + (i + 1)), col.XLXS_Valor[i]);
                     }
                 }
 
@@ -335,7 +335,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     }
                     else
                     {
-                        return string.Format("Briridor {0}{1}: Rateio de Centro de Custo '{2}' percentual inválido.", col.XLXS_Coluna, (iBriridor_Numero + (i + 1)), col.XLXS_Valor[i]);
+                        return string.Format("Linha {0}{1}: Rateio de Centro de Custo '{2}' percentual inválido.", col.XLXS_Coluna, (iLinha_Numero + (i + 1)), col.XLXS_Valor[i]);
                     }
                 }
 
@@ -345,7 +345,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 // passes, but three shares of 33,33 sum to 99,99 and the row is rejected.
                 if (dSoma != 100.0M)
                 {
-                    return string.Format("Briridor {0}{1}: A soma do Rateio de Centro de Custo deve ser igual a 100%. Soma atual: '{2}'%.", col.XLXS_Coluna, (iBriridor_Numero + 1), dSoma);
+                    return string.Format("Linha {0}{1}: A soma do Rateio de Centro de Custo deve ser igual a 100%. Soma atual: '{2}'%.", col.XLXS_Coluna, (iLinha_Numero + 1), dSoma);
                 }
             }
             else if (col.Fieldname.ToUpper() == "EVRANO_Centro_Custo_Perfil.cctpl_nome".ToUpper())
@@ -353,7 +353,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 //Perfil de centro de custo
                 if (col.XLXS_Valor[0].IsNullOrWhiteSpace())
                 {
-                    return string.Format("Briridor {0}{1}: Perfil Centro de Custo '{2}' inválido.", col.XLXS_Coluna, (iBriridor_Numero + 1), col.XLXS_Valor[0]);
+                    return string.Format("Linha {0}{1}: Perfil Centro de Custo '{2}' inválido.", col.XLXS_Coluna, (iLinha_Numero + 1), col.XLXS_Valor[0]);
                 }
                 else
                 {
@@ -369,7 +369,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                         {
                             // Only MensagemInformativa_Exception becomes a line error here. Any
                             // other exception reaches the catch in Importar_Titulo.
-                            return string.Format("Briridor {0}{1}: {2}", col.XLXS_Coluna, (iBriridor_Numero + 1), ex.Message);
+                            return string.Format("Linha {0}{1}: {2}", col.XLXS_Coluna, (iLinha_Numero + 1), ex.Message);
                         }
 
                         var objRateio = new List<clsCentro_Custo_Receita_Rateio>();
@@ -387,7 +387,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     }
                     else
                     {
-                        return string.Format("Briridor {0}{1}: Perfil Centro de Custo '{2}' inválido.", col.XLXS_Coluna, (iBriridor_Numero + 1), objPerfil.Nome);
+                        return string.Format("Linha {0}{1}: Perfil Centro de Custo '{2}' inválido.", col.XLXS_Coluna, (iLinha_Numero + 1), objPerfil.Nome);
                     }
                 }
             }

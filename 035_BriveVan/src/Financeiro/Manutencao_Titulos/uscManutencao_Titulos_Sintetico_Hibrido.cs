@@ -202,7 +202,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 }
             };
 
-            // cor de fundo vinda da briridor; natureza e saldo em negrito com a cor correspondente
+            // cor de fundo vinda da linha; natureza e saldo em negrito com a cor correspondente
             bandedGridView_Sintetico.RowCellStyle += delegate(Object s, RowCellStyleEventArgs e)
             {
                 // The row colour is a Win32 COLORREF, laid out as 0x00BBGGRR. For example, 255
@@ -276,8 +276,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos();
             objAtributos.Editavel = DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Header = DefaultBoolean.False;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DefaultBoolean.False;
+            objAtributos.Quebrar_Linha_Row = false;
             objAtributos.Exibir_Auto_Filtro = DefaultBoolean.False;
             objAtributos.Exibir_Indicador_Registro = DefaultBoolean.False;
             objAtributos.Exibir_Linhas_Horizontais = DefaultBoolean.False;
@@ -376,7 +376,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
         }
 
         /// <summary>
-        /// Vincula os itens ao grid e devolve o foco à briridor da chave informada ou, sem ela, à briridor
+        /// Vincula os itens ao grid e devolve o foco à linha da chave informada ou, sem ela, à linha
         /// que estava focada.
         /// </summary>
         public void Atualizar_Grid(Manutencao_Titulo_Hibrido_Sintetico objSintetico, String sID_Item_Selecionado)
@@ -676,14 +676,14 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
             // listNaturezas holds exactly one entry here, because the empty and mixed cases have
             // already returned.
-            Natureza = Natureza_Da_Briridor(listNaturezas[0]);
+            Natureza = Natureza_Da_Linha(listNaturezas[0]);
             // Duplicates are not removed here, unlike in Marcados_Movimentacao.
             listPkeys = listChaves.Select(c => c.Substring(1)).ToList();
 
             return true;
         }
 
-        private static eNatureza_Titulo Natureza_Da_Briridor(String sNatureza)
+        private static eNatureza_Titulo Natureza_Da_Linha(String sNatureza)
         {
             // Only "R" maps to Receber; anything else, including empty or null, maps to Pagar.
             return sNatureza == "R" ? eNatureza_Titulo.Receber : eNatureza_Titulo.Pagar;
@@ -736,7 +736,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             // values stay fixed while the form is open.
             Int32 iID = Convert.ToInt32(bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_ID));
             String sPkey = bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Pkey).ToString();
-            eNatureza_Titulo Natureza = Natureza_Da_Briridor(Convert.ToString(bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Natureza)));
+            eNatureza_Titulo Natureza = Natureza_Da_Linha(Convert.ToString(bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Natureza)));
 
             // Only alteration is checked here; opening for viewing needs no permission.
             if (bAlterar && !Permitir(Natureza, "ALTERAR", clsRestricoes.eTipo_Informativo.Permissao_Para_Edicao, "Abrir_Titulo"))
@@ -939,7 +939,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             Int32 iID = Convert.ToInt32(bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_ID));
             String sPkey = bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Pkey).ToString();
             String sDocumento = bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Documento)?.ToString() ?? String.Empty;
-            eNatureza_Titulo Natureza = Natureza_Da_Briridor(Convert.ToString(bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Natureza)));
+            eNatureza_Titulo Natureza = Natureza_Da_Linha(Convert.ToString(bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Natureza)));
 
             Util.Trabalho.Iniciar(true);
 
@@ -973,7 +973,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             String sDocumento = bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Documento)?.ToString().Trim() ?? String.Empty;
             String sParte = bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Parte_Rzs)?.ToString().Trim() ?? String.Empty;
 
-            eNatureza_Titulo Natureza = Natureza_Da_Briridor(Convert.ToString(bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Natureza)));
+            eNatureza_Titulo Natureza = Natureza_Da_Linha(Convert.ToString(bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Natureza)));
 
             // The caption is "document (party)". A null pkey is passed as empty.
             frmManutencao_Cheques.Abrir(sPkey, Natureza == eNatureza_Titulo.Receber, sDocumento + " (" + sParte + ")");
@@ -1041,7 +1041,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 return;
             }
 
-            // só exibe os dados do título quando há exatamente um marcado e ele é o da briridor focada
+            // só exibe os dados do título quando há exatamente um marcado e ele é o da linha focada
             String sTitulo_ID = String.Empty;
             if (listPkeys.Count == 1 && bandedGridView_Sintetico.FocusedRowHandle >= 0 &&
                 Convert.ToString(bandedGridView_Sintetico.GetFocusedRowCellValue(GridCol_Chave)) == Chave(Natureza, listPkeys[0]))
@@ -1086,7 +1086,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 return null;
             }
 
-            eNatureza_Titulo Natureza = Natureza_Da_Briridor(listNaturezas[0]);
+            eNatureza_Titulo Natureza = Natureza_Da_Linha(listNaturezas[0]);
             // The alteration permission is checked only when bAvisar is true.
             if (bAvisar && !Permitir(Natureza, "ALTERAR", clsRestricoes.eTipo_Informativo.Permissao_Para_Edicao, "Marcados_Movimentacao"))
             {

@@ -112,8 +112,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             gridView_Sintetico.CALTARIX_Ajustar_UI(new Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -256,7 +256,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
         private void ObjBotao_Detalhes_e_Alterar_ItemClick(object sender, ItemClickEventArgs e, bool bAlterar)
         {
-            // Valida se a briridor está fora do index
+            // Valida se a linha está fora do index
             if (gridView_Sintetico.FocusedRowHandle < 0) return;
             Util.Trabalho.Iniciar(true);
 

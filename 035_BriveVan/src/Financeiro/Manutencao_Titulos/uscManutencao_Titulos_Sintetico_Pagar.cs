@@ -281,8 +281,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
             Componentes.Extensoes.ExtGridView.GridView_Atributos myAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             myAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            myAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            myAtributos.Quebrar_Briridor_Row = false;
+            myAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            myAtributos.Quebrar_Linha_Row = false;
             myAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             myAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             myAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;

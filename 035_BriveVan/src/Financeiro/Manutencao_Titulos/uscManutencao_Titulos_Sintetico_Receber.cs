@@ -356,8 +356,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             GridView_Atributos objAttr = new GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

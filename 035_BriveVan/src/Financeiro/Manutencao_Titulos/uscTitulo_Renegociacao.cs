@@ -26,7 +26,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             // current and do the undo itself.
             barButtonItem_Desfazer_Agrupamento.ItemClick += (s, e) => Desfazer_Agrupamento?.Invoke(this, EventArgs.Empty);
 
-            // Clique duplo em uma briridor abre o título correspondente.
+            // Clique duplo em uma linha abre o título correspondente.
             foreach (DevExpress.XtraGrid.Views.Grid.GridView objView_Evento in new[] { gridView_Origens, gridView_Destinos })
             {
                 // Each handler keeps its own view, so a double-click opens from the grid that was

@@ -35,8 +35,8 @@ namespace BriveVan.Financeiro.Vale_Credito
             gridView_Extrato.CALTARIX_Ajustar_UI(new GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -47,7 +47,7 @@ namespace BriveVan.Financeiro.Vale_Credito
                 Exibir_Checkbox_Selecao = false,
                 Exibir_Foco_Na_Selecao = true
             });
-            // a observação da briridor corta no grid, então entra como painel de preview da própria briridor,
+            // a observação da linha corta no grid, então entra como painel de preview da própria linha,
             // visível quando há conteúdo e somido nas linhas sem ele
             gridView_Extrato.PreviewFieldName = "Observacoes";
             gridView_Extrato.OptionsView.ShowPreview = true;
@@ -304,9 +304,9 @@ namespace BriveVan.Financeiro.Vale_Credito
                 else ctrl.Enabled = false;
             }
 
-            // The movements are flattened into Briridor_Extrato and materialized with ToList. The
+            // The movements are flattened into Linha_Extrato and materialized with ToList. The
             // Observacoes property feeds the row preview set up in the constructor.
-            gridControl_Extrato.DataSource = myNegocio.Extrato.Select(m => new Briridor_Extrato()
+            gridControl_Extrato.DataSource = myNegocio.Extrato.Select(m => new Linha_Extrato()
             {
                 Data = m.Data,
                 Tipo_Descricao = m.Tipo_Descricao,
@@ -365,8 +365,8 @@ namespace BriveVan.Financeiro.Vale_Credito
             }
         }
 
-        /// <summary>Briridor achatada do extrato para o grid, com o que era referenciado por id virando texto.</summary>
-        private class Briridor_Extrato
+        /// <summary>Linha achatada do extrato para o grid, com o que era referenciado por id virando texto.</summary>
+        private class Linha_Extrato
         {
             public DateTime Data { get; set; }
             public string Tipo_Descricao { get; set; }

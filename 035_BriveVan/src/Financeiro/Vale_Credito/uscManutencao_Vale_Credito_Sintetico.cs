@@ -76,10 +76,10 @@ namespace BriveVan.Financeiro.Vale_Credito
             // Clique duplo abre os detalhes do vale.
             gridView_Sintetico.DoubleClick += (s, e) => ObjBotao_Detalhes_ItemClick(s, null);
 
-            // Ribbon dos botões Transferir, Cancelar e Detalhes conforme a briridor focada.
+            // Ribbon dos botões Transferir, Cancelar e Detalhes conforme a linha focada.
             gridView_Sintetico.FocusedRowChanged += (s, e) => Gerenciar_Ribbon();
 
-            // Ribbon dos botões Transferir, Cancelar e Detalhes conforme a briridor focada.
+            // Ribbon dos botões Transferir, Cancelar e Detalhes conforme a linha focada.
             gridView_Sintetico.ColumnFilterChanged += (s, e) => Gerenciar_Ribbon();
 
             // Com "Só os disponíveis" marcado, o período de emissão fica desabilitado.
@@ -116,8 +116,8 @@ namespace BriveVan.Financeiro.Vale_Credito
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -239,9 +239,9 @@ namespace BriveVan.Financeiro.Vale_Credito
 
                 // LocateByValue gives a negative handle when the id is not in the new list, for
                 // example a vale that was filtered out.
-                int iBriridor = iVale_Selecionado > 0 ? gridView_Sintetico.LocateByValue("Vale_ID", iVale_Selecionado) : -1;
-                if (iBriridor >= 0)
-                    gridView_Sintetico.FocusedRowHandle = iBriridor;
+                int iLinha = iVale_Selecionado > 0 ? gridView_Sintetico.LocateByValue("Vale_ID", iVale_Selecionado) : -1;
+                if (iLinha >= 0)
+                    gridView_Sintetico.FocusedRowHandle = iLinha;
                 else if (iPosicao >= 0 && gridView_Sintetico.RowCount > 0)
                     gridView_Sintetico.FocusedRowHandle = Math.Min(iPosicao, gridView_Sintetico.RowCount - 1);
             }
@@ -260,7 +260,7 @@ namespace BriveVan.Financeiro.Vale_Credito
         }
 
         /// <summary>
-        /// Id do vale da briridor focada. Zero se não tem nada focado.
+        /// Id do vale da linha focada. Zero se não tem nada focado.
         /// </summary>
         private int Vale_Focado()
         {

@@ -5,16 +5,16 @@ using System.Linq;
 
 namespace BriveVan.Fiscal.Entrada_Documentos
 {
-    public class Entrada_Documentos_Item_Briridor
+    public class Entrada_Documentos_Item_Linha
     {
         public clsProduto          Produto           { get; set; }
         public Entrada_Documento_Item Item           { get; set; } = new Entrada_Documento_Item();
         public string              Tipo_Movimento_Nome { get; set; } = string.Empty;
     }
 
-    public class Entrada_Documentos_Lote_Item_Briridor
+    public class Entrada_Documentos_Lote_Item_Linha
     {
-        public Entrada_Documentos_Item_Briridor Briridor { get; set; }
+        public Entrada_Documentos_Item_Linha Linha { get; set; }
 
         /// <summary>Sequência do item dentro do documento.</summary>
         public int Sequencia { get; set; }
@@ -40,10 +40,10 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         /// <summary>
         /// A BindingList lets a bound grid see batches being added or removed.
         /// </summary>
-        public BindingList<Entrada_Documentos_Lote_Briridor> Lotes { get; set; } = new BindingList<Entrada_Documentos_Lote_Briridor>();
+        public BindingList<Entrada_Documentos_Lote_Linha> Lotes { get; set; } = new BindingList<Entrada_Documentos_Lote_Linha>();
     }
 
-    public class Entrada_Documentos_Lote_Briridor
+    public class Entrada_Documentos_Lote_Linha
     {
         public const string cntTexto_Automatico = "(automático)";
         public string  Numero     { get; set; } = string.Empty;

@@ -313,7 +313,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
             // The list is new, but the items are the grid's own objects. Whatever Calcular and the
             // dialogs set on them shows up in the grid.
-            objEntrada.Itens = myUscItens.Linhas.Select(objBriridor => objBriridor.Item).ToList();
+            objEntrada.Itens = myUscItens.Linhas.Select(objLinha => objLinha.Item).ToList();
 
             myUscCobranca_Inclusao?.Descarregar(objEntrada);
             myUscDocumento?.Descarregar(objEntrada);
@@ -603,7 +603,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
                 Util.Trabalho.Iniciar(true);
 
-                var objLinhas = new List<Entrada_Documentos_Item_Briridor>();
+                var objLinhas = new List<Entrada_Documentos_Item_Linha>();
                 Entrada_Documento_Pedido_Recebido objRecebido;
 
                 ConexaoSqlClient objConexao = null;
@@ -631,7 +631,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                         // Loads one product per item, all on the same connection.
                         objProduto.Carregar();
 
-                        objLinhas.Add(new Entrada_Documentos_Item_Briridor
+                        objLinhas.Add(new Entrada_Documentos_Item_Linha
                         {
                             Item = objRecebido.Itens[i],
                             Produto = objProduto,
@@ -742,7 +742,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
                 Util.Trabalho.Iniciar(true);
 
-                var objLinhas = new List<Entrada_Documentos_Item_Briridor>();
+                var objLinhas = new List<Entrada_Documentos_Item_Linha>();
 
                 ConexaoSqlClient objConexao = null;
                 try
@@ -768,7 +768,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                         };
                         objProduto.Carregar();
 
-                        objLinhas.Add(new Entrada_Documentos_Item_Briridor
+                        objLinhas.Add(new Entrada_Documentos_Item_Linha
                         {
                             Item = objItem,
                             Produto = objProduto,
@@ -942,35 +942,35 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                     throw objErro_Contexto;
                 }
 
-                var objLinhas = new List<Entrada_Documentos_Lote_Item_Briridor>();
+                var objLinhas = new List<Entrada_Documentos_Lote_Item_Linha>();
 
                 // Sorted by Sequencia so the dialog lists items in note order.
-                foreach (Entrada_Documentos_Item_Briridor objBriridor in myUscItens.Linhas.OrderBy(objBriridor => objBriridor.Item.Sequencia))
+                foreach (Entrada_Documentos_Item_Linha objLinha in myUscItens.Linhas.OrderBy(objLinha => objLinha.Item.Sequencia))
                 {
-                    var objTipo = objContexto.Pegar_Tipo(objBriridor.Item.Tipo_Movimento_Pkey);
+                    var objTipo = objContexto.Pegar_Tipo(objLinha.Item.Tipo_Movimento_Pkey);
 
                     // Item que não movimenta estoque não recebe lote: os já informados são descartados.
                     if (objTipo == null || !objTipo.Movimenta_Estoque)
                     {
-                        objBriridor.Item.Lotes?.Clear();
+                        objLinha.Item.Lotes?.Clear();
                         continue;
                     }
 
-                    var objIndicador = new Entrada_Documentos_Lote_Item_Briridor
+                    var objIndicador = new Entrada_Documentos_Lote_Item_Linha
                     {
-                        Briridor = objBriridor,
-                        Sequencia = objBriridor.Item.Sequencia,
-                        Codigo = objBriridor.Produto?.Codigo?.Trim() ?? string.Empty,
-                        Descricao = objBriridor.Produto?.Descricao?.Trim() ?? string.Empty,
-                        Quantidade = objBriridor.Item.Quantidade,
+                        Linha = objLinha,
+                        Sequencia = objLinha.Item.Sequencia,
+                        Codigo = objLinha.Produto?.Codigo?.Trim() ?? string.Empty,
+                        Descricao = objLinha.Produto?.Descricao?.Trim() ?? string.Empty,
+                        Quantidade = objLinha.Item.Quantidade,
                         Pede_Lote = objTipo.Exigir_Lote
                     };
 
-                    foreach (Entrada_Documento_Item_Lote objJaInformado in objBriridor.Item.Lotes ?? new List<Entrada_Documento_Item_Lote>())
+                    foreach (Entrada_Documento_Item_Lote objJaInformado in objLinha.Item.Lotes ?? new List<Entrada_Documento_Item_Lote>())
                     {
                         // Automatic lots show a placeholder because their number is only assigned
                         // when the note is saved.
-                        objIndicador.Lotes.Add(new Entrada_Documentos_Lote_Briridor
+                        objIndicador.Lotes.Add(new Entrada_Documentos_Lote_Linha
                         {
                             Numero = objJaInformado.Automatico ? "(automático)" : objJaInformado.Numero,
                             Quantidade = objJaInformado.Quantidade,
@@ -1039,13 +1039,13 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                 throw objErro_Pegar;
             }
 
-            foreach (Entrada_Documentos_Item_Briridor objBriridor in myUscItens.Linhas)
+            foreach (Entrada_Documentos_Item_Linha objLinha in myUscItens.Linhas)
             {
                 // Items with no pending requisition get an empty list. This drops any marking left
                 // from an earlier cancelled attempt, so it is not saved.
-                if (!objPendentes.Any(objPendente => objPendente.Item == objBriridor.Item))
+                if (!objPendentes.Any(objPendente => objPendente.Item == objLinha.Item))
                 {
-                    objBriridor.Item.Requisicoes = new List<Entrada_Documento_Item_Requisicao>();
+                    objLinha.Item.Requisicoes = new List<Entrada_Documento_Item_Requisicao>();
                 }
             }
 
@@ -1054,37 +1054,37 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                 return true;
             }
 
-            var objLinhas = new List<Entrada_Documentos_Requisicao_Item_Briridor>();
+            var objLinhas = new List<Entrada_Documentos_Requisicao_Item_Linha>();
 
             foreach (Entrada_Documento_Requisicoes_Item objPendente in objPendentes.OrderBy(objPendente => objPendente.Item.Sequencia))
             {
                 // Pending entries refer to the same item objects as the grid lines, because
                 // Montar_Entrada takes them from myUscItens.Linhas. First therefore finds a match
                 // by reference.
-                var objBriridorBase = myUscItens.Linhas.First(objBriridor => objBriridor.Item == objPendente.Item);
+                var objLinhaBase = myUscItens.Linhas.First(objLinha => objLinha.Item == objPendente.Item);
 
-                var objBriridor = new Entrada_Documentos_Requisicao_Item_Briridor
+                var objLinha = new Entrada_Documentos_Requisicao_Item_Linha
                 {
-                    Briridor = objBriridorBase,
-                    Sequencia = objBriridorBase.Item.Sequencia,
-                    Codigo = objBriridorBase.Produto?.Codigo?.Trim() ?? string.Empty,
-                    Descricao = objBriridorBase.Produto?.Descricao?.Trim() ?? string.Empty,
-                    Quantidade = objBriridorBase.Item.Quantidade,
+                    Linha = objLinhaBase,
+                    Sequencia = objLinhaBase.Item.Sequencia,
+                    Codigo = objLinhaBase.Produto?.Codigo?.Trim() ?? string.Empty,
+                    Descricao = objLinhaBase.Produto?.Descricao?.Trim() ?? string.Empty,
+                    Quantidade = objLinhaBase.Item.Quantidade,
 
                     // Reabrir a tela preserva a marcação da tentativa que não gravou: as
                     // liberações atuais do item têm precedência sobre a sugestão.
-                    Marcacao_Inicial = objBriridorBase.Item.Requisicoes ?? objPendente.Sugestao
+                    Marcacao_Inicial = objLinhaBase.Item.Requisicoes ?? objPendente.Sugestao
                 };
 
                 foreach (Entrada_Documento_Requisicao objRequisicao in objPendente.Requisicoes)
                 {
-                    objBriridor.Requisicoes.Add(new Entrada_Documentos_Requisicao_Briridor
+                    objLinha.Requisicoes.Add(new Entrada_Documentos_Requisicao_Linha
                     {
                         Requisicao = objRequisicao
                     });
                 }
 
-                objLinhas.Add(objBriridor);
+                objLinhas.Add(objLinha);
             }
 
             using (var objBloco = new uscEntrada_Documentos_Requisicoes())
@@ -1176,24 +1176,24 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                 throw objErro_Contexto;
             }
 
-            var objLinhas = new List<Entrada_Documentos_Item_Briridor>();
+            var objLinhas = new List<Entrada_Documentos_Item_Linha>();
             var objItens = new List<Custo_Preco_Entrada_Item>();
 
-            foreach (Entrada_Documentos_Item_Briridor objBriridor in myUscItens.Linhas)
+            foreach (Entrada_Documentos_Item_Linha objLinha in myUscItens.Linhas)
             {
-                var objTipo = objContexto.Pegar_Tipo(objBriridor.Item.Tipo_Movimento_Pkey);
+                var objTipo = objContexto.Pegar_Tipo(objLinha.Item.Tipo_Movimento_Pkey);
                 int iAtualizar_Custo = objTipo == null ? 0 : objTipo.Atualizar_Custo;
 
                 // Both flags are reset on every attempt, so nothing chosen earlier survives for an
                 // item that no longer qualifies.
-                objBriridor.Item.Atualizar_Custo_Reposicao = iAtualizar_Custo == 1;
-                objBriridor.Item.Atualizar_Preco_Venda = false;
+                objLinha.Item.Atualizar_Custo_Reposicao = iAtualizar_Custo == 1;
+                objLinha.Item.Atualizar_Preco_Venda = false;
 
                 // Atualizar_Custo works as follows: 0 leaves the cost alone (also used when the
                 // type is not found), 1 updates without asking, and 2 asks. Only type 2 items with
                 // a positive unit cost reach the dialog. For example, a cost of 12.50 is listed,
                 // while a cost of 0 is skipped with both flags false.
-                if (iAtualizar_Custo != 2 || objBriridor.Item.Custo_Unitario <= 0)
+                if (iAtualizar_Custo != 2 || objLinha.Item.Custo_Unitario <= 0)
                 {
                     continue;
                 }
@@ -1201,15 +1201,15 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                 // Decisions are kept per item object across save attempts. A save cancelled later,
                 // at the requisition step or the final confirmation, reopens this dialog with the
                 // user's last choices instead of the movement type's defaults.
-                bool bDecidido = myDecisoes_Custo_Preco.TryGetValue(objBriridor.Item, out Tuple<bool, bool> objDecisao);
+                bool bDecidido = myDecisoes_Custo_Preco.TryGetValue(objLinha.Item, out Tuple<bool, bool> objDecisao);
 
-                objLinhas.Add(objBriridor);
+                objLinhas.Add(objLinha);
                 objItens.Add(new Custo_Preco_Entrada_Item
                 {
-                    Chave = objBriridor.Item.Sequencia.ToString(),
-                    Produto_Pkey = objBriridor.Item.Produto_Pkey,
-                    Quantidade = objBriridor.Item.Quantidade,
-                    Custo_Novo = objBriridor.Item.Custo_Unitario,
+                    Chave = objLinha.Item.Sequencia.ToString(),
+                    Produto_Pkey = objLinha.Item.Produto_Pkey,
+                    Quantidade = objLinha.Item.Quantidade,
+                    Custo_Novo = objLinha.Item.Custo_Unitario,
                     Atualizar_Custo = bDecidido ? objDecisao.Item1 : objTipo.Custo_Marcado,
                     Atualizar_Preco = bDecidido ? objDecisao.Item2 : objTipo.Sugerir_Preco
                 });
@@ -1385,7 +1385,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             string sPromPkey;
             string sRomaneio;
             DateTime? dtMovimento;
-            List<Nota_Fiscal_Propria_Romaneios.Briridor_Entrada> objLinhas;
+            List<Nota_Fiscal_Propria_Romaneios.Linha_Entrada> objLinhas;
 
             using (var objBloco = new Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.uscNota_Fiscal_Propria_Outros_Romaneio_Entrada())
             {

@@ -6,9 +6,9 @@ namespace BriveVan.Fiscal.Entrada_Documentos
     {
         #region Propriedades
 
-        public Entrada_Documentos_Item_Briridor Briridor { get; private set; }
+        public Entrada_Documentos_Item_Linha Linha { get; private set; }
 
-        private Entrada_Documentos_Item_Briridor myBriridor_Alterada;
+        private Entrada_Documentos_Item_Linha myLinha_Alterada;
 
         private uscEntrada_Documentos_Item_Editor myUscEditor = new uscEntrada_Documentos_Item_Editor();
 
@@ -69,20 +69,20 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
         private void Confirmar(System.Windows.Forms.DialogResult eResultado)
         {
-            this.Briridor = myUscEditor.Pegar_Briridor(myBriridor_Alterada);
-            // A null result leaves the dialog open. Briridor is already overwritten with null at that
+            this.Linha = myUscEditor.Pegar_Linha(myLinha_Alterada);
+            // A null result leaves the dialog open. Linha is already overwritten with null at that
             // point, so it only holds a line after a close with OK or Retry.
-            if (this.Briridor == null) return;
+            if (this.Linha == null) return;
 
             this.DialogResult = eResultado;
             this.Close();
         }
 
-        public void Carregar(Entrada_Documentos_Item_Briridor objBriridor)
+        public void Carregar(Entrada_Documentos_Item_Linha objLinha)
         {
-            // Confirmar passes this to Pegar_Briridor. Without Carregar it stays null.
-            myBriridor_Alterada = objBriridor;
-            myUscEditor.Carregar(objBriridor);
+            // Confirmar passes this to Pegar_Linha. Without Carregar it stays null.
+            myLinha_Alterada = objLinha;
+            myUscEditor.Carregar(objLinha);
 
             // When editing a loaded line, Retry is never returned.
             simpleButton_Adicionar_Novo.Visible = false;

@@ -138,9 +138,9 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             uscParcelas.Dividir += (s, e) =>
                 Executar(true, () => myParcelado.Parcelas_Divididas(uscParcelas.Quantidade, uscParcelas.Primeiro_Vencimento, uscParcelas.Intervalo, uscParcelas.Unidade_Intervalo, uscParcelas.Ajuste_Dia_Util));
 
-            uscParcelas.Nova_Briridor += uscParcelas_Nova_Briridor;
+            uscParcelas.Nova_Linha += uscParcelas_Nova_Linha;
 
-            uscParcelas.Excluir_Briridor += (s, e) =>
+            uscParcelas.Excluir_Linha += (s, e) =>
                 Executar(false, () => myParcelado.Remover_Parcela(uscParcelas.Parcela_Focada));
 
             uscParcelas.Data_Alterada += uscParcelas_Data_Alterada;
@@ -426,7 +426,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             uscParcelas.Mostrar_Totais(myParcelado.Total_Lancado, myParcelado.Total_Pendente);
         }
 
-        private void uscParcelas_Nova_Briridor(object sender, EventArgs e)
+        private void uscParcelas_Nova_Linha(object sender, EventArgs e)
         {
             Executar(true, myParcelado.Adicionar_Parcela);
         }

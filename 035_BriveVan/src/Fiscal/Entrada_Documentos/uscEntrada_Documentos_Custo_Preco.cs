@@ -85,15 +85,15 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             // nested call return at once, so one tick causes at most one coupled change.
             if (myAjustando) return;
 
-            DataRow TBriridor = gridView_Itens.GetDataRow(e.RowHandle);
-            if (TBriridor == null) return;
+            DataRow TLinha = gridView_Itens.GetDataRow(e.RowHandle);
+            if (TLinha == null) return;
 
             myAjustando = true;
             try
             {
                 //Preço sem custo atualizado recalcularia a partir do custo antigo: Preco marca Custo
-                if (e.Column.FieldName == cntCampo_P && Convert.ToBoolean(TBriridor[cntCampo_P])) TBriridor[cntCampo_C] = true;
-                else if (e.Column.FieldName == cntCampo_C && !Convert.ToBoolean(TBriridor[cntCampo_C])) TBriridor[cntCampo_P] = false;
+                if (e.Column.FieldName == cntCampo_P && Convert.ToBoolean(TLinha[cntCampo_P])) TLinha[cntCampo_C] = true;
+                else if (e.Column.FieldName == cntCampo_C && !Convert.ToBoolean(TLinha[cntCampo_C])) TLinha[cntCampo_P] = false;
             }
             finally
             {
@@ -139,37 +139,37 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             for (int iIndice = 0; iIndice < myItens.Count; iIndice++)
             {
                 BriveVan.Negocios.Comum.Produto.Custo_Preco_Entrada_Item TItem = myItens[iIndice];
-                DataRow TBriridor = myTabela.NewRow();
+                DataRow TLinha = myTabela.NewRow();
 
                 // Holds the item's position in myItens, which is how Descarregar maps each row
                 // back to its item.
-                TBriridor[cntCampo_Indice] = iIndice;
+                TLinha[cntCampo_Indice] = iIndice;
                 // C starts ticked whenever P was requested, keeping the rule that P implies C from
                 // the first display.
-                TBriridor[cntCampo_C] = TItem.Atualizar_Custo || TItem.Atualizar_Preco;
+                TLinha[cntCampo_C] = TItem.Atualizar_Custo || TItem.Atualizar_Preco;
                 // With no price lists there is nothing to recalculate, so P starts false; its
                 // column is also hidden below.
-                TBriridor[cntCampo_P] = TItem.Atualizar_Preco && listListas.Count > 0;
-                TBriridor["Codigo"] = TItem.Produto_Codigo;
-                TBriridor["Descricao"] = TItem.Produto_Descricao;
-                TBriridor["Quantidade"] = TItem.Quantidade;
-                TBriridor["Saldo"] = TItem.Saldo;
-                TBriridor["Custo_Atual"] = TItem.Custo_Atual;
-                TBriridor["Custo_Novo"] = TItem.Custo_Novo;
+                TLinha[cntCampo_P] = TItem.Atualizar_Preco && listListas.Count > 0;
+                TLinha["Codigo"] = TItem.Produto_Codigo;
+                TLinha["Descricao"] = TItem.Produto_Descricao;
+                TLinha["Quantidade"] = TItem.Quantidade;
+                TLinha["Saldo"] = TItem.Saldo;
+                TLinha["Custo_Atual"] = TItem.Custo_Atual;
+                TLinha["Custo_Novo"] = TItem.Custo_Novo;
                 // These three strings must match the ones RowCellStyle compares against, or the
                 // colouring falls to the grey branch.
-                TBriridor["Variacao"] = TItem.Diferenca > 0 ? "Sobe" : TItem.Diferenca < 0 ? "Desce" : "Igual";
-                TBriridor["Diferenca_Percentual"] = TItem.Diferenca_Percentual;
+                TLinha["Variacao"] = TItem.Diferenca > 0 ? "Sobe" : TItem.Diferenca < 0 ? "Desce" : "Igual";
+                TLinha["Diferenca_Percentual"] = TItem.Diferenca_Percentual;
 
                 foreach (BriveVan.Negocios.Comum.Produto.Custo_Preco_Entrada_Preco TPreco in TItem.Precos)
                 {
                     // Every TPreco.Lista must be the Numero of one of listListas. A column name
                     // not in the table makes the DataRow indexer throw.
-                    TBriridor[string.Format("Preco_Atual_{0}", TPreco.Lista)] = TPreco.Preco_Atual;
-                    TBriridor[string.Format("Preco_Novo_{0}", TPreco.Lista)] = TPreco.Preco_Novo;
+                    TLinha[string.Format("Preco_Atual_{0}", TPreco.Lista)] = TPreco.Preco_Atual;
+                    TLinha[string.Format("Preco_Novo_{0}", TPreco.Lista)] = TPreco.Preco_Novo;
                 }
 
-                myTabela.Rows.Add(TBriridor);
+                myTabela.Rows.Add(TLinha);
             }
 
             //Recricar as colunas de lista a cada exibição
@@ -218,13 +218,13 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             // Called before Carregar there is no table and nothing is written back.
             if (myTabela == null) return;
 
-            foreach (DataRow TBriridor in myTabela.Rows)
+            foreach (DataRow TLinha in myTabela.Rows)
             {
-                BriveVan.Negocios.Comum.Produto.Custo_Preco_Entrada_Item TItem = myItens[Convert.ToInt32(TBriridor[cntCampo_Indice])];
+                BriveVan.Negocios.Comum.Produto.Custo_Preco_Entrada_Item TItem = myItens[Convert.ToInt32(TLinha[cntCampo_Indice])];
 
-                TItem.Atualizar_Custo = Convert.ToBoolean(TBriridor[cntCampo_C]);
+                TItem.Atualizar_Custo = Convert.ToBoolean(TLinha[cntCampo_C]);
                 //Atualizar_Preco sozinho sem custo perde o custo atualizado: marcar o preço marca o custo
-                TItem.Atualizar_Preco = TItem.Atualizar_Custo && Convert.ToBoolean(TBriridor[cntCampo_P]);
+                TItem.Atualizar_Preco = TItem.Atualizar_Custo && Convert.ToBoolean(TLinha[cntCampo_P]);
             }
         }
 

@@ -43,7 +43,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			this.simpleButton_FCI_Consulta = new DevExpress.XtraEditors.SimpleButton();
 			this.Root = new DevExpress.XtraLayout.LayoutControlGroup();
 			this.layoutControlItem_Produto = new DevExpress.XtraLayout.LayoutControlItem();
-			this.emptySpaceItem_Briridor_4 = new DevExpress.XtraLayout.EmptySpaceItem();
+			this.emptySpaceItem_Linha_4 = new DevExpress.XtraLayout.EmptySpaceItem();
 			this.layoutControlGroup_Informados = new DevExpress.XtraLayout.LayoutControlGroup();
 			this.checkEdit_Informados = new DevExpress.XtraEditors.CheckEdit();
 			this.layoutControlItem_Informados = new DevExpress.XtraLayout.LayoutControlItem();
@@ -120,7 +120,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			((System.ComponentModel.ISupportInitialize)(this.textEdit_FCI.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.Root)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Produto)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_4)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_4)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup_Informados)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.checkEdit_Informados.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Informados)).BeginInit();
@@ -593,7 +593,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			this.Root.GroupBordersVisible = false;
 			this.Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
 				this.layoutControlItem_Produto,
-				this.emptySpaceItem_Briridor_4,
+				this.emptySpaceItem_Linha_4,
 				this.layoutControlGroup_Informados,
 				this.layoutControlItem_Tipo_Movimento,
 				this.layoutControlItem_CFOP,
@@ -642,11 +642,11 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			this.layoutControlItem_Produto.TextSize = new System.Drawing.Size(95, 13);
 			this.layoutControlItem_Produto.TextToControlDistance = 5;
 			// 
-			// emptySpaceItem_Briridor_4
+			// emptySpaceItem_Linha_4
 			// 
-			this.emptySpaceItem_Briridor_4.Location = new System.Drawing.Point(0, 473);
-			this.emptySpaceItem_Briridor_4.Name = "emptySpaceItem_Briridor_4";
-			this.emptySpaceItem_Briridor_4.Size = new System.Drawing.Size(1108, 30);
+			this.emptySpaceItem_Linha_4.Location = new System.Drawing.Point(0, 473);
+			this.emptySpaceItem_Linha_4.Name = "emptySpaceItem_Linha_4";
+			this.emptySpaceItem_Linha_4.Size = new System.Drawing.Size(1108, 30);
 			// 
 			// layoutControlGroup_Informados
 			// 
@@ -1153,7 +1153,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			((System.ComponentModel.ISupportInitialize)(this.textEdit_FCI.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.Root)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Produto)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_4)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_4)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup_Informados)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.checkEdit_Informados.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Informados)).EndInit();
@@ -1260,7 +1260,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_ST_Base;
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_ST_Valor;
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_ST_IVA;
-		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor_4;
+		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha_4;
 		private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Informados;
 		private DevExpress.XtraEditors.CheckEdit checkEdit_Informados;
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Informados;

@@ -353,7 +353,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 		{
 			get
 			{
-				// This is empty when no movement type is chosen, and Pegar_Briridor rejects that.
+				// This is empty when no movement type is chosen, and Pegar_Linha rejects that.
 				return caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Tipo_Movimento?.Pkey ?? string.Empty;
 			}
 		}
@@ -425,19 +425,19 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			}
 		}
 
-		public void Carregar(Entrada_Documentos_Item_Briridor objBriridor)
+		public void Carregar(Entrada_Documentos_Item_Linha objLinha)
 		{
 			// The flag is cleared in finally, so an exception while loading cannot leave
 			// suggestions and the suggested price switched off for the rest of the editor's life.
 			myCarregando = true;
 			try
 			{
-				Entrada_Documento_Item myItem = objBriridor.Item;
+				Entrada_Documento_Item myItem = objLinha.Item;
 
 				// Handlers that fire while the fields are being set check myCarregando, so the
 				// saved CFOP, CST codes and unit price are shown as stored and not replaced by
 				// suggestions.
-				caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Produto = objBriridor.Produto;
+				caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Produto = objLinha.Produto;
 				caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Tipo_Movimento = new Objetos.clsTipo_Movimento { Pkey = myItem.Tipo_Movimento_Pkey };
 
 				textEdit_CFOP.Text = myItem.CFOP;
@@ -484,7 +484,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			}
 
 			// item amarrado a pedido: o produto e a quantidade ficam travados
-			bool bAmarrado = objBriridor.Item.Pedidos != null && objBriridor.Item.Pedidos.Count > 0;
+			bool bAmarrado = objLinha.Item.Pedidos != null && objLinha.Item.Pedidos.Count > 0;
 
 			caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_ReadOnly = bAmarrado;
 			caltarixFiltro_Produto_Persistencia_Single.TabStop = !bAmarrado;
@@ -494,8 +494,8 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			Mostrar_Informacoes_Produto();
 		}
 
-		// le a tela e devolve a briridor (null quando ha erro). objBriridor_Alterada vem em edicao; null e item novo
-		public Entrada_Documentos_Item_Briridor Pegar_Briridor(Entrada_Documentos_Item_Briridor objBriridor_Alterada = null)
+		// le a tela e devolve a linha (null quando ha erro). objLinha_Alterada vem em edicao; null e item novo
+		public Entrada_Documentos_Item_Linha Pegar_Linha(Entrada_Documentos_Item_Linha objLinha_Alterada = null)
 		{
 			List<string> myErros = new List<string>();
 
@@ -567,11 +567,11 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			// When editing, the caller's own line object is changed in place. Fields not assigned
 			// below, such as the tax bases and credits when the check box is off, keep their
 			// previous values.
-			Entrada_Documentos_Item_Briridor myBriridor = objBriridor_Alterada ?? new Entrada_Documentos_Item_Briridor();
-			Entrada_Documento_Item myItem = myBriridor.Item;
+			Entrada_Documentos_Item_Linha myLinha = objLinha_Alterada ?? new Entrada_Documentos_Item_Linha();
+			Entrada_Documento_Item myItem = myLinha.Item;
 
-			myBriridor.Produto = myProduto;
-			myBriridor.Tipo_Movimento_Nome = caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Controle_SearchLookUpEdit.Text;
+			myLinha.Produto = myProduto;
+			myLinha.Tipo_Movimento_Nome = caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Controle_SearchLookUpEdit.Text;
 
 			myItem.Produto_Pkey = myProduto.Pkey;
 			myItem.Tipo_Movimento_Pkey = Tipo_Movimento_Pkey;
@@ -627,7 +627,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 			// item editado na mao: os impostos nao vem do XML
 			myItem.Impostos_do_XML = false;
 
-			return myBriridor;
+			return myLinha;
 		}
 
 		// foco no produto (ou no unitario, quando o produto veio travado)

@@ -22,7 +22,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 {
     public partial class uscEntrada_Documentos_Itens : XtraUserControl
     {
-        private readonly List<Entrada_Documentos_Item_Briridor> myLinhas = new List<Entrada_Documentos_Item_Briridor>();
+        private readonly List<Entrada_Documentos_Item_Linha> myLinhas = new List<Entrada_Documentos_Item_Linha>();
         /// <summary>
         /// Saved grid layouts for each user are keyed by this value. Changing it orphans them, and
         /// a malformed value makes Guid.Parse throw when the control is built.
@@ -54,7 +54,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         /// <summary>
         /// Itens digitados, na ordem em que aparecem no grid.
         /// </summary>
-        public List<Entrada_Documentos_Item_Briridor> Linhas => myLinhas;
+        public List<Entrada_Documentos_Item_Linha> Linhas => myLinhas;
 
         #endregion
 
@@ -73,8 +73,8 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Itens, new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -272,7 +272,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                     {
                         // The line is added before renumbering, so it gets the next sequence
                         // number, which is Count.
-                        myLinhas.Add(frmItem.Briridor);
+                        myLinhas.Add(frmItem.Linha);
                         Renumerar();
                         Itens_Alterados?.Invoke(this, EventArgs.Empty);
                     }
@@ -281,9 +281,9 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         }
 
         /// <summary>
-        /// A briridor correspondente à briridor selecionada no grid.
+        /// A linha correspondente à linha selecionada no grid.
         /// </summary>
-        private Entrada_Documentos_Item_Briridor Briridor_Focada()
+        private Entrada_Documentos_Item_Linha Linha_Focada()
         {
             // A negative handle means the focus is not on a data row, for example when the grid is
             // empty.
@@ -306,8 +306,8 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
         private void Alterar()
         {
-            var objBriridor = Briridor_Focada();
-            if (objBriridor is null)
+            var objLinha = Linha_Focada();
+            if (objLinha is null)
             {
                 Trabalho.Descansar();
                 Mensagem.Exibir_Aviso("Escolha no grid o item a alterar.");
@@ -317,7 +317,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             var objEmitente = Filial_Emitente();
             using (var frmItem = new frmEntrada_Documentos_Item_Editor(objEmitente.Item1, objEmitente.Item2, objEmitente.Item3))
             {
-                frmItem.Carregar(objBriridor);
+                frmItem.Carregar(objLinha);
 
                 // No renumbering is needed, because an edit does not change the order or the
                 // count.
@@ -328,8 +328,8 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
         private void Remover()
         {
-            var objBriridor = Briridor_Focada();
-            if (objBriridor is null)
+            var objLinha = Linha_Focada();
+            if (objLinha is null)
             {
                 Trabalho.Descansar();
                 Mensagem.Exibir_Aviso("Escolha no grid o item a remover.");
@@ -339,11 +339,11 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             Trabalho.Descansar();
             // The product may be null, so the message shows blanks for its code and description
             // instead of throwing.
-            if (Mensagem.Exibir_Pergunta_Sim_Nao($"Remover o item {objBriridor.Item.Sequencia} ({objBriridor.Produto?.Codigo?.Trim()} - {objBriridor.Produto?.Descricao?.Trim()})?") != DialogResult.Yes)
+            if (Mensagem.Exibir_Pergunta_Sim_Nao($"Remover o item {objLinha.Item.Sequencia} ({objLinha.Produto?.Codigo?.Trim()} - {objLinha.Produto?.Descricao?.Trim()})?") != DialogResult.Yes)
                 return;
 
             // Renumbering after the removal closes the gap left in the sequence.
-            myLinhas.Remove(objBriridor);
+            myLinhas.Remove(objLinha);
             Renumerar();
             Itens_Alterados?.Invoke(this, EventArgs.Empty);
         }
@@ -369,7 +369,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         /// Recebe itens já montados, por exemplo o retorno de uma remessa com ou sem lote, em lugar de digitar cada
         /// um. Troca tudo o que havia e renumera.
         /// </summary>
-        public void Substituir_Linhas(List<Entrada_Documentos_Item_Briridor> listLinhas)
+        public void Substituir_Linhas(List<Entrada_Documentos_Item_Linha> listLinhas)
         {
             // The list is cleared before copying, so nothing from earlier typing survives. A null
             // argument makes AddRange throw before the event is raised.
@@ -395,7 +395,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                      })
                 objTabela.Columns.Add(sColuna, typeof(string));
 
-            // This column is an int so that Briridor_Focada's Convert.ToInt32 gets a number and the
+            // This column is an int so that Linha_Focada's Convert.ToInt32 gets a number and the
             // Item column sorts numerically.
             objTabela.Columns.Add("GridCol_Item", typeof(int));
 
@@ -410,21 +410,21 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                 objTabela.Columns.Add(sColuna, typeof(decimal));
 
             // Rows are built in sequence order, independent of their position in the list.
-            foreach (var objBriridor in myLinhas.OrderBy(l => l.Item.Sequencia))
+            foreach (var objLinha in myLinhas.OrderBy(l => l.Item.Sequencia))
             {
-                var objItem = objBriridor.Item;
+                var objItem = objLinha.Item;
                 DataRow objRow = objTabela.NewRow();
 
                 objRow["GridCol_Item"] = objItem.Sequencia;
                 // Lines that exist only in memory have no item key yet.
                 objRow["GridCol_Item_Pkey"] = string.Empty;
                 objRow["GridCol_Produto_Pkey"] = objItem.Produto_Pkey;
-                objRow["GridCol_Codigo"] = objBriridor.Produto?.Codigo?.Trim() ?? string.Empty;
-                objRow["GridCol_Produto"] = objBriridor.Produto?.Descricao?.Trim() ?? string.Empty;
-                objRow["GridCol_Unidade"] = objBriridor.Produto?.Unidade_Medida?.ID ?? string.Empty;
+                objRow["GridCol_Codigo"] = objLinha.Produto?.Codigo?.Trim() ?? string.Empty;
+                objRow["GridCol_Produto"] = objLinha.Produto?.Descricao?.Trim() ?? string.Empty;
+                objRow["GridCol_Unidade"] = objLinha.Produto?.Unidade_Medida?.ID ?? string.Empty;
                 objRow["GridCol_Pedido_Compra"] = objItem.Pedidos != null && objItem.Pedidos.Count > 0 ? "SIM" : "NÃO";
                 objRow["GridCol_CFOP"] = objItem.CFOP;
-                objRow["GridCol_Tipo_Movimento"] = objBriridor.Tipo_Movimento_Nome;
+                objRow["GridCol_Tipo_Movimento"] = objLinha.Tipo_Movimento_Nome;
                 objRow["GridCol_NCM"] = string.Empty;
                 objRow["GridCol_CST_A"] = objItem.CST_ICMS_Origem;
                 objRow["GridCol_CST_B"] = objItem.CST_ICMS;

@@ -17,7 +17,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
   public partial class uscEntrada_Documentos_Lotes : XtraUserControl
   {
     private BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Lote_Automatico myLote_Automatico;
-    private List<Entrada_Documentos_Lote_Item_Briridor> myItens = new List<Entrada_Documentos_Lote_Item_Briridor>();
+    private List<Entrada_Documentos_Lote_Item_Linha> myItens = new List<Entrada_Documentos_Lote_Item_Linha>();
 
 
     public uscEntrada_Documentos_Lotes()
@@ -44,12 +44,12 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         Exibir_Painel_Agrupamento = DefaultBoolean.False
       });
 
-      gridView_Lotes.CALTARIX_Definir_Campos_Editaveis(nameof(Entrada_Documentos_Lote_Briridor.Numero), nameof(Entrada_Documentos_Lote_Briridor.Quantidade));
+      gridView_Lotes.CALTARIX_Definir_Campos_Editaveis(nameof(Entrada_Documentos_Lote_Linha.Numero), nameof(Entrada_Documentos_Lote_Linha.Quantidade));
 
       gridView_Lotes.ShowingEditor += (s, e) =>
       {
         // O lote automático sai com o número segundo a regra da configuração.
-        Entrada_Documentos_Lote_Briridor objLote = gridView_Lotes.GetFocusedRow() as Entrada_Documentos_Lote_Briridor;
+        Entrada_Documentos_Lote_Linha objLote = gridView_Lotes.GetFocusedRow() as Entrada_Documentos_Lote_Linha;
         if (objLote != null && objLote.Automatico && gridView_Lotes.FocusedColumn == gridColumn_Lote_Numero)
         {
           // Only the number cell is locked on automatic lots. Their quantity stays editable.
@@ -67,11 +67,11 @@ namespace BriveVan.Fiscal.Entrada_Documentos
       simpleButton_Automatico.Click += (s, e) => Gerar_Automaticos();
     } // Inicializar_Componentes
 
-    public void Carregar(List<Entrada_Documentos_Lote_Item_Briridor> listItens,
+    public void Carregar(List<Entrada_Documentos_Lote_Item_Linha> listItens,
       BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Lote_Automatico objLote_Automatico)
     {
       // A null list becomes empty, so Conferir and Descarregar do nothing.
-      myItens = listItens ?? new List<Entrada_Documentos_Lote_Item_Briridor>();
+      myItens = listItens ?? new List<Entrada_Documentos_Lote_Item_Linha>();
       myLote_Automatico = objLote_Automatico;
 
       // Mostra o último lote automático, para que ninguém tenha de decorá-lo.
@@ -92,9 +92,9 @@ namespace BriveVan.Fiscal.Entrada_Documentos
       Mostrar_Lotes();
     } // Carregar
 
-    private Entrada_Documentos_Lote_Item_Briridor Item_Focado
+    private Entrada_Documentos_Lote_Item_Linha Item_Focado
     {
-      get { return gridView_Itens.GetFocusedRow() as Entrada_Documentos_Lote_Item_Briridor; }
+      get { return gridView_Itens.GetFocusedRow() as Entrada_Documentos_Lote_Item_Linha; }
     } // Item_Focado
 
     private void Mostrar_Lotes()
@@ -105,7 +105,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
     private void Adicionar()
     {
-      Entrada_Documentos_Lote_Item_Briridor objItem = Item_Focado;
+      Entrada_Documentos_Lote_Item_Linha objItem = Item_Focado;
       if (objItem == null)
       {
         Trabalho.Descansar();
@@ -117,7 +117,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
       gridView_Lotes.CloseEditor();
 
       // Já vem com a quantidade que falta lotear.
-      objItem.Lotes.Add(new Entrada_Documentos_Lote_Briridor { Quantidade = Math.Max(0, objItem.Pendente) });
+      objItem.Lotes.Add(new Entrada_Documentos_Lote_Linha { Quantidade = Math.Max(0, objItem.Pendente) });
       gridView_Itens.RefreshData();
 
       // The new lot is the last one in the list. The number editor opens on it at once.
@@ -128,8 +128,8 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
     private void Remover()
     {
-      Entrada_Documentos_Lote_Item_Briridor objItem = Item_Focado;
-      Entrada_Documentos_Lote_Briridor objLote = gridView_Lotes.GetFocusedRow() as Entrada_Documentos_Lote_Briridor;
+      Entrada_Documentos_Lote_Item_Linha objItem = Item_Focado;
+      Entrada_Documentos_Lote_Linha objLote = gridView_Lotes.GetFocusedRow() as Entrada_Documentos_Lote_Linha;
       if (objItem == null || objLote == null)
       {
         Trabalho.Descansar();
@@ -153,7 +153,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
       gridView_Lotes.CloseEditor();
 
       // Só os que têm quantidade pendente para lote automático.
-      List<Entrada_Documentos_Lote_Item_Briridor> listAlvo = myItens.Where(i => Quantidade_Automatica(i.Pendente) > 0).ToList();
+      List<Entrada_Documentos_Lote_Item_Linha> listAlvo = myItens.Where(i => Quantidade_Automatica(i.Pendente) > 0).ToList();
 
       if (listAlvo.Count == 0)
       {
@@ -169,9 +169,9 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         return;
       }
 
-      foreach (Entrada_Documentos_Lote_Item_Briridor objItem in listAlvo)
+      foreach (Entrada_Documentos_Lote_Item_Linha objItem in listAlvo)
       {
-        objItem.Lotes.Add(new Entrada_Documentos_Lote_Briridor
+        objItem.Lotes.Add(new Entrada_Documentos_Lote_Linha
         {
           Numero = "(automático)",
           Quantidade = Quantidade_Automatica(objItem.Pendente),
@@ -208,7 +208,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
       List<string> list = new List<string>();
 
-      foreach (Entrada_Documentos_Lote_Item_Briridor objItem in myItens)
+      foreach (Entrada_Documentos_Lote_Item_Linha objItem in myItens)
       {
         // Automatic lots are exempt because their number is not typed.
         if (objItem.Lotes.Any(l => !l.Automatico && string.IsNullOrWhiteSpace(l.Numero)))
@@ -250,11 +250,11 @@ namespace BriveVan.Fiscal.Entrada_Documentos
     /// <summary>Passa os lotes de volta para os itens do documento. Chamar só depois de Conferir sem problemas.</summary>
     public void Descarregar()
     {
-      foreach (Entrada_Documentos_Lote_Item_Briridor objItem in myItens)
+      foreach (Entrada_Documentos_Lote_Item_Linha objItem in myItens)
       {
         // This replaces the item's lot list entirely. Automatic lots are passed on with an empty
         // number, and typed numbers are trimmed.
-        objItem.Briridor.Item.Lotes = objItem.Lotes
+        objItem.Linha.Item.Lotes = objItem.Lotes
           .Select(l => new Entrada_Documento_Item_Lote
           {
             Numero = l.Automatico ? string.Empty : (l.Numero ?? string.Empty).Trim(),

@@ -56,7 +56,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         private LayoutControlItem layoutControlItem_Itens;
         private LayoutControlItem layoutControlItem_Requisicoes;
 
-        private List<Entrada_Documentos_Requisicao_Item_Briridor> myItens = new List<Entrada_Documentos_Requisicao_Item_Briridor>();
+        private List<Entrada_Documentos_Requisicao_Item_Linha> myItens = new List<Entrada_Documentos_Requisicao_Item_Linha>();
 
         public uscEntrada_Documentos_Requisicoes()
         {
@@ -97,12 +97,12 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
             gridColumn_Requisicao_Liberar.ColumnEdit = objEditor_Marcar;
 
-            /* Aqui o objeto da briridor já tem o valor novo da coluna Liberar. */
+            /* Aqui o objeto da linha já tem o valor novo da coluna Liberar. */
             gridView_Requisicoes.CellValueChanged += (s, e) =>
             {
                 if (e.Column == gridColumn_Requisicao_Liberar)
                 {
-                    Marcar(gridView_Requisicoes.GetRow(e.RowHandle) as Entrada_Documentos_Requisicao_Briridor);
+                    Marcar(gridView_Requisicoes.GetRow(e.RowHandle) as Entrada_Documentos_Requisicao_Linha);
                 }
             };
 
@@ -116,11 +116,11 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         /// Recebe os itens da nota e já aplica em cada um a marcação inicial que ele trouxe,
         /// para a aba aparecer preenchida e o usuário não precisar refazer o que já foi feito.
         /// </summary>
-        public void Carregar(List<Entrada_Documentos_Requisicao_Item_Briridor> listItens)
+        public void Carregar(List<Entrada_Documentos_Requisicao_Item_Linha> listItens)
         {
             // A null list is replaced by an empty one, so the later loops and the grid binding
             // never see null.
-            myItens = listItens ?? new List<Entrada_Documentos_Requisicao_Item_Briridor>();
+            myItens = listItens ?? new List<Entrada_Documentos_Requisicao_Item_Linha>();
             
             // The counter restarts so the preset markings take orders 1, 2, 3… in item sequence,
             // ahead of any tick the user makes.
@@ -132,7 +132,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
             /* Percorre os itens pela sequência. O que a marcação inicial libera é limitado pela
              * quantidade dela, pelo saldo que resta na requisição e pelo Disponivel do item. */
-            foreach (Entrada_Documentos_Requisicao_Item_Briridor objItem in myItens.OrderBy(i => i.Sequencia))
+            foreach (Entrada_Documentos_Requisicao_Item_Linha objItem in myItens.OrderBy(i => i.Sequencia))
             {
                 foreach (Entrada_Documento_Item_Requisicao objPre in objItem.Marcacao_Inicial)
                 {
@@ -140,29 +140,29 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                     // usage dictionary and Atualizar_Saldos use.
                     string strPkey = (objPre.Requisicao_Pkey ?? string.Empty).Trim();
 
-                    Entrada_Documentos_Requisicao_Briridor objBriridor = objItem.Requisicoes
+                    Entrada_Documentos_Requisicao_Linha objLinha = objItem.Requisicoes
                         .FirstOrDefault(r => string.Equals(r.Requisicao.Pkey, strPkey, StringComparison.OrdinalIgnoreCase));
 
                     // A preset with no matching requisition is skipped. So is a second preset for
                     // a line already ticked, so only the first one counts.
-                    if (objBriridor == null || objBriridor.Liberar) continue;
+                    if (objLinha == null || objLinha.Liberar) continue;
 
                     // A requisition not yet used by any preset reads as 0 used.
-                    dicUsado.TryGetValue(objBriridor.Requisicao.Pkey, out decimal vUsado);
+                    dicUsado.TryGetValue(objLinha.Requisicao.Pkey, out decimal vUsado);
 
                     // Example: preset 8, requisition Saldo 10 with 5 already used by earlier
                     // items, item Disponivel 3, so min(8, 5, 3) = 3 is released.
-                    decimal vAtender = Math.Min(Math.Min(objPre.Quantidade, objBriridor.Requisicao.Saldo - vUsado), objItem.Disponivel);
+                    decimal vAtender = Math.Min(Math.Min(objPre.Quantidade, objLinha.Requisicao.Saldo - vUsado), objItem.Disponivel);
 
                     // A zero or negative result leaves the line unticked rather than ticked with
                     // nothing.
                     if (vAtender <= 0) continue;
 
-                    objBriridor.Liberar = true;
-                    objBriridor.Liberado = vAtender;
-                    objBriridor.Ordem = ++myOrdem;
+                    objLinha.Liberar = true;
+                    objLinha.Liberado = vAtender;
+                    objLinha.Ordem = ++myOrdem;
 
-                    dicUsado[objBriridor.Requisicao.Pkey] = vUsado + vAtender;
+                    dicUsado[objLinha.Requisicao.Pkey] = vUsado + vAtender;
                 }
             }
 
@@ -175,11 +175,11 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             Mostrar_Requisicoes();
         }
 
-        private Entrada_Documentos_Requisicao_Item_Briridor Item_Focado
+        private Entrada_Documentos_Requisicao_Item_Linha Item_Focado
         {
             get
             {
-                return gridView_Itens.GetFocusedRow() as Entrada_Documentos_Requisicao_Item_Briridor;
+                return gridView_Itens.GetFocusedRow() as Entrada_Documentos_Requisicao_Item_Linha;
             }
         }
 
@@ -194,33 +194,33 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         /// ainda tem e o que o item ainda tem disponível. Ao desmarcar, o que ela pegou volta
         /// para o item.
         /// </summary>
-        private void Marcar(Entrada_Documentos_Requisicao_Briridor objBriridor)
+        private void Marcar(Entrada_Documentos_Requisicao_Linha objLinha)
         {
             // The ticked line always comes from the right-hand grid, which only lists the focused
             // item's requisitions.
-            Entrada_Documentos_Requisicao_Item_Briridor objItem = Item_Focado;
+            Entrada_Documentos_Requisicao_Item_Linha objItem = Item_Focado;
 
-            if (objBriridor == null || objItem == null) return;
+            if (objLinha == null || objItem == null) return;
             
-            if (objBriridor.Liberar)
+            if (objLinha.Liberar)
             {
                 // Cleared first so that a refused tick leaves nothing allocated on this line.
-                objBriridor.Liberado = 0;
+                objLinha.Liberado = 0;
 
                 /* Sem disponível no item ou sem saldo na requisição, a marcação é desfeita e a
                  * tela atualizada antes de exibir o aviso. */
                 if (objItem.Disponivel <= 0)
                 {
-                    objBriridor.Liberar = false;
+                    objLinha.Liberar = false;
                     Atualizar_Tela();
                     Util.Trabalho.Descansar();
                     Util.Mensagem.Exibir_Aviso("A quantidade deste item já está toda liberada para outras requisições. Desmarque uma delas antes.");
                     return;
                 }
 
-                if (objBriridor.Saldo <= 0)
+                if (objLinha.Saldo <= 0)
                 {
-                    objBriridor.Liberar = false;
+                    objLinha.Liberar = false;
                     Atualizar_Tela();
                     Util.Trabalho.Descansar();
                     Util.Mensagem.Exibir_Aviso("O saldo desta requisição já está todo liberado por outro item desta nota.");
@@ -228,16 +228,16 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                 }
                 
                 // Example: Saldo 6 and item Disponivel 4 release 4.
-                objBriridor.Liberado = Math.Min(objBriridor.Saldo, objItem.Disponivel);
+                objLinha.Liberado = Math.Min(objLinha.Saldo, objItem.Disponivel);
                 // Each new tick takes a higher number. A line unticked and ticked again moves to
                 // the end of the saved order.
-                objBriridor.Ordem = ++myOrdem;
+                objLinha.Ordem = ++myOrdem;
             }
             else
             {
-                objBriridor.Liberado = 0;
+                objLinha.Liberado = 0;
                 // Order 0 marks an unticked line. Descarregar filters it out anyway.
-                objBriridor.Ordem = 0;
+                objLinha.Ordem = 0;
             }
 
             Atualizar_Tela();
@@ -254,14 +254,14 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         {
             // All items are flattened because the same requisition can appear under several items
             // and share one balance.
-            List<Entrada_Documentos_Requisicao_Briridor> listRequisicoes = myItens.SelectMany(i => i.Requisicoes).ToList();
+            List<Entrada_Documentos_Requisicao_Linha> listRequisicoes = myItens.SelectMany(i => i.Requisicoes).ToList();
 
-            foreach (Entrada_Documentos_Requisicao_Briridor objBriridor in listRequisicoes)
+            foreach (Entrada_Documentos_Requisicao_Linha objLinha in listRequisicoes)
             {
                 // The line's own Liberado is not subtracted. Example: requisition Saldo 10,
                 // another item's line holding 4, this line holding 3, so this line shows 6.
-                objBriridor.Saldo = objBriridor.Requisicao.Saldo - listRequisicoes
-                    .Where(o => !ReferenceEquals(o, objBriridor) && string.Equals(o.Requisicao.Pkey, objBriridor.Requisicao.Pkey, StringComparison.OrdinalIgnoreCase))
+                objLinha.Saldo = objLinha.Requisicao.Saldo - listRequisicoes
+                    .Where(o => !ReferenceEquals(o, objLinha) && string.Equals(o.Requisicao.Pkey, objLinha.Requisicao.Pkey, StringComparison.OrdinalIgnoreCase))
                     .Sum(o => o.Liberado);
             }
         }
@@ -275,11 +275,11 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             // Commits a check edit still open in the cell, so its tick is read below.
             gridView_Requisicoes.CloseEditor();
 
-            foreach (Entrada_Documentos_Requisicao_Item_Briridor objItem in myItens)
+            foreach (Entrada_Documentos_Requisicao_Item_Linha objItem in myItens)
             {
                 // The item's requisition list is replaced outright. Ticked lines with nothing
                 // released are dropped, and an item with no ticks gets an empty list.
-                objItem.Briridor.Item.Requisicoes = objItem.Requisicoes
+                objItem.Linha.Item.Requisicoes = objItem.Requisicoes
                     .Where(r => r.Liberar && r.Liberado > 0)
                     .OrderBy(r => r.Ordem)
                     .Select(r => new Entrada_Documento_Item_Requisicao

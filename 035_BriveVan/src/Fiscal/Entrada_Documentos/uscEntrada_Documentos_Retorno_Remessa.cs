@@ -42,7 +42,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Desligar;
         private DevExpress.XtraLayout.SplitterItem splitterItem_Grids;
 
-        private List<Entrada_Documentos_Retorno_Item_Briridor> myItens = new List<Entrada_Documentos_Retorno_Item_Briridor>();
+        private List<Entrada_Documentos_Retorno_Item_Linha> myItens = new List<Entrada_Documentos_Retorno_Item_Linha>();
         private List<Entrada_Documento_Remessa> myRemessas = new List<Entrada_Documento_Remessa>();
 
         public uscEntrada_Documentos_Retorno_Remessa()
@@ -86,7 +86,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
             // Each suggested Remessa_ID must belong to a note kept above, or First throws; items
             // with no suggestion start unlinked.
-            myItens = (listItens ?? new List<Entrada_Documento_Retorno_Item>()).Select(i => new Entrada_Documentos_Retorno_Item_Briridor()
+            myItens = (listItens ?? new List<Entrada_Documento_Retorno_Item>()).Select(i => new Entrada_Documentos_Retorno_Item_Linha()
             {
                 Item = i,
                 Remessa = dicSugestao.ContainsKey(i.Item_ID) ? myRemessas.First(r => r.Remessa_ID == dicSugestao[i.Item_ID]) : null
@@ -96,7 +96,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             Mostrar_Remessas();
         }
 
-        private Entrada_Documentos_Retorno_Item_Briridor Item_Focado => gridView_Itens.GetFocusedRow() as Entrada_Documentos_Retorno_Item_Briridor;
+        private Entrada_Documentos_Retorno_Item_Linha Item_Focado => gridView_Itens.GetFocusedRow() as Entrada_Documentos_Retorno_Item_Linha;
 
         /// <summary>
         /// Grid de baixo: remessas do MESMO produto do item focado, com saldo.
@@ -106,7 +106,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             var objItem = Item_Focado;
             // With no focused item the note grid is cleared rather than left showing another
             // item's notes.
-            if (objItem == null) { gridControl_Remessas.DataSource = new List<Entrada_Documentos_Remessa_Briridor>(); return; }
+            if (objItem == null) { gridControl_Remessas.DataSource = new List<Entrada_Documentos_Remessa_Linha>(); return; }
 
             // Disponivel is the pending balance minus what other items already take from the same
             // note. The focused item is left out, so its own link never counts against it.
@@ -116,7 +116,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                 .Where(r => r.Produto_Pkey == objItem.Item.Produto_Pkey)
                 .OrderBy(r => r.Emissao)
                 .ThenBy(r => r.Remessa_ID)
-                .Select(r => new Entrada_Documentos_Remessa_Briridor()
+                .Select(r => new Entrada_Documentos_Remessa_Linha()
                 {
                     Remessa = r,
                     Disponivel = r.Pendente - myItens
@@ -128,19 +128,19 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         private void Ligar()
         {
             var objItem = Item_Focado;
-            var objRemessaBriridor = gridView_Remessas.GetFocusedRow() as Entrada_Documentos_Remessa_Briridor;
-            if (objItem == null || objRemessaBriridor == null) { Util.Mensagem.Exibir_Aviso("Escolha o item e a nota de remessa."); return; }
+            var objRemessaLinha = gridView_Remessas.GetFocusedRow() as Entrada_Documentos_Remessa_Linha;
+            if (objItem == null || objRemessaLinha == null) { Util.Mensagem.Exibir_Aviso("Escolha o item e a nota de remessa."); return; }
 
             // Equal quantity is accepted. Re-linking an item to its current note passes because
             // its own quantity is not subtracted.
-            if (objRemessaBriridor.Disponivel < objItem.Quantidade)
+            if (objRemessaLinha.Disponivel < objItem.Quantidade)
             {
                 Util.Mensagem.Exibir_Aviso(string.Format("A nota de remessa {0} tem {1:N4} disponível, menos que a quantidade do item ({2:N4}).",
-                    objRemessaBriridor.Nota, objRemessaBriridor.Disponivel, objItem.Quantidade));
+                    objRemessaLinha.Nota, objRemessaLinha.Disponivel, objItem.Quantidade));
                 return;
             }
 
-            objItem.Remessa = objRemessaBriridor.Remessa;
+            objItem.Remessa = objRemessaLinha.Remessa;
             // The item grid must be refreshed to show the new note and date, and the note grid
             // rebuilt so Disponivel reflects the new link.
             gridView_Itens.RefreshData();

@@ -49,22 +49,22 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             {
                 if (e.Column == gridColumn_Fator)
                 {
-                    Entrada_Documento_XML_Item objBriridor = gridView_Itens.GetRow(e.RowHandle) as Entrada_Documento_XML_Item;
+                    Entrada_Documento_XML_Item objLinha = gridView_Itens.GetRow(e.RowHandle) as Entrada_Documento_XML_Item;
 
-                    if (objBriridor == null)
+                    if (objLinha == null)
                     {
                         return;
                     }
 
                     // A factor of zero or below is replaced by 1, so a stored factor is always
                     // positive.
-                    if (objBriridor.Fator <= 0)
+                    if (objLinha.Fator <= 0)
                     {
-                        objBriridor.Fator = 1;
+                        objLinha.Fator = 1;
                     }
 
                     // Editing the factor flags the row just as choosing a product does.
-                    objBriridor.Gravar_De_Para = true;
+                    objLinha.Gravar_De_Para = true;
 
                     // Properties were changed on the item directly, so the grid is told to re-read
                     // rows and repaint the colour.
@@ -74,14 +74,14 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
             gridView_Itens.RowCellStyle += (s, e) =>
             {
-                Entrada_Documento_XML_Item objBriridor = gridView_Itens.GetRow(e.RowHandle) as Entrada_Documento_XML_Item;
+                Entrada_Documento_XML_Item objLinha = gridView_Itens.GetRow(e.RowHandle) as Entrada_Documento_XML_Item;
 
-                if (objBriridor != null)
+                if (objLinha != null)
                 {
                     // Same condition as in Conferir; keep the two in step so red rows are exactly
                     // the reported ones.
-                    if (string.IsNullOrWhiteSpace(objBriridor.Produto_Pkey) ||
-                        string.IsNullOrWhiteSpace(objBriridor.Tipo_Movimento_Pkey))
+                    if (string.IsNullOrWhiteSpace(objLinha.Produto_Pkey) ||
+                        string.IsNullOrWhiteSpace(objLinha.Tipo_Movimento_Pkey))
                     {
                         e.Appearance.ForeColor = Color.Firebrick;
                     }
@@ -140,15 +140,15 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
         private void Escolher_Produto()
         {
-            Entrada_Documento_XML_Item objBriridor = gridView_Itens.GetFocusedRow() as Entrada_Documento_XML_Item;
+            Entrada_Documento_XML_Item objLinha = gridView_Itens.GetFocusedRow() as Entrada_Documento_XML_Item;
 
-            if (objBriridor == null)
+            if (objLinha == null)
             {
                 return;
             }
 
             // Items tied to a purchase order keep the order's product and cannot be changed here.
-            if (objBriridor.Pedidos.Count > 0)
+            if (objLinha.Pedidos.Count > 0)
             {
                 Util.Mensagem.Exibir_Aviso("Este item veio associado a um pedido de compra, e o produto é o do pedido.");
                 return;
@@ -162,12 +162,12 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                 return;
             }
 
-            objBriridor.Produto_Pkey = objProduto.Pkey.Trim();
-            objBriridor.Produto_Codigo = (objProduto.Codigo ?? string.Empty).Trim();
-            objBriridor.Produto_Descricao = (objProduto.Descricao ?? string.Empty).Trim();
-            objBriridor.Produto_Unidade = objProduto.Unidade_Medida?.ID?.Trim() ?? string.Empty;
-            objBriridor.Associacao = "Escolhido na conferência";
-            objBriridor.Gravar_De_Para = true;
+            objLinha.Produto_Pkey = objProduto.Pkey.Trim();
+            objLinha.Produto_Codigo = (objProduto.Codigo ?? string.Empty).Trim();
+            objLinha.Produto_Descricao = (objProduto.Descricao ?? string.Empty).Trim();
+            objLinha.Produto_Unidade = objProduto.Unidade_Medida?.ID?.Trim() ?? string.Empty;
+            objLinha.Associacao = "Escolhido na conferência";
+            objLinha.Gravar_De_Para = true;
 
             gridView_Itens.RefreshData();
         }
@@ -215,16 +215,16 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             // Only the first returned type is applied, even if the search returned several.
             clsTipo_Movimento objTipo = lstTipos[0];
 
-            foreach (Entrada_Documento_XML_Item objBriridor in lstLinhas)
+            foreach (Entrada_Documento_XML_Item objLinha in lstLinhas)
             {
-                objBriridor.Tipo_Movimento_Pkey = objTipo.Pkey.Trim();
-                objBriridor.Tipo_Movimento_Nome = (objTipo.Codigo ?? string.Empty).Trim() + " - " + (objTipo.Nome ?? string.Empty).Trim();
+                objLinha.Tipo_Movimento_Pkey = objTipo.Pkey.Trim();
+                objLinha.Tipo_Movimento_Nome = (objTipo.Codigo ?? string.Empty).Trim() + " - " + (objTipo.Nome ?? string.Empty).Trim();
 
                 // Rows linked to an order, or still without a product, get the type but are not
                 // flagged.
-                if (!string.IsNullOrWhiteSpace(objBriridor.Produto_Pkey) && objBriridor.Pedidos.Count == 0)
+                if (!string.IsNullOrWhiteSpace(objLinha.Produto_Pkey) && objLinha.Pedidos.Count == 0)
                 {
-                    objBriridor.Gravar_De_Para = true;
+                    objLinha.Gravar_De_Para = true;
                 }
             }
 

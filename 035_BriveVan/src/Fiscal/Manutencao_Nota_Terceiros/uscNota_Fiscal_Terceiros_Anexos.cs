@@ -110,7 +110,7 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros
                 return;
             }
 
-            // acumula aqui os arquivos que subiram no repositório, mas cuja briridor falhou no banco
+            // acumula aqui os arquivos que subiram no repositório, mas cuja linha falhou no banco
             // depois do foreach, avisa o usuário — nada é desfeito automaticamente
             List<string> arquivos_com_falha_banco = new List<string>();
 

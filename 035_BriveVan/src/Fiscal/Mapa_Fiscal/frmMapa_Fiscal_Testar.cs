@@ -116,8 +116,8 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
             ExtGridView.GridView_Atributos oAtributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -371,188 +371,188 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
             //--
             if (oItem.Mapa_Fiscal_Aplicado.Foi_Aplicada_Excecao_Via_Mapa == true)
             {
-                _Briridor("01. Regras aplicadas", "Regra do mapa (ICMS, IPI, PIS, COFINS)", "Sim, histórico fiscal " + oItem.Mapa_Fiscal_Aplicado.Hifs_Pkey);
-                _Briridor("01. Regras aplicadas", "Histórico da regra", oItem.Mapa_Fiscal_Aplicado.Historico);
+                _Linha("01. Regras aplicadas", "Regra do mapa (ICMS, IPI, PIS, COFINS)", "Sim, histórico fiscal " + oItem.Mapa_Fiscal_Aplicado.Hifs_Pkey);
+                _Linha("01. Regras aplicadas", "Histórico da regra", oItem.Mapa_Fiscal_Aplicado.Historico);
             }
             else
             {
-                _Briridor("01. Regras aplicadas", "Regra do mapa (ICMS, IPI, PIS, COFINS)", "Nenhuma casou, valem o movimento e o produto");
+                _Linha("01. Regras aplicadas", "Regra do mapa (ICMS, IPI, PIS, COFINS)", "Nenhuma casou, valem o movimento e o produto");
             }
 
             // The IBS/CBS rule counts as applied when either the CST or the cClassTrib came from
             // the map.
             if (oItem.Mapa_Fiscal_Aplicado.IBSCBS_CST.IsNullOrWhiteSpace() == false || oItem.Mapa_Fiscal_Aplicado.IBSCBS_cClassTrib.IsNullOrWhiteSpace() == false)
             {
-                _Briridor("01. Regras aplicadas", "Regra do mapa (IBS/CBS)", "Sim, CST " + _Texto(oItem.Mapa_Fiscal_Aplicado.IBSCBS_CST) + " e cClassTrib " + _Texto(oItem.Mapa_Fiscal_Aplicado.IBSCBS_cClassTrib));
+                _Linha("01. Regras aplicadas", "Regra do mapa (IBS/CBS)", "Sim, CST " + _Texto(oItem.Mapa_Fiscal_Aplicado.IBSCBS_CST) + " e cClassTrib " + _Texto(oItem.Mapa_Fiscal_Aplicado.IBSCBS_cClassTrib));
             }
             else
             {
-                _Briridor("01. Regras aplicadas", "Regra do mapa (IBS/CBS)", "Nenhuma casou, valem o movimento e o produto");
+                _Linha("01. Regras aplicadas", "Regra do mapa (IBS/CBS)", "Nenhuma casou, valem o movimento e o produto");
             }
 
-            _Briridor("01. Regras aplicadas", "Natureza da operação", oItem.CFOP_Natureza_Operacao);
-            _Briridor("01. Regras aplicadas", "cBenef", oItem.cBenef);
+            _Linha("01. Regras aplicadas", "Natureza da operação", oItem.CFOP_Natureza_Operacao);
+            _Linha("01. Regras aplicadas", "cBenef", oItem.cBenef);
 
             //--
-            _Briridor("02. ICMS", "CST Origem", oItem.CST_Origem);
-            _Briridor("02. ICMS", "CST ICMS", oItem.CST_ICMS);
-            _Briridor("02. ICMS", "CSOSN", oItem.CSOSN);
-            _Briridor("02. ICMS", "% ICMS", _Percentual(oItem.ICMS_Aliquota));
-            _Briridor("02. ICMS", "% Base de cálculo", _Percentual(oItem.ICMS_BaseCalculo_Aliquota));
-            _Briridor("02. ICMS", "% Redução da base", _Percentual(oItem.ICMS_Reducao_Aliquota));
-            _Briridor("02. ICMS", "Base de cálculo", _Moeda(oItem.Saida_ICMS_BC_Valor));
-            _Briridor("02. ICMS", "Valor", _Moeda(oItem.Saida_ICMS_Valor));
+            _Linha("02. ICMS", "CST Origem", oItem.CST_Origem);
+            _Linha("02. ICMS", "CST ICMS", oItem.CST_ICMS);
+            _Linha("02. ICMS", "CSOSN", oItem.CSOSN);
+            _Linha("02. ICMS", "% ICMS", _Percentual(oItem.ICMS_Aliquota));
+            _Linha("02. ICMS", "% Base de cálculo", _Percentual(oItem.ICMS_BaseCalculo_Aliquota));
+            _Linha("02. ICMS", "% Redução da base", _Percentual(oItem.ICMS_Reducao_Aliquota));
+            _Linha("02. ICMS", "Base de cálculo", _Moeda(oItem.Saida_ICMS_BC_Valor));
+            _Linha("02. ICMS", "Valor", _Moeda(oItem.Saida_ICMS_Valor));
 
             //--
-            _Briridor("03. ICMS-ST", "% IVA", _Percentual(oItem.IVA_Aliquota));
-            _Briridor("03. ICMS-ST", "% Base de cálculo ST", _Percentual(oItem.ICMS_ST_BaseCalculo_Aliquota));
-            _Briridor("03. ICMS-ST", "% ICMS ST", _Percentual(oItem.ICMS_pICMSST));
-            _Briridor("03. ICMS-ST", "Base de cálculo ST", _Moeda(oItem.Saida_ICMS_BC_ST_Valor));
-            _Briridor("03. ICMS-ST", "Valor ST", _Moeda(oItem.Saida_ICMS_ST_Valor));
+            _Linha("03. ICMS-ST", "% IVA", _Percentual(oItem.IVA_Aliquota));
+            _Linha("03. ICMS-ST", "% Base de cálculo ST", _Percentual(oItem.ICMS_ST_BaseCalculo_Aliquota));
+            _Linha("03. ICMS-ST", "% ICMS ST", _Percentual(oItem.ICMS_pICMSST));
+            _Linha("03. ICMS-ST", "Base de cálculo ST", _Moeda(oItem.Saida_ICMS_BC_ST_Valor));
+            _Linha("03. ICMS-ST", "Valor ST", _Moeda(oItem.Saida_ICMS_ST_Valor));
 
             //--
-            _Briridor("04. FCP", "% FCP", _Percentual(oItem.ICMS_pFCP));
-            _Briridor("04. FCP", "Base do FCP", _Moeda(oItem.Saida_ICMS_vBCFCP));
-            _Briridor("04. FCP", "Valor do FCP", _Moeda(oItem.Saida_ICMS_vFCP));
-            _Briridor("04. FCP", "% FCP ST", _Percentual(oItem.ICMS_pFCPST));
-            _Briridor("04. FCP", "Base do FCP ST", _Moeda(oItem.Saida_ICMS_vBCFCPST));
-            _Briridor("04. FCP", "Valor do FCP ST", _Moeda(oItem.Saida_ICMS_vFCPST));
+            _Linha("04. FCP", "% FCP", _Percentual(oItem.ICMS_pFCP));
+            _Linha("04. FCP", "Base do FCP", _Moeda(oItem.Saida_ICMS_vBCFCP));
+            _Linha("04. FCP", "Valor do FCP", _Moeda(oItem.Saida_ICMS_vFCP));
+            _Linha("04. FCP", "% FCP ST", _Percentual(oItem.ICMS_pFCPST));
+            _Linha("04. FCP", "Base do FCP ST", _Moeda(oItem.Saida_ICMS_vBCFCPST));
+            _Linha("04. FCP", "Valor do FCP ST", _Moeda(oItem.Saida_ICMS_vFCPST));
 
             //--
             if (oItem.Calcular_Partilha_Nao_Contribuinte == true)
             {
-                _Briridor("05. Partilha (DIFAL)", "Base na UF de destino", _Moeda(oItem.Saida_ICMS_Partilha_vBCUFDest));
-                _Briridor("05. Partilha (DIFAL)", "% ICMS interno do destino", _Percentual(oItem.ICMS_Partilha_pICMSUFDest));
-                _Briridor("05. Partilha (DIFAL)", "% ICMS interestadual", _Percentual(oItem.ICMS_Partilha_pICMSInter));
-                _Briridor("05. Partilha (DIFAL)", "% FCP do destino", _Percentual(oItem.ICMS_Partilha_pFCPUFDest));
-                _Briridor("05. Partilha (DIFAL)", "ICMS para a UF de destino", _Moeda(oItem.Saida_ICMS_Partilha_vICMSUFDest));
-                _Briridor("05. Partilha (DIFAL)", "ICMS para a UF de origem", _Moeda(oItem.Saida_ICMS_Partilha_vICMSUFRemet));
-                _Briridor("05. Partilha (DIFAL)", "FCP para a UF de destino", _Moeda(oItem.Saida_ICMS_Partilha_vFCPUFDest));
+                _Linha("05. Partilha (DIFAL)", "Base na UF de destino", _Moeda(oItem.Saida_ICMS_Partilha_vBCUFDest));
+                _Linha("05. Partilha (DIFAL)", "% ICMS interno do destino", _Percentual(oItem.ICMS_Partilha_pICMSUFDest));
+                _Linha("05. Partilha (DIFAL)", "% ICMS interestadual", _Percentual(oItem.ICMS_Partilha_pICMSInter));
+                _Linha("05. Partilha (DIFAL)", "% FCP do destino", _Percentual(oItem.ICMS_Partilha_pFCPUFDest));
+                _Linha("05. Partilha (DIFAL)", "ICMS para a UF de destino", _Moeda(oItem.Saida_ICMS_Partilha_vICMSUFDest));
+                _Linha("05. Partilha (DIFAL)", "ICMS para a UF de origem", _Moeda(oItem.Saida_ICMS_Partilha_vICMSUFRemet));
+                _Linha("05. Partilha (DIFAL)", "FCP para a UF de destino", _Moeda(oItem.Saida_ICMS_Partilha_vFCPUFDest));
             }
             else
             {
-                _Briridor("05. Partilha (DIFAL)", "Partilha", "Não se aplica (só venda interestadual para não contribuinte)");
+                _Linha("05. Partilha (DIFAL)", "Partilha", "Não se aplica (só venda interestadual para não contribuinte)");
             }
 
             //--
-            _Briridor("06. IPI", "CST IPI", oItem.CST_IPI);
-            _Briridor("06. IPI", "Código de enquadramento", oItem.CENQ_IPI);
-            _Briridor("06. IPI", "% IPI", _Percentual(oItem.IPI_Aliquota));
-            _Briridor("06. IPI", "Base de cálculo", _Moeda(oItem.Saida_IPI_BC_Valor));
-            _Briridor("06. IPI", "Valor", _Moeda(oItem.Saida_IPI_Valor));
+            _Linha("06. IPI", "CST IPI", oItem.CST_IPI);
+            _Linha("06. IPI", "Código de enquadramento", oItem.CENQ_IPI);
+            _Linha("06. IPI", "% IPI", _Percentual(oItem.IPI_Aliquota));
+            _Linha("06. IPI", "Base de cálculo", _Moeda(oItem.Saida_IPI_BC_Valor));
+            _Linha("06. IPI", "Valor", _Moeda(oItem.Saida_IPI_Valor));
 
             // The quantity-based IPI rows appear only when a taxed quantity exists.
             if (oItem.IPI_qUnid > 0)
             {
                 // Uses 4 decimals with pt-BR separators, so 1234.5 shows as "1.234,5000".
-                _Briridor("06. IPI", "Quantidade tributada", oItem.IPI_qUnid.ToString("#,##0.0000", myCultura_BR));
-                _Briridor("06. IPI", "Valor por unidade", _Moeda(oItem.IPI_vUnid));
+                _Linha("06. IPI", "Quantidade tributada", oItem.IPI_qUnid.ToString("#,##0.0000", myCultura_BR));
+                _Linha("06. IPI", "Valor por unidade", _Moeda(oItem.IPI_vUnid));
             }
 
             //--
-            _Briridor("07. PIS", "CST PIS", oItem.CST_PIS);
-            _Briridor("07. PIS", "% PIS", _Percentual(oItem.PIS_Aliquota));
-            _Briridor("07. PIS", "Base de cálculo", _Moeda(oItem.Saida_PIS_BC_Valor));
-            _Briridor("07. PIS", "Valor", _Moeda(oItem.Saida_PIS_Valor));
+            _Linha("07. PIS", "CST PIS", oItem.CST_PIS);
+            _Linha("07. PIS", "% PIS", _Percentual(oItem.PIS_Aliquota));
+            _Linha("07. PIS", "Base de cálculo", _Moeda(oItem.Saida_PIS_BC_Valor));
+            _Linha("07. PIS", "Valor", _Moeda(oItem.Saida_PIS_Valor));
 
             // The PIS ST rows are listed only when there is an ST value. COFINS below follows the
             // same rule.
             if (oItem.Saida_PIS_ST_Valor != 0)
             {
-                _Briridor("07. PIS", "Base de cálculo ST", _Moeda(oItem.Saida_PIS_ST_BC_Valor));
-                _Briridor("07. PIS", "Valor ST", _Moeda(oItem.Saida_PIS_ST_Valor));
+                _Linha("07. PIS", "Base de cálculo ST", _Moeda(oItem.Saida_PIS_ST_BC_Valor));
+                _Linha("07. PIS", "Valor ST", _Moeda(oItem.Saida_PIS_ST_Valor));
             }
 
             //--
-            _Briridor("08. COFINS", "CST COFINS", oItem.CST_COFINS);
-            _Briridor("08. COFINS", "% COFINS", _Percentual(oItem.COFINS_Aliquota));
-            _Briridor("08. COFINS", "Base de cálculo", _Moeda(oItem.Saida_COFINS_BC_Valor));
-            _Briridor("08. COFINS", "Valor", _Moeda(oItem.Saida_COFINS_Valor));
+            _Linha("08. COFINS", "CST COFINS", oItem.CST_COFINS);
+            _Linha("08. COFINS", "% COFINS", _Percentual(oItem.COFINS_Aliquota));
+            _Linha("08. COFINS", "Base de cálculo", _Moeda(oItem.Saida_COFINS_BC_Valor));
+            _Linha("08. COFINS", "Valor", _Moeda(oItem.Saida_COFINS_Valor));
 
             if (oItem.Saida_COFINS_ST_Valor != 0)
             {
-                _Briridor("08. COFINS", "Base de cálculo ST", _Moeda(oItem.Saida_COFINS_ST_BC_Valor));
-                _Briridor("08. COFINS", "Valor ST", _Moeda(oItem.Saida_COFINS_ST_Valor));
+                _Linha("08. COFINS", "Base de cálculo ST", _Moeda(oItem.Saida_COFINS_ST_BC_Valor));
+                _Linha("08. COFINS", "Valor ST", _Moeda(oItem.Saida_COFINS_ST_Valor));
             }
 
             //--
             if (oItem.Eh_Servico == true)
             {
-                _Briridor("09. ISS", "% ISS", _Percentual(oItem.ISS_Aliquota));
-                _Briridor("09. ISS", "Base de cálculo", _Moeda(oItem.Saida_ISS_BC_Valor));
-                _Briridor("09. ISS", "Valor", _Moeda(oItem.Saida_ISS_Valor));
-                _Briridor("09. ISS", "Valor retido na fonte", _Moeda(oItem.Saida_ISS_Valor_Retido_Fonte));
+                _Linha("09. ISS", "% ISS", _Percentual(oItem.ISS_Aliquota));
+                _Linha("09. ISS", "Base de cálculo", _Moeda(oItem.Saida_ISS_BC_Valor));
+                _Linha("09. ISS", "Valor", _Moeda(oItem.Saida_ISS_Valor));
+                _Linha("09. ISS", "Valor retido na fonte", _Moeda(oItem.Saida_ISS_Valor_Retido_Fonte));
             }
             else
             {
-                _Briridor("09. ISS", "ISS", "Não se aplica (o produto não é serviço)");
+                _Linha("09. ISS", "ISS", "Não se aplica (o produto não é serviço)");
             }
 
             //--
-            _Briridor("10. Desonerações", "ICMS de órgãos públicos", _Moeda(oItem.Saida_ICMS_Valor_Descontado_Orgaos_Publicos));
-            _Briridor("10. Desonerações", "ICMS Zona Franca", _Moeda(oItem.Saida_Desoneracao_ZFM_ICMS));
-            _Briridor("10. Desonerações", "PIS Zona Franca", _Moeda(oItem.Saida_Desoneracao_ZFM_PIS));
-            _Briridor("10. Desonerações", "COFINS Zona Franca", _Moeda(oItem.Saida_Desoneracao_ZFM_COFINS));
+            _Linha("10. Desonerações", "ICMS de órgãos públicos", _Moeda(oItem.Saida_ICMS_Valor_Descontado_Orgaos_Publicos));
+            _Linha("10. Desonerações", "ICMS Zona Franca", _Moeda(oItem.Saida_Desoneracao_ZFM_ICMS));
+            _Linha("10. Desonerações", "PIS Zona Franca", _Moeda(oItem.Saida_Desoneracao_ZFM_PIS));
+            _Linha("10. Desonerações", "COFINS Zona Franca", _Moeda(oItem.Saida_Desoneracao_ZFM_COFINS));
 
             //--
-            _Briridor("11. IBS e CBS", "Movimento calcula IBS", oItem.MOTY_Calcular_IBS ? "Sim" : "Não");
-            _Briridor("11. IBS e CBS", "Movimento calcula CBS", oItem.MOTY_Calcular_CBS ? "Sim" : "Não");
-            _Briridor("11. IBS e CBS", "CST", oItem.IBSCBS_CST);
-            _Briridor("11. IBS e CBS", "cClassTrib", oItem.IBSCBS_cClassTrib);
-            _Briridor("11. IBS e CBS", "% Redução do IBS", _Percentual(oItem.IBSCBS_pRedIBS));
-            _Briridor("11. IBS e CBS", "% Redução da CBS", _Percentual(oItem.IBSCBS_pRedCBS));
-            _Briridor("11. IBS e CBS", "% IBS UF vigente", _Percentual(oItem.IBSCBS_pIBSUF));
-            _Briridor("11. IBS e CBS", "% IBS município vigente", _Percentual(oItem.IBSCBS_pIBSMun));
-            _Briridor("11. IBS e CBS", "% CBS vigente", _Percentual(oItem.IBSCBS_pCBS));
-            _Briridor("11. IBS e CBS", "% IBS UF efetivo", _Percentual(oItem.IBSCBS_gIBSUF_gRed_pAliqEfet));
-            _Briridor("11. IBS e CBS", "% IBS município efetivo", _Percentual(oItem.IBSCBS_gIBSMun_gRed_pAliqEfet));
-            _Briridor("11. IBS e CBS", "% CBS efetivo", _Percentual(oItem.IBSCBS_gCBS_gRed_pAliqEfet));
-            _Briridor("11. IBS e CBS", "Base de cálculo", _Moeda(oItem.Saida_IBSCBS_vBC));
-            _Briridor("11. IBS e CBS", "IBS UF", _Moeda(oItem.Saida_IBSCBS_vIBSUF));
-            _Briridor("11. IBS e CBS", "IBS município", _Moeda(oItem.Saida_IBSCBS_vIBSMun));
-            _Briridor("11. IBS e CBS", "CBS", _Moeda(oItem.Saida_IBSCBS_vCBS));
+            _Linha("11. IBS e CBS", "Movimento calcula IBS", oItem.MOTY_Calcular_IBS ? "Sim" : "Não");
+            _Linha("11. IBS e CBS", "Movimento calcula CBS", oItem.MOTY_Calcular_CBS ? "Sim" : "Não");
+            _Linha("11. IBS e CBS", "CST", oItem.IBSCBS_CST);
+            _Linha("11. IBS e CBS", "cClassTrib", oItem.IBSCBS_cClassTrib);
+            _Linha("11. IBS e CBS", "% Redução do IBS", _Percentual(oItem.IBSCBS_pRedIBS));
+            _Linha("11. IBS e CBS", "% Redução da CBS", _Percentual(oItem.IBSCBS_pRedCBS));
+            _Linha("11. IBS e CBS", "% IBS UF vigente", _Percentual(oItem.IBSCBS_pIBSUF));
+            _Linha("11. IBS e CBS", "% IBS município vigente", _Percentual(oItem.IBSCBS_pIBSMun));
+            _Linha("11. IBS e CBS", "% CBS vigente", _Percentual(oItem.IBSCBS_pCBS));
+            _Linha("11. IBS e CBS", "% IBS UF efetivo", _Percentual(oItem.IBSCBS_gIBSUF_gRed_pAliqEfet));
+            _Linha("11. IBS e CBS", "% IBS município efetivo", _Percentual(oItem.IBSCBS_gIBSMun_gRed_pAliqEfet));
+            _Linha("11. IBS e CBS", "% CBS efetivo", _Percentual(oItem.IBSCBS_gCBS_gRed_pAliqEfet));
+            _Linha("11. IBS e CBS", "Base de cálculo", _Moeda(oItem.Saida_IBSCBS_vBC));
+            _Linha("11. IBS e CBS", "IBS UF", _Moeda(oItem.Saida_IBSCBS_vIBSUF));
+            _Linha("11. IBS e CBS", "IBS município", _Moeda(oItem.Saida_IBSCBS_vIBSMun));
+            _Linha("11. IBS e CBS", "CBS", _Moeda(oItem.Saida_IBSCBS_vCBS));
 
             if (oItem.IBSCBS_Tem_gTribRegular == true)
             {
-                _Briridor("11. IBS e CBS", "Tributação regular: CST", oItem.IBSCBS_gTribRegular_CSTReg);
-                _Briridor("11. IBS e CBS", "Tributação regular: cClassTrib", oItem.IBSCBS_gTribRegular_cClassTribReg);
-                _Briridor("11. IBS e CBS", "Tributação regular: IBS UF", _Moeda(oItem.Saida_IBSCBS_gTribRegular_vTribRegIBSUF));
-                _Briridor("11. IBS e CBS", "Tributação regular: IBS município", _Moeda(oItem.Saida_IBSCBS_gTribRegular_vTribRegIBSMun));
-                _Briridor("11. IBS e CBS", "Tributação regular: CBS", _Moeda(oItem.Saida_IBSCBS_gTribRegular_vTribRegCBS));
+                _Linha("11. IBS e CBS", "Tributação regular: CST", oItem.IBSCBS_gTribRegular_CSTReg);
+                _Linha("11. IBS e CBS", "Tributação regular: cClassTrib", oItem.IBSCBS_gTribRegular_cClassTribReg);
+                _Linha("11. IBS e CBS", "Tributação regular: IBS UF", _Moeda(oItem.Saida_IBSCBS_gTribRegular_vTribRegIBSUF));
+                _Linha("11. IBS e CBS", "Tributação regular: IBS município", _Moeda(oItem.Saida_IBSCBS_gTribRegular_vTribRegIBSMun));
+                _Linha("11. IBS e CBS", "Tributação regular: CBS", _Moeda(oItem.Saida_IBSCBS_gTribRegular_vTribRegCBS));
             }
 
             //--
             switch (oCalculo.Lei_Transparencia_Modo)
             {
                 case Calculo_Tributario.eLei_Transparencia_Modo.Percentual_Unico:
-                    _Briridor("12. Lei da Transparência", "Modo", "Percentual único");
-                    _Briridor("12. Lei da Transparência", "Valor aproximado", _Moeda(oItem.Saida_Lei_Transparencia_Valor));
+                    _Linha("12. Lei da Transparência", "Modo", "Percentual único");
+                    _Linha("12. Lei da Transparência", "Valor aproximado", _Moeda(oItem.Saida_Lei_Transparencia_Valor));
                     break;
 
                 case Calculo_Tributario.eLei_Transparencia_Modo.Tabela_IBPT:
-                    _Briridor("12. Lei da Transparência", "Modo", "Tabela do IBPT");
-                    _Briridor("12. Lei da Transparência", "Federal", _Moeda(oItem.Saida_Lei_Transparencia_Valor_Federal));
-                    _Briridor("12. Lei da Transparência", "Estadual", _Moeda(oItem.Saida_Lei_Transparencia_Valor_Estadual));
-                    _Briridor("12. Lei da Transparência", "Municipal", _Moeda(oItem.Saida_Lei_Transparencia_Valor_Municipal));
+                    _Linha("12. Lei da Transparência", "Modo", "Tabela do IBPT");
+                    _Linha("12. Lei da Transparência", "Federal", _Moeda(oItem.Saida_Lei_Transparencia_Valor_Federal));
+                    _Linha("12. Lei da Transparência", "Estadual", _Moeda(oItem.Saida_Lei_Transparencia_Valor_Estadual));
+                    _Linha("12. Lei da Transparência", "Municipal", _Moeda(oItem.Saida_Lei_Transparencia_Valor_Municipal));
                     break;
 
                 default:
-                    _Briridor("12. Lei da Transparência", "Modo", "Desligada no movimento");
+                    _Linha("12. Lei da Transparência", "Modo", "Desligada no movimento");
                     break;
             }
 
             //--
-            _Briridor("13. Totais", "Produtos e serviços", _Moeda(oCalculo.Total_Produto_e_Servico));
-            _Briridor("13. Totais", "Frete", _Moeda(oCalculo.Total_Frete));
-            _Briridor("13. Totais", "Seguro", _Moeda(oCalculo.Total_Seguro));
-            _Briridor("13. Totais", "Despesas acessórias", _Moeda(oCalculo.Total_Despesas_Acessorias));
-            _Briridor("13. Totais", "Desconto", _Moeda(oCalculo.Total_Desconto));
-            _Briridor("13. Totais", "Total da nota", _Moeda(oCalculo.Total_Nota));
+            _Linha("13. Totais", "Produtos e serviços", _Moeda(oCalculo.Total_Produto_e_Servico));
+            _Linha("13. Totais", "Frete", _Moeda(oCalculo.Total_Frete));
+            _Linha("13. Totais", "Seguro", _Moeda(oCalculo.Total_Seguro));
+            _Linha("13. Totais", "Despesas acessórias", _Moeda(oCalculo.Total_Despesas_Acessorias));
+            _Linha("13. Totais", "Desconto", _Moeda(oCalculo.Total_Desconto));
+            _Linha("13. Totais", "Total da nota", _Moeda(oCalculo.Total_Nota));
 
             // The net total appears only when ISS was withheld at source.
             if (oCalculo.ISS_Valor_Retido_Fonte > 0)
             {
-                _Briridor("13. Totais", "Total menos o ISS retido", _Moeda(oCalculo.Total_Nota_Liquido_Retencao));
+                _Linha("13. Totais", "Total menos o ISS retido", _Moeda(oCalculo.Total_Nota_Liquido_Retencao));
             }
 
             // Grouped rows start collapsed, so every group is expanded to show the results at
@@ -597,7 +597,7 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
         }
 
         //----------------------------------------------------------------------------------
-        private void _Briridor(string sGrupo, string sCampo, string sValor)
+        private void _Linha(string sGrupo, string sCampo, string sValor)
         {
             // Every value goes through _Texto, so blank cells read "(vazio)".
             myDetalhamento.Rows.Add(sGrupo, sCampo, _Texto(sValor));

@@ -81,8 +81,8 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -176,11 +176,11 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
             objSP.Adicionar_Parametro("@mtex_moty_fkey", SqlDbType.Char, sMoty_Pkey, false);
             objBanco.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.eDataSet);
 
-            foreach (DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 // percorrer regra, salvar exceção
                 clsTipo_Movimento_Excecao_Fiscal objTipo_Movimento_Excecao_Fiscal = new clsTipo_Movimento_Excecao_Fiscal(Util.Sessao.Sessao_Atual, objBanco);
-                objTipo_Movimento_Excecao_Fiscal.ID = objBriridor["mtex_pkey"].ToString();
+                objTipo_Movimento_Excecao_Fiscal.ID = objLinha["mtex_pkey"].ToString();
                 objTipo_Movimento_Excecao_Fiscal.Carregar();
 
                 // salvar exceção fiscal temporária
@@ -426,9 +426,9 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
                 Int32 iPos = 0;
 
                 // percorrer o data table...
-                foreach (DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
-                    arrItens[iPos] = string.Format("{0} - {1}", objBriridor["moty_code"].ToString(), objBriridor["moty_desc"].ToString());
+                    arrItens[iPos] = string.Format("{0} - {1}", objLinha["moty_code"].ToString(), objLinha["moty_desc"].ToString());
                     iPos++;
                 }
 

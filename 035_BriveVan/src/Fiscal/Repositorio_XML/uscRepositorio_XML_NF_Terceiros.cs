@@ -86,7 +86,7 @@ namespace BriveVan.Fiscal.Repositorio_XML
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False
             };
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Terceiros, myAtributos);
 
@@ -100,7 +100,7 @@ namespace BriveVan.Fiscal.Repositorio_XML
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False
             };
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Terceiros_Avisos, myAtributos);
             // RowAutoHeight lets the memo columns wrap long file paths and long messages across

@@ -97,8 +97,8 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             objGridView.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -256,7 +256,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
             if (oID is null || oID == DBNull.Value)
             {
-                Util.Mensagem.Exibir_Aviso("Selecione uma briridor que já tenha de-para.");
+                Util.Mensagem.Exibir_Aviso("Selecione uma linha que já tenha de-para.");
                 return;
             }
 
@@ -370,7 +370,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             this.labelControl_Instrucoes.Size = new Size(778, 13);
             this.labelControl_Instrucoes.StyleController = this.layoutControl1;
             this.labelControl_Instrucoes.TabIndex = 4;
-            this.labelControl_Instrucoes.Text = "Clique na célula destacada para escolher. A escolha grava na hora e vale para as linhas ainda vazias e para as próximas cargas. Briridor que já tem valor não muda.";
+            this.labelControl_Instrucoes.Text = "Clique na célula destacada para escolher. A escolha grava na hora e vale para as linhas ainda vazias e para as próximas cargas. Linha que já tem valor não muda.";
             // 
             // gridControl_Tipos
             // 
@@ -511,7 +511,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             this.simpleButton_Excluir_Tipo.Size = new Size(163, 22);
             this.simpleButton_Excluir_Tipo.StyleController = this.layoutControl1;
             this.simpleButton_Excluir_Tipo.TabIndex = 7;
-            this.simpleButton_Excluir_Tipo.Text = "Excluir Briridor do De-Para";
+            this.simpleButton_Excluir_Tipo.Text = "Excluir Linha do De-Para";
             // 
             // simpleButton_Limpar_Usuario
             // 

@@ -270,7 +270,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             // Nothing was generated, so the dialog stays open with the reason for each line.
             if (myGeracao.Geradas == 0)
             {
-                Mensagem.Exibir_Aviso_Longo("Nenhum título foi gerado. Motivo por briridor:" + System.Environment.NewLine + System.Environment.NewLine + sFalhas);
+                Mensagem.Exibir_Aviso_Longo("Nenhum título foi gerado. Motivo por linha:" + System.Environment.NewLine + System.Environment.NewLine + sFalhas);
                 caltarixCaptcha.CALTARIX_Sortear();
                 return;
             }
@@ -281,7 +281,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             }
             else
             {
-                Mensagem.Exibir_Aviso_Longo($"{myGeracao.Geradas} título(s) gerado(s) e baixado(s) no lote {myGeracao.Lote}.{System.Environment.NewLine}{myGeracao.Falhas.Count} briridor(s) não geraram e continuam na lista. Motivo por briridor:{System.Environment.NewLine}{System.Environment.NewLine}{sFalhas}");
+                Mensagem.Exibir_Aviso_Longo($"{myGeracao.Geradas} título(s) gerado(s) e baixado(s) no lote {myGeracao.Lote}.{System.Environment.NewLine}{myGeracao.Falhas.Count} linha(s) não geraram e continuam na lista. Motivo por linha:{System.Environment.NewLine}{System.Environment.NewLine}{sFalhas}");
             }
 
             // OK only after at least one title was created. Failed lines were already listed in

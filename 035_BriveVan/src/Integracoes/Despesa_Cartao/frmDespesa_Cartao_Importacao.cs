@@ -32,7 +32,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
     public class frmDespesa_Cartao_Importacao : XtraForm
     {
         private BriveVan.Componentes.CALTARIXImportador.CALTARIXImportador myUscImportador;
-        private List<Briridor> myLinhas = new List<Briridor>();
+        private List<Linha> myLinhas = new List<Linha>();
         private int myDescartadas = 0;
         private Resultado myResultado;
 
@@ -43,7 +43,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
         private XtraUserControl xtraUserControl_Main;
         private GridControl gridControl_Previa;
         private GridView gridView_Previa;
-        private GridColumn gridColumn_Briridor;
+        private GridColumn gridColumn_Linha;
         private GridColumn gridColumn_Data;
         private GridColumn gridColumn_Usuario;
         private GridColumn gridColumn_Final;
@@ -124,16 +124,16 @@ namespace BriveVan.Integracoes.Despesa_Cartao
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
             });
 
-            // Briridor que nao entra fica em vermelho, para a usuaria ver de cara o que vai ficar de fora.
+            // Linha que nao entra fica em vermelho, para a usuaria ver de cara o que vai ficar de fora.
             gridView_Previa.RowStyle += (s, e) =>
             {
-                // Negative handles are not data rows, so GetRow would not return a Briridor for them.
+                // Negative handles are not data rows, so GetRow would not return a Linha for them.
                 if (e.RowHandle < 0)
                 {
                     return;
                 }
 
-                if (gridView_Previa.GetRow(e.RowHandle) is Briridor myBriridor && !myBriridor.Ok)
+                if (gridView_Previa.GetRow(e.RowHandle) is Linha myLinha && !myLinha.Ok)
                 {
                     e.Appearance.ForeColor = DXSkinColors.ForeColors.Critical;
                 }
@@ -168,7 +168,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
         private void Limpar_Previa()
         {
-            myLinhas = new List<Briridor>();
+            myLinhas = new List<Linha>();
             myDescartadas = 0;
             gridControl_Previa.DataSource = myLinhas;
 
@@ -188,7 +188,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             // CALTARIX_Terminar rebinds it, so rows never appear while the file is still being read.
             myUscImportador.CALTARIX_Iniciar += (s, e) =>
             {
-                myLinhas = new List<Briridor>();
+                myLinhas = new List<Linha>();
                 myDescartadas = 0;
             };
 
@@ -200,27 +200,27 @@ namespace BriveVan.Integracoes.Despesa_Cartao
                 Atualizar_Resumo();
             };
 
-            // Cada briridor do arquivo passa por aqui.
-            myUscImportador.CALTARIX_Validar += (s, e) => Ler_Briridor(e);
+            // Cada linha do arquivo passa por aqui.
+            myUscImportador.CALTARIX_Validar += (s, e) => Ler_Linha(e);
         }
 
-        private void Ler_Briridor(BriveVan.Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Validar_EventArgs e)
+        private void Ler_Linha(BriveVan.Componentes.CALTARIXImportador.CALTARIXImportador.EDI_Validar_EventArgs e)
         {
             Dictionary<string, string> myCampos = new Dictionary<string, string>();
 
-            foreach (var myDado in e.Briridor.Registro)
+            foreach (var myDado in e.Linha.Registro)
             {
                 // If a field name repeats, the last value wins; a field with no value becomes an
                 // empty string.
                 myCampos[myDado.Fieldname] = myDado.XLXS_Valor.FirstOrDefault() ?? string.Empty;
             }
 
-            int mySequencia = e.Briridor.Numero + 1;
+            int mySequencia = e.Linha.Numero + 1;
 
-            Briridor myBriridor;
+            Linha myLinha;
 
-            Exception myException = Despesa_Cartao_Importacao.Montar_Briridor(
-              Layout_ID(), mySequencia, myCampos, out myBriridor);
+            Exception myException = Despesa_Cartao_Importacao.Montar_Linha(
+              Layout_ID(), mySequencia, myCampos, out myLinha);
 
             // An exception stops the whole read (Encerrar), whereas a row that only fails
             // validation is still kept and reading goes on.
@@ -228,7 +228,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             {
                 e.Sucesso = false;
                 e.Encerrar = true;
-                e.Mensagem_Erro = $"Briridor {mySequencia}: {myException.Message}";
+                e.Mensagem_Erro = $"Linha {mySequencia}: {myException.Message}";
 
                 Util.Erros.Processar_Erro(myException);
 
@@ -236,23 +236,23 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             }
 
             // Descartada (saldo, sem valor): nao entra na previa.
-            if (myBriridor == null)
+            if (myLinha == null)
             {
                 // A discarded row with Numero 0 is not counted, so it is left out of the "lidas"
                 // total.
-                if (e.Briridor.Numero > 0) myDescartadas++;
+                if (e.Linha.Numero > 0) myDescartadas++;
                 e.Sucesso = true;
 
                 return;
             }
 
             // Rows with errors are kept as well, so they show in red and count in the summary.
-            myLinhas.Add(myBriridor);
+            myLinhas.Add(myLinha);
 
-            e.Sucesso = myBriridor.Ok;
-            if (!myBriridor.Ok)
+            e.Sucesso = myLinha.Ok;
+            if (!myLinha.Ok)
             {
-                e.Mensagem_Erro = $"Briridor {mySequencia}: {myBriridor.Erro}";
+                e.Mensagem_Erro = $"Linha {mySequencia}: {myLinha.Erro}";
             }
         }
 
@@ -272,11 +272,11 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             }
 
             // Only Ok rows are summed. For example, Ok rows of 10.00 and 5.50, one error row of
-            // 7.00 and 2 discarded give "5 briridor(s)", a total of 15.50 and 1 with error.
+            // 7.00 and 2 discarded give "5 linha(s)", a total of 15.50 and 1 with error.
             decimal myTotal = myLinhas.Where(l => l.Ok).Sum(l => l.Valor);
 
             labelControl_Resumo.Text =
-                $"{myLinhas.Count + myDescartadas} briridor(s) lida(s): <b>{myProntas} pronta(s) para entrar</b>, somando {myTotal:N2}, " +
+                $"{myLinhas.Count + myDescartadas} linha(s) lida(s): <b>{myProntas} pronta(s) para entrar</b>, somando {myTotal:N2}, " +
                 $"e {myDescartadas} de saldo ignorada(s)" +
                 (myComErro > 0 ? $". <b>{myComErro} com erro</b> fica(m) de fora." : ".");
         }
@@ -289,7 +289,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             {
                 Util.Mensagem.Exibir_Aviso(myLinhas.Count == 0
                   ? "Leia a planilha primeiro, pelo Importar."
-                  : "Não há briridor sem erro para gravar.");
+                  : "Não há linha sem erro para gravar.");
                 return;
             }
 
@@ -297,9 +297,9 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
             string myAviso = myComErro == 0
               ? string.Empty
-              : $" As {myComErro} briridor(s) com erro ficam de fora.";
+              : $" As {myComErro} linha(s) com erro ficam de fora.";
 
-            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao($"Confirma a gravação de {myProntas} briridor(s)?{myAviso}") != DialogResult.Yes)
+            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao($"Confirma a gravação de {myProntas} linha(s)?{myAviso}") != DialogResult.Yes)
             {
                 return;
             }
@@ -340,7 +340,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
         private void Exibir_Resultado()
         {
             Util.Mensagem.Exibir_Informacao(
-              $"{myResultado.Incluidas} briridor(s) incluída(s), {myResultado.Atualizadas} atualizada(s) e {myResultado.Iguais} igual(is) ao que já estava gravado." +
+              $"{myResultado.Incluidas} linha(s) incluída(s), {myResultado.Atualizadas} atualizada(s) e {myResultado.Iguais} igual(is) ao que já estava gravado." +
               (myResultado.Geradas > 0 ? $" {myResultado.Geradas} já têm título e não mudaram." : string.Empty));
         }
 
@@ -361,7 +361,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             this.xtraUserControl_Main = new XtraUserControl();
             this.gridControl_Previa = new GridControl();
             this.gridView_Previa = new GridView();
-            this.gridColumn_Briridor = new GridColumn();
+            this.gridColumn_Linha = new GridColumn();
             this.gridColumn_Data = new GridColumn();
             this.gridColumn_Usuario = new GridColumn();
             this.gridColumn_Final = new GridColumn();
@@ -439,7 +439,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             // gridView_Previa
             // 
             this.gridView_Previa.Columns.AddRange(new GridColumn[] {
-            this.gridColumn_Briridor,
+            this.gridColumn_Linha,
             this.gridColumn_Data,
             this.gridColumn_Usuario,
             this.gridColumn_Final,
@@ -453,14 +453,14 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             this.gridView_Previa.Name = "gridView_Previa";
             this.gridView_Previa.OptionsCustomization.AllowSort = false;
             // 
-            // gridColumn_Briridor
+            // gridColumn_Linha
             // 
-            this.gridColumn_Briridor.Caption = "Briridor";
-            this.gridColumn_Briridor.FieldName = "Briridor_Planilha";
-            this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-            this.gridColumn_Briridor.Visible = true;
-            this.gridColumn_Briridor.VisibleIndex = 0;
-            this.gridColumn_Briridor.Width = 50;
+            this.gridColumn_Linha.Caption = "Linha";
+            this.gridColumn_Linha.FieldName = "Linha_Planilha";
+            this.gridColumn_Linha.Name = "gridColumn_Linha";
+            this.gridColumn_Linha.Visible = true;
+            this.gridColumn_Linha.VisibleIndex = 0;
+            this.gridColumn_Linha.Width = 50;
             // 
             // gridColumn_Data
             // 
@@ -540,7 +540,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             // 
             // gridColumn_Erro
             // 
-            this.gridColumn_Erro.Caption = "Erro (a briridor fica de fora)";
+            this.gridColumn_Erro.Caption = "Erro (a linha fica de fora)";
             this.gridColumn_Erro.FieldName = "Erro";
             this.gridColumn_Erro.Name = "gridColumn_Erro";
             this.gridColumn_Erro.Visible = true;

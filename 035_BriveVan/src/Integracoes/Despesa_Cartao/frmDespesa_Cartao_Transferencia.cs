@@ -270,7 +270,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             // reasons.
             if (myTransferencia.Geradas == 0)
             {
-                Util.Mensagem.Exibir_Aviso_Longo("Nenhuma transferência foi gerada. Motivo por briridor:" +
+                Util.Mensagem.Exibir_Aviso_Longo("Nenhuma transferência foi gerada. Motivo por linha:" +
                                                  Environment.NewLine + Environment.NewLine + xFalhas);
                 caltarixCaptcha.CALTARIX_Sortear();
                 return;
@@ -285,7 +285,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             }
             else
             {
-                Util.Mensagem.Exibir_Aviso_Longo(string.Format("{0} transferência(s) gerada(s) a partir de {1}.{2}{3} briridor(s) não geraram e continuam na lista. Motivo por briridor:{4}{5}{6}",
+                Util.Mensagem.Exibir_Aviso_Longo(string.Format("{0} transferência(s) gerada(s) a partir de {1}.{2}{3} linha(s) não geraram e continuam na lista. Motivo por linha:{4}{5}{6}",
                                                                myTransferencia.Geradas,
                                                                myTransferencia.Conta_Origem,
                                                                Environment.NewLine,

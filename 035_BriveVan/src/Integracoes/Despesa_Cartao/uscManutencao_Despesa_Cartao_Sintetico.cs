@@ -105,7 +105,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
         #region ..[ SELEÇÃO ]..
         /// <summary>
-        /// Marca briridor a briridor. BeginSelection embrulha tudo num lote só, para atualizar os checkboxes uma vez.
+        /// Marca linha a linha. BeginSelection embrulha tudo num lote só, para atualizar os checkboxes uma vez.
         /// </summary>
         private void Marcar_Todos()
         {
@@ -154,8 +154,8 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
                                               {
                                                   Editavel = DefaultBoolean.True,
-                                                  Quebrar_Briridor_Header = DefaultBoolean.True,
-                                                  Quebrar_Briridor_Row = false,
+                                                  Quebrar_Linha_Header = DefaultBoolean.True,
+                                                  Quebrar_Linha_Row = false,
                                                   Exibir_Auto_Filtro = DefaultBoolean.True,
                                                   Exibir_Indicador_Registro = DefaultBoolean.False,
                                                   Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -425,15 +425,15 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             var objID = gridView_Sintetico.GetFocusedRowCellValue("Titulo_ID");
             if (objID == null || objID == DBNull.Value)
             {
-                Util.Mensagem.Exibir_Aviso("A briridor selecionada ainda não tem título gerado.");
+                Util.Mensagem.Exibir_Aviso("A linha selecionada ainda não tem título gerado.");
                 return;
             }
 
-            // Sem Titulo_Pkey o título gerado por esta briridor não existe mais.
+            // Sem Titulo_Pkey o título gerado por esta linha não existe mais.
             var objPkey = gridView_Sintetico.GetFocusedRowCellValue("Titulo_Pkey");
             if (objPkey == null || objPkey == DBNull.Value)
             {
-                Util.Mensagem.Exibir_Aviso("O título " + objID + " gerado por esta briridor não existe mais. Atualize a lista para a briridor poder gerar de novo.");
+                Util.Mensagem.Exibir_Aviso("O título " + objID + " gerado por esta linha não existe mais. Atualize a lista para a linha poder gerar de novo.");
                 return;
             }
 
@@ -470,7 +470,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             // Nothing is loaded or checked when no row is marked.
             if (listLinhas.Count == 0)
             {
-                Util.Mensagem.Exibir_Aviso("Marque as linhas com título ou transferência gerados, ou selecione uma briridor.");
+                Util.Mensagem.Exibir_Aviso("Marque as linhas com título ou transferência gerados, ou selecione uma linha.");
                 return;
             }
 
@@ -530,13 +530,13 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
             if (listLiberados.Count == 0)
             {
-                Util.Mensagem.Exibir_Aviso_Longo("Nenhuma das linhas marcadas pode ser desfeita. Motivo por briridor:" + Environment.NewLine + Environment.NewLine + sBarrados);
+                Util.Mensagem.Exibir_Aviso_Longo("Nenhuma das linhas marcadas pode ser desfeita. Motivo por linha:" + Environment.NewLine + Environment.NewLine + sBarrados);
                 return;
             }
 
             if (listBarrados.Count > 0)
             {
-                Util.Mensagem.Exibir_Aviso_Longo(listBarrados.Count + " das " + objDesfazer.Itens.Count + " linhas não podem ser desfeitas e ficam de fora. Motivo por briridor:" + Environment.NewLine + Environment.NewLine + sBarrados);
+                Util.Mensagem.Exibir_Aviso_Longo(listBarrados.Count + " das " + objDesfazer.Itens.Count + " linhas não podem ser desfeitas e ficam de fora. Motivo por linha:" + Environment.NewLine + Environment.NewLine + sBarrados);
                 if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Deseja desfazer as outras " + listLiberados.Count + "?") != DialogResult.Yes)
                     return;
             }
@@ -574,7 +574,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             else if (objDesfazer.Falhas.Count > 0)
             {
                 Util.Mensagem.Exibir_Aviso_Longo(
-                    objDesfazer.Desfeitas + " briridor(s) desfeita(s). " + objDesfazer.Falhas.Count + " não foram, e continuam como estavam. Motivo por briridor:" +
+                    objDesfazer.Desfeitas + " linha(s) desfeita(s). " + objDesfazer.Falhas.Count + " não foram, e continuam como estavam. Motivo por linha:" +
                     Environment.NewLine + Environment.NewLine + String.Join(Environment.NewLine, objDesfazer.Falhas));
             }
 
@@ -646,7 +646,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             if (sSituacao == cntSituacao_Gerada || sSituacao == cntSituacao_Nao_Gera)
                 return;
 
-            // Briridor de Carga só deixa escolher a Conta Corrente.
+            // Linha de Carga só deixa escolher a Conta Corrente.
             if (gridView_Sintetico.GetRowCellValue(e.RowHandle, "Natureza")?.ToString() == cntNatureza_Carga
             && objCampo != Despesa_Cartao_Mapeamento.eCampo.Conta_Corrente)
                 return;
@@ -661,7 +661,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
         }
 
         /// <summary>
-        /// Aplica a escolha às linhas marcadas. A confirmação só vem quando é mais de uma briridor.
+        /// Aplica a escolha às linhas marcadas. A confirmação só vem quando é mais de uma linha.
         /// </summary>
         private void Atribuir_Massa(Despesa_Cartao_Mapeamento.eCampo campo, String sCampo)
         {
@@ -672,7 +672,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
                                                      .ToList();
             if (listLinhas.Count == 0)
             {
-                Util.Mensagem.Exibir_Aviso("Marque as linhas ou selecione uma briridor.");
+                Util.Mensagem.Exibir_Aviso("Marque as linhas ou selecione uma linha.");
                 return;
             }
 
@@ -689,7 +689,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
                 // 60.50.
                 decimal dTotal = listLinhas.Sum(h => Convert.ToDecimal(gridView_Sintetico.GetRowCellValue(h, "Valor")));
                 if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(sCampo + " será atribuído a " + listIDCA.Count + " linhas, somando " + dTotal.ToString("N2") + ". " +
-                                                          "Briridor que não gera título ou que já tem título fica de fora." +
+                                                          "Linha que não gera título ou que já tem título fica de fora." +
                                                           " Confirma?") != DialogResult.Yes)
                     return;
             }
@@ -769,7 +769,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             }
 
             // iDepto is filled by Aplicar_Historico with the number of mapping lines learned.
-            this.CALTARIX_Exibir_Toast(objCartoes.Rows.Count + " cartão(ões) cadastrado(s) e " + iDepto + " briridor(s) de de-para aprendida(s).", 2);
+            this.CALTARIX_Exibir_Toast(objCartoes.Rows.Count + " cartão(ões) cadastrado(s) e " + iDepto + " linha(s) de de-para aprendida(s).", 2);
             Atualizar_Grid();
         }
         #endregion

@@ -48,7 +48,7 @@ namespace BriveVan.Integracoes.Drummer
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False
             };
             Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Exportacao, atributos);
             Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Log_Detalhe, atributos);

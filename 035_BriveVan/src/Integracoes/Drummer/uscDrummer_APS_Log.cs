@@ -49,7 +49,7 @@ namespace BriveVan.Integracoes.Drummer
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True
             };
 
             this.gridView_Exportacao.CALTARIX_Ajustar_UI(myAtributos);

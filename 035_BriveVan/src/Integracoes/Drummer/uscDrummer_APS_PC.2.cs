@@ -166,8 +166,8 @@ namespace BriveVan.Integracoes.Drummer
             // --
             GridView_Atributos objAtributos = new GridView_Atributos();
             objAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            objAtributos.Quebrar_Linha_Row = false;
             objAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             objAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             objAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;
@@ -193,8 +193,8 @@ namespace BriveVan.Integracoes.Drummer
             // --
             objAtributos = new GridView_Atributos();
             objAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            objAtributos.Quebrar_Linha_Row = false;
             objAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             objAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             objAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

@@ -38,7 +38,7 @@ namespace BriveVan.Integracoes.Folha_Pagamento
          this.textEdit_Arquivo = new DevExpress.XtraEditors.TextEdit();
          this.gridControl_Previa = new DevExpress.XtraGrid.GridControl();
          this.gridView_Previa = new DevExpress.XtraGrid.Views.Grid.GridView();
-         this.gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+         this.gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
          this.gridColumn_Lote = new DevExpress.XtraGrid.Columns.GridColumn();
          this.gridColumn_Data_Pagamento = new DevExpress.XtraGrid.Columns.GridColumn();
          this.gridColumn_Documento = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -166,7 +166,7 @@ namespace BriveVan.Integracoes.Folha_Pagamento
          // gridView_Previa
          // 
          this.gridView_Previa.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_Briridor,
+            this.gridColumn_Linha,
             this.gridColumn_Lote,
             this.gridColumn_Data_Pagamento,
             this.gridColumn_Documento,
@@ -179,16 +179,16 @@ namespace BriveVan.Integracoes.Folha_Pagamento
          this.gridView_Previa.OptionsCustomization.AllowSort = false;
          this.gridView_Previa.OptionsView.ShowFooter = true;
          // 
-         // gridColumn_Briridor
+         // gridColumn_Linha
          // 
-         this.gridColumn_Briridor.Caption = "Briridor";
-         this.gridColumn_Briridor.FieldName = "Briridor_Arquivo";
-         this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-         this.gridColumn_Briridor.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "Briridor_Arquivo", "{0} pagamento(s)")});
-         this.gridColumn_Briridor.Visible = true;
-         this.gridColumn_Briridor.VisibleIndex = 0;
-         this.gridColumn_Briridor.Width = 90;
+         this.gridColumn_Linha.Caption = "Linha";
+         this.gridColumn_Linha.FieldName = "Linha_Arquivo";
+         this.gridColumn_Linha.Name = "gridColumn_Linha";
+         this.gridColumn_Linha.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "Linha_Arquivo", "{0} pagamento(s)")});
+         this.gridColumn_Linha.Visible = true;
+         this.gridColumn_Linha.VisibleIndex = 0;
+         this.gridColumn_Linha.Width = 90;
          // 
          // gridColumn_Lote
          // 
@@ -435,7 +435,7 @@ namespace BriveVan.Integracoes.Folha_Pagamento
       private DevExpress.XtraEditors.TextEdit textEdit_Arquivo;
       private DevExpress.XtraGrid.GridControl gridControl_Previa;
       private DevExpress.XtraGrid.Views.Grid.GridView gridView_Previa;
-      private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+      private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
       private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Lote;
       private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Data_Pagamento;
       private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Documento;

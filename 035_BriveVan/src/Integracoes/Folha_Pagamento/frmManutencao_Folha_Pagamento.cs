@@ -150,8 +150,8 @@ namespace BriveVan.Integracoes.Folha_Pagamento
             gridView_Principal.CALTARIX_Ajustar_UI(new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -407,7 +407,7 @@ namespace BriveVan.Integracoes.Folha_Pagamento
             }
 
             Util.Mensagem.Exibir_Informacao(
-                $"{iSugeridas} briridor(s) preenchida(s) pelo histórico.");
+                $"{iSugeridas} linha(s) preenchida(s) pelo histórico.");
             // The grid is refreshed only after a successful suggestion, so the new Filial and CC
             // values and their origin show up.
             Atualizar_Grid();

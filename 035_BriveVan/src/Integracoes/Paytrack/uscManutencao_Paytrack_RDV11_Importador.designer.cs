@@ -46,8 +46,8 @@ namespace BriveVan.Integracoes.Paytrack
             ExtGridView.GridView_Atributos myGridAtributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -114,7 +114,7 @@ namespace BriveVan.Integracoes.Paytrack
         }
         private class clsRowResult
         {
-            public int Briridor { get; set; } = 0;
+            public int Linha { get; set; } = 0;
             public string Resultado { get; set; } = string.Empty;
         }
         private void _Importar()
@@ -135,7 +135,7 @@ namespace BriveVan.Integracoes.Paytrack
 
             while (true)
             {
-                Util.Trabalho.Atualizar_Aviso($"Importando Briridor {rowIndex}", true);
+                Util.Trabalho.Atualizar_Aviso($"Importando Linha {rowIndex}", true);
 
                 var row = spreadsheetRows[rowIndex];
 
@@ -161,7 +161,7 @@ namespace BriveVan.Integracoes.Paytrack
 
                     myResultado.Add(new clsRowResult()
                     {
-                        Briridor = rowIndex,
+                        Linha = rowIndex,
                         Resultado = "OK: Registro Importado",
                     });
                 }
@@ -169,7 +169,7 @@ namespace BriveVan.Integracoes.Paytrack
                 {
                     myResultado.Add(new clsRowResult()
                     {
-                        Briridor = rowIndex,
+                        Linha = rowIndex,
                         Resultado = $"ERRO: {erro.ToString()}",
                     });
                 }
@@ -536,8 +536,8 @@ namespace BriveVan.Integracoes.Paytrack
             // 
             // gridColumn1
             // 
-            this.gridColumn1.Caption = "Briridor";
-            this.gridColumn1.FieldName = "Briridor";
+            this.gridColumn1.Caption = "Linha";
+            this.gridColumn1.FieldName = "Linha";
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.OptionsColumn.FixedWidth = true;
             this.gridColumn1.Visible = true;

@@ -237,7 +237,7 @@ WHERE ";
                 {
                     if (drItem_Dados["patd_pkey"].ToString().ToUpper() == drItem_Qry["patd_pkey"].ToString().ToUpper())
                     {
-                        _Gerar_Descricoes_Gerar_Briridor("pt",
+                        _Gerar_Descricoes_Gerar_Linha("pt",
                                                       drItem_Qry,
                                                       drItem_Dados,
                                                       ref sProd_Desc_Tecn_Pt,
@@ -251,7 +251,7 @@ WHERE ";
                                                       sDesc_Tipo_Fabricacao,
                                                       sDesc_Tipo_Camisa);
 
-                        _Gerar_Descricoes_Gerar_Briridor("en",
+                        _Gerar_Descricoes_Gerar_Linha("en",
                                                       drItem_Qry,
                                                       drItem_Dados,
                                                       ref sProd_Desc_Tecn_En,
@@ -265,7 +265,7 @@ WHERE ";
                                                       sDesc_Tipo_Fabricacao,
                                                       sDesc_Tipo_Camisa);
 
-                        _Gerar_Descricoes_Gerar_Briridor("es",
+                        _Gerar_Descricoes_Gerar_Linha("es",
                                                       drItem_Qry,
                                                       drItem_Dados,
                                                       ref sProd_Desc_Tecn_Es,
@@ -299,7 +299,7 @@ WHERE ";
         /// when that language's description is blank, so languages can end up with different line
         /// counts.
         /// </summary>
-        private static void _Gerar_Descricoes_Gerar_Briridor(String sIdioma,
+        private static void _Gerar_Descricoes_Gerar_Linha(String sIdioma,
                                                           DataRow drItem_Qry,
                                                           DataRow drItem_Dados,
                                                           ref String sProd_Desc_Tecn,

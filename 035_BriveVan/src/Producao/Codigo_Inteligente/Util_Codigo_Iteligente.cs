@@ -241,9 +241,9 @@ namespace BriveVan.Producao.Codigo_Inteligente
                 {
                     if (drItem_Dados["patd_pkey"].ToString().ToUpper() == drItem_Qry["patd_pkey"].ToString().ToUpper())
                     {
-                        _Gerar_Descricoes_Gerar_Briridor("pt", drItem_Qry, drItem_Dados, ref sProd_Desc_Tecn_Pt, "padv_prod_desc_pt", "patd_atribute_name", iMax_Att_Len_Pt, sDesc_Ranhura_Pt, sDesc_Pressao_Ar_Pt, sDesc_Conexao, sDesc_Tipo_Valvula, sDesc_Tipo_Fabricacao, sDesc_Tipo_Camisa);
-                        _Gerar_Descricoes_Gerar_Briridor("en", drItem_Qry, drItem_Dados, ref sProd_Desc_Tecn_En, "padv_prod_desc_en", "patd_atribute_name_en", iMax_Att_Len_En, sDesc_Ranhura_En, sDesc_Pressao_Ar_En, sDesc_Conexao, sDesc_Tipo_Valvula, sDesc_Tipo_Fabricacao, sDesc_Tipo_Camisa);
-                        _Gerar_Descricoes_Gerar_Briridor("es", drItem_Qry, drItem_Dados, ref sProd_Desc_Tecn_Es, "padv_prod_desc_es", "patd_atribute_name_es", iMax_Att_Len_Es, sDesc_Ranhura_Es, sDesc_Pressao_Ar_Es, sDesc_Conexao, sDesc_Tipo_Valvula, sDesc_Tipo_Fabricacao, sDesc_Tipo_Camisa);
+                        _Gerar_Descricoes_Gerar_Linha("pt", drItem_Qry, drItem_Dados, ref sProd_Desc_Tecn_Pt, "padv_prod_desc_pt", "patd_atribute_name", iMax_Att_Len_Pt, sDesc_Ranhura_Pt, sDesc_Pressao_Ar_Pt, sDesc_Conexao, sDesc_Tipo_Valvula, sDesc_Tipo_Fabricacao, sDesc_Tipo_Camisa);
+                        _Gerar_Descricoes_Gerar_Linha("en", drItem_Qry, drItem_Dados, ref sProd_Desc_Tecn_En, "padv_prod_desc_en", "patd_atribute_name_en", iMax_Att_Len_En, sDesc_Ranhura_En, sDesc_Pressao_Ar_En, sDesc_Conexao, sDesc_Tipo_Valvula, sDesc_Tipo_Fabricacao, sDesc_Tipo_Camisa);
+                        _Gerar_Descricoes_Gerar_Linha("es", drItem_Qry, drItem_Dados, ref sProd_Desc_Tecn_Es, "padv_prod_desc_es", "patd_atribute_name_es", iMax_Att_Len_Es, sDesc_Ranhura_Es, sDesc_Pressao_Ar_Es, sDesc_Conexao, sDesc_Tipo_Valvula, sDesc_Tipo_Fabricacao, sDesc_Tipo_Camisa);
                         // Only the first dtDados row for each attribute is used.
                         break;
                     }
@@ -253,7 +253,7 @@ namespace BriveVan.Producao.Codigo_Inteligente
             #endregion
         }
 
-        private static void _Gerar_Descricoes_Gerar_Briridor(string sIdioma, DataRow drItem_Qry, DataRow drItem_Dados, ref string sProd_Desc_Tecn, string sCampo_Descricao, string sCampo_Atributo, int iMax_Att_Len, string sDesc_Ranhura, string sDesc_Pressao_Ar, string sDesc_Conexao, string sDesc_Tipo_Valvula, string sDesc_Tipo_Fabricacao, string sDesc_Tipo_Camisa)
+        private static void _Gerar_Descricoes_Gerar_Linha(string sIdioma, DataRow drItem_Qry, DataRow drItem_Dados, ref string sProd_Desc_Tecn, string sCampo_Descricao, string sCampo_Atributo, int iMax_Att_Len, string sDesc_Ranhura, string sDesc_Pressao_Ar, string sDesc_Conexao, string sDesc_Tipo_Valvula, string sDesc_Tipo_Fabricacao, string sDesc_Tipo_Camisa)
         {
             //Se o campo de descrição não estiver preenchido, ignorar
 
@@ -271,7 +271,7 @@ namespace BriveVan.Producao.Codigo_Inteligente
                     }
 
 
-                    //Inserir na briridor o nome do atributo com a mesma quantidade de caracteres que o atributo mais longo. Ex: Tipo em uma lista que possui Conexão também.
+                    //Inserir na linha o nome do atributo com a mesma quantidade de caracteres que o atributo mais longo. Ex: Tipo em uma lista que possui Conexão também.
                     if (Convert.ToBoolean(drItem_Qry["patd_show_name"]))
                     {
                         // With attribute names "Tipo" and "Conexão" the width is 7, so "Tipo" is
@@ -283,7 +283,7 @@ namespace BriveVan.Producao.Codigo_Inteligente
 
                     sProd_Desc_Tecn = sProd_Desc_Tecn + drItem_Dados[sCampo_Descricao].ToString();
 
-                    //Caso a descrição seja referente ao atributo de conexão incluir a descrição da ranhura na mesma briridor
+                    //Caso a descrição seja referente ao atributo de conexão incluir a descrição da ranhura na mesma linha
                     if (drItem_Dados["patd_pkey"].ToString().ToUpper() == Util_Codigo_Iteligente.cntConexao_patd_pkey)
                     {
                         // When no groove description was chosen, only a trailing space is appended
@@ -291,13 +291,13 @@ namespace BriveVan.Producao.Codigo_Inteligente
                         sProd_Desc_Tecn = sProd_Desc_Tecn + " " + sDesc_Ranhura;
                     }
 
-                    //Caso a descrição seja referente ao atuador, incluir a descrição da pressão de ar na mesma briridor
+                    //Caso a descrição seja referente ao atuador, incluir a descrição da pressão de ar na mesma linha
                     if (drItem_Dados["patd_pkey"].ToString().ToUpper() == Util_Codigo_Iteligente.cntAtuador)
                     {
                         sProd_Desc_Tecn = sProd_Desc_Tecn + " " + sDesc_Pressao_Ar;
                     }
 
-                    //Caso a descrição seja referente ao tipo de válvula, incluir as descrições explícitas mais a descrição concatenadas em uma briridor exclusiva
+                    //Caso a descrição seja referente ao tipo de válvula, incluir as descrições explícitas mais a descrição concatenadas em uma linha exclusiva
                     if (drItem_Dados["patd_pkey"].ToString().ToUpper() == Util_Codigo_Iteligente.cntTipo_Valvula_patd_pkey)
                     {
                         // Any language other than pt, en or es falls back to "Tipo".
@@ -319,7 +319,7 @@ namespace BriveVan.Producao.Codigo_Inteligente
                         // After the valve-type line, a separate combined line always follows.
                         sProd_Desc_Tecn = sProd_Desc_Tecn + "\r\n";
 
-                        //Inserir na briridor o nome do atributo com a mesma quantidade de caracteres que o atributo mais longo. Ex: Tipo em uma lista que possui Conexão também.
+                        //Inserir na linha o nome do atributo com a mesma quantidade de caracteres que o atributo mais longo. Ex: Tipo em uma lista que possui Conexão também.
                         sProd_Desc_Tecn = sProd_Desc_Tecn + Texto.Pegar_Texto_Largura_Fixa(sAtt_Tipo_Valvula, iMax_Att_Len, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) + " : ";
 
                         // Trim applies to the whole accumulated text, not just this line. Empty
@@ -910,40 +910,40 @@ namespace BriveVan.Producao.Codigo_Inteligente
             sMensagem = new StringBuilder();
 
             // Rows without a chosen value neither trigger nor take part in restrictions.
-            foreach (DataRow drBriridor_Principal in dtDados.Rows) //Guia de linhas do dtDados
+            foreach (DataRow drLinha_Principal in dtDados.Rows) //Guia de linhas do dtDados
             {
-                if (!drBriridor_Principal["padv_pkey"].ToString().IsNullOrWhiteSpace())
+                if (!drLinha_Principal["padv_pkey"].ToString().IsNullOrWhiteSpace())
                 {
                     //Pegar as restrições de uso
 
                     Stored_Procedure stpStored_Restricoes = new Stored_Procedure("sp_Util_Codigo_Iteligente_Verificar_Restricoes_Pegar_Restricao");
 
-                    stpStored_Restricoes.Adicionar_Parametro("@padvr_patg_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Principal["patg_pkey"].ToString()), false);
-                    stpStored_Restricoes.Adicionar_Parametro("@padvr_patd_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Principal["patd_pkey"].ToString()), false);
-                    stpStored_Restricoes.Adicionar_Parametro("@padvr_padv_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Principal["padv_pkey"].ToString()), false);
+                    stpStored_Restricoes.Adicionar_Parametro("@padvr_patg_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Principal["patg_pkey"].ToString()), false);
+                    stpStored_Restricoes.Adicionar_Parametro("@padvr_patd_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Principal["patd_pkey"].ToString()), false);
+                    stpStored_Restricoes.Adicionar_Parametro("@padvr_padv_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Principal["padv_pkey"].ToString()), false);
 
                     objConexao.Carregar_Stored_Procedure(stpStored_Restricoes);
 
-                    foreach (DataRow drBriridor_Restricao in stpStored_Restricoes.Retorno_DataSet.Tables[0].Rows)
+                    foreach (DataRow drLinha_Restricao in stpStored_Restricoes.Retorno_DataSet.Tables[0].Rows)
                     {
-                        foreach (DataRow drBriridor_Secundaria in dtDados.Rows) //Guia de linhas do dtDados
+                        foreach (DataRow drLinha_Secundaria in dtDados.Rows) //Guia de linhas do dtDados
                         {
                             // The secondary row must match the restricted group and attribute and
                             // must have a chosen value.
-                            if (drBriridor_Secundaria["patg_pkey"].ToString().ToUpper() == drBriridor_Restricao["padvr_permite_patg_fkey"].ToString().ToUpper() &&
-                                drBriridor_Secundaria["patd_pkey"].ToString().ToUpper() == drBriridor_Restricao["padvr_permite_patd_fkey"].ToString().ToUpper() &&
-                                !drBriridor_Secundaria["padv_pkey"].ToString().IsNullOrWhiteSpace())
+                            if (drLinha_Secundaria["patg_pkey"].ToString().ToUpper() == drLinha_Restricao["padvr_permite_patg_fkey"].ToString().ToUpper() &&
+                                drLinha_Secundaria["patd_pkey"].ToString().ToUpper() == drLinha_Restricao["padvr_permite_patd_fkey"].ToString().ToUpper() &&
+                                !drLinha_Secundaria["padv_pkey"].ToString().IsNullOrWhiteSpace())
                             {
                                 //Pegar as restrições de uso
 
                                 Stored_Procedure stpStored_Valor = new Stored_Procedure("sp_Util_Codigo_Iteligente_Verificar_Restricoes_Pegar_Permissao");
 
-                                stpStored_Valor.Adicionar_Parametro("@padvr_patg_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Principal["patg_pkey"].ToString()), false);
-                                stpStored_Valor.Adicionar_Parametro("@padvr_patd_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Principal["patd_pkey"].ToString()), false);
-                                stpStored_Valor.Adicionar_Parametro("@padvr_padv_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Principal["padv_pkey"].ToString()), false);
-                                stpStored_Valor.Adicionar_Parametro("@padvr_permite_patg_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Secundaria["patg_pkey"].ToString()), false);
-                                stpStored_Valor.Adicionar_Parametro("@padvr_permite_patd_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Secundaria["patd_pkey"].ToString()), false);
-                                stpStored_Valor.Adicionar_Parametro("@padvr_permite_padv_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Secundaria["padv_pkey"].ToString()), false);
+                                stpStored_Valor.Adicionar_Parametro("@padvr_patg_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Principal["patg_pkey"].ToString()), false);
+                                stpStored_Valor.Adicionar_Parametro("@padvr_patd_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Principal["patd_pkey"].ToString()), false);
+                                stpStored_Valor.Adicionar_Parametro("@padvr_padv_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Principal["padv_pkey"].ToString()), false);
+                                stpStored_Valor.Adicionar_Parametro("@padvr_permite_patg_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Secundaria["patg_pkey"].ToString()), false);
+                                stpStored_Valor.Adicionar_Parametro("@padvr_permite_patd_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Secundaria["patd_pkey"].ToString()), false);
+                                stpStored_Valor.Adicionar_Parametro("@padvr_permite_padv_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Secundaria["padv_pkey"].ToString()), false);
 
                                 objConexao.Carregar_Stored_Procedure(stpStored_Valor);
 
@@ -956,22 +956,22 @@ namespace BriveVan.Producao.Codigo_Inteligente
 
                                     Stored_Procedure stpStored_Excecao = new Stored_Procedure("sp_Util_Codigo_Iteligente_Verificar_Restricoes_Pegar_Excecao");
 
-                                    stpStored_Excecao.Adicionar_Parametro("@pdvrx_patg_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Principal["patg_pkey"].ToString()), false);
-                                    stpStored_Excecao.Adicionar_Parametro("@pdvrx_patd_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Principal["patd_pkey"].ToString()), false);
-                                    stpStored_Excecao.Adicionar_Parametro("@pdvrx_padv_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drBriridor_Principal["padv_pkey"].ToString()), false);
+                                    stpStored_Excecao.Adicionar_Parametro("@pdvrx_patg_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Principal["patg_pkey"].ToString()), false);
+                                    stpStored_Excecao.Adicionar_Parametro("@pdvrx_patd_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Principal["patd_pkey"].ToString()), false);
+                                    stpStored_Excecao.Adicionar_Parametro("@pdvrx_padv_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(drLinha_Principal["padv_pkey"].ToString()), false);
 
                                     objConexao.Carregar_Stored_Procedure(stpStored_Excecao);
 
                                     // A restriction is cancelled when any filled row matches the
                                     // group, attribute and value of an exception row.
-                                    foreach (DataRow drBriridor_Excecao in stpStored_Excecao.Retorno_DataSet.Tables[0].Rows)
+                                    foreach (DataRow drLinha_Excecao in stpStored_Excecao.Retorno_DataSet.Tables[0].Rows)
                                     {
-                                        foreach (DataRow drBriridor_Secundaria_Restricao in dtDados.Rows)
+                                        foreach (DataRow drLinha_Secundaria_Restricao in dtDados.Rows)
                                         {
-                                            if (!drBriridor_Secundaria_Restricao["padv_pkey"].ToString().IsNullOrWhiteSpace() &&
-                                                drBriridor_Secundaria_Restricao["patg_pkey"].ToString().ToUpper() == drBriridor_Excecao["pdvrx_desliga_patg_fkey"].ToString().ToUpper() &&
-                                                drBriridor_Secundaria_Restricao["patd_pkey"].ToString().ToUpper() == drBriridor_Excecao["pdvrx_desliga_patd_fkey"].ToString().ToUpper() &&
-                                                drBriridor_Secundaria_Restricao["padv_pkey"].ToString().ToUpper() == drBriridor_Excecao["pdvrx_desliga_padv_fkey"].ToString().ToUpper())
+                                            if (!drLinha_Secundaria_Restricao["padv_pkey"].ToString().IsNullOrWhiteSpace() &&
+                                                drLinha_Secundaria_Restricao["patg_pkey"].ToString().ToUpper() == drLinha_Excecao["pdvrx_desliga_patg_fkey"].ToString().ToUpper() &&
+                                                drLinha_Secundaria_Restricao["patd_pkey"].ToString().ToUpper() == drLinha_Excecao["pdvrx_desliga_patd_fkey"].ToString().ToUpper() &&
+                                                drLinha_Secundaria_Restricao["padv_pkey"].ToString().ToUpper() == drLinha_Excecao["pdvrx_desliga_padv_fkey"].ToString().ToUpper())
                                             {
                                                 bExcecao = true;
                                                 break;
@@ -990,15 +990,15 @@ namespace BriveVan.Producao.Codigo_Inteligente
                                     {
                                         sMensagem.AppendLine("Uma restrição de uso foi detectada. A combinação de atributos abaixo consta como não aceita:");
                                         sMensagem.AppendLine();
-                                        sMensagem.AppendLine(string.Format("GRUPO: {0}", drBriridor_Principal["Grupo"]));
-                                        sMensagem.AppendLine(string.Format("ATRIBUTO: {0}", drBriridor_Principal["Atributo"]));
-                                        sMensagem.AppendLine(string.Format("VALOR: {0}", objConexao.Pegar_Campo(string.Format("SELECT padv_value_name FROM Product_Attribute_Definition_Values WHERE padv_pkey = '{0}'", Escapar_Texto_SQL(drBriridor_Principal["padv_value_name"].ToString())), string.Empty)));
+                                        sMensagem.AppendLine(string.Format("GRUPO: {0}", drLinha_Principal["Grupo"]));
+                                        sMensagem.AppendLine(string.Format("ATRIBUTO: {0}", drLinha_Principal["Atributo"]));
+                                        sMensagem.AppendLine(string.Format("VALOR: {0}", objConexao.Pegar_Campo(string.Format("SELECT padv_value_name FROM Product_Attribute_Definition_Values WHERE padv_pkey = '{0}'", Escapar_Texto_SQL(drLinha_Principal["padv_value_name"].ToString())), string.Empty)));
                                         sMensagem.AppendLine();
                                         sMensagem.AppendLine("Em uso com:");
                                         sMensagem.AppendLine();
-                                        sMensagem.AppendLine(string.Format("GRUPO: {0}", drBriridor_Secundaria["Grupo"]));
-                                        sMensagem.AppendLine(string.Format("ATRIBUTO: {0}", drBriridor_Secundaria["Atributo"]));
-                                        sMensagem.AppendLine(string.Format("VALOR: {0}", objConexao.Pegar_Campo(string.Format("SELECT padv_value_name FROM Product_Attribute_Definition_Values WHERE padv_pkey = '{0}'", Escapar_Texto_SQL(drBriridor_Secundaria["padv_value_name"].ToString())), string.Empty)));
+                                        sMensagem.AppendLine(string.Format("GRUPO: {0}", drLinha_Secundaria["Grupo"]));
+                                        sMensagem.AppendLine(string.Format("ATRIBUTO: {0}", drLinha_Secundaria["Atributo"]));
+                                        sMensagem.AppendLine(string.Format("VALOR: {0}", objConexao.Pegar_Campo(string.Format("SELECT padv_value_name FROM Product_Attribute_Definition_Values WHERE padv_pkey = '{0}'", Escapar_Texto_SQL(drLinha_Secundaria["padv_value_name"].ToString())), string.Empty)));
 
                                         // Checking stops here, so later combinations are not
                                         // examined.

@@ -144,19 +144,19 @@ namespace BriveVan.Producao.Codigo_Inteligente
       if (R >= 0)
       {
 
-        var Briridor = (sLookup.Properties.DataSource as DataTable).Rows[R];
+        var Linha = (sLookup.Properties.DataSource as DataTable).Rows[R];
 
         // The column bound to padv_value_name holds the padv_pkey key, because that is the
         // editor's ValueMember, and the name is shown through DisplayMember. The fill methods
         // below store the key in it for the same reason.
-        myDados.Rows[iIndex_DataSource_Origem]["Cod"] = Briridor["padv_code"].ToString();
-        myDados.Rows[iIndex_DataSource_Origem]["padv_pkey"] = Briridor["padv_pkey"].ToString();
+        myDados.Rows[iIndex_DataSource_Origem]["Cod"] = Linha["padv_code"].ToString();
+        myDados.Rows[iIndex_DataSource_Origem]["padv_pkey"] = Linha["padv_pkey"].ToString();
 
         // The lookup's padv_prod_desc maps to the row's padv_prod_desc_pt.
-        myDados.Rows[iIndex_DataSource_Origem]["padv_prod_desc_pt"] = Briridor["padv_prod_desc"].ToString();
-        myDados.Rows[iIndex_DataSource_Origem]["padv_prod_desc_en"] = Briridor["padv_prod_desc_en"].ToString();
-        myDados.Rows[iIndex_DataSource_Origem]["padv_prod_desc_es"] = Briridor["padv_prod_desc_es"].ToString();
-        myDados.Rows[iIndex_DataSource_Origem]["padv_prod_desc_short"] = Briridor["padv_prod_desc_short"].ToString();
+        myDados.Rows[iIndex_DataSource_Origem]["padv_prod_desc_pt"] = Linha["padv_prod_desc"].ToString();
+        myDados.Rows[iIndex_DataSource_Origem]["padv_prod_desc_en"] = Linha["padv_prod_desc_en"].ToString();
+        myDados.Rows[iIndex_DataSource_Origem]["padv_prod_desc_es"] = Linha["padv_prod_desc_es"].ToString();
+        myDados.Rows[iIndex_DataSource_Origem]["padv_prod_desc_short"] = Linha["padv_prod_desc_short"].ToString();
 
       }
       else
@@ -214,8 +214,8 @@ namespace BriveVan.Producao.Codigo_Inteligente
       var UI_GridView_Atributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos()
       {
         Editavel = DevExpress.Utils.DefaultBoolean.True,
-        Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-        Quebrar_Briridor_Row = false,
+        Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+        Quebrar_Linha_Row = false,
         Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
         Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
         Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -282,8 +282,8 @@ namespace BriveVan.Producao.Codigo_Inteligente
       var UI_GridView_Atributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos()
       {
         Editavel = DevExpress.Utils.DefaultBoolean.False,
-        Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-        Quebrar_Briridor_Row = false,
+        Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+        Quebrar_Linha_Row = false,
         Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
         Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
         Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,

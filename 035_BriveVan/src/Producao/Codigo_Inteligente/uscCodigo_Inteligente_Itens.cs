@@ -381,8 +381,8 @@ namespace BriveVan.Producao.Codigo_Inteligente
                 ExtGridView.GridView_Atributos objGridView_Atributos = new ExtGridView.GridView_Atributos()
                 {
                     Editavel = DefaultBoolean.True,
-                    Quebrar_Briridor_Header = DefaultBoolean.True,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DefaultBoolean.True,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DefaultBoolean.False,
                     Exibir_Indicador_Registro = DefaultBoolean.False,
                     Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -406,8 +406,8 @@ namespace BriveVan.Producao.Codigo_Inteligente
                 ExtGridView.GridView_Atributos objGridView_Atributos = new ExtGridView.GridView_Atributos()
                 {
                     Editavel = DefaultBoolean.False,
-                    Quebrar_Briridor_Header = DefaultBoolean.True,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DefaultBoolean.True,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DefaultBoolean.False,
                     Exibir_Indicador_Registro = DefaultBoolean.False,
                     Exibir_Linhas_Horizontais = DefaultBoolean.True,

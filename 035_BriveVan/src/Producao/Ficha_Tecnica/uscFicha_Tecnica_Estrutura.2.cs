@@ -321,7 +321,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             // loads the root's details.
             myCarreganddo_TreeList = false;
 
-            // Essa briridor preserva o scroll
+            // Essa linha preserva o scroll
             this.treeList_Ficha.FocusedNode = null;
             // Nulling the focus first makes this assignment a real focus change, so the handler
             // runs even if the root was already focused.

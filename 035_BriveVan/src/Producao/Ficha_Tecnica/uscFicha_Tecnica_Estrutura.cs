@@ -407,12 +407,12 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
             // An empty tree yields an empty table that still has every column.
             if (treeList_Ficha.Nodes.Count > 0)
-                Adicionar_Briridor_Explodida(dtEstrutura, treeList_Ficha.Nodes[0], null, "0", string.Empty, 0);
+                Adicionar_Linha_Explodida(dtEstrutura, treeList_Ficha.Nodes[0], null, "0", string.Empty, 0);
 
             return dtEstrutura;
         }
 
-        private void Adicionar_Briridor_Explodida(DataTable dtEstrutura, DevExpress.XtraTreeList.Nodes.TreeListNode objNode, DevExpress.XtraTreeList.Nodes.TreeListNode objNode_Pai, string sNivel, string sNivel_Pai, int iProfundidade)
+        private void Adicionar_Linha_Explodida(DataTable dtEstrutura, DevExpress.XtraTreeList.Nodes.TreeListNode objNode, DevExpress.XtraTreeList.Nodes.TreeListNode objNode_Pai, string sNivel, string sNivel_Pai, int iProfundidade)
         {
             Decimal dTotal_Requerido = Convert.ToDecimal(objNode["Total Requerido"]);
             Decimal dPeso_Liquido_Filhos = Convert.ToDecimal(objNode["Peso_Liquido_Filhos"]);
@@ -468,7 +468,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 iPosicao++;
                 // Level paths grow from "0" for the root, to "0.1" and "0.2" for its children,
                 // then "0.1.1" and so on. Positions follow the order of the node collection.
-                Adicionar_Briridor_Explodida(dtEstrutura, objNode_Filho, objNode, sNivel + "." + iPosicao, sNivel, iProfundidade + 1);
+                Adicionar_Linha_Explodida(dtEstrutura, objNode_Filho, objNode, sNivel + "." + iPosicao, sNivel, iProfundidade + 1);
             }
         }
 
@@ -709,7 +709,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             bool bSobrescrever = objOpcoes.CALTARIX_Sobrescrever;
             objOpcoes.Dispose();
 
-            // Com a opcao de incluir os compostos abaixo, cada item com filho dentro do ramo selecionado vira uma briridor.
+            // Com a opcao de incluir os compostos abaixo, cada item com filho dentro do ramo selecionado vira uma linha.
             List<DevExpress.XtraTreeList.Nodes.TreeListNode> objNodes = new List<DevExpress.XtraTreeList.Nodes.TreeListNode>();
             // Without the "include composites below" option, a selected node that has no children
             // leaves the list empty. The "no children" message below depends on that empty list.

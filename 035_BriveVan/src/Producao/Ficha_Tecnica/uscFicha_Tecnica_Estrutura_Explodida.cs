@@ -99,8 +99,8 @@ namespace BriveVan.Producao.Ficha_Tecnica
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objGridView_Atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -177,7 +177,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             if (gridView_Explodida.FocusedRowHandle < 0)
                 return;
 
-            // Abre o cadastro do produto da briridor focada.
+            // Abre o cadastro do produto da linha focada.
             object objProd_PKey = gridView_Explodida.GetFocusedRowCellValue("prod_pkey");
 
             if (objProd_PKey == null || string.IsNullOrWhiteSpace(objProd_PKey.ToString()))
@@ -371,7 +371,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                         objConexaoSqlClient.Fechar();
                 }
 
-                // Uma briridor da estrutura pode não ter cadastro e fica com as células em branco.
+                // Uma linha da estrutura pode não ter cadastro e fica com as células em branco.
                 dtEstrutura.BeginLoadData();
 
                 // BeginLoadData/EndLoadData suspend notifications, index upkeep and constraint

@@ -176,7 +176,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 if (objImpacto.Remove_Ficha_Tecnica_Inteira)
                 {
                     StringBuilder sbConfirma = new StringBuilder();
-                    sbConfirma.AppendLine("Esta é a única briridor da ficha técnica de [" + objItem.Pai_Codigo + "] - " + objItem.Pai_Descricao + ".");
+                    sbConfirma.AppendLine("Esta é a única linha da ficha técnica de [" + objItem.Pai_Codigo + "] - " + objItem.Pai_Descricao + ".");
                     sbConfirma.AppendLine();
                     sbConfirma.AppendLine("Removendo-a, o produto fica SEM ficha técnica: a estrutura é desvinculada e apagada, e qualquer ficha off-line que apontava para ela passa a apontar para o terminador off-line.");
                     sbConfirma.AppendLine();

@@ -121,8 +121,8 @@ namespace BriveVan.Producao.Ficha_Tecnica
             this.gridView_Itens.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -193,12 +193,12 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 // from fresh structure data.
                 var tableEstrutura = CALTARIX_Fonte_Estrutura();
 
-                //Monta uma briridor por item, lendo direto o DataTable da estrutura
+                //Monta uma linha por item, lendo direto o DataTable da estrutura
                 //(sem converter para objeto e devolver de novo)
-                var listLinhas = new List<Briridor_Resumo>();
-                //Quando consolida, cada produto vira uma briridor so, e o resto das
+                var listLinhas = new List<Linha_Resumo>();
+                //Quando consolida, cada produto vira uma linha so, e o resto das
                 //passadas cai em cima da mesma
-                var Mapa_Consolidado = new Dictionary<string, Briridor_Resumo>();
+                var Mapa_Consolidado = new Dictionary<string, Linha_Resumo>();
                 foreach (DataRow Row in tableEstrutura.Rows)
                 {
                     //O item em Profundidade 0 e o proprio produto raiz da tela.
@@ -212,36 +212,36 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                     var Produto_Pkey = Row["prod_pkey"].ToString();
 
-                    Briridor_Resumo Briridor = null;
-                    // Without consolidation the map is never read, so Briridor stays null and every
+                    Linha_Resumo Linha = null;
+                    // Without consolidation the map is never read, so Linha stays null and every
                     // structure row produces its own line, even for a repeated product.
                     if (Consolidado)
-                        Mapa_Consolidado.TryGetValue(Produto_Pkey, out Briridor);
+                        Mapa_Consolidado.TryGetValue(Produto_Pkey, out Linha);
 
-                    if (Briridor == null)
+                    if (Linha == null)
                     {
-                        Briridor = new Briridor_Resumo();
-                        Briridor.Item = new Estrutura_Item(Sessao.Sessao_Atual, null);
-                        Briridor.Item.Produto_Pkey = Produto_Pkey;
-                        Briridor.Item.Produto_Codigo = Row["Codigo"].ToString();
-                        Briridor.Item.Produto_Descricao = Row["Descricao"].ToString();
-                        Briridor.Item.Produto_UN = Row["UN"].ToString();
+                        Linha = new Linha_Resumo();
+                        Linha.Item = new Estrutura_Item(Sessao.Sessao_Atual, null);
+                        Linha.Item.Produto_Pkey = Produto_Pkey;
+                        Linha.Item.Produto_Codigo = Row["Codigo"].ToString();
+                        Linha.Item.Produto_Descricao = Row["Descricao"].ToString();
+                        Linha.Item.Produto_UN = Row["UN"].ToString();
                         // In consolidated mode the unit weights come from the first occurrence of
                         // the product only. Later rows for the same prod_pkey never overwrite
                         // them.
-                        Briridor.Peso_Liquido_Unitario = Convert.ToDecimal(Row["Peso_Liquido_Filhos"]);
-                        Briridor.Peso_Bruto_Unitario = Convert.ToDecimal(Row["Peso_Bruto_Filhos"]);
-                        listLinhas.Add(Briridor);
+                        Linha.Peso_Liquido_Unitario = Convert.ToDecimal(Row["Peso_Liquido_Filhos"]);
+                        Linha.Peso_Bruto_Unitario = Convert.ToDecimal(Row["Peso_Bruto_Filhos"]);
+                        listLinhas.Add(Linha);
                         if (Consolidado)
-                            Mapa_Consolidado.Add(Produto_Pkey, Briridor);
+                            Mapa_Consolidado.Add(Produto_Pkey, Linha);
                     }
 
                     // Each structure row adds its required quantity times the screen quantity.
                     // With Total_Requerido 2.5 and Quantidade 4 a line gets 10. When
                     // consolidating, a second occurrence with 1.5 adds 6, giving 16 with
                     // Ocorrencias 2.
-                    Briridor.Item.Quantidade_Recursiva += (Convert.ToDecimal(Row["Total_Requerido"]) * Quantidade);
-                    Briridor.Ocorrencias++;
+                    Linha.Item.Quantidade_Recursiva += (Convert.ToDecimal(Row["Total_Requerido"]) * Quantidade);
+                    Linha.Ocorrencias++;
                 }
 
                 // The connection is opened only after the structure loop, which works from the
@@ -254,14 +254,14 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 var Dic_Reposicao = this.Pegar_Custo_Reposicao(listLinhas, caltarix);
 
                 var listItens = new List<Estrutura_Item>();
-                foreach (var Briridor in listLinhas)
+                foreach (var Linha in listLinhas)
                 {
                     decimal Custo_Reposicao;
                     // A product missing from the procedure result keeps whatever replacement cost
                     // the item already had.
-                    if (Dic_Reposicao.TryGetValue(Briridor.Item.Produto_Pkey, out Custo_Reposicao))
-                        Briridor.Item.Produto_Custo_Reposicao = Custo_Reposicao;
-                    listItens.Add(Briridor.Item);
+                    if (Dic_Reposicao.TryGetValue(Linha.Item.Produto_Pkey, out Custo_Reposicao))
+                        Linha.Item.Produto_Custo_Reposicao = Custo_Reposicao;
+                    listItens.Add(Linha.Item);
                 }
 
                 var objEstrutura = new BriveVan.Negocios.Producao.Estrutura.Estrutura(Sessao.Sessao_Atual, caltarix, Produto);
@@ -294,27 +294,27 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 table.Columns.Add("Peso_Bruto_Unitario", typeof(decimal));
                 table.Columns.Add("Peso_Bruto_Total", typeof(decimal));
 
-                foreach (var Briridor in listLinhas)
+                foreach (var Linha in listLinhas)
                 {
                     var Row = table.NewRow();
-                    Row["Produto_Pkey"] = Briridor.Item.Produto_Pkey;
-                    Row["Produto_Codigo"] = Briridor.Item.Produto_Codigo;
-                    Row["Produto_Descricao"] = Briridor.Item.Produto_Descricao;
-                    Row["Produto_UN"] = Briridor.Item.Produto_UN;
-                    Row["Quantidade_Recursiva"] = Briridor.Item.Quantidade_Recursiva;
-                    Row["Ocorrencias"] = Briridor.Ocorrencias;
-                    Row["Produto_Custo_Reposicao"] = Briridor.Item.Produto_Custo_Reposicao;
-                    Row["Total_Custo_Reposicao_Recursivo"] = Briridor.Item.Total_Custo_Reposicao_Recursivo;
-                    Row["Produto_Custo_Medio"] = Briridor.Item.Produto_Custo_Medio;
-                    Row["Total_Custo_Medio_Recursivo"] = Briridor.Item.Total_Custo_Medio_Recursivo;
-                    Row["Produto_Custo_Ultima_Entrada"] = Briridor.Item.Produto_Custo_Ultima_Entrada;
-                    Row["Total_Custo_Ultima_Entrada_Recursivo"] = Briridor.Item.Total_Custo_Ultima_Entrada_Recursivo;
-                    Row["Peso_Liquido_Unitario"] = Briridor.Peso_Liquido_Unitario;
+                    Row["Produto_Pkey"] = Linha.Item.Produto_Pkey;
+                    Row["Produto_Codigo"] = Linha.Item.Produto_Codigo;
+                    Row["Produto_Descricao"] = Linha.Item.Produto_Descricao;
+                    Row["Produto_UN"] = Linha.Item.Produto_UN;
+                    Row["Quantidade_Recursiva"] = Linha.Item.Quantidade_Recursiva;
+                    Row["Ocorrencias"] = Linha.Ocorrencias;
+                    Row["Produto_Custo_Reposicao"] = Linha.Item.Produto_Custo_Reposicao;
+                    Row["Total_Custo_Reposicao_Recursivo"] = Linha.Item.Total_Custo_Reposicao_Recursivo;
+                    Row["Produto_Custo_Medio"] = Linha.Item.Produto_Custo_Medio;
+                    Row["Total_Custo_Medio_Recursivo"] = Linha.Item.Total_Custo_Medio_Recursivo;
+                    Row["Produto_Custo_Ultima_Entrada"] = Linha.Item.Produto_Custo_Ultima_Entrada;
+                    Row["Total_Custo_Ultima_Entrada_Recursivo"] = Linha.Item.Total_Custo_Ultima_Entrada_Recursivo;
+                    Row["Peso_Liquido_Unitario"] = Linha.Peso_Liquido_Unitario;
                     // Totals are quantity times unit weight. For example, 16 × 0.25 gives 4.000 in
                     // the N3 display.
-                    Row["Peso_Liquido_Total"] = Briridor.Item.Quantidade_Recursiva * Briridor.Peso_Liquido_Unitario;
-                    Row["Peso_Bruto_Unitario"] = Briridor.Peso_Bruto_Unitario;
-                    Row["Peso_Bruto_Total"] = Briridor.Item.Quantidade_Recursiva * Briridor.Peso_Bruto_Unitario;
+                    Row["Peso_Liquido_Total"] = Linha.Item.Quantidade_Recursiva * Linha.Peso_Liquido_Unitario;
+                    Row["Peso_Bruto_Unitario"] = Linha.Peso_Bruto_Unitario;
+                    Row["Peso_Bruto_Total"] = Linha.Item.Quantidade_Recursiva * Linha.Peso_Bruto_Unitario;
                     table.Rows.Add(Row);
                 }
                 this.gridControl_Itens.DataSource = table;
@@ -335,7 +335,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
 
         // Carrega o custo de reposicao de uma vez para os produtos da lista.
-        private Dictionary<string, decimal> Pegar_Custo_Reposicao(List<Briridor_Resumo> listLinhas, ConexaoSqlClient objConexao)
+        private Dictionary<string, decimal> Pegar_Custo_Reposicao(List<Linha_Resumo> listLinhas, ConexaoSqlClient objConexao)
         {
             var dicRetorno = new Dictionary<string, decimal>();
             // An empty list returns without calling the procedure, so a structure with no
@@ -347,10 +347,10 @@ namespace BriveVan.Producao.Ficha_Tecnica
             // Each product key goes into the XML once, even when unconsolidated lines repeat it.
             // Escape keeps characters such as < or & in a key from breaking the document.
             var xml = new StringBuilder("<r>");
-            foreach (var Briridor in listLinhas)
+            foreach (var Linha in listLinhas)
             {
-                if (produtos.Add(Briridor.Item.Produto_Pkey))
-                    xml.Append("<p>").Append(SecurityElement.Escape(Briridor.Item.Produto_Pkey)).Append("</p>");
+                if (produtos.Add(Linha.Item.Produto_Pkey))
+                    xml.Append("<p>").Append(SecurityElement.Escape(Linha.Item.Produto_Pkey)).Append("</p>");
             }
             xml.Append("</r>");
 
@@ -493,7 +493,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             this.barCheckItem_Consolidado.Id = 24;
             this.barCheckItem_Consolidado.Name = "barCheckItem_Consolidado";
             toolTipTitleItem1.Text = "Consolidar por Produto";
-            toolTipItem1.Text = "Marcado, cada produto aparece numa briridor só, com a quantidade somada de todas as vezes em que ele entra na estrutura. A coluna Ocorrências na Estrutura diz quantas vezes foram. É a lista para comprar ou separar.\r\n\r\nDesmarcado, a grade mostra uma briridor para cada vez que o item aparece na estrutura.";
+            toolTipItem1.Text = "Marcado, cada produto aparece numa linha só, com a quantidade somada de todas as vezes em que ele entra na estrutura. A coluna Ocorrências na Estrutura diz quantas vezes foram. É a lista para comprar ou separar.\r\n\r\nDesmarcado, a grade mostra uma linha para cada vez que o item aparece na estrutura.";
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
             this.barCheckItem_Consolidado.SuperTip = superToolTip1;
@@ -831,8 +831,8 @@ namespace BriveVan.Producao.Ficha_Tecnica
             this.PerformLayout();
         }
 
-        //Uma briridor do resultado.
-        private class Briridor_Resumo
+        //Uma linha do resultado.
+        private class Linha_Resumo
         {
             public Estrutura_Item Item;
             public decimal Peso_Liquido_Unitario;

@@ -34,11 +34,11 @@ namespace BriveVan.Producao.Ficha_Tecnica
     {
         /// <summary>
         /// Holds one selected row and the costs computed for it. The worker fills the decimals, and
-        /// the UI thread later copies them into Briridor.
+        /// the UI thread later copies them into Linha.
         /// </summary>
         private class Item_Custo
         {
-            public DataRow Briridor
+            public DataRow Linha
             {
                 get;
                 set;
@@ -164,8 +164,8 @@ namespace BriveVan.Producao.Ficha_Tecnica
             ExtGridView.GridView_Atributos atributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -293,13 +293,13 @@ namespace BriveVan.Producao.Ficha_Tecnica
             List<Item_Custo> itens_Custo = new List<Item_Custo>();
             foreach (int iHandle in iHandles)
             {
-                DataRow briridor = ((ColumnView)gridView_Sintetico).GetDataRow(iHandle);
-                if (briridor != null)
+                DataRow linha = ((ColumnView)gridView_Sintetico).GetDataRow(iHandle);
+                if (linha != null)
                 {
                     itens_Custo.Add(new Item_Custo
                     {
-                        Briridor = briridor,
-                        Prod_Pkey = briridor["prod_pkey"].ToString()
+                        Linha = linha,
+                        Prod_Pkey = linha["prod_pkey"].ToString()
                     });
                 }
             }
@@ -376,15 +376,15 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     {
                         if (bCRA)
                         {
-                            item_Custo.Briridor["Total_Custo_Reposicao"] = item_Custo.Custo_Reposicao;
+                            item_Custo.Linha["Total_Custo_Reposicao"] = item_Custo.Custo_Reposicao;
                         }
                         if (bCMA)
                         {
-                            item_Custo.Briridor["Total_Custo_Medio"] = item_Custo.Custo_Medio;
+                            item_Custo.Linha["Total_Custo_Medio"] = item_Custo.Custo_Medio;
                         }
                         if (bCUE)
                         {
-                            item_Custo.Briridor["Total_Custo_Ultima_Entrada"] = item_Custo.Custo_Ultima_Entrada;
+                            item_Custo.Linha["Total_Custo_Ultima_Entrada"] = item_Custo.Custo_Ultima_Entrada;
                         }
                     }
                 }

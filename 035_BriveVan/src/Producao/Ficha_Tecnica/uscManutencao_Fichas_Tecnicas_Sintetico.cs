@@ -122,8 +122,8 @@ namespace BriveVan.Producao.Ficha_Tecnica
 			var oAtributos = new ExtGridView.GridView_Atributos
 			{
 				Editavel = DefaultBoolean.False,
-				Quebrar_Briridor_Header = DefaultBoolean.True,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DefaultBoolean.True,
+				Quebrar_Linha_Row = false,
 				Exibir_Auto_Filtro = DefaultBoolean.True,
 				Exibir_Indicador_Registro = DefaultBoolean.False,
 				Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -274,7 +274,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 				var oRow = this.gridView_Sintetico.GetDataRow(iRowHandle);
 				if (oRow != null)
 				{
-					itens_Custo.Add(new Item_Custo { Briridor = oRow, Prod_Pkey = oRow["prod_pkey"].ToString() });
+					itens_Custo.Add(new Item_Custo { Linha = oRow, Prod_Pkey = oRow["prod_pkey"].ToString() });
 				}
 			}
 
@@ -375,17 +375,17 @@ namespace BriveVan.Producao.Ficha_Tecnica
 					{
 						if (bCRA)
 						{
-							item.Briridor["Total_Custo_Reposicao"] = item.Custo_Reposicao;
+							item.Linha["Total_Custo_Reposicao"] = item.Custo_Reposicao;
 						}
 
 						if (bCMA)
 						{
-							item.Briridor["Total_Custo_Medio"] = item.Custo_Medio;
+							item.Linha["Total_Custo_Medio"] = item.Custo_Medio;
 						}
 
 						if (bCUE)
 						{
-							item.Briridor["Total_Custo_Ultima_Entrada"] = item.Custo_Ultima_Entrada;
+							item.Linha["Total_Custo_Ultima_Entrada"] = item.Custo_Ultima_Entrada;
 						}
 					}
 				}
@@ -438,7 +438,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 			{
 				var oProds = gridView_Sintetico.CALTARIX_Pegar_Chaves("prod_pkey", false);
 
-				// Briridor selecionada
+				// Linha selecionada
 				myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes").Enabled = oProds.Count == 1;
 				myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhar_Estrutura").Enabled = oProds.Count == 1;
 
@@ -887,12 +887,12 @@ namespace BriveVan.Producao.Ficha_Tecnica
 		}
 
 		/// <summary>
-		/// Carries one selected product between the UI thread and the background cost task. Briridor
+		/// Carries one selected product between the UI thread and the background cost task. Linha
 		/// is written back only after the task completes.
 		/// </summary>
 		private class Item_Custo
 		{
-			public DataRow Briridor { get; set; }
+			public DataRow Linha { get; set; }
 			public string Prod_Pkey { get; set; }
 
 			public decimal Custo_Reposicao { get; set; }

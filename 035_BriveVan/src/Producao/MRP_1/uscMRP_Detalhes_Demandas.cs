@@ -18,7 +18,7 @@ namespace BriveVan.Producao.MRP_1
 
     public class uscMRP_Detalhes_Demandas : UserControl
     {
-        private BarButtonItem barButtonItem_Briridor_Tempo;
+        private BarButtonItem barButtonItem_Linha_Tempo;
         private BarStaticItem barStaticItem__Item_Descricao;
         private BarButtonItem barButtonItem1;
         private BarButtonItem barButtonItem2;
@@ -61,7 +61,7 @@ namespace BriveVan.Producao.MRP_1
 
             // wire events
             this.repositoryItemButtonEdit_Demanda.ButtonClick += RepositoryItemButtonEdit_Demanda_ButtonClick;
-            this.barButtonItem_Briridor_Tempo.ItemClick += (s, e) =>
+            this.barButtonItem_Linha_Tempo.ItemClick += (s, e) =>
             {
                 // A negative handle means no data row is focused, including after Limpar empties
                 // the grid. Returning here keeps the cell reads below from running on a missing
@@ -73,7 +73,7 @@ namespace BriveVan.Producao.MRP_1
 
                 // Both keys are read from hidden columns of the same result set. A null cell here
                 // would make ToString throw.
-                frmMRP_Briridor_Tempo.Exibir(
+                frmMRP_Linha_Tempo.Exibir(
                     this.myMrppr_ID,
                     this.gridView_Analitico.GetFocusedRowCellValue("mrpdm_prod_fkey").ToString(),
                     this.gridView_Analitico.GetFocusedRowCellValue("mrpdm_id").ToString()
@@ -86,8 +86,8 @@ namespace BriveVan.Producao.MRP_1
             ExtGridView.GridView_Atributos Atributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -219,7 +219,7 @@ namespace BriveVan.Producao.MRP_1
 
             this.barButtonItem1 = new BarButtonItem();
             this.barButtonItem2 = new BarButtonItem();
-            this.barButtonItem_Briridor_Tempo = new BarButtonItem();
+            this.barButtonItem_Linha_Tempo = new BarButtonItem();
 
             ((System.ComponentModel.ISupportInitialize)this.ribbonControl1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.gridControl_Analitico).BeginInit();
@@ -240,7 +240,7 @@ namespace BriveVan.Producao.MRP_1
                 this.barStaticItem__Item_Descricao,
                 this.barButtonItem1,
                 this.barButtonItem2,
-                this.barButtonItem_Briridor_Tempo});
+                this.barButtonItem_Linha_Tempo});
             this.ribbonControl1.Location = new Point(0, 0);
             this.ribbonControl1.MaxItemId = 23;
             this.ribbonControl1.Name = "ribbonControl1";
@@ -283,7 +283,7 @@ namespace BriveVan.Producao.MRP_1
             // ribbonPageGroup1
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem1);
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem2);
-            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem_Briridor_Tempo);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem_Linha_Tempo);
             this.ribbonPageGroup1.Name = "ribbonPageGroup1";
             this.ribbonPageGroup1.Text = "ribbonPageGroup1";
 
@@ -570,11 +570,11 @@ namespace BriveVan.Producao.MRP_1
             this.barButtonItem2.Id = 21;
             this.barButtonItem2.Name = "barButtonItem2";
 
-            // barButtonItem_Briridor_Tempo
-            this.barButtonItem_Briridor_Tempo.Caption = "Briridor do Tempo";
-            this.barButtonItem_Briridor_Tempo.Id = 22;
-            this.barButtonItem_Briridor_Tempo.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItem_Briridor_Tempo.ImageOptions.SvgImage")));
-            this.barButtonItem_Briridor_Tempo.Name = "barButtonItem_Briridor_Tempo";
+            // barButtonItem_Linha_Tempo
+            this.barButtonItem_Linha_Tempo.Caption = "Linha do Tempo";
+            this.barButtonItem_Linha_Tempo.Id = 22;
+            this.barButtonItem_Linha_Tempo.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItem_Linha_Tempo.ImageOptions.SvgImage")));
+            this.barButtonItem_Linha_Tempo.Name = "barButtonItem_Linha_Tempo";
 
             // uscMRP_Detalhes_Demandas
             this.AutoScaleDimensions = new SizeF(6F, 13F);

@@ -87,8 +87,8 @@ namespace BriveVan.Producao.Manutencao_OP {
 
             ExtGridView.GridView_Atributos lstr_Atributos_Grid = new ExtGridView.GridView_Atributos {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,

@@ -175,8 +175,8 @@ namespace BriveVan.Producao.Manutencao_OP
             GridView_Atributos objAtributos = new GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -360,7 +360,7 @@ namespace BriveVan.Producao.Manutencao_OP
         /// Returns null when no data row is focused, for example on a group row or in an empty
         /// grid, or when the row is not a Manutencao_OP_Programacoes_GridCol.
         /// </summary>
-        private BriveVan.Negocios.Producao.OP.Manutencao_OP_Programacoes_GridCol Briridor_Focada()
+        private BriveVan.Negocios.Producao.OP.Manutencao_OP_Programacoes_GridCol Linha_Focada()
         {
             if (gridView_Programacoes.FocusedRowHandle < 0) return null;
             return gridView_Programacoes.GetRow(gridView_Programacoes.FocusedRowHandle) as BriveVan.Negocios.Producao.OP.Manutencao_OP_Programacoes_GridCol;
@@ -376,34 +376,34 @@ namespace BriveVan.Producao.Manutencao_OP
             // swallowed. The buttons after the failing one keep their previous Enabled value.
             try
             {
-                // lstID_Programacao holds the checked schedules and objBriridor the focused one. All
+                // lstID_Programacao holds the checked schedules and objLinha the focused one. All
                 // row state below is read from the focused row only.
                 List<string> lstID_Programacao = ExtGridView.CALTARIX_Pegar_Chaves(gridView_Programacoes, "GridCol_ID_Programacao", false);
-                BriveVan.Negocios.Producao.OP.Manutencao_OP_Programacoes_GridCol objBriridor = Briridor_Focada();
+                BriveVan.Negocios.Producao.OP.Manutencao_OP_Programacoes_GridCol objLinha = Linha_Focada();
 
                 // Needs exactly one checked key and a focused row. With two checked rows, or one
                 // checked and none focused, every action based on bUnica is disabled.
-                bool bUnica = lstID_Programacao.Count == 1 && objBriridor != null;
+                bool bUnica = lstID_Programacao.Count == 1 && objLinha != null;
                 // A schedule counts as completed when it has a conclusion date. This chooses
                 // between Baixar and Cancelar_Baixa and gates the lot buttons.
-                bool bBaixada = bUnica && objBriridor.GridCol_Data_Conclusao.HasValue;
+                bool bBaixada = bUnica && objLinha.GridCol_Data_Conclusao.HasValue;
                 // Romaneio schedules cannot be completed, sequenced or mapped from here. They
                 // enable Detalhar and Cancelar_Romaneio instead.
-                bool bRomaneio = bUnica && objBriridor.GridCol_Tipo_Int ==
+                bool bRomaneio = bUnica && objLinha.GridCol_Tipo_Int ==
                     Convert.ToInt32(BriveVan.Objetos.clsOrdem_Producao_Programacao.eTipo.Programacao_por_Romaneio);
 
-                (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhar_OP", false)).Enabled = objBriridor != null;
+                (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhar_OP", false)).Enabled = objLinha != null;
 
-                //barSubItem_Atalhos: habilita quando ha uma briridor focada
-                (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Atalhos_Produto", false)).Enabled = objBriridor != null;
-                (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Atalhos_Kardex", false)).Enabled = objBriridor != null;
+                //barSubItem_Atalhos: habilita quando ha uma linha focada
+                (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Atalhos_Produto", false)).Enabled = objLinha != null;
+                (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Atalhos_Kardex", false)).Enabled = objLinha != null;
 
                 (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Baixar", false)).Enabled = bUnica && !bBaixada && !bRomaneio;
                 (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Cancelar_Baixa", false)).Enabled = bBaixada;
                 (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Excluir", false)).Enabled = bUnica;
                 (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhar", false)).Enabled = bRomaneio;
 
-                (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Ficha_Circulante", false)).Enabled = objBriridor != null;
+                (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Ficha_Circulante", false)).Enabled = objLinha != null;
                 (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Apontamento", false)).Enabled = bUnica;
                 (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Lote_Fabricado", false)).Enabled = bBaixada && !bRomaneio;
                 (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Lote_Componentes", false)).Enabled = bBaixada && !bRomaneio;
@@ -448,14 +448,14 @@ namespace BriveVan.Producao.Manutencao_OP
             DevExpress.XtraBars.BarButtonItem objBotao_Cadastro_Produto = objRibbonPageGroup_OP.CALTARIX_Criar_Botao("Cadastro de Produto do Item Fabricado", "barButtonItem_Atalhos_Produto", Icones_16.Vazio, Icones_32.Vazio);
             objBotao_Cadastro_Produto.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                Util.Navegacao_Rapida.Abrir_Cadastro_Produto(Briridor_Focada().GridCol_Produto_Pkey);
+                if (Linha_Focada() == null) return;
+                Util.Navegacao_Rapida.Abrir_Cadastro_Produto(Linha_Focada().GridCol_Produto_Pkey);
             };
             DevExpress.XtraBars.BarButtonItem objBotao_Ficha_Kardex = objRibbonPageGroup_OP.CALTARIX_Criar_Botao("Ficha Kardex do Item Fabricado", "barButtonItem_Atalhos_Kardex", Icones_16.Vazio, Icones_32.Vazio);
             objBotao_Ficha_Kardex.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                Util.Navegacao_Rapida.Abrir_Ficha_Kardex(Briridor_Focada().GridCol_Produto_Pkey);
+                if (Linha_Focada() == null) return;
+                Util.Navegacao_Rapida.Abrir_Ficha_Kardex(Linha_Focada().GridCol_Produto_Pkey);
             };
 
             // Both shortcut buttons are created in the group first and then added to this
@@ -472,32 +472,32 @@ namespace BriveVan.Producao.Manutencao_OP
             DevExpress.XtraBars.BarButtonItem objBotao_Baixar = objRibbonPageGroup_Prog.CALTARIX_Criar_Botao("Baixar Programação", "barButtonItem_Baixar", svgImageCollection["baixar"], null, true, false);
             objBotao_Baixar.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                if (clsOrdem_Producao_Programacao_Acoes.Baixar(Briridor_Focada().GridCol_ID_Programacao,
-                    Briridor_Focada().GridCol_Pkey_Programacao)) Recarregar_Grid();
+                if (Linha_Focada() == null) return;
+                if (clsOrdem_Producao_Programacao_Acoes.Baixar(Linha_Focada().GridCol_ID_Programacao,
+                    Linha_Focada().GridCol_Pkey_Programacao)) Recarregar_Grid();
             };
 
             DevExpress.XtraBars.BarButtonItem objBotao_Cancelar_Baixa = objRibbonPageGroup_Prog.CALTARIX_Criar_Botao("Cancelar Baixa", "barButtonItem_Cancelar_Baixa", svgImageCollection["cancelar_baixa"], null, true, false);
             objBotao_Cancelar_Baixa.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                if (clsOrdem_Producao_Programacao_Acoes.Cancelar_Baixa(Briridor_Focada().GridCol_ID_Programacao,
-                    Briridor_Focada().GridCol_Pkey_Programacao)) Recarregar_Grid();
+                if (Linha_Focada() == null) return;
+                if (clsOrdem_Producao_Programacao_Acoes.Cancelar_Baixa(Linha_Focada().GridCol_ID_Programacao,
+                    Linha_Focada().GridCol_Pkey_Programacao)) Recarregar_Grid();
             };
 
             DevExpress.XtraBars.BarButtonItem objBotao_Excluir = objRibbonPageGroup_Prog.CALTARIX_Criar_Botao("Excluir Programação", "barButtonItem_Excluir", Icones_16.Excluir, Icones_32.Excluir, null, true, false);
             objBotao_Excluir.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                if (clsOrdem_Producao_Programacao_Acoes.Excluir(Briridor_Focada().GridCol_ID_Programacao,
-                    Briridor_Focada().GridCol_Pkey_Programacao)) Recarregar_Grid();
+                if (Linha_Focada() == null) return;
+                if (clsOrdem_Producao_Programacao_Acoes.Excluir(Linha_Focada().GridCol_ID_Programacao,
+                    Linha_Focada().GridCol_Pkey_Programacao)) Recarregar_Grid();
             };
 
             DevExpress.XtraBars.BarButtonItem objBotao_Detalhar_Rom = objRibbonPageGroup_Prog.CALTARIX_Criar_Botao("Detalhar Romaneio", "barButtonItem_Detalhar", Icones_16.Detalhar, Icones_32.Detalhar, null, true, false);
             objBotao_Detalhar_Rom.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                clsOrdem_Producao_Programacao_Acoes.Detalhar_Romaneio(Briridor_Focada().GridCol_Pkey_Programacao);
+                if (Linha_Focada() == null) return;
+                clsOrdem_Producao_Programacao_Acoes.Detalhar_Romaneio(Linha_Focada().GridCol_Pkey_Programacao);
             };
 
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibbonPageGroup_Prod = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Programação - Produção", "ribbonPageGroup_Programacao_Producao");
@@ -506,8 +506,8 @@ namespace BriveVan.Producao.Manutencao_OP
             DevExpress.XtraBars.BarButtonItem objBotao_Ficha_Circulante = objRibbonPageGroup_Prod.CALTARIX_Criar_Botao("Ficha Circulante", "barButtonItem_Ficha_Circulante", svgImageCollection["ficha_circulante"], null, true, false);
             objBotao_Ficha_Circulante.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                if (clsOrdem_Producao_Programacao_Acoes.Ficha_Circulante(Briridor_Focada().GridCol_Pkey_OP, Briridor_Focada().GridCol_Pkey_Programacao))
+                if (Linha_Focada() == null) return;
+                if (clsOrdem_Producao_Programacao_Acoes.Ficha_Circulante(Linha_Focada().GridCol_Pkey_OP, Linha_Focada().GridCol_Pkey_Programacao))
                     Recarregar_Grid();
             };
 
@@ -517,15 +517,15 @@ namespace BriveVan.Producao.Manutencao_OP
             DevExpress.XtraBars.BarButtonItem objBotao_Lote_Pai = objRibbonPageGroup_Prod.CALTARIX_Criar_Botao("Lote do Item Fabricado", "barButtonItem_Lote_Fabricado", svgImageCollection["lote_fabricado"], null, true, false);
             objBotao_Lote_Pai.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                clsOrdem_Producao_Programacao_Acoes.Lote_Item_Fabricado(Briridor_Focada().GridCol_Pkey_Programacao);
+                if (Linha_Focada() == null) return;
+                clsOrdem_Producao_Programacao_Acoes.Lote_Item_Fabricado(Linha_Focada().GridCol_Pkey_Programacao);
             };
 
             DevExpress.XtraBars.BarButtonItem objBotao_Lote_Filho = objRibbonPageGroup_Prod.CALTARIX_Criar_Botao("Lote dos Componentes", "barButtonItem_Lote_Componentes", svgImageCollection["lote_componentes"], null, true, false);
             objBotao_Lote_Filho.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                clsOrdem_Producao_Programacao_Acoes.Lote_Componentes(Briridor_Focada().GridCol_Pkey_Programacao);
+                if (Linha_Focada() == null) return;
+                clsOrdem_Producao_Programacao_Acoes.Lote_Componentes(Linha_Focada().GridCol_Pkey_Programacao);
             };
 
             DevExpress.XtraBars.BarButtonItem objBotao_Consumo_Rateio = objRibbonPageGroup_Prod.CALTARIX_Criar_Botao("Consumo por Rateio", "barButtonItem_Consumo_Rateio", CALTARIX.Resources.Icones_Chart_SVG._1516241_percent_rate_ten_thirty_icon, null, true, false);
@@ -543,29 +543,29 @@ namespace BriveVan.Producao.Manutencao_OP
             DevExpress.XtraBars.BarButtonItem objBotao_Editar_Sequencia = objRibbonPageGroup_Ajustes.CALTARIX_Criar_Botao("Editar Identificação de Sequência", "barButtonItem_Editar_Sequencia", Icones_16.Vazio, Icones_32.Vazio);
             objBotao_Editar_Sequencia.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
+                if (Linha_Focada() == null) return;
                 if (clsOrdem_Producao_Programacao_Acoes.Editar_Sequencia
-                    (Briridor_Focada().GridCol_ID_Programacao,
-                    Briridor_Focada().GridCol_Pkey_Programacao,
+                    (Linha_Focada().GridCol_ID_Programacao,
+                    Linha_Focada().GridCol_Pkey_Programacao,
                     this.GetType().FullName + ".Editar_Sequencia()")) Recarregar_Grid();
             };
 
             DevExpress.XtraBars.BarButtonItem objBotao_Mapa = objRibbonPageGroup_Ajustes.CALTARIX_Criar_Botao("Mapa de Unidades Vinculado", "barButtonItem_Mapa", Icones_16.Vazio, Icones_32.Vazio);
             objBotao_Mapa.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
+                if (Linha_Focada() == null) return;
                 clsOrdem_Producao_Programacao_Acoes.Vincular_Mapa(
-                    Briridor_Focada().GridCol_ID_OP,
-                    Briridor_Focada().GridCol_ID_Programacao,
-                    Briridor_Focada().GridCol_Qtde_Programada, this);
+                    Linha_Focada().GridCol_ID_OP,
+                    Linha_Focada().GridCol_ID_Programacao,
+                    Linha_Focada().GridCol_Qtde_Programada, this);
             };
 
             DevExpress.XtraBars.BarButtonItem objBotao_Cancelar_Romaneio = objRibbonPageGroup_Ajustes.CALTARIX_Criar_Botao("Cancelar Romaneio de Embarque", "barButtonItem_Cancelar_Romaneio", Icones_16.Vazio, Icones_32.Vazio);
             objBotao_Cancelar_Romaneio.ItemClick += (s, e) =>
             {
-                if (Briridor_Focada() == null) return;
-                if (clsOrdem_Producao_Programacao_Acoes.Cancelar_Romaneio(Briridor_Focada().GridCol_ID_Programacao,
-                    Briridor_Focada().GridCol_Pkey_Programacao)) Recarregar_Grid();
+                if (Linha_Focada() == null) return;
+                if (clsOrdem_Producao_Programacao_Acoes.Cancelar_Romaneio(Linha_Focada().GridCol_ID_Programacao,
+                    Linha_Focada().GridCol_Pkey_Programacao)) Recarregar_Grid();
             };
 
             DevExpress.XtraBars.BarSubItem objBotao_Avancado = objRibbonPageGroup_Ajustes.CALTARIX_Criar_BarSubItem("Ajustes", "barSubItem_Ajustes", svgImageCollection["avancado"]);
@@ -621,12 +621,12 @@ namespace BriveVan.Producao.Manutencao_OP
         /// </summary>
         private void CaltarixCustomRPT_CALTARIX_Imprimir_Modo_SingleKey(object sender, BriveVan.Componentes.CALTARIXCustomRPT.CALTARIXCustomRPT.CALTARIXImprimirEventArgs e)
         {
-            if (Briridor_Focada() == null)
+            if (Linha_Focada() == null)
             {
                 e.Cancelar = true;
                 return;
             }
-            UtilProducao.Imprimir_OP_Modo_SingleKey(e, Briridor_Focada().GridCol_Pkey_OP, Chaves_OP_Marcadas("GridCol_Pkey_OP"));
+            UtilProducao.Imprimir_OP_Modo_SingleKey(e, Linha_Focada().GridCol_Pkey_OP, Chaves_OP_Marcadas("GridCol_Pkey_OP"));
         }
         /// <summary>
         /// The multi-key and procedure modes use ID_OP rather than Pkey and do not need a focused
@@ -643,12 +643,12 @@ namespace BriveVan.Producao.Manutencao_OP
         //Detalhes por OP
         private void ObjBotao_Detalhar_OP_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (Briridor_Focada() == null) return;
+            if (Linha_Focada() == null) return;
 
             Util.Trabalho.Iniciar(true);
 
             clsOrdem_Producao objOrdem_Producao = new clsOrdem_Producao(null);
-            objOrdem_Producao.ID = Briridor_Focada().GridCol_ID_OP;
+            objOrdem_Producao.ID = Linha_Focada().GridCol_ID_OP;
 
             Ordem_Producao.frmOrdem_Producao objForm = new Ordem_Producao.frmOrdem_Producao(true);
 

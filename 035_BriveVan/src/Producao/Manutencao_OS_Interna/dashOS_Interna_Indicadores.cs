@@ -17,10 +17,10 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
 
         static dashOS_Interna_Indicadores()
         {
-            // Briridor is the data source type, so DevExpress deserialization must accept it when a
+            // Linha is the data source type, so DevExpress deserialization must accept it when a
             // saved layout is loaded. A static constructor runs before the first instance is
             // built.
-            DevExpress.Utils.DeserializationSettings.RegisterTrustedClass(typeof(Indicadores_OS_Interna.Briridor));
+            DevExpress.Utils.DeserializationSettings.RegisterTrustedClass(typeof(Indicadores_OS_Interna.Linha));
         }
 
 
@@ -187,7 +187,7 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
             calculatedField5,
             calculatedField6});
             this.dashboardObjectDataSource_Indicadores.ComponentName = "dashboardObjectDataSource_Indicadores";
-            this.dashboardObjectDataSource_Indicadores.DataSource = typeof(BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Briridor);
+            this.dashboardObjectDataSource_Indicadores.DataSource = typeof(BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Linha);
             this.dashboardObjectDataSource_Indicadores.Name = cntFonte_Dados;
             // 
             // cardDashboardItem_Totais

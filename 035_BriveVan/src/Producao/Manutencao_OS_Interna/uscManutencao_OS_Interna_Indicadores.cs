@@ -44,14 +44,14 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
                 return;
 
             System.Exception objException = null;
-            System.Collections.Generic.List<BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Briridor> objResultado = null;
+            System.Collections.Generic.List<BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Linha> objResultado = null;
 
             try { objException = BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Carregar(this.myData_Inicial, this.myData_Final, out objResultado); }
             catch (System.Exception ex) { objException = ex; }
 
             // Always hand the viewer a list, empty when loading failed, so the dashboard still
             // renders.
-            e.Data = objResultado ?? new System.Collections.Generic.List<BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Briridor>();
+            e.Data = objResultado ?? new System.Collections.Generic.List<BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Linha>();
 
             // The error is shown through BeginInvoke so it runs on the UI thread, and is skipped
             // while the control has no handle.

@@ -28,7 +28,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
         public DateTime? Base_Fim { get; set; }
         public double Progresso { get; set; }
         public bool Marco { get; set; }
-        public bool Briridor_Tempo { get; set; }
+        public bool Linha_Tempo { get; set; }
         public int Restricao_Tipo { get; set; }
         public DateTime? Restricao_Data { get; set; }
         public string Predecessoras { get; set; }
@@ -54,7 +54,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 && Base_Fim == outra.Base_Fim
                 && Progresso == outra.Progresso
                 && Marco == outra.Marco
-                && Briridor_Tempo == outra.Briridor_Tempo
+                && Linha_Tempo == outra.Linha_Tempo
                 && Restricao_Tipo == outra.Restricao_Tipo
                 && Restricao_Data == outra.Restricao_Data;
         }

@@ -507,14 +507,14 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             //
             // GANTT #04 => Forma de informar a data atual.
             //
-            DevExpress.XtraCharts.ConstantLine objBriridorVertical = new DevExpress.XtraCharts.ConstantLine(myRotulo_Chart_Progresso);
+            DevExpress.XtraCharts.ConstantLine objLinhaVertical = new DevExpress.XtraCharts.ConstantLine(myRotulo_Chart_Progresso);
             // The "current progress" line is placed at the moment the chart is built and only
             // moves when the chart is rebuilt.
-            objBriridorVertical.AxisValue = DateTime.Now;
-            objBriridorVertical.Title.Alignment = DevExpress.XtraCharts.ConstantLineTitleAlignment.Far;
-            objBriridorVertical.Title.Font = new Font(objBriridorVertical.Title.Font.FontFamily, objBriridorVertical.Title.Font.Size, FontStyle.Bold);
+            objLinhaVertical.AxisValue = DateTime.Now;
+            objLinhaVertical.Title.Alignment = DevExpress.XtraCharts.ConstantLineTitleAlignment.Far;
+            objLinhaVertical.Title.Font = new Font(objLinhaVertical.Title.Font.FontFamily, objLinhaVertical.Title.Font.Size, FontStyle.Bold);
             ((DevExpress.XtraCharts.XYDiagram)this.chartControl_Grafico.Diagram).AxisY.ConstantLines.Clear();
-            ((DevExpress.XtraCharts.XYDiagram)this.chartControl_Grafico.Diagram).AxisY.ConstantLines.Add(objBriridorVertical);
+            ((DevExpress.XtraCharts.XYDiagram)this.chartControl_Grafico.Diagram).AxisY.ConstantLines.Add(objLinhaVertical);
             ((DevExpress.XtraCharts.XYDiagram)this.chartControl_Grafico.Diagram).AxisX.WholeRange.SideMarginsValue = 1;
             ((DevExpress.XtraCharts.GanttDiagram)this.chartControl_Grafico.Diagram).AxisX.Title.Text = myRotulo_Chart_Texto_Lateral;
             ((DevExpress.XtraCharts.GanttDiagram)this.chartControl_Grafico.Diagram).AxisX.Title.Visibility = DevExpress.Utils.DefaultBoolean.True;

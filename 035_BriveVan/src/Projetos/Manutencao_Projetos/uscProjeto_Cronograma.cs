@@ -595,7 +595,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             this.chartControl_Grafico.Titles.Add(subtitle2);
 
 
-            //Definindo a briridor de dia atual
+            //Definindo a linha de dia atual
             ConstantLine myDia = new ConstantLine(myRotulo_Chart_Progresso);
             // AxisY is the date axis of the Gantt diagram, so "today" is a constant line on it.
             // Old lines are cleared first, so only one remains.

@@ -24,7 +24,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
     /// Tela do cronograma físico do projeto: ações e subações em hierarquia, um gráfico
     /// de Gantt na frente de cada uma, datas de início e fim previsto e real, percentual
     /// concluído, predecessoras com seus tipos (II, TT, IT) e atraso, marcos, restrições,
-    /// caminho crítico e briridor de base do planejado.
+    /// caminho crítico e linha de base do planejado.
     ///
     /// Em Projeto, guarda o projeto; Carregar preenche a partir do banco de dados
     /// (descartando as alterações não salvas); Validar confere se há o que gravar e se
@@ -74,7 +74,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
         private int myNovas = 0;
 
         /// <summary>
-        /// Quando a briridor de base foi fixada (nula sem briridor de base).
+        /// Quando a linha de base foi fixada (nula sem linha de base).
         /// </summary>
         private DateTime? myBase_Data;
 
@@ -123,12 +123,12 @@ namespace BriveVan.Projetos.Manutencao_Projetos
         private RibbonPageGroup ribbonPageGroup_Agendamento;
         private BarButtonItem barButtonItem_Fixar_Base;
         private BarButtonItem barButtonItem_Limpar_Base;
-        private RibbonPageGroup ribbonPageGroup_Briridor_Base;
+        private RibbonPageGroup ribbonPageGroup_Linha_Base;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Base_Fim;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Desvio;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Marco;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Briridor_Tempo;
-        private BarCheckItem barCheckItem_Briridor_Tempo;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Linha_Tempo;
+        private BarCheckItem barCheckItem_Linha_Tempo;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Restricao;
         private RepositoryItemImageComboBox repositoryItemImageComboBox_Restricao;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Restricao_Data;
@@ -153,7 +153,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             ganttControl_Cronograma.ChartMappings.ProgressFieldName = "Progresso";
             ganttControl_Cronograma.ChartMappings.BaselineStartDateFieldName = "Base_Inicio";
             ganttControl_Cronograma.ChartMappings.BaselineFinishDateFieldName = "Base_Fim";
-            ganttControl_Cronograma.ChartMappings.VisibleInTimelineFieldName = "Briridor_Tempo";
+            ganttControl_Cronograma.ChartMappings.VisibleInTimelineFieldName = "Linha_Tempo";
             ganttControl_Cronograma.ChartMappings.ConstraintTypeFieldName = "Restricao_Tipo";
             ganttControl_Cronograma.ChartMappings.ConstraintDateFieldName = "Restricao_Data";
             ganttControl_Cronograma.DependencyMappings.PredecessorFieldName = "Predecessora_ID";
@@ -173,8 +173,8 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             barButtonItem_Avancar.ItemClick += (s, e) => Avancar_Acao();
             barButtonItem_Mover_Acima.ItemClick += (s, e) => Mover_Acao(-1);
             barButtonItem_Mover_Abaixo.ItemClick += (s, e) => Mover_Acao(1);
-            barButtonItem_Fixar_Base.ItemClick += (s, e) => Fixar_Briridor_Base();
-            barButtonItem_Limpar_Base.ItemClick += (s, e) => Limpar_Briridor_Base();
+            barButtonItem_Fixar_Base.ItemClick += (s, e) => Fixar_Linha_Base();
+            barButtonItem_Limpar_Base.ItemClick += (s, e) => Limpar_Linha_Base();
             barButtonItem_Vincular.ItemClick += (s, e) => Vincular_Acoes();
             barButtonItem_Desvincular.ItemClick += (s, e) => Desvincular_Acoes();
 
@@ -183,11 +183,11 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 ganttControl_Cronograma.OptionsView.CriticalPathHighlightMode = barCheckItem_Caminho_Critico.Checked ? CriticalPathHighlightMode.Single : CriticalPathHighlightMode.None;
             };
 
-            barCheckItem_Briridor_Tempo.CheckedChanged += (s, e) =>
+            barCheckItem_Linha_Tempo.CheckedChanged += (s, e) =>
             {
                 // Ignores the change made by Carregar itself, which applies the option on its own.
                 if (myAjustando) return;
-                Aplicar_Briridor_Tempo(barCheckItem_Briridor_Tempo.Checked);
+                Aplicar_Linha_Tempo(barCheckItem_Linha_Tempo.Checked);
                 Depois_Ligacao();
             };
 
@@ -233,13 +233,13 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 
                         if (objAcao != null)
                         {
-                            // o marco é um ponto: fim igual ao início, e aparece na briridor do tempo
+                            // o marco é um ponto: fim igual ao início, e aparece na linha do tempo
                             if (objAcao.Marco)
                             {
                                 // A milestone is a single point, so its finish equals its start,
                                 // and it always shows on the timeline.
                                 objAcao.Fim = objAcao.Inicio;
-                                objAcao.Briridor_Tempo = true;
+                                objAcao.Linha_Tempo = true;
                             }
                             else
                                 objAcao.Fim = Fim_Barra(objAcao.Inicio.Date);
@@ -460,7 +460,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                     || Ligacoes_Alteradas()
                     || barCheckItem_Agendamento_Auto.Checked != myAgendamento_Auto_Original
                     || myBase_Data != myBase_Data_Original
-                    || barCheckItem_Briridor_Tempo.Checked != myBriridor_Tempo_Original
+                    || barCheckItem_Linha_Tempo.Checked != myLinha_Tempo_Original
                     || barCheckItem_Dias_Uteis.Checked != myDias_Uteis_Original;
             }
         }
@@ -473,7 +473,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
         #region Ligações (dependências)
 
         private bool myAgendamento_Auto_Original = false;
-        private bool myBriridor_Tempo_Original = false;
+        private bool myLinha_Tempo_Original = false;
         private bool myDias_Uteis_Original = true;
 
         /// <summary>
@@ -648,9 +648,9 @@ namespace BriveVan.Projetos.Manutencao_Projetos
         }
 
         /// <summary>
-        /// Mostra ou esconde a briridor do tempo acima do gráfico.
+        /// Mostra ou esconde a linha do tempo acima do gráfico.
         /// </summary>
-        private void Aplicar_Briridor_Tempo(bool bVisivel)
+        private void Aplicar_Linha_Tempo(bool bVisivel)
         {
             ganttControl_Cronograma.OptionsTimeline.TimelinePosition = bVisivel ? TimelinePosition.Top : TimelinePosition.None;
         }
@@ -817,11 +817,11 @@ namespace BriveVan.Projetos.Manutencao_Projetos
         }
 
         /// <summary>
-        /// Fixa as datas previstas atuais de todas as ações como briridor de base: o gráfico
+        /// Fixa as datas previstas atuais de todas as ações como linha de base: o gráfico
         /// mostra, sob cada barra, o plano de hoje, para comparar com o realizado. Serve
         /// para fixar e para refixar.
         /// </summary>
-        private void Fixar_Briridor_Base()
+        private void Fixar_Linha_Base()
         {
             // With no actions there is nothing to fix, and no question is asked.
             if (!myCarregado || myAcoes.Count == 0) return;
@@ -829,8 +829,8 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             ganttControl_Cronograma.PostEditor();
 
             string sPergunta = myBase_Data == null
-                ? "Fixar as datas previstas atuais de todas as ações como briridor de base? Depois o gráfico mostra o plano de hoje sob cada barra, para comparar os atrasos."
-                : "O cronograma já tem briridor de base fixada em " + myBase_Data.Value.ToString("dd/MM/yyyy HH:mm") + ". Substituir pelas datas previstas atuais?";
+                ? "Fixar as datas previstas atuais de todas as ações como linha de base? Depois o gráfico mostra o plano de hoje sob cada barra, para comparar os atrasos."
+                : "O cronograma já tem linha de base fixada em " + myBase_Data.Value.ToString("dd/MM/yyyy HH:mm") + ". Substituir pelas datas previstas atuais?";
 
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(sPergunta) != DialogResult.Yes) return;
 
@@ -848,16 +848,16 @@ namespace BriveVan.Projetos.Manutencao_Projetos
         }
 
         /// <summary>
-        /// Apaga a briridor de base de todas as ações, no projeto inteiro.
+        /// Apaga a linha de base de todas as ações, no projeto inteiro.
         /// </summary>
-        private void Limpar_Briridor_Base()
+        private void Limpar_Linha_Base()
         {
             // Nothing to clear when no action has a baseline. The question is then skipped.
             if (!myCarregado || myAcoes.All(a => !a.Base_Inicio.HasValue && !a.Base_Fim.HasValue)) return;
 
             ganttControl_Cronograma.PostEditor();
 
-            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Apagar a briridor de base de todas as ações? O gráfico deixa de mostrar o plano fixado.") != DialogResult.Yes) return;
+            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Apagar a linha de base de todas as ações? O gráfico deixa de mostrar o plano fixado.") != DialogResult.Yes) return;
 
             foreach (Acao_Gantt objAcao in myAcoes)
             {
@@ -958,7 +958,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 if (objSP.Retorno_DataSet.Tables.Count > 2 && objSP.Retorno_DataSet.Tables[2].Rows.Count > 0 && objSP.Retorno_DataSet.Tables[2].Columns.Contains("proj_base_data")) myBase_Data = Pegar_Data(objSP.Retorno_DataSet.Tables[2].Rows[0]["proj_base_data"]);
                 myBase_Data_Original = myBase_Data;
 
-                bool bBriridor_Tempo = objSP.Retorno_DataSet.Tables.Count > 2 && objSP.Retorno_DataSet.Tables[2].Rows.Count > 0 && objSP.Retorno_DataSet.Tables[2].Columns.Contains("proj_briridor_tempo") && objSP.Retorno_DataSet.Tables[2].Rows[0]["proj_briridor_tempo"] != DBNull.Value && Convert.ToBoolean(objSP.Retorno_DataSet.Tables[2].Rows[0]["proj_briridor_tempo"]);
+                bool bLinha_Tempo = objSP.Retorno_DataSet.Tables.Count > 2 && objSP.Retorno_DataSet.Tables[2].Rows.Count > 0 && objSP.Retorno_DataSet.Tables[2].Columns.Contains("proj_linha_tempo") && objSP.Retorno_DataSet.Tables[2].Rows[0]["proj_linha_tempo"] != DBNull.Value && Convert.ToBoolean(objSP.Retorno_DataSet.Tables[2].Rows[0]["proj_linha_tempo"]);
                 // Working days is the default. It is turned off only when the options table has a
                 // non-null proj_calendario equal to 1. A missing table, row, column or null keeps
                 // working days.
@@ -973,7 +973,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 try
                 {
                     barCheckItem_Agendamento_Auto.Checked = bAgendamento_Auto;
-                    barCheckItem_Briridor_Tempo.Checked = bBriridor_Tempo;
+                    barCheckItem_Linha_Tempo.Checked = bLinha_Tempo;
                     barCheckItem_Dias_Uteis.Checked = bDias_Uteis;
                 }
                 finally
@@ -985,9 +985,9 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 // place when the bars are first laid out.
                 Aplicar_Calendario(bDias_Uteis);
                 Aplicar_Agendamento(bAgendamento_Auto);
-                Aplicar_Briridor_Tempo(bBriridor_Tempo);
+                Aplicar_Linha_Tempo(bLinha_Tempo);
 
-                myBriridor_Tempo_Original = bBriridor_Tempo;
+                myLinha_Tempo_Original = bLinha_Tempo;
                 myDias_Uteis_Original = bDias_Uteis;
 
                 // The links are set before the actions, and both lists are the same instances kept
@@ -1088,7 +1088,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 if (objAcao.Fim < objAcao.Inicio) objAcao.Fim = objAcao.Inicio;
 
                 if (dtAcoes.Columns.Contains("prja_marco") && drAcao["prja_marco"] != DBNull.Value) objAcao.Marco = Convert.ToBoolean(drAcao["prja_marco"]);
-                if (dtAcoes.Columns.Contains("prja_briridor_tempo") && drAcao["prja_briridor_tempo"] != DBNull.Value) objAcao.Briridor_Tempo = Convert.ToBoolean(drAcao["prja_briridor_tempo"]);
+                if (dtAcoes.Columns.Contains("prja_linha_tempo") && drAcao["prja_linha_tempo"] != DBNull.Value) objAcao.Linha_Tempo = Convert.ToBoolean(drAcao["prja_linha_tempo"]);
                 // Milestones are loaded as points, overriding the finish computed above.
                 if (objAcao.Marco) objAcao.Fim = objAcao.Inicio;
 
@@ -1814,10 +1814,10 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                     objConexao.Executar_Stored_Procedure(objSP);
                 }
 
-                // opções do cronograma: agendamento automático, briridor de base, briridor do tempo e calendário
+                // opções do cronograma: agendamento automático, linha de base, linha do tempo e calendário
                 if (barCheckItem_Agendamento_Auto.Checked != myAgendamento_Auto_Original
                     || myBase_Data != myBase_Data_Original
-                    || barCheckItem_Briridor_Tempo.Checked != myBriridor_Tempo_Original
+                    || barCheckItem_Linha_Tempo.Checked != myLinha_Tempo_Original
                     || barCheckItem_Dias_Uteis.Checked != myDias_Uteis_Original)
                 {
                     Stored_Procedure objSP = new Stored_Procedure("sp_uscProjeto_Cronograma_Gantt_Salvar_Opcoes");
@@ -1827,7 +1827,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                     // The date is sent every time, but the procedure is told to write it only when
                     // it changed.
                     objSP.Adicionar_Parametro("@gravar_base", SqlDbType.Bit, myBase_Data != myBase_Data_Original);
-                    objSP.Adicionar_Parametro("@proj_briridor_tempo", SqlDbType.Bit, barCheckItem_Briridor_Tempo.Checked);
+                    objSP.Adicionar_Parametro("@proj_linha_tempo", SqlDbType.Bit, barCheckItem_Linha_Tempo.Checked);
                     // 0 means working days and 1 means calendar days. This must match the reading
                     // in Carregar, where only 1 turns working days off.
                     objSP.Adicionar_Parametro("@proj_calendario", SqlDbType.TinyInt, barCheckItem_Dias_Uteis.Checked ? 0 : 1);
@@ -1866,7 +1866,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
         private static void Adicionar_Parametros_Campos(Stored_Procedure objSP, Acao_Gantt objAcao, DateTime? dPrevisto_Inicio, DateTime? dPrevisto_Fim)
         {
             objSP.Adicionar_Parametro("@prja_marco", SqlDbType.Bit, objAcao.Marco);
-            objSP.Adicionar_Parametro("@prja_briridor_tempo", SqlDbType.Bit, objAcao.Briridor_Tempo);
+            objSP.Adicionar_Parametro("@prja_linha_tempo", SqlDbType.Bit, objAcao.Linha_Tempo);
             DateTime? dRestricao_Data = Restricao_Normalizar(objAcao.Restricao_Tipo, objAcao.Restricao_Data);
             objSP.Adicionar_Parametro("@prja_restricao_tipo", SqlDbType.TinyInt, objAcao.Restricao_Tipo);
             // The constraint is saved as a date only. The 23:59:59 of a finish constraint comes
@@ -1918,7 +1918,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             myLigacoes_Originais = myLigacoes.ToDictionary(l => l.Chave, l => l.Copiar());
             myAgendamento_Auto_Original = barCheckItem_Agendamento_Auto.Checked;
             myBase_Data_Original = myBase_Data;
-            myBriridor_Tempo_Original = barCheckItem_Briridor_Tempo.Checked;
+            myLinha_Tempo_Original = barCheckItem_Linha_Tempo.Checked;
             myDias_Uteis_Original = barCheckItem_Dias_Uteis.Checked;
             barButtonItem_Descartar.Enabled = false;
 
@@ -1963,14 +1963,14 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             this.barCheckItem_Dias_Uteis = new DevExpress.XtraBars.BarCheckItem();
             this.barButtonItem_Fixar_Base = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_Limpar_Base = new DevExpress.XtraBars.BarButtonItem();
-            this.barCheckItem_Briridor_Tempo = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_Linha_Tempo = new DevExpress.XtraBars.BarCheckItem();
             this.ribbonPage_Gantt = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup_Principal = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Editar = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Estrutura = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Ligacoes = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Agendamento = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.ribbonPageGroup_Briridor_Base = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup_Linha_Base = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Escala = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Imprimir = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ganttControl_Cronograma = new DevExpress.XtraGantt.GanttControl();
@@ -1986,7 +1986,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             this.treeListColumn_Base_Fim = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn_Desvio = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn_Marco = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            this.treeListColumn_Briridor_Tempo = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumn_Linha_Tempo = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn_Restricao = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.repositoryItemImageComboBox_Restricao = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
             this.treeListColumn_Restricao_Data = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -2024,7 +2024,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             this.barCheckItem_Agendamento_Auto,
             this.barButtonItem_Fixar_Base,
             this.barButtonItem_Limpar_Base,
-            this.barCheckItem_Briridor_Tempo,
+            this.barCheckItem_Linha_Tempo,
             this.barCheckItem_Dias_Uteis});
             this.ribbonControl_Gantt.Location = new System.Drawing.Point(0, 0);
             this.ribbonControl_Gantt.MaxItemId = 24;
@@ -2187,24 +2187,24 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             // 
             // barButtonItem_Fixar_Base
             // 
-            this.barButtonItem_Fixar_Base.Caption = "Fixar Briridor de Base";
+            this.barButtonItem_Fixar_Base.Caption = "Fixar Linha de Base";
             this.barButtonItem_Fixar_Base.Id = 20;
             this.barButtonItem_Fixar_Base.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItem_Fixar_Base.ImageOptions.SvgImage")));
             this.barButtonItem_Fixar_Base.Name = "barButtonItem_Fixar_Base";
             // 
             // barButtonItem_Limpar_Base
             // 
-            this.barButtonItem_Limpar_Base.Caption = "Limpar Briridor de Base";
+            this.barButtonItem_Limpar_Base.Caption = "Limpar Linha de Base";
             this.barButtonItem_Limpar_Base.Id = 21;
             this.barButtonItem_Limpar_Base.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItem_Limpar_Base.ImageOptions.SvgImage")));
             this.barButtonItem_Limpar_Base.Name = "barButtonItem_Limpar_Base";
             // 
-            // barCheckItem_Briridor_Tempo
+            // barCheckItem_Linha_Tempo
             // 
-            this.barCheckItem_Briridor_Tempo.Caption = "Briridor do Tempo";
-            this.barCheckItem_Briridor_Tempo.Id = 22;
-            this.barCheckItem_Briridor_Tempo.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_Briridor_Tempo.ImageOptions.SvgImage")));
-            this.barCheckItem_Briridor_Tempo.Name = "barCheckItem_Briridor_Tempo";
+            this.barCheckItem_Linha_Tempo.Caption = "Linha do Tempo";
+            this.barCheckItem_Linha_Tempo.Id = 22;
+            this.barCheckItem_Linha_Tempo.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_Linha_Tempo.ImageOptions.SvgImage")));
+            this.barCheckItem_Linha_Tempo.Name = "barCheckItem_Linha_Tempo";
             // 
             // ribbonPage_Gantt
             // 
@@ -2214,7 +2214,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             this.ribbonPageGroup_Estrutura,
             this.ribbonPageGroup_Ligacoes,
             this.ribbonPageGroup_Agendamento,
-            this.ribbonPageGroup_Briridor_Base,
+            this.ribbonPageGroup_Linha_Base,
             this.ribbonPageGroup_Escala,
             this.ribbonPageGroup_Imprimir});
             this.ribbonPage_Gantt.Name = "ribbonPage_Gantt";
@@ -2261,19 +2261,19 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             this.ribbonPageGroup_Agendamento.Name = "ribbonPageGroup_Agendamento";
             this.ribbonPageGroup_Agendamento.Text = "Agendamento";
             // 
-            // ribbonPageGroup_Briridor_Base
+            // ribbonPageGroup_Linha_Base
             // 
-            this.ribbonPageGroup_Briridor_Base.ItemLinks.Add(this.barButtonItem_Fixar_Base);
-            this.ribbonPageGroup_Briridor_Base.ItemLinks.Add(this.barButtonItem_Limpar_Base);
-            this.ribbonPageGroup_Briridor_Base.Name = "ribbonPageGroup_Briridor_Base";
-            this.ribbonPageGroup_Briridor_Base.Text = "Briridor de Base";
+            this.ribbonPageGroup_Linha_Base.ItemLinks.Add(this.barButtonItem_Fixar_Base);
+            this.ribbonPageGroup_Linha_Base.ItemLinks.Add(this.barButtonItem_Limpar_Base);
+            this.ribbonPageGroup_Linha_Base.Name = "ribbonPageGroup_Linha_Base";
+            this.ribbonPageGroup_Linha_Base.Text = "Linha de Base";
             // 
             // ribbonPageGroup_Escala
             // 
             this.ribbonPageGroup_Escala.ItemLinks.Add(this.barButtonItem_Aproximar);
             this.ribbonPageGroup_Escala.ItemLinks.Add(this.barButtonItem_Afastar);
             this.ribbonPageGroup_Escala.ItemLinks.Add(this.barButtonItem_Hoje);
-            this.ribbonPageGroup_Escala.ItemLinks.Add(this.barCheckItem_Briridor_Tempo);
+            this.ribbonPageGroup_Escala.ItemLinks.Add(this.barCheckItem_Linha_Tempo);
             this.ribbonPageGroup_Escala.Name = "ribbonPageGroup_Escala";
             this.ribbonPageGroup_Escala.Text = "Escala";
             // 
@@ -2299,7 +2299,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             this.treeListColumn_Base_Fim,
             this.treeListColumn_Desvio,
             this.treeListColumn_Marco,
-            this.treeListColumn_Briridor_Tempo,
+            this.treeListColumn_Linha_Tempo,
             this.treeListColumn_Restricao,
             this.treeListColumn_Restricao_Data});
             this.ganttControl_Cronograma.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -2445,14 +2445,14 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             this.treeListColumn_Marco.VisibleIndex = 11;
             this.treeListColumn_Marco.Width = 50;
             // 
-            // treeListColumn_Briridor_Tempo
+            // treeListColumn_Linha_Tempo
             // 
-            this.treeListColumn_Briridor_Tempo.Caption = "Briridor do Tempo";
-            this.treeListColumn_Briridor_Tempo.FieldName = "Briridor_Tempo";
-            this.treeListColumn_Briridor_Tempo.Name = "treeListColumn_Briridor_Tempo";
-            this.treeListColumn_Briridor_Tempo.Visible = true;
-            this.treeListColumn_Briridor_Tempo.VisibleIndex = 12;
-            this.treeListColumn_Briridor_Tempo.Width = 90;
+            this.treeListColumn_Linha_Tempo.Caption = "Linha do Tempo";
+            this.treeListColumn_Linha_Tempo.FieldName = "Linha_Tempo";
+            this.treeListColumn_Linha_Tempo.Name = "treeListColumn_Linha_Tempo";
+            this.treeListColumn_Linha_Tempo.Visible = true;
+            this.treeListColumn_Linha_Tempo.VisibleIndex = 12;
+            this.treeListColumn_Linha_Tempo.Width = 90;
             // 
             // treeListColumn_Restricao
             // 

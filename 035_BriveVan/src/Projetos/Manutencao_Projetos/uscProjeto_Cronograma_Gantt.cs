@@ -52,7 +52,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			private DateTime? myBase_Data;
 			private DateTime? myBase_Data_Original;
 
-			private bool myBriridor_Tempo_Original;
+			private bool myLinha_Tempo_Original;
 			private bool myDias_Uteis_Original = true;
 
 			/// <summary>
@@ -93,7 +93,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			this.ganttControl_Cronograma.ChartMappings.BaselineStartDateFieldName = "Base_Inicio";
 			this.ganttControl_Cronograma.ChartMappings.BaselineFinishDateFieldName = "Base_Fim";
 
-			this.ganttControl_Cronograma.ChartMappings.VisibleInTimelineFieldName = "Briridor_Tempo";
+			this.ganttControl_Cronograma.ChartMappings.VisibleInTimelineFieldName = "Linha_Tempo";
 			this.ganttControl_Cronograma.ChartMappings.ConstraintTypeFieldName = "Restricao_Tipo";
 			this.ganttControl_Cronograma.ChartMappings.ConstraintDateFieldName = "Restricao_Data";
 
@@ -127,14 +127,14 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			this.barButtonItem_Avancar.ItemClick += (s, e) => this.Avancar_Acao();
 			this.barButtonItem_Mover_Acima.ItemClick += (s, e) => this.Mover_Acao(-1);
 			this.barButtonItem_Mover_Abaixo.ItemClick += (s, e) => this.Mover_Acao(1);
-			this.barButtonItem_Fixar_Base.ItemClick += (s, e) => this.Fixar_Briridor_Base();
-			this.barButtonItem_Limpar_Base.ItemClick += (s, e) => this.Limpar_Briridor_Base();
+			this.barButtonItem_Fixar_Base.ItemClick += (s, e) => this.Fixar_Linha_Base();
+			this.barButtonItem_Limpar_Base.ItemClick += (s, e) => this.Limpar_Linha_Base();
 			this.barButtonItem_Vincular.ItemClick += (s, e) => this.Vincular_Acoes();
 			this.barButtonItem_Desvincular.ItemClick += (s, e) => this.Desvincular_Acoes();
 			this.barCheckItem_Caminho_Critico.CheckedChanged += (s, e) =>
 				this.ganttControl_Cronograma.OptionsView.CriticalPathHighlightMode = this.barCheckItem_Caminho_Critico.Checked ?
 				    CriticalPathHighlightMode.Single : CriticalPathHighlightMode.None;
-			this.barCheckItem_Briridor_Tempo.CheckedChanged += (s, e) =>
+			this.barCheckItem_Linha_Tempo.CheckedChanged += (s, e) =>
 			{
 				// Programmatic changes made in Carregar run under myAjustando and are ignored
 				// here; Carregar applies them itself.
@@ -143,10 +143,10 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 					return;
 				}
 
-				this.Aplicar_Briridor_Tempo(this.barCheckItem_Briridor_Tempo.Checked);
+				this.Aplicar_Linha_Tempo(this.barCheckItem_Linha_Tempo.Checked);
 				this.Depois_Ligacao();
 			};
-			// menu de contexto da Briridor do Tempo desligado
+			// menu de contexto da Linha do Tempo desligado
 			this.ganttControl_Cronograma.TimelinePopupMenuShowing += (s, e) => e.Cancel = true;
 			this.barCheckItem_Agendamento_Auto.CheckedChanged += (s, e) =>
 			{
@@ -205,7 +205,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 								// A milestone has zero length (end equals start) and is always put
 								// on the timeline.
 								objAcao.Fim = objAcao.Inicio;
-								objAcao.Briridor_Tempo = true;
+								objAcao.Linha_Tempo = true;
 							}
 							else
 							{
@@ -422,7 +422,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 				return this.Pegar_Alteradas().Count > 0 || this.Pegar_Excluidas().Count > 0 || this.Ligacoes_Alteradas() ||
 					this.barCheckItem_Agendamento_Auto.Checked != this.myAgendamento_Auto_Original ||
 					this.myBase_Data != this.myBase_Data_Original ||
-					this.barCheckItem_Briridor_Tempo.Checked != this.myBriridor_Tempo_Original ||
+					this.barCheckItem_Linha_Tempo.Checked != this.myLinha_Tempo_Original ||
 					this.barCheckItem_Dias_Uteis.Checked != this.myDias_Uteis_Original;
 			}
 		}
@@ -669,7 +669,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			}
 		}
 
-		private void Aplicar_Briridor_Tempo(bool bVisivel)
+		private void Aplicar_Linha_Tempo(bool bVisivel)
 		{
 			this.ganttControl_Cronograma.OptionsTimeline.TimelinePosition = bVisivel ? TimelinePosition.Top : TimelinePosition.None;
 		}
@@ -874,10 +874,10 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 		}
 
 		/// <summary>
-		/// Fixa as datas previstas atuais como briridor de base. Na tela o Gantt desenha o plano
+		/// Fixa as datas previstas atuais como linha de base. Na tela o Gantt desenha o plano
 		/// de hoje sob a barra de cada ação; o desvio é em dias.
 		/// </summary>
-		private void Fixar_Briridor_Base()
+		private void Fixar_Linha_Base()
 		{
 			if (!this.myCarregado || this.myAcoes.Count == 0)
 			{
@@ -887,8 +887,8 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			this.ganttControl_Cronograma.PostEditor();
 
 			if (Mensagem.Exibir_Pergunta_Sim_Nao(this.myBase_Data == null ?
-				"Fixar as datas previstas atuais de todas as ações como briridor de base? Depois o gráfico mostra o plano de hoje sob cada barra, para comparar os atrasos." :
-				"O cronograma já tem briridor de base fixada em " + this.myBase_Data.Value.ToString("dd/MM/yyyy HH:mm") + ". Substituir pelas datas previstas atuais?") != DialogResult.Yes)
+				"Fixar as datas previstas atuais de todas as ações como linha de base? Depois o gráfico mostra o plano de hoje sob cada barra, para comparar os atrasos." :
+				"O cronograma já tem linha de base fixada em " + this.myBase_Data.Value.ToString("dd/MM/yyyy HH:mm") + ". Substituir pelas datas previstas atuais?") != DialogResult.Yes)
 			{
 				return;
 			}
@@ -905,8 +905,8 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			this.ganttControl_Cronograma.Refresh();
 		}
 
-		/// <summary>Apaga a briridor de base de todas as ações</summary>
-		private void Limpar_Briridor_Base()
+		/// <summary>Apaga a linha de base de todas as ações</summary>
+		private void Limpar_Linha_Base()
 		{
 			// When no action has a base there is nothing to clear, so no question is asked.
 			if (!this.myCarregado || this.myAcoes.All(a => !a.Base_Inicio.HasValue && !a.Base_Fim.HasValue))
@@ -916,7 +916,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 
 			this.ganttControl_Cronograma.PostEditor();
 
-			if (Mensagem.Exibir_Pergunta_Sim_Nao("Apagar a briridor de base de todas as ações? O gráfico deixa de mostrar o plano fixado.") != DialogResult.Yes)
+			if (Mensagem.Exibir_Pergunta_Sim_Nao("Apagar a linha de base de todas as ações? O gráfico deixa de mostrar o plano fixado.") != DialogResult.Yes)
 			{
 				return;
 			}
@@ -1151,9 +1151,9 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 					}
 				}
 
-				// agendamento/briridor de base/briridor do tempo ficam no próprio projeto
+				// agendamento/linha de base/linha do tempo ficam no próprio projeto
 				if (this.barCheckItem_Agendamento_Auto.Checked != this.myAgendamento_Auto_Original || this.myBase_Data != this.myBase_Data_Original ||
-					this.barCheckItem_Briridor_Tempo.Checked != this.myBriridor_Tempo_Original || this.barCheckItem_Dias_Uteis.Checked != this.myDias_Uteis_Original)
+					this.barCheckItem_Linha_Tempo.Checked != this.myLinha_Tempo_Original || this.barCheckItem_Dias_Uteis.Checked != this.myDias_Uteis_Original)
 				{
 					var objSP = new Stored_Procedure("sp_uscProjeto_Cronograma_Gantt_Salvar_Opcoes");
 					objSP.Adicionar_Parametro("@proj_pkey", SqlDbType.Int, iProjeto, false);
@@ -1161,7 +1161,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 					objSP.Adicionar_Parametro("@proj_base_data", SqlDbType.DateTime, (object)this.myBase_Data ?? DBNull.Value, false);
 					// @gravar_base is true only when the base date changed in this session.
 					objSP.Adicionar_Parametro("@gravar_base", SqlDbType.Bit, this.myBase_Data != this.myBase_Data_Original, false);
-					objSP.Adicionar_Parametro("@proj_briridor_tempo", SqlDbType.Bit, this.barCheckItem_Briridor_Tempo.Checked, false);
+					objSP.Adicionar_Parametro("@proj_linha_tempo", SqlDbType.Bit, this.barCheckItem_Linha_Tempo.Checked, false);
 					// This matches Carregar: 1 is the continuous calendar, 0 is working days.
 					objSP.Adicionar_Parametro("@proj_calendario", SqlDbType.TinyInt, this.barCheckItem_Dias_Uteis.Checked ? 0 : 1, false);
 					objConexao.Executar_Stored_Procedure(objSP);
@@ -1198,7 +1198,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 		private static void Adicionar_Parametros_Campos(Stored_Procedure objSP, Acao_Gantt objAcao, DateTime? dPrevisto_Inicio, DateTime? dPrevisto_Fim)
 		{
 			objSP.Adicionar_Parametro("@prja_marco", SqlDbType.Bit, objAcao.Marco, false);
-			objSP.Adicionar_Parametro("@prja_briridor_tempo", SqlDbType.Bit, objAcao.Briridor_Tempo, false);
+			objSP.Adicionar_Parametro("@prja_linha_tempo", SqlDbType.Bit, objAcao.Linha_Tempo, false);
 
 			DateTime? dRestricao_Data = Restricao_Normalizar(objAcao.Restricao_Tipo, objAcao.Restricao_Data);
 			objSP.Adicionar_Parametro("@prja_restricao_tipo", SqlDbType.TinyInt, objAcao.Restricao_Tipo, false);
@@ -1246,7 +1246,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			this.myLigacoes_Originais = this.myLigacoes.ToDictionary(l => l.Chave, l => l.Copiar());
 			this.myAgendamento_Auto_Original = this.barCheckItem_Agendamento_Auto.Checked;
 			this.myBase_Data_Original = this.myBase_Data;
-			this.myBriridor_Tempo_Original = this.barCheckItem_Briridor_Tempo.Checked;
+			this.myLinha_Tempo_Original = this.barCheckItem_Linha_Tempo.Checked;
 			this.myDias_Uteis_Original = this.barCheckItem_Dias_Uteis.Checked;
 
 			this.barButtonItem_Descartar.Enabled = false;
@@ -1609,8 +1609,8 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 
 				this.myBase_Data_Original = this.myBase_Data;
 
-				bool bBriridor_Tempo = bOpcoes && dtOpcoes.Columns.Contains("proj_briridor_tempo") && dtOpcoes.Rows[0]["proj_briridor_tempo"] != DBNull.Value &&
-					Convert.ToBoolean(dtOpcoes.Rows[0]["proj_briridor_tempo"]);
+				bool bLinha_Tempo = bOpcoes && dtOpcoes.Columns.Contains("proj_linha_tempo") && dtOpcoes.Rows[0]["proj_linha_tempo"] != DBNull.Value &&
+					Convert.ToBoolean(dtOpcoes.Rows[0]["proj_linha_tempo"]);
 
 				// calendário 1 é o contínuo; qualquer outro valor é dias úteis
 				bool bDias_Uteis = !(bOpcoes && dtOpcoes.Columns.Contains("proj_calendario") && dtOpcoes.Rows[0]["proj_calendario"] != DBNull.Value &&
@@ -1624,7 +1624,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 				try
 				{
 					this.barCheckItem_Agendamento_Auto.Checked = bAgendamento_Auto;
-					this.barCheckItem_Briridor_Tempo.Checked = bBriridor_Tempo;
+					this.barCheckItem_Linha_Tempo.Checked = bLinha_Tempo;
 					this.barCheckItem_Dias_Uteis.Checked = bDias_Uteis;
 				}
 				finally
@@ -1634,8 +1634,8 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 
 				this.Aplicar_Calendario(bDias_Uteis);
 				this.Aplicar_Agendamento(bAgendamento_Auto);
-				this.Aplicar_Briridor_Tempo(bBriridor_Tempo);
-				this.myBriridor_Tempo_Original = bBriridor_Tempo;
+				this.Aplicar_Linha_Tempo(bLinha_Tempo);
+				this.myLinha_Tempo_Original = bLinha_Tempo;
 				this.myDias_Uteis_Original = bDias_Uteis;
 
 				this.ganttControl_Cronograma.DependencySource = listLigacoes;
@@ -1739,9 +1739,9 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 					objAcao.Marco = Convert.ToBoolean(drAcao["prja_marco"]);
 				}
 
-				if (dtAcoes.Columns.Contains("prja_briridor_tempo") && drAcao["prja_briridor_tempo"] != DBNull.Value)
+				if (dtAcoes.Columns.Contains("prja_linha_tempo") && drAcao["prja_linha_tempo"] != DBNull.Value)
 				{
-					objAcao.Briridor_Tempo = Convert.ToBoolean(drAcao["prja_briridor_tempo"]);
+					objAcao.Linha_Tempo = Convert.ToBoolean(drAcao["prja_linha_tempo"]);
 				}
 
 				// A milestone overrides the end computed above and gets zero length.
@@ -1931,7 +1931,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 				sAlerta = " (previsão com fim antes do início)";
 			}
 
-			// desvio em dias contra a briridor de base
+			// desvio em dias contra a linha de base
 			objAcao.Desvio = objAcao.Base_Fim == null ? (double?)null : (objAcao.Fim.Date - objAcao.Base_Fim.Value.Date).TotalDays;
 
 			if (objAcao.Real_Fim != null)
@@ -2054,12 +2054,12 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Agendamento;
 		private DevExpress.XtraBars.BarButtonItem barButtonItem_Fixar_Base;
 		private DevExpress.XtraBars.BarButtonItem barButtonItem_Limpar_Base;
-		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Briridor_Base;
+		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Linha_Base;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Base_Fim;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Desvio;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Marco;
-		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Briridor_Tempo;
-		private DevExpress.XtraBars.BarCheckItem barCheckItem_Briridor_Tempo;
+		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Linha_Tempo;
+		private DevExpress.XtraBars.BarCheckItem barCheckItem_Linha_Tempo;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Restricao;
 		private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox_Restricao;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Restricao_Data;
@@ -2100,14 +2100,14 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			this.barCheckItem_Dias_Uteis = new DevExpress.XtraBars.BarCheckItem();
 			this.barButtonItem_Fixar_Base = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItem_Limpar_Base = new DevExpress.XtraBars.BarButtonItem();
-			this.barCheckItem_Briridor_Tempo = new DevExpress.XtraBars.BarCheckItem();
+			this.barCheckItem_Linha_Tempo = new DevExpress.XtraBars.BarCheckItem();
 			this.ribbonPage_Gantt = new DevExpress.XtraBars.Ribbon.RibbonPage();
 			this.ribbonPageGroup_Principal = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Editar = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Estrutura = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Ligacoes = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Agendamento = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-			this.ribbonPageGroup_Briridor_Base = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+			this.ribbonPageGroup_Linha_Base = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Escala = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Imprimir = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ganttControl_Cronograma = new DevExpress.XtraGantt.GanttControl();
@@ -2123,7 +2123,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			this.treeListColumn_Base_Fim = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.treeListColumn_Desvio = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.treeListColumn_Marco = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-			this.treeListColumn_Briridor_Tempo = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+			this.treeListColumn_Linha_Tempo = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.treeListColumn_Restricao = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.repositoryItemImageComboBox_Restricao = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
 			this.treeListColumn_Restricao_Data = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -2161,7 +2161,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 				this.barCheckItem_Agendamento_Auto,
 				this.barButtonItem_Fixar_Base,
 				this.barButtonItem_Limpar_Base,
-				this.barCheckItem_Briridor_Tempo,
+				this.barCheckItem_Linha_Tempo,
 				this.barCheckItem_Dias_Uteis});
 			this.ribbonControl_Gantt.Location = new System.Drawing.Point(0, 0);
 			this.ribbonControl_Gantt.MaxItemId = 24;
@@ -2324,24 +2324,24 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			// 
 			// barButtonItem_Fixar_Base
 			// 
-			this.barButtonItem_Fixar_Base.Caption = "Fixar Briridor de Base";
+			this.barButtonItem_Fixar_Base.Caption = "Fixar Linha de Base";
 			this.barButtonItem_Fixar_Base.Id = 20;
 			this.barButtonItem_Fixar_Base.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItem_Fixar_Base.ImageOptions.SvgImage")));
 			this.barButtonItem_Fixar_Base.Name = "barButtonItem_Fixar_Base";
 			// 
 			// barButtonItem_Limpar_Base
 			// 
-			this.barButtonItem_Limpar_Base.Caption = "Limpar Briridor de Base";
+			this.barButtonItem_Limpar_Base.Caption = "Limpar Linha de Base";
 			this.barButtonItem_Limpar_Base.Id = 21;
 			this.barButtonItem_Limpar_Base.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItem_Limpar_Base.ImageOptions.SvgImage")));
 			this.barButtonItem_Limpar_Base.Name = "barButtonItem_Limpar_Base";
 			// 
-			// barCheckItem_Briridor_Tempo
+			// barCheckItem_Linha_Tempo
 			// 
-			this.barCheckItem_Briridor_Tempo.Caption = "Briridor do Tempo";
-			this.barCheckItem_Briridor_Tempo.Id = 22;
-			this.barCheckItem_Briridor_Tempo.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_Briridor_Tempo.ImageOptions.SvgImage")));
-			this.barCheckItem_Briridor_Tempo.Name = "barCheckItem_Briridor_Tempo";
+			this.barCheckItem_Linha_Tempo.Caption = "Linha do Tempo";
+			this.barCheckItem_Linha_Tempo.Id = 22;
+			this.barCheckItem_Linha_Tempo.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barCheckItem_Linha_Tempo.ImageOptions.SvgImage")));
+			this.barCheckItem_Linha_Tempo.Name = "barCheckItem_Linha_Tempo";
 			// 
 			// ribbonPage_Gantt
 			// 
@@ -2351,7 +2351,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 				this.ribbonPageGroup_Estrutura,
 				this.ribbonPageGroup_Ligacoes,
 				this.ribbonPageGroup_Agendamento,
-				this.ribbonPageGroup_Briridor_Base,
+				this.ribbonPageGroup_Linha_Base,
 				this.ribbonPageGroup_Escala,
 				this.ribbonPageGroup_Imprimir});
 			this.ribbonPage_Gantt.Name = "ribbonPage_Gantt";
@@ -2398,19 +2398,19 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			this.ribbonPageGroup_Agendamento.Name = "ribbonPageGroup_Agendamento";
 			this.ribbonPageGroup_Agendamento.Text = "Agendamento";
 			// 
-			// ribbonPageGroup_Briridor_Base
+			// ribbonPageGroup_Linha_Base
 			// 
-			this.ribbonPageGroup_Briridor_Base.ItemLinks.Add(this.barButtonItem_Fixar_Base);
-			this.ribbonPageGroup_Briridor_Base.ItemLinks.Add(this.barButtonItem_Limpar_Base);
-			this.ribbonPageGroup_Briridor_Base.Name = "ribbonPageGroup_Briridor_Base";
-			this.ribbonPageGroup_Briridor_Base.Text = "Briridor de Base";
+			this.ribbonPageGroup_Linha_Base.ItemLinks.Add(this.barButtonItem_Fixar_Base);
+			this.ribbonPageGroup_Linha_Base.ItemLinks.Add(this.barButtonItem_Limpar_Base);
+			this.ribbonPageGroup_Linha_Base.Name = "ribbonPageGroup_Linha_Base";
+			this.ribbonPageGroup_Linha_Base.Text = "Linha de Base";
 			// 
 			// ribbonPageGroup_Escala
 			// 
 			this.ribbonPageGroup_Escala.ItemLinks.Add(this.barButtonItem_Aproximar);
 			this.ribbonPageGroup_Escala.ItemLinks.Add(this.barButtonItem_Afastar);
 			this.ribbonPageGroup_Escala.ItemLinks.Add(this.barButtonItem_Hoje);
-			this.ribbonPageGroup_Escala.ItemLinks.Add(this.barCheckItem_Briridor_Tempo);
+			this.ribbonPageGroup_Escala.ItemLinks.Add(this.barCheckItem_Linha_Tempo);
 			this.ribbonPageGroup_Escala.Name = "ribbonPageGroup_Escala";
 			this.ribbonPageGroup_Escala.Text = "Escala";
 			// 
@@ -2436,7 +2436,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 				this.treeListColumn_Base_Fim,
 				this.treeListColumn_Desvio,
 				this.treeListColumn_Marco,
-				this.treeListColumn_Briridor_Tempo,
+				this.treeListColumn_Linha_Tempo,
 				this.treeListColumn_Restricao,
 				this.treeListColumn_Restricao_Data});
 			this.ganttControl_Cronograma.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -2582,14 +2582,14 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 			this.treeListColumn_Marco.VisibleIndex = 11;
 			this.treeListColumn_Marco.Width = 50;
 			// 
-			// treeListColumn_Briridor_Tempo
+			// treeListColumn_Linha_Tempo
 			// 
-			this.treeListColumn_Briridor_Tempo.Caption = "Briridor do Tempo";
-			this.treeListColumn_Briridor_Tempo.FieldName = "Briridor_Tempo";
-			this.treeListColumn_Briridor_Tempo.Name = "treeListColumn_Briridor_Tempo";
-			this.treeListColumn_Briridor_Tempo.Visible = true;
-			this.treeListColumn_Briridor_Tempo.VisibleIndex = 12;
-			this.treeListColumn_Briridor_Tempo.Width = 90;
+			this.treeListColumn_Linha_Tempo.Caption = "Linha do Tempo";
+			this.treeListColumn_Linha_Tempo.FieldName = "Linha_Tempo";
+			this.treeListColumn_Linha_Tempo.Name = "treeListColumn_Linha_Tempo";
+			this.treeListColumn_Linha_Tempo.Visible = true;
+			this.treeListColumn_Linha_Tempo.VisibleIndex = 12;
+			this.treeListColumn_Linha_Tempo.Width = 90;
 			// 
 			// treeListColumn_Restricao
 			// 

@@ -39,8 +39,8 @@ namespace BriveVan.Qualidade.Certificados
 
             ExtGridView.GridView_Atributos obj = new ExtGridView.GridView_Atributos();
             obj.Editavel = DevExpress.Utils.DefaultBoolean.False;                   // Torna ou não as células editáveis.
-            obj.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;        // Exibe header da coluna em 2 linhas.
-            obj.Quebrar_Briridor_Row = false;                                          // Exibe row da coluna em 2 linhas.
+            obj.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;        // Exibe header da coluna em 2 linhas.
+            obj.Quebrar_Linha_Row = false;                                          // Exibe row da coluna em 2 linhas.
             obj.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;          // Exibe ou não os combos de filtro dentro da Grid.
             obj.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;  // Exibe ou não a coluna indicador de registro.
             obj.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;   // Exibe ou não as linhas horizontais.
@@ -53,8 +53,8 @@ namespace BriveVan.Qualidade.Certificados
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Sintetico, obj);
             obj = new ExtGridView.GridView_Atributos();
             obj.Editavel = DevExpress.Utils.DefaultBoolean.True;                    // Torna ou não as células editáveis.
-            obj.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;        // Exibe header da coluna em 2 linhas.
-            obj.Quebrar_Briridor_Row = false;                                          // Exibe row da coluna em 2 linhas.
+            obj.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;        // Exibe header da coluna em 2 linhas.
+            obj.Quebrar_Linha_Row = false;                                          // Exibe row da coluna em 2 linhas.
             obj.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;         // Exibe ou não os combos de filtro dentro da Grid.
             obj.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;  // Exibe ou não a coluna indicador de registro.
             obj.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;   // Exibe ou não as linhas horizontais.

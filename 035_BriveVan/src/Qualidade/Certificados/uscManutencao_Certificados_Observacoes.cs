@@ -34,7 +34,7 @@ namespace BriveVan.Qualidade.Certificados
     ///   • Novo — janela MemoEdit vazia → INSERT com ID =
     ///     (SELECT ISNULL(MAX(copvd_id),0)+1), datas de criação/alteração = GETDATE()
     ///     e sessões de criação/alteração = sessão atual.
-    ///   • Detalhes (ribbon / DoubleClick na briridor) — exibe o texto atual na
+    ///   • Detalhes (ribbon / DoubleClick na linha) — exibe o texto atual na
     ///     janela MemoEdit. Se confirmado, faz UPDATE de copvd_descricao,
     ///     copvd_data_alteracao = GETDATE() e copvd_alteracao_sessa_id = sessão atual.
     ///   • Fechar — fecha o formulário pai.
@@ -63,7 +63,7 @@ namespace BriveVan.Qualidade.Certificados
         #region Construtor
 
         // Monta a USC e liga os handlers do grid (DoubleClick abre Detalhes;
-        // mudança de briridor/seleção atualiza o ribbon).
+        // mudança de linha/seleção atualiza o ribbon).
         public uscManutencao_Certificados_Observacoes()
         {
             InitializeComponent();
@@ -101,8 +101,8 @@ namespace BriveVan.Qualidade.Certificados
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -161,14 +161,14 @@ namespace BriveVan.Qualidade.Certificados
             Util.Trabalho.Descansar();
         }
 
-        // Novo sempre habilitado; Detalhes habilitado somente com exatamente uma briridor selecionada.
+        // Novo sempre habilitado; Detalhes habilitado somente com exatamente uma linha selecionada.
         private void Gerenciar_Ribbon()
         {
             // Any exception from the key lookup, the button lookup or the cast is swallowed. When
             // that happens, the ribbon buttons keep whatever Enabled state they already had.
             try
             {
-                // Buscando a briridor selecionada
+                // Buscando a linha selecionada
                 List<string> lstIDs_PedFatura = BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Pegar_Chaves(gridView_Sintetico, "copvd_id");
                 ((BarItem)BriveVan.Componentes.Extensoes.ExtRibbonControl.CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Novo")).Enabled = true;
                 ((BarItem)BriveVan.Componentes.Extensoes.ExtRibbonControl.CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Detalhes")).Enabled = lstIDs_PedFatura.Count == 1;
@@ -209,7 +209,7 @@ namespace BriveVan.Qualidade.Certificados
             };
         }
 
-        // Detalhes — abre a janela MemoEdit com o texto atual da briridor focada.
+        // Detalhes — abre a janela MemoEdit com o texto atual da linha focada.
         // Em caso de confirmação, grava o novo texto com data e sessão de alteração.
         private void ObjBotao_Detalhes_ItemClick(object sender, ItemClickEventArgs e)
         {

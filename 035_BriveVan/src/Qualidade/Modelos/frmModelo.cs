@@ -230,7 +230,7 @@ namespace BriveVan.Qualidade.Modelos
                 Exibir_Linhas_Zebradas = DefaultBoolean.True,
                 Exibir_Rodape = DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True
+                Quebrar_Linha_Header = DefaultBoolean.True
             };
 
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Cota, GridView_Atributos);

@@ -126,12 +126,12 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                     (myErros > 0 ? Environment.NewLine + Environment.NewLine + "Use \"Copiar Resultado\" para levar a relação de erros a um editor ou planilha antes de fechar a tela." : string.Empty),
                     this);
             };
-            myUscImportador.CALTARIX_Validar += (s, e) => { Importar_Briridor(e); };
+            myUscImportador.CALTARIX_Validar += (s, e) => { Importar_Linha(e); };
         }
         /// <summary>
-        /// Grava uma briridor do layout de rol.
+        /// Grava uma linha do layout de rol.
         /// </summary>
-        void Importar_Briridor(CALTARIXImportador.EDI_Validar_EventArgs row)
+        void Importar_Linha(CALTARIXImportador.EDI_Validar_EventArgs row)
         {
             // Kept outside the try so the catch can report the cell that was being read when the
             // exception occurred.
@@ -146,14 +146,14 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 string sMascara_Codigo = string.Empty, sMascara_Descricao = string.Empty;
                 bool bInformou_Quantidade = false, bInformou_Valor_Total = false, bInformou_Valor_Unitario = false, bInformou_Mascara = false;
                 string sErros = string.Empty;
-                foreach (CALTARIXImportador.EDI_Dado _dado in row.Briridor.Registro)
+                foreach (CALTARIXImportador.EDI_Dado _dado in row.Linha.Registro)
                 {
                     sCelula = _dado.XLXS_Coluna;
                     string sValor = _dado.XLXS_Valor[0].Trim();
                     string sFieldName = _dado.Fieldname.ToUpper();
                     // Location text combines column letter and row number; the row number is
                     // shifted by one for display.
-                    string sLocal = string.Format("Briridor {0}{1}", _dado.XLXS_Coluna, row.Briridor.Numero + 1);
+                    string sLocal = string.Format("Linha {0}{1}", _dado.XLXS_Coluna, row.Linha.Numero + 1);
                     if (sFieldName == "PROD_BAR__CODE")
                     {
                         clsProduto _produto = new clsProduto(Util.Sessao.Sessao_Atual, myConexao) { Codigo = sValor };
@@ -217,12 +217,12 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                     }
                 }
                 //
-                if (myProdutos_Nesta_Importacao.TryGetValue(sProd_Pkey.Trim(), out string sBriridor_Ja_Usada))
+                if (myProdutos_Nesta_Importacao.TryGetValue(sProd_Pkey.Trim(), out string sLinha_Ja_Usada))
                 {
                     row.Sucesso = false;
                     row.Mensagem_Erro = string.Format(
-                        "Briridor {0}: o mesmo produto já veio na {1}. O rol guarda uma briridor por produto; esta briridor não foi gravada.",
-                        row.Briridor.Numero + 1, sBriridor_Ja_Usada);
+                        "Linha {0}: o mesmo produto já veio na {1}. O rol guarda uma linha por produto; esta linha não foi gravada.",
+                        row.Linha.Numero + 1, sLinha_Ja_Usada);
                     myErros += 1;
                     return;
                 }
@@ -239,7 +239,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                     dValor_Total = Math.Round(dQuantidade * dValor_Unitario, 2, MidpointRounding.AwayFromZero);
                 //
                 bool bHouve_Valor_Informado = (bInformou_Quantidade || bInformou_Valor_Total || bInformou_Valor_Unitario);
-                clsContrato_Vigencia_Grupo_Consumivel_Rol _briridor = new clsContrato_Vigencia_Grupo_Consumivel_Rol(Util.Sessao.Sessao_Atual, myConexao)
+                clsContrato_Vigencia_Grupo_Consumivel_Rol _linha = new clsContrato_Vigencia_Grupo_Consumivel_Rol(Util.Sessao.Sessao_Atual, myConexao)
                 {
                     Quantidade_Contratada = dQuantidade,
                     Valor_Contratado = dValor_Total,
@@ -250,12 +250,12 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 // Identification stored for the duplicate message, including the code mask when
                 // one was given.
                 string sIdentificacao = (sMascara_Codigo != string.Empty
-                    ? string.Format("briridor {0} (código {1})", row.Briridor.Numero + 1, sMascara_Codigo)
-                    : string.Format("briridor {0}", row.Briridor.Numero + 1));
+                    ? string.Format("linha {0} (código {1})", row.Linha.Numero + 1, sMascara_Codigo)
+                    : string.Format("linha {0}", row.Linha.Numero + 1));
                 //
                 if (myProdutos_No_Rol.TryGetValue(sProd_Pkey.Trim(), out int nIDRol))
                 {
-                    // Produto já está no rol: sem valores nem máscaras informados, a briridor é apenas contada como ignorada.
+                    // Produto já está no rol: sem valores nem máscaras informados, a linha é apenas contada como ignorada.
                     if (!bHouve_Valor_Informado && !bInformou_Mascara)
                     {
                         myProdutos_Nesta_Importacao[sProd_Pkey.Trim()] = sIdentificacao;
@@ -263,22 +263,22 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                         myIgnorados += 1;
                         return;
                     }
-                    _briridor.ID = nIDRol;
+                    _linha.ID = nIDRol;
                     // Values and masks are written by separate calls, so a row with only masks
                     // leaves the stored quantity and prices untouched, and vice versa.
-                    if (bHouve_Valor_Informado) _briridor.Atualizar();
-                    if (bInformou_Mascara) _briridor.Atualizar_Mascaras();
+                    if (bHouve_Valor_Informado) _linha.Atualizar();
+                    if (bInformou_Mascara) _linha.Atualizar_Mascaras();
                     myProdutos_Nesta_Importacao[sProd_Pkey.Trim()] = sIdentificacao;
                     row.Sucesso = true;
                     myAtualizados += 1;
                     return;
                 }
-                _briridor.Grupo_Consumivel = myGrupo_Consumo.Grupo_Consumivel;
-                _briridor.Produto = new clsProduto(null) { Pkey = sProd_Pkey };
-                _briridor.Inserir();
+                _linha.Grupo_Consumivel = myGrupo_Consumo.Grupo_Consumivel;
+                _linha.Produto = new clsProduto(null) { Pkey = sProd_Pkey };
+                _linha.Inserir();
                 // The new ID is registered so the in-memory map matches the rol for the rest of
                 // this run.
-                myProdutos_No_Rol[sProd_Pkey.Trim()] = _briridor.ID;
+                myProdutos_No_Rol[sProd_Pkey.Trim()] = _linha.ID;
                 myProdutos_Nesta_Importacao[sProd_Pkey.Trim()] = sIdentificacao;
                 row.Sucesso = true;
                 myInseridos += 1;
@@ -287,7 +287,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
             {
                 row.Sucesso = false;
                 // Any exception rejects only this row; the import continues with the next one.
-                row.Mensagem_Erro = string.Format("Briridor {0}{1}: {2}", sCelula, row.Briridor.Numero + 1, ex.Message);
+                row.Mensagem_Erro = string.Format("Linha {0}{1}: {2}", sCelula, row.Linha.Numero + 1, ex.Message);
                 myErros += 1;
             }
             finally
@@ -308,12 +308,12 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         /// <summary>
         /// Resolve o produto pelo código do cliente no cadastro de máscaras do cliente principal e dos demais
         /// participantes da vigência; exige que o código aponte para um único produto. Ambíguo ou ausente,
-        /// retorna a mensagem de erro da briridor.
+        /// retorna a mensagem de erro da linha.
         /// </summary>
-        string Localizar_Produto_Por_Codigo_Cliente(string sCodigo, string sBriridor, out string sProd_Pkey)
+        string Localizar_Produto_Por_Codigo_Cliente(string sCodigo, string sLinha, out string sProd_Pkey)
         {
             sProd_Pkey = string.Empty;
-            if (sCodigo == string.Empty) return sBriridor + ": Código do cliente em branco.";
+            if (sCodigo == string.Empty) return sLinha + ": Código do cliente em branco.";
             // The customer-code table is loaded lazily once per run, on the first row that uses a
             // customer code, and reset to null at each start. Keys compare case-insensitively.
             if (myCodigos_Clientes == null)
@@ -327,7 +327,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 }
             }
             if (!myCodigos_Clientes.TryGetValue(sCodigo, out List<DataRow> _masters))
-                return sBriridor + ": Código do cliente '" + sCodigo + "' não está no cadastro de máscaras do cliente principal nem dos demais participantes da vigência.";
+                return sLinha + ": Código do cliente '" + sCodigo + "' não está no cadastro de máscaras do cliente principal nem dos demais participantes da vigência.";
             // Se a mesma máscara está cadastrada para o cliente principal e para outros participantes, prevalece
             // o cadastro do cliente principal.
             var _do_principal = _masters.Where(_r => Convert.ToBoolean(_r["Principal"])).ToList();
@@ -347,7 +347,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
             string sCodigos = string.Join(", ", _do_principal.GroupBy(_r => _r["prod_bar__code"].ToString()).Take(5)
                 .Select(_g => _g.Key + " (cliente " + string.Join("/", _g.Select(_r => _r["cust_code"].ToString()).Distinct()) + ")"));
             return string.Format("{0}: Código do cliente '{1}' aponta para {2} produtos: {3}. Corrija o cadastro de máscaras do cliente.",
-                sBriridor, sCodigo, _produtos.Count, sCodigos);
+                sLinha, sCodigo, _produtos.Count, sCodigos);
         }
 
         protected override void Dispose(bool disposing)

@@ -43,8 +43,8 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         private Dictionary<String, List<DataRow>> myCodigos_Clientes;
 
         /// <summary>
-        /// Produtos incluidos nesta importacao (Prod_Pkey -> briridor do arquivo). O rol guarda uma
-        /// briridor por produto, portanto, repeti-lo no mesmo arquivo nao pode virar um update silencioso.
+        /// Produtos incluidos nesta importacao (Prod_Pkey -> linha do arquivo). O rol guarda uma
+        /// linha por produto, portanto, repeti-lo no mesmo arquivo nao pode virar um update silencioso.
         /// </summary>
         private Dictionary<String, String> myProdutos_Nesta_Importacao;
 
@@ -181,11 +181,11 @@ namespace BriveVan.Servicos.Manutencao_Contratos
 
             myUscImportador.CALTARIX_Validar += delegate(Object s, CALTARIXImportador.EDI_Validar_EventArgs e)
             {
-                Importar_Briridor(e);
+                Importar_Linha(e);
             };
         }
 
-        private void Importar_Briridor(CALTARIXImportador.EDI_Validar_EventArgs row)
+        private void Importar_Linha(CALTARIXImportador.EDI_Validar_EventArgs row)
         {
             String sColuna = String.Empty;
 
@@ -207,7 +207,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
 
                 String sErro = String.Empty;
 
-                foreach (CALTARIXImportador.EDI_Dado Dado in row.Briridor.Registro)
+                foreach (CALTARIXImportador.EDI_Dado Dado in row.Linha.Registro)
                 {
                     sColuna = Dado.XLXS_Coluna;
 
@@ -216,7 +216,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                     String sValor = Dado.XLXS_Valor[0].Trim();
                     String sField = Dado.Fieldname.ToUpper();
                     // Rows are shown as Numero + 1, after the column letter.
-                    String sPosicao = String.Format("Briridor {0}{1}", Dado.XLXS_Coluna, row.Briridor.Numero + 1);
+                    String sPosicao = String.Format("Linha {0}{1}", Dado.XLXS_Coluna, row.Linha.Numero + 1);
 
                     switch (sField)
                     {
@@ -328,15 +328,15 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 }
 
                 //Duas linhas do mesmo produto no mesmo arquivo nao podem virar um update silencioso.
-                String sBriridor_Ja_No_Rol;
+                String sLinha_Ja_No_Rol;
                 // Only lines that went in, were updated or were ignored are recorded. A failed
                 // line leaves no record, so a later line for the same product can still be saved.
-                if (myProdutos_Nesta_Importacao.TryGetValue(sProd_Pkey.Trim(), out sBriridor_Ja_No_Rol))
+                if (myProdutos_Nesta_Importacao.TryGetValue(sProd_Pkey.Trim(), out sLinha_Ja_No_Rol))
                 {
                     row.Sucesso = false;
                     row.Mensagem_Erro = String.Format(
-                        "Briridor {0}: o mesmo produto já veio na {1}. O rol guarda uma briridor por produto; esta briridor não foi gravada.",
-                        row.Briridor.Numero + 1, sBriridor_Ja_No_Rol);
+                        "Linha {0}: o mesmo produto já veio na {1}. O rol guarda uma linha por produto; esta linha não foi gravada.",
+                        row.Linha.Numero + 1, sLinha_Ja_No_Rol);
                     myErros++;
 
                     return;
@@ -378,20 +378,20 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 }
 
                 // Used to name the earlier line in the duplicate message.
-                String sReferencia_Briridor = (sMascara_Codigo != String.Empty)
-                    ? String.Format("briridor {0} (código {1})", row.Briridor.Numero + 1, sMascara_Codigo)
-                    : String.Format("briridor {0}", row.Briridor.Numero + 1);
+                String sReferencia_Linha = (sMascara_Codigo != String.Empty)
+                    ? String.Format("linha {0} (código {1})", row.Linha.Numero + 1, sMascara_Codigo)
+                    : String.Format("linha {0}", row.Linha.Numero + 1);
 
                 Int32 iID_Rol;
                 if (myProdutos_No_Rol.TryGetValue(sProd_Pkey.Trim(), out iID_Rol))
                 {
-                    //Mascaras tem gravacao propria (Atualizar_Mascaras); briridor sem quantidade, valores
+                    //Mascaras tem gravacao propria (Atualizar_Mascaras); linha sem quantidade, valores
                     //nem mascaras deixa o item do rol como esta.
                     if (!bInformou_Algo_Do_Rol && !bInformou_Mascaras)
                     {
                         // An ignored line is recorded too, so a later repeat of the product is
                         // reported as a duplicate.
-                        myProdutos_Nesta_Importacao[sProd_Pkey.Trim()] = sReferencia_Briridor;
+                        myProdutos_Nesta_Importacao[sProd_Pkey.Trim()] = sReferencia_Linha;
 
                         row.Sucesso = true;
                         myIgnorados++;
@@ -414,7 +414,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                         Item_Rol.Atualizar_Mascaras();
                     }
 
-                    myProdutos_Nesta_Importacao[sProd_Pkey.Trim()] = sReferencia_Briridor;
+                    myProdutos_Nesta_Importacao[sProd_Pkey.Trim()] = sReferencia_Linha;
 
                     row.Sucesso = true;
                     myAtualizados++;
@@ -430,7 +430,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
 
                     // Keeps the map in step with the rol for the rest of this run.
                     myProdutos_No_Rol[sProd_Pkey.Trim()] = Item_Rol.ID;
-                    myProdutos_Nesta_Importacao[sProd_Pkey.Trim()] = sReferencia_Briridor;
+                    myProdutos_Nesta_Importacao[sProd_Pkey.Trim()] = sReferencia_Linha;
 
                     row.Sucesso = true;
                     myInseridos++;
@@ -442,8 +442,8 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 // sColuna still holds the last column read, so errors raised while saving are
                 // labeled with that column.
                 row.Sucesso = false;
-                row.Mensagem_Erro = String.Format("Briridor {0}{1}: {2}", 
-                    sColuna, row.Briridor.Numero + 1, ex.Message);
+                row.Mensagem_Erro = String.Format("Linha {0}{1}: {2}", 
+                    sColuna, row.Linha.Numero + 1, ex.Message);
                 myErros++;
             }
             finally
@@ -481,16 +481,16 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         /// <summary>
         /// Resolve o codigo do cliente no cadastro de mascaras da vigencia (principal e demais
         /// participantes) para o produto a entrar no rol. Codigo inexistente ou ambiguo vira erro
-        /// na briridor: adivinhar o produto no rol financeiro nao e aceitavel.
+        /// na linha: adivinhar o produto no rol financeiro nao e aceitavel.
         /// </summary>
-        private String Localizar_Produto_Por_Codigo_Cliente(String sCodigo, String sBriridor, out String sProd_Pkey)
+        private String Localizar_Produto_Por_Codigo_Cliente(String sCodigo, String sLinha, out String sProd_Pkey)
         {
             sProd_Pkey = String.Empty;
 
             // A blank client code is an error, unlike a blank numeric cell.
             if (sCodigo == String.Empty)
             {
-                return sBriridor + ": Código do cliente em branco.";
+                return sLinha + ": Código do cliente em branco.";
             }
 
             // Loaded once per run, because Iniciar resets it to null. Matching is
@@ -517,7 +517,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
             List<DataRow> drCandidatos;
             if (!myCodigos_Clientes.TryGetValue(sCodigo, out drCandidatos))
             {
-                return sBriridor + ": Código do cliente '" + sCodigo +
+                return sLinha + ": Código do cliente '" + sCodigo +
                     "' não está no cadastro de máscaras do cliente principal nem dos demais participantes da vigência.";
             }
 
@@ -547,7 +547,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
 
             return String.Format(
                 "{0}: Código do cliente '{1}' aponta para {2} produtos: {3}. Corrija o cadastro de máscaras do cliente.",
-                sBriridor, sCodigo, sProdutos.Count, sDetalhe);
+                sLinha, sCodigo, sProdutos.Count, sDetalhe);
         }
     }
 }

@@ -32,16 +32,16 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             this.comboBoxEdit_Status_OS = new DevExpress.XtraEditors.ComboBoxEdit();
             this.gridControl_Linhas = new DevExpress.XtraGrid.GridControl();
             this.gridView_Linhas = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gridColumn_Briridor_OS = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Codigo = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Descricao = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Unidade = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Servico = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Quantidade = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Emitida = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Pendente = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Quantidade_Nota = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Unitario_Nota = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_OS = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Codigo = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Descricao = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Unidade = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Servico = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Quantidade = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Emitida = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Pendente = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Quantidade_Nota = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Unitario_Nota = new DevExpress.XtraGrid.Columns.GridColumn();
             this.Root = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlGroup_OS = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem_OS = new DevExpress.XtraLayout.LayoutControlItem();
@@ -252,126 +252,126 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             // gridView_Linhas
             // 
             this.gridView_Linhas.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_Briridor_OS,
-            this.gridColumn_Briridor_Codigo,
-            this.gridColumn_Briridor_Descricao,
-            this.gridColumn_Briridor_Unidade,
-            this.gridColumn_Briridor_Servico,
-            this.gridColumn_Briridor_Quantidade,
-            this.gridColumn_Briridor_Emitida,
-            this.gridColumn_Briridor_Pendente,
-            this.gridColumn_Briridor_Quantidade_Nota,
-            this.gridColumn_Briridor_Unitario_Nota});
+            this.gridColumn_Linha_OS,
+            this.gridColumn_Linha_Codigo,
+            this.gridColumn_Linha_Descricao,
+            this.gridColumn_Linha_Unidade,
+            this.gridColumn_Linha_Servico,
+            this.gridColumn_Linha_Quantidade,
+            this.gridColumn_Linha_Emitida,
+            this.gridColumn_Linha_Pendente,
+            this.gridColumn_Linha_Quantidade_Nota,
+            this.gridColumn_Linha_Unitario_Nota});
             this.gridView_Linhas.GridControl = this.gridControl_Linhas;
             this.gridView_Linhas.Name = "gridView_Linhas";
             // 
-            // gridColumn_Briridor_OS
+            // gridColumn_Linha_OS
             // 
-            this.gridColumn_Briridor_OS.Caption = "OS";
-            this.gridColumn_Briridor_OS.FieldName = "OS_Numero";
-            this.gridColumn_Briridor_OS.Name = "gridColumn_Briridor_OS";
-            this.gridColumn_Briridor_OS.Visible = true;
-            this.gridColumn_Briridor_OS.VisibleIndex = 0;
-            this.gridColumn_Briridor_OS.Width = 70;
+            this.gridColumn_Linha_OS.Caption = "OS";
+            this.gridColumn_Linha_OS.FieldName = "OS_Numero";
+            this.gridColumn_Linha_OS.Name = "gridColumn_Linha_OS";
+            this.gridColumn_Linha_OS.Visible = true;
+            this.gridColumn_Linha_OS.VisibleIndex = 0;
+            this.gridColumn_Linha_OS.Width = 70;
             // 
-            // gridColumn_Briridor_Codigo
+            // gridColumn_Linha_Codigo
             // 
-            this.gridColumn_Briridor_Codigo.Caption = "Código";
-            this.gridColumn_Briridor_Codigo.FieldName = "Codigo";
-            this.gridColumn_Briridor_Codigo.Name = "gridColumn_Briridor_Codigo";
-            this.gridColumn_Briridor_Codigo.Visible = true;
-            this.gridColumn_Briridor_Codigo.VisibleIndex = 1;
-            this.gridColumn_Briridor_Codigo.Width = 100;
+            this.gridColumn_Linha_Codigo.Caption = "Código";
+            this.gridColumn_Linha_Codigo.FieldName = "Codigo";
+            this.gridColumn_Linha_Codigo.Name = "gridColumn_Linha_Codigo";
+            this.gridColumn_Linha_Codigo.Visible = true;
+            this.gridColumn_Linha_Codigo.VisibleIndex = 1;
+            this.gridColumn_Linha_Codigo.Width = 100;
             // 
-            // gridColumn_Briridor_Descricao
+            // gridColumn_Linha_Descricao
             // 
-            this.gridColumn_Briridor_Descricao.Caption = "Descrição";
-            this.gridColumn_Briridor_Descricao.FieldName = "Descricao";
-            this.gridColumn_Briridor_Descricao.Name = "gridColumn_Briridor_Descricao";
-            this.gridColumn_Briridor_Descricao.Visible = true;
-            this.gridColumn_Briridor_Descricao.VisibleIndex = 2;
-            this.gridColumn_Briridor_Descricao.Width = 280;
+            this.gridColumn_Linha_Descricao.Caption = "Descrição";
+            this.gridColumn_Linha_Descricao.FieldName = "Descricao";
+            this.gridColumn_Linha_Descricao.Name = "gridColumn_Linha_Descricao";
+            this.gridColumn_Linha_Descricao.Visible = true;
+            this.gridColumn_Linha_Descricao.VisibleIndex = 2;
+            this.gridColumn_Linha_Descricao.Width = 280;
             // 
-            // gridColumn_Briridor_Unidade
+            // gridColumn_Linha_Unidade
             // 
-            this.gridColumn_Briridor_Unidade.Caption = "Un.";
-            this.gridColumn_Briridor_Unidade.FieldName = "Unidade";
-            this.gridColumn_Briridor_Unidade.Name = "gridColumn_Briridor_Unidade";
-            this.gridColumn_Briridor_Unidade.Visible = true;
-            this.gridColumn_Briridor_Unidade.VisibleIndex = 3;
-            this.gridColumn_Briridor_Unidade.Width = 45;
+            this.gridColumn_Linha_Unidade.Caption = "Un.";
+            this.gridColumn_Linha_Unidade.FieldName = "Unidade";
+            this.gridColumn_Linha_Unidade.Name = "gridColumn_Linha_Unidade";
+            this.gridColumn_Linha_Unidade.Visible = true;
+            this.gridColumn_Linha_Unidade.VisibleIndex = 3;
+            this.gridColumn_Linha_Unidade.Width = 45;
             // 
-            // gridColumn_Briridor_Servico
+            // gridColumn_Linha_Servico
             // 
-            this.gridColumn_Briridor_Servico.Caption = "Serviço";
-            this.gridColumn_Briridor_Servico.FieldName = "Servico";
-            this.gridColumn_Briridor_Servico.Name = "gridColumn_Briridor_Servico";
-            this.gridColumn_Briridor_Servico.Width = 60;
+            this.gridColumn_Linha_Servico.Caption = "Serviço";
+            this.gridColumn_Linha_Servico.FieldName = "Servico";
+            this.gridColumn_Linha_Servico.Name = "gridColumn_Linha_Servico";
+            this.gridColumn_Linha_Servico.Width = 60;
             // 
-            // gridColumn_Briridor_Quantidade
+            // gridColumn_Linha_Quantidade
             // 
-            this.gridColumn_Briridor_Quantidade.AppearanceHeader.Options.UseTextOptions = true;
-            this.gridColumn_Briridor_Quantidade.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.gridColumn_Briridor_Quantidade.Caption = "Qtde. OS";
-            this.gridColumn_Briridor_Quantidade.DisplayFormat.FormatString = "N4";
-            this.gridColumn_Briridor_Quantidade.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.gridColumn_Briridor_Quantidade.FieldName = "Quantidade";
-            this.gridColumn_Briridor_Quantidade.Name = "gridColumn_Briridor_Quantidade";
-            this.gridColumn_Briridor_Quantidade.Visible = true;
-            this.gridColumn_Briridor_Quantidade.VisibleIndex = 4;
-            this.gridColumn_Briridor_Quantidade.Width = 85;
+            this.gridColumn_Linha_Quantidade.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Linha_Quantidade.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.gridColumn_Linha_Quantidade.Caption = "Qtde. OS";
+            this.gridColumn_Linha_Quantidade.DisplayFormat.FormatString = "N4";
+            this.gridColumn_Linha_Quantidade.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.gridColumn_Linha_Quantidade.FieldName = "Quantidade";
+            this.gridColumn_Linha_Quantidade.Name = "gridColumn_Linha_Quantidade";
+            this.gridColumn_Linha_Quantidade.Visible = true;
+            this.gridColumn_Linha_Quantidade.VisibleIndex = 4;
+            this.gridColumn_Linha_Quantidade.Width = 85;
             // 
-            // gridColumn_Briridor_Emitida
+            // gridColumn_Linha_Emitida
             // 
-            this.gridColumn_Briridor_Emitida.AppearanceHeader.Options.UseTextOptions = true;
-            this.gridColumn_Briridor_Emitida.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.gridColumn_Briridor_Emitida.Caption = "Já Emitida";
-            this.gridColumn_Briridor_Emitida.DisplayFormat.FormatString = "N4";
-            this.gridColumn_Briridor_Emitida.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.gridColumn_Briridor_Emitida.FieldName = "Emitida";
-            this.gridColumn_Briridor_Emitida.Name = "gridColumn_Briridor_Emitida";
-            this.gridColumn_Briridor_Emitida.Visible = true;
-            this.gridColumn_Briridor_Emitida.VisibleIndex = 5;
-            this.gridColumn_Briridor_Emitida.Width = 85;
+            this.gridColumn_Linha_Emitida.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Linha_Emitida.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.gridColumn_Linha_Emitida.Caption = "Já Emitida";
+            this.gridColumn_Linha_Emitida.DisplayFormat.FormatString = "N4";
+            this.gridColumn_Linha_Emitida.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.gridColumn_Linha_Emitida.FieldName = "Emitida";
+            this.gridColumn_Linha_Emitida.Name = "gridColumn_Linha_Emitida";
+            this.gridColumn_Linha_Emitida.Visible = true;
+            this.gridColumn_Linha_Emitida.VisibleIndex = 5;
+            this.gridColumn_Linha_Emitida.Width = 85;
             // 
-            // gridColumn_Briridor_Pendente
+            // gridColumn_Linha_Pendente
             // 
-            this.gridColumn_Briridor_Pendente.AppearanceHeader.Options.UseTextOptions = true;
-            this.gridColumn_Briridor_Pendente.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.gridColumn_Briridor_Pendente.Caption = "Pendente";
-            this.gridColumn_Briridor_Pendente.DisplayFormat.FormatString = "N4";
-            this.gridColumn_Briridor_Pendente.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.gridColumn_Briridor_Pendente.FieldName = "Pendente";
-            this.gridColumn_Briridor_Pendente.Name = "gridColumn_Briridor_Pendente";
-            this.gridColumn_Briridor_Pendente.Visible = true;
-            this.gridColumn_Briridor_Pendente.VisibleIndex = 6;
-            this.gridColumn_Briridor_Pendente.Width = 85;
+            this.gridColumn_Linha_Pendente.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Linha_Pendente.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.gridColumn_Linha_Pendente.Caption = "Pendente";
+            this.gridColumn_Linha_Pendente.DisplayFormat.FormatString = "N4";
+            this.gridColumn_Linha_Pendente.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.gridColumn_Linha_Pendente.FieldName = "Pendente";
+            this.gridColumn_Linha_Pendente.Name = "gridColumn_Linha_Pendente";
+            this.gridColumn_Linha_Pendente.Visible = true;
+            this.gridColumn_Linha_Pendente.VisibleIndex = 6;
+            this.gridColumn_Linha_Pendente.Width = 85;
             // 
-            // gridColumn_Briridor_Quantidade_Nota
+            // gridColumn_Linha_Quantidade_Nota
             // 
-            this.gridColumn_Briridor_Quantidade_Nota.AppearanceHeader.Options.UseTextOptions = true;
-            this.gridColumn_Briridor_Quantidade_Nota.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.gridColumn_Briridor_Quantidade_Nota.Caption = "Qtde. Nota";
-            this.gridColumn_Briridor_Quantidade_Nota.DisplayFormat.FormatString = "N4";
-            this.gridColumn_Briridor_Quantidade_Nota.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.gridColumn_Briridor_Quantidade_Nota.FieldName = "Quantidade_Nota";
-            this.gridColumn_Briridor_Quantidade_Nota.Name = "gridColumn_Briridor_Quantidade_Nota";
-            this.gridColumn_Briridor_Quantidade_Nota.Visible = true;
-            this.gridColumn_Briridor_Quantidade_Nota.VisibleIndex = 7;
-            this.gridColumn_Briridor_Quantidade_Nota.Width = 95;
+            this.gridColumn_Linha_Quantidade_Nota.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Linha_Quantidade_Nota.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.gridColumn_Linha_Quantidade_Nota.Caption = "Qtde. Nota";
+            this.gridColumn_Linha_Quantidade_Nota.DisplayFormat.FormatString = "N4";
+            this.gridColumn_Linha_Quantidade_Nota.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.gridColumn_Linha_Quantidade_Nota.FieldName = "Quantidade_Nota";
+            this.gridColumn_Linha_Quantidade_Nota.Name = "gridColumn_Linha_Quantidade_Nota";
+            this.gridColumn_Linha_Quantidade_Nota.Visible = true;
+            this.gridColumn_Linha_Quantidade_Nota.VisibleIndex = 7;
+            this.gridColumn_Linha_Quantidade_Nota.Width = 95;
             // 
-            // gridColumn_Briridor_Unitario_Nota
+            // gridColumn_Linha_Unitario_Nota
             // 
-            this.gridColumn_Briridor_Unitario_Nota.AppearanceHeader.Options.UseTextOptions = true;
-            this.gridColumn_Briridor_Unitario_Nota.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.gridColumn_Briridor_Unitario_Nota.Caption = "Unitário";
-            this.gridColumn_Briridor_Unitario_Nota.DisplayFormat.FormatString = "N4";
-            this.gridColumn_Briridor_Unitario_Nota.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.gridColumn_Briridor_Unitario_Nota.FieldName = "Unitario_Nota";
-            this.gridColumn_Briridor_Unitario_Nota.Name = "gridColumn_Briridor_Unitario_Nota";
-            this.gridColumn_Briridor_Unitario_Nota.Visible = true;
-            this.gridColumn_Briridor_Unitario_Nota.VisibleIndex = 8;
-            this.gridColumn_Briridor_Unitario_Nota.Width = 100;
+            this.gridColumn_Linha_Unitario_Nota.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Linha_Unitario_Nota.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.gridColumn_Linha_Unitario_Nota.Caption = "Unitário";
+            this.gridColumn_Linha_Unitario_Nota.DisplayFormat.FormatString = "N4";
+            this.gridColumn_Linha_Unitario_Nota.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.gridColumn_Linha_Unitario_Nota.FieldName = "Unitario_Nota";
+            this.gridColumn_Linha_Unitario_Nota.Name = "gridColumn_Linha_Unitario_Nota";
+            this.gridColumn_Linha_Unitario_Nota.Visible = true;
+            this.gridColumn_Linha_Unitario_Nota.VisibleIndex = 8;
+            this.gridColumn_Linha_Unitario_Nota.Width = 100;
             // 
             // Root
             // 
@@ -640,16 +640,16 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Status_OS;
         private DevExpress.XtraGrid.GridControl gridControl_Linhas;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView_Linhas;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_OS;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Codigo;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Descricao;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Unidade;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Servico;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Quantidade;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Emitida;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Pendente;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Quantidade_Nota;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Unitario_Nota;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_OS;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Codigo;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Descricao;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Unidade;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Servico;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Quantidade;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Emitida;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Pendente;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Quantidade_Nota;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Unitario_Nota;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_OS;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Nota;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Linhas;

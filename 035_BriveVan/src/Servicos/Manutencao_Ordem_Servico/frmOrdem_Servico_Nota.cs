@@ -73,7 +73,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
 
         private ConexaoSqlClient myConexao;
         private Ordem_Servico_Nota myNota;
-        private BindingList<Ordem_Servico_Nota.Briridor> myLinhas;
+        private BindingList<Ordem_Servico_Nota.Linha> myLinhas;
         private Ordem_Servico_Nota.eModo myModo;
         /// <summary>
         /// True while values are filled in by code, so the change handlers do not reload or refill
@@ -193,13 +193,13 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                                 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never
                                 : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 
-                gridColumn_Briridor_Servico.Visible = bServico;
+                gridColumn_Linha_Servico.Visible = bServico;
 
                 // The service column is hidden in the designer. When shown, it is placed right
                 // after the unit column.
                 if (bServico)
-                    gridColumn_Briridor_Servico.VisibleIndex =
-                                    gridColumn_Briridor_Unidade.VisibleIndex + 1;
+                    gridColumn_Linha_Servico.VisibleIndex =
+                                    gridColumn_Linha_Unidade.VisibleIndex + 1;
 
                 // movimentos da nota
                 Exception objErroMov = myNota.Movimentos(myModo, out List<KeyValuePair<string, string>> lstMovimentos);
@@ -301,9 +301,9 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                             ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always
                             : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
-            // The grid rows are the same Briridor objects as in myNota.Linhas, so grid edits land
+            // The grid rows are the same Linha objects as in myNota.Linhas, so grid edits land
             // there directly.
-            myLinhas = new BindingList<Ordem_Servico_Nota.Briridor>(myNota.Linhas);
+            myLinhas = new BindingList<Ordem_Servico_Nota.Linha>(myNota.Linhas);
             gridControl_Linhas.DataSource = myLinhas;
             // Cleared so that no line starts checked.
             gridView_Linhas.ClearSelection();
@@ -493,14 +493,14 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         /// </summary>
         private void GridView_Linhas_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
-            var oBriridor = gridView_Linhas.GetRow(e.RowHandle) as Ordem_Servico_Nota.Briridor;
-            if (oBriridor == null) return;
+            var oLinha = gridView_Linhas.GetRow(e.RowHandle) as Ordem_Servico_Nota.Linha;
+            if (oLinha == null) return;
 
             // Example: with 2 pending and 3 on the note, the note quantity is shown bold in the
             // warning color. Zero or negative pending is shown in red.
-            if (e.Column == gridColumn_Briridor_Pendente && oBriridor.Pendente <= 0)
+            if (e.Column == gridColumn_Linha_Pendente && oLinha.Pendente <= 0)
                 e.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Critical;
-            else if (e.Column == gridColumn_Briridor_Quantidade_Nota && oBriridor.Quantidade_Nota > oBriridor.Pendente)
+            else if (e.Column == gridColumn_Linha_Quantidade_Nota && oLinha.Quantidade_Nota > oLinha.Pendente)
             {
                 e.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Warning;
                 e.Appearance.FontStyleDelta = System.Drawing.FontStyle.Bold;
@@ -540,13 +540,13 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
 
             // All marks are cleared first so rows unchecked since an earlier attempt do not stay
             // marked.
-            foreach (Ordem_Servico_Nota.Briridor briridor in myNota.Linhas)
-                briridor.Marcada = false;
+            foreach (Ordem_Servico_Nota.Linha linha in myNota.Linhas)
+                linha.Marcada = false;
 
             foreach (int iRowHandle in gridView_Linhas.CALTARIX_Pegar_RowHandles(true))
             {
-                var oBriridor = gridView_Linhas.GetRow(iRowHandle) as Ordem_Servico_Nota.Briridor;
-                if (oBriridor != null) oBriridor.Marcada = true;
+                var oLinha = gridView_Linhas.GetRow(iRowHandle) as Ordem_Servico_Nota.Linha;
+                if (oLinha != null) oLinha.Marcada = true;
             }
         }
 
@@ -582,9 +582,9 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         }
 
         /// <summary>
-        /// Chave de uma briridor para comparar a grade antes e depois de montar.
+        /// Chave de uma linha para comparar a grade antes e depois de montar.
         /// </summary>
-        private static string Chave_Briridor(Ordem_Servico_Nota.Briridor l)
+        private static string Chave_Linha(Ordem_Servico_Nota.Linha l)
         {
             // Compared without case. The keys "ab" and "x1" give "AB|X1".
             return l.OS_Pkey.ToUpperInvariant() + "|" + l.Item_Pkey.ToUpperInvariant();
@@ -616,7 +616,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 return;
             }
 
-            List<Ordem_Servico_Nota.Briridor> lstExcedentes = myNota.Linhas_Acima_Do_Pendente();
+            List<Ordem_Servico_Nota.Linha> lstExcedentes = myNota.Linhas_Acima_Do_Pendente();
 
             if (lstExcedentes.Count > 0)
             {
@@ -629,7 +629,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
 
                 // Answering No returns before any connection is opened.
                 if (Util.Mensagem.Exibir_Pergunta_Sim_Nao($"A quantidade passa do que falta emitir em " +
-                                $"{(lstExcedentes.Count == 1 ? "1 briridor:" : $"{lstExcedentes.Count} linhas:")}{Environment.NewLine}{Environment.NewLine}" +
+                                $"{(lstExcedentes.Count == 1 ? "1 linha:" : $"{lstExcedentes.Count} linhas:")}{Environment.NewLine}{Environment.NewLine}" +
                                 $"{sLista}{(lstExcedentes.Count > 10 ? Environment.NewLine + $"- e mais {lstExcedentes.Count - 10}" : string.Empty)}" +
                                 $"{Environment.NewLine}{Environment.NewLine}Montar a nota assim mesmo?", this) == DialogResult.No)
                     return;
@@ -655,25 +655,25 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 // opened shows up here, and not in the stale lines of myNota.
                 objErro = objNotaBase.Carregar(myIds, myModo, myNota.Opcao);
 
-                // Lines are paired by Chave_Briridor. ToDictionary throws if two loaded lines share a
+                // Lines are paired by Chave_Linha. ToDictionary throws if two loaded lines share a
                 // key, and the catch below shows that as the error.
                 if (objErro == null)
                 {
                     // aplica na carga nova a marcação e os valores editados
                     // na grade desta tela
-                    System.Collections.Generic.Dictionary<string, Ordem_Servico_Nota.Briridor> linhasEditadas =
-                        myNota.Linhas.ToDictionary(Chave_Briridor, l => l);
+                    System.Collections.Generic.Dictionary<string, Ordem_Servico_Nota.Linha> linhasEditadas =
+                        myNota.Linhas.ToDictionary(Chave_Linha, l => l);
 
                     int iAplicadas = 0;
 
-                    foreach (Ordem_Servico_Nota.Briridor briridor in objNotaBase.Linhas)
+                    foreach (Ordem_Servico_Nota.Linha linha in objNotaBase.Linhas)
                     {
-                        Ordem_Servico_Nota.Briridor briridorEditada;
-                        if (linhasEditadas.TryGetValue(Chave_Briridor(briridor), out briridorEditada) && briridorEditada.Marcada)
+                        Ordem_Servico_Nota.Linha linhaEditada;
+                        if (linhasEditadas.TryGetValue(Chave_Linha(linha), out linhaEditada) && linhaEditada.Marcada)
                         {
-                            briridor.Marcada = true;
-                            briridor.Quantidade_Nota = briridorEditada.Quantidade_Nota;
-                            briridor.Unitario_Nota = briridorEditada.Unitario_Nota;
+                            linha.Marcada = true;
+                            linha.Quantidade_Nota = linhaEditada.Quantidade_Nota;
+                            linha.Unitario_Nota = linhaEditada.Unitario_Nota;
                             iAplicadas++;
                         }
                     }
@@ -682,7 +682,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                     // and one gone from the orders, only 2 are applied, 2 differs from 3, and
                     // nothing is built.
                     if (iAplicadas != myNota.Linhas.Count(l => l.Marcada))
-                        // alguma briridor marcada não está mais nas ordens
+                        // alguma linha marcada não está mais nas ordens
                         objErro = new MensagemInformativa_Exception(
                                         "As ordens de serviço mudaram desde que esta " +
                                         "tela foi aberta. Feche e abra a tela de novo.");

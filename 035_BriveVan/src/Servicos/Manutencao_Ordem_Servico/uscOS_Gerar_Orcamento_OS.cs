@@ -44,8 +44,8 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             var mGridOS = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -76,7 +76,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         {
             // A blank client ID leaves the box empty rather than showing " - " plus the name.
             textEdit_Cliente.Text = proposta.Cliente_ID.IsNullOrWhiteSpace() ? string.Empty : (proposta.Cliente_ID + " - " + proposta.Cliente_Nome);
-            var mLinhas = new List<OS_Briridor>();
+            var mLinhas = new List<OS_Linha>();
             foreach (BriveVan.Negocios.Vendas.Orcamento.Orcamento_Gerar_OS.OS_Origem mOS in proposta.OS)
             {
                 var mAvisos = new List<string>();
@@ -89,7 +89,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 {
                     mAvisos.Add("Sem item para o orçamento.");
                 }
-                mLinhas.Add(new OS_Briridor
+                mLinhas.Add(new OS_Linha
                 {
                     Numero = mOS.Numero,
                     Filial_Nome = mOS.Filial_ID + " - " + mOS.Filial_Nome,
@@ -105,7 +105,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         /// These property names must match the grid columns' FieldName values: Numero, Filial_Nome
         /// and Aviso.
         /// </summary>
-        public class OS_Briridor
+        public class OS_Linha
         {
             public string Numero { get; set; } = string.Empty;
             public string Filial_Nome { get; set; } = string.Empty;

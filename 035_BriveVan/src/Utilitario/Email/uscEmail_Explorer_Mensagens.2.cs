@@ -180,8 +180,8 @@ namespace BriveVan.Utilitario.Email
             // Atributos padrão de grid
             Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objAtributos.Editavel                   = DefaultBoolean.False;
-            objAtributos.Quebrar_Briridor_Header       = DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Row          = false;
+            objAtributos.Quebrar_Linha_Header       = DefaultBoolean.True;
+            objAtributos.Quebrar_Linha_Row          = false;
             objAtributos.Exibir_Auto_Filtro         = DefaultBoolean.False;
             objAtributos.Exibir_Indicador_Registro  = DefaultBoolean.False;
             objAtributos.Exibir_Linhas_Horizontais  = DefaultBoolean.False;

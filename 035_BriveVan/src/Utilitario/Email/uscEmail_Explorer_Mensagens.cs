@@ -165,8 +165,8 @@ namespace BriveVan.Utilitario.Email {
             // Atributos para configuração da UI do GridView do componente
             var objParametros = new ExtGridView.GridView_Atributos {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -179,7 +179,7 @@ namespace BriveVan.Utilitario.Email {
             };
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Mensagem, objParametros);
 
-            // Assunto exibido na briridor de pré-visualização
+            // Assunto exibido na linha de pré-visualização
             gridView_Mensagem.PreviewFieldName = "email_assunto";
             gridView_Mensagem.OptionsView.ShowPreview = true;
             gridView_Mensagem.MeasurePreviewHeight += (s, e) => {
@@ -425,7 +425,7 @@ namespace BriveVan.Utilitario.Email {
 
                 Exibir_Total(iQtde_Periodo, iTotal_Caixa);
 
-                // Focou a primeira briridor ao carregar: carrega o e-mail também
+                // Focou a primeira linha ao carregar: carrega o e-mail também
                 Agendar_Carga_Email();
             } catch (OperationCanceledException) {
                 // Uma nova carga começou: descarta o resultado

@@ -37,7 +37,7 @@ namespace BriveVan.Utilitario.Gerador_Produto
 		public BriveVan.Objetos.clsProduto Produto => this.myProduto;
 
 		/// <summary>
-		/// Itens que a apuração do gerador classificou como briridor a parte.
+		/// Itens que a apuração do gerador classificou como linha a parte.
 		/// Só é preenchido quando a configuração for concluída; vazio
 		/// quando nada foi separado.
 		/// </summary>
@@ -219,7 +219,7 @@ namespace BriveVan.Utilitario.Gerador_Produto
         				
 				if(erro == null)
 				{
-					this.myLinhas_A_Parte = this.myGerador.Apuracao.Itens_Briridor_A_Parte;
+					this.myLinhas_A_Parte = this.myGerador.Apuracao.Itens_Linha_A_Parte;
 
 					Util.Mensagem.Exibir_Informacao("Configuração de produto concluída com sucesso! Produto: " + this.myProduto.Codigo.Trim() + " - " + this.myProduto.Descricao.Trim() + ".", this);
 					this.DialogResult = DialogResult.OK;

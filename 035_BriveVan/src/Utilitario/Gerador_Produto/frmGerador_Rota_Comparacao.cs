@@ -62,8 +62,8 @@ namespace BriveVan.Utilitario.Gerador_Produto {
             //Grid da comparacao nao deixa ajustar nada: e so conferencia.
             bandedGridView_Comparacao.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
 
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
@@ -79,7 +79,7 @@ namespace BriveVan.Utilitario.Gerador_Produto {
                 Permitir_Filtrar_Coluna = false
             });
 
-            //Briridor em que a rota propria difere da rota da matriz fica em destaque.
+            //Linha em que a rota propria difere da rota da matriz fica em destaque.
             bandedGridView_Comparacao.RowStyle += (s, e) => {
 
                 // Negative handles are not data rows, so there is no cell value to read.

@@ -86,8 +86,8 @@ namespace BriveVan.Utilitario.Gerador_Produto
             var formatacoes = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -107,7 +107,7 @@ namespace BriveVan.Utilitario.Gerador_Produto
             gridControl_Itens.DataSource = myGerador.Apuracao.Itens;
 
             //a coluna de destino só aparece quando algum item é à parte
-            gridColumn_Destino.Visible = myGerador.Apuracao.Itens.Any(x => x.GridCol_Briridor_A_Parte);
+            gridColumn_Destino.Visible = myGerador.Apuracao.Itens.Any(x => x.GridCol_Linha_A_Parte);
 
             Preencher_Rota();
         }
@@ -160,8 +160,8 @@ namespace BriveVan.Utilitario.Gerador_Produto
                 BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Etapas, new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
                 {
                     Editavel = DefaultBoolean.False,
-                    Quebrar_Briridor_Header = DefaultBoolean.True,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DefaultBoolean.True,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DefaultBoolean.False,
                     Exibir_Indicador_Registro = DefaultBoolean.False,
                     Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -21,10 +21,10 @@ namespace BriveVan.Vendas.Fechamento
    public class uscFechamento_Venda_A_Prazo : DevExpress.XtraEditors.XtraUserControl
    {
       /// <summary>
-      /// Field names of the local table. The designer columns bind to these, and Briridor is the key
+      /// Field names of the local table. The designer columns bind to these, and Linha is the key
       /// that leads back to the parcel in A_Prazo.
       /// </summary>
-      private const String cntCol_Briridor = "GridCol_Briridor";
+      private const String cntCol_Linha = "GridCol_Linha";
       private const String cntCol_Dias = "GridCol_Dias";
       private const String cntCol_Vencimento = "GridCol_Vencimento";
       private const String cntCol_Valor = "GridCol_Valor";
@@ -52,8 +52,8 @@ namespace BriveVan.Vendas.Fechamento
          Ext.GridView_Atributos GridView_Opcoes = new Ext.GridView_Atributos
          {
             Editavel = DevExpress.Utils.DefaultBoolean.True,
-            Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-            Quebrar_Briridor_Row = false,
+            Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+            Quebrar_Linha_Row = false,
             Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
             Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
             Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -106,7 +106,7 @@ namespace BriveVan.Vendas.Fechamento
                   e.Appearance.ForeColor = DXSkinColors.ForeColors.Critical;
             }
          };
-         // Configurar exibição da coluna Aviso como faixa abaixo de cada briridor
+         // Configurar exibição da coluna Aviso como faixa abaixo de cada linha
          this.gridView_A_Prazo.PreviewFieldName = cntCol_Aviso;
          this.gridView_A_Prazo.OptionsView.AutoCalcPreviewLineCount = true;
          this.gridView_A_Prazo.Appearance.Preview.ForeColor = DXSkinColors.ForeColors.Critical;
@@ -161,7 +161,7 @@ namespace BriveVan.Vendas.Fechamento
       public void Carregar(BriveVan.Negocios.Vendas.Fechamento.Fechamento_Venda objFechamento)
       {
          this.myFechamento = objFechamento;
-         // Coluna de observação fica oculta, aparecendo como faixa abaixo de cada briridor
+         // Coluna de observação fica oculta, aparecendo como faixa abaixo de cada linha
          this.gridColumn_Aviso.Visible = false;
          // The warning band shows only when a calendar exists, because without one there are no
          // holiday warnings to show.
@@ -184,24 +184,24 @@ namespace BriveVan.Vendas.Fechamento
       #endregion
 
       #region " Métodos Privados "
-      // Obtém a parcela "a prazo" da briridor focada
+      // Obtém a parcela "a prazo" da linha focada
       private BriveVan.Negocios.Vendas.Fechamento.Fechamento_Venda.Parcela_A_Prazo Parcela_Selecionada
       {
          get
          {
             // Returns null before Carregar or when no data row has focus. The parcel is looked up
-            // by Briridor, not by row position.
+            // by Linha, not by row position.
             if (this.myFechamento == null || this.gridView_A_Prazo.FocusedRowHandle < 0)
                return null;
-            Object Valor_Briridor = this.gridView_A_Prazo.GetRowCellValue(this.gridView_A_Prazo.FocusedRowHandle, cntCol_Briridor);
-            if (Valor_Briridor == null || Valor_Briridor == DBNull.Value)
+            Object Valor_Linha = this.gridView_A_Prazo.GetRowCellValue(this.gridView_A_Prazo.FocusedRowHandle, cntCol_Linha);
+            if (Valor_Linha == null || Valor_Linha == DBNull.Value)
                return null;
-            int Briridor = System.Convert.ToInt32(Valor_Briridor);
-            return this.myFechamento.A_Prazo.FirstOrDefault(p => p.Briridor == Briridor);
+            int Linha = System.Convert.ToInt32(Valor_Linha);
+            return this.myFechamento.A_Prazo.FirstOrDefault(p => p.Linha == Linha);
          }
       }
       // Monta a tabela local
-      private void Montar_Tabela(int iFocar_Briridor)
+      private void Montar_Tabela(int iFocar_Linha)
       {
          // Does nothing until Carregar has supplied a sale.
          if (this.myFechamento == null) return;
@@ -211,7 +211,7 @@ namespace BriveVan.Vendas.Fechamento
             // A fresh table is bound on every call, so the rows always match A_Prazo after an add,
             // remove or split.
             this.myTabela = new DataTable();
-            this.myTabela.Columns.Add(cntCol_Briridor, typeof(int));
+            this.myTabela.Columns.Add(cntCol_Linha, typeof(int));
             this.myTabela.Columns.Add(cntCol_Dias, typeof(int));
             this.myTabela.Columns.Add(cntCol_Vencimento, typeof(DateTime));
             this.myTabela.Columns.Add(cntCol_Valor, typeof(decimal));
@@ -222,16 +222,16 @@ namespace BriveVan.Vendas.Fechamento
             {
                this.myTabela.Rows.Add(new object[]
                {
-                  Parcela.Briridor, Parcela.Dias, Parcela.Vencimento, Parcela.Valor,
+                  Parcela.Linha, Parcela.Dias, Parcela.Vencimento, Parcela.Valor,
                   Parcela.Percentual, Parcela.Tipo_Pagamento,
                   this.myFechamento.Aviso_Vencimento(Parcela)
                });
             }
             this.gridControl_A_Prazo.DataSource = this.myTabela;
-            // Focar na briridor desejada
+            // Focar na linha desejada
             for (int Indice = 0; Indice < this.gridView_A_Prazo.RowCount; Indice++)
             {
-               if (System.Convert.ToInt32(this.gridView_A_Prazo.GetRowCellValue(Indice, cntCol_Briridor)) == iFocar_Briridor)
+               if (System.Convert.ToInt32(this.gridView_A_Prazo.GetRowCellValue(Indice, cntCol_Linha)) == iFocar_Linha)
                {
                   this.gridView_A_Prazo.FocusedRowHandle = Indice;
                   break;
@@ -253,7 +253,7 @@ namespace BriveVan.Vendas.Fechamento
             foreach (DataRow dr in this.myTabela.Rows)
             {
                // Rows whose parcel is no longer in A_Prazo are left unchanged.
-               Fechamento_Venda.Parcela_A_Prazo Parcela = this.myFechamento.A_Prazo.FirstOrDefault(x => x.Briridor == System.Convert.ToInt32(dr[cntCol_Briridor]));
+               Fechamento_Venda.Parcela_A_Prazo Parcela = this.myFechamento.A_Prazo.FirstOrDefault(x => x.Linha == System.Convert.ToInt32(dr[cntCol_Linha]));
                if (Parcela != null)
                {
                   // Only cells that differ are written, so rows the edit did not affect raise no
@@ -388,7 +388,7 @@ namespace BriveVan.Vendas.Fechamento
          // Commits a pending edit before the set of parcels changes.
          this.Descarregar();
          BriveVan.Negocios.Vendas.Fechamento.Fechamento_Venda.Parcela_A_Prazo Parcela = this.myFechamento.Adicionar_A_Prazo();
-         this.Montar_Tabela(Parcela.Briridor);
+         this.Montar_Tabela(Parcela.Linha);
          this.gridView_A_Prazo.FocusedColumn = this.gridColumn_Dias;
          this.Alterado?.Invoke(this, System.EventArgs.Empty);
       }
@@ -400,8 +400,8 @@ namespace BriveVan.Vendas.Fechamento
             return;
          this.Descarregar();
          this.myFechamento.Remover(Parcela);
-         int Briridor = Math.Min(Parcela.Briridor, this.myFechamento.A_Prazo.Count);
-         this.Montar_Tabela(Briridor);
+         int Linha = Math.Min(Parcela.Linha, this.myFechamento.A_Prazo.Count);
+         this.Montar_Tabela(Linha);
          this.Alterado?.Invoke(this, System.EventArgs.Empty);
       }
       // Abre janela para dividir o que falta nas parcelas "a prazo"
@@ -421,7 +421,7 @@ namespace BriveVan.Vendas.Fechamento
             if (frmDividir.ShowDialog(this) != DialogResult.OK)
                return;
          }
-         // Focuses the row whose Briridor equals the new count.
+         // Focuses the row whose Linha equals the new count.
          this.Montar_Tabela(this.myFechamento.A_Prazo.Count);
          this.Alterado?.Invoke(this, System.EventArgs.Empty);
       }
@@ -437,7 +437,7 @@ namespace BriveVan.Vendas.Fechamento
       private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup1;
       private DevExpress.XtraGrid.GridControl gridControl_A_Prazo;
       private DevExpress.XtraGrid.Views.Grid.GridView gridView_A_Prazo;
-      private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+      private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
       private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Dias;
       private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Vencimento;
       private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Valor;
@@ -463,7 +463,7 @@ namespace BriveVan.Vendas.Fechamento
          this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
          this.gridControl_A_Prazo = new DevExpress.XtraGrid.GridControl();
          this.gridView_A_Prazo = new DevExpress.XtraGrid.Views.Grid.GridView();
-         this.gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+         this.gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
          this.gridColumn_Dias = new DevExpress.XtraGrid.Columns.GridColumn();
          this.gridColumn_Vencimento = new DevExpress.XtraGrid.Columns.GridColumn();
          this.gridColumn_Valor = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -555,7 +555,7 @@ namespace BriveVan.Vendas.Fechamento
          // gridView_A_Prazo
          // 
          this.gridView_A_Prazo.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn_Briridor,
+            this.gridColumn_Linha,
             this.gridColumn_Dias,
             this.gridColumn_Vencimento,
             this.gridColumn_Valor,
@@ -565,19 +565,19 @@ namespace BriveVan.Vendas.Fechamento
          this.gridView_A_Prazo.GridControl = this.gridControl_A_Prazo;
          this.gridView_A_Prazo.Name = "gridView_A_Prazo";
          // 
-         // gridColumn_Briridor
+         // gridColumn_Linha
          // 
-         this.gridColumn_Briridor.AppearanceCell.Options.UseTextOptions = true;
-         this.gridColumn_Briridor.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-         this.gridColumn_Briridor.AppearanceHeader.Options.UseTextOptions = true;
-         this.gridColumn_Briridor.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-         this.gridColumn_Briridor.Caption = "Parc";
-         this.gridColumn_Briridor.FieldName = cntCol_Briridor;
-         this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-         this.gridColumn_Briridor.OptionsColumn.FixedWidth = true;
-         this.gridColumn_Briridor.Visible = true;
-         this.gridColumn_Briridor.VisibleIndex = 0;
-         this.gridColumn_Briridor.Width = 45;
+         this.gridColumn_Linha.AppearanceCell.Options.UseTextOptions = true;
+         this.gridColumn_Linha.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+         this.gridColumn_Linha.AppearanceHeader.Options.UseTextOptions = true;
+         this.gridColumn_Linha.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+         this.gridColumn_Linha.Caption = "Parc";
+         this.gridColumn_Linha.FieldName = cntCol_Linha;
+         this.gridColumn_Linha.Name = "gridColumn_Linha";
+         this.gridColumn_Linha.OptionsColumn.FixedWidth = true;
+         this.gridColumn_Linha.Visible = true;
+         this.gridColumn_Linha.VisibleIndex = 0;
+         this.gridColumn_Linha.Width = 45;
          // 
          // gridColumn_Dias
          // 

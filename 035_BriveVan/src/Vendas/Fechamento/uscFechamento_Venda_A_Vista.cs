@@ -16,13 +16,13 @@ namespace BriveVan.Vendas.Fechamento
 	/// <summary>
 	/// Página "À Vista" da etapa de Fechamento de venda - lista simplificada de parcelas à vista.
 	///
-	/// Coluna Tipo - cinza; ao clicar nela, escolhe o tipo de pagamento da briridor (ou de todas).
-	/// Se a briridor selecionada tiver cartão, o cartão da briridor é exibido abaixo da grid.
+	/// Coluna Tipo - cinza; ao clicar nela, escolhe o tipo de pagamento da linha (ou de todas).
+	/// Se a linha selecionada tiver cartão, o cartão da linha é exibido abaixo da grid.
 	/// O usuário pode adicionar e remover linhas.
 	/// </summary>
 	public class uscFechamento_Venda_A_Vista : DevExpress.XtraEditors.XtraUserControl
 	{
-		private const string cntCol_Briridor = "GridCol_Briridor";
+		private const string cntCol_Linha = "GridCol_Linha";
 		private const string cntCol_Valor = "GridCol_Valor";
 		private const string cntCol_Percentual = "GridCol_Percentual";
 		private const string cntCol_Tipo = "GridCol_Tipo";
@@ -49,8 +49,8 @@ namespace BriveVan.Vendas.Fechamento
 			ExtGridView.GridView_Atributos v_Atributos = new()
 			{
 				Editavel = DevExpress.Utils.DefaultBoolean.True,
-				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+				Quebrar_Linha_Row = false,
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -112,7 +112,7 @@ namespace BriveVan.Vendas.Fechamento
 				}
 			};
 
-			// Cartão da briridor selecionada
+			// Cartão da linha selecionada
 			uscCaixa_Recebimento_Cartao1.Alterado += (s, e) =>
 			{
 				Atualizar_Linhas();
@@ -151,13 +151,13 @@ namespace BriveVan.Vendas.Fechamento
 
 		#region Métodos, Eventos e Funções Privadas
 		/// <summary>
-		/// Briridor (à vista) selecionada na grid.
+		/// Linha (à vista) selecionada na grid.
 		/// </summary>
 		private Negocios.Vendas.Fechamento.Fechamento_Venda.Parcela_A_Vista? Parcela_Selecionada
 		{
-			// The business row is found by its Briridor value, not by grid position. Returns null
+			// The business row is found by its Linha value, not by grid position. Returns null
 			// when nothing is loaded, no row has focus, or no row in the collection has that
-			// Briridor.
+			// Linha.
 			get
 			{
 				if (myFechamento == null || gridView_A_Vista.FocusedRowHandle < 0)
@@ -165,24 +165,24 @@ namespace BriveVan.Vendas.Fechamento
 					return null;
 				}
 
-				object? vObjBriridor = gridView_A_Vista.GetRowCellValue(gridView_A_Vista.FocusedRowHandle, cntCol_Briridor);
+				object? vObjLinha = gridView_A_Vista.GetRowCellValue(gridView_A_Vista.FocusedRowHandle, cntCol_Linha);
 
-				if (vObjBriridor == null || vObjBriridor == System.DBNull.Value)
+				if (vObjLinha == null || vObjLinha == System.DBNull.Value)
 				{
 					return null;
 				}
 
-				var iBriridor = System.Convert.ToInt32(vObjBriridor);
+				var iLinha = System.Convert.ToInt32(vObjLinha);
 
-				return myFechamento.A_Vista.FirstOrDefault(p => p.Briridor == iBriridor);
+				return myFechamento.A_Vista.FirstOrDefault(p => p.Linha == iLinha);
 			}
 		}
 
 		/// <summary>
-		/// Rebuilds the whole table from the collection and focuses the row whose Briridor is
-		/// iFocar_Briridor. If no row matches, as with 0, the focus stays wherever the grid puts it.
+		/// Rebuilds the whole table from the collection and focuses the row whose Linha is
+		/// iFocar_Linha. If no row matches, as with 0, the focus stays wherever the grid puts it.
 		/// </summary>
-		private void Montar_Tabela(int iFocar_Briridor)
+		private void Montar_Tabela(int iFocar_Linha)
 		{
 			if (myFechamento == null)
 			{
@@ -194,7 +194,7 @@ namespace BriveVan.Vendas.Fechamento
 			try
 			{
 				myTabela = new DataTable();
-				myTabela.Columns.Add(cntCol_Briridor, typeof(int));
+				myTabela.Columns.Add(cntCol_Linha, typeof(int));
 				myTabela.Columns.Add(cntCol_Valor, typeof(decimal));
 				myTabela.Columns.Add(cntCol_Percentual, typeof(decimal));
 				myTabela.Columns.Add(cntCol_Tipo, typeof(string));
@@ -202,12 +202,12 @@ namespace BriveVan.Vendas.Fechamento
 
 				foreach (Negocios.Vendas.Fechamento.Fechamento_Venda.Parcela_A_Vista objParcela in myFechamento.A_Vista)
 				{
-					myTabela.Rows.Add(objParcela.Briridor, objParcela.Valor, objParcela.Percentual, objParcela.Tipo_Pagamento, objParcela.Detalhe);
+					myTabela.Rows.Add(objParcela.Linha, objParcela.Valor, objParcela.Percentual, objParcela.Tipo_Pagamento, objParcela.Detalhe);
 				}
 
 				gridControl_A_Vista.DataSource = myTabela;
 
-				Focar_Briridor(iFocar_Briridor);
+				Focar_Linha(iFocar_Linha);
 			}
 			finally
 			{
@@ -225,7 +225,7 @@ namespace BriveVan.Vendas.Fechamento
 		private void Atualizar_Linhas()
 		{
 			// Writes only cells that differ, which keeps cell-change events and redraws to a
-			// minimum. Table rows whose Briridor is no longer in the collection are skipped.
+			// minimum. Table rows whose Linha is no longer in the collection are skipped.
 			if (myFechamento == null || myTabela == null)
 			{
 				return;
@@ -237,7 +237,7 @@ namespace BriveVan.Vendas.Fechamento
 			{
 				foreach (DataRow objRow in myTabela.Rows)
 				{
-					Negocios.Vendas.Fechamento.Fechamento_Venda.Parcela_A_Vista? objParcela = myFechamento.A_Vista.FirstOrDefault(x => x.Briridor == System.Convert.ToInt32(objRow[cntCol_Briridor]));
+					Negocios.Vendas.Fechamento.Fechamento_Venda.Parcela_A_Vista? objParcela = myFechamento.A_Vista.FirstOrDefault(x => x.Linha == System.Convert.ToInt32(objRow[cntCol_Linha]));
 
 					if (objParcela == null)
 					{
@@ -272,7 +272,7 @@ namespace BriveVan.Vendas.Fechamento
 		}
 
 		/// <summary>
-		/// Pós-mudança da coluna de Valor: atualiza a tabela, o cartão da briridor e dispara o Alterado.
+		/// Pós-mudança da coluna de Valor: atualiza a tabela, o cartão da linha e dispara o Alterado.
 		/// </summary>
 		private void Depois_Da_Mudanca()
 		{
@@ -281,12 +281,12 @@ namespace BriveVan.Vendas.Fechamento
 			Alterado?.Invoke(this, System.EventArgs.Empty);
 		}
 
-		private void Focar_Briridor(int iBriridor)
+		private void Focar_Linha(int iLinha)
 		{
 			// Linear scan over visible rows. If no row matches, the focus is left unchanged.
 			for (int i = 0; i < gridView_A_Vista.RowCount; i++)
 			{
-				if (System.Convert.ToInt32(gridView_A_Vista.GetRowCellValue(i, cntCol_Briridor)) == iBriridor)
+				if (System.Convert.ToInt32(gridView_A_Vista.GetRowCellValue(i, cntCol_Linha)) == iLinha)
 				{
 					gridView_A_Vista.FocusedRowHandle = i;
 					return;
@@ -295,7 +295,7 @@ namespace BriveVan.Vendas.Fechamento
 		}
 
 		/// <summary>
-		/// Mostra o cartão da briridor selecionada; esconde se a briridor não for de cartão.
+		/// Mostra o cartão da linha selecionada; esconde se a linha não for de cartão.
 		/// </summary>
 		private void Exibir_Cartao()
 		{
@@ -314,7 +314,7 @@ namespace BriveVan.Vendas.Fechamento
 
 			uscCaixa_Recebimento_Cartao1.Inicializar(objParcela.Cartao);
 
-			uscCaixa_Recebimento_Cartao1.Carregar(objParcela.Cartao_Briridor);
+			uscCaixa_Recebimento_Cartao1.Carregar(objParcela.Cartao_Linha);
 
 			uscCaixa_Recebimento_Cartao1.Visible = true;
 		}
@@ -358,7 +358,7 @@ namespace BriveVan.Vendas.Fechamento
 
 		#region Tipo de Pagamento
 		/// <summary>
-		/// Abre a escolha do tipo de pagamento e aplica a escolha à briridor selecionada ou a todas as linhas.
+		/// Abre a escolha do tipo de pagamento e aplica a escolha à linha selecionada ou a todas as linhas.
 		/// </summary>
 		private void Escolher_Tipo()
 		{
@@ -435,7 +435,7 @@ namespace BriveVan.Vendas.Fechamento
 
 			Negocios.Vendas.Fechamento.Fechamento_Venda.Parcela_A_Vista objParcela = myFechamento.Adicionar_A_Vista();
 
-			Montar_Tabela(objParcela.Briridor);
+			Montar_Tabela(objParcela.Linha);
 
 			// Puts focus on Valor so the user can type the amount of the new row straight away.
 			gridView_A_Vista.FocusedColumn = gridColumn_Valor;
@@ -456,10 +456,10 @@ namespace BriveVan.Vendas.Fechamento
 
 			myFechamento!.Remover(objParcela);
 
-			// Focuses the same Briridor number or, failing that, the last one. For example, removing
-			// Briridor 3 when 2 rows remain focuses Briridor 2. With no rows left, Focar_Briridor(0)
+			// Focuses the same Linha number or, failing that, the last one. For example, removing
+			// Linha 3 when 2 rows remain focuses Linha 2. With no rows left, Focar_Linha(0)
 			// matches nothing.
-			Montar_Tabela(System.Math.Min(objParcela.Briridor, myFechamento.A_Vista.Count));
+			Montar_Tabela(System.Math.Min(objParcela.Linha, myFechamento.A_Vista.Count));
 
 			Alterado?.Invoke(this, System.EventArgs.Empty);
 		}
@@ -474,7 +474,7 @@ namespace BriveVan.Vendas.Fechamento
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup1;
 		private DevExpress.XtraGrid.GridControl gridControl_A_Vista;
 		private DevExpress.XtraGrid.Views.Grid.GridView gridView_A_Vista;
-		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Valor;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Percentual;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Tipo;
@@ -511,7 +511,7 @@ namespace BriveVan.Vendas.Fechamento
 			ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			gridControl_A_Vista = new DevExpress.XtraGrid.GridControl();
 			gridView_A_Vista = new DevExpress.XtraGrid.Views.Grid.GridView();
-			gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+			gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
 			gridColumn_Valor = new DevExpress.XtraGrid.Columns.GridColumn();
 			gridColumn_Percentual = new DevExpress.XtraGrid.Columns.GridColumn();
 			gridColumn_Tipo = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -592,23 +592,23 @@ namespace BriveVan.Vendas.Fechamento
 			// 
 			// gridView_A_Vista
 			// 
-			gridView_A_Vista.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { gridColumn_Briridor, gridColumn_Valor, gridColumn_Percentual, gridColumn_Tipo, gridColumn_Detalhe });
+			gridView_A_Vista.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { gridColumn_Linha, gridColumn_Valor, gridColumn_Percentual, gridColumn_Tipo, gridColumn_Detalhe });
 			gridView_A_Vista.GridControl = gridControl_A_Vista;
 			gridView_A_Vista.Name = "gridView_A_Vista";
 			// 
-			// gridColumn_Briridor
+			// gridColumn_Linha
 			// 
-			gridColumn_Briridor.AppearanceCell.Options.UseTextOptions = true;
-			gridColumn_Briridor.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-			gridColumn_Briridor.AppearanceHeader.Options.UseTextOptions = true;
-			gridColumn_Briridor.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-			gridColumn_Briridor.Caption = "Parc";
-			gridColumn_Briridor.FieldName = "GridCol_Briridor";
-			gridColumn_Briridor.Name = "gridColumn_Briridor";
-			gridColumn_Briridor.OptionsColumn.FixedWidth = true;
-			gridColumn_Briridor.Visible = true;
-			gridColumn_Briridor.VisibleIndex = 0;
-			gridColumn_Briridor.Width = 50;
+			gridColumn_Linha.AppearanceCell.Options.UseTextOptions = true;
+			gridColumn_Linha.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+			gridColumn_Linha.AppearanceHeader.Options.UseTextOptions = true;
+			gridColumn_Linha.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+			gridColumn_Linha.Caption = "Parc";
+			gridColumn_Linha.FieldName = "GridCol_Linha";
+			gridColumn_Linha.Name = "gridColumn_Linha";
+			gridColumn_Linha.OptionsColumn.FixedWidth = true;
+			gridColumn_Linha.Visible = true;
+			gridColumn_Linha.VisibleIndex = 0;
+			gridColumn_Linha.Width = 50;
 			// 
 			// gridColumn_Valor
 			// 

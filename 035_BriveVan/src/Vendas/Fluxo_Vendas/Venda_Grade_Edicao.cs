@@ -289,12 +289,12 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         private void _Escolher_Projeto()
         {
             Venda_Documento<TItem> oDocumento = myDocumento();
-            Venda_Grade_Item oBriridor = myView.GetFocusedRow() as Venda_Grade_Item;
-            if (oDocumento == null || oBriridor == null) { return; }
+            Venda_Grade_Item oLinha = myView.GetFocusedRow() as Venda_Grade_Item;
+            if (oDocumento == null || oLinha == null) { return; }
             CALTARIXFormularios oFormularios = new CALTARIXFormularios();
             // Cancelling the search leaves the item unchanged.
             if (!oFormularios.CALTARIX_Exibir_Buscar_Projeto(out clsProjeto oProjeto, true)) { return; }
-            _Aplicar_Fora_Da_Celula(oDocumento, oBriridor, Venda_Documento<TItem>.eCampo_Grade.Projeto, oProjeto);
+            _Aplicar_Fora_Da_Celula(oDocumento, oLinha, Venda_Documento<TItem>.eCampo_Grade.Projeto, oProjeto);
         }
 
         /// <summary>
@@ -311,25 +311,25 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         private void _Editar_Texto(Venda_Documento<TItem>.eCampo_Grade campo)
         {
             Venda_Documento<TItem> oDocumento = myDocumento();
-            Venda_Grade_Item oBriridor = myView.GetFocusedRow() as Venda_Grade_Item;
+            Venda_Grade_Item oLinha = myView.GetFocusedRow() as Venda_Grade_Item;
             GridColumn oColuna = ((ColumnView)myView).FocusedColumn;
-            if (oDocumento == null || oBriridor == null || oColuna == null) { return; }
+            if (oDocumento == null || oLinha == null || oColuna == null) { return; }
             string sTexto = Convert.ToString(myView.GetFocusedRowCellValue(oColuna)) ?? string.Empty;
             CALTARIXFormularios oFormularios = new CALTARIXFormularios();
             // Cancelling the window leaves the item unchanged.
             if (!oFormularios.CALTARIX_Exibir_Janela_MemoEdit(oColuna.GetCaption(), string.Empty, false, ref sTexto)) { return; }
-            _Aplicar_Fora_Da_Celula(oDocumento, oBriridor, campo, sTexto);
+            _Aplicar_Fora_Da_Celula(oDocumento, oLinha, campo, sTexto);
         }
 
         /// <summary>
-        /// Aplica um valor de campo fora da edição da célula, repovoando a briridor focada
+        /// Aplica um valor de campo fora da edição da célula, repovoando a linha focada
         /// </summary>
-        private void _Aplicar_Fora_Da_Celula(Venda_Documento<TItem> documento, Venda_Grade_Item briridor,
+        private void _Aplicar_Fora_Da_Celula(Venda_Documento<TItem> documento, Venda_Grade_Item linha,
             Venda_Documento<TItem>.eCampo_Grade campo, object valor)
         {
             // Captured before the change, so the row that is refreshed is the one edited.
             int iHandle = myView.FocusedRowHandle;
-            Exception erro = documento.Alterar_Celula_Grade(briridor, campo, valor, out List<clsRestricoes_Item> restricoes,
+            Exception erro = documento.Alterar_Celula_Grade(linha, campo, valor, out List<clsRestricoes_Item> restricoes,
                 out List<string> alertas);
             // There is no cell editor here to carry the error text, so it is shown directly.
             if (erro != null)
@@ -355,19 +355,19 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         private string _Motivo_Bloqueio()
         {
             Venda_Documento<TItem> oDocumento = myDocumento();
-            Venda_Grade_Item oBriridor = myView.GetFocusedRow() as Venda_Grade_Item;
+            Venda_Grade_Item oLinha = myView.GetFocusedRow() as Venda_Grade_Item;
             // Without a document, row or column, the cell counts as not blocked.
-            if (oDocumento == null || oBriridor == null || myView.FocusedColumn == null) { return string.Empty; }
+            if (oDocumento == null || oLinha == null || myView.FocusedColumn == null) { return string.Empty; }
             if (!myCampos.TryGetValue(myView.FocusedColumn.FieldName, out Venda_Documento<TItem>.eCampo_Grade campo))
             {
                 return string.Empty;
             }
-            string sMotivo = oDocumento.Motivo_Celula_Bloqueada(oBriridor, campo);
+            string sMotivo = oDocumento.Motivo_Celula_Bloqueada(oLinha, campo);
             // The document's reason wins. The screen is asked only when the document has none, and
             // a null from the screen becomes empty.
             if (sMotivo == string.Empty && Motivo_Bloqueio_Tela != null)
             {
-                sMotivo = (Motivo_Bloqueio_Tela(oBriridor) ?? string.Empty);
+                sMotivo = (Motivo_Bloqueio_Tela(oLinha) ?? string.Empty);
             }
             return sMotivo;
         }
@@ -378,11 +378,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         private void _Validar(BaseContainerValidateEditorEventArgs e)
         {
             Venda_Documento<TItem> oDocumento = myDocumento();
-            Venda_Grade_Item oBriridor = myView.GetFocusedRow() as Venda_Grade_Item;
-            if (oDocumento == null || oBriridor == null || myView.FocusedColumn == null) { return; }
+            Venda_Grade_Item oLinha = myView.GetFocusedRow() as Venda_Grade_Item;
+            if (oDocumento == null || oLinha == null || myView.FocusedColumn == null) { return; }
             string sCampo = myView.FocusedColumn.FieldName;
             if (!myCampos.TryGetValue(sCampo, out Venda_Documento<TItem>.eCampo_Grade campo)) { return; }
-            Exception erro = oDocumento.Alterar_Celula_Grade(oBriridor, campo, e.Value, out List<clsRestricoes_Item> restricoes,
+            Exception erro = oDocumento.Alterar_Celula_Grade(oLinha, campo, e.Value, out List<clsRestricoes_Item> restricoes,
                 out List<string> alertas);
             if (erro != null)
             {
@@ -407,7 +407,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             // The cell takes the item's value after the document's calculation, not the typed
             // value. Every mapped key must be a property name of Venda_Grade_Item; otherwise
             // GetProperty returns null and this line throws.
-            e.Value = typeof(Venda_Grade_Item).GetProperty(sCampo).GetValue(oBriridor);
+            e.Value = typeof(Venda_Grade_Item).GetProperty(sCampo).GetValue(oLinha);
         }
     }
 }

@@ -37,8 +37,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
         /// value changes.
         /// </summary>
         private readonly HashSet<object> myRetirados = new HashSet<object>();
-        private List<Briridor_Lote> myLinhas = new List<Briridor_Lote>();
-        private Func<bool, decimal, ICollection<object>, Tuple<Exception, List<Briridor_Lote>, Resumo_Lote>> mySimular;
+        private List<Linha_Lote> myLinhas = new List<Linha_Lote>();
+        private Func<bool, decimal, ICollection<object>, Tuple<Exception, List<Linha_Lote>, Resumo_Lote>> mySimular;
         private Func<bool, decimal, ICollection<object>, Tuple<Exception, Resumo_Lote>> myAplicar;
         private Resumo_Lote myResumo;
         /// <summary>
@@ -116,10 +116,10 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
             {
                 oForm.myPercentual = bPercentual;
                 // These closures capture the typed documento, so the form itself stays non-generic
-                // and only sees Briridor_Lote and Resumo_Lote.
+                // and only sees Linha_Lote and Resumo_Lote.
                 oForm.mySimular = (bPct, dValor, retirados) =>
                 {
-                    List<Briridor_Lote> oLinhas;
+                    List<Linha_Lote> oLinhas;
                     Resumo_Lote oResumo;
                     Exception oErro = documento.Simular_Lote(bPct, dValor, retirados, out oLinhas, out oResumo);
 
@@ -217,7 +217,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
 
             bandedGridView_Itens.ShowingEditor += (s, e) =>
             {
-                Briridor_Lote l = bandedGridView_Itens.GetFocusedRow() as Briridor_Lote;
+                Linha_Lote l = bandedGridView_Itens.GetFocusedRow() as Linha_Lote;
 
                 // Only eligible lines can be checked or unchecked, so an item outside the batch
                 // can never be included.
@@ -226,7 +226,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
             };
             bandedGridView_Itens.CellValueChanged += (s, e) =>
             {
-                Briridor_Lote l = bandedGridView_Itens.GetRow(e.RowHandle) as Briridor_Lote;
+                Linha_Lote l = bandedGridView_Itens.GetRow(e.RowHandle) as Linha_Lote;
 
                 if (l == null || e.Column.FieldName != "Aplicar")
                     return;
@@ -242,19 +242,19 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
             };
             bandedGridView_Itens.RowStyle += (s, e) =>
             {
-                // Negative handles are not data rows, so GetRow would return no Briridor_Lote for
+                // Negative handles are not data rows, so GetRow would return no Linha_Lote for
                 // them.
                 if (e.RowHandle < 0)
                     return;
 
-                Briridor_Lote l = bandedGridView_Itens.GetRow(e.RowHandle) as Briridor_Lote;
+                Linha_Lote l = bandedGridView_Itens.GetRow(e.RowHandle) as Linha_Lote;
 
                 if (l != null && !l.Aplicar)
                     e.Appearance.ForeColor = System.Drawing.SystemColors.GrayText;
             };
             bandedGridView_Itens.RowCellStyle += (s, e) =>
             {
-                Briridor_Lote l = bandedGridView_Itens.GetRow(e.RowHandle) as Briridor_Lote;
+                Linha_Lote l = bandedGridView_Itens.GetRow(e.RowHandle) as Linha_Lote;
 
                 // Only the DEPOIS cells are bold, and only on lines whose values changed.
                 if (l != null && l.Mudou && (e.Column as BandedGridColumn)?.OwnerBand == bandDepois)
@@ -303,7 +303,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
             if (myCarregando || mySimular == null)
                 return;
 
-            Tuple<Exception, List<Briridor_Lote>, Resumo_Lote> oResultado = mySimular(myPercentual, Valor_Com_Sinal(), myRetirados);
+            Tuple<Exception, List<Linha_Lote>, Resumo_Lote> oResultado = mySimular(myPercentual, Valor_Com_Sinal(), myRetirados);
 
             // When the simulation returns no lines, the previous lines stay on screen.
             if (oResultado.Item2 != null)

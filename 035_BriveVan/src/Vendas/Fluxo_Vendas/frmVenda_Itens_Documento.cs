@@ -15,7 +15,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
     private string myDocumento = string.Empty;
     private List<Negocios.Vendas.Venda_Importacao_Documento.Item> myItens = new List<Negocios.Vendas.Venda_Importacao_Documento.Item>();
     private List<string> myAlertas = new List<string>();
-    private Func<List<Negocios.Vendas.Venda_Importacao.Briridor>, Tuple<Exception, int, List<string>>> myIncluir;
+    private Func<List<Negocios.Vendas.Venda_Importacao.Linha>, Tuple<Exception, int, List<string>>> myIncluir;
     private int myIncluidos;
 
     public frmVenda_Itens_Documento() {
@@ -115,7 +115,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
       });
       gridView_Itens.OptionsCustomization.AllowSort = false;
       gridView_Itens.OptionsView.ShowFooter = true;
-      // A briridor inteira muda estilo: o que está fora do Processar aparece esmaecido.
+      // A linha inteira muda estilo: o que está fora do Processar aparece esmaecido.
       DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit xRepositoryCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
       // Post the tick at once so CellValueChanged fires and the row style and summary update
       // without leaving the cell.
@@ -215,7 +215,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
       // built, or it would be left out.
       gridView_Itens.CloseEditor();
       gridView_Itens.UpdateCurrentRow();
-      List<Negocios.Vendas.Venda_Importacao.Briridor> xLinhas = Negocios.Vendas.Venda_Importacao_Documento.Montar_Linhas(myItens, null);
+      List<Negocios.Vendas.Venda_Importacao.Linha> xLinhas = Negocios.Vendas.Venda_Importacao_Documento.Montar_Linhas(myItens, null);
       // The message depends on whether a document was loaded at all.
       if (xLinhas.Count == 0) {
         Util.Mensagem.Exibir_Aviso(myItens.Count == 0 ? "Localize o documento de origem primeiro." : "Marque ao menos um item com quantidade.");

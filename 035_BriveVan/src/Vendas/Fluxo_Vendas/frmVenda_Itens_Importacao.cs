@@ -34,11 +34,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         /// included, and the warnings. It holds the generic document in a closure, so the form
         /// itself needs no type parameter.
         /// </summary>
-        private Func<List<Venda_Importacao.Briridor>, Tuple<Exception, int, List<string>>> myIncluir;
+        private Func<List<Venda_Importacao.Linha>, Tuple<Exception, int, List<string>>> myIncluir;
         private int myIncluidos;
         private string myCliente_ID = String.Empty;
         private string myDocumento = String.Empty;
-        private List<Venda_Importacao.Briridor> myLinhas = new List<Venda_Importacao.Briridor>();
+        private List<Venda_Importacao.Linha> myLinhas = new List<Venda_Importacao.Linha>();
         private List<string> myAlertas = new List<string>();
 
         public frmVenda_Itens_Importacao()
@@ -62,7 +62,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
 
                 // Clear the preview first, so lines read under the previous layout are not
                 // processed under the new one.
-                this.myLinhas = new List<Venda_Importacao.Briridor>();
+                this.myLinhas = new List<Venda_Importacao.Linha>();
                 this.gridControl_Previa.DataSource = this.myLinhas;
                 this.Atualizar_Resumo();
                 this.myUscImportador.Carregar(Convert.ToInt32(this.comboBoxEdit_Layout.CALTARIX_Pegar_Item().Chave));
@@ -90,13 +90,13 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
             });
-            //Manter a ordem das linhas da planilha (a coluna Briridor mostra o número de origem).
+            //Manter a ordem das linhas da planilha (a coluna Linha mostra o número de origem).
             this.gridView_Previa.OptionsCustomization.AllowSort = false;
 
             //Arredondamentos do item, para mostrar quantidade e unitário na prévia com o formato do item.
             Venda_Arredondamento arredondamento = Venda_Arredondamento.Carregar(null);
 
-            this.Adicionar_Coluna("Briridor_Planilha", "Briridor", null, 50);
+            this.Adicionar_Coluna("Linha_Planilha", "Linha", null, 50);
             this.Adicionar_Coluna("Codigo_Planilha", "Código na Planilha", null, 120);
             this.Adicionar_Coluna("Produto_Codigo", "Produto", null, 110);
             this.Adicionar_Coluna("Descricao", "Descrição", null, 240);
@@ -108,15 +108,15 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             this.Adicionar_Coluna("Pedido_Cliente", "Pedido do Cliente", null, 110);
             this.Adicionar_Coluna("Numero_Item_Pedido_Cliente", "Nº Item PC", null, 70);
             this.Adicionar_Coluna("Observacoes", "Observações", null, 160);
-            this.Adicionar_Coluna("Erro", "Erro (a briridor fica de fora)", null, 320);
+            this.Adicionar_Coluna("Erro", "Erro (a linha fica de fora)", null, 320);
 
             //Linhas com erro aparecem destacadas na prévia.
             this.gridView_Previa.RowStyle += (s, e) =>
             {
                 // Negative handles are not data rows, so GetRow has no line for them.
                 if (e.RowHandle < 0) return;
-                Venda_Importacao.Briridor oBriridor = this.gridView_Previa.GetRow(e.RowHandle) as Venda_Importacao.Briridor;
-                if (oBriridor != null && !oBriridor.Ok)
+                Venda_Importacao.Linha oLinha = this.gridView_Previa.GetRow(e.RowHandle) as Venda_Importacao.Linha;
+                if (oLinha != null && !oLinha.Ok)
                 {
                     e.Appearance.ForeColor = DXSkinColors.ForeColors.Critical;
                 }
@@ -196,7 +196,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                 this.myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 // Each read fills a fresh list. The grid keeps showing the previous one until
                 // CALTARIX_Terminar binds the new instance.
-                this.myLinhas = new List<Venda_Importacao.Briridor>();
+                this.myLinhas = new List<Venda_Importacao.Linha>();
             };
 
             this.myUscImportador.CALTARIX_Terminar += (s, e) =>
@@ -211,33 +211,33 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                 this.Atualizar_Resumo();
             };
 
-            this.myUscImportador.CALTARIX_Validar += (s, e) => { this.Ler_Briridor(e); };
+            this.myUscImportador.CALTARIX_Validar += (s, e) => { this.Ler_Linha(e); };
         }
 
         /// <summary>
-        /// Valida uma briridor da planilha. O campo entra com "" quando a célula não trouxe valor.
+        /// Valida uma linha da planilha. O campo entra com "" quando a célula não trouxe valor.
         /// </summary>
-        private void Ler_Briridor(CALTARIXImportador.EDI_Validar_EventArgs e)
+        private void Ler_Linha(CALTARIXImportador.EDI_Validar_EventArgs e)
         {
             var dados = new Dictionary<string, string>();
-            foreach (CALTARIXImportador.EDI_Dado oDado in e.Briridor.Registro)
+            foreach (CALTARIXImportador.EDI_Dado oDado in e.Linha.Registro)
             {
                 // A field with several values keeps only the first. A field with none becomes "",
-                // which Montar_Briridor receives as "no value".
+                // which Montar_Linha receives as "no value".
                 dados[oDado.Fieldname] = oDado.XLXS_Valor.FirstOrDefault() ?? String.Empty;
             }
 
-            int iBriridor = e.Briridor.Numero + 1; //a briridor da planilha em que a leitura está, para o usuário
+            int iLinha = e.Linha.Numero + 1; //a linha da planilha em que a leitura está, para o usuário
 
-            Venda_Importacao.Briridor oBriridor;
-            Exception erro = Venda_Importacao.Montar_Briridor(iBriridor, dados, this.myCliente_ID, this.myConexao, out oBriridor);
+            Venda_Importacao.Linha oLinha;
+            Exception erro = Venda_Importacao.Montar_Linha(iLinha, dados, this.myCliente_ID, this.myConexao, out oLinha);
             if (erro != null)
             {
                 e.Sucesso = false;
-                // An exception from Montar_Briridor stops the whole read. A line that is only invalid
+                // An exception from Montar_Linha stops the whole read. A line that is only invalid
                 // (Ok false) does not stop it and is still listed.
                 e.Encerrar = true;
-                e.Mensagem_Erro = String.Format("Briridor {0}: {1}", iBriridor, erro.Message);
+                e.Mensagem_Erro = String.Format("Linha {0}: {1}", iLinha, erro.Message);
                 // Informative exceptions reach the user only through the line message. Any other
                 // exception also goes to the general error handler.
                 if (!(erro is MensagemInformativa_Exception)) Util.Erros.Processar_Erro(erro, null);
@@ -245,12 +245,12 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             }
 
             // Lines in error are kept too, so the preview can show their reason.
-            this.myLinhas.Add(oBriridor);
+            this.myLinhas.Add(oLinha);
 
-            e.Sucesso = oBriridor.Ok;
-            if (!oBriridor.Ok)
+            e.Sucesso = oLinha.Ok;
+            if (!oLinha.Ok)
             {
-                e.Mensagem_Erro = String.Format("Briridor {0}: {1}", iBriridor, oBriridor.Erro);
+                e.Mensagem_Erro = String.Format("Linha {0}: {1}", iLinha, oLinha.Erro);
             }
         }
         #endregion
@@ -270,7 +270,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                 string sComErro = iComErro > 0
                     ? String.Format(" e <b>{0} com erro</b>, que fica(m) de fora.", iComErro)
                     : ".";
-                this.labelControl_Resumo.Text = String.Format("{0} briridor(s) lida(s): <b>{1} pronta(s) para entrar</b>", this.myLinhas.Count, iProntos)
+                this.labelControl_Resumo.Text = String.Format("{0} linha(s) lida(s): <b>{1} pronta(s) para entrar</b>", this.myLinhas.Count, iProntos)
                     + sComErro + " O Processar inclui as prontas, com as regras da digitação.";
             }
         }
@@ -284,13 +284,13 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             {
                 Util.Mensagem.Exibir_Aviso(this.myLinhas.Count == 0
                     ? "Leia a planilha primeiro, pelo Importar."
-                    : "Não há briridor sem erro para incluir.");
+                    : "Não há linha sem erro para incluir.");
                 return;
             }
 
             int iComErro = this.myLinhas.Count - iProntos;
             string sQtde = iProntos == 1 ? "1 item" : String.Format("{0} itens", iProntos);
-            string sSaldo = iComErro == 0 ? String.Empty : String.Format(" As {0} briridor(s) com erro ficam de fora.", iComErro);
+            string sSaldo = iComErro == 0 ? String.Empty : String.Format(" As {0} linha(s) com erro ficam de fora.", iComErro);
 
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma a inclusão de " + sQtde + " em " + this.myDocumento + "?" + sSaldo) != DialogResult.Yes) return;
 

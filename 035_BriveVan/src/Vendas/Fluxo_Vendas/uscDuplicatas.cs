@@ -86,7 +86,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                     {
                         if (!frm.CALTARIX_Aplicar_a_Todos)
                         {
-                            // Aplica apenas na briridor corrente.
+                            // Aplica apenas na linha corrente.
                             if (!frm.CALTARIX_acpa_pkey.IsNullOrWhiteSpace())
                             {
                                 this.gridView_Duplicata.SetFocusedRowCellValue("Tipo_Pagamento_ID", frm.CALTARIX_acpa_pkey);
@@ -223,7 +223,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                     // Aqui deixo a coluna "Tipo_Pagamento_Nome" na cor mais "dark"
                     // pois é a única coluna que o usuário
                     // não poderá editar e tem a possibilidade de 
-                    // enxergar que a briridor está "editável".
+                    // enxergar que a linha está "editável".
                     if (e.Column.FieldName == "Tipo_Pagamento_Nome")
                         e.Appearance.BackColor = Color.LightGray;
                 }
@@ -283,8 +283,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             var gv_att = new Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,

@@ -107,7 +107,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             this.gridColumn_Familia_N1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Familia_N2 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Familia_N3 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_Produto = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_Produto = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Custo_Offline_PV_IT = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Ramo_Atividade = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Fabricante = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -824,12 +824,12 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             this.gridColumn_Familia_N3.Name = "gridColumn_Familia_N3";
             this.gridColumn_Familia_N3.Width = 130;
             // 
-            // gridColumn_Briridor_Produto
+            // gridColumn_Linha_Produto
             // 
-            this.gridColumn_Briridor_Produto.Caption = "Briridor Produto";
-            this.gridColumn_Briridor_Produto.FieldName = "GridCol_Briridor_Produto";
-            this.gridColumn_Briridor_Produto.Name = "gridColumn_Briridor_Produto";
-            this.gridColumn_Briridor_Produto.Width = 130;
+            this.gridColumn_Linha_Produto.Caption = "Linha Produto";
+            this.gridColumn_Linha_Produto.FieldName = "GridCol_Linha_Produto";
+            this.gridColumn_Linha_Produto.Name = "gridColumn_Linha_Produto";
+            this.gridColumn_Linha_Produto.Width = 130;
             // 
             // gridColumn_Custo_Offline_PV_IT
             // 
@@ -1042,7 +1042,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             this.gridColumn_Familia_N1,
             this.gridColumn_Familia_N2,
             this.gridColumn_Familia_N3,
-            this.gridColumn_Briridor_Produto,
+            this.gridColumn_Linha_Produto,
             this.gridColumn_Custo_Offline_PV_IT,
             this.gridColumn_Ramo_Atividade,
             this.gridColumn_Fabricante});
@@ -1181,7 +1181,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Familia_N1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Familia_N2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Familia_N3;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_Produto;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_Produto;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Custo_Offline_PV_IT;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Ramo_Atividade;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Fabricante;

@@ -195,10 +195,10 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             };
         }
 
-        private void Avisar(Venda_Grade_Item briridor)
+        private void Avisar(Venda_Grade_Item linha)
         {
-            if (myCarregando || briridor == null) return;
-            CALTARIX_Item_Escolhido?.Invoke(this, new Item_Escolhido_EventArgs { Origem = briridor.Origem });
+            if (myCarregando || linha == null) return;
+            CALTARIX_Item_Escolhido?.Invoke(this, new Item_Escolhido_EventArgs { Origem = linha.Origem });
         }
 
         #endregion

@@ -269,7 +269,7 @@ namespace BriveVan.Vendas.Metas
 
             Util.FormularioMDI.Selecionar_RibbonPage(ribbonPage_Meta);
 
-            // Expandir Menu na briridor
+            // Expandir Menu na linha
             accordionControl_Metas.ExpandAll();
             accordionControl_Metas.Cursor = Cursors.Arrow;
         }

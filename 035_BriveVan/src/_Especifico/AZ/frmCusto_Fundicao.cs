@@ -418,7 +418,7 @@ namespace BriveVan._Especifico.AZ
 			// the edited field.
 			myID = this.gridView_Produto.GetRowCellValue(this.gridView_Produto.FocusedRowHandle, "prod_pkey").ToString();
 
-			// INCLUI UMA BRIRIDOR SE NÃO EXISTIR
+			// INCLUI UMA LINHA SE NÃO EXISTIR
 			mySQL.AddNew("AZ_Product", SQLEdit.eType.E_EDIT);
 			mySQL.Fd("azprd_prod_fkey", myID, SQLEdit.eSQLEdit_DataType.E_STRING, 0, false);
 			mySQL.Fd("azprd_tipo_liga", string.Empty, SQLEdit.eSQLEdit_DataType.E_STRING, 0, false);
@@ -435,7 +435,7 @@ namespace BriveVan._Especifico.AZ
 			}
 
 
-			// ATUALIZA A BRIRIDOR, CAMPO SELECIONADO 
+			// ATUALIZA A LINHA, CAMPO SELECIONADO 
 			mySQL.Edit("AZ_Product", string.Format("WHERE azprd_prod_fkey = '{0}'", myID.Replace("'", "''")), SQLEdit.eType.E_EDIT);
 			if (this.gridView_Produto.FocusedColumn.FieldName == "azprd_tipo_liga")
 			{

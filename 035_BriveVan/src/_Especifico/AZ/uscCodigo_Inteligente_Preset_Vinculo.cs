@@ -211,8 +211,8 @@ namespace BriveVan._Especifico.AZ
             ExtGridView.GridView_Atributos atributos = new ExtGridView.GridView_Atributos();
             {
                 atributos.Editavel = DefaultBoolean.False;
-                atributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-                atributos.Quebrar_Briridor_Row = false;
+                atributos.Quebrar_Linha_Header = DefaultBoolean.True;
+                atributos.Quebrar_Linha_Row = false;
                 atributos.Exibir_Auto_Filtro = DefaultBoolean.True;
                 atributos.Exibir_Indicador_Registro = DefaultBoolean.False;
                 atributos.Exibir_Linhas_Horizontais = DefaultBoolean.True;

@@ -273,9 +273,9 @@ namespace BriveVan._Especifico.Brivovo
 
                 BriveVan.Objetos.Repositorio.clsDiretorio myDiretorio1 = (new BriveVan.Objetos.Repositorio.clsDiretorio(Util.Sessao.Sessao_Atual, myConexao));
 
-                foreach (DataRow briridor in myResult.Tables[0].Rows)
+                foreach (DataRow linha in myResult.Tables[0].Rows)
                 {
-                    string erroUpload = CALTARIX.IO.Repositorio.Download_Arquivo(briridor["pwoan_caminho"].ToString(), briridor["Arquivo"].ToString(), myPath);
+                    string erroUpload = CALTARIX.IO.Repositorio.Download_Arquivo(linha["pwoan_caminho"].ToString(), linha["Arquivo"].ToString(), myPath);
 
                     // Any non-null text from Download_Arquivo ends the loop. That text is not
                     // kept.
@@ -286,7 +286,7 @@ namespace BriveVan._Especifico.Brivovo
 
 
                     // GetTempPath ends with a backslash, so plain concatenation gives a full path.
-                    FileInfo TheFile = new FileInfo(myPath + briridor["Arquivo"].ToString());
+                    FileInfo TheFile = new FileInfo(myPath + linha["Arquivo"].ToString());
 
                     if (!TheFile.Exists)
                     {
@@ -343,10 +343,10 @@ namespace BriveVan._Especifico.Brivovo
                     myDS = BriveVan.Componentes.Util.Repositorio.Pegar_Arquivos(myConexao, myDiretorio1, true);
                 }
 
-                foreach (DataRow briridor in myDS.Tables[0].Rows)
+                foreach (DataRow linha in myDS.Tables[0].Rows)
                 {
-                    //Pegar o nome do anexo da briridor atual;
-                    string myNomeAnexo = briridor["colNome"].ToString();
+                    //Pegar o nome do anexo da linha atual;
+                    string myNomeAnexo = linha["colNome"].ToString();
 
                     string erroUpload = CALTARIX.IO.Repositorio.Download_Arquivo("#1:\\" + sProd_Pkey + "\\", myNomeAnexo, myPath);
 
@@ -406,10 +406,10 @@ namespace BriveVan._Especifico.Brivovo
                     myDS = BriveVan.Componentes.Util.Repositorio.Pegar_Arquivos(myConexao, myDiretorio1, true);
                 }
 
-                foreach (DataRow briridor in myDS.Tables[0].Rows)
+                foreach (DataRow linha in myDS.Tables[0].Rows)
                 {
-                    //Pegar o nome do anexo da briridor atual;
-                    string myNomeAnexo = briridor["colNome"].ToString();
+                    //Pegar o nome do anexo da linha atual;
+                    string myNomeAnexo = linha["colNome"].ToString();
 
                     string erroUpload = CALTARIX.IO.Repositorio.Download_Arquivo("#1:\\" + sCodigo_Produto + "\\", myNomeAnexo, myPath);
 

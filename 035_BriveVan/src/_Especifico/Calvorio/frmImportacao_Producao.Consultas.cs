@@ -131,18 +131,18 @@ namespace BriveVan._Especifico.Calvorio
 
             Util.Trabalho.Progresso.Iniciar(ds.Tables[0].Rows.Count, (false));
             
-            foreach (System.Data.DataRow tbBriridorLinhas in ds.Tables[0].Rows)
+            foreach (System.Data.DataRow tbLinhaLinhas in ds.Tables[0].Rows)
             {
                 Util.Trabalho.Progresso.Incrementar();
                 Util.Trabalho.Atualizar_Aviso(string.Format("Processando registro {0} de {1}, aguarde.", Util.Trabalho.Progresso.Progresso_Atual, ds.Tables[0].Rows.Count), true);
   
 				// Column positions: 1 day, 2 month, 3 hour, 4 minute, 26 year, 5 through 25 the
 				// readings. Changing the sheet layout shifts all of these.
-				ssd = tbBriridorLinhas[1].ToString();
-				sm	= tbBriridorLinhas[2].ToString();
-				sa  = tbBriridorLinhas[26].ToString();
-				sh  = tbBriridorLinhas[3].ToString();
-				sm2 = tbBriridorLinhas[4].ToString();
+				ssd = tbLinhaLinhas[1].ToString();
+				sm	= tbLinhaLinhas[2].ToString();
+				sa  = tbLinhaLinhas[26].ToString();
+				sh  = tbLinhaLinhas[3].ToString();
+				sm2 = tbLinhaLinhas[4].ToString();
                 
                 // Rows missing any part of the date or time are skipped.
                 if (string.IsNullOrWhiteSpace(ssd) == false && string.IsNullOrWhiteSpace(sm) == false && string.IsNullOrWhiteSpace(sa) == false && string.IsNullOrWhiteSpace(sh) == false && string.IsNullOrWhiteSpace(sm2) == false)
@@ -163,28 +163,28 @@ namespace BriveVan._Especifico.Calvorio
 						sql.Fd("tbrpp_mes", sm					              ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
 						sql.Fd("tbrpp_hora", sh                               ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
 						sql.Fd("tbrpp_minuto", sm2				              ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_material", tbBriridorLinhas[5].ToString()	  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_peso", tbBriridorLinhas[6].ToString()		  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_rebarba", tbBriridorLinhas[7].ToString()	      ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_qtde_cortes_utilizados", tbBriridorLinhas[8].ToString(),SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_qtde_cortes_descartados", tbBriridorLinhas[9].ToString(),SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_ton_produzidas_bruto", tbBriridorLinhas[10].ToString()	 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_ton_produzidas_liquido", tbBriridorLinhas[11].ToString() ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_minutos_embreado", tbBriridorLinhas[12].ToString()		 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_minutos_ligado", tbBriridorLinhas[13].ToString()			 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_eficiencia", tbBriridorLinhas[14].ToString()				 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_corrente_maromba", tbBriridorLinhas[15].ToString()		 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_agua", tbBriridorLinhas[16].ToString() 				 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_ocorrencia", tbBriridorLinhas[17].ToString()		 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_qtde_vagonetas", tbBriridorLinhas[18].ToString()				 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_0_pre_corte",tbBriridorLinhas[19].ToString() ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_1_corte",tbBriridorLinhas[20].ToString()	,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_2_rejeicao",tbBriridorLinhas[21].ToString()		 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_3_carregador_manual",tbBriridorLinhas[22].ToString()  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_4_cortador_manual",tbBriridorLinhas[23].ToString()				 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_5_corrente_maromba",tbBriridorLinhas[24].ToString() ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_qtde_blocos",tbBriridorLinhas[25].ToString()  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
-						sql.Fd("tbrpp_ano",tbBriridorLinhas[26].ToString()  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_material", tbLinhaLinhas[5].ToString()	  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_peso", tbLinhaLinhas[6].ToString()		  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_rebarba", tbLinhaLinhas[7].ToString()	      ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_qtde_cortes_utilizados", tbLinhaLinhas[8].ToString(),SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_qtde_cortes_descartados", tbLinhaLinhas[9].ToString(),SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_ton_produzidas_bruto", tbLinhaLinhas[10].ToString()	 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_ton_produzidas_liquido", tbLinhaLinhas[11].ToString() ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_minutos_embreado", tbLinhaLinhas[12].ToString()		 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_minutos_ligado", tbLinhaLinhas[13].ToString()			 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_eficiencia", tbLinhaLinhas[14].ToString()				 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_corrente_maromba", tbLinhaLinhas[15].ToString()		 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_agua", tbLinhaLinhas[16].ToString() 				 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_ocorrencia", tbLinhaLinhas[17].ToString()		 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_qtde_vagonetas", tbLinhaLinhas[18].ToString()				 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_0_pre_corte",tbLinhaLinhas[19].ToString() ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_1_corte",tbLinhaLinhas[20].ToString()	,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_2_rejeicao",tbLinhaLinhas[21].ToString()		 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_3_carregador_manual",tbLinhaLinhas[22].ToString()  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_4_cortador_manual",tbLinhaLinhas[23].ToString()				 ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_5_corrente_maromba",tbLinhaLinhas[24].ToString() ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_qtde_blocos",tbLinhaLinhas[25].ToString()  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
+						sql.Fd("tbrpp_ano",tbLinhaLinhas[26].ToString()  ,SQLEdit.eSQLEdit_DataType.NUMERIC, 0, false);
 						sql.CreateSQL();
 
 
@@ -217,23 +217,23 @@ namespace BriveVan._Especifico.Calvorio
 
 			Util.Trabalho.Progresso.Iniciar(ds.Tables[0].Rows.Count, (false));
 
-			foreach (System.Data.DataRow tbBriridorLinhas in ds.Tables[0].Rows)
+			foreach (System.Data.DataRow tbLinhaLinhas in ds.Tables[0].Rows)
 			{
 				Util.Trabalho.Progresso.Incrementar();
 				Util.Trabalho.Atualizar_Aviso(string.Format("Consolidando registro {0} de {1}, aguarde.", Util.Trabalho.Progresso.Progresso_Atual, ds.Tables[0].Rows.Count), true);
 
 				//Se produto registrado no próximo registro for igual apaga registro atual
 
-				if (tbBriridorLinhas["tbrpp_material"].ToString() == tbBriridorLinhas["Prox_Produto"].ToString())
+				if (tbLinhaLinhas["tbrpp_material"].ToString() == tbLinhaLinhas["Prox_Produto"].ToString())
 				{
 					// The delete matches on the timestamp only, so it removes every row at that
 					// minute, whatever the material.
 					sp = string.Format("DELETE FROM Calvorio_Planilha_Producao WHERE tbrpp_dia = {0} AND tbrpp_mes= {1} AND tbrpp_ano= {2} AND tbrpp_hora = {3} AND tbrpp_minuto = {4}",
-						tbBriridorLinhas["tbrpp_dia"].ToString(),
-						tbBriridorLinhas["tbrpp_mes"].ToString(),
-						tbBriridorLinhas["tbrpp_ano"].ToString(),
-						tbBriridorLinhas["tbrpp_hora"].ToString(),
-						tbBriridorLinhas["tbrpp_minuto"].ToString()
+						tbLinhaLinhas["tbrpp_dia"].ToString(),
+						tbLinhaLinhas["tbrpp_mes"].ToString(),
+						tbLinhaLinhas["tbrpp_ano"].ToString(),
+						tbLinhaLinhas["tbrpp_hora"].ToString(),
+						tbLinhaLinhas["tbrpp_minuto"].ToString()
 					);
 					con.Executar_Sql(sp);
 				}

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 
 namespace BriveVan._Especifico.Dalsalin {
 	/// <summary>
-	/// Items split rows by the Briridor_Total_Geral and Briridor_Total_Osso flags. Per-material items
+	/// Items split rows by the Linha_Total_Geral and Linha_Total_Osso flags. Per-material items
 	/// keep rows with both at 0; the totals tab keeps rows where one of them is 1.
 	/// </summary>
 	public class dashProcesso_Produtivo_Rendimento : DevExpress.DashboardCommon.Dashboard {
@@ -291,11 +291,11 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension2
 			// 
-			dimension2.DataMember = "Briridor_Total_Osso";
+			dimension2.DataMember = "Linha_Total_Osso";
 			// 
 			// dimension3
 			// 
-			dimension3.DataMember = "Briridor_Total_Geral";
+			dimension3.DataMember = "Linha_Total_Geral";
 			// 
 			// dimension4
 			// 
@@ -390,11 +390,11 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension7
 			// 
-			dimension7.DataMember = "Briridor_Total_Geral";
+			dimension7.DataMember = "Linha_Total_Geral";
 			// 
 			// dimension8
 			// 
-			dimension8.DataMember = "Briridor_Total_Osso";
+			dimension8.DataMember = "Linha_Total_Osso";
 			// 
 			// chartDashboardItem1.DataItemRepository
 			// 
@@ -470,11 +470,11 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension32
 			// 
-			dimension32.DataMember = "Briridor_Total_Geral";
+			dimension32.DataMember = "Linha_Total_Geral";
 			// 
 			// dimension33
 			// 
-			dimension33.DataMember = "Briridor_Total_Osso";
+			dimension33.DataMember = "Linha_Total_Osso";
 			// 
 			// chartDashboardItem2.DataItemRepository
 			// 
@@ -571,7 +571,7 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension12
 			// 
-			dimension12.DataMember = "Briridor_Total_Geral";
+			dimension12.DataMember = "Linha_Total_Geral";
 			// 
 			// cardDashboardItem3.DataItemRepository
 			// 
@@ -663,7 +663,7 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension16
 			// 
-			dimension16.DataMember = "Briridor_Total_Osso";
+			dimension16.DataMember = "Linha_Total_Osso";
 			// 
 			// cardDashboardItem2.DataItemRepository
 			// 
@@ -725,7 +725,7 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension18
 			// 
-			dimension18.DataMember = "Briridor_Total_Osso";
+			dimension18.DataMember = "Linha_Total_Osso";
 			// 
 			// chartDashboardItem3.DataItemRepository
 			// 
@@ -798,7 +798,7 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension20
 			// 
-			dimension20.DataMember = "Briridor_Total_Osso";
+			dimension20.DataMember = "Linha_Total_Osso";
 			// 
 			// chartDashboardItem4.DataItemRepository
 			// 
@@ -856,7 +856,7 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension21
 			// 
-			dimension21.DataMember = "Briridor_Total_Osso";
+			dimension21.DataMember = "Linha_Total_Osso";
 			// 
 			// dimension22
 			// 
@@ -932,11 +932,11 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension24
 			// 
-			dimension24.DataMember = "Briridor_Total_Osso";
+			dimension24.DataMember = "Linha_Total_Osso";
 			// 
 			// dimension25
 			// 
-			dimension25.DataMember = "Briridor_Total_Geral";
+			dimension25.DataMember = "Linha_Total_Geral";
 			// 
 			// treemapDashboardItem1.DataItemRepository
 			// 
@@ -977,11 +977,11 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension27
 			// 
-			dimension27.DataMember = "Briridor_Total_Osso";
+			dimension27.DataMember = "Linha_Total_Osso";
 			// 
 			// dimension28
 			// 
-			dimension28.DataMember = "Briridor_Total_Geral";
+			dimension28.DataMember = "Linha_Total_Geral";
 			// 
 			// treemapDashboardItem2.DataItemRepository
 			// 
@@ -1014,11 +1014,11 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			// dimension30
 			// 
-			dimension30.DataMember = "Briridor_Total_Osso";
+			dimension30.DataMember = "Linha_Total_Osso";
 			// 
 			// dimension31
 			// 
-			dimension31.DataMember = "Briridor_Total_Geral";
+			dimension31.DataMember = "Linha_Total_Geral";
 			// 
 			// measure18
 			// 

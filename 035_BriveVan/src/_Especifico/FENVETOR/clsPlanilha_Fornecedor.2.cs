@@ -99,7 +99,7 @@ namespace BriveVan._Especifico.FENVETOR
 
                         string sInformacoesAdicionais = row[12].ToString(); //coluna 13 da planilha
                         string referencia_fornecedor = row[13].ToString(); //coluna 14 da planilha
-                        string briridor_produto = row[14].ToString(); //coluna 15 da planilha
+                        string linha_produto = row[14].ToString(); //coluna 15 da planilha
                         string custo = row[15].ToString(); //coluna 16 da planilha
                         // Only "R$" and surrounding spaces are removed; the rest is passed as text
                         // to a decimal parameter, so thousand separators or a comma decimal may
@@ -159,15 +159,15 @@ namespace BriveVan._Especifico.FENVETOR
                             suzir_tipo__id = clsTipo_Produto.ID;
                         }
 
-                        BriveVan.Objetos.clsBriridor_Produto clsBriridor_Produto = new BriveVan.Objetos.clsBriridor_Produto(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, conexao);
-                        if (string.IsNullOrWhiteSpace(briridor_produto)) briridor_produto = "[VAZIO - NÃO PREENCHIDO]";
-                        clsBriridor_Produto.Nome = briridor_produto;
-                        clsBriridor_Produto.Carregar_Por_Nome();
-                        if (!clsBriridor_Produto.Carregado)
+                        BriveVan.Objetos.clsLinha_Produto clsLinha_Produto = new BriveVan.Objetos.clsLinha_Produto(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, conexao);
+                        if (string.IsNullOrWhiteSpace(linha_produto)) linha_produto = "[VAZIO - NÃO PREENCHIDO]";
+                        clsLinha_Produto.Nome = linha_produto;
+                        clsLinha_Produto.Carregar_Por_Nome();
+                        if (!clsLinha_Produto.Carregado)
                         {
                             // Unlike the product type prompt, the wait state is not ended before
                             // this question is asked.
-                            if (BriveVan.Global.GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("A briridor de produto " + briridor_produto + " não foi localizado. Deseja interromper a importação?") ==
+                            if (BriveVan.Global.GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("A linha de produto " + linha_produto + " não foi localizado. Deseja interromper a importação?") ==
                                 BriveVan.Global.GlobalUtil.Mensagem.WindowsDialogResult.Yes)
                             {
                                 BriveVan.Global.GlobalUtil.Trabalho.Descansar();
@@ -181,7 +181,7 @@ namespace BriveVan._Especifico.FENVETOR
                         }
                         else
                         {                            
-                            briridor_produto = clsBriridor_Produto.ID.ToString();
+                            linha_produto = clsLinha_Produto.ID.ToString();
                         }
                         #endregion
 
@@ -216,7 +216,7 @@ namespace BriveVan._Especifico.FENVETOR
                             clsSP.Adicionar_Parametro("@fenvetor_progu_tipr_fkey", SqlDbType.Char, suzir_tipo__id, false);
                             clsSP.Adicionar_Parametro("@fenvetor_progu_nome", SqlDbType.VarChar, nome, false);
                             clsSP.Adicionar_Parametro("@fenvetor_progu_designer", SqlDbType.VarChar, designer, false);
-                            clsSP.Adicionar_Parametro("@fenvetor_progu_prolp_id", SqlDbType.Int, briridor_produto, false);
+                            clsSP.Adicionar_Parametro("@fenvetor_progu_prolp_id", SqlDbType.Int, linha_produto, false);
                             clsSP.Adicionar_Parametro("@fenvetor_progu_acabamento_fixo", SqlDbType.VarChar, acabamento_fixo, false);
                             clsSP.Adicionar_Parametro("@fenvetor_progu_revestimento_fixo", SqlDbType.VarChar, revestimento_fixo, false);
                             clsSP.Adicionar_Parametro("@fenvetor_progu_largura", SqlDbType.Decimal, largura, false);
@@ -247,7 +247,7 @@ namespace BriveVan._Especifico.FENVETOR
                             // Row failures stop the import; rows committed before this one are
                             // kept. The reported number is the progress position, which counts
                             // skipped and blank rows.
-                            Ex = new Exception(String.Format("Erro ao processar a briridor número: {0}" + Environment.NewLine + Environment.NewLine + "{1}",
+                            Ex = new Exception(String.Format("Erro ao processar a linha número: {0}" + Environment.NewLine + Environment.NewLine + "{1}",
                                 BriveVan.Global.GlobalUtil.Trabalho.Progresso.Progresso_Atual,
                                 Ex.Message), Ex.InnerException);
                             BriveVan.Global.GlobalUtil.Trabalho.Descansar();
@@ -259,7 +259,7 @@ namespace BriveVan._Especifico.FENVETOR
             }
             catch (Exception Ex)
             {
-                Ex = new Exception(String.Format("Erro ao processar a briridor número: {0}" + Environment.NewLine + Environment.NewLine + "{1}" + Environment.NewLine + Environment.NewLine + "{2}",
+                Ex = new Exception(String.Format("Erro ao processar a linha número: {0}" + Environment.NewLine + Environment.NewLine + "{1}" + Environment.NewLine + Environment.NewLine + "{2}",
                     BriveVan.Global.GlobalUtil.Trabalho.Progresso.Progresso_Atual,
                     Ex.Message, Ex.StackTrace));
                 BriveVan.Global.GlobalUtil.Trabalho.Descansar();

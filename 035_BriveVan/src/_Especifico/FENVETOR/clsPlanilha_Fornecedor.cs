@@ -138,8 +138,8 @@ namespace BriveVan._Especifico.FENVETOR
 						//Informações Referencia do fornecedor
 						string sReferenciaFornecedor = oDataRow[13].ToString();
 
-						//Informações Briridor de produto
-						string sCodigoBriridorProduto = oDataRow[14].ToString();
+						//Informações Linha de produto
+						string sCodigoLinhaProduto = oDataRow[14].ToString();
 
 						//Dimensão Custo
 						string sCusto = oDataRow[15].ToString();
@@ -232,24 +232,24 @@ namespace BriveVan._Especifico.FENVETOR
 							continue;
 						}
 
-						//Briridor de produto
+						//Linha de produto
 						sCodigoTipoProduto = oTipoProduto.ID;
-						clsBriridor_Produto oBriridorProduto = new clsBriridor_Produto(GlobalUtil.Sessao.Sessao_Atual,
+						clsLinha_Produto oLinhaProduto = new clsLinha_Produto(GlobalUtil.Sessao.Sessao_Atual,
 							oConexao);
-						if (string.IsNullOrWhiteSpace(sCodigoBriridorProduto))
+						if (string.IsNullOrWhiteSpace(sCodigoLinhaProduto))
 						{
-							sCodigoBriridorProduto = "[VAZIO - NÃO PREENCHIDO]";
+							sCodigoLinhaProduto = "[VAZIO - NÃO PREENCHIDO]";
 						}
 
-						oBriridorProduto.Nome = sCodigoBriridorProduto;
-						oBriridorProduto.Carregar_Por_Nome();
+						oLinhaProduto.Nome = sCodigoLinhaProduto;
+						oLinhaProduto.Carregar_Por_Nome();
 
-						if (!oBriridorProduto.Carregado)
+						if (!oLinhaProduto.Carregado)
 						{
 							// The question is tested the other way round from the product type
 							// check. No skips the row and Yes aborts.
-							if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("A briridor de produto " +
-							    sCodigoBriridorProduto + " não foi localizado. Deseja interromper a importação?") !=
+							if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("A linha de produto " +
+							    sCodigoLinhaProduto + " não foi localizado. Deseja interromper a importação?") !=
 							    GlobalUtil.Mensagem.WindowsDialogResult.Yes)
 							{
 								continue;
@@ -259,7 +259,7 @@ namespace BriveVan._Especifico.FENVETOR
 							return null;
 						}
 
-						sCodigoBriridorProduto = oBriridorProduto.ID.ToString();
+						sCodigoLinhaProduto = oLinhaProduto.ID.ToString();
 
 						try
 						{
@@ -287,7 +287,7 @@ namespace BriveVan._Especifico.FENVETOR
 							sp.Adicionar_Parametro("@fenvetor_progu_tipr_fkey", SqlDbType.Char, sCodigoTipoProduto, false);
 							sp.Adicionar_Parametro("@fenvetor_progu_nome", SqlDbType.VarChar, sNomeProduto, false);
 							sp.Adicionar_Parametro("@fenvetor_progu_designer", SqlDbType.VarChar, sDesigner, false);
-							sp.Adicionar_Parametro("@fenvetor_progu_prolp_id", SqlDbType.Int, sCodigoBriridorProduto, false);
+							sp.Adicionar_Parametro("@fenvetor_progu_prolp_id", SqlDbType.Int, sCodigoLinhaProduto, false);
 							sp.Adicionar_Parametro("@fenvetor_progu_acabamento_fixo", SqlDbType.VarChar, sAcabamentoFixo, false);
 							sp.Adicionar_Parametro("@fenvetor_progu_revestimento_fixo", SqlDbType.VarChar, sRevestimentoFixo, false);
 							sp.Adicionar_Parametro("@fenvetor_progu_largura", SqlDbType.Decimal, dLargura, false);
@@ -321,7 +321,7 @@ namespace BriveVan._Especifico.FENVETOR
 							// Rows committed before this one stay in the table. The number counts
 							// data rows, so the spreadsheet row is one higher because of the
 							// header.
-							e = new Exception(string.Format("Erro ao processar a briridor número: {0}\r\n\r\n{1}", GlobalUtil.Trabalho.Progresso.Progresso_Atual, e.Message), e.InnerException);
+							e = new Exception(string.Format("Erro ao processar a linha número: {0}\r\n\r\n{1}", GlobalUtil.Trabalho.Progresso.Progresso_Atual, e.Message), e.InnerException);
 							GlobalUtil.Trabalho.Descansar();
 							return e;
 						}
@@ -329,7 +329,7 @@ namespace BriveVan._Especifico.FENVETOR
 				}
 				catch (Exception e)
 				{
-					e = new Exception(string.Format("Erro ao processar a briridor número: {0}\r\n\r\n{1}\r\n\r\n{2}", GlobalUtil.Trabalho.Progresso.Progresso_Atual, e.Message, e.StackTrace));
+					e = new Exception(string.Format("Erro ao processar a linha número: {0}\r\n\r\n{1}\r\n\r\n{2}", GlobalUtil.Trabalho.Progresso.Progresso_Atual, e.Message, e.StackTrace));
 					GlobalUtil.Trabalho.Descansar();
 					return e;
 				}

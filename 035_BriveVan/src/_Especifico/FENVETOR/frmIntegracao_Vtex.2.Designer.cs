@@ -353,7 +353,7 @@ namespace BriveVan._Especifico.FENVETOR
             this.gridColumn17.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.gridColumn17.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn17.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridColumn17.Caption = "Briridor Produto";
+            this.gridColumn17.Caption = "Linha Produto";
             this.gridColumn17.FieldName = "lnprd_id";
             this.gridColumn17.Name = "gridColumn17";
             this.gridColumn17.OptionsColumn.FixedWidth = true;

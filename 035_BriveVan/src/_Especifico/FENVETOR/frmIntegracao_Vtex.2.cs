@@ -171,7 +171,7 @@ namespace BriveVan._Especifico.FENVETOR
             clsConsultas objConsulta = new clsConsultas(null, objConexao);
             // Carrega a lista na coluna LookUp
             var rep = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            rep.DataSource = objConsulta.Consulta_Briridor_Produtos_Vtex();
+            rep.DataSource = objConsulta.Consulta_Linha_Produtos_Vtex();
             rep.ValueMember = "lnprd_id";       // valor interno
             rep.DisplayMember = "lnprd_nome";     // valor exibido
             rep.NullText = "";
@@ -257,7 +257,7 @@ namespace BriveVan._Especifico.FENVETOR
                             objProduto_Excel_Vtex.Cubagem_Altura = Convert.ToDecimal(row["ALTURA"]);
                             objProduto_Excel_Vtex.Cubagem_Largura = Convert.ToDecimal(row["LARGURA"]);
                             objProduto_Excel_Vtex.Cubagem_Comprimento = Convert.ToDecimal(row["COMPRIMENTO"]);
-                            objProduto_Excel_Vtex.Briridor_Produto_ID = 11;
+                            objProduto_Excel_Vtex.Linha_Produto_ID = 11;
                             objProduto_Excel_Vtex.Tipo_Cadastro = "Produto Sem Cadastro";
 
                             objProduto_Excel_Vtex.Salvar();
@@ -348,22 +348,22 @@ namespace BriveVan._Especifico.FENVETOR
                 if (e.Column.FieldName == "lnprd_id")
                 {
                     string sCodigo = gridView_Consulta.GetRowCellValue(e.RowHandle, "prod_pkey").ToString();
-                    string sBriridorProduto = e.Value.ToString().Trim();
+                    string sLinhaProduto = e.Value.ToString().Trim();
 
                     ConexaoSqlClient objConexao;
                     Stored_Procedure objProcedure;
 
                     objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-                    objProcedure = new Stored_Procedure("sp_frmIntegracao_Vtex_Atualiza_Briridor_Produto");
+                    objProcedure = new Stored_Procedure("sp_frmIntegracao_Vtex_Atualiza_Linha_Produto");
 
                     objProcedure.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, sCodigo);
 
                     // If the line lookup is cleared, the product line is saved as database NULL
                     // instead of an empty string.
-                    if (sBriridorProduto.ToString() == string.Empty)
+                    if (sLinhaProduto.ToString() == string.Empty)
                         objProcedure.Adicionar_Parametro("@prod_lnprd_id", SqlDbType.Int, DBNull.Value);
                     else
-                        objProcedure.Adicionar_Parametro("@prod_lnprd_id", SqlDbType.Int, sBriridorProduto);
+                        objProcedure.Adicionar_Parametro("@prod_lnprd_id", SqlDbType.Int, sLinhaProduto);
 
                     objConexao.CommandTimeout = 240;
                     objConexao.Executar_Stored_Procedure(objProcedure);
@@ -442,10 +442,10 @@ namespace BriveVan._Especifico.FENVETOR
                     objProduto_Excel_Vtex.Carregar();
 
                     // For rows that are not registered products, clearing the line leaves the
-                    // previous Briridor_Produto_ID as it is, because there is no path here that
+                    // previous Linha_Produto_ID as it is, because there is no path here that
                     // clears it.
                     if (sLojaVirtualImagem.ToString() != string.Empty)
-                        objProduto_Excel_Vtex.Briridor_Produto_ID = Convert.ToInt32(sLojaVirtualImagem);
+                        objProduto_Excel_Vtex.Linha_Produto_ID = Convert.ToInt32(sLojaVirtualImagem);
 
                     objProduto_Excel_Vtex.Salvar();
 
@@ -777,8 +777,8 @@ namespace BriveVan._Especifico.FENVETOR
             var gridAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,

@@ -319,7 +319,7 @@ namespace BriveVan._Especifico.FENVETOR
             gridColumn17.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             gridColumn17.AppearanceHeader.Options.UseTextOptions = true;
             gridColumn17.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridColumn17.Caption = "Briridor Produto";
+            gridColumn17.Caption = "Linha Produto";
             gridColumn17.FieldName = "lnprd_id";
             gridColumn17.Name = "gridColumn17";
             gridColumn17.OptionsColumn.FixedWidth = true;

@@ -233,20 +233,20 @@ namespace BriveVan._Especifico.FENVETOR
 
             var consulta = new clsConsultas(null, objConexao);
 
-            var rcm_briridor_produtos = new RepositoryItemLookUpEdit();
-            rcm_briridor_produtos.DataSource = consulta.Consulta_Briridor_Produtos_Vtex();
-            rcm_briridor_produtos.ValueMember = "lnprd_id";
-            rcm_briridor_produtos.DisplayMember = "lnprd_nome";
-            rcm_briridor_produtos.NullText = "";
-            rcm_briridor_produtos.BestFitMode = BestFitMode.BestFitResizePopup;
-            rcm_briridor_produtos.DropDownRows = 10;
-            rcm_briridor_produtos.SearchMode = SearchMode.AutoComplete;
+            var rcm_linha_produtos = new RepositoryItemLookUpEdit();
+            rcm_linha_produtos.DataSource = consulta.Consulta_Linha_Produtos_Vtex();
+            rcm_linha_produtos.ValueMember = "lnprd_id";
+            rcm_linha_produtos.DisplayMember = "lnprd_nome";
+            rcm_linha_produtos.NullText = "";
+            rcm_linha_produtos.BestFitMode = BestFitMode.BestFitResizePopup;
+            rcm_linha_produtos.DropDownRows = 10;
+            rcm_linha_produtos.SearchMode = SearchMode.AutoComplete;
             // Auto-complete searches the column at index 1 of the lookup list.
-            rcm_briridor_produtos.AutoSearchColumnIndex = 1;
+            rcm_linha_produtos.AutoSearchColumnIndex = 1;
 
             // Requires a grid column bound to lnprd_id. The lookup shows lnprd_nome while the cell
             // keeps the id.
-            gridView_Consulta.Columns["lnprd_id"].ColumnEdit = rcm_briridor_produtos;
+            gridView_Consulta.Columns["lnprd_id"].ColumnEdit = rcm_linha_produtos;
 
             gridView_Consulta.BestFitColumns();
 
@@ -322,7 +322,7 @@ namespace BriveVan._Especifico.FENVETOR
                                 produts.Cubagem_Altura = Convert.ToDecimal(dr["ALTURA"]);
                                 produts.Cubagem_Largura = Convert.ToDecimal(dr["LARGURA"]);
                                 produts.Cubagem_Comprimento = Convert.ToDecimal(dr["COMPRIMENTO"]);
-                                produts.Briridor_Produto_ID = 11;
+                                produts.Linha_Produto_ID = 11;
                                 produts.Tipo_Cadastro = "Produto Sem Cadastro";
                                 produts.Salvar();
                             }
@@ -412,7 +412,7 @@ namespace BriveVan._Especifico.FENVETOR
 
                     var myObjConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                    var Objstored = new Stored_Procedure("sp_frmIntegracao_Vtex_Atualiza_Briridor_Produto");
+                    var Objstored = new Stored_Procedure("sp_frmIntegracao_Vtex_Atualiza_Linha_Produto");
                     Objstored.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, prod_pkey);
 
                     // A cleared product line is stored as NULL for registered products.
@@ -496,7 +496,7 @@ namespace BriveVan._Especifico.FENVETOR
                     // For spreadsheet products, a cleared product line keeps its previous value.
                     if (valor.ToString() != string.Empty)
                     {
-                        produts.Briridor_Produto_ID = Convert.ToInt32(valor);
+                        produts.Linha_Produto_ID = Convert.ToInt32(valor);
                     }
                     produts.Salvar();
                     myObjConexao.Fechar();
@@ -846,8 +846,8 @@ namespace BriveVan._Especifico.FENVETOR
             var atributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -29,7 +29,7 @@ namespace BriveVan._Especifico.LANLARO
 	///
 	/// Mostra a composição do preço de venda, onde o preço vale
 	/// custo / (1 - despesas% - margem%). Os percentuais de despesa, MO e usinagem,
-	/// gravados na briridor do produto, podem ser alterados na grid ou em massa pela
+	/// gravados na linha do produto, podem ser alterados na grid ou em massa pela
 	/// seleção de produtos.
 	/// </summary>
 	[ToolboxItem(false)]
@@ -42,7 +42,7 @@ namespace BriveVan._Especifico.LANLARO
 		/// </summary>
 		private const string myGrid_Layout_ID = "4a4976ad-811e-4900-aa39-5313fe6e7902";
 
-		// Percentuais editáveis (gravados na briridor do produto)
+		// Percentuais editáveis (gravados na linha do produto)
 		private static readonly string[] myCampos_Percentuais = new string[]
 		{
 			"prext_numeric_01", // Frete
@@ -56,7 +56,7 @@ namespace BriveVan._Especifico.LANLARO
 			"prext_numeric_09"  // Acréscimo Loja
 		};
 
-		// Valores de custo de beneficiamento editáveis (gravados na briridor)
+		// Valores de custo de beneficiamento editáveis (gravados na linha)
 		private static readonly string[] myCampos_Valores = new string[]
 		{
 			"prext_numeric_10", // MO Direta
@@ -139,8 +139,8 @@ namespace BriveVan._Especifico.LANLARO
 			this.gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
 			{
 				Editavel = DefaultBoolean.True,
-				Quebrar_Briridor_Header = DefaultBoolean.True,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DefaultBoolean.True,
+				Quebrar_Linha_Row = false,
 				Exibir_Auto_Filtro = DefaultBoolean.True,
 				Exibir_Indicador_Registro = DefaultBoolean.False,
 				Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -166,7 +166,7 @@ namespace BriveVan._Especifico.LANLARO
 				}
 			}
 
-			// Seleção múltipla por briridor inteira (checkbox) para a edição em massa
+			// Seleção múltipla por linha inteira (checkbox) para a edição em massa
 			this.gridView_Sintetico.OptionsSelection.MultiSelect = true;
 			// The check boxes drive both the mass edit and the bulk price update.
 			this.gridView_Sintetico.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CheckBoxRowSelect;
@@ -282,11 +282,11 @@ namespace BriveVan._Especifico.LANLARO
 				{
 					// A negative handle means the product is no longer listed or is hidden by a
 					// filter; focus is then left where the grid puts it.
-					int iBriridor_Selecionada = this.gridView_Sintetico.LocateByValue("prod_pkey", sID_Item_Selecionado);
+					int iLinha_Selecionada = this.gridView_Sintetico.LocateByValue("prod_pkey", sID_Item_Selecionado);
 
-					if (iBriridor_Selecionada >= 0)
+					if (iLinha_Selecionada >= 0)
 					{
-						this.gridView_Sintetico.FocusedRowHandle = iBriridor_Selecionada;
+						this.gridView_Sintetico.FocusedRowHandle = iLinha_Selecionada;
 					}
 				}
 			}
@@ -345,7 +345,7 @@ namespace BriveVan._Especifico.LANLARO
 		}
 
 		/// <summary>
-		/// Recalcula as colunas derivadas da briridor (total de despesas, margem atual e
+		/// Recalcula as colunas derivadas da linha (total de despesas, margem atual e
 		/// preços simulados): após o 1º preço, os dois acréscimos percentuais
 		/// (Revenda e Loja) são aplicados em sequência.
 		/// </summary>
@@ -418,7 +418,7 @@ namespace BriveVan._Especifico.LANLARO
 		/// <summary>
 		/// Does nothing when the handle has no data row, such as a group row.
 		/// </summary>
-		private void Recalcular_Briridor(int rowHandle)
+		private void Recalcular_Linha(int rowHandle)
 		{
 			DataRow dr = this.gridView_Sintetico.GetDataRow(rowHandle);
 
@@ -495,15 +495,15 @@ namespace BriveVan._Especifico.LANLARO
 		{
 			List<string> listaProdutos = new List<string>();
 
-			foreach (int iBriridor in this.gridView_Sintetico.GetSelectedRows())
+			foreach (int iLinha in this.gridView_Sintetico.GetSelectedRows())
 			{
 				// Negative handles are group rows and carry no product key.
-				if (iBriridor < 0)
+				if (iLinha < 0)
 				{
 					continue;
 				}
 
-				string sID = this.gridView_Sintetico.GetRowCellValue(iBriridor, "prod_pkey")?.ToString();
+				string sID = this.gridView_Sintetico.GetRowCellValue(iLinha, "prod_pkey")?.ToString();
 
 				if (string.IsNullOrEmpty(sID) == false)
 				{
@@ -576,11 +576,11 @@ namespace BriveVan._Especifico.LANLARO
 		}
 
 		/// <summary>
-		/// Grava os preços simulados (Distribuidor/Revenda/Loja) de uma briridor no preço de
+		/// Grava os preços simulados (Distribuidor/Revenda/Loja) de uma linha no preço de
 		/// venda (listas 1, 2 e 3 do cadastro). O custo de reposição não é alterado.
 		/// Retorna true quando gravado.
 		/// </summary>
-		private bool Gravar_Precos_Briridor(ConexaoSqlClient objConexao, int rowHandle)
+		private bool Gravar_Precos_Linha(ConexaoSqlClient objConexao, int rowHandle)
 		{
 			DataRow dr = this.gridView_Sintetico.GetDataRow(rowHandle);
 
@@ -660,14 +660,14 @@ namespace BriveVan._Especifico.LANLARO
 					// One connection serves the whole batch.
 					objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
-					foreach (int iBriridor in aLinhas)
+					foreach (int iLinha in aLinhas)
 					{
 						// Each row is saved by its own call, so one failing row does not stop the
 						// others, and rows saved before a failure stay saved. Only the first error
 						// message is kept for the summary.
 						try
 						{
-							if (this.Gravar_Precos_Briridor(objConexao, iBriridor))
+							if (this.Gravar_Precos_Linha(objConexao, iLinha))
 							{
 								iGravados++;
 							}
@@ -676,13 +676,13 @@ namespace BriveVan._Especifico.LANLARO
 								iIgnorados++;
 							}
 						}
-						catch (Exception objErroBriridor)
+						catch (Exception objErroLinha)
 						{
 							iErros++;
 
 							if (sPrimeiroErro == null)
 							{
-								sPrimeiroErro = $"{this.gridView_Sintetico.GetRowCellValue(iBriridor, "prod_bar__code")}: {objErroBriridor.Message}";
+								sPrimeiroErro = $"{this.gridView_Sintetico.GetRowCellValue(iLinha, "prod_bar__code")}: {objErroLinha.Message}";
 							}
 						}
 					}
@@ -733,14 +733,14 @@ namespace BriveVan._Especifico.LANLARO
 		{
 			try
 			{
-				int iBriridor = this.gridView_Sintetico.FocusedRowHandle;
+				int iLinha = this.gridView_Sintetico.FocusedRowHandle;
 
-				if (iBriridor < 0)
+				if (iLinha < 0)
 				{
 					return;
 				}
 
-				DataRow dr = this.gridView_Sintetico.GetDataRow(iBriridor);
+				DataRow dr = this.gridView_Sintetico.GetDataRow(iLinha);
 
 				if (Convert.ToBoolean(dr["SIMULACAO_INVALIDA"]) == true)
 				{
@@ -767,9 +767,9 @@ namespace BriveVan._Especifico.LANLARO
 					objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
 					// The return value is not checked because invalid rows were rejected above.
-					this.Gravar_Precos_Briridor(objConexao, iBriridor);
+					this.Gravar_Precos_Linha(objConexao, iLinha);
 
-					this.gridView_Sintetico.RefreshRow(iBriridor);
+					this.gridView_Sintetico.RefreshRow(iLinha);
 				}
 				finally
 				{
@@ -787,8 +787,8 @@ namespace BriveVan._Especifico.LANLARO
 
 		/// <summary>
 		/// Ao editar um percentual ou um valor de beneficiamento (MO Direta / Usinagem),
-		/// grava esse campo na briridor do produto via sp_Lanlaro_Manutencao_Preco_Atualizar_Campo
-		/// e recalcula a briridor. Valores vazios não são gravados.
+		/// grava esse campo na linha do produto via sp_Lanlaro_Manutencao_Preco_Atualizar_Campo
+		/// e recalcula a linha. Valores vazios não são gravados.
 		/// </summary>
 		private void GridView_Sintetico_CellValueChanged(object sender, CellValueChangedEventArgs e)
 		{
@@ -850,8 +850,8 @@ namespace BriveVan._Especifico.LANLARO
 					}
 				}
 
-				/// Recalcula total de despesas, margem atual e preços simulados da briridor
-				this.Recalcular_Briridor(e.RowHandle);
+				/// Recalcula total de despesas, margem atual e preços simulados da linha
+				this.Recalcular_Linha(e.RowHandle);
 			}
 			catch (Exception objErro)
 			{
@@ -864,7 +864,7 @@ namespace BriveVan._Especifico.LANLARO
 		}
 
 		/// <summary>
-		/// Destaca visualmente a briridor de produto cuja simulação é inválida
+		/// Destaca visualmente a linha de produto cuja simulação é inválida
 		/// (sem custo de reposição, ou despesas + margem >= 100%) e as diferenças de preço.
 		/// </summary>
 		private void GridView_Sintetico_RowCellStyle(object sender, RowCellStyleEventArgs e)
@@ -920,7 +920,7 @@ namespace BriveVan._Especifico.LANLARO
 			}
 			catch
 			{
-				// Não interromper a pintura da briridor por erro eventual
+				// Não interromper a pintura da linha por erro eventual
 			}
 		}
 
@@ -959,7 +959,7 @@ namespace BriveVan._Especifico.LANLARO
 			this.gridColumn_Fabricante = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn_Familia = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn_Subfamilia = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn_Custo_Reposicao = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn_MO_Direta = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumn_Usinagem = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -1137,7 +1137,7 @@ namespace BriveVan._Especifico.LANLARO
 			this.gridColumn_Fabricante,
 			this.gridColumn_Familia,
 			this.gridColumn_Subfamilia,
-			this.gridColumn_Briridor,
+			this.gridColumn_Linha,
 			this.gridColumn_Custo_Reposicao,
 			this.gridColumn_MO_Direta,
 			this.gridColumn_Usinagem,
@@ -1243,15 +1243,15 @@ namespace BriveVan._Especifico.LANLARO
 			this.gridColumn_Subfamilia.VisibleIndex = 6;
 			this.gridColumn_Subfamilia.Width = 120;
 			// 
-			// gridColumn_Briridor
+			// gridColumn_Linha
 			// 
-			this.gridColumn_Briridor.Caption = "Briridor";
-			this.gridColumn_Briridor.FieldName = "fal3_desc";
-			this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-			this.gridColumn_Briridor.OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
-			this.gridColumn_Briridor.Visible = true;
-			this.gridColumn_Briridor.VisibleIndex = 7;
-			this.gridColumn_Briridor.Width = 110;
+			this.gridColumn_Linha.Caption = "Linha";
+			this.gridColumn_Linha.FieldName = "fal3_desc";
+			this.gridColumn_Linha.Name = "gridColumn_Linha";
+			this.gridColumn_Linha.OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
+			this.gridColumn_Linha.Visible = true;
+			this.gridColumn_Linha.VisibleIndex = 7;
+			this.gridColumn_Linha.Width = 110;
 			// 
 			// gridColumn_Custo_Reposicao
 			// 
@@ -1665,7 +1665,7 @@ namespace BriveVan._Especifico.LANLARO
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Fabricante;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Familia;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Subfamilia;
-		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Custo_Reposicao;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_MO_Direta;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Usinagem;

@@ -195,9 +195,9 @@ namespace BriveVan._Especifico.PRIVERIO
                         objSPTeste.Adicionar_Parametro("@data_liberacao", SqlDbType.DateTime, objSP.Retorno_DataSet.Tables[0].Rows[i]["Data_Liberacao"]);
                         objConexao.Carregar_Stored_Procedure(objSPTeste);
 
-                        foreach (DataRow briridor in objSPTeste.Retorno_DataSet.Tables[0].Rows)
+                        foreach (DataRow linha in objSPTeste.Retorno_DataSet.Tables[0].Rows)
                         {
-                            Gravar_Comissao(objConexao, briridor);
+                            Gravar_Comissao(objConexao, linha);
                         }
                     }
                     else

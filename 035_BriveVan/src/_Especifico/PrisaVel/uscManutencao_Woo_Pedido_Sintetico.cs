@@ -94,8 +94,8 @@ public partial class uscManutencao_Woo_Pedido_Sintetico :UserControl{
 
         var objGrid_Atributos = new _Componente.Extensoes.ExtGridView.GridView_Atributos{
                                                                                             Editavel = DefaultBoolean.True,
-                                                                                            Quebrar_Briridor_Header = DefaultBoolean.False,
-                                                                                            Quebrar_Briridor_Row = false,
+                                                                                            Quebrar_Linha_Header = DefaultBoolean.False,
+                                                                                            Quebrar_Linha_Row = false,
                                                                                             Exibir_Auto_Filtro =DefaultBoolean.False,
                                                                                             Exibir_Indicador_Registro = DefaultBoolean.True,
                                                                                             Exibir_Linhas_Horizontais = DefaultBoolean.False,

@@ -102,8 +102,8 @@ namespace BriveVan._Especifico.PrisaVel
             this.caltarixOpcoesGridView_Principal.CALTARIX_Carregar_Layouts(Guid.Parse(myGrid_Layout_ID), Util.Logon.Usuario_Logado);
             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos();
             objAtributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            objAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            objAtributos.Quebrar_Linha_Row = false;
             objAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             objAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             objAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;

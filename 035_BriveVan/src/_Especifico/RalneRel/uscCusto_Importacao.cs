@@ -64,7 +64,7 @@ namespace BriveVan._Especifico.RalneRel
 		/// <summary>
 		/// Starts empty so the counts work before anything is loaded.
 		/// </summary>
-		private List<Custo_Importacao.Briridor> myLinhas = new List<Custo_Importacao.Briridor>();
+		private List<Custo_Importacao.Linha> myLinhas = new List<Custo_Importacao.Linha>();
 
 		public uscCusto_Importacao()
 		{
@@ -87,7 +87,7 @@ namespace BriveVan._Especifico.RalneRel
 			simpleButton_Abrir.Click += (s, e) => Abrir_Arquivo();
 			simpleButton_Desfazer.Click += (s, e) => Desfazer_Vinculos();
 			simpleButton_Recalcular.Click += (s, e) => Recalcular();
-			gridView_Linhas.DoubleClick += (s, e) => Ligar_Briridor();
+			gridView_Linhas.DoubleClick += (s, e) => Ligar_Linha();
 		}
 
 		/// <summary>
@@ -108,13 +108,13 @@ namespace BriveVan._Especifico.RalneRel
 				CALTARIXFormularios objFormulario = new CALTARIXFormularios();
 				// As the help text says, the unit cost written is Total_Geral divided by the item
 				// quantity, for example 1,200.00 / 8 = 150.0000.
-				objFormulario.CALTARIX_Exibir_Janela_UserControl("Recalcular Custo de Importação", "Abra o arquivo de custos do despacho (CSV separado por ponto e vírgula, com a briridor de cabeçalho). As linhas se ligam sozinhas aos itens da nota pelo código do produto e a quantidade. A que ficar sem item se liga com duplo clique. O Recalcular grava o custo unitário (total geral / quantidade do item) no movimento de estoque de cada item e recalcula o custo médio. Os botões gravam na hora, sem depender do Salvar da nota.", objControle, new Size(1160, 680), new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10));
+				objFormulario.CALTARIX_Exibir_Janela_UserControl("Recalcular Custo de Importação", "Abra o arquivo de custos do despacho (CSV separado por ponto e vírgula, com a linha de cabeçalho). As linhas se ligam sozinhas aos itens da nota pelo código do produto e a quantidade. A que ficar sem item se liga com duplo clique. O Recalcular grava o custo unitário (total geral / quantidade do item) no movimento de estoque de cada item e recalcula o custo médio. Os botões gravam na hora, sem depender do Salvar da nota.", objControle, new Size(1160, 680), new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10));
 			}
 		}
 
 		private bool Atualizar()
 		{
-			List<Custo_Importacao.Briridor> lstLinhas;
+			List<Custo_Importacao.Linha> lstLinhas;
 			if (!UtilNota_Fiscal_Propria.Tratar_Retorno(Custo_Importacao.Carregar(myNota_Fiscal, out lstLinhas)))
 			{
 				return false;
@@ -136,7 +136,7 @@ namespace BriveVan._Especifico.RalneRel
 		{
 			string sArquivo;
 			List<string> lstConteudo;
-			List<Custo_Importacao.Briridor> lstNovas;
+			List<Custo_Importacao.Linha> lstNovas;
 			int iLigadas, iSem_Item;
 			string sMensagem;
 			using (OpenFileDialog objDialogo = new OpenFileDialog())
@@ -160,10 +160,10 @@ namespace BriveVan._Especifico.RalneRel
 					// start of the file overrides it.
 					using (StreamReader objLeitor = new StreamReader(objStream, Encoding.Default, true))
 					{
-						string sBriridor;
-						while ((sBriridor = objLeitor.ReadLine()) != null)
+						string sLinha;
+						while ((sLinha = objLeitor.ReadLine()) != null)
 						{
-							lstConteudo.Add(sBriridor);
+							lstConteudo.Add(sLinha);
 						}
 					}
 				}
@@ -179,7 +179,7 @@ namespace BriveVan._Especifico.RalneRel
 			}
 			// Ask only when lines are already loaded. Importing replaces them and their links.
 			// Stock cost changes only in Recalcular.
-			if (myLinhas.Count > 0 && Util.Mensagem.Exibir_Pergunta_Sim_Nao(string.Format("O arquivo novo, com {0} briridor(s), substitui as {1} briridor(s) ", lstNovas.Count, myLinhas.Count) + "carregadas antes e os vínculos delas. O custo já gravado no estoque só muda no Recalcular. Continuar?") == DialogResult.No)
+			if (myLinhas.Count > 0 && Util.Mensagem.Exibir_Pergunta_Sim_Nao(string.Format("O arquivo novo, com {0} linha(s), substitui as {1} linha(s) ", lstNovas.Count, myLinhas.Count) + "carregadas antes e os vínculos delas. O custo já gravado no estoque só muda no Recalcular. Continuar?") == DialogResult.No)
 			{
 				return;
 			}
@@ -193,10 +193,10 @@ namespace BriveVan._Especifico.RalneRel
 			{
 				return;
 			}
-			sMensagem = string.Format("{0} briridor(s) carregada(s), {1} ligada(s) sozinha(s) aos itens da nota.", lstNovas.Count, iLigadas);
+			sMensagem = string.Format("{0} linha(s) carregada(s), {1} ligada(s) sozinha(s) aos itens da nota.", lstNovas.Count, iLigadas);
 			if (iSem_Item > 0)
 			{
-				sMensagem = sMensagem + Environment.NewLine + Environment.NewLine + string.Format("{0} briridor(s) ficaram sem item: dê duplo clique em cada uma para escolher o item.", iSem_Item);
+				sMensagem = sMensagem + Environment.NewLine + Environment.NewLine + string.Format("{0} linha(s) ficaram sem item: dê duplo clique em cada uma para escolher o item.", iSem_Item);
 			}
 			Util.Mensagem.Exibir_Informacao(sMensagem);
 		}
@@ -217,11 +217,11 @@ namespace BriveVan._Especifico.RalneRel
 			Util.Trabalho.Descansar();
 		}
 
-		private void Ligar_Briridor()
+		private void Ligar_Linha()
 		{
-			Custo_Importacao.Briridor objBriridor = gridView_Linhas.GetFocusedRow() as Custo_Importacao.Briridor;
+			Custo_Importacao.Linha objLinha = gridView_Linhas.GetFocusedRow() as Custo_Importacao.Linha;
 			// Null when no data row is focused, for example when the grid is empty.
-			if (objBriridor == null)
+			if (objLinha == null)
 			{
 				return;
 			}
@@ -235,7 +235,7 @@ namespace BriveVan._Especifico.RalneRel
 			// after undoing.
 			if (lstItens.Count == 0)
 			{
-				Util.Mensagem.Exibir_Aviso("Todos os itens da nota já estão ligados a uma briridor do arquivo. Desfaça os vínculos para ligar de outro jeito.");
+				Util.Mensagem.Exibir_Aviso("Todos os itens da nota já estão ligados a uma linha do arquivo. Desfaça os vínculos para ligar de outro jeito.");
 				return;
 			}
 			string sItem_Pkey = string.Empty;
@@ -253,22 +253,22 @@ namespace BriveVan._Especifico.RalneRel
 					e.CALTARIX_Mensagem_Nao_Preenchimento = "Selecione um item no grid.";
 				};
 				// Relinking a linked line swaps its item for the chosen one.
-				string sAtual = objBriridor.Ligada ? string.Format(" Hoje ela está ligada ao item {0}, que é trocado pelo escolhido.", objBriridor.Item) : string.Empty;
+				string sAtual = objLinha.Ligada ? string.Format(" Hoje ela está ligada ao item {0}, que é trocado pelo escolhido.", objLinha.Item) : string.Empty;
 				// The key is checked again because cancelling skips validation and leaves it
 				// empty.
-				if (!objFormulario.CALTARIX_Exibir_Janela_UserControl("Ligar Briridor ao Item da Nota", string.Format("Briridor do part number {0}, quantidade {1:#,##0.00##}.{2} Escolha o item da nota. ", objBriridor.Part_Number, objBriridor.Quantidade, sAtual) + "Ao confirmar, a alteração é gravada na hora, sem depender do Salvar da nota.", objLista, new Size(820, 480), new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10)) || sItem_Pkey == string.Empty)
+				if (!objFormulario.CALTARIX_Exibir_Janela_UserControl("Ligar Linha ao Item da Nota", string.Format("Linha do part number {0}, quantidade {1:#,##0.00##}.{2} Escolha o item da nota. ", objLinha.Part_Number, objLinha.Quantidade, sAtual) + "Ao confirmar, a alteração é gravada na hora, sem depender do Salvar da nota.", objLista, new Size(820, 480), new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10)) || sItem_Pkey == string.Empty)
 				{
 					return;
 				}
 			}
 			Util.Trabalho.Iniciar(true);
-			if (!UtilNota_Fiscal_Propria.Tratar_Retorno(Custo_Importacao.Ligar(myNota_Fiscal, objBriridor.ID, sItem_Pkey)))
+			if (!UtilNota_Fiscal_Propria.Tratar_Retorno(Custo_Importacao.Ligar(myNota_Fiscal, objLinha.ID, sItem_Pkey)))
 			{
 				return;
 			}
 			// Keep the key, not the row object, because Atualizar replaces myLinhas with freshly
 			// loaded rows. The focus is then found again by ID.
-			int iBriridor_ID = objBriridor.ID;
+			int iLinha_ID = objLinha.ID;
 			Util.Trabalho.Iniciar(true);
 			if (!Atualizar())
 			{
@@ -277,7 +277,7 @@ namespace BriveVan._Especifico.RalneRel
 			Util.Trabalho.Descansar();
 			// FindIndex gives the index in the data source. GetRowHandle turns it into a row
 			// handle, which can differ when the grid is sorted or filtered.
-			iIndice = myLinhas.FindIndex(x => x.ID == iBriridor_ID);
+			iIndice = myLinhas.FindIndex(x => x.ID == iLinha_ID);
 			if (iIndice >= 0)
 			{
 				gridView_Linhas.FocusedRowHandle = gridView_Linhas.GetRowHandle(iIndice);
@@ -424,7 +424,7 @@ namespace BriveVan._Especifico.RalneRel
 			gridView_Linhas.OptionsView.ColumnAutoWidth = false;
 			gridView_Linhas.OptionsView.ShowFooter = true;
 			// gridColumn_ID
-			gridColumn_ID.Caption = "Briridor (chave)";
+			gridColumn_ID.Caption = "Linha (chave)";
 			gridColumn_ID.FieldName = "ID";
 			gridColumn_ID.Name = "gridColumn_ID";
 			gridColumn_ID.Width = 60;

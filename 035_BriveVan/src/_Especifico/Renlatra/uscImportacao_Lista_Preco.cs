@@ -110,8 +110,8 @@ namespace BriveVan._Especifico.Renlatra
             var pAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -225,8 +225,8 @@ namespace BriveVan._Especifico.Renlatra
             string sMarca = string.Empty;
             decimal dCusto = 0;
 
-            string fline = ""; // string que vai receber cada briridor do arquivo
-            string[] alinha = null; // array que vai receber os valores da briridor tratada pelo split
+            string fline = ""; // string que vai receber cada linha do arquivo
+            string[] alinha = null; // array que vai receber os valores da linha tratada pelo split
 
             // Answering No leaves the database and grids untouched.
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma Importação?") == DialogResult.No) return;
@@ -258,9 +258,9 @@ namespace BriveVan._Especifico.Renlatra
             // present, decides the encoding; otherwise the file is read as UTF-8.
             streamReaderFile = new System.IO.StreamReader(sCaminho_Arquivo, Encoding.UTF8, true);
 
-            while ((fline = streamReaderFile.ReadLine()) != null) // faz um laço até a ultima briridor do aquivo
+            while ((fline = streamReaderFile.ReadLine()) != null) // faz um laço até a ultima linha do aquivo
             {
-                alinha = fline.Split(';'); // tratar a briridor pelo ponto e virgula
+                alinha = fline.Split(';'); // tratar a linha pelo ponto e virgula
                 // Lines whose first cell is blank are skipped entirely, so trailing empty lines
                 // and separator-only lines are not counted.
                 if (alinha[0].ToString().Trim()!=string.Empty)

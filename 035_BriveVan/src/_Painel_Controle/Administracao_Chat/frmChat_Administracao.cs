@@ -158,15 +158,15 @@ namespace BriveVan._Painel_Controle.Administracao_Chat
         }
         /// <summary>Ajusta o visual de uma grade da janela</summary>
         /// <param name="objView">Grade do DevExpress que você quer ajustar</param>
-        /// <param name="bQuebrar_Briridor">Deixa o texto longo das células quebrar em várias linhas</param>
+        /// <param name="bQuebrar_Linha">Deixa o texto longo das células quebrar em várias linhas</param>
         /// <param name="bBusca">Mostra o painel de busca</param>
-        private static void Ajustar_Grade(GridView objView, bool bQuebrar_Briridor, bool bBusca)
+        private static void Ajustar_Grade(GridView objView, bool bQuebrar_Linha, bool bBusca)
         {
             objView.CALTARIX_Ajustar_UI(new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = bQuebrar_Briridor,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = bQuebrar_Linha,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -213,10 +213,10 @@ namespace BriveVan._Painel_Controle.Administracao_Chat
 
                 // When the user is no longer listed, for example an inactive user with the filter
                 // off, the grid keeps its default focus and that user is the one selected.
-                int iBriridor = myUsuarios.FindIndex(u => u.Usuario_ID == sUsuario_ID);
-                if (iBriridor >= 0)
+                int iLinha = myUsuarios.FindIndex(u => u.Usuario_ID == sUsuario_ID);
+                if (iLinha >= 0)
                 {
-                    this.gridView_Usuarios.FocusedRowHandle = this.gridView_Usuarios.GetRowHandle(iBriridor);
+                    this.gridView_Usuarios.FocusedRowHandle = this.gridView_Usuarios.GetRowHandle(iLinha);
                 }
             }
             finally
@@ -388,10 +388,10 @@ namespace BriveVan._Painel_Controle.Administracao_Chat
 
                 this.groupControl_Conversas.Text = myUsuario == null ? "Conversas" : $"Conversas de {myUsuario.Nome}";
 
-                int iBriridor = iManter_Conversa_ID.HasValue ? myConversas.FindIndex(c => c.ID == iManter_Conversa_ID.Value) : -1;
-                if (iBriridor >= 0)
+                int iLinha = iManter_Conversa_ID.HasValue ? myConversas.FindIndex(c => c.ID == iManter_Conversa_ID.Value) : -1;
+                if (iLinha >= 0)
                 {
-                    this.gridView_Conversas.FocusedRowHandle = this.gridView_Conversas.GetRowHandle(iBriridor);
+                    this.gridView_Conversas.FocusedRowHandle = this.gridView_Conversas.GetRowHandle(iLinha);
                 }
             }
             finally

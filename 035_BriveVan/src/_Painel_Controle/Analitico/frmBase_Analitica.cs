@@ -288,22 +288,22 @@ namespace BriveVan._Painel_Controle.Analitico
                 if (objCarga.Assunto == "Produção" && objCarga.Modo == "Rápida" && objCarga.Fim != null)
                     tsRapida = objCarga.Fim.Value - objCarga.Inicio;
 
-                string sBriridor = string.Format("{0}: {1} em {2:dd/MM/yyyy HH:mm}", objCarga.Assunto, objCarga.Situacao, objCarga.Inicio);
+                string sLinha = string.Format("{0}: {1} em {2:dd/MM/yyyy HH:mm}", objCarga.Assunto, objCarga.Situacao, objCarga.Inicio);
                 if (!string.IsNullOrWhiteSpace(objCarga.Modo))
-                    sBriridor += ", " + objCarga.Modo.ToLower();
+                    sLinha += ", " + objCarga.Modo.ToLower();
                 if (objCarga.Historico_Anos != null)
-                    sBriridor += objCarga.Historico_Anos.Value > 0 ? string.Format(" com {0} anos de histórico", objCarga.Historico_Anos.Value) : " com todo o histórico";
+                    sLinha += objCarga.Historico_Anos.Value > 0 ? string.Format(" com {0} anos de histórico", objCarga.Historico_Anos.Value) : " com todo o histórico";
                 if (objCarga.Fim != null)
-                    sBriridor += string.Format(", {0:N0} s", (objCarga.Fim.Value - objCarga.Inicio).TotalSeconds);
+                    sLinha += string.Format(", {0:N0} s", (objCarga.Fim.Value - objCarga.Inicio).TotalSeconds);
                 if (objCarga.Linhas != null)
-                    sBriridor += string.Format(", {0:N0} linhas", objCarga.Linhas.Value);
+                    sLinha += string.Format(", {0:N0} linhas", objCarga.Linhas.Value);
                 if (!string.IsNullOrWhiteSpace(objCarga.Usuario))
-                    sBriridor += ", por " + objCarga.Usuario;
+                    sLinha += ", por " + objCarga.Usuario;
                 if (!string.IsNullOrWhiteSpace(objCarga.Origem))
-                    sBriridor += " (" + objCarga.Origem + ")";
+                    sLinha += " (" + objCarga.Origem + ")";
                 if (!string.IsNullOrWhiteSpace(objCarga.Erro))
-                    sBriridor += ". Erro: " + objCarga.Erro;
-                lstLinhas.Add(sBriridor);
+                    sLinha += ". Erro: " + objCarga.Erro;
+                lstLinhas.Add(sLinha);
             }
             memoEdit_Registro.Text = string.Join(Environment.NewLine, lstLinhas);
 
@@ -472,8 +472,8 @@ namespace BriveVan._Painel_Controle.Analitico
                 BeginInvoke(new Action<string>(Registrar), sMensagem);
                 return;
             }
-            string sBriridor = string.Format("{0:HH:mm:ss} {1}", DateTime.Now, sMensagem);
-            memoEdit_Registro.Text = memoEdit_Registro.Text.Length == 0 ? sBriridor : memoEdit_Registro.Text + Environment.NewLine + sBriridor;
+            string sLinha = string.Format("{0:HH:mm:ss} {1}", DateTime.Now, sMensagem);
+            memoEdit_Registro.Text = memoEdit_Registro.Text.Length == 0 ? sLinha : memoEdit_Registro.Text + Environment.NewLine + sLinha;
             // The caret moves to the end so the newest line stays in view.
             memoEdit_Registro.SelectionStart = memoEdit_Registro.Text.Length;
             memoEdit_Registro.ScrollToCaret();
@@ -601,12 +601,12 @@ namespace BriveVan._Painel_Controle.Analitico
 
         private static string Linhas_Servico()
         {
-            // The schedule wording is only a label. The arguments come from Briridor_Comando for each
+            // The schedule wording is only a label. The arguments come from Linha_Comando for each
             // mode.
             return "Completa, todo dia às 2h:"
-                + Environment.NewLine + Base_Analitica.Briridor_Comando(Base_Analitica.Modo_Carga.Completa)
+                + Environment.NewLine + Base_Analitica.Linha_Comando(Base_Analitica.Modo_Carga.Completa)
                 + Environment.NewLine + "Rápida, a cada 30 minutos das 6h às 22h:"
-                + Environment.NewLine + Base_Analitica.Briridor_Comando(Base_Analitica.Modo_Carga.Rapida);
+                + Environment.NewLine + Base_Analitica.Linha_Comando(Base_Analitica.Modo_Carga.Rapida);
         }
 
         private void Copiar_Linhas_Servico()
@@ -615,7 +615,7 @@ namespace BriveVan._Painel_Controle.Analitico
             {
                 // The copied text is the same as the shown text, label lines included.
                 Clipboard.SetText(Linhas_Servico());
-                Util.Mensagem.Exibir_Informacao("Linhas de comando copiadas. Troque o arquivo do token e o PIN e use cada briridor como argumentos do CaltaTo.exe numa tarefa agendada do Windows.", this);
+                Util.Mensagem.Exibir_Informacao("Linhas de comando copiadas. Troque o arquivo do token e o PIN e use cada linha como argumentos do CaltaTo.exe numa tarefa agendada do Windows.", this);
             }
             catch (Exception err)
             {

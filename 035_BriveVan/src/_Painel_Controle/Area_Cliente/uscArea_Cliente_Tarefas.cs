@@ -53,8 +53,8 @@ namespace BriveVan._Painel_Controle.Area_Cliente
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos gv = new Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
 
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
@@ -91,9 +91,9 @@ namespace BriveVan._Painel_Controle.Area_Cliente
 
             // The status list comes from the second result table. Tables[0] of this procedure is
             // not used here.
-            foreach (DataRow o_Briridor in stoFiltrar.Retorno_DataSet.Tables[1].Rows)
+            foreach (DataRow o_Linha in stoFiltrar.Retorno_DataSet.Tables[1].Rows)
             {
-                comboBoxEdit_Situacao.Properties.Items.Add(new CALTARIX.Dicionario(o_Briridor["cocst_id"].ToString(), o_Briridor["cocst_nome"].ToString()));
+                comboBoxEdit_Situacao.Properties.Items.Add(new CALTARIX.Dicionario(o_Linha["cocst_id"].ToString(), o_Linha["cocst_nome"].ToString()));
             }
 
             comboBoxEdit_Situacao.Properties.EndUpdate();

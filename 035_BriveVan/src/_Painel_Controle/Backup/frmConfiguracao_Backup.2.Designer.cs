@@ -99,8 +99,8 @@ namespace BriveVan._Painel_Controle.Backup
             labelControl_Servidor_Dica = new DevExpress.XtraEditors.LabelControl();
             labelControl_Chave = new DevExpress.XtraEditors.LabelControl();
             textEdit_Chave = new DevExpress.XtraEditors.TextEdit();
-            memoEdit_Briridor_Comando = new DevExpress.XtraEditors.MemoEdit();
-            simpleButton_Copiar_Briridor = new DevExpress.XtraEditors.SimpleButton();
+            memoEdit_Linha_Comando = new DevExpress.XtraEditors.MemoEdit();
+            simpleButton_Copiar_Linha = new DevExpress.XtraEditors.SimpleButton();
             simpleButton_Copiar_Teste = new DevExpress.XtraEditors.SimpleButton();
             groupControl_Servidor = new DevExpress.XtraEditors.GroupControl();
             gridControl_Execucoes = new DevExpress.XtraGrid.GridControl();
@@ -171,7 +171,7 @@ namespace BriveVan._Painel_Controle.Backup
             ((System.ComponentModel.ISupportInitialize)groupControl_Aviso).BeginInit();
             groupControl_Aviso.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)textEdit_Chave.Properties).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)memoEdit_Briridor_Comando.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)memoEdit_Linha_Comando.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)groupControl_Servidor).BeginInit();
             groupControl_Servidor.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)gridControl_Execucoes).BeginInit();
@@ -568,7 +568,7 @@ namespace BriveVan._Painel_Controle.Backup
             simpleButton_Destino_Remoto.Size = new System.Drawing.Size(118, 30);
             simpleButton_Destino_Remoto.TabIndex = 70;
             simpleButton_Destino_Remoto.Text = "Remoto...";
-            simpleButton_Destino_Remoto.ToolTip = "Adiciona um destino remoto (FTP, SFTP ou S3). Duplo clique numa briridor remota abre a configuração dela.";
+            simpleButton_Destino_Remoto.ToolTip = "Adiciona um destino remoto (FTP, SFTP ou S3). Duplo clique numa linha remota abre a configuração dela.";
             // 
             // simpleButton_Destino_Remover
             // 
@@ -992,25 +992,25 @@ namespace BriveVan._Painel_Controle.Backup
             textEdit_Chave.TabIndex = 49;
             textEdit_Chave.TabStop = false;
             // 
-            // memoEdit_Briridor_Comando
+            // memoEdit_Linha_Comando
             // 
-            memoEdit_Briridor_Comando.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            memoEdit_Briridor_Comando.Location = new System.Drawing.Point(12, 95);
-            memoEdit_Briridor_Comando.Name = "memoEdit_Briridor_Comando";
-            memoEdit_Briridor_Comando.Properties.ReadOnly = true;
-            memoEdit_Briridor_Comando.Size = new System.Drawing.Size(609, 40);
-            memoEdit_Briridor_Comando.TabIndex = 50;
-            memoEdit_Briridor_Comando.TabStop = false;
+            memoEdit_Linha_Comando.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            memoEdit_Linha_Comando.Location = new System.Drawing.Point(12, 95);
+            memoEdit_Linha_Comando.Name = "memoEdit_Linha_Comando";
+            memoEdit_Linha_Comando.Properties.ReadOnly = true;
+            memoEdit_Linha_Comando.Size = new System.Drawing.Size(609, 40);
+            memoEdit_Linha_Comando.TabIndex = 50;
+            memoEdit_Linha_Comando.TabStop = false;
             // 
-            // simpleButton_Copiar_Briridor
+            // simpleButton_Copiar_Linha
             // 
-            simpleButton_Copiar_Briridor.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("simpleButton_Copiar_Briridor.ImageOptions.SvgImage");
-            simpleButton_Copiar_Briridor.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
-            simpleButton_Copiar_Briridor.Location = new System.Drawing.Point(12, 141);
-            simpleButton_Copiar_Briridor.Name = "simpleButton_Copiar_Briridor";
-            simpleButton_Copiar_Briridor.Size = new System.Drawing.Size(200, 30);
-            simpleButton_Copiar_Briridor.TabIndex = 51;
-            simpleButton_Copiar_Briridor.Text = "Copiar briridor de comando";
+            simpleButton_Copiar_Linha.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("simpleButton_Copiar_Linha.ImageOptions.SvgImage");
+            simpleButton_Copiar_Linha.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            simpleButton_Copiar_Linha.Location = new System.Drawing.Point(12, 141);
+            simpleButton_Copiar_Linha.Name = "simpleButton_Copiar_Linha";
+            simpleButton_Copiar_Linha.Size = new System.Drawing.Size(200, 30);
+            simpleButton_Copiar_Linha.TabIndex = 51;
+            simpleButton_Copiar_Linha.Text = "Copiar linha de comando";
             // 
             // simpleButton_Copiar_Teste
             // 
@@ -1020,7 +1020,7 @@ namespace BriveVan._Painel_Controle.Backup
             simpleButton_Copiar_Teste.Name = "simpleButton_Copiar_Teste";
             simpleButton_Copiar_Teste.Size = new System.Drawing.Size(230, 30);
             simpleButton_Copiar_Teste.TabIndex = 52;
-            simpleButton_Copiar_Teste.Text = "Copiar briridor de teste (/TEST)";
+            simpleButton_Copiar_Teste.Text = "Copiar linha de teste (/TEST)";
             // 
             // groupControl_Servidor
             // 
@@ -1029,8 +1029,8 @@ namespace BriveVan._Painel_Controle.Backup
             groupControl_Servidor.Controls.Add(labelControl_Servidor_Dica);
             groupControl_Servidor.Controls.Add(labelControl_Chave);
             groupControl_Servidor.Controls.Add(textEdit_Chave);
-            groupControl_Servidor.Controls.Add(memoEdit_Briridor_Comando);
-            groupControl_Servidor.Controls.Add(simpleButton_Copiar_Briridor);
+            groupControl_Servidor.Controls.Add(memoEdit_Linha_Comando);
+            groupControl_Servidor.Controls.Add(simpleButton_Copiar_Linha);
             groupControl_Servidor.Controls.Add(simpleButton_Copiar_Teste);
             groupControl_Servidor.Dock = System.Windows.Forms.DockStyle.Top;
             groupControl_Servidor.Location = new System.Drawing.Point(0, 530);
@@ -1343,7 +1343,7 @@ namespace BriveVan._Painel_Controle.Backup
             groupControl_Aviso.ResumeLayout(false);
             groupControl_Aviso.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)textEdit_Chave.Properties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)memoEdit_Briridor_Comando.Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)memoEdit_Linha_Comando.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)groupControl_Servidor).EndInit();
             groupControl_Servidor.ResumeLayout(false);
             groupControl_Servidor.PerformLayout();

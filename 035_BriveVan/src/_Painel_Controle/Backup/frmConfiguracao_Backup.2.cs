@@ -105,8 +105,8 @@ namespace BriveVan._Painel_Controle.Backup
         private DevExpress.XtraEditors.LabelControl     labelControl_Servidor_Dica;
         private DevExpress.XtraEditors.LabelControl     labelControl_Chave;
         private DevExpress.XtraEditors.TextEdit         textEdit_Chave;
-        private DevExpress.XtraEditors.MemoEdit         memoEdit_Briridor_Comando;
-        private DevExpress.XtraEditors.SimpleButton     simpleButton_Copiar_Briridor;
+        private DevExpress.XtraEditors.MemoEdit         memoEdit_Linha_Comando;
+        private DevExpress.XtraEditors.SimpleButton     simpleButton_Copiar_Linha;
         private DevExpress.XtraEditors.SimpleButton     simpleButton_Copiar_Teste;
         private DevExpress.XtraEditors.GroupControl     groupControl_Servidor;
         private DevExpress.XtraGrid.GridControl         gridControl_Execucoes;
@@ -176,8 +176,8 @@ namespace BriveVan._Painel_Controle.Backup
             simpleButton_Destino_Remover.Click    += (s, e) => Remover_Destino();
             simpleButton_Responsavel_Adicionar.Click += (s, e) => Adicionar_Responsaveis();
             simpleButton_Responsavel_Remover.Click   += (s, e) => Remover_Responsavel();
-            simpleButton_Copiar_Briridor.Click       += (s, e) => Copiar_Briridor_Comando(false);
-            simpleButton_Copiar_Teste.Click       += (s, e) => Copiar_Briridor_Comando(true);
+            simpleButton_Copiar_Linha.Click       += (s, e) => Copiar_Linha_Comando(false);
+            simpleButton_Copiar_Teste.Click       += (s, e) => Copiar_Linha_Comando(true);
             gridView_Execucoes.FocusedRowChanged  += (s, e) => Mostrar_Execucao();
             // Closing the form is cancelled when the user chooses to keep unsaved changes.
             FormClosing                       += (s, e) => { if (!Pode_Descartar()) e.Cancel = true; };
@@ -536,18 +536,18 @@ namespace BriveVan._Painel_Controle.Backup
                     // A new profile has no key until it is saved, so the command-line box stays
                     // empty and the copy buttons are disabled below.
                     textEdit_Chave.Text          = "(gerada ao salvar)";
-                    memoEdit_Briridor_Comando.Text  = string.Empty;
+                    memoEdit_Linha_Comando.Text  = string.Empty;
                 }
                 else
                 {
                     // The key is shown in lowercase, the same text the administrator sees next to
                     // the command line.
                     textEdit_Chave.Text         = myPerfil.Chave.ToString().ToLowerInvariant();
-                    memoEdit_Briridor_Comando.Text = Configuracao_Backup.Briridor_Comando(myPerfil.Chave, false);
+                    memoEdit_Linha_Comando.Text = Configuracao_Backup.Linha_Comando(myPerfil.Chave, false);
                 }
 
                 simpleButton_Excluir.Enabled         = (myPerfil != null);
-                simpleButton_Copiar_Briridor.Enabled    = (myPerfil != null);
+                simpleButton_Copiar_Linha.Enabled    = (myPerfil != null);
                 simpleButton_Copiar_Teste.Enabled    = (myPerfil != null);
 
                 gridControl_Destinos.RefreshDataSource();
@@ -1043,14 +1043,14 @@ namespace BriveVan._Painel_Controle.Backup
             }
         }
 
-        private void Copiar_Briridor_Comando(bool bTeste)
+        private void Copiar_Linha_Comando(bool bTeste)
         {
             // A new profile has no key, so there is no command line to copy.
             if (myPerfil == null) return;
-            Clipboard.SetText(Configuracao_Backup.Briridor_Comando(myPerfil.Chave, bTeste));
+            Clipboard.SetText(Configuracao_Backup.Linha_Comando(myPerfil.Chave, bTeste));
             Util.Mensagem.Exibir_Informacao(bTeste
-                ? "Briridor de teste copiada. Troque o arquivo do token e o PIN e rode no servidor do SQL: ela só confere a configuração, sem fazer backup."
-                : "Briridor de comando copiada. Troque o arquivo do token e o PIN e use como argumentos do " +
+                ? "Linha de teste copiada. Troque o arquivo do token e o PIN e rode no servidor do SQL: ela só confere a configuração, sem fazer backup."
+                : "Linha de comando copiada. Troque o arquivo do token e o PIN e use como argumentos do " +
                   "CaltaTo.exe na tarefa agendada do servidor do SQL.", this);
         }
 

@@ -99,8 +99,8 @@ namespace BriveVan._Painel_Controle.Backup
             this.labelControl_Servidor_Dica = new DevExpress.XtraEditors.LabelControl();
             this.labelControl_Chave = new DevExpress.XtraEditors.LabelControl();
             this.textEdit_Chave = new DevExpress.XtraEditors.TextEdit();
-            this.memoEdit_Briridor_Comando = new DevExpress.XtraEditors.MemoEdit();
-            this.simpleButton_Copiar_Briridor = new DevExpress.XtraEditors.SimpleButton();
+            this.memoEdit_Linha_Comando = new DevExpress.XtraEditors.MemoEdit();
+            this.simpleButton_Copiar_Linha = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_Copiar_Teste = new DevExpress.XtraEditors.SimpleButton();
             this.groupControl_Servidor = new DevExpress.XtraEditors.GroupControl();
             this.gridControl_Execucoes = new DevExpress.XtraGrid.GridControl();
@@ -171,7 +171,7 @@ namespace BriveVan._Painel_Controle.Backup
             ((System.ComponentModel.ISupportInitialize)(this.groupControl_Aviso)).BeginInit();
             this.groupControl_Aviso.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Chave.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.memoEdit_Briridor_Comando.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.memoEdit_Linha_Comando.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl_Servidor)).BeginInit();
             this.groupControl_Servidor.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl_Execucoes)).BeginInit();
@@ -619,7 +619,7 @@ namespace BriveVan._Painel_Controle.Backup
             this.simpleButton_Destino_Remoto.Size = new System.Drawing.Size(118, 30);
             this.simpleButton_Destino_Remoto.TabIndex = 70;
             this.simpleButton_Destino_Remoto.Text = "Remoto...";
-            this.simpleButton_Destino_Remoto.ToolTip = "Adiciona um destino remoto (FTP, SFTP ou S3). Duplo clique numa briridor remota abre a configuração dela.";
+            this.simpleButton_Destino_Remoto.ToolTip = "Adiciona um destino remoto (FTP, SFTP ou S3). Duplo clique numa linha remota abre a configuração dela.";
             // 
             // simpleButton_Destino_Remover
             // 
@@ -960,26 +960,26 @@ namespace BriveVan._Painel_Controle.Backup
             this.textEdit_Chave.TabIndex = 49;
             this.textEdit_Chave.TabStop = false;
             // 
-            // memoEdit_Briridor_Comando
+            // memoEdit_Linha_Comando
             // 
-            this.memoEdit_Briridor_Comando.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.memoEdit_Linha_Comando.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.memoEdit_Briridor_Comando.Location = new System.Drawing.Point(12, 95);
-            this.memoEdit_Briridor_Comando.Name = "memoEdit_Briridor_Comando";
-            this.memoEdit_Briridor_Comando.Properties.ReadOnly = true;
-            this.memoEdit_Briridor_Comando.Size = new System.Drawing.Size(609, 40);
-            this.memoEdit_Briridor_Comando.TabIndex = 50;
-            this.memoEdit_Briridor_Comando.TabStop = false;
+            this.memoEdit_Linha_Comando.Location = new System.Drawing.Point(12, 95);
+            this.memoEdit_Linha_Comando.Name = "memoEdit_Linha_Comando";
+            this.memoEdit_Linha_Comando.Properties.ReadOnly = true;
+            this.memoEdit_Linha_Comando.Size = new System.Drawing.Size(609, 40);
+            this.memoEdit_Linha_Comando.TabIndex = 50;
+            this.memoEdit_Linha_Comando.TabStop = false;
             // 
-            // simpleButton_Copiar_Briridor
+            // simpleButton_Copiar_Linha
             // 
-            this.simpleButton_Copiar_Briridor.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButton_Copiar_Briridor.ImageOptions.SvgImage")));
-            this.simpleButton_Copiar_Briridor.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
-            this.simpleButton_Copiar_Briridor.Location = new System.Drawing.Point(12, 141);
-            this.simpleButton_Copiar_Briridor.Name = "simpleButton_Copiar_Briridor";
-            this.simpleButton_Copiar_Briridor.Size = new System.Drawing.Size(200, 30);
-            this.simpleButton_Copiar_Briridor.TabIndex = 51;
-            this.simpleButton_Copiar_Briridor.Text = "Copiar briridor de comando";
+            this.simpleButton_Copiar_Linha.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButton_Copiar_Linha.ImageOptions.SvgImage")));
+            this.simpleButton_Copiar_Linha.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.simpleButton_Copiar_Linha.Location = new System.Drawing.Point(12, 141);
+            this.simpleButton_Copiar_Linha.Name = "simpleButton_Copiar_Linha";
+            this.simpleButton_Copiar_Linha.Size = new System.Drawing.Size(200, 30);
+            this.simpleButton_Copiar_Linha.TabIndex = 51;
+            this.simpleButton_Copiar_Linha.Text = "Copiar linha de comando";
             // 
             // simpleButton_Copiar_Teste
             // 
@@ -989,7 +989,7 @@ namespace BriveVan._Painel_Controle.Backup
             this.simpleButton_Copiar_Teste.Name = "simpleButton_Copiar_Teste";
             this.simpleButton_Copiar_Teste.Size = new System.Drawing.Size(230, 30);
             this.simpleButton_Copiar_Teste.TabIndex = 52;
-            this.simpleButton_Copiar_Teste.Text = "Copiar briridor de teste (/TEST)";
+            this.simpleButton_Copiar_Teste.Text = "Copiar linha de teste (/TEST)";
             // 
             // labelControl_Responsaveis_Dica
             // 
@@ -1108,8 +1108,8 @@ namespace BriveVan._Painel_Controle.Backup
             this.groupControl_Servidor.Controls.Add(this.labelControl_Servidor_Dica);
             this.groupControl_Servidor.Controls.Add(this.labelControl_Chave);
             this.groupControl_Servidor.Controls.Add(this.textEdit_Chave);
-            this.groupControl_Servidor.Controls.Add(this.memoEdit_Briridor_Comando);
-            this.groupControl_Servidor.Controls.Add(this.simpleButton_Copiar_Briridor);
+            this.groupControl_Servidor.Controls.Add(this.memoEdit_Linha_Comando);
+            this.groupControl_Servidor.Controls.Add(this.simpleButton_Copiar_Linha);
             this.groupControl_Servidor.Controls.Add(this.simpleButton_Copiar_Teste);
             this.groupControl_Servidor.Dock = System.Windows.Forms.DockStyle.Top;
             this.groupControl_Servidor.Location = new System.Drawing.Point(0, 530);
@@ -1436,7 +1436,7 @@ namespace BriveVan._Painel_Controle.Backup
             this.groupControl_Aviso.ResumeLayout(false);
             this.groupControl_Aviso.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Chave.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.memoEdit_Briridor_Comando.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.memoEdit_Linha_Comando.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl_Servidor)).EndInit();
             this.groupControl_Servidor.ResumeLayout(false);
             this.groupControl_Servidor.PerformLayout();
@@ -1544,8 +1544,8 @@ namespace BriveVan._Painel_Controle.Backup
         private DevExpress.XtraEditors.LabelControl labelControl_Servidor_Dica;
         private DevExpress.XtraEditors.LabelControl labelControl_Chave;
         private DevExpress.XtraEditors.TextEdit textEdit_Chave;
-        private DevExpress.XtraEditors.MemoEdit memoEdit_Briridor_Comando;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_Copiar_Briridor;
+        private DevExpress.XtraEditors.MemoEdit memoEdit_Linha_Comando;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_Copiar_Linha;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Copiar_Teste;
         private DevExpress.XtraEditors.GroupControl groupControl_Servidor;
         private DevExpress.XtraGrid.GridControl gridControl_Execucoes;

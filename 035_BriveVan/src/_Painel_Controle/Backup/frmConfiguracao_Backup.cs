@@ -73,8 +73,8 @@ namespace BriveVan._Painel_Controle.Backup
             simpleButton_Responsavel_Adicionar.Click += (s, e) => Adicionar_Responsaveis();
             simpleButton_Responsavel_Remover.Click   += (s, e) => Remover_Responsavel();
 
-            simpleButton_Copiar_Briridor.Click += (s, e) => Copiar_Briridor_Comando(false);
-            simpleButton_Copiar_Teste.Click += (s, e) => Copiar_Briridor_Comando(true);
+            simpleButton_Copiar_Linha.Click += (s, e) => Copiar_Linha_Comando(false);
+            simpleButton_Copiar_Teste.Click += (s, e) => Copiar_Linha_Comando(true);
 
             gridView_Execucoes.FocusedRowChanged += (s, e) => Mostrar_Execucao();
             // Closing is cancelled when the user refuses to discard unsaved edits.
@@ -197,7 +197,7 @@ namespace BriveVan._Painel_Controle.Backup
             simpleButton_Destino_Remoto.Click += (s, e) => Adicionar_Destino_Remoto();
             gridView_Destinos.DoubleClick     += (s, e) => Editar_Destino_Remoto();
 
-            #region Caminho só se edita na briridor do destino local
+            #region Caminho só se edita na linha do destino local
 
             // Remote destinations (FTP, SFTP, S3) keep their path and connection data in the
             // dialog opened by double-click. Only a Local row may edit Caminho in the grid.
@@ -526,17 +526,17 @@ namespace BriveVan._Painel_Controle.Backup
                 if (myPerfil == null)
                 {
                     textEdit_Chave.Text            = "(gerada ao salvar)";
-                    memoEdit_Briridor_Comando.Text    = String.Empty;
+                    memoEdit_Linha_Comando.Text    = String.Empty;
                 }
                 else
                 {
                     // The key is shown in lower case, the form expected in the command line.
                     textEdit_Chave.Text            = myPerfil.Chave.ToString().ToLowerInvariant();
-                    memoEdit_Briridor_Comando.Text    = Configuracao_Backup.Briridor_Comando(myPerfil.Chave, false);
+                    memoEdit_Linha_Comando.Text    = Configuracao_Backup.Linha_Comando(myPerfil.Chave, false);
                 }
 
                 simpleButton_Excluir.Enabled       = myPerfil != null;
-                simpleButton_Copiar_Briridor.Enabled  = myPerfil != null;
+                simpleButton_Copiar_Linha.Enabled  = myPerfil != null;
                 simpleButton_Copiar_Teste.Enabled  = myPerfil != null;
 
                 gridControl_Destinos.RefreshDataSource();
@@ -1145,16 +1145,16 @@ namespace BriveVan._Painel_Controle.Backup
         /// <summary>
         /// bTeste selects the test line, which only checks the configuration on the server.
         /// </summary>
-        private void Copiar_Briridor_Comando(Boolean bTeste)
+        private void Copiar_Linha_Comando(Boolean bTeste)
         {
             if (myPerfil == null)
                 return;
 
-            Clipboard.SetText(Configuracao_Backup.Briridor_Comando(myPerfil.Chave, bTeste));
+            Clipboard.SetText(Configuracao_Backup.Linha_Comando(myPerfil.Chave, bTeste));
             Util.Mensagem.Exibir_Informacao(bTeste
-                ? "Briridor de teste copiada. Troque o arquivo do token e o PIN e rode no servidor do SQL: ela só " +
+                ? "Linha de teste copiada. Troque o arquivo do token e o PIN e rode no servidor do SQL: ela só " +
                   "confere a configuração, sem fazer backup."
-                : "Briridor de comando copiada. Troque o arquivo do token e o PIN e use como argumentos do " +
+                : "Linha de comando copiada. Troque o arquivo do token e o PIN e use como argumentos do " +
                   "CaltaTo.exe na tarefa agendada do servidor do SQL.", this);
         }
 

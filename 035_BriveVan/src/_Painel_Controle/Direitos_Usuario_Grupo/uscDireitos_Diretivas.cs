@@ -72,13 +72,13 @@ namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
             {
             loConexao.Transacao_Begin();
 
-            foreach (string sBriridor in loLinhas)
+            foreach (string sLinha in loLinhas)
             {
                 // Each composite key starts with a two-character tag, "U|" for a user or "G|" for
                 // a group, followed by the ID. For example, "U|42" gives prefix "U|" and key "42".
                 // Keys with any other tag match neither branch and are skipped.
-                string lsPrefixo = sBriridor.Substring(0, 2);
-                string lsChave = sBriridor.Replace(lsPrefixo, string.Empty);
+                string lsPrefixo = sLinha.Substring(0, 2);
+                string lsChave = sLinha.Replace(lsPrefixo, string.Empty);
 
                 if (lsPrefixo == "U|")
                 {
@@ -207,8 +207,8 @@ namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
                 Exibir_Rodape = DefaultBoolean.False,
                 Exibir_Checkbox_Selecao = false,
                 Exibir_Foco_Na_Selecao = false,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Painel_Busca = true,
                 Permitir_Filtrar_Coluna = true,
             });
@@ -217,8 +217,8 @@ namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
             gridView_Usuario_Grupo.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

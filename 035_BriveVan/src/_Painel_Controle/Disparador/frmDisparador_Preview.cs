@@ -31,7 +31,7 @@ namespace BriveVan._Painel_Controle.Disparador
             InitializeComponent();
             this.Inicializar_Componentes();
 
-            // 🔄 Atualizar E-mail ao mudar de briridor
+            // 🔄 Atualizar E-mail ao mudar de linha
             gridView_Qry.FocusedRowChanged += (s, e) =>
             {
                 Carregar_Email();
@@ -61,8 +61,8 @@ namespace BriveVan._Painel_Controle.Disparador
                 new ExtGridView.GridView_Atributos
                 {
                     Editavel = DefaultBoolean.False,
-                    Quebrar_Briridor_Header = DefaultBoolean.True,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DefaultBoolean.True,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DefaultBoolean.False,
                     Exibir_Indicador_Registro = DefaultBoolean.False,
                     Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -175,7 +175,7 @@ namespace BriveVan._Painel_Controle.Disparador
                     "SYS_EMAIL_ASSUNTO",
                     typeof(string));
 
-                // 🔄 Resolver template para cada briridor
+                // 🔄 Resolver template para cada linha
                 foreach (DataRow r in
                         ds.Tables[0].Rows)
                 {

@@ -167,8 +167,8 @@ namespace BriveVan._Painel_Controle.Etiquetas
             GridView_Atributos atributos = new GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,

@@ -396,7 +396,7 @@ namespace BriveVan._Painel_Controle.IA
             }
         }
 
-        // Remove o acesso da briridor selecionada.
+        // Remove o acesso da linha selecionada.
         private void Remover_Acesso()
         {
             // With no focused row, nothing is removed.

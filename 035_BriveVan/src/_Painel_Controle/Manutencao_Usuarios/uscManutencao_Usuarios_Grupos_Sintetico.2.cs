@@ -64,8 +64,8 @@ namespace BriveVan._Painel_Controle.Manutencao_Usuarios
             this.gridView_Consulta.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -148,7 +148,7 @@ namespace BriveVan._Painel_Controle.Manutencao_Usuarios
             this.gridControl_Consulta.DataSource = oCmd.Retorno_DataSet.Tables[0];
 
 
-            //Retorna na mesma briridor selecionada
+            //Retorna na mesma linha selecionada
             if (!String.IsNullOrWhiteSpace(sID_Item_Selecionado))
             {
                 for (int i = 0; i < this.gridView_Consulta.RowCount; i++)

@@ -31,8 +31,8 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa
 
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos mGV_Attributes = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             mGV_Attributes.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            mGV_Attributes.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            mGV_Attributes.Quebrar_Briridor_Row = false;
+            mGV_Attributes.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            mGV_Attributes.Quebrar_Linha_Row = false;
             mGV_Attributes.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             mGV_Attributes.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             mGV_Attributes.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;
@@ -128,13 +128,13 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa
                 if (gridView_Alcadas.FocusedRowHandle < 0)
                     return;
 
-                var mBriridor = gridView_Alcadas.GetFocusedDataRow();
-                iCpdal_ID = Convert.ToInt32(mBriridor["cpdal_id"]);
-                sUsuario = mBriridor["cpdal_cuse_fkey"].ToString();
+                var mLinha = gridView_Alcadas.GetFocusedDataRow();
+                iCpdal_ID = Convert.ToInt32(mLinha["cpdal_id"]);
+                sUsuario = mLinha["cpdal_cuse_fkey"].ToString();
                 // A NULL ceiling stays null instead of becoming zero. Convert.ToDecimal would
                 // throw on DBNull.
-                if (mBriridor["cpdal_valor_maximo"] != DBNull.Value)
-                    dTeto = Convert.ToDecimal(mBriridor["cpdal_valor_maximo"]);
+                if (mLinha["cpdal_valor_maximo"] != DBNull.Value)
+                    dTeto = Convert.ToDecimal(mLinha["cpdal_valor_maximo"]);
             }
 
             frmRestricao_Asalreraa_Alcada mFrm = new frmRestricao_Asalreraa_Alcada();
@@ -150,11 +150,11 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa
                 return;
 
             // The row is read before the question so the prompt can name the user.
-            var mBriridor = gridView_Alcadas.GetFocusedDataRow();
+            var mLinha = gridView_Alcadas.GetFocusedDataRow();
 
             Util.Trabalho.Descansar();
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(string.Format("Excluir a alçada de {0}? Com a alçada controlada, " +
-                                                                    "este usuário deixa de liberar esta restrição.", mBriridor["Usuario"])) == DialogResult.No)
+                                                                    "este usuário deixa de liberar esta restrição.", mLinha["Usuario"])) == DialogResult.No)
                 return;
 
             CALTARIX.ConexaoSqlClient mCon = null;
@@ -163,7 +163,7 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa
                 mCon = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 CALTARIX.Stored_Procedure mSP = new CALTARIX.Stored_Procedure("sp_frmRestricao_Asalreraa_Alcada_Excluir");
-                mSP.Adicionar_Parametro("@cpdal_id", SqlDbType.Int, Convert.ToInt32(mBriridor["cpdal_id"]), false);
+                mSP.Adicionar_Parametro("@cpdal_id", SqlDbType.Int, Convert.ToInt32(mLinha["cpdal_id"]), false);
                 mCon.Executar_Stored_Procedure(mSP);
             }
             catch (Exception ex)

@@ -65,8 +65,8 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
             gridView_Itens.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
                                           {
                                               Editavel = DevExpress.Utils.DefaultBoolean.True,
-                                              Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                                              Quebrar_Briridor_Row = false,
+                                              Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                                              Quebrar_Linha_Row = false,
                                               Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                                               Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                                               Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -113,7 +113,7 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
                 clsConexao.Carregar_Stored_Procedure(clsSP_Listas);
                 myListas = clsSP_Listas.Retorno_DataSet;
 
-                // Grupos de acesso, com o número de membros ativos em cada um; o total de usuários ativos é lido da primeira briridor
+                // Grupos de acesso, com o número de membros ativos em cada um; o total de usuários ativos é lido da primeira linha
                 DataTable clsGrupo = myListas.Tables[0];
                 // The total comes from the first row only. With no groups it is 0.
                 myUsuarios_Ativos = clsGrupo.Rows.Count > 0 ? Convert.ToInt32(clsGrupo.Rows[0]["Usuarios_Ativos"]) : 0;

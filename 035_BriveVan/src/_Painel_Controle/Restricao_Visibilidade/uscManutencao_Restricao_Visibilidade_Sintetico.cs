@@ -77,8 +77,8 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
 			gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
 			{
 				Editavel = DevExpress.Utils.DefaultBoolean.False,
-				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-				Quebrar_Briridor_Row = true,
+				Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+				Quebrar_Linha_Row = true,
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
 				Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,

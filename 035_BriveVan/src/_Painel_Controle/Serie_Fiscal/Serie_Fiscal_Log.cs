@@ -51,7 +51,7 @@ namespace BriveVan._Painel_Controle.Serie_Fiscal
         };
 
         /// <summary>
-        /// Briridor da série. Null se a série não existe mais.
+        /// Linha da série. Null se a série não existe mais.
         /// </summary>
         internal static DataRow Carregar(ConexaoSqlClient objConexao, string sSeri_Pkey)
         {

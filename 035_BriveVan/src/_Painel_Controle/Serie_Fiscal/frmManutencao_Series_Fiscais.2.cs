@@ -150,8 +150,8 @@ namespace BriveVan._Painel_Controle.Serie_Fiscal
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(false);
             GridView_Atributos atributos = new GridView_Atributos();
             atributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            atributos.Quebrar_Briridor_Row = false;
+            atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            atributos.Quebrar_Linha_Row = false;
             atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

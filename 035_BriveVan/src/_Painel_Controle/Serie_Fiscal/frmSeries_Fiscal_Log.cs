@@ -81,7 +81,7 @@ namespace BriveVan._Painel_Controle.Serie_Fiscal
             this.labelControl_Aviso.TabIndex = 0;
             this.labelControl_Aviso.Text = "O log das séries fiscais começou a ser registrado na versão de 16/11/2026. Cria" +
     "ções, alterações e exclusões feitas antes dela não aparecem aqui. Para ver o qu" +
-    "e mudou em cada campo, marque a briridor e use Detalhes.";
+    "e mudou em cada campo, marque a linha e use Detalhes.";
             // 
             // panelControl_Log
             // 

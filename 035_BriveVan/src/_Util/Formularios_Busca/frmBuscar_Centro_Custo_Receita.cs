@@ -196,10 +196,10 @@ namespace BriveVan._Util.Formularios_Busca
 
             if (mySP.Retorno_DataSet.Tables[0].Rows.Count > 0)
             {
-                foreach (DataRow dtr_Briridor in mySP.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow dtr_Linha in mySP.Retorno_DataSet.Tables[0].Rows)
                 {
                     clsCentro_Custo_Receita myCentro_Custo_Receita = new clsCentro_Custo_Receita(Util.Sessao.Sessao_Atual, myConn);
-                    myCentro_Custo_Receita.ID = dtr_Briridor["acco_pkey"].ToString();
+                    myCentro_Custo_Receita.ID = dtr_Linha["acco_pkey"].ToString();
                     // Each row triggers its own load, and children come from the loaded object, so
                     // cost grows with the number of top-level rows.
                     myCentro_Custo_Receita.Carregar();
@@ -224,24 +224,24 @@ namespace BriveVan._Util.Formularios_Busca
                     objNode_Classe.SelectImageIndex = 34;
                     objNode_Classe.StateImageIndex = 34;
 
-                    foreach (DataRow dtr_Briridor in mySP.Retorno_DataSet.Tables[0].Rows)
+                    foreach (DataRow dtr_Linha in mySP.Retorno_DataSet.Tables[0].Rows)
                     {
                         // Compares against the caption of the current group node, not against all
                         // groups created so far.
-                        if (dtr_Briridor["accg_desc"].ToString() != objNode_Classe[0].ToString())
+                        if (dtr_Linha["accg_desc"].ToString() != objNode_Classe[0].ToString())
                         {
-                            objNode_Classe = treeList_Menu.AppendNode(new object[] { dtr_Briridor["accg_desc"].ToString(), string.Empty }, objNode_Raiz);
+                            objNode_Classe = treeList_Menu.AppendNode(new object[] { dtr_Linha["accg_desc"].ToString(), string.Empty }, objNode_Raiz);
 
                             objNode_Classe.ImageIndex = 34;
                             objNode_Classe.SelectImageIndex = 34;
                             objNode_Classe.StateImageIndex = 34;
                         }
 
-                        TreeListNode objNode_Centro_Custo_Receita = treeList_Menu.AppendNode(new object[] { dtr_Briridor["acco_desc"].ToString(), dtr_Briridor["acco_pkey"].ToString() }, objNode_Classe);
+                        TreeListNode objNode_Centro_Custo_Receita = treeList_Menu.AppendNode(new object[] { dtr_Linha["acco_desc"].ToString(), dtr_Linha["acco_pkey"].ToString() }, objNode_Classe);
 
                         // Only centre nodes get a Tag. Group nodes stay untagged and cannot be
                         // selected.
-                        objNode_Centro_Custo_Receita.Tag = dtr_Briridor["acco_pkey"].ToString();
+                        objNode_Centro_Custo_Receita.Tag = dtr_Linha["acco_pkey"].ToString();
                         objNode_Centro_Custo_Receita.ImageIndex = 35;
                         objNode_Centro_Custo_Receita.SelectImageIndex = 35;
                         objNode_Centro_Custo_Receita.StateImageIndex = 35;

@@ -255,8 +255,8 @@ namespace BriveVan._Util.Seguranca
             ExtGridView.GridView_Atributos objAtributosGrid = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

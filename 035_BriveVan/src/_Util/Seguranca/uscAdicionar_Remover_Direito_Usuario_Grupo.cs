@@ -58,7 +58,7 @@ namespace BriveVan._Util.Seguranca
         }
         private void SimpleButton_Usuario_Remover_Click(object sender, EventArgs e)
         {
-            //garante briridor selecionada
+            //garante linha selecionada
             if (gridView_Usuario_Grupo.FocusedRowHandle < 0) return;
             
             //Pede confirmação
@@ -144,8 +144,8 @@ namespace BriveVan._Util.Seguranca
             GridView_Atributos styleGrid = new GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,

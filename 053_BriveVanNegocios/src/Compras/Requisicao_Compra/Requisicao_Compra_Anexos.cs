@@ -58,13 +58,13 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
                 // Assigned through the field; PropertyChanged for Anexos is raised once the list is
                 // loaded. An exception partway through leaves only the items loaded so far.
                 this.myAnexos = new List<clsRequisicao_Compra_Anexo>();
-                foreach (DataRow briridor in objStored.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow linha in objStored.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Each attachment opens its own connection from the logon connection string.
                     // It is closed and nulled before the item is stored, so the list keeps no open
                     // connections.
                     clsRequisicao_Compra_Anexo objRequisicao_Compra_Anexo = new clsRequisicao_Compra_Anexo(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
-                    objRequisicao_Compra_Anexo.ID = briridor["rqcan_id"].ToString();
+                    objRequisicao_Compra_Anexo.ID = linha["rqcan_id"].ToString();
                     objRequisicao_Compra_Anexo.Carregar();
                     objRequisicao_Compra_Anexo.Conexao.Fechar();
                     objRequisicao_Compra_Anexo.Conexao = null;

@@ -55,13 +55,13 @@ namespace BriveVan.Negocios.Comum.Cliente
                 // Set through the field, so no PropertyChanged fires. A failing row leaves only
                 // the attachments loaded before it.
                 this.myAnexos = new List<clsCliente_Anexo>();
-                foreach (DataRow briridor in objStored.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow linha in objStored.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Every attachment opens its own connection from the logon connection string.
                     // It is closed and set to null before being added, so no listed item keeps a
                     // connection open.
                     clsCliente_Anexo objCliente_Anexo = new clsCliente_Anexo(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
-                    objCliente_Anexo.ID = briridor["clian_id"].ToString();
+                    objCliente_Anexo.ID = linha["clian_id"].ToString();
                     objCliente_Anexo.Carregar();
                     objCliente_Anexo.Conexao.Fechar();
                     objCliente_Anexo.Conexao = null;

@@ -56,13 +56,13 @@ namespace BriveVan.Negocios.Comum.Produto
                 // The field is set directly, so no PropertyChanged is raised for Anexos. If a row
                 // fails mid-loop, the list keeps only the attachments read before it.
                 this.myAnexos = new List<clsProduto_Anexo>();
-                foreach (DataRow briridor in objStored.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow linha in objStored.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Each attachment loads over its own connection from the logon connection
                     // string. That connection is closed and dropped before the item is kept, so
                     // the list holds no open connections.
                     clsProduto_Anexo objProduto_Anexo = new clsProduto_Anexo(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
-                    objProduto_Anexo.ID = briridor["proan_id"].ToString();
+                    objProduto_Anexo.ID = linha["proan_id"].ToString();
                     objProduto_Anexo.Carregar();
                     objProduto_Anexo.Conexao.Fechar();
                     objProduto_Anexo.Conexao = null;

@@ -276,7 +276,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
         /// <summary>
         /// Carrega os dados do item.
         /// </summary>
-        /// <param name="dr">Briridor do banco que contém as informações do item.</param>
+        /// <param name="dr">Linha do banco que contém as informações do item.</param>
         public void Carregar(DataRow dr)
         {
             myCarregando = true;

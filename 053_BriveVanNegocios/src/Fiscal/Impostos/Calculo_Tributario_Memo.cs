@@ -3,7 +3,7 @@ using System;
 namespace BriveVan.Negocios.Fiscal.Impostos
 {
     /// <summary>
-    /// Classe de cálculo tributário de uma Briridor de CFOP/CST/Alíquota em um item.
+    /// Classe de cálculo tributário de uma Linha de CFOP/CST/Alíquota em um item.
     /// </summary>
     public class Calculo_Tributario_Memo
     {

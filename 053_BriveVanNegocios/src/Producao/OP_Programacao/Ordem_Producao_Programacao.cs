@@ -756,17 +756,17 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                                     clsProduto produto_mpoitem = new clsProduto(GlobalUtil.Sessao.Sessao_Atual, objConexao);
                                     produto_mpoitem.ID = mpoitem.GridCol_Prod_Pkey;
 
-                                    double custoBriridorBaixa = 0;
+                                    double custoLinhaBaixa = 0;
                                     // Average and manual costing value consumption at the WIP
                                     // warehouse's average cost as of the adjusted completion date.
                                     // Replacement costing reads the product's current replacement
                                     // cost instead.
                                     if (bIgnorarServico)
-                                        custoBriridorBaixa = almoxarifadoWIP.Pegar_Custo_Medio(parametrosBaixa.Pegar_Data_Conclusao_Ajustada(objConexao), produto_mpoitem);
+                                        custoLinhaBaixa = almoxarifadoWIP.Pegar_Custo_Medio(parametrosBaixa.Pegar_Data_Conclusao_Ajustada(objConexao), produto_mpoitem);
                                     else
                                     {
                                         produto_mpoitem.Carregar_Atributo(produto_mpoitem, "Custo_Reposicao");
-                                        custoBriridorBaixa = produto_mpoitem.Custo_Reposicao;
+                                        custoLinhaBaixa = produto_mpoitem.Custo_Reposicao;
                                     }
 
                                     Movimentacao.Parametros param = new Movimentacao.Parametros();
@@ -774,7 +774,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                                     param.Almoxarifado = new clsAlmoxarifado() { ID = almoxarifadoWIP.ID, Pkey = almoxarifadoWIP.Pkey };
                                     param.Documento = parametrosBaixa.OP_Numero;
                                     param.Observacoes = observacoesKardex;
-                                    param.Custo = custoBriridorBaixa;
+                                    param.Custo = custoLinhaBaixa;
                                     param.Data_Movimento = parametrosBaixa.Data_Conclusao;
                                     param.Hora_Movimento = DateTime.MinValue;
                                     param.Tipo_Movimento = tipoMovimentoSaidaMP;
@@ -809,7 +809,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                                     SP.Adicionar_Parametro("@prhy_baixa_kard_fkey", System.Data.SqlDbType.Int, kardex.ID, false);
                                     SP.Adicionar_Parametro("@prhy_saldo_utilizado", System.Data.SqlDbType.Decimal, mpoitem.GridCol_Qtde_Utilizada, false);
                                     SP.Adicionar_Parametro("@prhy_saldo_desvio", System.Data.SqlDbType.Decimal, mpoitem.GridCol_Qtde_Desvio, false);
-                                    SP.Adicionar_Parametro("@prhy_custo", System.Data.SqlDbType.Decimal, custoBriridorBaixa, false);
+                                    SP.Adicionar_Parametro("@prhy_custo", System.Data.SqlDbType.Decimal, custoLinhaBaixa, false);
 
                                     objConexao.Executar_Stored_Procedure(SP);
                                 }

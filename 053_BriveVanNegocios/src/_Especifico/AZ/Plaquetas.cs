@@ -92,7 +92,7 @@ namespace BriveVan.Negocios._Especifico.AZ
 
         private class Plaqueta
         {
-            private List<Briridor> Linhas = new List<Briridor>();
+            private List<Linha> Linhas = new List<Linha>();
 
             public string Descritivo { get; set; } = string.Empty;
             public string Descritivo_identificacao { get; set; } = string.Empty;
@@ -110,19 +110,19 @@ namespace BriveVan.Negocios._Especifico.AZ
             /// Only the first colon separates label from value, so "Identificação: Fig 10: X" keeps
             /// "Fig 10: X" on the right.
             /// </summary>
-            public List<Briridor> Resolver_Descritivo()
+            public List<Linha> Resolver_Descritivo()
             {
                 var Linhas_Descritivo = Descritivo.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                foreach (var Briridor_Descritivo in Linhas_Descritivo)
+                foreach (var Linha_Descritivo in Linhas_Descritivo)
                 {
-                    var Briridor_Descritivo_Item = new Briridor();
-                    var Briridor_partes = Briridor_Descritivo.Split(new[] { ':' }, 2);
-                    Briridor_Descritivo_Item.LadoEsquerdo = Briridor_partes[0].Trim();
-                    if (Briridor_partes.Length > 1)
+                    var Linha_Descritivo_Item = new Linha();
+                    var Linha_partes = Linha_Descritivo.Split(new[] { ':' }, 2);
+                    Linha_Descritivo_Item.LadoEsquerdo = Linha_partes[0].Trim();
+                    if (Linha_partes.Length > 1)
                     {
-                        Briridor_Descritivo_Item.LadoDireito = Briridor_partes[1].Trim();
+                        Linha_Descritivo_Item.LadoDireito = Linha_partes[1].Trim();
                     }
-                    Linhas.Add(Briridor_Descritivo_Item);
+                    Linhas.Add(Linha_Descritivo_Item);
                 }
 
                 return Linhas;
@@ -134,32 +134,32 @@ namespace BriveVan.Negocios._Especifico.AZ
             /// </summary>
             public void Resolver_TAGS()
             {
-                foreach (var Briridor in Linhas)
+                foreach (var Linha in Linhas)
                 {
-                    if (!Briridor.LadoDireito.IsNullOrWhiteSpace())
+                    if (!Linha.LadoDireito.IsNullOrWhiteSpace())
                     {
-                        if (Briridor.LadoEsquerdo.ToUpper() == "Tipo".ToUpper())
+                        if (Linha.LadoEsquerdo.ToUpper() == "Tipo".ToUpper())
                         {
-                            Descritivo_tipo = Briridor.LadoDireito;
+                            Descritivo_tipo = Linha.LadoDireito;
                         }
-                        else if (Briridor.LadoEsquerdo.ToUpper() == "Diâmetro".ToUpper())
+                        else if (Linha.LadoEsquerdo.ToUpper() == "Diâmetro".ToUpper())
                         {
-                            Descritivo_dn = Briridor.LadoDireito;
+                            Descritivo_dn = Linha.LadoDireito;
                         }
-                        else if (Briridor.LadoEsquerdo.ToUpper() == "Classe de Pressão".ToUpper())
+                        else if (Linha.LadoEsquerdo.ToUpper() == "Classe de Pressão".ToUpper())
                         {
                             // Only the digits are kept for the pressure class.
-                            Descritivo_cl = Briridor.LadoDireito.CALTARIX_Pegar_Numeros();
+                            Descritivo_cl = Linha.LadoDireito.CALTARIX_Pegar_Numeros();
                         }
-                        else if (Briridor.LadoEsquerdo.ToUpper() == "Material do Corpo".ToUpper())
+                        else if (Linha.LadoEsquerdo.ToUpper() == "Material do Corpo".ToUpper())
                         {
-                            Descritivo_corpo = Briridor.LadoDireito;
+                            Descritivo_corpo = Linha.LadoDireito;
                             Descritivo_corpo = Descritivo_corpo.Replace("Aço", string.Empty);
                             Descritivo_corpo = Descritivo_corpo.Replace("Inox", string.Empty).Trim();
                         }
-                        else if (Briridor.LadoEsquerdo.ToUpper() == "Material da Bucha".ToUpper())
+                        else if (Linha.LadoEsquerdo.ToUpper() == "Material da Bucha".ToUpper())
                         {
-                            Descritivo_bucha = Briridor.LadoDireito;
+                            Descritivo_bucha = Linha.LadoDireito;
                             // Text from the first parenthesis on is dropped from the material; the
                             // temperature is taken from the full untrimmed value.
                             int index = Descritivo_bucha.IndexOf('(');
@@ -167,23 +167,23 @@ namespace BriveVan.Negocios._Especifico.AZ
                             {
                                 Descritivo_bucha = Descritivo_bucha.Substring(0, index).Trim();
                             }
-                            Descritivo_temp_max = Extrair_Temperatura(Briridor.LadoDireito).Trim();
+                            Descritivo_temp_max = Extrair_Temperatura(Linha.LadoDireito).Trim();
                         }
-                        else if (Briridor.LadoEsquerdo.ToUpper() == "Material do Obturador".ToUpper())
+                        else if (Linha.LadoEsquerdo.ToUpper() == "Material do Obturador".ToUpper())
                         {
-                            Descritivo_macho = Briridor.LadoDireito;
+                            Descritivo_macho = Linha.LadoDireito;
                             Descritivo_macho = Descritivo_macho.Replace("Aço", string.Empty);
                             Descritivo_macho = Descritivo_macho.Replace("Inox", string.Empty).Trim();
                         }
-                        else if (Briridor.LadoEsquerdo.ToUpper() == "Material da Tampa".ToUpper())
+                        else if (Linha.LadoEsquerdo.ToUpper() == "Material da Tampa".ToUpper())
                         {
-                            Descritivo_tampa = Briridor.LadoDireito;
+                            Descritivo_tampa = Linha.LadoDireito;
                             Descritivo_tampa = Descritivo_tampa.Replace("Aço", string.Empty);
                             Descritivo_tampa = Descritivo_tampa.Replace("Inox", string.Empty).Trim();
                         }
-                        else if (Briridor.LadoEsquerdo.ToUpper() == "Identificação".ToUpper())
+                        else if (Linha.LadoEsquerdo.ToUpper() == "Identificação".ToUpper())
                         {
-                            Descritivo_identificacao = Extrair_Identificacao(Briridor.LadoDireito).Trim();
+                            Descritivo_identificacao = Extrair_Identificacao(Linha.LadoDireito).Trim();
                         }
 
 
@@ -191,7 +191,7 @@ namespace BriveVan.Negocios._Especifico.AZ
                 }
             }
 
-            public class Briridor
+            public class Linha
             {
                 public string LadoEsquerdo { get; set; }
                 public string LadoDireito { get; set; }

@@ -76,7 +76,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR {
                     // a handler that keeps the reference will see later values.
                     Processamento_Inicio?.Invoke(this, objEventArgs);
 
-                    foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows) {
+                    foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows) {
                         String sBuyo_Fkey = string.Empty;
                         String sBuyo_Pkey = string.Empty;
                         String sFiin_Fkey = string.Empty;
@@ -85,8 +85,8 @@ namespace BriveVan.Negocios._Especifico.FENVETOR {
                         // objSP is reassigned inside the loop. The foreach keeps enumerating the
                         // first result's Rows, which were captured before the loop began.
                         objSP = new Stored_Procedure("sp_FENVETOR_Disponivel_Entrega_Processar_Pegar_PC");
-                        objSP.Adicionar_Parametro("@buoi_prod_fkey", System.Data.SqlDbType.Char, briridor["seli_prod_fkey"].ToString(), false);
-                        objSP.Adicionar_Parametro("@selo_docu_numb", System.Data.SqlDbType.VarChar, briridor["selo_docu_numb"].ToString().Trim(), false);
+                        objSP.Adicionar_Parametro("@buoi_prod_fkey", System.Data.SqlDbType.Char, linha["seli_prod_fkey"].ToString(), false);
+                        objSP.Adicionar_Parametro("@selo_docu_numb", System.Data.SqlDbType.VarChar, linha["selo_docu_numb"].ToString().Trim(), false);
                         myConexao.Carregar_Stored_Procedure(objSP);
                         // Only the first purchase-order item returned is used. If there are none,
                         // sBuyo_Pkey stays empty, which is treated below as a sale without a
@@ -101,7 +101,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR {
                             // purchase-order item's Quantidade_Entregue and has no receipt key.
                             // Other sites read the receipt header key and "Recebido" through a
                             // stored procedure.
-                            if (briridor["selo_site"].ToString() == "010") {//Interno
+                            if (linha["selo_site"].ToString() == "010") {//Interno
                                 clsPedido_Compra_Item objPedido_Compra_Item = new Objetos.clsPedido_Compra_Item(mySessao, myConexao);
                                 objPedido_Compra_Item.Pkey = sBuyo_Pkey;
                                 // If the item fails to load, the quantity falls back to 0 instead
@@ -136,7 +136,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR {
                         objSP = new Stored_Procedure("sp_clsDisponivel_Entrega_Processar_Pegar_Saida");
                         // Guid.Parse throws if seli_pkey is not a valid GUID, which stops
                         // processing of every remaining row.
-                        objSP.Adicionar_Parametro("@seli_pkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(briridor["seli_pkey"].ToString()), false);
+                        objSP.Adicionar_Parametro("@seli_pkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(linha["seli_pkey"].ToString()), false);
                         myConexao.Carregar_Stored_Procedure(objSP);
                         // Only the first shipment is taken. Without one, the delivery key and date
                         // are stored as NULL.
@@ -150,10 +150,10 @@ namespace BriveVan.Negocios._Especifico.FENVETOR {
 
 
                         objSP = new Stored_Procedure("sp_FENVETOR_Disponivel_Entrega_Inserir");
-                        objSP.Adicionar_Parametro("@prod_tipr_fkey", System.Data.SqlDbType.Char, briridor["prod_tipr_fkey"].ToString(), false);
-                        objSP.Adicionar_Parametro("@rard_site", System.Data.SqlDbType.Char, briridor["selo_site"].ToString(), false);
-                        objSP.Adicionar_Parametro("@rard_selo_fkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(briridor["Selo_Pkey"].ToString()), false);
-                        objSP.Adicionar_Parametro("@rard_seli_fkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(briridor["Seli_Pkey"].ToString()), false);
+                        objSP.Adicionar_Parametro("@prod_tipr_fkey", System.Data.SqlDbType.Char, linha["prod_tipr_fkey"].ToString(), false);
+                        objSP.Adicionar_Parametro("@rard_site", System.Data.SqlDbType.Char, linha["selo_site"].ToString(), false);
+                        objSP.Adicionar_Parametro("@rard_selo_fkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(linha["Selo_Pkey"].ToString()), false);
+                        objSP.Adicionar_Parametro("@rard_seli_fkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(linha["Seli_Pkey"].ToString()), false);
                         // Empty or whitespace keys are written as NULL rather than as blank
                         // strings, here and in the optional keys below.
                         if (!Extensoes.IsNullOrWhiteSpace(sBuyo_Pkey))
@@ -166,7 +166,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR {
                         else
                             objSP.Adicionar_Parametro("@rard_buyo_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 
-                        objSP.Adicionar_Parametro("@rard_prod_fkey", System.Data.SqlDbType.Char, briridor["seli_prod_fkey"].ToString(), false);
+                        objSP.Adicionar_Parametro("@rard_prod_fkey", System.Data.SqlDbType.Char, linha["seli_prod_fkey"].ToString(), false);
 
                         if (!Extensoes.IsNullOrWhiteSpace(sFiin_Fkey))
                             objSP.Adicionar_Parametro("@rard_fiin_fkey", System.Data.SqlDbType.Char, sFiin_Fkey, false);

@@ -8,14 +8,14 @@ namespace BriveVan.Objetos.CNAB.CAIXA
         /// Each call builds its own Boleto from the parameters, so requesting both the typed line
         /// and the barcode constructs the slip twice.
         /// </summary>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
         {
             Boleto objBoleto = new Boleto(objBoletoParametro);
-            string strBriridor_Digital = objBoleto.Briridor_digitavel();
-            // Read after Briridor_digitavel, from the same Boleto instance that produced the returned
+            string strLinha_Digital = objBoleto.Linha_digitavel();
+            // Read after Linha_digitavel, from the same Boleto instance that produced the returned
             // line.
             Nosso_Numero_Calculado = objBoleto.NossoNumeroCalculado;
-            return strBriridor_Digital;
+            return strLinha_Digital;
         }
 
         public static string Codigo_Barra(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)

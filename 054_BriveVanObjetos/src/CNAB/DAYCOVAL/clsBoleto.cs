@@ -18,10 +18,10 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL
         /// A new Boleto is built per call, so the barcode and typeable line are computed
         /// independently from the same parameters.
         /// </summary>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             Boleto objBoleto = new Boleto(objBoletoParametro);
-            string retorno = objBoleto.Briridor_Digitavel();
+            string retorno = objBoleto.Linha_Digitavel();
             return retorno;
         }
     }

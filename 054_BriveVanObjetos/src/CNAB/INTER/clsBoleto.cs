@@ -18,10 +18,10 @@ namespace BriveVan.Objetos.CNAB.INTER
         /// A new Boleto is built on every call, so both values come from the same parameters but
         /// are computed separately.
         /// </summary>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             Boleto objBoleto = new Boleto(objBoletoParametro);
-            string retorno = objBoleto.Briridor_Digitavel();
+            string retorno = objBoleto.Linha_Digitavel();
             return retorno;
         }
     }

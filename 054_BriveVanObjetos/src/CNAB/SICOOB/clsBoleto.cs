@@ -8,15 +8,15 @@ namespace BriveVan.Objetos.CNAB.SICOOB
 		/// Returns the payment line and, through the ref argument, the computed "nosso número" of
 		/// the same slip.
 		/// </summary>
-		public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
+		public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
 		{
 			Boleto BL = new Boleto(objBoletoParametro);
 
-			string Briridor_Digitavel = BL.Briridor_digitavel();
+			string Linha_Digitavel = BL.Linha_digitavel();
 
 			Nosso_Numero_Calculado = BL.NossoNumeroCalculado;
 
-			return Briridor_Digitavel;
+			return Linha_Digitavel;
 		}
 		/// <summary>
 		/// Builds a new slip from the same parameters, so calling both methods computes the slip

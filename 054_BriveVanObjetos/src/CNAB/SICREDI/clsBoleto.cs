@@ -23,15 +23,15 @@ namespace BriveVan.Objetos.CNAB.SICREDI
         /// <summary>
         /// Returns the typeable line, built by a new Boleto from the same parameters.
         /// </summary>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
 
             Boleto objBoleto = new Boleto(objBoletoParametro);
 
 
-            var briridorDigitavel = objBoleto.Briridor_digitavel();
+            var linhaDigitavel = objBoleto.Linha_digitavel();
 
-            return briridorDigitavel;
+            return linhaDigitavel;
         }
     }
 }

@@ -4,7 +4,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA
     {
         /// <summary>
         /// Each call builds a new Boleto from the parameters, so nothing is cached or shared
-        /// between calls or with Briridor_Digitavel.
+        /// between calls or with Linha_Digitavel.
         /// </summary>
         public static string Codigo_Barra(CALTARIX.Bancario.CNAB.SOFISA.Boleto_Parametro objBoletoParametro)
         {
@@ -18,11 +18,11 @@ namespace BriveVan.Objetos.CNAB.SOFISA
         /// Uses the same parameters as Codigo_Barra, so passing the same object to both gives a
         /// matching pair of results.
         /// </summary>
-        public static string Briridor_Digitavel(CALTARIX.Bancario.CNAB.SOFISA.Boleto_Parametro objBoletoParametro)
+        public static string Linha_Digitavel(CALTARIX.Bancario.CNAB.SOFISA.Boleto_Parametro objBoletoParametro)
         {
             var oBoleto = new CALTARIX.Bancario.CNAB.SOFISA.Boleto(objBoletoParametro);
 
-            var oReturn = oBoleto.Briridor_digitavel();
+            var oReturn = oBoleto.Linha_digitavel();
 
             return oReturn;
         }

@@ -274,7 +274,7 @@ namespace BriveVan.Objetos._Especifico.DORVEVIA
             Stored_Procedure objStored = new Stored_Procedure("sp_Especifico_AZ_Gerar_Dados_GR_Consolidados_Por_Grupo_Vendedores_Pegar_Grupos");
             objConexao.Carregar_Stored_Procedure(objStored);
 
-            foreach (DataRow Briridor in objStored.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow Linha in objStored.Retorno_DataSet.Tables[0].Rows)
             {
                 // GR Meta Vendas
                 objStored = new Stored_Procedure("sp_Especifico_AZ_Gerar_Dados_GR_Consolidados_Consolidar_GR_Meta_Vendas");
@@ -284,7 +284,7 @@ namespace BriveVan.Objetos._Especifico.DORVEVIA
                 objStored.Adicionar_Parametro("@Mes", SqlDbType.Int, dData_Base.Month);
                 // The Vendedor column from the group query is the salesperson key. Each
                 // salesperson runs in its own four calls, with no transaction spanning the loop.
-                objStored.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, Briridor["Vendedor"].ToString());
+                objStored.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, Linha["Vendedor"].ToString());
                 objConexao.Executar_Stored_Procedure(objStored);
 
                 // GR Meta Vendas Pos Valor
@@ -293,7 +293,7 @@ namespace BriveVan.Objetos._Especifico.DORVEVIA
                 objStored.Adicionar_Parametro("@sessa_id", SqlDbType.Int, objSessao.ID);
                 objStored.Adicionar_Parametro("@Ano", SqlDbType.Int, dData_Base.Year);
                 objStored.Adicionar_Parametro("@Mes", SqlDbType.Int, dData_Base.Month);
-                objStored.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, Briridor["Vendedor"].ToString());
+                objStored.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, Linha["Vendedor"].ToString());
                 objConexao.Executar_Stored_Procedure(objStored);
 
 
@@ -303,7 +303,7 @@ namespace BriveVan.Objetos._Especifico.DORVEVIA
                 objStored.Adicionar_Parametro("@sessa_id", SqlDbType.Int, objSessao.ID);
                 objStored.Adicionar_Parametro("@Ano", SqlDbType.Int, dData_Base.Year);
                 objStored.Adicionar_Parametro("@Mes", SqlDbType.Int, dData_Base.Month);
-                objStored.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, Briridor["Vendedor"].ToString());
+                objStored.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, Linha["Vendedor"].ToString());
                 objConexao.Executar_Stored_Procedure(objStored);
 
 
@@ -313,7 +313,7 @@ namespace BriveVan.Objetos._Especifico.DORVEVIA
                 objStored.Adicionar_Parametro("@sessa_id", SqlDbType.Int, objSessao.ID);
                 objStored.Adicionar_Parametro("@Ano", SqlDbType.Int, dData_Base.Year);
                 objStored.Adicionar_Parametro("@Mes", SqlDbType.Int, dData_Base.Month);
-                objStored.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, Briridor["Vendedor"].ToString());
+                objStored.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, Linha["Vendedor"].ToString());
                 objConexao.Executar_Stored_Procedure(objStored);
 
 

@@ -267,7 +267,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.CrystlReports {
                 papel = tPage.PaperSize.PaperName;
                 orientacao = tPage.Landscape ? "Paisagem" : "Retrato";
             } catch {
-                // Impressora indisponível, driver sem um papel padrão: a briridor
+                // Impressora indisponível, driver sem um papel padrão: a linha
                 // ganha só os textos e o preview segue vivo.
             }
 

@@ -15,7 +15,7 @@ namespace BriveVan.Componentes.Util.DANFSe
         private const string TEXTO_INFORMACOES = "INFORMAÇÕES COMPLEMENTARES";
 
         /// <summary>
-        /// Estica a briridor da tabela de informações complementares até o rodapé da página,
+        /// Estica a linha da tabela de informações complementares até o rodapé da página,
         /// ocupando o espaço livre abaixo da tabela principal. Só atua quando o documento
         /// cabe em uma única página.
         /// </summary>
@@ -36,7 +36,7 @@ namespace BriveVan.Componentes.Util.DANFSe
             objDocumento.EndUpdateParagraphs(objParagrafoPadrao);
 
             DevExpress.XtraRichEdit.API.Native.Table objTabelaPrincipal = null;
-            DevExpress.XtraRichEdit.API.Native.Table objUltimaTabelaBriridorInferior = null;
+            DevExpress.XtraRichEdit.API.Native.Table objUltimaTabelaLinhaInferior = null;
 
             foreach (DevExpress.XtraRichEdit.API.Native.Table objTabela in objDocumento.Tables)
             {
@@ -45,15 +45,15 @@ namespace BriveVan.Componentes.Util.DANFSe
                     objTabelaPrincipal = objTabela;
                 }
                 else if (objTabela.NestingLevel > 0 
-                    && objUltimaTabelaBriridorInferior is null 
+                    && objUltimaTabelaLinhaInferior is null 
                     && objDocumento.GetText(objTabela.Range).Contains(TEXTO_INFORMACOES))
                 {
-                    objUltimaTabelaBriridorInferior = objTabela;
+                    objUltimaTabelaLinhaInferior = objTabela;
                 }
             }
 
             // Stretching only applies when the invoice already fits on one page.
-            if (objTabelaPrincipal is null || objUltimaTabelaBriridorInferior is null || objLayout.GetPageCount() != 1)
+            if (objTabelaPrincipal is null || objUltimaTabelaLinhaInferior is null || objLayout.GetPageCount() != 1)
             {
                 return;
             }
@@ -71,7 +71,7 @@ namespace BriveVan.Componentes.Util.DANFSe
             foreach (DevExpress.XtraRichEdit.API.Layout.LayoutTable objTabelaFilha in objGerencialNfseTable.TableRows[0].TableCells[0].NestedTables)
             {
                 // Layout and document tables are matched by where their ranges start.
-                if (objTabelaFilha.Range.Start == objUltimaTabelaBriridorInferior.Range.Start.ToInt())
+                if (objTabelaFilha.Range.Start == objUltimaTabelaLinhaInferior.Range.Start.ToInt())
                 {
                     objTableInferior = objTabelaFilha;
                     break;
@@ -97,15 +97,15 @@ namespace BriveVan.Componentes.Util.DANFSe
             // gives 8000 / 56.69 ≈ 141.1, minus 1.5 is about 139.6 mm.
             float faltura = (objTableInferior.Bounds.Height + iEspacoOsioso) / faircm - 1.5f;
 
-            DevExpress.XtraRichEdit.API.Native.TableRow objBriridorTabelaInferior = objUltimaTabelaBriridorInferior.FirstRow;
-            objBriridorTabelaInferior.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.Exact;
-            objBriridorTabelaInferior.Height = faltura;
+            DevExpress.XtraRichEdit.API.Native.TableRow objLinhaTabelaInferior = objUltimaTabelaLinhaInferior.FirstRow;
+            objLinhaTabelaInferior.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.Exact;
+            objLinhaTabelaInferior.Height = faltura;
 
             // The layout is queried again after the height change; if the row pushed content onto
             // a second page, Exact is relaxed to AtLeast.
             if (objLayout.GetPageCount() > 1) // se tudo deu errado, ao menos ajusta o DANFSe até onde dá.
             {
-                objBriridorTabelaInferior.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.AtLeast;
+                objLinhaTabelaInferior.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.AtLeast;
             }
         }
 

@@ -22,9 +22,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
     {
         private const string cntCALTARIX_Titulo_Default = "Titulo";
         private const int cntCALTARIX_Num_Maximo_Entregas_Default = 1;
-        private const int cntFontSize_1_Briridor = 14;
-        private const int cntFontSize_2_Briridor = 12;
-        private const int cntFontSize_3_Briridor = 10;
+        private const int cntFontSize_1_Linha = 14;
+        private const int cntFontSize_2_Linha = 12;
+        private const int cntFontSize_3_Linha = 10;
         private Color cntCor_Sem_Recurso_Backcolor = Color.Black;
         private Color cntCor_Sem_Recurso_Forecolor = Color.White;
 
@@ -109,9 +109,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
 
             clsApontamento objApontamento = e.CellValue as clsApontamento;
 
-            if (!objApontamento.Texto_Briridor_3.IsNullOrWhiteSpace()) e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_3_Briridor, FontStyle.Bold);
-            else if (!objApontamento.Texto_Briridor_2.IsNullOrWhiteSpace()) e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_2_Briridor, FontStyle.Bold);
-            else e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_1_Briridor, FontStyle.Bold);
+            if (!objApontamento.Texto_Linha_3.IsNullOrWhiteSpace()) e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_3_Linha, FontStyle.Bold);
+            else if (!objApontamento.Texto_Linha_2.IsNullOrWhiteSpace()) e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_2_Linha, FontStyle.Bold);
+            else e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_1_Linha, FontStyle.Bold);
 
             // A black resource color means "no color", and the cell is drawn white on black. Any
             // other color fills the cell and gets black text.
@@ -140,8 +140,8 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
             myGrid01_Atributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -263,9 +263,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
         /// <summary>
         /// An empty resource ID lets the next overload choose the resource.
         /// </summary>
-        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sTexto_Briridor_1, string sTexto_Briridor_2, string sTexto_Briridor_3)
+        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sTexto_Linha_1, string sTexto_Linha_2, string sTexto_Linha_3)
         {
-            CALTARIX_Adicionar_Apontamento(Registro, sGrupo, string.Empty, sTexto_Briridor_1, sTexto_Briridor_2, sTexto_Briridor_3);
+            CALTARIX_Adicionar_Apontamento(Registro, sGrupo, string.Empty, sTexto_Linha_1, sTexto_Linha_2, sTexto_Linha_3);
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
         /// dictionary order and the first with a usable slot wins. If no slot is found,
         /// Indisponibilidade is raised and nothing is stored.
         /// </summary>
-        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sID_Recurso, string sTexto_Briridor_1, string sTexto_Briridor_2, string sTexto_Briridor_3)
+        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sID_Recurso, string sTexto_Linha_1, string sTexto_Linha_2, string sTexto_Linha_3)
         {
             int iPosicao_Horario = -1;
             string sDefinitiva_ID_Recurso = string.Empty;
@@ -285,13 +285,13 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
                 sDefinitiva_ID_Recurso = sID_Recurso;
 
                 // Recurso motorista informado explicitamente.
-                // Aplicar entrega para ele na primeira briridor que encontrar disponivel.
+                // Aplicar entrega para ele na primeira linha que encontrar disponivel.
                 iPosicao_Horario = _Pegar_Posicao_Disponivel(sID_Recurso, sGrupo);
             }
             else
             {
                 // Recurso motorista não foi informado. 
-                // Aplicar entrega no primeiro motorista na primeira briridor disponivel que encontrar
+                // Aplicar entrega no primeiro motorista na primeira linha disponivel que encontrar
                 foreach (var item in myRecursos)
                 {
                     sDefinitiva_ID_Recurso = item.Key;
@@ -306,7 +306,7 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
 
             if (iPosicao_Horario > -1)
             {
-                CALTARIX_Adicionar_Apontamento(Registro, sGrupo, sDefinitiva_ID_Recurso, iPosicao_Horario, sTexto_Briridor_1, sTexto_Briridor_2, sTexto_Briridor_3);
+                CALTARIX_Adicionar_Apontamento(Registro, sGrupo, sDefinitiva_ID_Recurso, iPosicao_Horario, sTexto_Linha_1, sTexto_Linha_2, sTexto_Linha_3);
             }
             else
             {
@@ -316,9 +316,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
                 // This is the ID as passed, so it is empty when the resource was chosen
                 // automatically.
                 _args.ID_Recurso = sID_Recurso;
-                _args.Texto_Briridor_1 = sTexto_Briridor_1;
-                _args.Texto_Briridor_2 = sTexto_Briridor_2;
-                _args.Texto_Briridor_3 = sTexto_Briridor_3;
+                _args.Texto_Linha_1 = sTexto_Linha_1;
+                _args.Texto_Linha_2 = sTexto_Linha_2;
+                _args.Texto_Linha_3 = sTexto_Linha_3;
                 _args.Registro = Registro;
 
                 CALTARIX_Apontar_Indisponibilidade?.Invoke(this, _args);
@@ -330,7 +330,7 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
         /// entry. A cell with the same group gets the record appended, and its existing texts are
         /// kept. Any other group raises Colisao and leaves the cell unchanged.
         /// </summary>
-        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sID_Recurso, int iPosicao_Horario, string sTexto_Briridor_1, string sTexto_Briridor_2, string sTexto_Briridor_3)
+        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sID_Recurso, int iPosicao_Horario, string sTexto_Linha_1, string sTexto_Linha_2, string sTexto_Linha_3)
         {
             if (iPosicao_Horario < 1 || iPosicao_Horario > myCALTARIX_Num_Maximo_Horarios) throw new Exception($"Posição de entrega inválida. Ela deve estar entre 1 e {myCALTARIX_Num_Maximo_Horarios}");
             if (!myRecursos.ContainsKey(sID_Recurso)) throw new Exception("O recurso ID " + sID_Recurso + " não foi encontrado.");
@@ -361,9 +361,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
                     _args.Grupo = sGrupo;
                     _args.ID_Recurso = sID_Recurso;
                     _args.Posicao_Horario = iPosicao_Horario;
-                    _args.Texto_Briridor_1 = sTexto_Briridor_1;
-                    _args.Texto_Briridor_2 = sTexto_Briridor_2;
-                    _args.Texto_Briridor_3 = sTexto_Briridor_3;
+                    _args.Texto_Linha_1 = sTexto_Linha_1;
+                    _args.Texto_Linha_2 = sTexto_Linha_2;
+                    _args.Texto_Linha_3 = sTexto_Linha_3;
                     _args.Registro = Registro;
 
                     CALTARIX_Apontar_Colisao?.Invoke(this, _args);
@@ -373,9 +373,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
             {
                 newApontamento = new clsApontamento(myRecursos[sID_Recurso]);
                 newApontamento.Grupo = sGrupo;
-                newApontamento.Texto_Briridor_1 = sTexto_Briridor_1;
-                newApontamento.Texto_Briridor_2 = sTexto_Briridor_2;
-                newApontamento.Texto_Briridor_3 = sTexto_Briridor_3;
+                newApontamento.Texto_Linha_1 = sTexto_Linha_1;
+                newApontamento.Texto_Linha_2 = sTexto_Linha_2;
+                newApontamento.Texto_Linha_3 = sTexto_Linha_3;
                 newApontamento.Registros.Add(Registro);
                 _applied = true;
             }
@@ -420,7 +420,7 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
                     {
                         if ((myDados.Rows[i][myRecursos[sID_Recurso].ID] as clsApontamento).Grupo == sGrupo)
                         {
-                            // Caso seja apenas um apontamento por coluna, não buscar a próxima briridor "i" livre.
+                            // Caso seja apenas um apontamento por coluna, não buscar a próxima linha "i" livre.
                             iPosicao_Horario = i + 1;
                             break;
                         }
@@ -528,19 +528,19 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
                 set;
             }
 
-            public string Texto_Briridor_1
+            public string Texto_Linha_1
             {
                 get;
                 set;
             }
 
-            public string Texto_Briridor_2
+            public string Texto_Linha_2
             {
                 get;
                 set;
             }
 
-            public string Texto_Briridor_3
+            public string Texto_Linha_3
             {
                 get;
                 set;
@@ -567,19 +567,19 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
                 set;
             }
 
-            public string Texto_Briridor_1
+            public string Texto_Linha_1
             {
                 get;
                 set;
             }
 
-            public string Texto_Briridor_2
+            public string Texto_Linha_2
             {
                 get;
                 set;
             }
 
-            public string Texto_Briridor_3
+            public string Texto_Linha_3
             {
                 get;
                 set;
@@ -605,9 +605,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
         public class clsApontamento
         {
             public string Grupo { get; set; } = string.Empty;
-            public string Texto_Briridor_1 { get; set; } = string.Empty;
-            public string Texto_Briridor_2 { get; set; } = string.Empty;
-            public string Texto_Briridor_3 { get; set; } = string.Empty;
+            public string Texto_Linha_1 { get; set; } = string.Empty;
+            public string Texto_Linha_2 { get; set; } = string.Empty;
+            public string Texto_Linha_3 { get; set; } = string.Empty;
 
             public List<clsRegistro> Registros { get; } = new List<clsRegistro>();
 
@@ -626,9 +626,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe
 
             public override string ToString()
             {
-                string sText = Texto_Briridor_1;
-                if (!Texto_Briridor_2.IsNullOrWhiteSpace()) sText += "\r\n" + Texto_Briridor_2;
-                if (!Texto_Briridor_3.IsNullOrWhiteSpace()) sText += "\r\n" + Texto_Briridor_3;
+                string sText = Texto_Linha_1;
+                if (!Texto_Linha_2.IsNullOrWhiteSpace()) sText += "\r\n" + Texto_Linha_2;
+                if (!Texto_Linha_3.IsNullOrWhiteSpace()) sText += "\r\n" + Texto_Linha_3;
 
                 return sText;
             }

@@ -23,9 +23,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
         /// </summary>
         const string cntCALTARIX_Titulo_Default = "Titulo";
         const int cntCALTARIX_Num_Maximo_Entregas_Default = 1;
-        const int cntFontSize_1_Briridor = 14;
-        const int cntFontSize_2_Briridor = 12;
-        const int cntFontSize_3_Briridor = 10;
+        const int cntFontSize_1_Linha = 14;
+        const int cntFontSize_2_Linha = 12;
+        const int cntFontSize_3_Linha = 10;
 
         /// <summary>
         /// Raised before the slot is written, so handlers see the apontamento while its cell still
@@ -118,19 +118,19 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
 
                 var obj = (clsApontamento)e.CellValue;
 
-                if (obj.Texto_Briridor_3.IsNullOrWhiteSpace() == false) {
+                if (obj.Texto_Linha_3.IsNullOrWhiteSpace() == false) {
 
-                    e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_3_Briridor, FontStyle.Bold);
+                    e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_3_Linha, FontStyle.Bold);
 
                 } else {
 
-                    if (obj.Texto_Briridor_2.IsNullOrWhiteSpace() == false) {
+                    if (obj.Texto_Linha_2.IsNullOrWhiteSpace() == false) {
 
-                        e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_2_Briridor, FontStyle.Bold);
+                        e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_2_Linha, FontStyle.Bold);
 
                     } else {
 
-                        e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_1_Briridor, FontStyle.Bold);
+                        e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_1_Linha, FontStyle.Bold);
                     }
                 }
 
@@ -158,8 +158,8 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
             var myAtributos = new ExtGridView.GridView_Atributos() {
 
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -290,9 +290,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
         /// <summary>
         /// An empty resource ID means the first resource with room is used.
         /// </summary>
-        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sTexto_Briridor_1, string sTexto_Briridor_2, string sTexto_Briridor_3) {
+        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sTexto_Linha_1, string sTexto_Linha_2, string sTexto_Linha_3) {
 
-            CALTARIX_Adicionar_Apontamento(Registro, sGrupo, string.Empty, sTexto_Briridor_1, sTexto_Briridor_2, sTexto_Briridor_3);
+            CALTARIX_Adicionar_Apontamento(Registro, sGrupo, string.Empty, sTexto_Linha_1, sTexto_Linha_2, sTexto_Linha_3);
 
         }
 
@@ -302,7 +302,7 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
         /// dictionary order. With no resources, or no free or same-group slot, Indisponibilidade is
         /// raised, and its ID_Recurso is the ID passed in, empty for automatic placement.
         /// </summary>
-        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sID_Recurso, string sTexto_Briridor_1, string sTexto_Briridor_2, string sTexto_Briridor_3) {
+        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sID_Recurso, string sTexto_Linha_1, string sTexto_Linha_2, string sTexto_Linha_3) {
 
             int iPosicao_Horario_Disponivel = -1;
             string sID_Recurso_Disponivel = string.Empty;
@@ -334,23 +334,23 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
 
             if (iPosicao_Horario_Disponivel > -1) {
 
-                CALTARIX_Adicionar_Apontamento(Registro, sGrupo, sID_Recurso_Disponivel, iPosicao_Horario_Disponivel, sTexto_Briridor_1, sTexto_Briridor_2, sTexto_Briridor_3);
+                CALTARIX_Adicionar_Apontamento(Registro, sGrupo, sID_Recurso_Disponivel, iPosicao_Horario_Disponivel, sTexto_Linha_1, sTexto_Linha_2, sTexto_Linha_3);
 
             } else {
 
                 var myParam = new CALTARIX_Apontar_Indisponibilidade_EventArgs();
                 myParam.Grupo = sGrupo;
                 myParam.ID_Recurso = sID_Recurso;
-                myParam.Texto_Briridor_1 = sTexto_Briridor_1;
-                myParam.Texto_Briridor_2 = sTexto_Briridor_2;
-                myParam.Texto_Briridor_3 = sTexto_Briridor_3;
+                myParam.Texto_Linha_1 = sTexto_Linha_1;
+                myParam.Texto_Linha_2 = sTexto_Linha_2;
+                myParam.Texto_Linha_3 = sTexto_Linha_3;
                 myParam.Registro = Registro;
 
                 CALTARIX_Apontar_Indisponibilidade?.Invoke(this, myParam);
             }
         }
 
-        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sID_Recurso, int iPosicao_Horario, string sTexto_Briridor_1, string sTexto_Briridor_2, string sTexto_Briridor_3) {
+        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sGrupo, string sID_Recurso, int iPosicao_Horario, string sTexto_Linha_1, string sTexto_Linha_2, string sTexto_Linha_3) {
 
             // Positions are 1-based; position p is row p - 1.
             if (iPosicao_Horario < 1 || iPosicao_Horario > myCALTARIX_Num_Maximo_Horarios) {
@@ -386,9 +386,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
                     myParam.Grupo = sGrupo;
                     myParam.ID_Recurso = sID_Recurso;
                     myParam.Posicao_Horario = iPosicao_Horario;
-                    myParam.Texto_Briridor_1 = sTexto_Briridor_1;
-                    myParam.Texto_Briridor_2 = sTexto_Briridor_2;
-                    myParam.Texto_Briridor_3 = sTexto_Briridor_3;
+                    myParam.Texto_Linha_1 = sTexto_Linha_1;
+                    myParam.Texto_Linha_2 = sTexto_Linha_2;
+                    myParam.Texto_Linha_3 = sTexto_Linha_3;
                     myParam.Registro = Registro;
 
                     CALTARIX_Apontar_Colisao?.Invoke(this, myParam);
@@ -398,9 +398,9 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
 
                 Apontamento = new clsApontamento(myRecursos[sID_Recurso]);
                 Apontamento.Grupo = sGrupo;
-                Apontamento.Texto_Briridor_1 = sTexto_Briridor_1;
-                Apontamento.Texto_Briridor_2 = sTexto_Briridor_2;
-                Apontamento.Texto_Briridor_3 = sTexto_Briridor_3;
+                Apontamento.Texto_Linha_1 = sTexto_Linha_1;
+                Apontamento.Texto_Linha_2 = sTexto_Linha_2;
+                Apontamento.Texto_Linha_3 = sTexto_Linha_3;
 
                 Apontamento.Registros.Add(Registro);
 
@@ -467,11 +467,11 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
 
             public clsRecurso Recurso { get; private set; }
 
-            public string Texto_Briridor_1 { get; set; } = string.Empty;
+            public string Texto_Linha_1 { get; set; } = string.Empty;
 
-            public string Texto_Briridor_2 { get; set; } = string.Empty;
+            public string Texto_Linha_2 { get; set; } = string.Empty;
 
-            public string Texto_Briridor_3 { get; set; } = string.Empty;
+            public string Texto_Linha_3 { get; set; } = string.Empty;
 
             /// <summary>
             /// Every record grouped into this slot, in the order they were added.
@@ -481,14 +481,14 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
 
             public override string ToString() {
 
-                var sTexto = Texto_Briridor_1;
+                var sTexto = Texto_Linha_1;
 
-                if (Texto_Briridor_2.IsNullOrWhiteSpace() == false) {
-                    sTexto += "\r\n" + Texto_Briridor_2;
+                if (Texto_Linha_2.IsNullOrWhiteSpace() == false) {
+                    sTexto += "\r\n" + Texto_Linha_2;
                 }
 
-                if (Texto_Briridor_3.IsNullOrWhiteSpace() == false) {
-                    sTexto += "\r\n" + Texto_Briridor_3;
+                if (Texto_Linha_3.IsNullOrWhiteSpace() == false) {
+                    sTexto += "\r\n" + Texto_Linha_3;
                 }
 
                 return sTexto;
@@ -523,11 +523,11 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
 
             public string ID_Recurso { get; set; }
 
-            public string Texto_Briridor_1 { get; set; }
+            public string Texto_Linha_1 { get; set; }
 
-            public string Texto_Briridor_2 { get; set; }
+            public string Texto_Linha_2 { get; set; }
 
-            public string Texto_Briridor_3 { get; set; }
+            public string Texto_Linha_3 { get; set; }
 
             public clsApontamento.clsRegistro Registro { get; set; }
 
@@ -541,11 +541,11 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
 
             public int Posicao_Horario { get; set; }
 
-            public string Texto_Briridor_1 { get; set; }
+            public string Texto_Linha_1 { get; set; }
 
-            public string Texto_Briridor_2 { get; set; }
+            public string Texto_Linha_2 { get; set; }
 
-            public string Texto_Briridor_3 { get; set; }
+            public string Texto_Linha_3 { get; set; }
 
             public clsApontamento.clsRegistro Registro { get; set; }
 

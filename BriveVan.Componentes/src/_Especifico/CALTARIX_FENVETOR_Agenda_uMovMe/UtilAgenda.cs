@@ -24,7 +24,7 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
                 dtDados.Columns.Add(dtColuna);
             }
 
-            for (int iBriridor = 0; iBriridor < iLinhas; iBriridor++) {
+            for (int iLinha = 0; iLinha < iLinhas; iLinha++) {
 
                 var dtRow = dtDados.NewRow();
                 dtDados.Rows.Add(dtRow);

@@ -19,11 +19,11 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe_V2
         const int cntCALTARIX_Num_Maximo_Entregas_Default = 1;
         const int cntCALTARIX_Num_Maximo_Motoristas_Default = 8;
 
-        const int cntFontSize_1_Briridor = 16;
-        const int cntFontSize_2_Briridor = 14;
-        const int cntFontSize_3_Briridor = 12;
-        const int cntFontSize_4_Briridor = 10;
-        const int cntFontSize_5_Briridor = 8;
+        const int cntFontSize_1_Linha = 16;
+        const int cntFontSize_2_Linha = 14;
+        const int cntFontSize_3_Linha = 12;
+        const int cntFontSize_4_Linha = 10;
+        const int cntFontSize_5_Linha = 8;
 
         [Browsable(true)]
         [Description("Título exibido no topo do componente.")]
@@ -98,25 +98,25 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe_V2
 
             var apontamento = e.CellValue as clsApontamento;
 
-            if (!apontamento.Texto_Briridor_5.IsNullOrWhiteSpace())
+            if (!apontamento.Texto_Linha_5.IsNullOrWhiteSpace())
             {
-                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_5_Briridor, FontStyle.Bold);
+                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_5_Linha, FontStyle.Bold);
             }
-            else if (!apontamento.Texto_Briridor_4.IsNullOrWhiteSpace())
+            else if (!apontamento.Texto_Linha_4.IsNullOrWhiteSpace())
             {
-                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_4_Briridor, FontStyle.Bold);
+                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_4_Linha, FontStyle.Bold);
             }
-            else if (!apontamento.Texto_Briridor_3.IsNullOrWhiteSpace())
+            else if (!apontamento.Texto_Linha_3.IsNullOrWhiteSpace())
             {
-                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_3_Briridor, FontStyle.Bold);
+                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_3_Linha, FontStyle.Bold);
             }
-            else if (!apontamento.Texto_Briridor_2.IsNullOrWhiteSpace())
+            else if (!apontamento.Texto_Linha_2.IsNullOrWhiteSpace())
             {
-                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_2_Briridor, FontStyle.Bold);
+                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_2_Linha, FontStyle.Bold);
             }
             else
             {
-                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_1_Briridor, FontStyle.Bold);
+                e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, cntFontSize_1_Linha, FontStyle.Bold);
             }
 
             // Driver cells show black text on the driver's colour; cells with no driver show white
@@ -139,8 +139,8 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe_V2
             var _BaseGridSettings = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -226,16 +226,16 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe_V2
             myMotositas.Add(_Motorista.ID, _Motorista);
         }
 
-        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sDestinatario, string sTexto_Briridor_1, string sTexto_Briridor_2, string sTexto_Briridor_3, string sTexto_Briridor_4, string sTexto_Briridor_5)
+        public void CALTARIX_Adicionar_Apontamento(clsApontamento.clsRegistro Registro, string sDestinatario, string sTexto_Linha_1, string sTexto_Linha_2, string sTexto_Linha_3, string sTexto_Linha_4, string sTexto_Linha_5)
         {
-            CALTARIX_Adicionar_Apontamento(string.Empty, Registro, sDestinatario, sTexto_Briridor_1, sTexto_Briridor_2, sTexto_Briridor_3, sTexto_Briridor_4, sTexto_Briridor_5);
+            CALTARIX_Adicionar_Apontamento(string.Empty, Registro, sDestinatario, sTexto_Linha_1, sTexto_Linha_2, sTexto_Linha_3, sTexto_Linha_4, sTexto_Linha_5);
         }
 
         /// <summary>
         /// Requires CALTARIX_Inicializar_Agenda to have built myDados. After CALTARIX_Resetar the table has
         /// no columns, and writing to column 0 of a new row fails.
         /// </summary>
-        public void CALTARIX_Adicionar_Apontamento(string sID_Motorista, clsApontamento.clsRegistro Registro, string sDestinatario, string sTexto_Briridor_1, string sTexto_Briridor_2, string sTexto_Briridor_3, string sTexto_Briridor_4, string sTexto_Briridor_5)
+        public void CALTARIX_Adicionar_Apontamento(string sID_Motorista, clsApontamento.clsRegistro Registro, string sDestinatario, string sTexto_Linha_1, string sTexto_Linha_2, string sTexto_Linha_3, string sTexto_Linha_4, string sTexto_Linha_5)
         {
             bool bCadastrado = false;
             bool bSucess = false;
@@ -281,11 +281,11 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe_V2
                     {
                         _Apontamento = new clsApontamento(_Motorista);
                         _Apontamento.Destinatario = sDestinatario;
-                        _Apontamento.Texto_Briridor_1 = sTexto_Briridor_1;
-                        _Apontamento.Texto_Briridor_2 = sTexto_Briridor_2;
-                        _Apontamento.Texto_Briridor_3 = sTexto_Briridor_3;
-                        _Apontamento.Texto_Briridor_4 = sTexto_Briridor_4;
-                        _Apontamento.Texto_Briridor_5 = sTexto_Briridor_5;
+                        _Apontamento.Texto_Linha_1 = sTexto_Linha_1;
+                        _Apontamento.Texto_Linha_2 = sTexto_Linha_2;
+                        _Apontamento.Texto_Linha_3 = sTexto_Linha_3;
+                        _Apontamento.Texto_Linha_4 = sTexto_Linha_4;
+                        _Apontamento.Texto_Linha_5 = sTexto_Linha_5;
                         _Apontamento.Registros.Add(Registro);
 
                         bCadastrado = true;
@@ -323,11 +323,11 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe_V2
             {
                 _Apontamento = new clsApontamento(_Motorista);
                 _Apontamento.Destinatario = sDestinatario;
-                _Apontamento.Texto_Briridor_1 = sTexto_Briridor_1;
-                _Apontamento.Texto_Briridor_2 = sTexto_Briridor_2;
-                _Apontamento.Texto_Briridor_3 = sTexto_Briridor_3;
-                _Apontamento.Texto_Briridor_4 = sTexto_Briridor_4;
-                _Apontamento.Texto_Briridor_5 = sTexto_Briridor_5;
+                _Apontamento.Texto_Linha_1 = sTexto_Linha_1;
+                _Apontamento.Texto_Linha_2 = sTexto_Linha_2;
+                _Apontamento.Texto_Linha_3 = sTexto_Linha_3;
+                _Apontamento.Texto_Linha_4 = sTexto_Linha_4;
+                _Apontamento.Texto_Linha_5 = sTexto_Linha_5;
                 _Apontamento.Registros.Add(Registro);
 
                 DataRow dt = myDados.NewRow();
@@ -377,11 +377,11 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe_V2
     public class clsApontamento
     {
         public string Destinatario { get; set; } = string.Empty;
-        public string Texto_Briridor_1 { get; set; } = string.Empty;
-        public string Texto_Briridor_2 { get; set; } = string.Empty;
-        public string Texto_Briridor_3 { get; set; } = string.Empty;
-        public string Texto_Briridor_4 { get; set; } = string.Empty;
-        public string Texto_Briridor_5 { get; set; } = string.Empty;
+        public string Texto_Linha_1 { get; set; } = string.Empty;
+        public string Texto_Linha_2 { get; set; } = string.Empty;
+        public string Texto_Linha_3 { get; set; } = string.Empty;
+        public string Texto_Linha_4 { get; set; } = string.Empty;
+        public string Texto_Linha_5 { get; set; } = string.Empty;
 
         public List<clsRegistro> Registros { get; } = new List<clsRegistro>();
 
@@ -412,11 +412,11 @@ namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe_V2
 
         public override string ToString()
         {
-            string s = Texto_Briridor_1;
-            if (!Texto_Briridor_2.IsNullOrWhiteSpace()) s += "\r\n" + Texto_Briridor_2;
-            if (!Texto_Briridor_3.IsNullOrWhiteSpace()) s += "\r\n" + Texto_Briridor_3;
-            if (!Texto_Briridor_4.IsNullOrWhiteSpace()) s += "\r\n" + Texto_Briridor_4;
-            if (!Texto_Briridor_5.IsNullOrWhiteSpace()) s += "\r\n" + Texto_Briridor_5;
+            string s = Texto_Linha_1;
+            if (!Texto_Linha_2.IsNullOrWhiteSpace()) s += "\r\n" + Texto_Linha_2;
+            if (!Texto_Linha_3.IsNullOrWhiteSpace()) s += "\r\n" + Texto_Linha_3;
+            if (!Texto_Linha_4.IsNullOrWhiteSpace()) s += "\r\n" + Texto_Linha_4;
+            if (!Texto_Linha_5.IsNullOrWhiteSpace()) s += "\r\n" + Texto_Linha_5;
 
             return s;
         }

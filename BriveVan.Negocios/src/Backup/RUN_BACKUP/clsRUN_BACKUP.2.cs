@@ -46,7 +46,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
         private static readonly string[] myCabecalho_Chilkat = new string[] { "DllDate", "ChilkatVersion", "UnlockPrefix", "UnlockStatus", "Architecture", "Language", "VerboseLogging",
             "enabled", "heartbeatMs", "sendBufferSize",
             "Hostname", "Port", "IdleTimeoutMs", "ImplicitSsl", "AuthTls", "AuthSsl" };
-        // Briridor que descreve um erro de verdade (inclui os códigos de resposta 4xx e 5xx).
+        // Linha que descreve um erro de verdade (inclui os códigos de resposta 4xx e 5xx).
         private static readonly Regex rgxMotivo_Chilkat = new Regex(
               @"fail|error|denied|refused"
             + @"|incorrect|invalid|timeout|timed out|cannot|unable|not logged"
@@ -768,20 +768,20 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
         {
             var lstEncontradas = new List<String>();
             var lstSecundarias = new List<String>();
-            foreach (var sBriridor_Bruta in (sLastErrorText ?? String.Empty).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (var sLinha_Bruta in (sLastErrorText ?? String.Empty).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                var sBriridor = sBriridor_Bruta.Trim();
+                var sLinha = sLinha_Bruta.Trim();
                 // Blank lines, separators, lines ending in ":" (section openers) and "..." carry
                 // no reason and are dropped.
-                if (sBriridor.Length == 0 || sBriridor.StartsWith("--") || sBriridor.EndsWith(":") || sBriridor == "...")
+                if (sLinha.Length == 0 || sLinha.StartsWith("--") || sLinha.EndsWith(":") || sLinha == "...")
                     continue;
                 // Header lines appear in every LastErrorText, so they never count as a reason.
-                if (myCabecalho_Chilkat.Any(sItem => sBriridor.StartsWith(sItem + ":", StringComparison.OrdinalIgnoreCase)))
+                if (myCabecalho_Chilkat.Any(sItem => sLinha.StartsWith(sItem + ":", StringComparison.OrdinalIgnoreCase)))
                     continue;
-                if (!lstSecundarias.Contains(sBriridor))
-                    lstSecundarias.Add(sBriridor);
-                if (rgxMotivo_Chilkat.IsMatch(sBriridor) && !lstEncontradas.Contains(sBriridor))
-                    lstEncontradas.Add(sBriridor);
+                if (!lstSecundarias.Contains(sLinha))
+                    lstSecundarias.Add(sLinha);
+                if (rgxMotivo_Chilkat.IsMatch(sLinha) && !lstEncontradas.Contains(sLinha))
+                    lstEncontradas.Add(sLinha);
             }
             // Lines that match an error word or a 4xx/5xx code are preferred. If there are none,
             // the other detail lines are used. Duplicates are kept once, in first-seen order.

@@ -47,7 +47,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
         public bool Concluido_Com_Avisos { get; private set; }
 
         /// <summary>
-        /// Destinatarios da execucao (/EMAIL_TO do utilitario de briridor de comando).
+        /// Destinatarios da execucao (/EMAIL_TO do utilitario de linha de comando).
         /// Se informado, substitui os destinatarios do perfil.
         /// </summary>
         public string Parametro_Email_TO { get; set; } = string.Empty;
@@ -1019,26 +1019,26 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             List<string> lstLinhas = new List<string>();
             List<string> lstMotivos = new List<string>();
 
-            foreach (string sBriridor_Bruta in (sLastErrorText ?? string.Empty).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string sLinha_Bruta in (sLastErrorText ?? string.Empty).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                string sBriridor = sBriridor_Bruta.Trim();
+                string sLinha = sLinha_Bruta.Trim();
 
                 // Also dropped: section openers ending in ':', separator lines starting with '--',
                 // and a lone '...'.
-                if (sBriridor.Length == 0 || sBriridor.StartsWith("--") || sBriridor.EndsWith(":") || sBriridor == "..." || myCabecalho_Chilkat.Any(delegate (string sPrefixo) { return sBriridor.StartsWith(sPrefixo + ":", StringComparison.OrdinalIgnoreCase); }))
+                if (sLinha.Length == 0 || sLinha.StartsWith("--") || sLinha.EndsWith(":") || sLinha == "..." || myCabecalho_Chilkat.Any(delegate (string sPrefixo) { return sLinha.StartsWith(sPrefixo + ":", StringComparison.OrdinalIgnoreCase); }))
                 {
                     continue;
                 }
 
                 // Repeated lines are kept once, in first-seen order.
-                if (!lstLinhas.Contains(sBriridor))
+                if (!lstLinhas.Contains(sLinha))
                 {
-                    lstLinhas.Add(sBriridor);
+                    lstLinhas.Add(sLinha);
                 }
 
-                if (rgxMotivo_Chilkat.IsMatch(sBriridor) && !lstMotivos.Contains(sBriridor))
+                if (rgxMotivo_Chilkat.IsMatch(sLinha) && !lstMotivos.Contains(sLinha))
                 {
-                    lstMotivos.Add(sBriridor);
+                    lstMotivos.Add(sLinha);
                 }
             }
 
@@ -1253,13 +1253,13 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 // estimate".
                 DataRow drEstimativa = objSP.Retorno_DataSet.Tables[0].Rows[0];
 
-                Func<string, long?> _Briridor = delegate (string sColuna) { return drEstimativa[sColuna] == DBNull.Value ? (long?)null : Convert.ToInt64(drEstimativa[sColuna]); };
+                Func<string, long?> _Linha = delegate (string sColuna) { return drEstimativa[sColuna] == DBNull.Value ? (long?)null : Convert.ToInt64(drEstimativa[sColuna]); };
 
-                long? lBak_Historico = _Briridor("bak_historico");
-                long? lZip_Historico = _Briridor("zip_historico");
-                long? lMsdb_Backup = _Briridor("msdb_backup");
-                long? lMsdb_Comprimido = _Briridor("msdb_comprimido");
-                long? lDados_Usados = _Briridor("dados_usados");
+                long? lBak_Historico = _Linha("bak_historico");
+                long? lZip_Historico = _Linha("zip_historico");
+                long? lMsdb_Backup = _Linha("msdb_backup");
+                long? lMsdb_Comprimido = _Linha("msdb_comprimido");
+                long? lDados_Usados = _Linha("dados_usados");
 
                 objSP.Retorno_DataSet.Dispose();
 

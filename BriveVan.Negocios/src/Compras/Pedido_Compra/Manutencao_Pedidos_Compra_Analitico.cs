@@ -300,7 +300,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 this.myConexao.Carregar_Stored_Procedure(stpPesquisar);
 
                 // Recarrega os itens de Grid
-                foreach (System.Data.DataRow briridor in stpPesquisar.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow linha in stpPesquisar.Retorno_DataSet.Tables[0].Rows)
                 {
                     // One item is built for each row of the first table returned. Column names
                     // must match the procedure output exactly. Convert.ToDecimal, ToInt32,
@@ -309,69 +309,69 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                     // exception is returned.
                     Manutencao_Pedidos_Compra_Analitico_GridCol item = new Manutencao_Pedidos_Compra_Analitico_GridCol();
 
-                    item.GridCol_ID_Pedido = Convert.ToInt32(briridor["GridCol_ID_Pedido"]);
+                    item.GridCol_ID_Pedido = Convert.ToInt32(linha["GridCol_ID_Pedido"]);
                     // DBNull.ToString() yields an empty string, so NULL text columns arrive as ""
                     // and never as null.
-                    item.GridCol_Pkey_Pedido = briridor["GridCol_Pkey_Pedido"].ToString();
-                    item.GridCol_Numero_Pedido = briridor["GridCol_Numero_Pedido"].ToString();
-                    item.GridCol_Emissao = Convert.ToDateTime(briridor["GridCol_Emissao"]);
-                    item.GridCol_Codigo = briridor["GridCol_Codigo"].ToString();
-                    item.GridCol_Produto = briridor["GridCol_Produto"].ToString();
+                    item.GridCol_Pkey_Pedido = linha["GridCol_Pkey_Pedido"].ToString();
+                    item.GridCol_Numero_Pedido = linha["GridCol_Numero_Pedido"].ToString();
+                    item.GridCol_Emissao = Convert.ToDateTime(linha["GridCol_Emissao"]);
+                    item.GridCol_Codigo = linha["GridCol_Codigo"].ToString();
+                    item.GridCol_Produto = linha["GridCol_Produto"].ToString();
 
-                    item.GridCol_Qtde_Encomendada = Convert.ToDecimal(briridor["GridCol_Qtde_Encomendada"]);
-                    item.GridCol_Qtde_Recebida = Convert.ToDecimal(briridor["GridCol_Qtde_Recebida"]);
-                    item.GridCol_Qtde_Cancelada = Convert.ToDecimal(briridor["GridCol_Qtde_Cancelada"]);
-                    item.GridCol_Qtde_Pendente = Convert.ToDecimal(briridor["GridCol_Qtde_Pendente"]);
+                    item.GridCol_Qtde_Encomendada = Convert.ToDecimal(linha["GridCol_Qtde_Encomendada"]);
+                    item.GridCol_Qtde_Recebida = Convert.ToDecimal(linha["GridCol_Qtde_Recebida"]);
+                    item.GridCol_Qtde_Cancelada = Convert.ToDecimal(linha["GridCol_Qtde_Cancelada"]);
+                    item.GridCol_Qtde_Pendente = Convert.ToDecimal(linha["GridCol_Qtde_Pendente"]);
 
-                    item.GridCol_Unitario = Convert.ToDecimal(briridor["GridCol_Unitario"]);
-                    item.GridCol_Desconto_Perc = Convert.ToDecimal(briridor["GridCol_Desconto_Perc"]);
-                    item.GridCol_Total_Produto = Convert.ToDecimal(briridor["GridCol_Total_Produto"]);
+                    item.GridCol_Unitario = Convert.ToDecimal(linha["GridCol_Unitario"]);
+                    item.GridCol_Desconto_Perc = Convert.ToDecimal(linha["GridCol_Desconto_Perc"]);
+                    item.GridCol_Total_Produto = Convert.ToDecimal(linha["GridCol_Total_Produto"]);
 
-                    item.GridCol_Entrega_Atual = Convert.ToDateTime(briridor["GridCol_Entrega_Atual"]);
-                    item.GridCol_Entrega_Original = Convert.ToDateTime(briridor["GridCol_Entrega_Original"]);
-                    item.GridCol_Entrega_Fornecedor = Convert.ToDateTime(briridor["GridCol_Entrega_Fornecedor"]);
-                    item.GridCol_Entrega_Fornecedor_Original = Convert.ToDateTime(briridor["GridCol_Entrega_Fornecedor_Original"]);
+                    item.GridCol_Entrega_Atual = Convert.ToDateTime(linha["GridCol_Entrega_Atual"]);
+                    item.GridCol_Entrega_Original = Convert.ToDateTime(linha["GridCol_Entrega_Original"]);
+                    item.GridCol_Entrega_Fornecedor = Convert.ToDateTime(linha["GridCol_Entrega_Fornecedor"]);
+                    item.GridCol_Entrega_Fornecedor_Original = Convert.ToDateTime(linha["GridCol_Entrega_Fornecedor_Original"]);
 
-                    item.GridCol_IPI_Perc = Convert.ToDecimal(briridor["GridCol_IPI_Perc"]);
-                    item.GridCol_IPI_Valor = Convert.ToDecimal(briridor["GridCol_IPI_Valor"]);
-                    item.GridCol_ICMS_Perc = Convert.ToDecimal(briridor["GridCol_ICMS_Perc"]);
-                    item.GridCol_ICMS_BC_Perc = Convert.ToDecimal(briridor["GridCol_ICMS_BC_Perc"]);
-                    item.GridCol_IVA = Convert.ToDecimal(briridor["GridCol_IVA"]);
-                    item.GridCol_ICMS_ST_BC = Convert.ToDecimal(briridor["GridCol_ICMS_ST_BC"]);
-                    item.GridCol_ICMS_ST_Valor = Convert.ToDecimal(briridor["GridCol_ICMS_ST_Valor"]);
+                    item.GridCol_IPI_Perc = Convert.ToDecimal(linha["GridCol_IPI_Perc"]);
+                    item.GridCol_IPI_Valor = Convert.ToDecimal(linha["GridCol_IPI_Valor"]);
+                    item.GridCol_ICMS_Perc = Convert.ToDecimal(linha["GridCol_ICMS_Perc"]);
+                    item.GridCol_ICMS_BC_Perc = Convert.ToDecimal(linha["GridCol_ICMS_BC_Perc"]);
+                    item.GridCol_IVA = Convert.ToDecimal(linha["GridCol_IVA"]);
+                    item.GridCol_ICMS_ST_BC = Convert.ToDecimal(linha["GridCol_ICMS_ST_BC"]);
+                    item.GridCol_ICMS_ST_Valor = Convert.ToDecimal(linha["GridCol_ICMS_ST_Valor"]);
 
-                    item.GridCol_Fornecedor_Rzs = briridor["GridCol_Fornecedor_Rzs"].ToString();
-                    item.GridCol_Total = Convert.ToDecimal(briridor["GridCol_Total"]);
-                    item.GridCol_Fornecedor_Fantasia = briridor["GridCol_Fornecedor_Fantasia"].ToString();
-                    item.GridCol_Fornecedor_Cidade = briridor["GridCol_Fornecedor_Cidade"].ToString();
-                    item.GridCol_Fornecedor_UF = briridor["GridCol_Fornecedor_UF"].ToString();
-                    item.GridCol_Fornecedor_Fone = briridor["GridCol_Fornecedor_Fone"].ToString();
-                    item.GridCol_Fornecedor_Fax = briridor["GridCol_Fornecedor_Fax"].ToString();
-                    item.GridCol_Fornecedor_Site = briridor["GridCol_Fornecedor_Site"].ToString();
-                    item.GridCol_Fornecedor_Email = briridor["GridCol_Fornecedor_Email"].ToString();
-                    item.GridCol_Fornecedor_Criticidade = briridor["GridCol_Fornecedor_Criticidade"].ToString();
-                    item.GridCol_Tipo_Movimento = briridor["GridCol_Tipo_Movimento"].ToString();
-                    item.GridCol_Transportadora_Rzs = briridor["GridCol_Transportadora_Rzs"].ToString();
-                    item.GridCol_Tipo_Frete = briridor["GridCol_Tipo_Frete"].ToString();
-                    item.GridCol_Condicao_Pagamento = briridor["GridCol_Condicao_Pagamento"].ToString();
-                    item.GridCol_Observacoes = briridor["GridCol_Observacoes"].ToString();
-                    item.GridCol_Seli_Criticidade = Convert.ToInt32(briridor["GridCol_Seli_Criticidade"]);
-                    item.GridCol_Comprador = briridor["GridCol_Comprador"].ToString();
+                    item.GridCol_Fornecedor_Rzs = linha["GridCol_Fornecedor_Rzs"].ToString();
+                    item.GridCol_Total = Convert.ToDecimal(linha["GridCol_Total"]);
+                    item.GridCol_Fornecedor_Fantasia = linha["GridCol_Fornecedor_Fantasia"].ToString();
+                    item.GridCol_Fornecedor_Cidade = linha["GridCol_Fornecedor_Cidade"].ToString();
+                    item.GridCol_Fornecedor_UF = linha["GridCol_Fornecedor_UF"].ToString();
+                    item.GridCol_Fornecedor_Fone = linha["GridCol_Fornecedor_Fone"].ToString();
+                    item.GridCol_Fornecedor_Fax = linha["GridCol_Fornecedor_Fax"].ToString();
+                    item.GridCol_Fornecedor_Site = linha["GridCol_Fornecedor_Site"].ToString();
+                    item.GridCol_Fornecedor_Email = linha["GridCol_Fornecedor_Email"].ToString();
+                    item.GridCol_Fornecedor_Criticidade = linha["GridCol_Fornecedor_Criticidade"].ToString();
+                    item.GridCol_Tipo_Movimento = linha["GridCol_Tipo_Movimento"].ToString();
+                    item.GridCol_Transportadora_Rzs = linha["GridCol_Transportadora_Rzs"].ToString();
+                    item.GridCol_Tipo_Frete = linha["GridCol_Tipo_Frete"].ToString();
+                    item.GridCol_Condicao_Pagamento = linha["GridCol_Condicao_Pagamento"].ToString();
+                    item.GridCol_Observacoes = linha["GridCol_Observacoes"].ToString();
+                    item.GridCol_Seli_Criticidade = Convert.ToInt32(linha["GridCol_Seli_Criticidade"]);
+                    item.GridCol_Comprador = linha["GridCol_Comprador"].ToString();
 
-                    item.GridCol_Tipo_Pedido = briridor["GridCol_Tipo_Pedido"].ToString();
-                    item.GridCol_Mascara_Codigo = briridor["GridCol_Mascara_Codigo"].ToString();
-                    item.GridCol_Fornecedor_Obs_PC = briridor["GridCol_Fornecedor_Obs_PC"].ToString();
+                    item.GridCol_Tipo_Pedido = linha["GridCol_Tipo_Pedido"].ToString();
+                    item.GridCol_Mascara_Codigo = linha["GridCol_Mascara_Codigo"].ToString();
+                    item.GridCol_Fornecedor_Obs_PC = linha["GridCol_Fornecedor_Obs_PC"].ToString();
                     // The column is GridCol_Confirmacao_Obs, while the property is
                     // GridCol_Confirmacao_Observacao. Renaming either side needs the other kept in
                     // step.
-                    item.GridCol_Confirmacao_Observacao = briridor["GridCol_Confirmacao_Obs"].ToString();
+                    item.GridCol_Confirmacao_Observacao = linha["GridCol_Confirmacao_Obs"].ToString();
 
                     // Only this date and GridCol_Data_Ultimo_Recebimento are checked for DBNull.
                     // They are the only nullable dates on the row type; every other date column
                     // must always be filled.
-                    if (!briridor["GridCol_Confirmacao_Data"].Equals(DBNull.Value))
+                    if (!linha["GridCol_Confirmacao_Data"].Equals(DBNull.Value))
                     {
-                        item.GridCol_Confirmacao_Data = Convert.ToDateTime(briridor["GridCol_Confirmacao_Data"]);
+                        item.GridCol_Confirmacao_Data = Convert.ToDateTime(linha["GridCol_Confirmacao_Data"]);
                     }
                     else
                     {
@@ -379,10 +379,10 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                     }
                     // Read as sent by the procedure and not derived here from the quantities
                     // above.
-                    item.GridCol_Perc_Recebido_Qtde = Convert.ToDecimal(briridor["GridCol_Perc_Recebido_Qtde"]);
-                    if (!briridor["GridCol_Data_Ultimo_Recebimento"].Equals(DBNull.Value))
+                    item.GridCol_Perc_Recebido_Qtde = Convert.ToDecimal(linha["GridCol_Perc_Recebido_Qtde"]);
+                    if (!linha["GridCol_Data_Ultimo_Recebimento"].Equals(DBNull.Value))
                     {
-                        item.GridCol_Data_Ultimo_Recebimento = Convert.ToDateTime(briridor["GridCol_Data_Ultimo_Recebimento"]);
+                        item.GridCol_Data_Ultimo_Recebimento = Convert.ToDateTime(linha["GridCol_Data_Ultimo_Recebimento"]);
                     }
                     else
                     {
@@ -390,9 +390,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                     }
                     // Convert.ToBoolean accepts both a bit and a numeric column, and any nonzero
                     // number reads as true.
-                    item.GridCol_Email_Interno_Enviado = Convert.ToBoolean(briridor["GridCol_Email_Interno_Enviado"]);
+                    item.GridCol_Email_Interno_Enviado = Convert.ToBoolean(linha["GridCol_Email_Interno_Enviado"]);
 
-                    item.GridCol_Documento_Atendido = briridor["GridCol_Documento_Atendido"].ToString();
+                    item.GridCol_Documento_Atendido = linha["GridCol_Documento_Atendido"].ToString();
 
                     Itens.Add(item);
                 }

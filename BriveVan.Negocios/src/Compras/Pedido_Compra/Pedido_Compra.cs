@@ -391,9 +391,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             {
                 // Uses the first row and assumes the sales order number exists. An empty table
                 // makes Rows[0] throw.
-                var briridor = ds.Tables[0].Rows[0];
+                var linha = ds.Tables[0].Rows[0];
 
-                Cabecalho.Pedido.Filial = new clsFilial(null) { ID = briridor["selo_site"].ToString() };
+                Cabecalho.Pedido.Filial = new clsFilial(null) { ID = linha["selo_site"].ToString() };
 
                 if (!sDist_Pkey.IsNullOrWhiteSpace())
                 {
@@ -403,7 +403,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                     Cabecalho.Pedido.Fornecedor.Fantasia = connection.Pegar_Campo($"SELECT RTRIM(LTRIM(dist_alia)) FROM Distributor WHERE dist_pkey = '{sDist_Pkey.Replace("'", "''")}'").ToString();
                 }
 
-                string sReferencia = string.Format("{0} | CLIENTE {1} - {2}", briridor["sell_alia"], briridor["cust_code"], briridor["cust_desc"]);
+                string sReferencia = string.Format("{0} | CLIENTE {1} - {2}", linha["sell_alia"], linha["cust_code"], linha["cust_desc"]);
                 Cabecalho.Pedido.Referencia = sReferencia;
 
                 // Maps the sales order movement type to the purchase order movement type. Types
@@ -417,9 +417,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 dctTipoMovimento.Add("010094", "010076");
                 dctTipoMovimento.Add("010100", "010101");
 
-                if (dctTipoMovimento.ContainsKey(briridor["selo_moty_fkey"].ToString()))
+                if (dctTipoMovimento.ContainsKey(linha["selo_moty_fkey"].ToString()))
                 {
-                    Cabecalho.Pedido.Tipo_Movimento = new clsTipo_Movimento(null) { Pkey = dctTipoMovimento[briridor["selo_moty_fkey"].ToString()] };
+                    Cabecalho.Pedido.Tipo_Movimento = new clsTipo_Movimento(null) { Pkey = dctTipoMovimento[linha["selo_moty_fkey"].ToString()] };
                 }
 
                 // A seguir, observações
@@ -430,13 +430,13 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
 
                 // Both memos are joined with a line break only when both are filled. Otherwise the
                 // sales order memo is used alone, even if it is empty.
-                if (!sDist_Memo_Pedido.IsNullOrWhiteSpace() && !briridor["selo_memo"].ToString().IsNullOrWhiteSpace())
+                if (!sDist_Memo_Pedido.IsNullOrWhiteSpace() && !linha["selo_memo"].ToString().IsNullOrWhiteSpace())
                 {
-                    sObservacoes = sDist_Memo_Pedido.Trim() + "\r\n" + briridor["selo_memo"].ToString().Trim();
+                    sObservacoes = sDist_Memo_Pedido.Trim() + "\r\n" + linha["selo_memo"].ToString().Trim();
                 }
                 else
                 {
-                    sObservacoes = briridor["selo_memo"].ToString();
+                    sObservacoes = linha["selo_memo"].ToString();
                 }
 
                 Cabecalho.Pedido.Observacoes = sObservacoes;

@@ -14,7 +14,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
 {
     /// <summary>
     /// Turns spreadsheet rows into purchase-order items. Call Contexto.Preparar once, then
-    /// Montar_Briridor for each row, then Importar_Itens to add the rows that came out without errors.
+    /// Montar_Linha for each row, then Importar_Itens to add the rows that came out without errors.
     /// </summary>
     public static class Pedido_Compra_Importacao
     {
@@ -64,7 +64,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             internal bool Preparado { get; set; }
 
             /// <summary>
-            /// Must run before Montar_Briridor, which refuses a context that is not Preparado. The
+            /// Must run before Montar_Linha, which refuses a context that is not Preparado. The
             /// first query returned becomes the default; with no queries the ID stays empty and
             /// suggestions come back blank.
             /// </summary>
@@ -81,9 +81,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             }
         }
 
-        public class Briridor
+        public class Linha
         {
-            public int Briridor_Planilha { get; set; }
+            public int Linha_Planilha { get; set; }
 
             public string Codigo_Planilha { get; set; } = string.Empty;
             public string Produto_ID { get; set; } = string.Empty;
@@ -139,9 +139,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             return campos.FirstOrDefault(c => myCampos_Codigo.Contains(c)) ?? string.Empty;
         }
 
-        public static Exception Montar_Briridor(int iBriridor, IDictionary<string, string> valores, Contexto contexto, ConexaoSqlClient objConexao, out Briridor briridor)
+        public static Exception Montar_Linha(int iLinha, IDictionary<string, string> valores, Contexto contexto, ConexaoSqlClient objConexao, out Linha linha)
         {
-            briridor = new Briridor { Briridor_Planilha = iBriridor };
+            linha = new Linha { Linha_Planilha = iLinha };
 
             try
             {
@@ -154,10 +154,10 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 if (sCampo == string.Empty)
                     throw new MensagemInformativa_Exception("O layout escolhido não tem a coluna do código do produto.");
 
-                briridor.Codigo_Planilha = _Valor(valores, sCampo);
-                briridor.Observacoes = _Valor(valores, cntCampo_Observacoes);
-                briridor.Documento_Atendido = _Valor(valores, cntCampo_Documento_Atendido);
-                briridor.Numero_Peca = _Valor(valores, cntCampo_Numero_Peca);
+                linha.Codigo_Planilha = _Valor(valores, sCampo);
+                linha.Observacoes = _Valor(valores, cntCampo_Observacoes);
+                linha.Documento_Atendido = _Valor(valores, cntCampo_Documento_Atendido);
+                linha.Numero_Peca = _Valor(valores, cntCampo_Numero_Peca);
 
                 var erros = new List<string>();
                 var avisos = new List<string>();
@@ -165,14 +165,14 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 // The product is not looked up when the code is blank, or when importing by
                 // supplier code with no supplier set. Without a lookup, Produto_ID stays empty and
                 // Fator stays 1.
-                if (briridor.Codigo_Planilha == string.Empty)
+                if (linha.Codigo_Planilha == string.Empty)
                     erros.Add("código em branco");
                 else if (sCampo == cntCodigo_Fornecedor && contexto.Fornecedor_ID.IsNullOrWhiteSpace())
                     erros.Add("informe o fornecedor do pedido antes de importar pelo código do fornecedor");
                 else
-                    _Achar_Produto(briridor, sCampo, contexto.Fornecedor_ID, objConexao, erros);
+                    _Achar_Produto(linha, sCampo, contexto.Fornecedor_ID, objConexao, erros);
 
-                if (briridor.Produto_ID != string.Empty && !briridor.Ativo)
+                if (linha.Produto_ID != string.Empty && !linha.Ativo)
                     avisos.Add("produto inativo");
 
                 #region Quantidade, unitario, impostos e datas
@@ -192,9 +192,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 {
                     // Rounding can push a small quantity to zero. For example, 0.0001 with factor
                     // 0.4 gives 0.00004, which rounds to 0.0000 and is rejected.
-                    briridor.Quantidade = Math.Round(dQuantidade_Planilha * briridor.Fator, cntCasas_Quantidade, MidpointRounding.AwayFromZero);
-                    if (briridor.Quantidade <= 0)
-                        erros.Add($"quantidade \"{sQuantidade}\" fica zero com o fator {briridor.Fator}");
+                    linha.Quantidade = Math.Round(dQuantidade_Planilha * linha.Fator, cntCasas_Quantidade, MidpointRounding.AwayFromZero);
+                    if (linha.Quantidade <= 0)
+                        erros.Add($"quantidade \"{sQuantidade}\" fica zero com o fator {linha.Fator}");
                 }
 
                 decimal? dUnitario_Planilha = null;
@@ -224,24 +224,24 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                     {
                         // Only the date part is kept. The supplier date copies it when the
                         // spreadsheet supplies the date.
-                        briridor.Entrega = dEntrega.Date;
-                        briridor.Entrega_Fornecedor = briridor.Entrega;
+                        linha.Entrega = dEntrega.Date;
+                        linha.Entrega_Fornecedor = linha.Entrega;
                     }
                 }
                 else if (contexto.Entrega_Padrao != null)
                 {
-                    briridor.Entrega = (DateTime)contexto.Entrega_Padrao;
+                    linha.Entrega = (DateTime)contexto.Entrega_Padrao;
                     // Without a supplier default, the supplier date falls back to the item date.
-                    briridor.Entrega_Fornecedor = contexto.Entrega_Fornecedor_Padrao ?? briridor.Entrega;
+                    linha.Entrega_Fornecedor = contexto.Entrega_Fornecedor_Padrao ?? linha.Entrega;
                 }
                 else
                     erros.Add("data de entrega em branco e sem entrega informada antes neste pedido");
 
-                if (briridor.Observacoes.Length > cntTamanho_Observacoes)
+                if (linha.Observacoes.Length > cntTamanho_Observacoes)
                     erros.Add($"observações com mais de {cntTamanho_Observacoes} caracteres");
-                if (briridor.Documento_Atendido.Length > cntTamanho_Documento_Atendido)
+                if (linha.Documento_Atendido.Length > cntTamanho_Documento_Atendido)
                     erros.Add($"documento atendido com mais de {cntTamanho_Documento_Atendido} caracteres");
-                if (briridor.Numero_Peca.Length > cntTamanho_Numero_Peca)
+                if (linha.Numero_Peca.Length > cntTamanho_Numero_Peca)
                     erros.Add($"número da peça com mais de {cntTamanho_Numero_Peca} caracteres");
                 #endregion Quantidade, unitario, impostos e datas
 
@@ -249,17 +249,17 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 // guarantees Produto_ID is set and Quantidade > 0, which the unit-price division
                 // relies on.
                 if (erros.Count == 0)
-                    _Resolver_Valores(briridor, contexto, dQuantidade_Planilha, dUnitario_Planilha, dIPI, dICMS, objConexao, erros, avisos);
+                    _Resolver_Valores(linha, contexto, dQuantidade_Planilha, dUnitario_Planilha, dIPI, dICMS, objConexao, erros, avisos);
 
-                briridor.Erro = _Frase(erros);
-                briridor.Aviso = _Frase(avisos);
+                linha.Erro = _Frase(erros);
+                linha.Aviso = _Frase(avisos);
 
                 return null;
             }
             catch (Exception oException)
             {
                 // Any thrown exception, including lookup failures in _Resolver_Valores, comes back
-                // here. The out Briridor then holds only what was filled before the failure.
+                // here. The out Linha then holds only what was filled before the failure.
                 return oException;
             }
         }
@@ -270,7 +270,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         //- Sem unitario na planilha entra o preco sugerido (com um aviso para nao passar despercebido)
         //- Valor sem historico entra zerado para o usuario preencher
         private static void _Resolver_Valores(
-            Briridor briridor, Contexto contexto,
+            Linha linha, Contexto contexto,
             decimal dQuantidade_Planilha, decimal? dUnitario_Planilha, decimal? dIPI, decimal? dICMS,
             ConexaoSqlClient objConexao, List<string> erros, List<string> avisos)
         {
@@ -286,12 +286,12 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 Exception oErro = null;
 
                 if (contexto.Importado)
-                    oErro = Pedido_Compra_Item_Sugestao.Sugerir_Importado(briridor.Produto_ID, out sugestao, objConexao);
+                    oErro = Pedido_Compra_Item_Sugestao.Sugerir_Importado(linha.Produto_ID, out sugestao, objConexao);
                 else if (contexto.Consulta_Padrao_ID == string.Empty)
                     sugestao = new Pedido_Compra_Item_Sugestao.Valores();
                 else
                 {
-                    oErro = Pedido_Compra_Item_Sugestao.Pegar_Historico(contexto.Consulta_Padrao_ID, briridor.Produto_ID, contexto.Fornecedor_ID ?? string.Empty, bImportado: false, out DataSet oHistorico, objConexao);
+                    oErro = Pedido_Compra_Item_Sugestao.Pegar_Historico(contexto.Consulta_Padrao_ID, linha.Produto_ID, contexto.Fornecedor_ID ?? string.Empty, bImportado: false, out DataSet oHistorico, objConexao);
                     if (oErro == null)
                         oErro = Pedido_Compra_Item_Sugestao.Sugerir_Do_Historico(oHistorico, out sugestao);
                 }
@@ -307,92 +307,92 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             if (dUnitario_Planilha != null)
             {
                 decimal dValor = (decimal)dUnitario_Planilha;
-                if (briridor.Fator != 1)
-                    dValor = Math.Round((dQuantidade_Planilha * dValor) / briridor.Quantidade, cntCasas_Unitario, MidpointRounding.AwayFromZero);
+                if (linha.Fator != 1)
+                    dValor = Math.Round((dQuantidade_Planilha * dValor) / linha.Quantidade, cntCasas_Unitario, MidpointRounding.AwayFromZero);
 
                 if (contexto.Importado)
                 {
-                    briridor.Unitario_Moeda_Estrangeira = dValor;
+                    linha.Unitario_Moeda_Estrangeira = dValor;
                     // Converted at the order's rate and rounded to 2 places with the default
                     // midpoint rule (to even), unlike the AwayFromZero rounding used elsewhere. A
                     // zero rate gives 0, which the check below rejects.
-                    briridor.Unitario = Math.Round(dValor * contexto.Cotacao, 2);
+                    linha.Unitario = Math.Round(dValor * contexto.Cotacao, 2);
                 }
                 else
-                    briridor.Unitario = dValor;
+                    linha.Unitario = dValor;
             }
             else
             {
                 var oSugestao = Pegar_Sugestao();
 
-                briridor.Unitario = oSugestao.Unitario == null ? 0 : Convert.ToDecimal(oSugestao.Unitario);
-                briridor.Unitario_Sugerido = true;
+                linha.Unitario = oSugestao.Unitario == null ? 0 : Convert.ToDecimal(oSugestao.Unitario);
+                linha.Unitario_Sugerido = true;
 
                 // A zero suggestion gets no warning because it becomes an error below.
-                if (briridor.Unitario > 0)
+                if (linha.Unitario > 0)
                     avisos.Add("unitário sugerido");
             }
 
             // The message depends on whether the zero came from a missing suggestion or from the
             // currency conversion.
-            if (briridor.Unitario <= 0)
-                erros.Add(briridor.Unitario_Sugerido
+            if (linha.Unitario <= 0)
+                erros.Add(linha.Unitario_Sugerido
                     ? "sem unitário na planilha e sem preço sugerido (informe na coluna C)"
                     : "unitário fica zero em reais (confira a cotação do pedido)");
 
             // Impostos
             if (contexto.Importado)
             {
-                briridor.IPI = dIPI ?? 0;
-                briridor.ICMS = dICMS ?? 0;
+                linha.IPI = dIPI ?? 0;
+                linha.ICMS = dICMS ?? 0;
             }
             else if (dIPI == null || dICMS == null)
             {
                 var oSugestao = Pegar_Sugestao();
 
-                briridor.Impostos_Sugeridos = true;
-                briridor.IPI = dIPI ?? (oSugestao.IPI == null ? 0 : Convert.ToDecimal(oSugestao.IPI));
-                briridor.ICMS = dICMS ?? (oSugestao.ICMS == null ? 0 : Convert.ToDecimal(oSugestao.ICMS));
+                linha.Impostos_Sugeridos = true;
+                linha.IPI = dIPI ?? (oSugestao.IPI == null ? 0 : Convert.ToDecimal(oSugestao.IPI));
+                linha.ICMS = dICMS ?? (oSugestao.ICMS == null ? 0 : Convert.ToDecimal(oSugestao.ICMS));
             }
             else
             {
-                briridor.IPI = (decimal)dIPI;
-                briridor.ICMS = (decimal)dICMS;
+                linha.IPI = (decimal)dIPI;
+                linha.ICMS = (decimal)dICMS;
             }
 
             // Indicador de preco do item
-            var oErro_Indicador = Pedido_Compra_Item_Sugestao.Pegar_Indicador(briridor.Produto_ID, contexto.Sufixo ?? string.Empty, out Pedido_Compra_Item_Sugestao.Indicador oIndicador, objConexao);
+            var oErro_Indicador = Pedido_Compra_Item_Sugestao.Pegar_Indicador(linha.Produto_ID, contexto.Sufixo ?? string.Empty, out Pedido_Compra_Item_Sugestao.Indicador oIndicador, objConexao);
             if (oErro_Indicador != null)
                 throw oErro_Indicador;
 
             if (oIndicador.Existe)
             {
-                briridor.Indicador_Item_Pkey = oIndicador.Item_Pkey;
-                briridor.Indicador_Unitario = oIndicador.Unitario;
+                linha.Indicador_Item_Pkey = oIndicador.Item_Pkey;
+                linha.Indicador_Unitario = oIndicador.Unitario;
             }
         }
         #endregion Unitario e impostos
 
         /// <summary>Item pronto para ir no grid</summary>
-        public static clsPedido_Compra_Item Montar_Item(Briridor briridor)
+        public static clsPedido_Compra_Item Montar_Item(Linha linha)
         {
             var oItem = new clsPedido_Compra_Item(GlobalUtil.Sessao.Sessao_Atual)
             {
                 Produto = new clsProduto(GlobalUtil.Sessao.Sessao_Atual)
                 {
-                    Pkey = briridor.Produto_ID,
-                    Codigo = briridor.Produto_Codigo,
-                    Descricao = briridor.Descricao,
-                    NCM = briridor.NCM,
-                    Unidade_Medida = new clsUnidade_Medida(GlobalUtil.Sessao.Sessao_Atual) { ID = briridor.Unidade }
+                    Pkey = linha.Produto_ID,
+                    Codigo = linha.Produto_Codigo,
+                    Descricao = linha.Descricao,
+                    NCM = linha.NCM,
+                    Unidade_Medida = new clsUnidade_Medida(GlobalUtil.Sessao.Sessao_Atual) { ID = linha.Unidade }
                 },
-                Descricao_Produto = briridor.Descricao,
-                Quantidade = briridor.Quantidade,
-                Unitario_Sem_Desconto = briridor.Unitario,
-                Unitario_Moeda_Estrangeira = briridor.Unitario_Moeda_Estrangeira,
+                Descricao_Produto = linha.Descricao,
+                Quantidade = linha.Quantidade,
+                Unitario_Sem_Desconto = linha.Unitario,
+                Unitario_Moeda_Estrangeira = linha.Unitario_Moeda_Estrangeira,
                 Desconto_Percentual = 0,
-                IPI_Aliquota = briridor.IPI,
-                ICMS_Aliquota = briridor.ICMS
+                IPI_Aliquota = linha.IPI,
+                ICMS_Aliquota = linha.ICMS
             };
 
             Pedido_Compra_Item_Sugestao.Calcular(oItem, 0);
@@ -400,22 +400,22 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             // 1 = Ficha
             oItem.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Estoque;
 
-            oItem.Data_Entrega = briridor.Entrega;
-            oItem.Data_Entrega_Fornecedor = briridor.Entrega_Fornecedor;
+            oItem.Data_Entrega = linha.Entrega;
+            oItem.Data_Entrega_Fornecedor = linha.Entrega_Fornecedor;
 
             oItem.Peso_Liquido_Unitario = 0;
 
-            oItem.Documento_Atendido = briridor.Documento_Atendido;
-            oItem.Part_Number = briridor.Numero_Peca;
+            oItem.Documento_Atendido = linha.Documento_Atendido;
+            oItem.Part_Number = linha.Numero_Peca;
 
             oItem.ICMS_ST_IVA = 0;
             oItem.ICMS_ST_Valor_Base = 0;
             oItem.ICMS_ST_Valor = 0;
 
-            oItem.Observacoes = briridor.Observacoes;
+            oItem.Observacoes = linha.Observacoes;
 
-            oItem.Buoi_indicador_buoi_fkey = briridor.Indicador_Item_Pkey;
-            oItem.Buoi_indicador_unitario = briridor.Indicador_Unitario;
+            oItem.Buoi_indicador_buoi_fkey = linha.Indicador_Item_Pkey;
+            oItem.Buoi_indicador_unitario = linha.Indicador_Unitario;
 
             oItem.Projeto_Vinculado = null;
 
@@ -423,7 +423,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         }
 
         /// <summary>Adiciona as linhas sem erro ao grid, na ordem da planilha</summary>
-        public static Exception Importar_Itens(Pedido_Compra_Itens itens, IEnumerable<Briridor> linhas, out int iIncluidos)
+        public static Exception Importar_Itens(Pedido_Compra_Itens itens, IEnumerable<Linha> linhas, out int iIncluidos)
         {
             iIncluidos = 0;
 
@@ -433,13 +433,13 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 // by spreadsheet line regardless of the input order.
                 var oItens = linhas
                     .Where(l => l.Ok)
-                    .OrderBy(l => l.Briridor_Planilha)
+                    .OrderBy(l => l.Linha_Planilha)
                     .Select(Montar_Item)
                     .ToList();
 
                 // Returned as an informational exception; iIncluidos stays 0.
                 if (oItens.Count == 0)
-                    return new MensagemInformativa_Exception("Nenhuma briridor da planilha está pronta para entrar no pedido.");
+                    return new MensagemInformativa_Exception("Nenhuma linha da planilha está pronta para entrar no pedido.");
 
                 itens.Adicionar(oItens, Pedido_Compra_Item.eCRUD_Situacao.Inserido);
 
@@ -454,12 +454,12 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         }
 
         #region Auxiliares
-        private static void _Achar_Produto(Briridor briridor, string sCampo, string sFornecedor_ID, ConexaoSqlClient objConexao, List<string> erros)
+        private static void _Achar_Produto(Linha linha, string sCampo, string sFornecedor_ID, ConexaoSqlClient objConexao, List<string> erros)
         {
             var oStored = new Stored_Procedure("sp_Negocios_Pedido_Compra_Importacao_Produto");
 
             oStored.Adicionar_Parametro("@campo", SqlDbType.VarChar, sCampo, false);
-            oStored.Adicionar_Parametro("@codigo", SqlDbType.VarChar, briridor.Codigo_Planilha, false);
+            oStored.Adicionar_Parametro("@codigo", SqlDbType.VarChar, linha.Codigo_Planilha, false);
             oStored.Adicionar_Parametro("@dist_fkey", SqlDbType.VarChar, (sFornecedor_ID ?? string.Empty).Trim(), false);
 
             objConexao.Carregar_Stored_Procedure(oStored);
@@ -467,7 +467,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             var dt = oStored.Retorno_DataSet == null || oStored.Retorno_DataSet.Tables.Count == 0 ? null : oStored.Retorno_DataSet.Tables[0];
             if (dt == null || dt.Rows.Count == 0)
             {
-                erros.Add("código " + briridor.Codigo_Planilha + " não encontrado");
+                erros.Add("código " + linha.Codigo_Planilha + " não encontrado");
                 return;
             }
             // An ambiguous code is an error. At most 10 codes are listed; for example, 13 matches
@@ -479,18 +479,18 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 if (dt.Rows.Count > 10)
                     aCodigos += $" e mais {dt.Rows.Count - 10}";
 
-                erros.Add("código " + briridor.Codigo_Planilha + " acha mais de um produto (" + aCodigos + ")");
+                erros.Add("código " + linha.Codigo_Planilha + " acha mais de um produto (" + aCodigos + ")");
                 return;
             }
 
             var row = dt.Rows[0];
-            briridor.Produto_ID = row["prod_pkey"].ToString().Trim();
-            briridor.Produto_Codigo = row["codigo"].ToString().Trim();
-            briridor.Descricao = row["descricao"].ToString().Trim();
-            briridor.Unidade = row["unidade"].ToString().Trim();
-            briridor.NCM = row["ncm"].ToString().Trim();
-            briridor.Ativo = Convert.ToBoolean(row["ativo"]);
-            briridor.Fator = Convert.ToDecimal(row["fator"]);
+            linha.Produto_ID = row["prod_pkey"].ToString().Trim();
+            linha.Produto_Codigo = row["codigo"].ToString().Trim();
+            linha.Descricao = row["descricao"].ToString().Trim();
+            linha.Unidade = row["unidade"].ToString().Trim();
+            linha.NCM = row["ncm"].ToString().Trim();
+            linha.Ativo = Convert.ToBoolean(row["ativo"]);
+            linha.Fator = Convert.ToDecimal(row["fator"]);
         }
 
         private static decimal? _Ler_Percentual(IDictionary<string, string> valores, string sCampo, string sNome, List<string> erros)
@@ -519,7 +519,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             var s = string.Join(", ", partes);
 
             // Capitalizes the first letter and adds a final period. No parts gives an empty
-            // string, which keeps Briridor.Ok true.
+            // string, which keeps Linha.Ok true.
             return s == string.Empty ? s : char.ToUpper(s[0]) + s.Substring(1) + ".";
         }
 

@@ -142,10 +142,10 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
 
                 // Only the first row is used, so the saved query's ORDER BY decides which history
                 // entry supplies the suggestion.
-                DataRow briridor = dsHistorico.Tables[0].Rows[0];
-                valores.Unitario = briridor.CALTARIX_GetValueOrDefault<object>("Preço", null);
-                valores.ICMS = briridor.CALTARIX_GetValueOrDefault<object>("%ICMS", null);
-                valores.IPI = briridor.CALTARIX_GetValueOrDefault<object>("%IPI", null);
+                DataRow linha = dsHistorico.Tables[0].Rows[0];
+                valores.Unitario = linha.CALTARIX_GetValueOrDefault<object>("Preço", null);
+                valores.ICMS = linha.CALTARIX_GetValueOrDefault<object>("%ICMS", null);
+                valores.IPI = linha.CALTARIX_GetValueOrDefault<object>("%IPI", null);
 
                 return null;
             }

@@ -364,73 +364,73 @@ namespace BriveVan.Negocios.Comum.Cliente
                 // empty order numbers.
                 if (objSP_Resumo_Vendas.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {
-                    DataRow briridor_Resumo_Vendas = objSP_Resumo_Vendas.Retorno_DataSet.Tables[0].Rows[0];
+                    DataRow linha_Resumo_Vendas = objSP_Resumo_Vendas.Retorno_DataSet.Tables[0].Rows[0];
 
                     // Columns read with Convert alone must never come back NULL. Convert.ToInt32
                     // and Convert.ToDecimal throw on DBNull, and that exception becomes the
                     // method's return value.
-                    Resumo_Vendas_Periodo.Col_Qtde_Pedidos = Convert.ToInt32(briridor_Resumo_Vendas["Qtde_Pedidos"]);
-                    Resumo_Vendas_Periodo.Col_Valor_Total = Convert.ToDecimal(briridor_Resumo_Vendas["Valor_Total"]);
-                    Resumo_Vendas_Periodo.Col_Ticket_Medio = Convert.ToDecimal(briridor_Resumo_Vendas["Ticket_Medio"]);
-                    Resumo_Vendas_Periodo.Col_Desconto_Medio_Perc = Convert.ToDecimal(briridor_Resumo_Vendas["Desconto_Medio_Perc"]);
-                    Resumo_Vendas_Periodo.Col_Qtde_Pedidos_Com_Desconto = Convert.ToInt32(briridor_Resumo_Vendas["Qtde_Pedidos_Com_Desconto"]);
+                    Resumo_Vendas_Periodo.Col_Qtde_Pedidos = Convert.ToInt32(linha_Resumo_Vendas["Qtde_Pedidos"]);
+                    Resumo_Vendas_Periodo.Col_Valor_Total = Convert.ToDecimal(linha_Resumo_Vendas["Valor_Total"]);
+                    Resumo_Vendas_Periodo.Col_Ticket_Medio = Convert.ToDecimal(linha_Resumo_Vendas["Ticket_Medio"]);
+                    Resumo_Vendas_Periodo.Col_Desconto_Medio_Perc = Convert.ToDecimal(linha_Resumo_Vendas["Desconto_Medio_Perc"]);
+                    Resumo_Vendas_Periodo.Col_Qtde_Pedidos_Com_Desconto = Convert.ToInt32(linha_Resumo_Vendas["Qtde_Pedidos_Com_Desconto"]);
 
-                    Resumo_Vendas_Periodo.Col_Data_Primeiro_Pedido = briridor_Resumo_Vendas["Data_Primeiro_Pedido"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridor_Resumo_Vendas["Data_Primeiro_Pedido"]);
+                    Resumo_Vendas_Periodo.Col_Data_Primeiro_Pedido = linha_Resumo_Vendas["Data_Primeiro_Pedido"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linha_Resumo_Vendas["Data_Primeiro_Pedido"]);
                     // DBNull.ToString() gives an empty string, so a missing order number becomes
                     // "" without a check. Trim removes the padding of fixed-width char values, so
                     // "123   " becomes "123".
-                    Resumo_Vendas_Periodo.Col_Numero_Primeiro_Pedido = briridor_Resumo_Vendas["Numero_Primeiro_Pedido"].ToString().Trim();
-                    Resumo_Vendas_Periodo.Col_Valor_Primeiro_Pedido = briridor_Resumo_Vendas["Valor_Primeiro_Pedido"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridor_Resumo_Vendas["Valor_Primeiro_Pedido"]);
+                    Resumo_Vendas_Periodo.Col_Numero_Primeiro_Pedido = linha_Resumo_Vendas["Numero_Primeiro_Pedido"].ToString().Trim();
+                    Resumo_Vendas_Periodo.Col_Valor_Primeiro_Pedido = linha_Resumo_Vendas["Valor_Primeiro_Pedido"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linha_Resumo_Vendas["Valor_Primeiro_Pedido"]);
 
-                    Resumo_Vendas_Periodo.Col_Data_Ultimo_Pedido = briridor_Resumo_Vendas["Data_Ultimo_Pedido"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridor_Resumo_Vendas["Data_Ultimo_Pedido"]);
-                    Resumo_Vendas_Periodo.Col_Numero_Ultimo_Pedido = briridor_Resumo_Vendas["Numero_Ultimo_Pedido"].ToString().Trim();
-                    Resumo_Vendas_Periodo.Col_Valor_Ultimo_Pedido = briridor_Resumo_Vendas["Valor_Ultimo_Pedido"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridor_Resumo_Vendas["Valor_Ultimo_Pedido"]);
+                    Resumo_Vendas_Periodo.Col_Data_Ultimo_Pedido = linha_Resumo_Vendas["Data_Ultimo_Pedido"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linha_Resumo_Vendas["Data_Ultimo_Pedido"]);
+                    Resumo_Vendas_Periodo.Col_Numero_Ultimo_Pedido = linha_Resumo_Vendas["Numero_Ultimo_Pedido"].ToString().Trim();
+                    Resumo_Vendas_Periodo.Col_Valor_Ultimo_Pedido = linha_Resumo_Vendas["Valor_Ultimo_Pedido"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linha_Resumo_Vendas["Valor_Ultimo_Pedido"]);
 
-                    Resumo_Vendas_Periodo.Col_Qtde_Pedidos_Anterior = Convert.ToInt32(briridor_Resumo_Vendas["Qtde_Pedidos_Anterior"]);
-                    Resumo_Vendas_Periodo.Col_Valor_Total_Anterior = Convert.ToDecimal(briridor_Resumo_Vendas["Valor_Total_Anterior"]);
+                    Resumo_Vendas_Periodo.Col_Qtde_Pedidos_Anterior = Convert.ToInt32(linha_Resumo_Vendas["Qtde_Pedidos_Anterior"]);
+                    Resumo_Vendas_Periodo.Col_Valor_Total_Anterior = Convert.ToDecimal(linha_Resumo_Vendas["Valor_Total_Anterior"]);
                     // Null is kept apart from zero, so "no change" and "no base to compare with"
                     // can be told apart.
-                    Resumo_Vendas_Periodo.Col_Variacao_Perc = briridor_Resumo_Vendas["Variacao_Perc"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridor_Resumo_Vendas["Variacao_Perc"]);
+                    Resumo_Vendas_Periodo.Col_Variacao_Perc = linha_Resumo_Vendas["Variacao_Perc"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linha_Resumo_Vendas["Variacao_Perc"]);
 
-                    Resumo_Vendas_Periodo.Col_Qtde_Faturados = Convert.ToInt32(briridor_Resumo_Vendas["Qtde_Faturados"]);
-                    Resumo_Vendas_Periodo.Col_Valor_Faturados = Convert.ToDecimal(briridor_Resumo_Vendas["Valor_Faturados"]);
+                    Resumo_Vendas_Periodo.Col_Qtde_Faturados = Convert.ToInt32(linha_Resumo_Vendas["Qtde_Faturados"]);
+                    Resumo_Vendas_Periodo.Col_Valor_Faturados = Convert.ToDecimal(linha_Resumo_Vendas["Valor_Faturados"]);
 
-                    Resumo_Vendas_Periodo.Col_Qtde_Parciais = Convert.ToInt32(briridor_Resumo_Vendas["Qtde_Parciais"]);
-                    Resumo_Vendas_Periodo.Col_Valor_Parciais = Convert.ToDecimal(briridor_Resumo_Vendas["Valor_Parciais"]);
+                    Resumo_Vendas_Periodo.Col_Qtde_Parciais = Convert.ToInt32(linha_Resumo_Vendas["Qtde_Parciais"]);
+                    Resumo_Vendas_Periodo.Col_Valor_Parciais = Convert.ToDecimal(linha_Resumo_Vendas["Valor_Parciais"]);
 
-                    Resumo_Vendas_Periodo.Col_Qtde_Pendentes = Convert.ToInt32(briridor_Resumo_Vendas["Qtde_Pendentes"]);
-                    Resumo_Vendas_Periodo.Col_Valor_Pendentes = Convert.ToDecimal(briridor_Resumo_Vendas["Valor_Pendentes"]);
+                    Resumo_Vendas_Periodo.Col_Qtde_Pendentes = Convert.ToInt32(linha_Resumo_Vendas["Qtde_Pendentes"]);
+                    Resumo_Vendas_Periodo.Col_Valor_Pendentes = Convert.ToDecimal(linha_Resumo_Vendas["Valor_Pendentes"]);
 
-                    Resumo_Vendas_Periodo.Col_Qtde_Cancelados = Convert.ToInt32(briridor_Resumo_Vendas["Qtde_Cancelados"]);
-                    Resumo_Vendas_Periodo.Col_Valor_Cancelados = Convert.ToDecimal(briridor_Resumo_Vendas["Valor_Cancelados"]);
-                    Resumo_Vendas_Periodo.Col_Saldo_A_Faturar = Convert.ToDecimal(briridor_Resumo_Vendas["Saldo_A_Faturar"]);
+                    Resumo_Vendas_Periodo.Col_Qtde_Cancelados = Convert.ToInt32(linha_Resumo_Vendas["Qtde_Cancelados"]);
+                    Resumo_Vendas_Periodo.Col_Valor_Cancelados = Convert.ToDecimal(linha_Resumo_Vendas["Valor_Cancelados"]);
+                    Resumo_Vendas_Periodo.Col_Saldo_A_Faturar = Convert.ToDecimal(linha_Resumo_Vendas["Saldo_A_Faturar"]);
                 }
 
                 // Second result set: all-time buying history, not limited to the period.
                 if (objSP_Resumo_Vendas.Retorno_DataSet.Tables[1].Rows.Count > 0)
                 {
-                    DataRow briridorResumo = objSP_Resumo_Vendas.Retorno_DataSet.Tables[1].Rows[0];
+                    DataRow linhaResumo = objSP_Resumo_Vendas.Retorno_DataSet.Tables[1].Rows[0];
 
                     // The key comes from the argument, not from the row. Rzs and Fantasia are
                     // never filled here and stay empty.
                     Resumo_Vendas_Historico.Col_Pkey = cliente.ID;
-                    Resumo_Vendas_Historico.Col_Qtde_Pedidos = Convert.ToInt32(briridorResumo["Qtde_Pedidos"]);
+                    Resumo_Vendas_Historico.Col_Qtde_Pedidos = Convert.ToInt32(linhaResumo["Qtde_Pedidos"]);
                     // Each interval and first/last purchase value may be NULL, for example when
                     // there is no earlier purchase, and is kept as null rather than zero.
-                    Resumo_Vendas_Historico.Col_Dias_Maior_Intervalo_Sem_Compra = briridorResumo["Maior_Intervalo_Dias"] == DBNull.Value ? (int?)null : Convert.ToInt32(briridorResumo["Maior_Intervalo_Dias"]);
-                    Resumo_Vendas_Historico.Col_Dias_Maior_Intervalo_Sem_Compra_Inicio = briridorResumo["Maior_Intervalo_Inicio"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorResumo["Maior_Intervalo_Inicio"]);
-                    Resumo_Vendas_Historico.Col_Dias_Maior_Intervalo_Sem_Compra_Fim = briridorResumo["Maior_Intervalo_Fim"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorResumo["Maior_Intervalo_Fim"]);
-                    Resumo_Vendas_Historico.Col_Media_Dias_Entre_Compras = briridorResumo["Media_Dias_Entre"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorResumo["Media_Dias_Entre"]);
-                    Resumo_Vendas_Historico.Col_Data_Primeira_Compra = briridorResumo["Data_Primeira_Compra"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorResumo["Data_Primeira_Compra"]);
-                    Resumo_Vendas_Historico.Col_Dias_Primeira_Compra = briridorResumo["Dias_Primeira_Compra"] == DBNull.Value ? (int?)null : Convert.ToInt32(briridorResumo["Dias_Primeira_Compra"]);
-                    Resumo_Vendas_Historico.Col_Valor_Primeira_Compra = briridorResumo["Valor_Primeira_Compra"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorResumo["Valor_Primeira_Compra"]);
-                    Resumo_Vendas_Historico.Col_Data_Ultima_Compra = briridorResumo["Data_Ultima_Compra"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorResumo["Data_Ultima_Compra"]);
-                    Resumo_Vendas_Historico.Col_Dias_Ultima_Compra = briridorResumo["Dias_Ultima_Compra"] == DBNull.Value ? (int?)null : Convert.ToInt32(briridorResumo["Dias_Ultima_Compra"]);
-                    Resumo_Vendas_Historico.Col_Valor_Ultima_Compra = briridorResumo["Valor_Ultima_Compra"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorResumo["Valor_Ultima_Compra"]);
+                    Resumo_Vendas_Historico.Col_Dias_Maior_Intervalo_Sem_Compra = linhaResumo["Maior_Intervalo_Dias"] == DBNull.Value ? (int?)null : Convert.ToInt32(linhaResumo["Maior_Intervalo_Dias"]);
+                    Resumo_Vendas_Historico.Col_Dias_Maior_Intervalo_Sem_Compra_Inicio = linhaResumo["Maior_Intervalo_Inicio"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaResumo["Maior_Intervalo_Inicio"]);
+                    Resumo_Vendas_Historico.Col_Dias_Maior_Intervalo_Sem_Compra_Fim = linhaResumo["Maior_Intervalo_Fim"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaResumo["Maior_Intervalo_Fim"]);
+                    Resumo_Vendas_Historico.Col_Media_Dias_Entre_Compras = linhaResumo["Media_Dias_Entre"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaResumo["Media_Dias_Entre"]);
+                    Resumo_Vendas_Historico.Col_Data_Primeira_Compra = linhaResumo["Data_Primeira_Compra"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaResumo["Data_Primeira_Compra"]);
+                    Resumo_Vendas_Historico.Col_Dias_Primeira_Compra = linhaResumo["Dias_Primeira_Compra"] == DBNull.Value ? (int?)null : Convert.ToInt32(linhaResumo["Dias_Primeira_Compra"]);
+                    Resumo_Vendas_Historico.Col_Valor_Primeira_Compra = linhaResumo["Valor_Primeira_Compra"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaResumo["Valor_Primeira_Compra"]);
+                    Resumo_Vendas_Historico.Col_Data_Ultima_Compra = linhaResumo["Data_Ultima_Compra"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaResumo["Data_Ultima_Compra"]);
+                    Resumo_Vendas_Historico.Col_Dias_Ultima_Compra = linhaResumo["Dias_Ultima_Compra"] == DBNull.Value ? (int?)null : Convert.ToInt32(linhaResumo["Dias_Ultima_Compra"]);
+                    Resumo_Vendas_Historico.Col_Valor_Ultima_Compra = linhaResumo["Valor_Ultima_Compra"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaResumo["Valor_Ultima_Compra"]);
                     // Unlike the period block, total and ticket default to zero on NULL, so zero
                     // here can also mean no purchases.
-                    Resumo_Vendas_Historico.Col_Valor_Total_Comprado = briridorResumo["Valor_Total"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridorResumo["Valor_Total"]);
-                    Resumo_Vendas_Historico.Col_Ticket_Medio = briridorResumo["Ticket_Medio"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridorResumo["Ticket_Medio"]);
+                    Resumo_Vendas_Historico.Col_Valor_Total_Comprado = linhaResumo["Valor_Total"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linhaResumo["Valor_Total"]);
+                    Resumo_Vendas_Historico.Col_Ticket_Medio = linhaResumo["Ticket_Medio"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linhaResumo["Ticket_Medio"]);
                 }
 
                 // The DataSet is released once every value has been copied. Nothing later in the
@@ -494,37 +494,37 @@ namespace BriveVan.Negocios.Comum.Cliente
                 // row is read, even if the set holds more.
                 if (objSP_Fin.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {
-                    DataRow briridor = objSP_Fin.Retorno_DataSet.Tables[0].Rows[0];
+                    DataRow linha = objSP_Fin.Retorno_DataSet.Tables[0].Rows[0];
 
                     // Key and names are not trimmed here, unlike the order and invoice numbers in
                     // the other loaders, so char padding is kept.
-                    Resumo_Financeiro_Geral.Col_Pkey = briridor["cust_pkey"].ToString();
-                    Resumo_Financeiro_Geral.Col_Rzs = briridor["cust_desc"].ToString();
-                    Resumo_Financeiro_Geral.Col_Fantasia = briridor["cust_alia"].ToString();
+                    Resumo_Financeiro_Geral.Col_Pkey = linha["cust_pkey"].ToString();
+                    Resumo_Financeiro_Geral.Col_Rzs = linha["cust_desc"].ToString();
+                    Resumo_Financeiro_Geral.Col_Fantasia = linha["cust_alia"].ToString();
 
                     // Every count and value in this tab tolerates NULL and falls back to zero.
                     // Dates and the largest delay stay null, so "no overdue title" is not shown as
                     // 0 days.
-                    Resumo_Financeiro_Geral.Col_Qtde_Titulos = briridor["QtdeTitulos"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeTitulos"]);
-                    Resumo_Financeiro_Geral.Col_Qtde_Titulos_Quitados = briridor["QtdeTitulosQuitados"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeTitulosQuitados"]);
-                    Resumo_Financeiro_Geral.Col_Qtde_Titulos_Baixados = briridor["QtdeTitulosBaixados"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeTitulosBaixados"]);
-                    Resumo_Financeiro_Geral.Col_Qtde_Titulos_A_Vencer = briridor["QtdeTitulosAVencer"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeTitulosAVencer"]);
-                    Resumo_Financeiro_Geral.Col_Qtde_Titulos_Vencidos = briridor["QtdeTitulosVencidos"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeTitulosVencidos"]);
+                    Resumo_Financeiro_Geral.Col_Qtde_Titulos = linha["QtdeTitulos"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeTitulos"]);
+                    Resumo_Financeiro_Geral.Col_Qtde_Titulos_Quitados = linha["QtdeTitulosQuitados"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeTitulosQuitados"]);
+                    Resumo_Financeiro_Geral.Col_Qtde_Titulos_Baixados = linha["QtdeTitulosBaixados"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeTitulosBaixados"]);
+                    Resumo_Financeiro_Geral.Col_Qtde_Titulos_A_Vencer = linha["QtdeTitulosAVencer"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeTitulosAVencer"]);
+                    Resumo_Financeiro_Geral.Col_Qtde_Titulos_Vencidos = linha["QtdeTitulosVencidos"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeTitulosVencidos"]);
 
-                    Resumo_Financeiro_Geral.Col_Data_Primeira_Emissao = briridor["DataPrimeiraEmissao"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridor["DataPrimeiraEmissao"]);
-                    Resumo_Financeiro_Geral.Col_Data_Ultima_Emissao = briridor["DataUltimaEmissao"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridor["DataUltimaEmissao"]);
-                    Resumo_Financeiro_Geral.Col_Data_Primeiro_Vcto_Orig = briridor["DataPrimeiroVctoOrig"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridor["DataPrimeiroVctoOrig"]);
-                    Resumo_Financeiro_Geral.Col_Data_Ultimo_Vcto_Orig = briridor["DataUltimoVctoOrig"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridor["DataUltimoVctoOrig"]);
-                    Resumo_Financeiro_Geral.Col_Data_Titulo_Mais_Antigo_Vencido = briridor["DataTituloMaisAntigoVencido"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridor["DataTituloMaisAntigoVencido"]);
-                    Resumo_Financeiro_Geral.Col_Maior_Atraso_Dias = briridor["MaiorAtrasoDias"] == DBNull.Value ? (int?)null : Convert.ToInt32(briridor["MaiorAtrasoDias"]);
+                    Resumo_Financeiro_Geral.Col_Data_Primeira_Emissao = linha["DataPrimeiraEmissao"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linha["DataPrimeiraEmissao"]);
+                    Resumo_Financeiro_Geral.Col_Data_Ultima_Emissao = linha["DataUltimaEmissao"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linha["DataUltimaEmissao"]);
+                    Resumo_Financeiro_Geral.Col_Data_Primeiro_Vcto_Orig = linha["DataPrimeiroVctoOrig"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linha["DataPrimeiroVctoOrig"]);
+                    Resumo_Financeiro_Geral.Col_Data_Ultimo_Vcto_Orig = linha["DataUltimoVctoOrig"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linha["DataUltimoVctoOrig"]);
+                    Resumo_Financeiro_Geral.Col_Data_Titulo_Mais_Antigo_Vencido = linha["DataTituloMaisAntigoVencido"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linha["DataTituloMaisAntigoVencido"]);
+                    Resumo_Financeiro_Geral.Col_Maior_Atraso_Dias = linha["MaiorAtrasoDias"] == DBNull.Value ? (int?)null : Convert.ToInt32(linha["MaiorAtrasoDias"]);
 
-                    Resumo_Financeiro_Geral.Col_Valor_Total_Emitido = briridor["ValorTotalEmitido"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorTotalEmitido"]);
-                    Resumo_Financeiro_Geral.Col_Valor_Total_Quitado = briridor["ValorTotalQuitado"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorTotalQuitado"]);
-                    Resumo_Financeiro_Geral.Col_Valor_Total_Baixado = briridor["ValorTotalBaixado"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorTotalBaixado"]);
-                    Resumo_Financeiro_Geral.Col_Valor_Total_Pendente = briridor["ValorTotalPendente"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorTotalPendente"]);
-                    Resumo_Financeiro_Geral.Col_Valor_Total_A_Vencer = briridor["ValorTotalAVencer"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorTotalAVencer"]);
-                    Resumo_Financeiro_Geral.Col_Valor_Total_Vencido = briridor["ValorTotalVencido"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorTotalVencido"]);
-                    Resumo_Financeiro_Geral.Col_Ticket_Medio = briridor["TicketMedio"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["TicketMedio"]);
+                    Resumo_Financeiro_Geral.Col_Valor_Total_Emitido = linha["ValorTotalEmitido"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorTotalEmitido"]);
+                    Resumo_Financeiro_Geral.Col_Valor_Total_Quitado = linha["ValorTotalQuitado"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorTotalQuitado"]);
+                    Resumo_Financeiro_Geral.Col_Valor_Total_Baixado = linha["ValorTotalBaixado"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorTotalBaixado"]);
+                    Resumo_Financeiro_Geral.Col_Valor_Total_Pendente = linha["ValorTotalPendente"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorTotalPendente"]);
+                    Resumo_Financeiro_Geral.Col_Valor_Total_A_Vencer = linha["ValorTotalAVencer"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorTotalAVencer"]);
+                    Resumo_Financeiro_Geral.Col_Valor_Total_Vencido = linha["ValorTotalVencido"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorTotalVencido"]);
+                    Resumo_Financeiro_Geral.Col_Ticket_Medio = linha["TicketMedio"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["TicketMedio"]);
                 }
 
                 //Aba 2: Por Carteira
@@ -532,18 +532,18 @@ namespace BriveVan.Negocios.Comum.Cliente
 
                 // Every row becomes one item, in the order the procedure returns them. An empty
                 // set gives an empty list, never null.
-                foreach (DataRow briridor in objSP_Fin.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow linha in objSP_Fin.Retorno_DataSet.Tables[1].Rows)
                 {
                     DadoFinanceiroPorCarteira item = new DadoFinanceiroPorCarteira();
 
-                    item.Col_acpo_pkey = briridor["acpo_pkey"].ToString();
-                    item.Col_acpo_desc = briridor["acpo_desc"].ToString();
-                    item.Col_Qtde_Total = briridor["QtdeTotal"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeTotal"]);
-                    item.Col_Valor_Total = briridor["ValorTotal"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorTotal"]);
-                    item.Col_Qtde_A_Vencer = briridor["QtdeAVencer"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeAVencer"]);
-                    item.Col_Valor_A_Vencer = briridor["ValorAVencer"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorAVencer"]);
-                    item.Col_Qtde_Vencido = briridor["QtdeVencido"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeVencido"]);
-                    item.Col_Valor_Vencido = briridor["ValorVencido"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorVencido"]);
+                    item.Col_acpo_pkey = linha["acpo_pkey"].ToString();
+                    item.Col_acpo_desc = linha["acpo_desc"].ToString();
+                    item.Col_Qtde_Total = linha["QtdeTotal"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeTotal"]);
+                    item.Col_Valor_Total = linha["ValorTotal"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorTotal"]);
+                    item.Col_Qtde_A_Vencer = linha["QtdeAVencer"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeAVencer"]);
+                    item.Col_Valor_A_Vencer = linha["ValorAVencer"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorAVencer"]);
+                    item.Col_Qtde_Vencido = linha["QtdeVencido"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeVencido"]);
+                    item.Col_Valor_Vencido = linha["ValorVencido"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorVencido"]);
 
                     Resumo_Financeiro_Por_Carteira.Add(item);
                 }
@@ -553,18 +553,18 @@ namespace BriveVan.Negocios.Comum.Cliente
 
                 // Same row layout as the portfolio tab, keyed by payment method instead of
                 // portfolio.
-                foreach (DataRow briridor in objSP_Fin.Retorno_DataSet.Tables[2].Rows)
+                foreach (DataRow linha in objSP_Fin.Retorno_DataSet.Tables[2].Rows)
                 {
                     DadoFinanceiroPorFormaPagamento item = new DadoFinanceiroPorFormaPagamento();
 
-                    item.Col_acpa_pkey = briridor["acpa_pkey"].ToString();
-                    item.Col_acpa_nome = briridor["acpa_nome"].ToString();
-                    item.Col_Qtde_Total = briridor["QtdeTotal"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeTotal"]);
-                    item.Col_Valor_Total = briridor["ValorTotal"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorTotal"]);
-                    item.Col_Qtde_A_Vencer = briridor["QtdeAVencer"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeAVencer"]);
-                    item.Col_Valor_A_Vencer = briridor["ValorAVencer"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorAVencer"]);
-                    item.Col_Qtde_Vencido = briridor["QtdeVencido"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeVencido"]);
-                    item.Col_Valor_Vencido = briridor["ValorVencido"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorVencido"]);
+                    item.Col_acpa_pkey = linha["acpa_pkey"].ToString();
+                    item.Col_acpa_nome = linha["acpa_nome"].ToString();
+                    item.Col_Qtde_Total = linha["QtdeTotal"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeTotal"]);
+                    item.Col_Valor_Total = linha["ValorTotal"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorTotal"]);
+                    item.Col_Qtde_A_Vencer = linha["QtdeAVencer"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeAVencer"]);
+                    item.Col_Valor_A_Vencer = linha["ValorAVencer"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorAVencer"]);
+                    item.Col_Qtde_Vencido = linha["QtdeVencido"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeVencido"]);
+                    item.Col_Valor_Vencido = linha["ValorVencido"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorVencido"]);
 
                     Resumo_Financeiro_Por_Forma_Pagamento.Add(item);
                 }
@@ -574,14 +574,14 @@ namespace BriveVan.Negocios.Comum.Cliente
 
                 // Ordem has no NULL check and must always be filled. The bands are added in the
                 // order they arrive; nothing here sorts by Ordem.
-                foreach (DataRow briridor in objSP_Fin.Retorno_DataSet.Tables[3].Rows)
+                foreach (DataRow linha in objSP_Fin.Retorno_DataSet.Tables[3].Rows)
                 {
                     DadoFinanceiroFaixa item = new DadoFinanceiroFaixa();
 
-                    item.Col_Ordem = Convert.ToInt32(briridor["Ordem"]);
-                    item.Col_Faixa = briridor["Faixa"].ToString();
-                    item.Col_Qtde = briridor["Qtde"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["Qtde"]);
-                    item.Col_Valor = briridor["Valor"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["Valor"]);
+                    item.Col_Ordem = Convert.ToInt32(linha["Ordem"]);
+                    item.Col_Faixa = linha["Faixa"].ToString();
+                    item.Col_Qtde = linha["Qtde"] == DBNull.Value ? 0 : Convert.ToInt32(linha["Qtde"]);
+                    item.Col_Valor = linha["Valor"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["Valor"]);
 
                     Resumo_Financeiro_Faixas_A_Vencer.Add(item);
                 }
@@ -590,14 +590,14 @@ namespace BriveVan.Negocios.Comum.Cliente
                 Resumo_Financeiro_Faixas_Vencidos = new List<DadoFinanceiroFaixa>();
 
                 // Same layout as the due-soon bands, read from the fifth result set.
-                foreach (DataRow briridor in objSP_Fin.Retorno_DataSet.Tables[4].Rows)
+                foreach (DataRow linha in objSP_Fin.Retorno_DataSet.Tables[4].Rows)
                 {
                     DadoFinanceiroFaixa item = new DadoFinanceiroFaixa();
 
-                    item.Col_Ordem = Convert.ToInt32(briridor["Ordem"]);
-                    item.Col_Faixa = briridor["Faixa"].ToString();
-                    item.Col_Qtde = briridor["Qtde"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["Qtde"]);
-                    item.Col_Valor = briridor["Valor"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["Valor"]);
+                    item.Col_Ordem = Convert.ToInt32(linha["Ordem"]);
+                    item.Col_Faixa = linha["Faixa"].ToString();
+                    item.Col_Qtde = linha["Qtde"] == DBNull.Value ? 0 : Convert.ToInt32(linha["Qtde"]);
+                    item.Col_Valor = linha["Valor"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["Valor"]);
 
                     Resumo_Financeiro_Faixas_Vencidos.Add(item);
                 }
@@ -606,14 +606,14 @@ namespace BriveVan.Negocios.Comum.Cliente
                 Resumo_Financeiro_Quitado_Por_Carteira = new List<DadoFinanceiroQuitadoPorCarteira>();
 
                 // Only settled titles, grouped by portfolio, from the sixth result set.
-                foreach (DataRow briridor in objSP_Fin.Retorno_DataSet.Tables[5].Rows)
+                foreach (DataRow linha in objSP_Fin.Retorno_DataSet.Tables[5].Rows)
                 {
                     DadoFinanceiroQuitadoPorCarteira item = new DadoFinanceiroQuitadoPorCarteira();
 
-                    item.Col_acpo_pkey = briridor["acpo_pkey"].ToString();
-                    item.Col_acpo_desc = briridor["acpo_desc"].ToString();
-                    item.Col_Qtde_Quitados = briridor["QtdeQuitados"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeQuitados"]);
-                    item.Col_Valor_Quitado = briridor["ValorQuitado"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorQuitado"]);
+                    item.Col_acpo_pkey = linha["acpo_pkey"].ToString();
+                    item.Col_acpo_desc = linha["acpo_desc"].ToString();
+                    item.Col_Qtde_Quitados = linha["QtdeQuitados"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeQuitados"]);
+                    item.Col_Valor_Quitado = linha["ValorQuitado"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorQuitado"]);
 
                     Resumo_Financeiro_Quitado_Por_Carteira.Add(item);
                 }
@@ -622,14 +622,14 @@ namespace BriveVan.Negocios.Comum.Cliente
                 Resumo_Financeiro_Quitado_Por_Forma_Pagamento = new List<DadoFinanceiroQuitadoPorFormaPagamento>();
 
                 // Only settled titles, grouped by payment method, from the seventh result set.
-                foreach (DataRow briridor in objSP_Fin.Retorno_DataSet.Tables[6].Rows)
+                foreach (DataRow linha in objSP_Fin.Retorno_DataSet.Tables[6].Rows)
                 {
                     DadoFinanceiroQuitadoPorFormaPagamento item = new DadoFinanceiroQuitadoPorFormaPagamento();
 
-                    item.Col_acpa_pkey = briridor["acpa_pkey"].ToString();
-                    item.Col_acpa_nome = briridor["acpa_nome"].ToString();
-                    item.Col_Qtde_Quitados = briridor["QtdeQuitados"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["QtdeQuitados"]);
-                    item.Col_Valor_Quitado = briridor["ValorQuitado"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridor["ValorQuitado"]);
+                    item.Col_acpa_pkey = linha["acpa_pkey"].ToString();
+                    item.Col_acpa_nome = linha["acpa_nome"].ToString();
+                    item.Col_Qtde_Quitados = linha["QtdeQuitados"] == DBNull.Value ? 0 : Convert.ToInt32(linha["QtdeQuitados"]);
+                    item.Col_Valor_Quitado = linha["ValorQuitado"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linha["ValorQuitado"]);
 
                     Resumo_Financeiro_Quitado_Por_Forma_Pagamento.Add(item);
                 }
@@ -641,22 +641,22 @@ namespace BriveVan.Negocios.Comum.Cliente
                 // zero values and null averages.
                 if (objSP_Fin.Retorno_DataSet.Tables[7].Rows.Count > 0)
                 {
-                    DataRow briridorReceb = objSP_Fin.Retorno_DataSet.Tables[7].Rows[0];
+                    DataRow linhaReceb = objSP_Fin.Retorno_DataSet.Tables[7].Rows[0];
 
                     // These columns have no NULL check, so the procedure must send zero instead of
                     // NULL, for example when nothing was received.
-                    Resumo_Financeiro_Recebimentos.Col_Qtde_Movimentos = Convert.ToInt32(briridorReceb["Qtde_Movimentos"]);
-                    Resumo_Financeiro_Recebimentos.Col_Qtde_Titulos = Convert.ToInt32(briridorReceb["Qtde_Titulos"]);
-                    Resumo_Financeiro_Recebimentos.Col_Valor_Recebido = Convert.ToDecimal(briridorReceb["Valor_Recebido"]);
-                    Resumo_Financeiro_Recebimentos.Col_Valor_Em_Conta = Convert.ToDecimal(briridorReceb["Valor_Em_Conta"]);
-                    Resumo_Financeiro_Recebimentos.Col_Valor_Sem_Banco = Convert.ToDecimal(briridorReceb["Valor_Sem_Banco"]);
-                    Resumo_Financeiro_Recebimentos.Col_Valor_Em_Dia = Convert.ToDecimal(briridorReceb["Valor_Em_Dia"]);
-                    Resumo_Financeiro_Recebimentos.Col_Valor_Em_Atraso = Convert.ToDecimal(briridorReceb["Valor_Em_Atraso"]);
-                    Resumo_Financeiro_Recebimentos.Col_Perc_Em_Dia = Convert.ToDecimal(briridorReceb["Perc_Em_Dia"]);
+                    Resumo_Financeiro_Recebimentos.Col_Qtde_Movimentos = Convert.ToInt32(linhaReceb["Qtde_Movimentos"]);
+                    Resumo_Financeiro_Recebimentos.Col_Qtde_Titulos = Convert.ToInt32(linhaReceb["Qtde_Titulos"]);
+                    Resumo_Financeiro_Recebimentos.Col_Valor_Recebido = Convert.ToDecimal(linhaReceb["Valor_Recebido"]);
+                    Resumo_Financeiro_Recebimentos.Col_Valor_Em_Conta = Convert.ToDecimal(linhaReceb["Valor_Em_Conta"]);
+                    Resumo_Financeiro_Recebimentos.Col_Valor_Sem_Banco = Convert.ToDecimal(linhaReceb["Valor_Sem_Banco"]);
+                    Resumo_Financeiro_Recebimentos.Col_Valor_Em_Dia = Convert.ToDecimal(linhaReceb["Valor_Em_Dia"]);
+                    Resumo_Financeiro_Recebimentos.Col_Valor_Em_Atraso = Convert.ToDecimal(linhaReceb["Valor_Em_Atraso"]);
+                    Resumo_Financeiro_Recebimentos.Col_Perc_Em_Dia = Convert.ToDecimal(linhaReceb["Perc_Em_Dia"]);
                     // The average term and average delay may be NULL when there are no movements
                     // to average, and they stay null rather than zero.
-                    Resumo_Financeiro_Recebimentos.Col_Prazo_Medio_Dias = briridorReceb["Prazo_Medio_Dias"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorReceb["Prazo_Medio_Dias"]);
-                    Resumo_Financeiro_Recebimentos.Col_Atraso_Medio_Dias = briridorReceb["Atraso_Medio_Dias"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorReceb["Atraso_Medio_Dias"]);
+                    Resumo_Financeiro_Recebimentos.Col_Prazo_Medio_Dias = linhaReceb["Prazo_Medio_Dias"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaReceb["Prazo_Medio_Dias"]);
+                    Resumo_Financeiro_Recebimentos.Col_Atraso_Medio_Dias = linhaReceb["Atraso_Medio_Dias"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaReceb["Atraso_Medio_Dias"]);
                 }
 
                 // Unlike the other loaders, this one does not dispose the returned DataSet before
@@ -701,62 +701,62 @@ namespace BriveVan.Negocios.Comum.Cliente
 
                 if (objSP_Faturamento.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {
-                    DataRow briridorPeriodo = objSP_Faturamento.Retorno_DataSet.Tables[0].Rows[0];
+                    DataRow linhaPeriodo = objSP_Faturamento.Retorno_DataSet.Tables[0].Rows[0];
 
                     // These non-nullable columns are converted without a NULL check, so the
                     // procedure must always return numbers for them.
-                    Resumo_Faturamento_Periodo.Col_Qtde_Notas = Convert.ToInt32(briridorPeriodo["Qtde_Notas"]);
-                    Resumo_Faturamento_Periodo.Col_Valor_Total = Convert.ToDecimal(briridorPeriodo["Valor_Total"]);
-                    Resumo_Faturamento_Periodo.Col_Valor_Produtos = Convert.ToDecimal(briridorPeriodo["Valor_Produtos"]);
-                    Resumo_Faturamento_Periodo.Col_Ticket_Medio = Convert.ToDecimal(briridorPeriodo["Ticket_Medio"]);
+                    Resumo_Faturamento_Periodo.Col_Qtde_Notas = Convert.ToInt32(linhaPeriodo["Qtde_Notas"]);
+                    Resumo_Faturamento_Periodo.Col_Valor_Total = Convert.ToDecimal(linhaPeriodo["Valor_Total"]);
+                    Resumo_Faturamento_Periodo.Col_Valor_Produtos = Convert.ToDecimal(linhaPeriodo["Valor_Produtos"]);
+                    Resumo_Faturamento_Periodo.Col_Ticket_Medio = Convert.ToDecimal(linhaPeriodo["Ticket_Medio"]);
 
-                    Resumo_Faturamento_Periodo.Col_Qtde_Devolucoes = Convert.ToInt32(briridorPeriodo["Qtde_Devolucoes"]);
-                    Resumo_Faturamento_Periodo.Col_Valor_Devolucoes = Convert.ToDecimal(briridorPeriodo["Valor_Devolucoes"]);
-                    Resumo_Faturamento_Periodo.Col_Valor_Liquido = Convert.ToDecimal(briridorPeriodo["Valor_Liquido"]);
-                    Resumo_Faturamento_Periodo.Col_Perc_Devolucao = Convert.ToDecimal(briridorPeriodo["Perc_Devolucao"]);
+                    Resumo_Faturamento_Periodo.Col_Qtde_Devolucoes = Convert.ToInt32(linhaPeriodo["Qtde_Devolucoes"]);
+                    Resumo_Faturamento_Periodo.Col_Valor_Devolucoes = Convert.ToDecimal(linhaPeriodo["Valor_Devolucoes"]);
+                    Resumo_Faturamento_Periodo.Col_Valor_Liquido = Convert.ToDecimal(linhaPeriodo["Valor_Liquido"]);
+                    Resumo_Faturamento_Periodo.Col_Perc_Devolucao = Convert.ToDecimal(linhaPeriodo["Perc_Devolucao"]);
 
-                    Resumo_Faturamento_Periodo.Col_Data_Primeira_Nota = briridorPeriodo["Data_Primeira_Nota"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorPeriodo["Data_Primeira_Nota"]);
+                    Resumo_Faturamento_Periodo.Col_Data_Primeira_Nota = linhaPeriodo["Data_Primeira_Nota"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaPeriodo["Data_Primeira_Nota"]);
                     // A missing invoice number becomes an empty string, and padding is trimmed.
-                    Resumo_Faturamento_Periodo.Col_Numero_Primeira_Nota = briridorPeriodo["Numero_Primeira_Nota"].ToString().Trim();
-                    Resumo_Faturamento_Periodo.Col_Valor_Primeira_Nota = briridorPeriodo["Valor_Primeira_Nota"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorPeriodo["Valor_Primeira_Nota"]);
+                    Resumo_Faturamento_Periodo.Col_Numero_Primeira_Nota = linhaPeriodo["Numero_Primeira_Nota"].ToString().Trim();
+                    Resumo_Faturamento_Periodo.Col_Valor_Primeira_Nota = linhaPeriodo["Valor_Primeira_Nota"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaPeriodo["Valor_Primeira_Nota"]);
 
-                    Resumo_Faturamento_Periodo.Col_Data_Ultima_Nota = briridorPeriodo["Data_Ultima_Nota"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorPeriodo["Data_Ultima_Nota"]);
-                    Resumo_Faturamento_Periodo.Col_Numero_Ultima_Nota = briridorPeriodo["Numero_Ultima_Nota"].ToString().Trim();
-                    Resumo_Faturamento_Periodo.Col_Valor_Ultima_Nota = briridorPeriodo["Valor_Ultima_Nota"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorPeriodo["Valor_Ultima_Nota"]);
+                    Resumo_Faturamento_Periodo.Col_Data_Ultima_Nota = linhaPeriodo["Data_Ultima_Nota"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaPeriodo["Data_Ultima_Nota"]);
+                    Resumo_Faturamento_Periodo.Col_Numero_Ultima_Nota = linhaPeriodo["Numero_Ultima_Nota"].ToString().Trim();
+                    Resumo_Faturamento_Periodo.Col_Valor_Ultima_Nota = linhaPeriodo["Valor_Ultima_Nota"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaPeriodo["Valor_Ultima_Nota"]);
 
-                    Resumo_Faturamento_Periodo.Col_Qtde_Notas_Anterior = Convert.ToInt32(briridorPeriodo["Qtde_Notas_Anterior"]);
-                    Resumo_Faturamento_Periodo.Col_Valor_Total_Anterior = Convert.ToDecimal(briridorPeriodo["Valor_Total_Anterior"]);
+                    Resumo_Faturamento_Periodo.Col_Qtde_Notas_Anterior = Convert.ToInt32(linhaPeriodo["Qtde_Notas_Anterior"]);
+                    Resumo_Faturamento_Periodo.Col_Valor_Total_Anterior = Convert.ToDecimal(linhaPeriodo["Valor_Total_Anterior"]);
                     // The comparison with the previous period and with the same period a year
                     // earlier stays null when the procedure cannot compute it, which is different
                     // from a 0% change.
-                    Resumo_Faturamento_Periodo.Col_Variacao_Perc = briridorPeriodo["Variacao_Perc"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorPeriodo["Variacao_Perc"]);
+                    Resumo_Faturamento_Periodo.Col_Variacao_Perc = linhaPeriodo["Variacao_Perc"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaPeriodo["Variacao_Perc"]);
 
-                    Resumo_Faturamento_Periodo.Col_Qtde_Notas_Ano_Anterior = Convert.ToInt32(briridorPeriodo["Qtde_Notas_Ano_Anterior"]);
-                    Resumo_Faturamento_Periodo.Col_Valor_Total_Ano_Anterior = Convert.ToDecimal(briridorPeriodo["Valor_Total_Ano_Anterior"]);
-                    Resumo_Faturamento_Periodo.Col_Variacao_Ano_Perc = briridorPeriodo["Variacao_Ano_Perc"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorPeriodo["Variacao_Ano_Perc"]);
+                    Resumo_Faturamento_Periodo.Col_Qtde_Notas_Ano_Anterior = Convert.ToInt32(linhaPeriodo["Qtde_Notas_Ano_Anterior"]);
+                    Resumo_Faturamento_Periodo.Col_Valor_Total_Ano_Anterior = Convert.ToDecimal(linhaPeriodo["Valor_Total_Ano_Anterior"]);
+                    Resumo_Faturamento_Periodo.Col_Variacao_Ano_Perc = linhaPeriodo["Variacao_Ano_Perc"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaPeriodo["Variacao_Ano_Perc"]);
                 }
 
                 // The history has no date filter from this method. Only the customer and branch
                 // parameters apply to it, as far as this code shows.
                 if (objSP_Faturamento.Retorno_DataSet.Tables[1].Rows.Count > 0)
                 {
-                    DataRow briridorHistorico = objSP_Faturamento.Retorno_DataSet.Tables[1].Rows[0];
+                    DataRow linhaHistorico = objSP_Faturamento.Retorno_DataSet.Tables[1].Rows[0];
 
-                    Resumo_Faturamento_Historico.Col_Qtde_Notas = Convert.ToInt32(briridorHistorico["Qtde_Notas"]);
-                    Resumo_Faturamento_Historico.Col_Valor_Total = Convert.ToDecimal(briridorHistorico["Valor_Total"]);
-                    Resumo_Faturamento_Historico.Col_Valor_Produtos = Convert.ToDecimal(briridorHistorico["Valor_Produtos"]);
+                    Resumo_Faturamento_Historico.Col_Qtde_Notas = Convert.ToInt32(linhaHistorico["Qtde_Notas"]);
+                    Resumo_Faturamento_Historico.Col_Valor_Total = Convert.ToDecimal(linhaHistorico["Valor_Total"]);
+                    Resumo_Faturamento_Historico.Col_Valor_Produtos = Convert.ToDecimal(linhaHistorico["Valor_Produtos"]);
 
-                    Resumo_Faturamento_Historico.Col_Data_Primeira_Nota = briridorHistorico["Data_Primeira_Nota"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorHistorico["Data_Primeira_Nota"]);
-                    Resumo_Faturamento_Historico.Col_Numero_Primeira_Nota = briridorHistorico["Numero_Primeira_Nota"].ToString().Trim();
-                    Resumo_Faturamento_Historico.Col_Valor_Primeira_Nota = briridorHistorico["Valor_Primeira_Nota"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorHistorico["Valor_Primeira_Nota"]);
+                    Resumo_Faturamento_Historico.Col_Data_Primeira_Nota = linhaHistorico["Data_Primeira_Nota"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaHistorico["Data_Primeira_Nota"]);
+                    Resumo_Faturamento_Historico.Col_Numero_Primeira_Nota = linhaHistorico["Numero_Primeira_Nota"].ToString().Trim();
+                    Resumo_Faturamento_Historico.Col_Valor_Primeira_Nota = linhaHistorico["Valor_Primeira_Nota"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaHistorico["Valor_Primeira_Nota"]);
 
-                    Resumo_Faturamento_Historico.Col_Data_Ultima_Nota = briridorHistorico["Data_Ultima_Nota"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorHistorico["Data_Ultima_Nota"]);
-                    Resumo_Faturamento_Historico.Col_Numero_Ultima_Nota = briridorHistorico["Numero_Ultima_Nota"].ToString().Trim();
-                    Resumo_Faturamento_Historico.Col_Valor_Ultima_Nota = briridorHistorico["Valor_Ultima_Nota"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorHistorico["Valor_Ultima_Nota"]);
+                    Resumo_Faturamento_Historico.Col_Data_Ultima_Nota = linhaHistorico["Data_Ultima_Nota"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaHistorico["Data_Ultima_Nota"]);
+                    Resumo_Faturamento_Historico.Col_Numero_Ultima_Nota = linhaHistorico["Numero_Ultima_Nota"].ToString().Trim();
+                    Resumo_Faturamento_Historico.Col_Valor_Ultima_Nota = linhaHistorico["Valor_Ultima_Nota"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaHistorico["Valor_Ultima_Nota"]);
 
                     // Null when the customer has no invoice. Zero would mean an invoice dated
                     // today.
-                    Resumo_Faturamento_Historico.Col_Dias_Desde_Ultima_Nota = briridorHistorico["Dias_Desde_Ultima_Nota"] == DBNull.Value ? (int?)null : Convert.ToInt32(briridorHistorico["Dias_Desde_Ultima_Nota"]);
+                    Resumo_Faturamento_Historico.Col_Dias_Desde_Ultima_Nota = linhaHistorico["Dias_Desde_Ultima_Nota"] == DBNull.Value ? (int?)null : Convert.ToInt32(linhaHistorico["Dias_Desde_Ultima_Nota"]);
                 }
 
                 objSP_Faturamento.Retorno_DataSet.Dispose();
@@ -802,52 +802,52 @@ namespace BriveVan.Negocios.Comum.Cliente
 
                 if (objSP_Orc.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {
-                    DataRow briridorPeriodo = objSP_Orc.Retorno_DataSet.Tables[0].Rows[0];
+                    DataRow linhaPeriodo = objSP_Orc.Retorno_DataSet.Tables[0].Rows[0];
 
                     // These columns have no NULL check and must always hold numbers, including
                     // zero when there are no quotes.
-                    Resumo_Orcamentos_Periodo.Col_Qtde_Orcamentos = Convert.ToInt32(briridorPeriodo["Qtde_Orcamentos"]);
-                    Resumo_Orcamentos_Periodo.Col_Valor_Orcado = Convert.ToDecimal(briridorPeriodo["Valor_Orcado"]);
-                    Resumo_Orcamentos_Periodo.Col_Ticket_Medio = Convert.ToDecimal(briridorPeriodo["Ticket_Medio"]);
+                    Resumo_Orcamentos_Periodo.Col_Qtde_Orcamentos = Convert.ToInt32(linhaPeriodo["Qtde_Orcamentos"]);
+                    Resumo_Orcamentos_Periodo.Col_Valor_Orcado = Convert.ToDecimal(linhaPeriodo["Valor_Orcado"]);
+                    Resumo_Orcamentos_Periodo.Col_Ticket_Medio = Convert.ToDecimal(linhaPeriodo["Ticket_Medio"]);
                     // The median of days until an order stays null when no quote was converted.
-                    Resumo_Orcamentos_Periodo.Col_Dias_Ate_Pedido_Mediana = briridorPeriodo["Dias_Ate_Pedido_Mediana"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorPeriodo["Dias_Ate_Pedido_Mediana"]);
+                    Resumo_Orcamentos_Periodo.Col_Dias_Ate_Pedido_Mediana = linhaPeriodo["Dias_Ate_Pedido_Mediana"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaPeriodo["Dias_Ate_Pedido_Mediana"]);
 
-                    Resumo_Orcamentos_Periodo.Col_Qtde_Convertidos = Convert.ToInt32(briridorPeriodo["Qtde_Convertidos"]);
-                    Resumo_Orcamentos_Periodo.Col_Valor_Orcado_Convertido = Convert.ToDecimal(briridorPeriodo["Valor_Orcado_Convertido"]);
-                    Resumo_Orcamentos_Periodo.Col_Valor_Pedido_Convertido = Convert.ToDecimal(briridorPeriodo["Valor_Pedido_Convertido"]);
-                    Resumo_Orcamentos_Periodo.Col_Taxa_Conversao_Qtde = Convert.ToDecimal(briridorPeriodo["Taxa_Conversao_Qtde"]);
-                    Resumo_Orcamentos_Periodo.Col_Taxa_Conversao_Valor = Convert.ToDecimal(briridorPeriodo["Taxa_Conversao_Valor"]);
+                    Resumo_Orcamentos_Periodo.Col_Qtde_Convertidos = Convert.ToInt32(linhaPeriodo["Qtde_Convertidos"]);
+                    Resumo_Orcamentos_Periodo.Col_Valor_Orcado_Convertido = Convert.ToDecimal(linhaPeriodo["Valor_Orcado_Convertido"]);
+                    Resumo_Orcamentos_Periodo.Col_Valor_Pedido_Convertido = Convert.ToDecimal(linhaPeriodo["Valor_Pedido_Convertido"]);
+                    Resumo_Orcamentos_Periodo.Col_Taxa_Conversao_Qtde = Convert.ToDecimal(linhaPeriodo["Taxa_Conversao_Qtde"]);
+                    Resumo_Orcamentos_Periodo.Col_Taxa_Conversao_Valor = Convert.ToDecimal(linhaPeriodo["Taxa_Conversao_Valor"]);
 
-                    Resumo_Orcamentos_Periodo.Col_Qtde_Aberto = Convert.ToInt32(briridorPeriodo["Qtde_Aberto"]);
-                    Resumo_Orcamentos_Periodo.Col_Valor_Aberto = Convert.ToDecimal(briridorPeriodo["Valor_Aberto"]);
-                    Resumo_Orcamentos_Periodo.Col_Qtde_Fechado = Convert.ToInt32(briridorPeriodo["Qtde_Fechado"]);
-                    Resumo_Orcamentos_Periodo.Col_Valor_Fechado = Convert.ToDecimal(briridorPeriodo["Valor_Fechado"]);
-                    Resumo_Orcamentos_Periodo.Col_Qtde_Parcial = Convert.ToInt32(briridorPeriodo["Qtde_Parcial"]);
-                    Resumo_Orcamentos_Periodo.Col_Valor_Parcial = Convert.ToDecimal(briridorPeriodo["Valor_Parcial"]);
-                    Resumo_Orcamentos_Periodo.Col_Qtde_Outras = Convert.ToInt32(briridorPeriodo["Qtde_Outras"]);
-                    Resumo_Orcamentos_Periodo.Col_Valor_Outras = Convert.ToDecimal(briridorPeriodo["Valor_Outras"]);
+                    Resumo_Orcamentos_Periodo.Col_Qtde_Aberto = Convert.ToInt32(linhaPeriodo["Qtde_Aberto"]);
+                    Resumo_Orcamentos_Periodo.Col_Valor_Aberto = Convert.ToDecimal(linhaPeriodo["Valor_Aberto"]);
+                    Resumo_Orcamentos_Periodo.Col_Qtde_Fechado = Convert.ToInt32(linhaPeriodo["Qtde_Fechado"]);
+                    Resumo_Orcamentos_Periodo.Col_Valor_Fechado = Convert.ToDecimal(linhaPeriodo["Valor_Fechado"]);
+                    Resumo_Orcamentos_Periodo.Col_Qtde_Parcial = Convert.ToInt32(linhaPeriodo["Qtde_Parcial"]);
+                    Resumo_Orcamentos_Periodo.Col_Valor_Parcial = Convert.ToDecimal(linhaPeriodo["Valor_Parcial"]);
+                    Resumo_Orcamentos_Periodo.Col_Qtde_Outras = Convert.ToInt32(linhaPeriodo["Qtde_Outras"]);
+                    Resumo_Orcamentos_Periodo.Col_Valor_Outras = Convert.ToDecimal(linhaPeriodo["Valor_Outras"]);
 
-                    Resumo_Orcamentos_Periodo.Col_Data_Corte_Vinculo = briridorPeriodo["Data_Corte_Vinculo"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorPeriodo["Data_Corte_Vinculo"]);
+                    Resumo_Orcamentos_Periodo.Col_Data_Corte_Vinculo = linhaPeriodo["Data_Corte_Vinculo"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaPeriodo["Data_Corte_Vinculo"]);
                     // Convert.ToBoolean accepts a bit column or 0/1 values but throws on DBNull,
                     // so this flag must always be filled.
-                    Resumo_Orcamentos_Periodo.Col_Vinculo_Confiavel = Convert.ToBoolean(briridorPeriodo["Vinculo_Confiavel"]);
+                    Resumo_Orcamentos_Periodo.Col_Vinculo_Confiavel = Convert.ToBoolean(linhaPeriodo["Vinculo_Confiavel"]);
                 }
 
                 //Aba 2 (segunda tabela): composição por posição
-                foreach (DataRow briridorPosicao in objSP_Orc.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow linhaPosicao in objSP_Orc.Retorno_DataSet.Tables[1].Rows)
                 {
                     DadoOrcamentoPosicaoPeriodo item = new DadoOrcamentoPosicaoPeriodo();
 
                     // Every column of a position row is converted without a NULL check, so the
                     // procedure must fill all of them.
-                    item.Col_Codigo = briridorPosicao["Codigo"].ToString();
-                    item.Col_Posicao = briridorPosicao["Posicao"].ToString();
-                    item.Col_Classificacao = briridorPosicao["Classificacao"].ToString();
-                    item.Col_Qtde = Convert.ToInt32(briridorPosicao["Qtde"]);
-                    item.Col_Valor = Convert.ToDecimal(briridorPosicao["Valor"]);
-                    item.Col_Qtde_Convertidos = Convert.ToInt32(briridorPosicao["Qtde_Convertidos"]);
-                    item.Col_Valor_Convertido = Convert.ToDecimal(briridorPosicao["Valor_Convertido"]);
-                    item.Col_Taxa_Conversao = Convert.ToDecimal(briridorPosicao["Taxa_Conversao"]);
+                    item.Col_Codigo = linhaPosicao["Codigo"].ToString();
+                    item.Col_Posicao = linhaPosicao["Posicao"].ToString();
+                    item.Col_Classificacao = linhaPosicao["Classificacao"].ToString();
+                    item.Col_Qtde = Convert.ToInt32(linhaPosicao["Qtde"]);
+                    item.Col_Valor = Convert.ToDecimal(linhaPosicao["Valor"]);
+                    item.Col_Qtde_Convertidos = Convert.ToInt32(linhaPosicao["Qtde_Convertidos"]);
+                    item.Col_Valor_Convertido = Convert.ToDecimal(linhaPosicao["Valor_Convertido"]);
+                    item.Col_Taxa_Conversao = Convert.ToDecimal(linhaPosicao["Taxa_Conversao"]);
 
                     Resumo_Orcamentos_Posicoes_Periodo.Add(item);
                 }
@@ -857,23 +857,23 @@ namespace BriveVan.Negocios.Comum.Cliente
                 {
                     // Only the first history row is read. With none, the history keeps zero counts
                     // and null dates.
-                    DataRow briridorHistorico = objSP_Orc.Retorno_DataSet.Tables[2].Rows[0];
+                    DataRow linhaHistorico = objSP_Orc.Retorno_DataSet.Tables[2].Rows[0];
 
-                    Resumo_Orcamentos_Historico.Col_Qtde_Total = Convert.ToInt32(briridorHistorico["Qtde_Total"]);
-                    Resumo_Orcamentos_Historico.Col_Valor_Total = Convert.ToDecimal(briridorHistorico["Valor_Total"]);
-                    Resumo_Orcamentos_Historico.Col_Data_Primeiro = briridorHistorico["Data_Primeiro"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorHistorico["Data_Primeiro"]);
+                    Resumo_Orcamentos_Historico.Col_Qtde_Total = Convert.ToInt32(linhaHistorico["Qtde_Total"]);
+                    Resumo_Orcamentos_Historico.Col_Valor_Total = Convert.ToDecimal(linhaHistorico["Valor_Total"]);
+                    Resumo_Orcamentos_Historico.Col_Data_Primeiro = linhaHistorico["Data_Primeiro"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaHistorico["Data_Primeiro"]);
                     // First and last quote values become zero on NULL, while their dates stay
                     // null, so check the date to tell "no quote" from a zero-value quote.
-                    Resumo_Orcamentos_Historico.Col_Valor_Primeiro = briridorHistorico["Valor_Primeiro"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridorHistorico["Valor_Primeiro"]);
-                    Resumo_Orcamentos_Historico.Col_Data_Ultimo = briridorHistorico["Data_Ultimo"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorHistorico["Data_Ultimo"]);
-                    Resumo_Orcamentos_Historico.Col_Valor_Ultimo = briridorHistorico["Valor_Ultimo"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(briridorHistorico["Valor_Ultimo"]);
+                    Resumo_Orcamentos_Historico.Col_Valor_Primeiro = linhaHistorico["Valor_Primeiro"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linhaHistorico["Valor_Primeiro"]);
+                    Resumo_Orcamentos_Historico.Col_Data_Ultimo = linhaHistorico["Data_Ultimo"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaHistorico["Data_Ultimo"]);
+                    Resumo_Orcamentos_Historico.Col_Valor_Ultimo = linhaHistorico["Valor_Ultimo"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(linhaHistorico["Valor_Ultimo"]);
                     // Days since the last quote also becomes zero on NULL, so 0 can mean either
                     // "today" or "never". Data_Ultimo being null tells them apart.
-                    Resumo_Orcamentos_Historico.Col_Dias_Desde_Ultimo = briridorHistorico["Dias_Desde_Ultimo"] == DBNull.Value ? 0 : Convert.ToInt32(briridorHistorico["Dias_Desde_Ultimo"]);
-                    Resumo_Orcamentos_Historico.Col_Media_Dias_Entre = briridorHistorico["Media_Dias_Entre"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(briridorHistorico["Media_Dias_Entre"]);
-                    Resumo_Orcamentos_Historico.Col_Maior_Intervalo_Dias = briridorHistorico["Maior_Intervalo_Dias"] == DBNull.Value ? (int?)null : Convert.ToInt32(briridorHistorico["Maior_Intervalo_Dias"]);
-                    Resumo_Orcamentos_Historico.Col_Maior_Intervalo_Inicio = briridorHistorico["Maior_Intervalo_Inicio"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorHistorico["Maior_Intervalo_Inicio"]);
-                    Resumo_Orcamentos_Historico.Col_Maior_Intervalo_Fim = briridorHistorico["Maior_Intervalo_Fim"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(briridorHistorico["Maior_Intervalo_Fim"]);
+                    Resumo_Orcamentos_Historico.Col_Dias_Desde_Ultimo = linhaHistorico["Dias_Desde_Ultimo"] == DBNull.Value ? 0 : Convert.ToInt32(linhaHistorico["Dias_Desde_Ultimo"]);
+                    Resumo_Orcamentos_Historico.Col_Media_Dias_Entre = linhaHistorico["Media_Dias_Entre"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(linhaHistorico["Media_Dias_Entre"]);
+                    Resumo_Orcamentos_Historico.Col_Maior_Intervalo_Dias = linhaHistorico["Maior_Intervalo_Dias"] == DBNull.Value ? (int?)null : Convert.ToInt32(linhaHistorico["Maior_Intervalo_Dias"]);
+                    Resumo_Orcamentos_Historico.Col_Maior_Intervalo_Inicio = linhaHistorico["Maior_Intervalo_Inicio"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaHistorico["Maior_Intervalo_Inicio"]);
+                    Resumo_Orcamentos_Historico.Col_Maior_Intervalo_Fim = linhaHistorico["Maior_Intervalo_Fim"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(linhaHistorico["Maior_Intervalo_Fim"]);
                 }
 
                 // Released after all three result sets have been copied into the fields above.

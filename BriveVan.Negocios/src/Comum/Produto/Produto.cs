@@ -20,7 +20,7 @@ namespace BriveVan.Negocios.Comum.Produto
         /// tela. Ao atualizar o preço, o cálculo reaplica o markup do produto por lista. O preço de venda
         /// só é recalculado nas linhas que também atualizam o custo de reposição. Dentro da mesma
         /// transação, marca o custo atualizado no Fiscal Document In Item da operação
-        /// (fiit_upda_cust = 1) de toda briridor que atualizou o custo e tem item fiscal.
+        /// (fiit_upda_cust = 1) de toda linha que atualizou o custo e tem item fiscal.
         /// </summary>
         public static Exception Atualizar_Custos_e_Precos(List<FormacaoPrecoItem> produtos, string sLOG_Fonte_Alteracao, string sLOG_Observacoes)
         {

@@ -283,7 +283,7 @@ namespace BriveVan.Negocios.Comum.Vendedor
                                          clsFilial objFilial)
         {
             Stored_Procedure spSP;
-            DataRow drBriridor;
+            DataRow drLinha;
 
             try
             {
@@ -311,46 +311,46 @@ namespace BriveVan.Negocios.Comum.Vendedor
                 if (spSP.Retorno_DataSet.Tables[0].Rows.Count == 0)
                     return null;
 
-                drBriridor = spSP.Retorno_DataSet.Tables[0].Rows[0];
+                drLinha = spSP.Retorno_DataSet.Tables[0].Rows[0];
 
                 // Convert.ToInt32 and Convert.ToDecimal throw on DBNull, so these columns must
                 // never come back NULL. Only the columns tested against DBNull may be NULL. A
                 // throw here is caught and returned, and the fields set before it keep their
                 // values.
-                Resumo_Vendas.Col_Qtde_Pedidos = System.Convert.ToInt32(drBriridor["Qtde_Pedidos"]);
-                Resumo_Vendas.Col_Valor_Total = System.Convert.ToDecimal(drBriridor["Valor_Total"]);
-                Resumo_Vendas.Col_Ticket_Medio = System.Convert.ToDecimal(drBriridor["Ticket_Medio"]);
-                Resumo_Vendas.Col_Qtde_Clientes_Atendidos = System.Convert.ToInt32(drBriridor["Qtde_Clientes_Atendidos"]);
-                Resumo_Vendas.Col_Valor_Medio_Por_Cliente = System.Convert.ToDecimal(drBriridor["Valor_Medio_Por_Cliente"]);
-                Resumo_Vendas.Col_Desconto_Medio_Perc = System.Convert.ToDecimal(drBriridor["Desconto_Medio_Perc"]);
-                Resumo_Vendas.Col_Qtde_Pedidos_Com_Desconto = System.Convert.ToInt32(drBriridor["Qtde_Pedidos_Com_Desconto"]);
+                Resumo_Vendas.Col_Qtde_Pedidos = System.Convert.ToInt32(drLinha["Qtde_Pedidos"]);
+                Resumo_Vendas.Col_Valor_Total = System.Convert.ToDecimal(drLinha["Valor_Total"]);
+                Resumo_Vendas.Col_Ticket_Medio = System.Convert.ToDecimal(drLinha["Ticket_Medio"]);
+                Resumo_Vendas.Col_Qtde_Clientes_Atendidos = System.Convert.ToInt32(drLinha["Qtde_Clientes_Atendidos"]);
+                Resumo_Vendas.Col_Valor_Medio_Por_Cliente = System.Convert.ToDecimal(drLinha["Valor_Medio_Por_Cliente"]);
+                Resumo_Vendas.Col_Desconto_Medio_Perc = System.Convert.ToDecimal(drLinha["Desconto_Medio_Perc"]);
+                Resumo_Vendas.Col_Qtde_Pedidos_Com_Desconto = System.Convert.ToInt32(drLinha["Qtde_Pedidos_Com_Desconto"]);
 
 
-                Resumo_Vendas.Col_Data_Primeiro_Pedido = (drBriridor["Data_Primeiro_Pedido"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drBriridor["Data_Primeiro_Pedido"]));
+                Resumo_Vendas.Col_Data_Primeiro_Pedido = (drLinha["Data_Primeiro_Pedido"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drLinha["Data_Primeiro_Pedido"]));
                 // DBNull.ToString() gives an empty string, so a NULL number becomes "" instead of
                 // throwing. Trim strips any padding.
-                Resumo_Vendas.Col_Numero_Primeiro_Pedido = drBriridor["Numero_Primeiro_Pedido"].ToString().Trim();
-                Resumo_Vendas.Col_Valor_Primeiro_Pedido = (drBriridor["Valor_Primeiro_Pedido"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor["Valor_Primeiro_Pedido"]));
-                Resumo_Vendas.Col_Data_Ultimo_Pedido = (drBriridor["Data_Ultimo_Pedido"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drBriridor["Data_Ultimo_Pedido"]));
-                Resumo_Vendas.Col_Numero_Ultimo_Pedido = drBriridor["Numero_Ultimo_Pedido"].ToString().Trim();
-                Resumo_Vendas.Col_Valor_Ultimo_Pedido = (drBriridor["Valor_Ultimo_Pedido"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor["Valor_Ultimo_Pedido"]));
-                Resumo_Vendas.Col_Dias_Desde_Ultimo_Pedido = (drBriridor["Dias_Desde_Ultimo_Pedido"] == DBNull.Value ? (int?)null : System.Convert.ToInt32(drBriridor["Dias_Desde_Ultimo_Pedido"]));
+                Resumo_Vendas.Col_Numero_Primeiro_Pedido = drLinha["Numero_Primeiro_Pedido"].ToString().Trim();
+                Resumo_Vendas.Col_Valor_Primeiro_Pedido = (drLinha["Valor_Primeiro_Pedido"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha["Valor_Primeiro_Pedido"]));
+                Resumo_Vendas.Col_Data_Ultimo_Pedido = (drLinha["Data_Ultimo_Pedido"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drLinha["Data_Ultimo_Pedido"]));
+                Resumo_Vendas.Col_Numero_Ultimo_Pedido = drLinha["Numero_Ultimo_Pedido"].ToString().Trim();
+                Resumo_Vendas.Col_Valor_Ultimo_Pedido = (drLinha["Valor_Ultimo_Pedido"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha["Valor_Ultimo_Pedido"]));
+                Resumo_Vendas.Col_Dias_Desde_Ultimo_Pedido = (drLinha["Dias_Desde_Ultimo_Pedido"] == DBNull.Value ? (int?)null : System.Convert.ToInt32(drLinha["Dias_Desde_Ultimo_Pedido"]));
 
-                Resumo_Vendas.Col_Qtde_Pedidos_Anterior = System.Convert.ToInt32(drBriridor["Qtde_Pedidos_Anterior"]);
-                Resumo_Vendas.Col_Valor_Total_Anterior = System.Convert.ToDecimal(drBriridor["Valor_Total_Anterior"]);
+                Resumo_Vendas.Col_Qtde_Pedidos_Anterior = System.Convert.ToInt32(drLinha["Qtde_Pedidos_Anterior"]);
+                Resumo_Vendas.Col_Valor_Total_Anterior = System.Convert.ToDecimal(drLinha["Valor_Total_Anterior"]);
                 // A NULL column stays null rather than becoming zero, so a missing variation is
                 // not shown as 0%.
-                Resumo_Vendas.Col_Variacao_Perc = (drBriridor["Variacao_Perc"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor["Variacao_Perc"]));
+                Resumo_Vendas.Col_Variacao_Perc = (drLinha["Variacao_Perc"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha["Variacao_Perc"]));
 
-                Resumo_Vendas.Col_Qtde_Faturados = System.Convert.ToInt32(drBriridor["Qtde_Faturados"]);
-                Resumo_Vendas.Col_Valor_Faturados = System.Convert.ToDecimal(drBriridor["Valor_Faturados"]);
-                Resumo_Vendas.Col_Qtde_Parciais = System.Convert.ToInt32(drBriridor["Qtde_Parciais"]);
-                Resumo_Vendas.Col_Valor_Parciais = System.Convert.ToDecimal(drBriridor["Valor_Parciais"]);
-                Resumo_Vendas.Col_Qtde_Pendentes = System.Convert.ToInt32(drBriridor["Qtde_Pendentes"]);
-                Resumo_Vendas.Col_Valor_Pendentes = System.Convert.ToDecimal(drBriridor["Valor_Pendentes"]);
-                Resumo_Vendas.Col_Qtde_Cancelados = System.Convert.ToInt32(drBriridor["Qtde_Cancelados"]);
-                Resumo_Vendas.Col_Valor_Cancelados = System.Convert.ToDecimal(drBriridor["Valor_Cancelados"]);
-                Resumo_Vendas.Col_Saldo_A_Faturar = System.Convert.ToDecimal(drBriridor["Saldo_A_Faturar"]);
+                Resumo_Vendas.Col_Qtde_Faturados = System.Convert.ToInt32(drLinha["Qtde_Faturados"]);
+                Resumo_Vendas.Col_Valor_Faturados = System.Convert.ToDecimal(drLinha["Valor_Faturados"]);
+                Resumo_Vendas.Col_Qtde_Parciais = System.Convert.ToInt32(drLinha["Qtde_Parciais"]);
+                Resumo_Vendas.Col_Valor_Parciais = System.Convert.ToDecimal(drLinha["Valor_Parciais"]);
+                Resumo_Vendas.Col_Qtde_Pendentes = System.Convert.ToInt32(drLinha["Qtde_Pendentes"]);
+                Resumo_Vendas.Col_Valor_Pendentes = System.Convert.ToDecimal(drLinha["Valor_Pendentes"]);
+                Resumo_Vendas.Col_Qtde_Cancelados = System.Convert.ToInt32(drLinha["Qtde_Cancelados"]);
+                Resumo_Vendas.Col_Valor_Cancelados = System.Convert.ToDecimal(drLinha["Valor_Cancelados"]);
+                Resumo_Vendas.Col_Saldo_A_Faturar = System.Convert.ToDecimal(drLinha["Saldo_A_Faturar"]);
 
                 // Every value has been copied into plain properties by this point, so the DataSet
                 // is no longer needed.
@@ -374,7 +374,7 @@ namespace BriveVan.Negocios.Comum.Vendedor
                                               clsFilial objFilial)
         {
             Stored_Procedure spSP;
-            DataRow drBriridor;
+            DataRow drLinha;
 
             try
             {
@@ -397,36 +397,36 @@ namespace BriveVan.Negocios.Comum.Vendedor
                 if (spSP.Retorno_DataSet.Tables[0].Rows.Count == 0)
                     return null;
 
-                drBriridor = spSP.Retorno_DataSet.Tables[0].Rows[0];
+                drLinha = spSP.Retorno_DataSet.Tables[0].Rows[0];
 
-                this.Resumo_Faturamento.Col_Qtde_Notas = System.Convert.ToInt32(drBriridor["Qtde_Notas"]);
-                this.Resumo_Faturamento.Col_Valor_Total = System.Convert.ToDecimal(drBriridor["Valor_Total"]);
-                this.Resumo_Faturamento.Col_Valor_Produtos = System.Convert.ToDecimal(drBriridor["Valor_Produtos"]);
-                this.Resumo_Faturamento.Col_Ticket_Medio = System.Convert.ToDecimal(drBriridor["Ticket_Medio"]);
-                this.Resumo_Faturamento.Col_Qtde_Clientes_Faturados = System.Convert.ToInt32(drBriridor["Qtde_Clientes_Faturados"]);
-                this.Resumo_Faturamento.Col_Qtde_Devolucoes = System.Convert.ToInt32(drBriridor["Qtde_Devolucoes"]);
-                this.Resumo_Faturamento.Col_Valor_Devolucoes = System.Convert.ToDecimal(drBriridor["Valor_Devolucoes"]);
-                this.Resumo_Faturamento.Col_Valor_Devolucoes_Produtos = System.Convert.ToDecimal(drBriridor["Valor_Devolucoes_Produtos"]);
-                this.Resumo_Faturamento.Col_Valor_Liquido = System.Convert.ToDecimal(drBriridor["Valor_Liquido"]);
-                this.Resumo_Faturamento.Col_Valor_Produtos_Liquido = System.Convert.ToDecimal(drBriridor["Valor_Produtos_Liquido"]);
-                this.Resumo_Faturamento.Col_Perc_Devolucao = System.Convert.ToDecimal(drBriridor["Perc_Devolucao"]);
+                this.Resumo_Faturamento.Col_Qtde_Notas = System.Convert.ToInt32(drLinha["Qtde_Notas"]);
+                this.Resumo_Faturamento.Col_Valor_Total = System.Convert.ToDecimal(drLinha["Valor_Total"]);
+                this.Resumo_Faturamento.Col_Valor_Produtos = System.Convert.ToDecimal(drLinha["Valor_Produtos"]);
+                this.Resumo_Faturamento.Col_Ticket_Medio = System.Convert.ToDecimal(drLinha["Ticket_Medio"]);
+                this.Resumo_Faturamento.Col_Qtde_Clientes_Faturados = System.Convert.ToInt32(drLinha["Qtde_Clientes_Faturados"]);
+                this.Resumo_Faturamento.Col_Qtde_Devolucoes = System.Convert.ToInt32(drLinha["Qtde_Devolucoes"]);
+                this.Resumo_Faturamento.Col_Valor_Devolucoes = System.Convert.ToDecimal(drLinha["Valor_Devolucoes"]);
+                this.Resumo_Faturamento.Col_Valor_Devolucoes_Produtos = System.Convert.ToDecimal(drLinha["Valor_Devolucoes_Produtos"]);
+                this.Resumo_Faturamento.Col_Valor_Liquido = System.Convert.ToDecimal(drLinha["Valor_Liquido"]);
+                this.Resumo_Faturamento.Col_Valor_Produtos_Liquido = System.Convert.ToDecimal(drLinha["Valor_Produtos_Liquido"]);
+                this.Resumo_Faturamento.Col_Perc_Devolucao = System.Convert.ToDecimal(drLinha["Perc_Devolucao"]);
 
-                this.Resumo_Faturamento.Col_Data_Primeira_Nota = (drBriridor["Data_Primeira_Nota"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drBriridor["Data_Primeira_Nota"]));
-                this.Resumo_Faturamento.Col_Numero_Primeira_Nota = drBriridor["Numero_Primeira_Nota"].ToString().Trim();
-                this.Resumo_Faturamento.Col_Valor_Primeira_Nota = (drBriridor["Valor_Primeira_Nota"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor["Valor_Primeira_Nota"]));
-                this.Resumo_Faturamento.Col_Data_Ultima_Nota = (drBriridor["Data_Ultima_Nota"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drBriridor["Data_Ultima_Nota"]));
-                this.Resumo_Faturamento.Col_Numero_Ultima_Nota = drBriridor["Numero_Ultima_Nota"].ToString().Trim();
-                this.Resumo_Faturamento.Col_Valor_Ultima_Nota = (drBriridor["Valor_Ultima_Nota"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor["Valor_Ultima_Nota"]));
-                this.Resumo_Faturamento.Col_Dias_Desde_Ultima_Nota = (drBriridor["Dias_Desde_Ultima_Nota"] == DBNull.Value ? (int?)null : System.Convert.ToInt32(drBriridor["Dias_Desde_Ultima_Nota"]));
+                this.Resumo_Faturamento.Col_Data_Primeira_Nota = (drLinha["Data_Primeira_Nota"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drLinha["Data_Primeira_Nota"]));
+                this.Resumo_Faturamento.Col_Numero_Primeira_Nota = drLinha["Numero_Primeira_Nota"].ToString().Trim();
+                this.Resumo_Faturamento.Col_Valor_Primeira_Nota = (drLinha["Valor_Primeira_Nota"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha["Valor_Primeira_Nota"]));
+                this.Resumo_Faturamento.Col_Data_Ultima_Nota = (drLinha["Data_Ultima_Nota"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drLinha["Data_Ultima_Nota"]));
+                this.Resumo_Faturamento.Col_Numero_Ultima_Nota = drLinha["Numero_Ultima_Nota"].ToString().Trim();
+                this.Resumo_Faturamento.Col_Valor_Ultima_Nota = (drLinha["Valor_Ultima_Nota"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha["Valor_Ultima_Nota"]));
+                this.Resumo_Faturamento.Col_Dias_Desde_Ultima_Nota = (drLinha["Dias_Desde_Ultima_Nota"] == DBNull.Value ? (int?)null : System.Convert.ToInt32(drLinha["Dias_Desde_Ultima_Nota"]));
 
-                this.Resumo_Faturamento.Col_Qtde_Notas_Anterior = System.Convert.ToInt32(drBriridor["Qtde_Notas_Anterior"]);
-                this.Resumo_Faturamento.Col_Valor_Total_Anterior = System.Convert.ToDecimal(drBriridor["Valor_Total_Anterior"]);
-                this.Resumo_Faturamento.Col_Variacao_Perc = (drBriridor["Variacao_Perc"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor["Variacao_Perc"]));
+                this.Resumo_Faturamento.Col_Qtde_Notas_Anterior = System.Convert.ToInt32(drLinha["Qtde_Notas_Anterior"]);
+                this.Resumo_Faturamento.Col_Valor_Total_Anterior = System.Convert.ToDecimal(drLinha["Valor_Total_Anterior"]);
+                this.Resumo_Faturamento.Col_Variacao_Perc = (drLinha["Variacao_Perc"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha["Variacao_Perc"]));
 
                 // A NULL year-over-year variation stays null instead of becoming zero.
-                this.Resumo_Faturamento.Col_Qtde_Notas_Ano_Anterior = System.Convert.ToInt32(drBriridor["Qtde_Notas_Ano_Anterior"]);
-                this.Resumo_Faturamento.Col_Valor_Total_Ano_Anterior = System.Convert.ToDecimal(drBriridor["Valor_Total_Ano_Anterior"]);
-                this.Resumo_Faturamento.Col_Variacao_Ano_Perc = (drBriridor["Variacao_Ano_Perc"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor["Variacao_Ano_Perc"]));
+                this.Resumo_Faturamento.Col_Qtde_Notas_Ano_Anterior = System.Convert.ToInt32(drLinha["Qtde_Notas_Ano_Anterior"]);
+                this.Resumo_Faturamento.Col_Valor_Total_Ano_Anterior = System.Convert.ToDecimal(drLinha["Valor_Total_Ano_Anterior"]);
+                this.Resumo_Faturamento.Col_Variacao_Ano_Perc = (drLinha["Variacao_Ano_Perc"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha["Variacao_Ano_Perc"]));
 
                 spSP.Retorno_DataSet.Dispose();
 
@@ -446,7 +446,7 @@ namespace BriveVan.Negocios.Comum.Vendedor
         public Exception Carregar_Metas(clsVendedor vendedor, int iAno)
         {
             Stored_Procedure spSP;
-            DataRow drBriridor;
+            DataRow drLinha;
 
             try
             {
@@ -469,38 +469,38 @@ namespace BriveVan.Negocios.Comum.Vendedor
                 // method, and the month table is still read.
                 if (spSP.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {
-                    drBriridor = spSP.Retorno_DataSet.Tables[0].Rows[0];
+                    drLinha = spSP.Retorno_DataSet.Tables[0].Rows[0];
 
-                    this.Resumo_Metas.Col_Ano = System.Convert.ToInt32(drBriridor["Ano"]);
-                    this.Resumo_Metas.Col_Mes_Referencia = System.Convert.ToInt32(drBriridor["Mes_Referencia"]);
+                    this.Resumo_Metas.Col_Ano = System.Convert.ToInt32(drLinha["Ano"]);
+                    this.Resumo_Metas.Col_Mes_Referencia = System.Convert.ToInt32(drLinha["Mes_Referencia"]);
                     // Convert.ToBoolean accepts bit and numeric values but throws on DBNull.
-                    this.Resumo_Metas.Col_Ano_Corrente = System.Convert.ToBoolean(drBriridor["Ano_Corrente"]);
-                    this.Resumo_Metas.Col_Tem_Meta = System.Convert.ToBoolean(drBriridor["Tem_Meta"]);
-                    this.Resumo_Metas.Col_Meta_Anual = System.Convert.ToDecimal(drBriridor["Meta_Anual"]);
-                    this.Resumo_Metas.Col_Meta_Acumulada = System.Convert.ToDecimal(drBriridor["Meta_Acumulada"]);
-                    this.Resumo_Metas.Col_Realizado_Pedidos_Ano = System.Convert.ToDecimal(drBriridor["Realizado_Pedidos_Ano"]);
-                    this.Resumo_Metas.Col_Realizado_Pedidos_Acumulado = System.Convert.ToDecimal(drBriridor["Realizado_Pedidos_Acumulado"]);
-                    this.Resumo_Metas.Col_Realizado_Faturamento_Ano = System.Convert.ToDecimal(drBriridor["Realizado_Faturamento_Ano"]);
-                    this.Resumo_Metas.Col_Realizado_Faturamento_Acumulado = System.Convert.ToDecimal(drBriridor["Realizado_Faturamento_Acumulado"]);
+                    this.Resumo_Metas.Col_Ano_Corrente = System.Convert.ToBoolean(drLinha["Ano_Corrente"]);
+                    this.Resumo_Metas.Col_Tem_Meta = System.Convert.ToBoolean(drLinha["Tem_Meta"]);
+                    this.Resumo_Metas.Col_Meta_Anual = System.Convert.ToDecimal(drLinha["Meta_Anual"]);
+                    this.Resumo_Metas.Col_Meta_Acumulada = System.Convert.ToDecimal(drLinha["Meta_Acumulada"]);
+                    this.Resumo_Metas.Col_Realizado_Pedidos_Ano = System.Convert.ToDecimal(drLinha["Realizado_Pedidos_Ano"]);
+                    this.Resumo_Metas.Col_Realizado_Pedidos_Acumulado = System.Convert.ToDecimal(drLinha["Realizado_Pedidos_Acumulado"]);
+                    this.Resumo_Metas.Col_Realizado_Faturamento_Ano = System.Convert.ToDecimal(drLinha["Realizado_Faturamento_Ano"]);
+                    this.Resumo_Metas.Col_Realizado_Faturamento_Acumulado = System.Convert.ToDecimal(drLinha["Realizado_Faturamento_Acumulado"]);
                 }
 
                 // The months must be the second result set. If fewer tables come back, the index
                 // throws and the exception is returned after Resumo_Metas has already been reset.
                 // The list follows row order, and nothing is sorted here.
-                foreach (DataRow drBriridor2 in spSP.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow drLinha2 in spSP.Retorno_DataSet.Tables[1].Rows)
                 {
                     DadoMetaMes objMes = new DadoMetaMes();
 
-                    objMes.Col_Mes = System.Convert.ToInt32(drBriridor2["Mes"]);
-                    objMes.Col_Mes_Nome = drBriridor2["Mes_Nome"].ToString();
-                    objMes.Col_Meta = System.Convert.ToDecimal(drBriridor2["Meta"]);
-                    objMes.Col_Realizado_Pedidos = System.Convert.ToDecimal(drBriridor2["Realizado_Pedidos"]);
-                    objMes.Col_Realizado_Faturamento = System.Convert.ToDecimal(drBriridor2["Realizado_Faturamento"]);
+                    objMes.Col_Mes = System.Convert.ToInt32(drLinha2["Mes"]);
+                    objMes.Col_Mes_Nome = drLinha2["Mes_Nome"].ToString();
+                    objMes.Col_Meta = System.Convert.ToDecimal(drLinha2["Meta"]);
+                    objMes.Col_Realizado_Pedidos = System.Convert.ToDecimal(drLinha2["Realizado_Pedidos"]);
+                    objMes.Col_Realizado_Faturamento = System.Convert.ToDecimal(drLinha2["Realizado_Faturamento"]);
                     // A NULL attainment stays null, so it is not shown as 0%.
-                    objMes.Col_Atingimento_Pedidos = (drBriridor2["Atingimento_Pedidos"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor2["Atingimento_Pedidos"]));
-                    objMes.Col_Atingimento_Faturamento = (drBriridor2["Atingimento_Faturamento"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor2["Atingimento_Faturamento"]));
-                    objMes.Col_Diferenca_Pedidos = System.Convert.ToDecimal(drBriridor2["Diferenca_Pedidos"]);
-                    objMes.Col_Diferenca_Faturamento = System.Convert.ToDecimal(drBriridor2["Diferenca_Faturamento"]);
+                    objMes.Col_Atingimento_Pedidos = (drLinha2["Atingimento_Pedidos"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha2["Atingimento_Pedidos"]));
+                    objMes.Col_Atingimento_Faturamento = (drLinha2["Atingimento_Faturamento"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha2["Atingimento_Faturamento"]));
+                    objMes.Col_Diferenca_Pedidos = System.Convert.ToDecimal(drLinha2["Diferenca_Pedidos"]);
+                    objMes.Col_Diferenca_Faturamento = System.Convert.ToDecimal(drLinha2["Diferenca_Faturamento"]);
 
                     this.Resumo_Metas_Meses.Add(objMes);
                 }
@@ -528,7 +528,7 @@ namespace BriveVan.Negocios.Comum.Vendedor
                                              DateTime dtData_Final)
         {
             Stored_Procedure spSP;
-            DataRow drBriridor;
+            DataRow drLinha;
 
             try
             {
@@ -556,50 +556,50 @@ namespace BriveVan.Negocios.Comum.Vendedor
 
                 if (spSP.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {
-                    drBriridor = spSP.Retorno_DataSet.Tables[0].Rows[0];
+                    drLinha = spSP.Retorno_DataSet.Tables[0].Rows[0];
 
-                    this.Resumo_Financeiro.Col_Qtde_Titulos = System.Convert.ToInt32(drBriridor["Qtde_Titulos"]);
-                    this.Resumo_Financeiro.Col_Valor_Total = System.Convert.ToDecimal(drBriridor["Valor_Total"]);
-                    this.Resumo_Financeiro.Col_Qtde_A_Vencer = System.Convert.ToInt32(drBriridor["Qtde_A_Vencer"]);
-                    this.Resumo_Financeiro.Col_Valor_A_Vencer = System.Convert.ToDecimal(drBriridor["Valor_A_Vencer"]);
-                    this.Resumo_Financeiro.Col_Qtde_Vencidos = System.Convert.ToInt32(drBriridor["Qtde_Vencidos"]);
-                    this.Resumo_Financeiro.Col_Valor_Vencido = System.Convert.ToDecimal(drBriridor["Valor_Vencido"]);
-                    this.Resumo_Financeiro.Col_Perc_Vencido = System.Convert.ToDecimal(drBriridor["Perc_Vencido"]);
-                    this.Resumo_Financeiro.Col_Maior_Atraso_Dias = System.Convert.ToInt32(drBriridor["Maior_Atraso_Dias"]);
-                    this.Resumo_Financeiro.Col_Data_Mais_Antigo_Vencido = (drBriridor["Data_Mais_Antigo_Vencido"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drBriridor["Data_Mais_Antigo_Vencido"]));
-                    this.Resumo_Financeiro.Col_Qtde_Clientes = System.Convert.ToInt32(drBriridor["Qtde_Clientes"]);
-                    this.Resumo_Financeiro.Col_Qtde_Clientes_Vencido = System.Convert.ToInt32(drBriridor["Qtde_Clientes_Vencido"]);
+                    this.Resumo_Financeiro.Col_Qtde_Titulos = System.Convert.ToInt32(drLinha["Qtde_Titulos"]);
+                    this.Resumo_Financeiro.Col_Valor_Total = System.Convert.ToDecimal(drLinha["Valor_Total"]);
+                    this.Resumo_Financeiro.Col_Qtde_A_Vencer = System.Convert.ToInt32(drLinha["Qtde_A_Vencer"]);
+                    this.Resumo_Financeiro.Col_Valor_A_Vencer = System.Convert.ToDecimal(drLinha["Valor_A_Vencer"]);
+                    this.Resumo_Financeiro.Col_Qtde_Vencidos = System.Convert.ToInt32(drLinha["Qtde_Vencidos"]);
+                    this.Resumo_Financeiro.Col_Valor_Vencido = System.Convert.ToDecimal(drLinha["Valor_Vencido"]);
+                    this.Resumo_Financeiro.Col_Perc_Vencido = System.Convert.ToDecimal(drLinha["Perc_Vencido"]);
+                    this.Resumo_Financeiro.Col_Maior_Atraso_Dias = System.Convert.ToInt32(drLinha["Maior_Atraso_Dias"]);
+                    this.Resumo_Financeiro.Col_Data_Mais_Antigo_Vencido = (drLinha["Data_Mais_Antigo_Vencido"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drLinha["Data_Mais_Antigo_Vencido"]));
+                    this.Resumo_Financeiro.Col_Qtde_Clientes = System.Convert.ToInt32(drLinha["Qtde_Clientes"]);
+                    this.Resumo_Financeiro.Col_Qtde_Clientes_Vencido = System.Convert.ToInt32(drLinha["Qtde_Clientes_Vencido"]);
                 }
 
                 // Band rows keep the procedure's order. Col_Ordem is read but nothing here sorts
                 // by it.
-                foreach (DataRow drBriridor2 in spSP.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow drLinha2 in spSP.Retorno_DataSet.Tables[1].Rows)
                 {
                     DadoFinanceiroFaixa objFaixa = new DadoFinanceiroFaixa();
 
-                    objFaixa.Col_Tipo = drBriridor2["Tipo"].ToString();
-                    objFaixa.Col_Ordem = System.Convert.ToInt32(drBriridor2["Ordem"]);
-                    objFaixa.Col_Faixa = drBriridor2["Faixa"].ToString();
-                    objFaixa.Col_Qtde = System.Convert.ToInt32(drBriridor2["Qtde"]);
-                    objFaixa.Col_Valor = System.Convert.ToDecimal(drBriridor2["Valor"]);
+                    objFaixa.Col_Tipo = drLinha2["Tipo"].ToString();
+                    objFaixa.Col_Ordem = System.Convert.ToInt32(drLinha2["Ordem"]);
+                    objFaixa.Col_Faixa = drLinha2["Faixa"].ToString();
+                    objFaixa.Col_Qtde = System.Convert.ToInt32(drLinha2["Qtde"]);
+                    objFaixa.Col_Valor = System.Convert.ToDecimal(drLinha2["Valor"]);
 
                     this.Resumo_Financeiro_Faixas.Add(objFaixa);
                 }
 
-                foreach (DataRow drBriridor3 in spSP.Retorno_DataSet.Tables[2].Rows)
+                foreach (DataRow drLinha3 in spSP.Retorno_DataSet.Tables[2].Rows)
                 {
                     DadoFinanceiroDevedor objDevedor = new DadoFinanceiroDevedor();
 
                     // cust_pkey keeps its stored form untrimmed, while cust_code is trimmed.
-                    objDevedor.Col_Cust_Pkey = drBriridor3["cust_pkey"].ToString();
-                    objDevedor.Col_Codigo = drBriridor3["cust_code"].ToString().Trim();
-                    objDevedor.Col_Cliente = drBriridor3["Cliente"].ToString();
-                    objDevedor.Col_Cidade = drBriridor3["Cidade"].ToString();
-                    objDevedor.Col_Qtde_Titulos = System.Convert.ToInt32(drBriridor3["Qtde_Titulos"]);
-                    objDevedor.Col_Valor_Em_Aberto = System.Convert.ToDecimal(drBriridor3["Valor_Em_Aberto"]);
-                    objDevedor.Col_Qtde_Vencidos = System.Convert.ToInt32(drBriridor3["Qtde_Vencidos"]);
-                    objDevedor.Col_Valor_Vencido = System.Convert.ToDecimal(drBriridor3["Valor_Vencido"]);
-                    objDevedor.Col_Maior_Atraso_Dias = System.Convert.ToInt32(drBriridor3["Maior_Atraso_Dias"]);
+                    objDevedor.Col_Cust_Pkey = drLinha3["cust_pkey"].ToString();
+                    objDevedor.Col_Codigo = drLinha3["cust_code"].ToString().Trim();
+                    objDevedor.Col_Cliente = drLinha3["Cliente"].ToString();
+                    objDevedor.Col_Cidade = drLinha3["Cidade"].ToString();
+                    objDevedor.Col_Qtde_Titulos = System.Convert.ToInt32(drLinha3["Qtde_Titulos"]);
+                    objDevedor.Col_Valor_Em_Aberto = System.Convert.ToDecimal(drLinha3["Valor_Em_Aberto"]);
+                    objDevedor.Col_Qtde_Vencidos = System.Convert.ToInt32(drLinha3["Qtde_Vencidos"]);
+                    objDevedor.Col_Valor_Vencido = System.Convert.ToDecimal(drLinha3["Valor_Vencido"]);
+                    objDevedor.Col_Maior_Atraso_Dias = System.Convert.ToInt32(drLinha3["Maior_Atraso_Dias"]);
 
                     this.Resumo_Financeiro_Devedores.Add(objDevedor);
                 }
@@ -607,17 +607,17 @@ namespace BriveVan.Negocios.Comum.Vendedor
                 // A missing receipts row leaves Resumo_Financeiro_Recebimento at zeros and nulls.
                 if (spSP.Retorno_DataSet.Tables[3].Rows.Count > 0)
                 {
-                    drBriridor = spSP.Retorno_DataSet.Tables[3].Rows[0];
+                    drLinha = spSP.Retorno_DataSet.Tables[3].Rows[0];
 
-                    this.Resumo_Financeiro_Recebimento.Col_Qtde_Movimentos = System.Convert.ToInt32(drBriridor["Qtde_Movimentos"]);
-                    this.Resumo_Financeiro_Recebimento.Col_Qtde_Titulos = System.Convert.ToInt32(drBriridor["Qtde_Titulos"]);
-                    this.Resumo_Financeiro_Recebimento.Col_Valor_Recebido = System.Convert.ToDecimal(drBriridor["Valor_Recebido"]);
-                    this.Resumo_Financeiro_Recebimento.Col_Valor_Em_Dia = System.Convert.ToDecimal(drBriridor["Valor_Em_Dia"]);
-                    this.Resumo_Financeiro_Recebimento.Col_Valor_Em_Atraso = System.Convert.ToDecimal(drBriridor["Valor_Em_Atraso"]);
-                    this.Resumo_Financeiro_Recebimento.Col_Perc_Em_Dia = System.Convert.ToDecimal(drBriridor["Perc_Em_Dia"]);
+                    this.Resumo_Financeiro_Recebimento.Col_Qtde_Movimentos = System.Convert.ToInt32(drLinha["Qtde_Movimentos"]);
+                    this.Resumo_Financeiro_Recebimento.Col_Qtde_Titulos = System.Convert.ToInt32(drLinha["Qtde_Titulos"]);
+                    this.Resumo_Financeiro_Recebimento.Col_Valor_Recebido = System.Convert.ToDecimal(drLinha["Valor_Recebido"]);
+                    this.Resumo_Financeiro_Recebimento.Col_Valor_Em_Dia = System.Convert.ToDecimal(drLinha["Valor_Em_Dia"]);
+                    this.Resumo_Financeiro_Recebimento.Col_Valor_Em_Atraso = System.Convert.ToDecimal(drLinha["Valor_Em_Atraso"]);
+                    this.Resumo_Financeiro_Recebimento.Col_Perc_Em_Dia = System.Convert.ToDecimal(drLinha["Perc_Em_Dia"]);
                     // Both averages keep NULL as null instead of zero.
-                    this.Resumo_Financeiro_Recebimento.Col_Prazo_Medio_Dias = (drBriridor["Prazo_Medio_Dias"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor["Prazo_Medio_Dias"]));
-                    this.Resumo_Financeiro_Recebimento.Col_Atraso_Medio_Dias = (drBriridor["Atraso_Medio_Dias"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drBriridor["Atraso_Medio_Dias"]));
+                    this.Resumo_Financeiro_Recebimento.Col_Prazo_Medio_Dias = (drLinha["Prazo_Medio_Dias"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha["Prazo_Medio_Dias"]));
+                    this.Resumo_Financeiro_Recebimento.Col_Atraso_Medio_Dias = (drLinha["Atraso_Medio_Dias"] == DBNull.Value ? (decimal?)null : System.Convert.ToDecimal(drLinha["Atraso_Medio_Dias"]));
                 }
 
                 spSP.Retorno_DataSet.Dispose();
@@ -641,7 +641,7 @@ namespace BriveVan.Negocios.Comum.Vendedor
                                              clsFilial objFilial)
         {
             Stored_Procedure spSP;
-            DataRow drBriridor;
+            DataRow drLinha;
 
             try
             {
@@ -662,45 +662,45 @@ namespace BriveVan.Negocios.Comum.Vendedor
 
                 if (spSP.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {
-                    drBriridor = spSP.Retorno_DataSet.Tables[0].Rows[0];
+                    drLinha = spSP.Retorno_DataSet.Tables[0].Rows[0];
 
-                    this.Resumo_Orcamentos.Col_Qtde_Orcamentos = System.Convert.ToInt32(drBriridor["Qtde_Orcamentos"]);
-                    this.Resumo_Orcamentos.Col_Valor_Orcado = System.Convert.ToDecimal(drBriridor["Valor_Orcado"]);
-                    this.Resumo_Orcamentos.Col_Qtde_Clientes = System.Convert.ToInt32(drBriridor["Qtde_Clientes"]);
-                    this.Resumo_Orcamentos.Col_Ticket_Medio = System.Convert.ToDecimal(drBriridor["Ticket_Medio"]);
+                    this.Resumo_Orcamentos.Col_Qtde_Orcamentos = System.Convert.ToInt32(drLinha["Qtde_Orcamentos"]);
+                    this.Resumo_Orcamentos.Col_Valor_Orcado = System.Convert.ToDecimal(drLinha["Valor_Orcado"]);
+                    this.Resumo_Orcamentos.Col_Qtde_Clientes = System.Convert.ToInt32(drLinha["Qtde_Clientes"]);
+                    this.Resumo_Orcamentos.Col_Ticket_Medio = System.Convert.ToDecimal(drLinha["Ticket_Medio"]);
 
-                    this.Resumo_Orcamentos.Col_Qtde_Convertidos = System.Convert.ToInt32(drBriridor["Qtde_Convertidos"]);
-                    this.Resumo_Orcamentos.Col_Valor_Orcado_Convertido = System.Convert.ToDecimal(drBriridor["Valor_Orcado_Convertido"]);
-                    this.Resumo_Orcamentos.Col_Valor_Pedido_Convertido = System.Convert.ToDecimal(drBriridor["Valor_Pedido_Convertido"]);
-                    this.Resumo_Orcamentos.Col_Taxa_Conversao_Qtde = System.Convert.ToDecimal(drBriridor["Taxa_Conversao_Qtde"]);
-                    this.Resumo_Orcamentos.Col_Taxa_Conversao_Valor = System.Convert.ToDecimal(drBriridor["Taxa_Conversao_Valor"]);
+                    this.Resumo_Orcamentos.Col_Qtde_Convertidos = System.Convert.ToInt32(drLinha["Qtde_Convertidos"]);
+                    this.Resumo_Orcamentos.Col_Valor_Orcado_Convertido = System.Convert.ToDecimal(drLinha["Valor_Orcado_Convertido"]);
+                    this.Resumo_Orcamentos.Col_Valor_Pedido_Convertido = System.Convert.ToDecimal(drLinha["Valor_Pedido_Convertido"]);
+                    this.Resumo_Orcamentos.Col_Taxa_Conversao_Qtde = System.Convert.ToDecimal(drLinha["Taxa_Conversao_Qtde"]);
+                    this.Resumo_Orcamentos.Col_Taxa_Conversao_Valor = System.Convert.ToDecimal(drLinha["Taxa_Conversao_Valor"]);
 
-                    this.Resumo_Orcamentos.Col_Qtde_Aberto = System.Convert.ToInt32(drBriridor["Qtde_Aberto"]);
-                    this.Resumo_Orcamentos.Col_Valor_Aberto = System.Convert.ToDecimal(drBriridor["Valor_Aberto"]);
-                    this.Resumo_Orcamentos.Col_Qtde_Fechado = System.Convert.ToInt32(drBriridor["Qtde_Fechado"]);
-                    this.Resumo_Orcamentos.Col_Valor_Fechado = System.Convert.ToDecimal(drBriridor["Valor_Fechado"]);
-                    this.Resumo_Orcamentos.Col_Qtde_Parcial = System.Convert.ToInt32(drBriridor["Qtde_Parcial"]);
-                    this.Resumo_Orcamentos.Col_Valor_Parcial = System.Convert.ToDecimal(drBriridor["Valor_Parcial"]);
-                    this.Resumo_Orcamentos.Col_Qtde_Outras = System.Convert.ToInt32(drBriridor["Qtde_Outras"]);
-                    this.Resumo_Orcamentos.Col_Valor_Outras = System.Convert.ToDecimal(drBriridor["Valor_Outras"]);
+                    this.Resumo_Orcamentos.Col_Qtde_Aberto = System.Convert.ToInt32(drLinha["Qtde_Aberto"]);
+                    this.Resumo_Orcamentos.Col_Valor_Aberto = System.Convert.ToDecimal(drLinha["Valor_Aberto"]);
+                    this.Resumo_Orcamentos.Col_Qtde_Fechado = System.Convert.ToInt32(drLinha["Qtde_Fechado"]);
+                    this.Resumo_Orcamentos.Col_Valor_Fechado = System.Convert.ToDecimal(drLinha["Valor_Fechado"]);
+                    this.Resumo_Orcamentos.Col_Qtde_Parcial = System.Convert.ToInt32(drLinha["Qtde_Parcial"]);
+                    this.Resumo_Orcamentos.Col_Valor_Parcial = System.Convert.ToDecimal(drLinha["Valor_Parcial"]);
+                    this.Resumo_Orcamentos.Col_Qtde_Outras = System.Convert.ToInt32(drLinha["Qtde_Outras"]);
+                    this.Resumo_Orcamentos.Col_Valor_Outras = System.Convert.ToDecimal(drLinha["Valor_Outras"]);
                     // A NULL cut-off date stays null. Vinculo_Confiavel below is not tested and
                     // throws on NULL.
-                    this.Resumo_Orcamentos.Col_Data_Corte_Vinculo = (drBriridor["Data_Corte_Vinculo"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drBriridor["Data_Corte_Vinculo"]));
-                    this.Resumo_Orcamentos.Col_Vinculo_Confiavel = System.Convert.ToBoolean(drBriridor["Vinculo_Confiavel"]);
+                    this.Resumo_Orcamentos.Col_Data_Corte_Vinculo = (drLinha["Data_Corte_Vinculo"] == DBNull.Value ? (DateTime?)null : System.Convert.ToDateTime(drLinha["Data_Corte_Vinculo"]));
+                    this.Resumo_Orcamentos.Col_Vinculo_Confiavel = System.Convert.ToBoolean(drLinha["Vinculo_Confiavel"]);
                 }
 
-                foreach (DataRow drBriridor2 in spSP.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow drLinha2 in spSP.Retorno_DataSet.Tables[1].Rows)
                 {
                     DadoOrcamentoPosicao objPosicao = new DadoOrcamentoPosicao();
 
-                    objPosicao.Col_Codigo = drBriridor2["Codigo"].ToString();
-                    objPosicao.Col_Posicao = drBriridor2["Posicao"].ToString();
-                    objPosicao.Col_Classificacao = drBriridor2["Classificacao"].ToString();
-                    objPosicao.Col_Qtde = System.Convert.ToInt32(drBriridor2["Qtde"]);
-                    objPosicao.Col_Valor = System.Convert.ToDecimal(drBriridor2["Valor"]);
-                    objPosicao.Col_Qtde_Convertidos = System.Convert.ToInt32(drBriridor2["Qtde_Convertidos"]);
-                    objPosicao.Col_Valor_Convertido = System.Convert.ToDecimal(drBriridor2["Valor_Convertido"]);
-                    objPosicao.Col_Taxa_Conversao = System.Convert.ToDecimal(drBriridor2["Taxa_Conversao"]);
+                    objPosicao.Col_Codigo = drLinha2["Codigo"].ToString();
+                    objPosicao.Col_Posicao = drLinha2["Posicao"].ToString();
+                    objPosicao.Col_Classificacao = drLinha2["Classificacao"].ToString();
+                    objPosicao.Col_Qtde = System.Convert.ToInt32(drLinha2["Qtde"]);
+                    objPosicao.Col_Valor = System.Convert.ToDecimal(drLinha2["Valor"]);
+                    objPosicao.Col_Qtde_Convertidos = System.Convert.ToInt32(drLinha2["Qtde_Convertidos"]);
+                    objPosicao.Col_Valor_Convertido = System.Convert.ToDecimal(drLinha2["Valor_Convertido"]);
+                    objPosicao.Col_Taxa_Conversao = System.Convert.ToDecimal(drLinha2["Taxa_Conversao"]);
 
                     this.Resumo_Orcamentos_Posicoes.Add(objPosicao);
                 }
@@ -765,7 +765,7 @@ namespace BriveVan.Negocios.Comum.Vendedor
                                            eUniverso_Carteira universo)
         {
             Stored_Procedure spSP;
-            DataRow drBriridor;
+            DataRow drLinha;
 
             try
             {
@@ -790,37 +790,37 @@ namespace BriveVan.Negocios.Comum.Vendedor
 
                 if (spSP.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {
-                    drBriridor = spSP.Retorno_DataSet.Tables[0].Rows[0];
+                    drLinha = spSP.Retorno_DataSet.Tables[0].Rows[0];
 
-                    this.Resumo_Carteira.Col_Qtde_Universo = System.Convert.ToInt32(drBriridor["Qtde_Universo"]);
-                    this.Resumo_Carteira.Col_Qtde_Ja_Compraram = System.Convert.ToInt32(drBriridor["Qtde_Ja_Compraram"]);
-                    this.Resumo_Carteira.Col_Qtde_Nunca_Compraram = System.Convert.ToInt32(drBriridor["Qtde_Nunca_Compraram"]);
-                    this.Resumo_Carteira.Col_Qtde_Positivados = System.Convert.ToInt32(drBriridor["Qtde_Positivados"]);
-                    this.Resumo_Carteira.Col_Perc_Positivacao = System.Convert.ToDecimal(drBriridor["Perc_Positivacao"]);
-                    this.Resumo_Carteira.Col_Perc_Positivacao_Compradores = System.Convert.ToDecimal(drBriridor["Perc_Positivacao_Compradores"]);
+                    this.Resumo_Carteira.Col_Qtde_Universo = System.Convert.ToInt32(drLinha["Qtde_Universo"]);
+                    this.Resumo_Carteira.Col_Qtde_Ja_Compraram = System.Convert.ToInt32(drLinha["Qtde_Ja_Compraram"]);
+                    this.Resumo_Carteira.Col_Qtde_Nunca_Compraram = System.Convert.ToInt32(drLinha["Qtde_Nunca_Compraram"]);
+                    this.Resumo_Carteira.Col_Qtde_Positivados = System.Convert.ToInt32(drLinha["Qtde_Positivados"]);
+                    this.Resumo_Carteira.Col_Perc_Positivacao = System.Convert.ToDecimal(drLinha["Perc_Positivacao"]);
+                    this.Resumo_Carteira.Col_Perc_Positivacao_Compradores = System.Convert.ToDecimal(drLinha["Perc_Positivacao_Compradores"]);
 
-                    this.Resumo_Carteira.Col_Qtde_Com_Compra_Janela = System.Convert.ToInt32(drBriridor["Qtde_Com_Compra_Janela"]);
-                    this.Resumo_Carteira.Col_Qtde_Mantidos = System.Convert.ToInt32(drBriridor["Qtde_Mantidos"]);
-                    this.Resumo_Carteira.Col_Qtde_Perdidos = System.Convert.ToInt32(drBriridor["Qtde_Perdidos"]);
-                    this.Resumo_Carteira.Col_Qtde_Novos = System.Convert.ToInt32(drBriridor["Qtde_Novos"]);
-                    this.Resumo_Carteira.Col_Qtde_Recuperados = System.Convert.ToInt32(drBriridor["Qtde_Recuperados"]);
-                    this.Resumo_Carteira.Col_Perc_Retencao = System.Convert.ToDecimal(drBriridor["Perc_Retencao"]);
-                    this.Resumo_Carteira.Col_Perc_Churn = System.Convert.ToDecimal(drBriridor["Perc_Churn"]);
+                    this.Resumo_Carteira.Col_Qtde_Com_Compra_Janela = System.Convert.ToInt32(drLinha["Qtde_Com_Compra_Janela"]);
+                    this.Resumo_Carteira.Col_Qtde_Mantidos = System.Convert.ToInt32(drLinha["Qtde_Mantidos"]);
+                    this.Resumo_Carteira.Col_Qtde_Perdidos = System.Convert.ToInt32(drLinha["Qtde_Perdidos"]);
+                    this.Resumo_Carteira.Col_Qtde_Novos = System.Convert.ToInt32(drLinha["Qtde_Novos"]);
+                    this.Resumo_Carteira.Col_Qtde_Recuperados = System.Convert.ToInt32(drLinha["Qtde_Recuperados"]);
+                    this.Resumo_Carteira.Col_Perc_Retencao = System.Convert.ToDecimal(drLinha["Perc_Retencao"]);
+                    this.Resumo_Carteira.Col_Perc_Churn = System.Convert.ToDecimal(drLinha["Perc_Churn"]);
                     // These three dates are not tested for DBNull, so a NULL throws. With no
                     // summary row they stay at DateTime.MinValue.
-                    this.Resumo_Carteira.Col_Data_Base = System.Convert.ToDateTime(drBriridor["Data_Base"]);
-                    this.Resumo_Carteira.Col_Janela_Inicio = System.Convert.ToDateTime(drBriridor["Janela_Inicio"]);
-                    this.Resumo_Carteira.Col_Janela_Anterior_Inicio = System.Convert.ToDateTime(drBriridor["Janela_Anterior_Inicio"]);
+                    this.Resumo_Carteira.Col_Data_Base = System.Convert.ToDateTime(drLinha["Data_Base"]);
+                    this.Resumo_Carteira.Col_Janela_Inicio = System.Convert.ToDateTime(drLinha["Janela_Inicio"]);
+                    this.Resumo_Carteira.Col_Janela_Anterior_Inicio = System.Convert.ToDateTime(drLinha["Janela_Anterior_Inicio"]);
                 }
 
-                foreach (DataRow drBriridor2 in spSP.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow drLinha2 in spSP.Retorno_DataSet.Tables[1].Rows)
                 {
                     DadoCarteiraRecencia objRecencia = new DadoCarteiraRecencia();
 
-                    objRecencia.Col_Ordem = System.Convert.ToInt32(drBriridor2["Ordem"]);
-                    objRecencia.Col_Faixa = drBriridor2["Faixa"].ToString();
-                    objRecencia.Col_Qtde = System.Convert.ToInt32(drBriridor2["Qtde"]);
-                    objRecencia.Col_Perc = System.Convert.ToDecimal(drBriridor2["Perc"]);
+                    objRecencia.Col_Ordem = System.Convert.ToInt32(drLinha2["Ordem"]);
+                    objRecencia.Col_Faixa = drLinha2["Faixa"].ToString();
+                    objRecencia.Col_Qtde = System.Convert.ToInt32(drLinha2["Qtde"]);
+                    objRecencia.Col_Perc = System.Convert.ToDecimal(drLinha2["Perc"]);
 
                     this.Resumo_Carteira_Recencia.Add(objRecencia);
                 }

@@ -198,10 +198,10 @@ namespace BriveVan.Negocios.DFe.Manifesto
             DataSet dsRetorno = new DataSet();
             dsRetorno.ReadXml(sArquivo, XmlReadMode.Auto);
 
-            foreach (DataRow drBriridor in dsRetorno.Tables[0].Rows)
+            foreach (DataRow drLinha in dsRetorno.Tables[0].Rows)
             {
-                Ultimo_NSU = Convert.ToInt32(drBriridor["ultNSU"]);
-                Maximo_NSU = Convert.ToInt32(drBriridor["maxNSU"]);
+                Ultimo_NSU = Convert.ToInt32(drLinha["ultNSU"]);
+                Maximo_NSU = Convert.ToInt32(drLinha["maxNSU"]);
             }
 
             return true;
@@ -254,10 +254,10 @@ namespace BriveVan.Negocios.DFe.Manifesto
 
             // The third table holds one row per document: column 0 is the NSU and column 2 the
             // base64 gzip content.
-            foreach (DataRow briridor in dsRetorno.Tables[2].Rows)
+            foreach (DataRow linha in dsRetorno.Tables[2].Rows)
             {
-                string NSU = briridor[0].ToString();
-                byte[] GZXml = Convert.FromBase64String(briridor[2].ToString());
+                string NSU = linha[0].ToString();
+                byte[] GZXml = Convert.FromBase64String(linha[2].ToString());
                 byte[] xmlret = CALTARIX.Funcoes.GZip.Decompress(GZXml);
                 string sXml = System.Text.Encoding.UTF8.GetString(xmlret);
 
@@ -269,48 +269,48 @@ namespace BriveVan.Negocios.DFe.Manifesto
                 string sTabela = dsXml.Tables[0].TableName;
                 if (sTabela == "resNFe")
                 {
-                    DataRow briridorXml = dsXml.Tables[0].Rows[0];
+                    DataRow linhaXml = dsXml.Tables[0].Rows[0];
 
                     objManifesto_Documentos = new clsManifesto_Documentos(mySessao, myConexao);
                     objManifesto_Documentos.Tipo_Documento = global::BriveVan.Objetos.Fiscal.Manifesto_Documentos.eTipo_Documento.NFe;
                     objManifesto_Documentos.Filial_ID = objFilial.ID;
 
-                    objManifesto_Documentos.Chave_Acesso = briridorXml["chNFe"].ToString();
+                    objManifesto_Documentos.Chave_Acesso = linhaXml["chNFe"].ToString();
                     // Characters 26 to 34 of the 44-digit access key are the invoice number, so a
                     // key shorter than 34 characters throws here.
                     objManifesto_Documentos.Numero_NF = objManifesto_Documentos.Chave_Acesso.Substring(25, 9);
                     // Type "1" marks the document record; events use "2".
                     objManifesto_Documentos.Tipo_Registro = "1";
-                    objManifesto_Documentos.Nome = briridorXml["xNome"].ToString();
-                    objManifesto_Documentos.Data_Emissao = Convert.ToDateTime(briridorXml["dhEmi"]);
-                    objManifesto_Documentos.Data_Recebimento = Convert.ToDateTime(briridorXml["dhRecbto"]);
+                    objManifesto_Documentos.Nome = linhaXml["xNome"].ToString();
+                    objManifesto_Documentos.Data_Emissao = Convert.ToDateTime(linhaXml["dhEmi"]);
+                    objManifesto_Documentos.Data_Recebimento = Convert.ToDateTime(linhaXml["dhRecbto"]);
                     objManifesto_Documentos.Data_Registro = myConexao.Pegar_Data_Servidor();
-                    objManifesto_Documentos.Valor_NF = Convert.ToDecimal(briridorXml["vNF"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    objManifesto_Documentos.Valor_NF = Convert.ToDecimal(linhaXml["vNF"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     objManifesto_Documentos.NSU = NSU;
-                    objManifesto_Documentos.IE = briridorXml["IE"].ToString();
+                    objManifesto_Documentos.IE = linhaXml["IE"].ToString();
                     // The DataRow indexer throws when the column is missing, so the absence of a
                     // CNPJ column falls back to CPF.
                     try
                     {
-                        objManifesto_Documentos.CNPJ = briridorXml["CNPJ"].ToString();
+                        objManifesto_Documentos.CNPJ = linhaXml["CNPJ"].ToString();
                     }
                     catch
                     {
-                        objManifesto_Documentos.CNPJ = briridorXml["CPF"].ToString();
+                        objManifesto_Documentos.CNPJ = linhaXml["CPF"].ToString();
                     }
-                    objManifesto_Documentos.Protocolo = briridorXml["nProt"].ToString();
-                    objManifesto_Documentos.Situacao_NFE = briridorXml["cSitNFe"].ToString();
-                    objManifesto_Documentos.Tipo_NF = briridorXml["tpNF"].ToString();
+                    objManifesto_Documentos.Protocolo = linhaXml["nProt"].ToString();
+                    objManifesto_Documentos.Situacao_NFE = linhaXml["cSitNFe"].ToString();
+                    objManifesto_Documentos.Tipo_NF = linhaXml["tpNF"].ToString();
                     objManifesto_Documentos.Salvar();
                 }
                 else if (sTabela == "procEventoNFe" || sTabela == "resEvento" || sTabela == "retEnvEvento")
                 {
                     // procEventoNFe keeps its event data in the third table. The other roots carry
                     // it in the first.
-                    foreach (DataRow briridorXml in (sTabela == "procEventoNFe" ? dsXml.Tables[2].Rows : dsXml.Tables[0].Rows))
+                    foreach (DataRow linhaXml in (sTabela == "procEventoNFe" ? dsXml.Tables[2].Rows : dsXml.Tables[0].Rows))
                     {
                         // For procEventoNFe only the row whose infEvento_Id is "1" is used.
-                        if (sTabela == "procEventoNFe" && briridorXml["infEvento_Id"].ToString() != "1")
+                        if (sTabela == "procEventoNFe" && linhaXml["infEvento_Id"].ToString() != "1")
                         {
                             continue;
                         }
@@ -318,31 +318,31 @@ namespace BriveVan.Negocios.DFe.Manifesto
                         objManifesto_Documentos = new clsManifesto_Documentos(mySessao, myConexao);
                         objManifesto_Documentos.Tipo_Documento = global::BriveVan.Objetos.Fiscal.Manifesto_Documentos.eTipo_Documento.NFe;
                         objManifesto_Documentos.Filial_ID = objFilial.ID;
-                        objManifesto_Documentos.Chave_Acesso = briridorXml["chNFe"].ToString();
+                        objManifesto_Documentos.Chave_Acesso = linhaXml["chNFe"].ToString();
                         objManifesto_Documentos.Numero_NF = objManifesto_Documentos.Chave_Acesso.Substring(25, 9);
                         objManifesto_Documentos.Tipo_Registro = "2";
                         objManifesto_Documentos.Data_Registro = myConexao.Pegar_Data_Servidor();
-                        objManifesto_Documentos.Tipo_Evento = briridorXml["tpEvento"].ToString();
-                        objManifesto_Documentos.Numero_Sequencial_Evento = briridorXml["nSeqEvento"].ToString();
+                        objManifesto_Documentos.Tipo_Evento = linhaXml["tpEvento"].ToString();
+                        objManifesto_Documentos.Numero_Sequencial_Evento = linhaXml["nSeqEvento"].ToString();
                         objManifesto_Documentos.NSU = NSU;
-                        objManifesto_Documentos.Codigo_Orgao = briridorXml["cOrgao"].ToString();
-                        objManifesto_Documentos.Protocolo = briridorXml["nProt"].ToString();
+                        objManifesto_Documentos.Codigo_Orgao = linhaXml["cOrgao"].ToString();
+                        objManifesto_Documentos.Protocolo = linhaXml["nProt"].ToString();
                         try
                         {
-                            objManifesto_Documentos.CNPJ = briridorXml["CNPJ"].ToString();
+                            objManifesto_Documentos.CNPJ = linhaXml["CNPJ"].ToString();
                         }
                         catch
                         {
                             try
                             {
-                                objManifesto_Documentos.CNPJ = briridorXml["CPF"].ToString();
+                                objManifesto_Documentos.CNPJ = linhaXml["CPF"].ToString();
                             }
                             catch
                             {
-                                objManifesto_Documentos.CNPJ = briridorXml["CNPJDest"].ToString();
+                                objManifesto_Documentos.CNPJ = linhaXml["CNPJDest"].ToString();
                             }
                         }
-                        objManifesto_Documentos.Nome_Evento = (briridorXml.Table.Columns.Contains("xEvento") ? briridorXml["xEvento"].ToString() : briridorXml["xMotivo"].ToString());
+                        objManifesto_Documentos.Nome_Evento = (linhaXml.Table.Columns.Contains("xEvento") ? linhaXml["xEvento"].ToString() : linhaXml["xMotivo"].ToString());
                         objManifesto_Documentos.Salvar();
 
                         // One record per document: the first saved row ends the loop.
@@ -367,31 +367,31 @@ namespace BriveVan.Negocios.DFe.Manifesto
 
                         // Each loop keeps the last row's values. A missing table makes Tables[...]
                         // null and stops processing with an exception.
-                        foreach (DataRow briridorNfe in dsXml.Tables["ide"].Rows)
+                        foreach (DataRow linhaNfe in dsXml.Tables["ide"].Rows)
                         {
-                            objManifesto_Documentos.Data_Emissao = Convert.ToDateTime(briridorNfe["dhEmi"]);
-                            objManifesto_Documentos.Tipo_NF = briridorNfe["tpNF"].ToString();
+                            objManifesto_Documentos.Data_Emissao = Convert.ToDateTime(linhaNfe["dhEmi"]);
+                            objManifesto_Documentos.Tipo_NF = linhaNfe["tpNF"].ToString();
                         }
-                        foreach (DataRow briridorNfe in dsXml.Tables["emit"].Rows)
+                        foreach (DataRow linhaNfe in dsXml.Tables["emit"].Rows)
                         {
                             try
                             {
-                                objManifesto_Documentos.CNPJ = briridorNfe["CNPJ"].ToString();
+                                objManifesto_Documentos.CNPJ = linhaNfe["CNPJ"].ToString();
                             }
                             catch
                             {
-                                objManifesto_Documentos.CNPJ = briridorNfe["CPF"].ToString();
+                                objManifesto_Documentos.CNPJ = linhaNfe["CPF"].ToString();
                             }
-                            objManifesto_Documentos.Nome = briridorNfe["xNome"].ToString();
-                            objManifesto_Documentos.IE = briridorNfe["IE"].ToString();
+                            objManifesto_Documentos.Nome = linhaNfe["xNome"].ToString();
+                            objManifesto_Documentos.IE = linhaNfe["IE"].ToString();
                         }
-                        foreach (DataRow briridorNfe in dsXml.Tables["ICMSTot"].Rows)
+                        foreach (DataRow linhaNfe in dsXml.Tables["ICMSTot"].Rows)
                         {
-                            objManifesto_Documentos.Valor_NF = Convert.ToDecimal(briridorNfe["vNF"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                            objManifesto_Documentos.Valor_NF = Convert.ToDecimal(linhaNfe["vNF"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         }
-                        foreach (DataRow briridorNfe in dsXml.Tables["infProt"].Rows)
+                        foreach (DataRow linhaNfe in dsXml.Tables["infProt"].Rows)
                         {
-                            objManifesto_Documentos.Protocolo = briridorNfe["nProt"].ToString();
+                            objManifesto_Documentos.Protocolo = linhaNfe["nProt"].ToString();
                         }
                         // Built with the same folder layout as _Gravar_XML_Disco, so the stored
                         // path matches the file written below.

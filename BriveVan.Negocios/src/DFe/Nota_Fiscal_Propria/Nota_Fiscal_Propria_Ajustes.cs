@@ -269,7 +269,7 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
         }
 
         /// <summary>
-        /// Roda uma Stored_Procedure de gravação. Quando bLer_Problema é true, lê a coluna "Problema" da primeira briridor
+        /// Roda uma Stored_Procedure de gravação. Quando bLer_Problema é true, lê a coluna "Problema" da primeira linha
         /// do retorno e, se vier preenchida, devolve como mensagem informativa.
         /// </summary>
         private static Exception _Gravar(Stored_Procedure objSP, bool bLer_Problema)

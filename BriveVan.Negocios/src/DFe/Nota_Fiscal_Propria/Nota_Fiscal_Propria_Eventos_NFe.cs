@@ -54,7 +54,7 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
             }
         }
 
-        // O que segue pro evento: memo de uma briridor so (sem CR/LF), minimo 15 e maximo 1000,
+        // O que segue pro evento: memo de uma linha so (sem CR/LF), minimo 15 e maximo 1000,
         // só caracteres válidos (CALTARIX_Remover_Caracter_Especial)
         public static Exception Preparar_Texto_CCe(string sTexto, out string sLimpo)
         {

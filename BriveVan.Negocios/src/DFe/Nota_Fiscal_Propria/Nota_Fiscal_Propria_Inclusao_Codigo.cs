@@ -105,23 +105,23 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
                 }
 
                 //4. Item
-                DataRow drBriridor = Nota_Fiscal_Propria_Item_Inclusao.Incluir_Briridor(objConexao, strNota_Pkey, strProduto, dQuantidade, dUnitario, Nota_Fiscal_Propria_Item_Inclusao._Pegar_CEST(objConexao, strProduto));
+                DataRow drLinha = Nota_Fiscal_Propria_Item_Inclusao.Incluir_Linha(objConexao, strNota_Pkey, strProduto, dQuantidade, dUnitario, Nota_Fiscal_Propria_Item_Inclusao._Pegar_CEST(objConexao, strProduto));
 
                 // A null row means the note was not editable; the header created above is rolled
                 // back with it.
-                if (drBriridor is null)
+                if (drLinha is null)
                 { 
                     _Desfazer(objConexao, iNivel_Entrada); 
                     return new CALTARIX.Exceptions.MensagemInformativa_Exception("O item não foi incluído porque a nota não ficou editável. Nada foi gravado."); 
                 }
 
-                string strBriridor_Pkey = drBriridor["fiot_pkey"].ToString();
+                string strLinha_Pkey = drLinha["fiot_pkey"].ToString();
 
-                //5. Descrição do item, gravada pela key da briridor
+                //5. Descrição do item, gravada pela key da linha
                 Stored_Procedure spDesc = new Stored_Procedure("sp_Negocios_Nota_Fiscal_Propria_Item_Gravar_Descricao");
                 // The description is written in its own step, after the line exists, and is keyed
                 // by the new line's fiot_pkey.
-                spDesc.Adicionar_Parametro("@fiot_pkey", SqlDbType.Char, strBriridor_Pkey, false);
+                spDesc.Adicionar_Parametro("@fiot_pkey", SqlDbType.Char, strLinha_Pkey, false);
                 spDesc.Adicionar_Parametro("@fiot_prod_desc", SqlDbType.VarChar, strDescricao, false);
                 objConexao.Executar_Stored_Procedure(spDesc);
 
@@ -138,8 +138,8 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
                 Calculo_Tributario_Item objCalculo_Item;
                 Exception exFalhaCusto = objRecalculo.Gravar_Item_Novo(
                     iNota_ID, 
-                    strBriridor_Pkey, 
-                    Convert.ToInt32(drBriridor["fiot_id"]), 
+                    strLinha_Pkey, 
+                    Convert.ToInt32(drLinha["fiot_id"]), 
                     strProduto, 
                     dQuantidade, 
                     dUnitario, 

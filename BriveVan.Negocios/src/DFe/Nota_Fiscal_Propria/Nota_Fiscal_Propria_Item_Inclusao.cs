@@ -206,8 +206,8 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 
 				// A null row means the procedure reported Incluiu = 0. Rolling back here leaves
 				// nothing written for the item.
-				DataRow objBriridor = Incluir_Briridor(objConexao, sFiou_Pkey, objDados.Produto_Pkey, objDados.Quantidade, objDados.Unitario, sCEST, null);
-				if (objBriridor == null)
+				DataRow objLinha = Incluir_Linha(objConexao, sFiou_Pkey, objDados.Produto_Pkey, objDados.Quantidade, objDados.Unitario, sCEST, null);
+				if (objLinha == null)
 				{
 					// A nota mudou de situação entre a conferência desta tela e a gravação.
 					objConexao.Transacao_Rollback();
@@ -215,15 +215,15 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 					return new MensagemInformativa_Exception(cntNota_Mudou);
 				}
 
-				objResultado.Item_Pkey = objBriridor["fiot_pkey"].ToString().Trim();
-				objResultado.Sequencia = objBriridor["fiot_sequ"].ToString().Trim();
+				objResultado.Item_Pkey = objLinha["fiot_pkey"].ToString().Trim();
+				objResultado.Sequencia = objLinha["fiot_sequ"].ToString().Trim();
 
 				Nota_Fiscal_Propria_Recalculo objRecalculo = new Nota_Fiscal_Propria_Recalculo(GlobalUtil.Sessao.Sessao_Atual, objConexao);
 
 				Fiscal.Impostos.Calculo_Tributario_Item objCalculo;
 				// fiot_id goes through Convert.ToInt32, so a DBNull from the procedure throws, and
 				// the catch rolls back the insert.
-				System.Exception objExceptionGravar = objRecalculo.Gravar_Item_Novo(objNota.Cabecalho.Nota_Fiscal.ID, objResultado.Item_Pkey, Convert.ToInt32(objBriridor["fiot_id"]), objDados.Produto_Pkey, objDados.Quantidade, objDados.Unitario, out objCalculo);
+				System.Exception objExceptionGravar = objRecalculo.Gravar_Item_Novo(objNota.Cabecalho.Nota_Fiscal.ID, objResultado.Item_Pkey, Convert.ToInt32(objLinha["fiot_id"]), objDados.Produto_Pkey, objDados.Quantidade, objDados.Unitario, out objCalculo);
 				if (objExceptionGravar != null)
 				{
 					objConexao.Transacao_Rollback();
@@ -277,7 +277,7 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 		/// Chama a inclusão do item numa conexão já aberta e na transação dela.
 		/// </summary>
 		/// <remarks>Devolve null se a nota mudou de situação e não recebeu o item. <paramref name="sTipo_Movimento"/> em branco não é enviado à procedure.</remarks>
-		internal static DataRow Incluir_Briridor(ConexaoSqlClient objConexao,
+		internal static DataRow Incluir_Linha(ConexaoSqlClient objConexao,
 											string sFiou_Pkey,
 											string sProd_Pkey,
 											decimal dQuantidade,
@@ -302,11 +302,11 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 
 			// Rows[0] expects one row from the procedure. An empty result throws to the caller,
 			// who must roll back.
-			DataRow objBriridor = objSp.Retorno_DataSet.Tables[0].Rows[0];
+			DataRow objLinha = objSp.Retorno_DataSet.Tables[0].Rows[0];
 
 			// Only 0 means "not included". Any other value returns the row. Callers must treat
 			// null as a changed note and roll back.
-			return Convert.ToInt32(objBriridor["Incluiu"]) == 0 ? null : objBriridor;
+			return Convert.ToInt32(objLinha["Incluiu"]) == 0 ? null : objLinha;
 		}
 
 		#endregion
@@ -320,7 +320,7 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 													Dados objDados)
 		{
 			// Permite_Editar reflects the note as loaded. A later change in the database is caught
-			// only by Incluir_Briridor's Incluiu flag.
+			// only by Incluir_Linha's Incluiu flag.
 			if (objNota == null || objNota.Permite_Editar == false)
 			{
 				return new MensagemInformativa_Exception("Esta nota fiscal não pode ser alterada: ela já foi autorizada, foi cancelada ou não está numa situação que permita alteração.");
@@ -354,9 +354,9 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 			List<string> lstProblemas = new List<string>();
 			// Table 0 holds one row per problem and may be empty. Each text is trimmed before it
 			// is joined.
-			foreach (DataRow objBriridor in objSp.Retorno_DataSet.Tables[0].Rows)
+			foreach (DataRow objLinha in objSp.Retorno_DataSet.Tables[0].Rows)
 			{
-				lstProblemas.Add(objBriridor["Problema"].ToString().Trim());
+				lstProblemas.Add(objLinha["Problema"].ToString().Trim());
 			}
 
 			// Table 1 must return one flags row even when problems exist. The out flags are set

@@ -59,20 +59,20 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 					return new MensagemInformativa_Exception("O item não foi localizado nesta nota. Ele pode ter sido excluído por outro usuário.");
 				}
 
-				DataRow objBriridor = objSp.Retorno_DataSet.Tables[0].Rows[0];
+				DataRow objLinha = objSp.Retorno_DataSet.Tables[0].Rows[0];
 
 				objSituacao = new Situacao();
-				objSituacao.Unidade = objBriridor["Unidade"].ToString().Trim();
-				objSituacao.Unidade_Descricao = objBriridor["Unidade_Descricao"].ToString().Trim();
-				objSituacao.Quantidade = Convert.ToDecimal(objBriridor["Quantidade"]);
-				objSituacao.Total = Convert.ToDecimal(objBriridor["Total"]);
+				objSituacao.Unidade = objLinha["Unidade"].ToString().Trim();
+				objSituacao.Unidade_Descricao = objLinha["Unidade_Descricao"].ToString().Trim();
+				objSituacao.Quantidade = Convert.ToDecimal(objLinha["Quantidade"]);
+				objSituacao.Total = Convert.ToDecimal(objLinha["Total"]);
 				// A DBNull mask key becomes empty, so Tem_Mascara is false. The other mask columns
 				// go through Convert, which throws on DBNull, so the procedure must return values
 				// for them even when there is no mask.
-				objSituacao.Mascara_Pkey = objBriridor["Mascara_Pkey"] == DBNull.Value ? string.Empty : objBriridor["Mascara_Pkey"].ToString().Trim();
-				objSituacao.Destino = objBriridor["Mascara_Destino"].ToString().Trim();
-				objSituacao.Qtde_Origem = Convert.ToDecimal(objBriridor["Mascara_Qtde_Origem"]);
-				objSituacao.Qtde_Destino = Convert.ToDecimal(objBriridor["Mascara_Qtde_Destino"]);
+				objSituacao.Mascara_Pkey = objLinha["Mascara_Pkey"] == DBNull.Value ? string.Empty : objLinha["Mascara_Pkey"].ToString().Trim();
+				objSituacao.Destino = objLinha["Mascara_Destino"].ToString().Trim();
+				objSituacao.Qtde_Origem = Convert.ToDecimal(objLinha["Mascara_Qtde_Origem"]);
+				objSituacao.Qtde_Destino = Convert.ToDecimal(objLinha["Mascara_Qtde_Destino"]);
 
 				return null;
 			}
@@ -239,13 +239,13 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 
 				// An empty table 1 means no item changed. That still returns success, with an
 				// empty list.
-				foreach (DataRow objBriridor in objSp.Retorno_DataSet.Tables[1].Rows)
+				foreach (DataRow objLinha in objSp.Retorno_DataSet.Tables[1].Rows)
 				{
 					Item_Automatico objAlterado = new Item_Automatico();
-					objAlterado.Descricao = objBriridor["Descricao"].ToString().Trim();
-					objAlterado.Unidade = objBriridor["Unidade"].ToString().Trim();
-					objAlterado.Destino = objBriridor["Destino"].ToString().Trim();
-					objAlterado.Qtde_Destino = Convert.ToDecimal(objBriridor["Qtde_Destino"]);
+					objAlterado.Descricao = objLinha["Descricao"].ToString().Trim();
+					objAlterado.Unidade = objLinha["Unidade"].ToString().Trim();
+					objAlterado.Destino = objLinha["Destino"].ToString().Trim();
+					objAlterado.Qtde_Destino = Convert.ToDecimal(objLinha["Qtde_Destino"]);
 					lstAlterados.Add(objAlterado);
 				}
 

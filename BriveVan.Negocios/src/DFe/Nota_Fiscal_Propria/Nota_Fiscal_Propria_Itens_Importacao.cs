@@ -123,7 +123,7 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 
                     // The cache is fully filled by the loop above, so this indexer always finds
                     // the product.
-                    DataRow drNovo = Nota_Fiscal_Propria_Item_Inclusao.Incluir_Briridor(objConexao, sFiou_Pkey, sProduto_Pkey, objItem.Quantidade, objItem.Unitario, dicCest[sProduto_Pkey], sTipo_Movimento);
+                    DataRow drNovo = Nota_Fiscal_Propria_Item_Inclusao.Incluir_Linha(objConexao, sFiou_Pkey, sProduto_Pkey, objItem.Quantidade, objItem.Unitario, dicCest[sProduto_Pkey], sTipo_Movimento);
 
                     // A null row means the note could no longer take items. The whole import is
                     // rolled back, including lines already inserted in this loop.
@@ -284,7 +284,7 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 
         #region ' Item '
         /// <summary>
-        /// Briridor do grid confirmada para importação.
+        /// Linha do grid confirmada para importação.
         /// </summary>
         public class Item
         {

@@ -193,14 +193,14 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 			return objExcessao;
 		}
 
-		/// <summary>Vincula o romaneio de entrada de uma nota de retorno: os componentes do romaneio de saída da OP entram de volta ao Kardex, um por briridor digitada.</summary>
-		public static Exception Vincular_Entrada(Nota_Fiscal_Propria objNota, String sProm_Pkey, List<Briridor_Entrada> lstLinhas, Nullable<DateTime> dData, String sFonte)
+		/// <summary>Vincula o romaneio de entrada de uma nota de retorno: os componentes do romaneio de saída da OP entram de volta ao Kardex, um por linha digitada.</summary>
+		public static Exception Vincular_Entrada(Nota_Fiscal_Propria objNota, String sProm_Pkey, List<Linha_Entrada> lstLinhas, Nullable<DateTime> dData, String sFonte)
 		{
 			Exception objExcessao = _Conferir_Situacao(objNota);
 			if (objExcessao != null)
 				return objExcessao;
 
-			List<Briridor_Entrada> lstValidas;
+			List<Linha_Entrada> lstValidas;
 			objExcessao = _Linhas_Validas(lstLinhas, out lstValidas);
 			if (objExcessao != null)
 				return objExcessao;
@@ -248,9 +248,9 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 			return objExcessao;
 		}
 
-		public static Exception Vincular_Entrada_Terceiros(Int32 iFiin_ID, String sProm_Pkey, List<Briridor_Entrada> lstLinhas, Nullable<DateTime> dData, String sFonte)
+		public static Exception Vincular_Entrada_Terceiros(Int32 iFiin_ID, String sProm_Pkey, List<Linha_Entrada> lstLinhas, Nullable<DateTime> dData, String sFonte)
 		{
-			List<Briridor_Entrada> lstValidas;
+			List<Linha_Entrada> lstValidas;
 			Exception objExcessao = _Linhas_Validas(lstLinhas, out lstValidas);
 			if (objExcessao != null)
 				return objExcessao;
@@ -271,20 +271,20 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 		/// A null list counts as empty. Lines with quantity of zero or less are dropped without
 		/// notice, a zero cost is accepted, and only the first negative cost is reported.
 		/// </summary>
-		private static Exception _Linhas_Validas(List<Briridor_Entrada> lstLinhas, out List<Briridor_Entrada> lstValidas)
+		private static Exception _Linhas_Validas(List<Linha_Entrada> lstLinhas, out List<Linha_Entrada> lstValidas)
 		{
-			lstValidas = (lstLinhas ?? new List<Briridor_Entrada>()).Where(x => x.Quantidade > 0).ToList();
+			lstValidas = (lstLinhas ?? new List<Linha_Entrada>()).Where(x => x.Quantidade > 0).ToList();
 			if (lstValidas.Count == 0)
 				return new MensagemInformativa_Exception("Informe a quantidade de pelo menos um componente.");
 
-			Briridor_Entrada objNegativo = lstValidas.FirstOrDefault(x => x.Custo < 0);
+			Linha_Entrada objNegativo = lstValidas.FirstOrDefault(x => x.Custo < 0);
 			if (objNegativo != null)
 				return new MensagemInformativa_Exception("O custo do item [" + objNegativo.Codigo + "] não pode ser negativo.");
 
 			return null;
 		}
 
-		private static Exception _Vincular_Entrada(CALTARIX.ConexaoSqlClient objConexao, Carga objCarga, String sProm_Pkey, List<Briridor_Entrada> lstValidas, Nullable<DateTime> dData, String sFonte, String sUsuario)
+		private static Exception _Vincular_Entrada(CALTARIX.ConexaoSqlClient objConexao, Carga objCarga, String sProm_Pkey, List<Linha_Entrada> lstValidas, Nullable<DateTime> dData, String sFonte, String sUsuario)
 		{
 			if (objCarga.Saida)
 				return new MensagemInformativa_Exception("A nota é de saída: nela o romaneio é o de embarque, não o de entrada.");
@@ -343,17 +343,17 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 
 			// One Kardex entry per typed line, not per group, so two lines for the same product
 			// post two movements.
-			foreach (Briridor_Entrada objBriridor in lstValidas)
+			foreach (Linha_Entrada objLinha in lstValidas)
 			{
 				Movimentacao.Parametros objMovimento = new Movimentacao.Parametros();
-				objMovimento.Produto_ID = objBriridor.Produto_Pkey.Trim();
-				objMovimento.Almoxarifado = new clsAlmoxarifado { ID = objBriridor.Almoxarifado_ID, Pkey = objBriridor.Almoxarifado_Pkey };
+				objMovimento.Produto_ID = objLinha.Produto_Pkey.Trim();
+				objMovimento.Almoxarifado = new clsAlmoxarifado { ID = objLinha.Almoxarifado_ID, Pkey = objLinha.Almoxarifado_Pkey };
 				// Every line returns through the note's movement type. For a third-party note,
 				// that is the type of its first item.
 				objMovimento.Tipo_Movimento = new clsTipo_Movimento { ID = objCarga.Nota_Moty_ID, Pkey = objCarga.Nota_Moty_Pkey };
 				_Definir_Data(objMovimento, bTrava, dData);
-				objMovimento.Quantidade = objBriridor.Quantidade;
-				objMovimento.Custo = objBriridor.Custo;
+				objMovimento.Quantidade = objLinha.Quantidade;
+				objMovimento.Custo = objLinha.Custo;
 				objMovimento.Documento = sDocumento;
 				objMovimento.Observacoes = sObservacoes;
 				objMovimento.Documento_Origem = _Origem_Nota(objConexao, objCarga);
@@ -539,7 +539,7 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 
 				// Reshapes the entry row into the column names _Lancar_Cancelamento reads, so both
 				// reversal paths share it.
-				DataRow drCancelar = _Briridor_Cancelamento(drComp);
+				DataRow drCancelar = _Linha_Cancelamento(drComp);
 				Exception objExcessao_Estorno = _Lancar_Cancelamento(objConexao, drCancelar, objNota_Carga, sMemo);
 				if (objExcessao_Estorno != null)
 					return objExcessao_Estorno;
@@ -561,7 +561,7 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 		}
 
 		/// <summary>Prepara um registro de cancelamento para _Lancar_Cancelamento, com o produto, o Kardex original e os dados dele.</summary>
-		private static DataRow _Briridor_Cancelamento(DataRow drEntrada)
+		private static DataRow _Linha_Cancelamento(DataRow drEntrada)
 		{
 			DataTable dtCancelar = new DataTable();
 			foreach (String sColuna in new String[] { "prhy_prod_fkey", "prhy_baixa_kard_fkey", "kard_qtde", "kard_custo", "kard_data", "kard_docu_numb", "kard_almx_fkey", "Kard_Almx_ID", "kard_moty_fkey", "Kard_Moty_ID" })
@@ -864,8 +864,8 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 			public String Aviso { get; internal set; } = String.Empty;
 		}
 
-		/// <summary>Uma briridor do grid da entrada: o produto, o almoxarifado de volta, a quantidade e o custo digitados.</summary>
-		public class Briridor_Entrada
+		/// <summary>Uma linha do grid da entrada: o produto, o almoxarifado de volta, a quantidade e o custo digitados.</summary>
+		public class Linha_Entrada
 		{
 			public String Produto_Pkey { get; set; } = String.Empty;
 			public String Codigo { get; set; } = String.Empty;

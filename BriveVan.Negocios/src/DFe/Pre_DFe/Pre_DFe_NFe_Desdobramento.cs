@@ -188,7 +188,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
       /// <summary>
       /// Monta a distribuição de um item de XML ainda não desdobrado.
       ///
-      /// Cada briridor da tela é o item do XML ou um pedaço novo, com a quantidade
+      /// Cada linha da tela é o item do XML ou um pedaço novo, com a quantidade
       /// que o usuário escolheu e o valor que vai sendo calculado pelo rateio.
       /// </summary>
       public static Exception Montar_Novo(Pre_DFe_NFe_Validador objValidador, Pre_DFe_NFe_Validador_Itens objItem, DataTable dtPedido_Itens, out Pre_DFe_NFe_Desdobramento objDesdobramento)
@@ -237,22 +237,22 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             // the XML totals from an earlier split.
             objDesdobramento_Novo._Carregar_Origem(new List<string> { objItem.Pre_DFe_NFe_Det.ID }, objConexao);
 
-            foreach (DataRow objBriridor in dtPedido_Itens.Rows)
+            foreach (DataRow objLinha in dtPedido_Itens.Rows)
             {
-               decimal dQuantidade = Convert.ToDecimal(objBriridor["Quantidade_Recebida"]);
+               decimal dQuantidade = Convert.ToDecimal(objLinha["Quantidade_Recebida"]);
                // Order rows with zero or negative received quantity are skipped, not rejected.
                if (dQuantidade <= 0)
                {
                   continue;
                }
 
-               Exception objErroBriridor = _Montar_Briridor(objBriridor["buoi_pkey"].ToString(), dQuantidade, objConexao, out var objBriridor_Montada);
-               if (objErroBriridor != null)
+               Exception objErroLinha = _Montar_Linha(objLinha["buoi_pkey"].ToString(), dQuantidade, objConexao, out var objLinha_Montada);
+               if (objErroLinha != null)
                {
-                  return objErroBriridor;
+                  return objErroLinha;
                }
 
-               objDesdobramento_Novo.Itens.Add(objBriridor_Montada);
+               objDesdobramento_Novo.Itens.Add(objLinha_Montada);
             }
 
             // Every row can be skipped, which leaves nothing to split.
@@ -299,7 +299,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             return new MensagemInformativa_Exception($"O item {objItem.Pre_DFe_NFe_Det.Numero_Item_XML} do XML ainda não foi desdobrado.");
          }
 
-         // Every piece needs its order item, because _Montar_Briridor builds the line from it.
+         // Every piece needs its order item, because _Montar_Linha builds the line from it.
          if (objGrupo.Any(x => x.Pre_DFe_NFe_Det.Pedido_Compra_Item == null))
          {
             return new MensagemInformativa_Exception($"Algum item que veio do item {objItem.Pre_DFe_NFe_Det.Numero_Item_XML} do XML perdeu o vínculo com o pedido de compra. Vincule de novo ao pedido antes de ajustar o desdobramento.");
@@ -328,20 +328,20 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
 
             objDesdobramento_Mantido._Carregar_Origem(objGrupo.Select(x => x.Pre_DFe_NFe_Det.ID).ToList(), objConexao);
 
-            foreach (Pre_DFe_NFe_Validador_Itens objBriridor in objGrupo)
+            foreach (Pre_DFe_NFe_Validador_Itens objLinha in objGrupo)
             {
-               Exception objErroBriridor = _Montar_Briridor(objBriridor.Pre_DFe_NFe_Det.Pedido_Compra_Item.Pkey, objBriridor.Pre_DFe_NFe_Det_Prod.qCom, objConexao, out var objBriridor_Montada);
-               if (objErroBriridor != null)
+               Exception objErroLinha = _Montar_Linha(objLinha.Pre_DFe_NFe_Det.Pedido_Compra_Item.Pkey, objLinha.Pre_DFe_NFe_Det_Prod.qCom, objConexao, out var objLinha_Montada);
+               if (objErroLinha != null)
                {
-                  return objErroBriridor;
+                  return objErroLinha;
                }
 
-               objBriridor_Montada.Det_ID = objBriridor.Pre_DFe_NFe_Det.ID;
+               objLinha_Montada.Det_ID = objLinha.Pre_DFe_NFe_Det.ID;
                // The saved vProd becomes the line value, so an adjustment starts from what was
                // saved, not from the suggestion.
-               objBriridor_Montada.GridCol_Valor = objBriridor.Pre_DFe_NFe_Det_Prod.vProd;
+               objLinha_Montada.GridCol_Valor = objLinha.Pre_DFe_NFe_Det_Prod.vProd;
 
-               objDesdobramento_Mantido.Itens.Add(objBriridor_Montada);
+               objDesdobramento_Mantido.Itens.Add(objLinha_Montada);
             }
 
             // Only the suggestion is computed here. The saved values set above are kept, and the
@@ -370,9 +370,9 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
       {
          _Calcular_Sugestao();
 
-         foreach (Pre_DFe_NFe_Desdobramento_Item objBriridor in Itens)
+         foreach (Pre_DFe_NFe_Desdobramento_Item objLinha in Itens)
          {
-            objBriridor.GridCol_Valor = objBriridor.GridCol_Valor_Sugerido;
+            objLinha.GridCol_Valor = objLinha.GridCol_Valor_Sugerido;
          }
 
          Recalcular_Impostos();
@@ -383,7 +383,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
       ///
       /// O produto é o valor posto em cada item.
       /// O resto vai em partes proporcionais aos pesos de cada item.
-      /// Quando o valor está todo distribuído, a última briridor com peso
+      /// Quando o valor está todo distribuído, a última linha com peso
       /// recebe o que sobrou do arredondamento.
       /// </summary>
       public void Recalcular_Impostos()
@@ -452,13 +452,13 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
 
          Conferencia_Peso = Pre_DFe_NFe_Desdobramento_Peso.Avaliar(myOrigem_qCom, myOrigem_uCom, myOrigem_vUnCom, objLinhas);
 
-         foreach (Pre_DFe_NFe_Desdobramento_Item objBriridor in Itens)
+         foreach (Pre_DFe_NFe_Desdobramento_Item objLinha in Itens)
          {
             // Every line gets the same by-weight result.
-            objBriridor.Por_Peso = Conferencia_Peso.Por_Peso;
+            objLinha.Por_Peso = Conferencia_Peso.Por_Peso;
 
             /// Quando não tem essa conferência, vale o unitário do pedido.
-            objBriridor.Preco_XML = Conferencia_Peso.Tem_Origem ? myOrigem_vUnCom : 0;
+            objLinha.Preco_XML = Conferencia_Peso.Tem_Origem ? myOrigem_vUnCom : 0;
          }
       }
 
@@ -509,28 +509,28 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             return new MensagemInformativa_Exception("Escolha ao menos um item do pedido de compra.");
          }
 
-         foreach (Pre_DFe_NFe_Desdobramento_Item objBriridor in Itens)
+         foreach (Pre_DFe_NFe_Desdobramento_Item objLinha in Itens)
          {
-            if (objBriridor.GridCol_Quantidade <= 0)
+            if (objLinha.GridCol_Quantidade <= 0)
             {
-               return new MensagemInformativa_Exception($"Informe a quantidade do item {objBriridor.GridCol_Codigo} (pedido {objBriridor.GridCol_Pedido}).");
+               return new MensagemInformativa_Exception($"Informe a quantidade do item {objLinha.GridCol_Codigo} (pedido {objLinha.GridCol_Pedido}).");
             }
 
             // The quantity cannot exceed what is still pending on the order item.
-            if (objBriridor.GridCol_Quantidade > objBriridor.GridCol_Quantidade_Pendente)
+            if (objLinha.GridCol_Quantidade > objLinha.GridCol_Quantidade_Pendente)
             {
-               return new MensagemInformativa_Exception($"A quantidade {objBriridor.GridCol_Quantidade:N4} do item {objBriridor.GridCol_Codigo} passa da pendente no pedido {objBriridor.GridCol_Pedido} ({objBriridor.GridCol_Quantidade_Pendente:N4}). Diminua a quantidade.");
+               return new MensagemInformativa_Exception($"A quantidade {objLinha.GridCol_Quantidade:N4} do item {objLinha.GridCol_Codigo} passa da pendente no pedido {objLinha.GridCol_Pedido} ({objLinha.GridCol_Quantidade_Pendente:N4}). Diminua a quantidade.");
             }
 
-            if (objBriridor.GridCol_Valor < 0)
+            if (objLinha.GridCol_Valor < 0)
             {
-               return new MensagemInformativa_Exception($"O valor do item {objBriridor.GridCol_Codigo} está negativo. Corrija o valor.");
+               return new MensagemInformativa_Exception($"O valor do item {objLinha.GridCol_Codigo} está negativo. Corrija o valor.");
             }
 
             // A zero value is accepted only when the XML has no positive product total.
-            if (objBriridor.GridCol_Valor == 0 && Total_Origem > 0)
+            if (objLinha.GridCol_Valor == 0 && Total_Origem > 0)
             {
-               return new MensagemInformativa_Exception($"O item {objBriridor.GridCol_Codigo} está sem valor. Distribua parte do valor do XML para ele ou tire a quantidade dele no pedido.");
+               return new MensagemInformativa_Exception($"O item {objLinha.GridCol_Codigo} está sem valor. Distribua parte do valor do XML para ele ou tire a quantidade dele no pedido.");
             }
          }
 
@@ -609,16 +609,16 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             }
 
             /// Nos dois modos, grava os itens.
-            foreach (Pre_DFe_NFe_Desdobramento_Item objBriridor in Itens)
+            foreach (Pre_DFe_NFe_Desdobramento_Item objLinha in Itens)
             {
-               _Gravar_Item(objBriridor, objConexao);
+               _Gravar_Item(objLinha, objConexao);
 
                // -1 means no origin quantity or unit price was found. The XML quantity, unit and
                // unit price are written to every line of the group only when both are known.
                if (myOrigem_qCom != -1 && myOrigem_vUnCom != -1)
                {
                   Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Pre_DFe_NFe_Desdobramento_Gravar_Origem");
-                  objSP.Adicionar_Parametro("@pdnfe_det_id", SqlDbType.Int, objBriridor.Det_ID);
+                  objSP.Adicionar_Parametro("@pdnfe_det_id", SqlDbType.Int, objLinha.Det_ID);
                   objSP.Adicionar_Parametro("@pdnfe_det_qCom_xml", SqlDbType.Decimal, myOrigem_qCom);
                   objSP.Adicionar_Parametro("@pdnfe_det_uCom_xml", SqlDbType.VarChar, myOrigem_uCom);
                   objSP.Adicionar_Parametro("@pdnfe_det_vUnCom_xml", SqlDbType.Decimal, myOrigem_vUnCom);
@@ -659,9 +659,9 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             // again.
             if (Modo == eModo.Novo)
             {
-               foreach (Pre_DFe_NFe_Desdobramento_Item objBriridor in Itens)
+               foreach (Pre_DFe_NFe_Desdobramento_Item objLinha in Itens)
                {
-                  objBriridor.Det_ID = string.Empty;
+                  objLinha.Det_ID = string.Empty;
                }
             }
 
@@ -920,11 +920,11 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
       }
 
       /// <summary>
-      /// Monta uma briridor da tela a partir de um item do pedido de compra.
+      /// Monta uma linha da tela a partir de um item do pedido de compra.
       /// </summary>
-      private static Exception _Montar_Briridor(string sBuoi_Pkey, decimal dQuantidade, ConexaoSqlClient objConexao, out Pre_DFe_NFe_Desdobramento_Item objBriridor)
+      private static Exception _Montar_Linha(string sBuoi_Pkey, decimal dQuantidade, ConexaoSqlClient objConexao, out Pre_DFe_NFe_Desdobramento_Item objLinha)
       {
-         objBriridor = null;
+         objLinha = null;
 
          clsPedido_Compra_Item objBuOI = new clsPedido_Compra_Item(GlobalUtil.Sessao.Sessao_Atual, objConexao) { Pkey = sBuoi_Pkey };
 
@@ -938,7 +938,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             return new MensagemInformativa_Exception($"O item {objBuOI.Ordem} do pedido de compra está sem produto.");
          }
 
-         objBriridor = new Pre_DFe_NFe_Desdobramento_Item
+         objLinha = new Pre_DFe_NFe_Desdobramento_Item
          {
             Buoi_Pkey = objBuOI.Pkey,
             Produto_Pkey = objBuOI.Produto.Pkey,

@@ -306,7 +306,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 return;
 
             // The row must carry the Docu_01, UF and fiin_id columns that are read below.
-            DataRow objBriridor = oDataSet.Tables[0].Rows[0];
+            DataRow objLinha = oDataSet.Tables[0].Rows[0];
             string sCNPJ_Esperado, sUF_Esperado;
 
             // Identificar fornecedor e UF esperados pelo tipo da NF-e (entradas/saídas) em relação à filial
@@ -328,11 +328,11 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             }
 
             // CNPJ
-            if (Repositorio_DFe_Terceiros.Limpar_Documento(objBriridor["Docu_01"].ToString()) != Repositorio_DFe_Terceiros.Limpar_Documento(sCNPJ_Esperado))
+            if (Repositorio_DFe_Terceiros.Limpar_Documento(objLinha["Docu_01"].ToString()) != Repositorio_DFe_Terceiros.Limpar_Documento(sCNPJ_Esperado))
                 return;
 
             // UF
-            if (objBriridor["UF"].ToString().Trim().ToUpperInvariant() != sUF_Esperado.Trim().ToUpperInvariant())
+            if (objLinha["UF"].ToString().Trim().ToUpperInvariant() != sUF_Esperado.Trim().ToUpperInvariant())
                 return;
 
             Stored_Procedure oSP_Associar;
@@ -340,7 +340,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             oSP_Associar = new Stored_Procedure("sp_clsPre_DFe_NFe_Associar_Nota_Fiscal_Terceiros");
             // The ID is passed as an int parameter. It must hold a numeric value.
             oSP_Associar.Adicionar_Parametro("@pdnfe_id", SqlDbType.Int, objPre_DFe_NFe.ID, false);
-            oSP_Associar.Adicionar_Parametro("@pdnfe_fiin_id", SqlDbType.Int, objBriridor["fiin_id"], false);
+            oSP_Associar.Adicionar_Parametro("@pdnfe_fiin_id", SqlDbType.Int, objLinha["fiin_id"], false);
             // Only reached when key, number, value, CNPJ and UF all agree. Any earlier return
             // leaves the entry unlinked.
             myConexao.Executar_Stored_Procedure(oSP_Associar);

@@ -142,7 +142,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER {
                 ConexaoSqlClient objConexaoRepositorio = null;
 
                 try {
-                    // PREPARAÇÃO DA CHAMADA DE EXTERNO ATRAVÉS DE BRIRIDOR DE COMANDO
+                    // PREPARAÇÃO DA CHAMADA DE EXTERNO ATRAVÉS DE LINHA DE COMANDO
                     string sCaminho_Executavel = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                     // Ticks give each run its own export folder, so files from an earlier export
                     // are never attached again.

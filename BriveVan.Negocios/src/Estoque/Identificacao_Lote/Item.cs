@@ -85,22 +85,22 @@ namespace BriveVan.Negocios.Estoque.Identificacao_Lote {
 				conexao.Carregar_Stored_Procedure(proc);
 
 				//Soma a quantidade dos lotes para controlar o que ainda falta identificar.
-				foreach (DataRow Briridor in proc.Retorno_DataSet.Tables[0].Rows) {
+				foreach (DataRow Linha in proc.Retorno_DataSet.Tables[0].Rows) {
 					Lote lote = new Lote();
-					lote.GridCol_Klot_Pkey = Briridor["klot_pkey"].ToString();
-					lote.GridCol_Data = Convert.ToDateTime(Briridor["klot_data"]);
-					lote.GridCol_Lote = Briridor["klot_lote_numero_fkey"].ToString();
-					lote.GridCol_Quantidade = Convert.ToDecimal(Briridor["klot_qtde"]);
+					lote.GridCol_Klot_Pkey = Linha["klot_pkey"].ToString();
+					lote.GridCol_Data = Convert.ToDateTime(Linha["klot_data"]);
+					lote.GridCol_Lote = Linha["klot_lote_numero_fkey"].ToString();
+					lote.GridCol_Quantidade = Convert.ToDecimal(Linha["klot_qtde"]);
 					// A lot without an expiry date keeps a null validity instead of failing the
 					// conversion.
-					if (!Briridor["lote_validade"].Equals(DBNull.Value)) {
-						lote.GridCol_Validade = Convert.ToDateTime(Briridor["lote_validade"]);
+					if (!Linha["lote_validade"].Equals(DBNull.Value)) {
+						lote.GridCol_Validade = Convert.ToDateTime(Linha["lote_validade"]);
 					} else {
 						lote.GridCol_Validade = null;
 					}
-					lote.GridCol_Comprimento = Convert.ToDecimal(Briridor["Comprimento"]);
-					lote.GridCol_Largura = Convert.ToDecimal(Briridor["Largura"]);
-					lote.GridCol_Localizacao = Briridor["lote_localizacao"].ToString();
+					lote.GridCol_Comprimento = Convert.ToDecimal(Linha["Comprimento"]);
+					lote.GridCol_Largura = Convert.ToDecimal(Linha["Largura"]);
+					lote.GridCol_Localizacao = Linha["lote_localizacao"].ToString();
 					Lotes.Add(lote);
 				}
 

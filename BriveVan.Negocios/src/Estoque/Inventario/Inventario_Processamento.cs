@@ -212,7 +212,7 @@ namespace BriveVan.Negocios.Estoque.Inventario
             {
                 if (objException == null)
                 {
-                    String sResumo = String.Format("{0} item(ns) processado(s), {1} movimento(s) gerado(s) no Kardex, {2} briridor(s) do Kardex recalculada(s). Duração: {3}.", objParametros.Itens_Processados.ToString("N0"), objParametros.Kardex_Gerados.ToString("N0"), objParametros.Kardex_Recalculados.ToString("N0"), objParametros.Duracao.ToString(@"hh\:mm\:ss"));
+                    String sResumo = String.Format("{0} item(ns) processado(s), {1} movimento(s) gerado(s) no Kardex, {2} linha(s) do Kardex recalculada(s). Duração: {3}.", objParametros.Itens_Processados.ToString("N0"), objParametros.Kardex_Gerados.ToString("N0"), objParametros.Kardex_Recalculados.ToString("N0"), objParametros.Duracao.ToString(@"hh\:mm\:ss"));
 
                     Registrar_Execucao(myConexao, eEventos.Inventario_Processamento_Concluido, objParametros, dtInicio, sResumo);
                 }

@@ -419,8 +419,8 @@ namespace BriveVan.Negocios.Estoque.Inventario
             {
                 case eInventario_Serie_Situacao.Entrou_Apos:
 
-                    objSituacao.Mensagem_Briridor_1 = "Este número de série ENTROU APÓS a data do inventário e não pode ser inserido.";
-                    objSituacao.Mensagem_Briridor_2 = "Entrada: " + sMontar_Datas;
+                    objSituacao.Mensagem_Linha_1 = "Este número de série ENTROU APÓS a data do inventário e não pode ser inserido.";
+                    objSituacao.Mensagem_Linha_2 = "Entrada: " + sMontar_Datas;
 
                     objSituacao.Situacao_Descricao = "Entrou após a data do inventário";
                     objSituacao.Situacao_Detalhe = sMontar_Datas;
@@ -429,8 +429,8 @@ namespace BriveVan.Negocios.Estoque.Inventario
 
                 case eInventario_Serie_Situacao.Saiu_No_Almoxarifado:
 
-                    objSituacao.Mensagem_Briridor_1 = "Este número de série JÁ SAIU ANTES da data do inventário e não pode ser inserido.";
-                    objSituacao.Mensagem_Briridor_2 = "Saída: " + sMontar_Datas;
+                    objSituacao.Mensagem_Linha_1 = "Este número de série JÁ SAIU ANTES da data do inventário e não pode ser inserido.";
+                    objSituacao.Mensagem_Linha_2 = "Saída: " + sMontar_Datas;
 
                     objSituacao.Situacao_Descricao = "Saiu deste almoxarifado antes da data do inventário";
                     objSituacao.Situacao_Detalhe = sMontar_Datas;
@@ -439,8 +439,8 @@ namespace BriveVan.Negocios.Estoque.Inventario
 
                 case eInventario_Serie_Situacao.Em_Outro_Almoxarifado:
 
-                    objSituacao.Mensagem_Briridor_1 = "Este número de série está registrado em outro";
-                    objSituacao.Mensagem_Briridor_2 = "almoxarifado [" + objSituacao.Outro_Almoxarifado + "] e não pode ser inserido.";
+                    objSituacao.Mensagem_Linha_1 = "Este número de série está registrado em outro";
+                    objSituacao.Mensagem_Linha_2 = "almoxarifado [" + objSituacao.Outro_Almoxarifado + "] e não pode ser inserido.";
 
                     objSituacao.Situacao_Descricao = "Está em outro almoxarifado";
                     objSituacao.Situacao_Detalhe = objSituacao.Outro_Almoxarifado;
@@ -449,8 +449,8 @@ namespace BriveVan.Negocios.Estoque.Inventario
 
                 case eInventario_Serie_Situacao.Estava_Em_Outro_Almoxarifado:
 
-                    objSituacao.Mensagem_Briridor_1 = "Na data do inventário este número de série estava em outro";
-                    objSituacao.Mensagem_Briridor_2 = "almoxarifado [" + objSituacao.Outro_Almoxarifado + "] e não pode ser inserido.";
+                    objSituacao.Mensagem_Linha_1 = "Na data do inventário este número de série estava em outro";
+                    objSituacao.Mensagem_Linha_2 = "almoxarifado [" + objSituacao.Outro_Almoxarifado + "] e não pode ser inserido.";
 
                     objSituacao.Situacao_Descricao = "Estava em outro almoxarifado na data do inventário";
                     objSituacao.Situacao_Detalhe = objSituacao.Outro_Almoxarifado;
@@ -459,8 +459,8 @@ namespace BriveVan.Negocios.Estoque.Inventario
 
                 case eInventario_Serie_Situacao.Saiu_Por_Outro_Almoxarifado:
 
-                    objSituacao.Mensagem_Briridor_1 = "Este número de série JÁ SAIU por OUTRO ALMOXARIFADO e não pode ser inserido.";
-                    objSituacao.Mensagem_Briridor_2 = "Saída: " + sMontar_Datas;
+                    objSituacao.Mensagem_Linha_1 = "Este número de série JÁ SAIU por OUTRO ALMOXARIFADO e não pode ser inserido.";
+                    objSituacao.Mensagem_Linha_2 = "Saída: " + sMontar_Datas;
 
                     objSituacao.Situacao_Descricao = "Saiu por outro almoxarifado";
                     objSituacao.Situacao_Detalhe = sMontar_Datas;
@@ -469,8 +469,8 @@ namespace BriveVan.Negocios.Estoque.Inventario
 
                 case eInventario_Serie_Situacao.Movimentado_Apos_Em_Outro:
 
-                    objSituacao.Mensagem_Briridor_1 = "Este número de série só tem movimento APÓS a data do inventário, em outro almoxarifado.";
-                    objSituacao.Mensagem_Briridor_2 = "Movimento: " + sMontar_Datas;
+                    objSituacao.Mensagem_Linha_1 = "Este número de série só tem movimento APÓS a data do inventário, em outro almoxarifado.";
+                    objSituacao.Mensagem_Linha_2 = "Movimento: " + sMontar_Datas;
 
                     objSituacao.Situacao_Descricao = "Só movimentado após a data do inventário, em outro almoxarifado";
                     objSituacao.Situacao_Detalhe = sMontar_Datas;
@@ -514,8 +514,8 @@ namespace BriveVan.Negocios.Estoque.Inventario
         public bool Exige_Decisao { get; set; }
         public string Mantida_Justificativa { get; set; } = "";
 
-        public string Mensagem_Briridor_1 { get; set; } = "";
-        public string Mensagem_Briridor_2 { get; set; } = "";
+        public string Mensagem_Linha_1 { get; set; } = "";
+        public string Mensagem_Linha_2 { get; set; } = "";
 
         public string Situacao_Descricao { get; set; } = "";
         public string Situacao_Detalhe { get; set; } = "";

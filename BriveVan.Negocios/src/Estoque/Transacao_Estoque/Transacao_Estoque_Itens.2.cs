@@ -348,7 +348,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
         /// <summary>
         /// Carrega os dados da classe.
         /// </summary>
-        /// <param name="dr">Briridor com os dados.</param>
+        /// <param name="dr">Linha com os dados.</param>
         public void Carregar(DataRow dr)
         {
             this.myCarregando = true;
@@ -396,7 +396,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
         /// <summary>
         /// Carrega os dados da classe incluindo dados do rotativo.
         /// </summary>
-        /// <param name="dr">Briridor com os dados.</param>
+        /// <param name="dr">Linha com os dados.</param>
         public void Carregar_Rotativo(DataRow dr)
         {
             // The base load runs first and sets myCarregando back to false at its end, so the flag

@@ -13,7 +13,7 @@ namespace BriveVan.Negocios.Faturamento.Caixa
 	/// </summary>
 	public class Lancamento_Recebimento
 	{
-		public int Briridor { get; internal set; }
+		public int Linha { get; internal set; }
 		public Formas_Recebimento.Tipo Tipo { get; internal set; }
 		public string Parcela_Pedido_ID { get; internal set; } = String.Empty;
 		public decimal Valor { get; internal set; }

@@ -62,7 +62,7 @@ namespace BriveVan.Negocios.Faturamento.Caixa
                 objLancamentos._Adicionar(objTipo);
             }
 
-            foreach (var objParcela in objProposta.Pagamentos.OrderBy(p => p.Briridor))
+            foreach (var objParcela in objProposta.Pagamentos.OrderBy(p => p.Linha))
             {
                 var objTipo = objFormas.Pegar_Tipo(objParcela.Tipo_Pagamento_ID);
                 if (objTipo == null)
@@ -148,11 +148,11 @@ namespace BriveVan.Negocios.Faturamento.Caixa
 
         private Lancamento_Recebimento _Adicionar(Formas_Recebimento.Tipo objTipo)
         {
-            // Briridor is one past the highest number in use, so numbers stay unique even though a
+            // Linha is one past the highest number in use, so numbers stay unique even though a
             // line can be inserted in the middle of the list.
             var objLancamento = new Lancamento_Recebimento
             {
-                Briridor = Lancamentos.Count == 0 ? 1 : Lancamentos.Max(l => l.Briridor) + 1,
+                Linha = Lancamentos.Count == 0 ? 1 : Lancamentos.Max(l => l.Linha) + 1,
                 Tipo = objTipo,
                 Dias = objTipo.Dias_Vencimento,
                 Bandeira_ID = objTipo.Bandeira_Padrao_ID
@@ -430,7 +430,7 @@ namespace BriveVan.Negocios.Faturamento.Caixa
             // The same voucher may back only one line.
             if (Lancamentos.Any(l => l != objLancamento && l.Vale != null && l.Vale.ID == objVale.ID))
             {
-                return new CALTARIX.Exceptions.MensagemInformativa_Exception("O vale crédito " + objVale.Identificador + " já está em outra briridor.");
+                return new CALTARIX.Exceptions.MensagemInformativa_Exception("O vale crédito " + objVale.Identificador + " já está em outra linha.");
             }
             var objExcecao = _Conferir_Tipo_Vale(objLancamento);
             if (objExcecao != null)
@@ -599,9 +599,9 @@ namespace BriveVan.Negocios.Faturamento.Caixa
             // Recebidos.
             foreach (var objLancamento in Lancamentos)
             {
-                var dTroco_Briridor = objLancamento.Tipo.Dinheiro ? Math.Min(dTroco, objLancamento.Valor) : 0M;
-                objLancamento.Valor_Recebido = objLancamento.Valor - dTroco_Briridor;
-                dTroco -= dTroco_Briridor;
+                var dTroco_Linha = objLancamento.Tipo.Dinheiro ? Math.Min(dTroco, objLancamento.Valor) : 0M;
+                objLancamento.Valor_Recebido = objLancamento.Valor - dTroco_Linha;
+                dTroco -= dTroco_Linha;
             }
 
             return null;

@@ -55,7 +55,7 @@ namespace BriveVan.Negocios.Faturamento.Caixa {
 
                 foreach (DataRow drPagamento in tatTabelas[1].Rows) {
                     objProposta.Pagamentos.Add(new Pagamento() {
-                        Briridor = Convert.ToInt32(drPagamento["Briridor"]),
+                        Linha = Convert.ToInt32(drPagamento["Linha"]),
                         Parcela_Pedido_ID = drPagamento["seto_pkey"].ToString().Trim(),
                         Tipo_Pagamento_ID = drPagamento["acpa_pkey"].ToString().Trim(),
                         Tipo_Pagamento_Nome = drPagamento["acpa_nome"].ToString().Trim(),
@@ -70,13 +70,13 @@ namespace BriveVan.Negocios.Faturamento.Caixa {
                     });
                 }
 
-                // Periods are attached to the payment with the same Briridor. Rows with no matching
-                // payment are dropped. If Briridor repeats, only the first payment receives the
+                // Periods are attached to the payment with the same Linha. Rows with no matching
+                // payment are dropped. If Linha repeats, only the first payment receives the
                 // period.
                 foreach (DataRow drPeriodo in tatTabelas[2].Rows) {
 
-                    int iBriridor = Convert.ToInt32(drPeriodo["Briridor"]);
-                    Pagamento objPagamento = objProposta.Pagamentos.FirstOrDefault(p => p.Briridor == iBriridor);
+                    int iLinha = Convert.ToInt32(drPeriodo["Linha"]);
+                    Pagamento objPagamento = objProposta.Pagamentos.FirstOrDefault(p => p.Linha == iLinha);
 
                     if (objPagamento != null) {
                         objPagamento.Desdobramentos.Add(new Desdobramento() {
@@ -138,7 +138,7 @@ namespace BriveVan.Negocios.Faturamento.Caixa {
 
         public class Pagamento {
 
-            public int Briridor { get; internal set; }
+            public int Linha { get; internal set; }
             public string Parcela_Pedido_ID { get; internal set; } = string.Empty;
             public string Tipo_Pagamento_ID { get; internal set; } = string.Empty;
             public string Tipo_Pagamento_Nome { get; internal set; } = string.Empty;

@@ -280,7 +280,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
                 {
                     objRecebimento.Pagamentos.Add(new Recebimento_Caixa.Pagamento
                     {
-                        Briridor = 1,
+                        Linha = 1,
                         Tipo_Pagamento_ID = simulado.Tipo_Dinheiro_ID,
                         Tipo_Pagamento_Nome = simulado.Tipo_Dinheiro_Nome,
                         Valor = dcTotal_A_Vista,

@@ -263,7 +263,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
             }
         }
 
-        /// <summary>Um item a partir da briridor do pedido.</summary>
+        /// <summary>Um item a partir da linha do pedido.</summary>
         private Item_Simulado _Item(System.Data.DataRow r)
         {
             int iItem = System.Convert.ToInt32(r["seli_id"]);
@@ -382,7 +382,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
             // Frete and Despesas values in the header.
             foreach (Item_Simulado item in s.Itens)
             {
-                System.Data.DataRow drBriridor = myLinhas[item.Item_ID];
+                System.Data.DataRow drLinha = myLinhas[item.Item_ID];
 
                 item.Calculo = Nota_Fiscal_Propria_Motor.Montar_Item(mySessao, myConexao,
                                                 new Nota_Fiscal_Propria_Motor.Entradas_Item
@@ -391,13 +391,13 @@ namespace BriveVan.Negocios.Faturamento.Faturar
                                                     Quantidade = item.Quantidade,
                                                     Unitario = item.Unitario,
                                                     Soma_No_Total_NF = true,
-                                                    ICMS_Aliquota = bCalcula_Impostos ? System.Convert.ToDecimal(drBriridor["seli_perc_icms"]) : 0,
-                                                    ICMS_BaseCalculo_Aliquota = bCalcula_Impostos ? System.Convert.ToDecimal(drBriridor["seli_perc_icms_base"]) : 0,
-                                                    IPI_Aliquota = bCalcula_Impostos ? System.Convert.ToDecimal(drBriridor["seli_perc_ipi"]) : 0,
+                                                    ICMS_Aliquota = bCalcula_Impostos ? System.Convert.ToDecimal(drLinha["seli_perc_icms"]) : 0,
+                                                    ICMS_BaseCalculo_Aliquota = bCalcula_Impostos ? System.Convert.ToDecimal(drLinha["seli_perc_icms_base"]) : 0,
+                                                    IPI_Aliquota = bCalcula_Impostos ? System.Convert.ToDecimal(drLinha["seli_perc_ipi"]) : 0,
                                                     ISS_Aliquota = bCalcula_Impostos ? dAliquota_ISSQN_Filial : new decimal?(0),
-                                                    CST_Origem = drBriridor["prod_trib_situ_a"].ToString(),
-                                                    CST_ICMS = drBriridor["prod_trib_situ"].ToString(),
-                                                    CSOSN = drBriridor["prod_cson_fkey"].ToString()
+                                                    CST_Origem = drLinha["prod_trib_situ_a"].ToString(),
+                                                    CST_ICMS = drLinha["prod_trib_situ"].ToString(),
+                                                    CSOSN = drLinha["prod_cson_fkey"].ToString()
                                                 });
 
                 calculo.Adicionar_Item(item.Calculo);
@@ -693,7 +693,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
             return null;
         }
 
-        /// <summary>Monta o item do fechamento a partir da briridor do vale.</summary>
+        /// <summary>Monta o item do fechamento a partir da linha do vale.</summary>
         private static Fechamento_Vale_Item _Item_Vale(System.Data.DataRow r)
         {
             return new Fechamento_Vale_Item

@@ -130,7 +130,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
                 if (filiaisVale.Count > 1)
                     s.Avisos.Add("Os vales são das filiais " + string.Join(", ", filiaisVale) + ", e a nota sai pela filial " + s.Filial + ". O estoque de cada vale já saiu da filial dele.");
 
-                //Uma briridor da nota por item; juntando os produtos, as quantidades caem na mesma briridor por produto.
+                //Uma linha da nota por item; juntando os produtos, as quantidades caem na mesma linha por produto.
                 Dictionary<int, DataRow> linhas_Nota = new Dictionary<int, DataRow>();
                 exException = _Montar_Itens_Vale(linhas, quantidades, objEntradas.Juntar_Produtos, s, objSimulado, linhas_Nota);
                 if (exException != null)

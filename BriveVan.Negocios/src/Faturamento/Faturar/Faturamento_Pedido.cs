@@ -195,10 +195,10 @@ namespace BriveVan.Negocios.Faturamento.Faturar
                 decimal fResto = s.Titulos.Total_Caixa - objProposta.Total_A_Vista;
                 if (fResto != decimal.Zero)
                 {
-                    // The difference goes to the payment with the highest Briridor and to that
+                    // The difference goes to the payment with the highest Linha and to that
                     // payment's split with the highest Ordem. For example, with a cash part of
                     // 100.00 and a proposal of 99.99, both of them get +0.01.
-                    Recebimento_Caixa.Pagamento objUltimo = objProposta.Pagamentos.OrderBy(x => x.Briridor).LastOrDefault();
+                    Recebimento_Caixa.Pagamento objUltimo = objProposta.Pagamentos.OrderBy(x => x.Linha).LastOrDefault();
                     if (objUltimo != null)
                     {
                         objUltimo.Valor += fResto;

@@ -102,7 +102,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
       public bool Vencimento_Fixo { get; internal set; }
       public string Aviso { get; internal set; } = string.Empty;
 
-      /// <summary>O que a briridor guarda no momento em que foi carregada.</summary>
+      /// <summary>O que a linha guarda no momento em que foi carregada.</summary>
       internal DateTime? Data_Gravada { get; set; }
       internal string Tipo_Gravado { get; set; } = string.Empty;
       /// <summary>
@@ -141,18 +141,18 @@ namespace BriveVan.Negocios.Faturamento.Faturar
           throw new MensagemInformativa_Exception("O pedido não foi localizado. Ele pode ter sido excluído por outro usuário. Atualize a lista.");
         }
 
-        DataRow briridor = dsTabelas[0].Rows[0];
+        DataRow linha = dsTabelas[0].Rows[0];
         Pedido objNovo = new Pedido
         {
           Selo_ID = iSelo_ID,
-          Pkey = briridor["selo_pkey"].ToString().Trim(),
-          Numero = briridor["selo_docu_numb"].ToString().Trim(),
-          Cliente_Pkey = briridor["selo_cust_fkey"].ToString().Trim(),
-          Hoje = Convert.ToDateTime(briridor["hoje"]).Date
+          Pkey = linha["selo_pkey"].ToString().Trim(),
+          Numero = linha["selo_docu_numb"].ToString().Trim(),
+          Cliente_Pkey = linha["selo_cust_fkey"].ToString().Trim(),
+          Hoje = Convert.ToDateTime(linha["hoje"]).Date
         };
-        bool bRecalcular = Convert.ToBoolean(briridor["selo_tall_reca"]);
-        string sDesvio = briridor["tall_desvio"].ToString().Trim();
-        string sSite = briridor["selo_site"].ToString().Trim();
+        bool bRecalcular = Convert.ToBoolean(linha["selo_tall_reca"]);
+        string sDesvio = linha["tall_desvio"].ToString().Trim();
+        string sSite = linha["selo_site"].ToString().Trim();
         objNovo.Recalcular = bRecalcular;
         objNovo.Desvio = sDesvio;
 
@@ -176,16 +176,16 @@ namespace BriveVan.Negocios.Faturamento.Faturar
         ILookup<string, DataRow> pDesdobramentos = dsTabelas[2].Rows.Cast<DataRow>()
           .ToLookup(r => r["sotd_seto_fkey"].ToString().Trim().ToUpperInvariant());
 
-        foreach (DataRow briridorParcela in lPrazos)
+        foreach (DataRow linhaParcela in lPrazos)
         {
-          int iDias = Convert.ToInt32(briridorParcela["seto_days"]);
-          DateTime? dGravada = briridorParcela["seto_date"] != DBNull.Value ? Convert.ToDateTime(briridorParcela["seto_date"]) : (DateTime?)null;
+          int iDias = Convert.ToInt32(linhaParcela["seto_days"]);
+          DateTime? dGravada = linhaParcela["seto_date"] != DBNull.Value ? Convert.ToDateTime(linhaParcela["seto_date"]) : (DateTime?)null;
           // An installment counts as fixed only when the column exists, holds true, and the stored
           // date is today or later. A fixed date already in the past is recalculated like any
           // other.
           bool bFixada = bTemSet_Vencimento_Fixo
-            && briridorParcela["seto_vencimento_fixo"] != DBNull.Value
-            && Convert.ToBoolean(briridorParcela["seto_vencimento_fixo"])
+            && linhaParcela["seto_vencimento_fixo"] != DBNull.Value
+            && Convert.ToBoolean(linhaParcela["seto_vencimento_fixo"])
             && dGravada.HasValue && dGravada.Value.Date >= objNovo.Hoje;
 
           DateTime dSugerida;
@@ -202,7 +202,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
           else
           {
             dSugerida = Venda_Parcelamento.Vencimento(objNovo.Hoje, iDias,
-              Convert.ToInt32(briridorParcela["seto_type_days"]) == 2, sDesvio, dDatasAte);
+              Convert.ToInt32(linhaParcela["seto_type_days"]) == 2, sDesvio, dDatasAte);
           }
 
           string sAviso = string.Empty;
@@ -217,7 +217,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
             sAviso = objNovo.Calendario.Explicar(objNovo.Hoje.AddDays(iDias), dSugerida);
           }
 
-          string sPkey = briridorParcela["seto_pkey"].ToString().Trim();
+          string sPkey = linhaParcela["seto_pkey"].ToString().Trim();
 
           List<Recebimento_Caixa.Desdobramento> lDesdobramentos = pDesdobramentos[sPkey.ToUpperInvariant()]
             .Select((r, i) => new Recebimento_Caixa.Desdobramento
@@ -232,21 +232,21 @@ namespace BriveVan.Negocios.Faturamento.Faturar
           {
             Pkey = sPkey,
             Numero = objNovo.Parcelas.Count + 1,
-            Sequencia = Convert.ToInt32(briridorParcela["seto_sequ"]),
+            Sequencia = Convert.ToInt32(linhaParcela["seto_sequ"]),
             Dias = iDias,
             Vencimento = dSugerida,
             Dias_Ate_Vencimento = (dSugerida.Date - objNovo.Hoje.Date).Days,
-            Valor = Math.Round(Convert.ToDecimal(briridorParcela["seto_perc"]) * dTotal / 100m, 2, MidpointRounding.AwayFromZero),
-            Tipo_Pagamento_ID = briridorParcela["seto_acpa_fkey"].ToString().Trim(),
-            Tipo_Pagamento = briridorParcela["acpa_nome"].ToString().Trim(),
+            Valor = Math.Round(Convert.ToDecimal(linhaParcela["seto_perc"]) * dTotal / 100m, 2, MidpointRounding.AwayFromZero),
+            Tipo_Pagamento_ID = linhaParcela["seto_acpa_fkey"].ToString().Trim(),
+            Tipo_Pagamento = linhaParcela["acpa_nome"].ToString().Trim(),
             Vencimento_Fixo = bFixada,
             Aviso = sAviso,
             Data_Gravada = dGravada,
-            Tipo_Gravado = briridorParcela["seto_acpa_fkey"].ToString().Trim(),
-            Administradora_ID = briridorParcela["seto_crdmg_id"] == DBNull.Value ? int.MinValue : Convert.ToInt32(briridorParcela["seto_crdmg_id"]),
-            Bandeira_ID = briridorParcela["seto_crca_fkey"].ToString().Trim(),
-            Autorizacao = briridorParcela["seto_numero_autorizacao"].ToString().Trim(),
-            Parcela_Final = Convert.ToInt32(briridorParcela["seto_sequ_final"]),
+            Tipo_Gravado = linhaParcela["seto_acpa_fkey"].ToString().Trim(),
+            Administradora_ID = linhaParcela["seto_crdmg_id"] == DBNull.Value ? int.MinValue : Convert.ToInt32(linhaParcela["seto_crdmg_id"]),
+            Bandeira_ID = linhaParcela["seto_crca_fkey"].ToString().Trim(),
+            Autorizacao = linhaParcela["seto_numero_autorizacao"].ToString().Trim(),
+            Parcela_Final = Convert.ToInt32(linhaParcela["seto_sequ_final"]),
             Desdobramentos = lDesdobramentos
           });
         }
@@ -285,7 +285,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
     /// <summary>
     /// Monta a parte de cartão da alteração de uma parcela. Devolve sem montar quando o tipo escolhido não é
     /// de cartão ou quando o vencimento não é o de hoje. Os dados de cartão já gravados só são aproveitados
-    /// quando o tipo escolhido é o que a briridor já guarda.
+    /// quando o tipo escolhido é o que a linha já guarda.
     /// </summary>
     public System.Exception Preparar_Cartao(Pedido objPedido, Parcela objParcela, string sTipo_Pagamento_ID, DateTime dVencimento, out Lancamentos_Recebimento objCartao)
     {
@@ -405,7 +405,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
         myConexao.Carregar_Stored_Procedure(objSP);
         // The procedure must return the saved row. If it returns none, this line throws and the
         // transaction is rolled back.
-        DataRow briridorGravada = objSP.Retorno_DataSet.Tables[0].Rows[0];
+        DataRow linhaGravada = objSP.Retorno_DataSet.Tables[0].Rows[0];
 
         // The rebate runs inside the same transaction, so a later failure undoes it too.
         clsPedido_Venda_Duplicata.Calcular_Rebate(myConexao, objPedido.Pkey);
@@ -414,7 +414,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
         CultureInfo culture = CultureInfo.GetCultureInfo("pt-BR");
         // The log shows "sem tipo" for an empty type name on either side.
         string sAntesTipo = objParcela.Tipo_Pagamento == string.Empty ? "sem tipo" : objParcela.Tipo_Pagamento;
-        string sDepoisTipo = briridorGravada["acpa_nome"].ToString().Trim();
+        string sDepoisTipo = linhaGravada["acpa_nome"].ToString().Trim();
         if (sDepoisTipo == string.Empty)
         {
           sDepoisTipo = "sem tipo";
@@ -431,7 +431,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
           new KeyValuePair<string, string>("Vencimento_Fixo_Antes", objParcela.Vencimento_Fixo ? "Sim" : "Não"),
           new KeyValuePair<string, string>("Vencimento_Fixo_Depois", bFixar ? "Sim" : "Não"),
           new KeyValuePair<string, string>("Dias_Antes", objParcela.Dias.ToString(CultureInfo.InvariantCulture)),
-          new KeyValuePair<string, string>("Dias_Depois", Convert.ToInt32(briridorGravada["seto_days"]).ToString(CultureInfo.InvariantCulture)),
+          new KeyValuePair<string, string>("Dias_Depois", Convert.ToInt32(linhaGravada["seto_days"]).ToString(CultureInfo.InvariantCulture)),
           new KeyValuePair<string, string>("Tipo_Antes", sAntesTipo),
           new KeyValuePair<string, string>("Tipo_Depois", sDepoisTipo),
           new KeyValuePair<string, string>("Cartao", objLancamento == null ? string.Empty : objCartao.Resumo(objLancamento)));

@@ -198,7 +198,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
 
             void _Montar_A_Vista(Fechamento_Venda.Parcela_A_Vista objParcela)
             {
-                Lancamento_Recebimento objR = objParcela.Cartao_Briridor;
+                Lancamento_Recebimento objR = objParcela.Cartao_Linha;
 
                 iSequ++;
                 // The invariant culture keeps a dot as the decimal separator and ISO dates in the

@@ -814,7 +814,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
         }
 
         /// <summary>
-        /// Carrega e guarda por ID. Se a briridor e o crédito usam a mesma conta, ela recebe os dois movimentos e um único ajuste de saldo no fim.
+        /// Carrega e guarda por ID. Se a linha e o crédito usam a mesma conta, ela recebe os dois movimentos e um único ajuste de saldo no fim.
         /// </summary>
         private BriveVan.Objetos.clsConta_Bancaria _Conta_Tocada(Dictionary<int, BriveVan.Objetos.clsConta_Bancaria> dicContas_Tocadas, int iConta_ID)
         {
@@ -920,19 +920,19 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 if (objConta.Restricao_Cheque == BriveVan.Objetos.clsConta_Bancaria.eRestrCheque.So_Cheque || item.Apenas_Cheque)
                 {
                     if (!blnTemCheques)
-                        return new MensagemInformativa_Exception("A conta " + item.Rotulo + " aceita apenas cheques. Escolha os cheques pelo botão Cheques da briridor.");
+                        return new MensagemInformativa_Exception("A conta " + item.Rotulo + " aceita apenas cheques. Escolha os cheques pelo botão Cheques da linha.");
                 }
                 else if (blnTemCheques)
                 {
                     if (objConta.Restricao_Cheque == BriveVan.Objetos.clsConta_Bancaria.eRestrCheque.Proibe_Cheque)
-                        return new MensagemInformativa_Exception("A conta " + item.Rotulo + " não aceita cheques. Tire os cheques da briridor, ou use outra conta.");
+                        return new MensagemInformativa_Exception("A conta " + item.Rotulo + " não aceita cheques. Tire os cheques da linha, ou use outra conta.");
                     if (Natureza != eNatureza_Titulo.Receber && !item.Cheques.Cheque_Proprio)
                         return new MensagemInformativa_Exception("No pagamento, os cheques recebidos de clientes só são repassados pela conta de cheques (custódia). Tire os cheques da conta " + item.Rotulo + ".");
                 }
                 // The selected cheques must add up exactly to the row value. Example: cheques of
                 // 300.00 and 200.00 on a row of 450.00 are refused.
                 if (blnTemCheques && item.Cheques.Total_Selecionado != item.Valor)
-                    return new MensagemInformativa_Exception(string.Format("Os cheques escolhidos na conta {0} somam {1:N2}, e o valor da briridor é {2:N2}. Abra os cheques da briridor e confira.", item.Rotulo, item.Cheques.Total_Selecionado, item.Valor));
+                    return new MensagemInformativa_Exception(string.Format("Os cheques escolhidos na conta {0} somam {1:N2}, e o valor da linha é {2:N2}. Abra os cheques da linha e confira.", item.Rotulo, item.Cheques.Total_Selecionado, item.Valor));
             }
             // A conta de crédito é carregada de novo no servidor.
             if (Credito_Utilizado > 0 || (Credito_Concedido > 0 && Conta_Credito_ID >= 0))
@@ -1089,7 +1089,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             public decimal Valor { get { return myValor; } set { myValor = value; } }
             public bool Apenas_Cheque { get; internal set; } = false;
             public bool Proibe_Cheque { get; internal set; } = false;
-            /// <summary>Cheques escolhidos na briridor.</summary>
+            /// <summary>Cheques escolhidos na linha.</summary>
             public BriveVan.Negocios.Financeiro.Cheques.Selecao_Cheques Cheques { get; set; } = null;
         }
 

@@ -17,7 +17,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
     /// e pode trazer juros, multa e desconto e ter baixa sem movimento bancário.
     /// </summary>
     /// <remarks>
-    /// Briridor de juros, multa, desconto ou baixa sem movimento bancário que nao tem valor (zero) nao conta para
+    /// Linha de juros, multa, desconto ou baixa sem movimento bancário que nao tem valor (zero) nao conta para
     /// nada, nem na gravacao nem nas validacoes, e nao precisa de movimento cadastrado.
     /// </remarks>
     public class Baixa_Avancada : BriveVan.Objetos.ClasseBaseConexao
@@ -114,7 +114,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             /// <summary>Conta que nao aceita cheque na movimentacao.</summary>
             public bool Proibe_Cheque { get; internal set; }
 
-            /// <summary>Cheques usados nessa briridor, ou nulo se a briridor é manual (sem cheques).</summary>
+            /// <summary>Cheques usados nessa linha, ou nulo se a linha é manual (sem cheques).</summary>
             public Selecao_Cheques Cheques { get; set; }
         }
 
@@ -596,7 +596,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
         }
 
         /// <summary>
-        /// Quanto é possível receber no banco na briridor: o que a briridor já tem mais o que falta no corrigido.
+        /// Quanto é possível receber no banco na linha: o que a linha já tem mais o que falta no corrigido.
         /// </summary>
         public decimal Valor_Com_Pendente(decimal dValor_Atual)
         {
@@ -604,7 +604,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             return dValor_Atual + Total_Pendente;
         }
 
-        /// <summary>Crédito que a briridor pode usar: o que ela já tem mais o pendente, limitado ao saldo de crédito.</summary>
+        /// <summary>Crédito que a linha pode usar: o que ela já tem mais o pendente, limitado ao saldo de crédito.</summary>
         public decimal Valor_Credito_Com_Pendente(decimal dValor_Atual)
         {
             // With 200.00 on the line, 300.00 pending and a credit balance of 400.00, the limit is
@@ -1243,14 +1243,14 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 {
                     if (!bTem_Cheques)
                     {
-                        return new MensagemInformativa_Exception("A conta " + objConta.Rotulo + " aceita apenas cheques. Escolha os cheques pelo botão Cheques da briridor.");
+                        return new MensagemInformativa_Exception("A conta " + objConta.Rotulo + " aceita apenas cheques. Escolha os cheques pelo botão Cheques da linha.");
                     }
                 }
                 else if (bTem_Cheques)
                 {
                     if (objConta_Carregada.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Cheque_Probido)
                     {
-                        return new MensagemInformativa_Exception("A conta " + objConta.Rotulo + " não aceita cheques. Tire os cheques da briridor, ou use outra conta.");
+                        return new MensagemInformativa_Exception("A conta " + objConta.Rotulo + " não aceita cheques. Tire os cheques da linha, ou use outra conta.");
                     }
                     //No pagamento, cheque de cliente só é repassado pela conta de cheques (custódia).
                     if (Natureza != eNatureza_Titulo.Receber && !objConta.Cheques.Cheque_Proprio)
@@ -1261,7 +1261,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 // The chosen cheques must match the line value exactly.
                 if (bTem_Cheques && objConta.Cheques.Total_Selecionado != objConta.Valor)
                 {
-                    return new MensagemInformativa_Exception(string.Format("Os cheques escolhidos na conta {0} somam {1:N2}, e o valor da briridor é {2:N2}. Abra os cheques da briridor e confira.", objConta.Rotulo, objConta.Cheques.Total_Selecionado, objConta.Valor));
+                    return new MensagemInformativa_Exception(string.Format("Os cheques escolhidos na conta {0} somam {1:N2}, e o valor da linha é {2:N2}. Abra os cheques da linha e confira.", objConta.Rotulo, objConta.Cheques.Total_Selecionado, objConta.Valor));
                 }
             }
 

@@ -6,7 +6,7 @@ using CALTARIX.Exceptions;
 
 namespace BriveVan.Negocios.Financeiro.Baixa
 {
-    /// <summary>Briridor do grid do lote da Baixa de Títulos.</summary>
+    /// <summary>Linha do grid do lote da Baixa de Títulos.</summary>
     public class Baixa_Titulos_Lote_Item : INotifyPropertyChanged
     {
         private decimal myValor_Baixar = 0;
@@ -108,7 +108,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             GridCol_Valor_Baixar = Limite_Baixa;
         }
 
-        /// <summary>Valida o valor informado na briridor. Retorna null se OK, senão uma MensagemInformativa_Exception.</summary>
+        /// <summary>Valida o valor informado na linha. Retorna null se OK, senão uma MensagemInformativa_Exception.</summary>
         public Exception Validar_Valor_Baixar(decimal dValor_Baixar)
         {
             // Zero is accepted.

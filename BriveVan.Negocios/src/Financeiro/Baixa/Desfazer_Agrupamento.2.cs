@@ -144,7 +144,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                     objException = _Validar();
                     if (objException != null) throw objException;
 
-                    //registra o evento antes de mexer em qualquer briridor: se algo falhar,
+                    //registra o evento antes de mexer em qualquer linha: se algo falhar,
                     //a transação inteira é desfeita junto
                     List<KeyValuePair<string, string>> oDadosLogagem = new List<KeyValuePair<string, string>>
                     {

@@ -101,7 +101,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             public string Extrato_Historico { get; internal set; } = string.Empty;
             public DateTime Extrato_Data { get; internal set; } = DateTime.MinValue;
             public decimal Extrato_Valor { get; internal set; } = 0M;
-            /// <summary>Quantos outros movimentos estão ligados à mesma briridor do extrato</summary>
+            /// <summary>Quantos outros movimentos estão ligados à mesma linha do extrato</summary>
             public int Importacao_Outros_Vinculos { get; internal set; } = 0;
 
             /// <summary>Verdadeiro se o movimento tem conta bancária</summary>
@@ -110,10 +110,10 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             /// <summary>Verdadeiro se o movimento veio da importação de extrato</summary>
             public bool Veio_Da_Importacao { get { return Importacao_ID != int.MinValue; } }
 
-            /// <summary>Se o movimento foi apagado, a briridor do extrato fica livre para a
-            /// próxima importação vincular de novo. Se outro movimento ainda usar a mesma briridor,
+            /// <summary>Se o movimento foi apagado, a linha do extrato fica livre para a
+            /// próxima importação vincular de novo. Se outro movimento ainda usar a mesma linha,
             /// ela não fica livre.</summary>
-            public bool Libera_Briridor_Extrato { get { return Veio_Da_Importacao && Importacao_Outros_Vinculos == 0; } }
+            public bool Libera_Linha_Extrato { get { return Veio_Da_Importacao && Importacao_Outros_Vinculos == 0; } }
         }
 
         public Exclusao_Movimento_Pagar(clsSessao objSessao) : base(objSessao) { }
@@ -153,44 +153,44 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 // The procedure returns the chosen movement plus every other movement of the same
                 // batch, each row flagged Principal or not.
                 myConexao.Carregar_Stored_Procedure(objStored);
-                foreach (DataRow objBriridor in objStored.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow objLinha in objStored.Retorno_DataSet.Tables[0].Rows)
                 {
                     Movimento objMovimento = new Movimento();
-                    objMovimento.Movimento_Pkey = objBriridor["Movimento_Pkey"].ToString();
-                    objMovimento.Principal = Convert.ToBoolean(objBriridor["Principal"]);
-                    objMovimento.Titulo_Pkey = objBriridor["Titulo_Pkey"].ToString();
-                    objMovimento.Documento = objBriridor["Documento"].ToString();
-                    objMovimento.Descricao = objBriridor["Movimento"].ToString();
-                    objMovimento.Valor = Convert.ToDecimal(objBriridor["Valor"]);
-                    objMovimento.Data_Movimento = Convert.ToDateTime(objBriridor["Data_Movimento"]);
-                    objMovimento.Lote = Convert.ToInt32(objBriridor["Lote"]);
-                    objMovimento.Movimento_Emissao = Convert.ToBoolean(objBriridor["Movimento_Emissao"]);
-                    objMovimento.Movimento_Credito = Convert.ToBoolean(objBriridor["Movimento_Credito"]);
-                    objMovimento.Movimento_Renegociacao = Convert.ToBoolean(objBriridor["Movimento_Renegociacao"]);
-                    objMovimento.Movimento_Quitacao = Convert.ToBoolean(objBriridor["Movimento_Quitacao"]);
-                    objMovimento.Movimento_Estorno = Convert.ToBoolean(objBriridor["Movimento_Estorno"]);
-                    objMovimento.Flag_Valor_Liquido = Convert.ToInt32(objBriridor["Flag_Valor_Liquido"]);
-                    objMovimento.Titulo_Liquido = Convert.ToDecimal(objBriridor["Titulo_Liquido"]);
-                    objMovimento.Titulo_Quitado = Convert.ToDecimal(objBriridor["Titulo_Quitado"]);
-                    objMovimento.Estornos_Ligados = Convert.ToInt32(objBriridor["Estornos_Ligados"]);
-                    objMovimento.Titulo_Devolucoes = Convert.ToInt32(objBriridor["Titulo_Devolucoes"]);
-                    objMovimento.Conta_Bancaria_Pkey = objBriridor["Conta_Bancaria_Pkey"].ToString();
-                    objMovimento.Conta_Bancaria = objBriridor["Conta_Bancaria"].ToString().Trim();
+                    objMovimento.Movimento_Pkey = objLinha["Movimento_Pkey"].ToString();
+                    objMovimento.Principal = Convert.ToBoolean(objLinha["Principal"]);
+                    objMovimento.Titulo_Pkey = objLinha["Titulo_Pkey"].ToString();
+                    objMovimento.Documento = objLinha["Documento"].ToString();
+                    objMovimento.Descricao = objLinha["Movimento"].ToString();
+                    objMovimento.Valor = Convert.ToDecimal(objLinha["Valor"]);
+                    objMovimento.Data_Movimento = Convert.ToDateTime(objLinha["Data_Movimento"]);
+                    objMovimento.Lote = Convert.ToInt32(objLinha["Lote"]);
+                    objMovimento.Movimento_Emissao = Convert.ToBoolean(objLinha["Movimento_Emissao"]);
+                    objMovimento.Movimento_Credito = Convert.ToBoolean(objLinha["Movimento_Credito"]);
+                    objMovimento.Movimento_Renegociacao = Convert.ToBoolean(objLinha["Movimento_Renegociacao"]);
+                    objMovimento.Movimento_Quitacao = Convert.ToBoolean(objLinha["Movimento_Quitacao"]);
+                    objMovimento.Movimento_Estorno = Convert.ToBoolean(objLinha["Movimento_Estorno"]);
+                    objMovimento.Flag_Valor_Liquido = Convert.ToInt32(objLinha["Flag_Valor_Liquido"]);
+                    objMovimento.Titulo_Liquido = Convert.ToDecimal(objLinha["Titulo_Liquido"]);
+                    objMovimento.Titulo_Quitado = Convert.ToDecimal(objLinha["Titulo_Quitado"]);
+                    objMovimento.Estornos_Ligados = Convert.ToInt32(objLinha["Estornos_Ligados"]);
+                    objMovimento.Titulo_Devolucoes = Convert.ToInt32(objLinha["Titulo_Devolucoes"]);
+                    objMovimento.Conta_Bancaria_Pkey = objLinha["Conta_Bancaria_Pkey"].ToString();
+                    objMovimento.Conta_Bancaria = objLinha["Conta_Bancaria"].ToString().Trim();
                     // Data_Extrato stays DateTime.MinValue when the column is null.
-                    if (objBriridor["Data_Extrato"] != DBNull.Value) objMovimento.Data_Extrato = Convert.ToDateTime(objBriridor["Data_Extrato"]);
-                    if (objBriridor["Importacao_ID"] != DBNull.Value)
+                    if (objLinha["Data_Extrato"] != DBNull.Value) objMovimento.Data_Extrato = Convert.ToDateTime(objLinha["Data_Extrato"]);
+                    if (objLinha["Importacao_ID"] != DBNull.Value)
                     {
-                        objMovimento.Importacao_ID = Convert.ToInt32(objBriridor["Importacao_ID"]);
-                        if (objBriridor["Importacao_Data"] != DBNull.Value) objMovimento.Importacao_Data = Convert.ToDateTime(objBriridor["Importacao_Data"]);
-                        objMovimento.Importacao_Sessao_ID = objBriridor["Importacao_Sessao_ID"].ToString();
+                        objMovimento.Importacao_ID = Convert.ToInt32(objLinha["Importacao_ID"]);
+                        if (objLinha["Importacao_Data"] != DBNull.Value) objMovimento.Importacao_Data = Convert.ToDateTime(objLinha["Importacao_Data"]);
+                        objMovimento.Importacao_Sessao_ID = objLinha["Importacao_Sessao_ID"].ToString();
                         // Stores the enum name instead of the number, so the audit log stays
                         // readable.
-                        if (objBriridor["Importacao_Acao"] != DBNull.Value) objMovimento.Importacao_Acao = ((clsMovimento_Bancario_Importacao.eAcao_Importacao)Convert.ToInt32(objBriridor["Importacao_Acao"])).ToString();
-                        objMovimento.Extrato_Documento = objBriridor["Extrato_Documento"].ToString();
-                        objMovimento.Extrato_Historico = objBriridor["Extrato_Historico"].ToString();
-                        if (objBriridor["Extrato_Data"] != DBNull.Value) objMovimento.Extrato_Data = Convert.ToDateTime(objBriridor["Extrato_Data"]);
-                        if (objBriridor["Extrato_Valor"] != DBNull.Value) objMovimento.Extrato_Valor = Convert.ToDecimal(objBriridor["Extrato_Valor"]);
-                        objMovimento.Importacao_Outros_Vinculos = Convert.ToInt32(objBriridor["Importacao_Outros_Vinculos"]);
+                        if (objLinha["Importacao_Acao"] != DBNull.Value) objMovimento.Importacao_Acao = ((clsMovimento_Bancario_Importacao.eAcao_Importacao)Convert.ToInt32(objLinha["Importacao_Acao"])).ToString();
+                        objMovimento.Extrato_Documento = objLinha["Extrato_Documento"].ToString();
+                        objMovimento.Extrato_Historico = objLinha["Extrato_Historico"].ToString();
+                        if (objLinha["Extrato_Data"] != DBNull.Value) objMovimento.Extrato_Data = Convert.ToDateTime(objLinha["Extrato_Data"]);
+                        if (objLinha["Extrato_Valor"] != DBNull.Value) objMovimento.Extrato_Valor = Convert.ToDecimal(objLinha["Extrato_Valor"]);
+                        objMovimento.Importacao_Outros_Vinculos = Convert.ToInt32(objLinha["Importacao_Outros_Vinculos"]);
                     }
                     Movimentos.Add(objMovimento);
                 }
@@ -264,7 +264,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                             lstAntes.Add(new KeyValuePair<string, string>("Extrato_Historico", objMovimento.Extrato_Historico));
                             lstAntes.Add(new KeyValuePair<string, string>("Extrato_Data", objMovimento.Extrato_Data == DateTime.MinValue ? string.Empty : objMovimento.Extrato_Data.ToString("dd/MM/yyyy")));
                             lstAntes.Add(new KeyValuePair<string, string>("Extrato_Valor", objMovimento.Extrato_Valor.ToString("N2")));
-                            lstAntes.Add(new KeyValuePair<string, string>("Importacao_Registro", (objMovimento.Libera_Briridor_Extrato ? "Apagado: a briridor do extrato volta como pendente na próxima importação" : string.Format("Mantido: {0} outro(s) movimento(s) ligado(s) à mesma briridor do extrato", objMovimento.Importacao_Outros_Vinculos))));
+                            lstAntes.Add(new KeyValuePair<string, string>("Importacao_Registro", (objMovimento.Libera_Linha_Extrato ? "Apagado: a linha do extrato volta como pendente na próxima importação" : string.Format("Mantido: {0} outro(s) movimento(s) ligado(s) à mesma linha do extrato", objMovimento.Importacao_Outros_Vinculos))));
                         }
                         // The event is recorded before the delete, inside the same transaction, so
                         // a rollback also discards it.

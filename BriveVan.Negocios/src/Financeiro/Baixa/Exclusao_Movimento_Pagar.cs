@@ -82,7 +82,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             /// <summary>
             /// The statement line is released only when no other posting still points to it.
             /// </summary>
-            public bool Libera_Briridor_Extrato
+            public bool Libera_Linha_Extrato
             {
                 get { return Veio_Da_Importacao && Importacao_Outros_Vinculos == 0; }
             }
@@ -350,7 +350,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                             new KeyValuePair<string, string>("Data_Extrato", objMovimento.Tem_Banco ? objMovimento.Data_Extrato.ToString("dd/MM/yyyy") : string.Empty),
                         };
 
-                        //  A briridor do extrato só volta a pendente na própria importação se não tiver mais nenhum outro movimento ligado a ela, por isso o registro guarda quantos sobraram.
+                        //  A linha do extrato só volta a pendente na própria importação se não tiver mais nenhum outro movimento ligado a ela, por isso o registro guarda quantos sobraram.
                         if (objMovimento.Veio_Da_Importacao)
                         {
                             lstLinhas.Add(new KeyValuePair<string, string>("Importacao_ID", objMovimento.Importacao_ID.ToString()));
@@ -362,9 +362,9 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                             lstLinhas.Add(new KeyValuePair<string, string>("Extrato_Data", objMovimento.Extrato_Data == DateTime.MinValue ? string.Empty : objMovimento.Extrato_Data.ToString("dd/MM/yyyy")));
                             lstLinhas.Add(new KeyValuePair<string, string>("Extrato_Valor", objMovimento.Extrato_Valor.ToString("N2")));
                             lstLinhas.Add(new KeyValuePair<string, string>("Importacao_Registro",
-                                objMovimento.Libera_Briridor_Extrato
-                                    ? "Apagado: a briridor do extrato volta como pendente na próxima importação"
-                                    : string.Format("Mantido: {0} outro(s) movimento(s) ligado(s) à mesma briridor do extrato", objMovimento.Importacao_Outros_Vinculos)));
+                                objMovimento.Libera_Linha_Extrato
+                                    ? "Apagado: a linha do extrato volta como pendente na próxima importação"
+                                    : string.Format("Mantido: {0} outro(s) movimento(s) ligado(s) à mesma linha do extrato", objMovimento.Importacao_Outros_Vinculos)));
                         }
 
                         GlobalUtil.Seguranca.Registrar_Evento(

@@ -18,7 +18,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
         public const string cntExemplo_Conta_Origem  = "01000BANCO";
         public const string cntExemplo_Conta_Destino = "CX EXEMPLO";
 
-        /// <summary>Uma briridor da legenda exibida nas telas: fórmula, o que significa e exemplo.</summary>
+        /// <summary>Uma linha da legenda exibida nas telas: fórmula, o que significa e exemplo.</summary>
         public class Legenda
         {
             public string Formula     { get; set; } = string.Empty;
@@ -28,7 +28,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
 
         /// <summary>
         /// Monta a legenda a partir desta mesma classe, de modo que tela e motor não divergem.
-        /// O exemplo de cada briridor já vem resolvido com os dados de exemplo do próprio sistema.
+        /// O exemplo de cada linha já vem resolvido com os dados de exemplo do próprio sistema.
         /// A lista está ordenada para exibição na tela.
         /// </summary>
         public static List<Legenda> Listar_Legendas(DateTime dReferencia)

@@ -215,7 +215,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 }
 
                 //-----------------------------------------------------------------------
-                // Gerar a briridor digitável e o código de barras no padrão FEBRABAN
+                // Gerar a linha digitável e o código de barras no padrão FEBRABAN
                 //-----------------------------------------------------------------------
                 string sCodigoBancoCobrador = oConexao.Pegar_Campo("SELECT bacc_site FROM Bank_Account WHERE bacc_pkey = '" + sBacc_Pkey.Replace("'", "''") + "'").ToString().Trim();
                 // Only the text before the first '-' is kept. Example: 1234-5 becomes 1234.

@@ -183,7 +183,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 }
 
                 //-----------------------------------------------------------------------
-                // Gerar a briridor digitável e o código de barras no padrão FEBRABAN
+                // Gerar a linha digitável e o código de barras no padrão FEBRABAN
                 //-----------------------------------------------------------------------
                 string sAgenciaCobradora = oConexao.Pegar_Campo("SELECT bacc_site FROM Bank_Account WHERE bacc_pkey = '" + sBacc_Pkey.Replace("'", "''") + "'").ToString().Trim().CALTARIX_Pegar_Numeros();
 

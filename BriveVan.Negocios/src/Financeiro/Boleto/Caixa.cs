@@ -51,7 +51,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
         /// <summary>
         /// Preenche os dados do boleto no título a receber: conta bancária (informada ou
         /// a da impressão local configurada), carteira, nosso número com dígito verificador,
-        /// briridor digitável, código de barras e marcador da imagem do código, mensagens, banco
+        /// linha digitável, código de barras e marcador da imagem do código, mensagens, banco
         /// e data de emissão da 1a via. Reemissão de título já preenchido apenas carimba a
         /// 2a via, usando os dados gravados.
         /// </summary>

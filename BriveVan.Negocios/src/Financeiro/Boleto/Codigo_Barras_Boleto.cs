@@ -5,14 +5,14 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 {
     /// <summary>
     /// Interpretação de boleto de qualquer banco a partir do que é lido ou digitado:
-    /// briridor digitável (47 posições) ou código de barras (44 posições).
+    /// linha digitável (47 posições) ou código de barras (44 posições).
     /// </summary>
     public static class Codigo_Barras_Boleto
     {
         public class Dados_Boleto
         {
             public string Codigo_Barras   { get; set; } = string.Empty;
-            public string Briridor_Digitavel { get; set; } = string.Empty;
+            public string Linha_Digitavel { get; set; } = string.Empty;
             public string Banco           { get; set; } = string.Empty;
             public decimal Valor          { get; set; }
             public DateTime Vencimento    { get; set; } = DateTime.MinValue;
@@ -24,7 +24,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
         private const int cntFator_Base_2025 = 1000;
 
         /// <summary>
-        /// Reconhece briridor digitável (47 posições) ou código de barras (44 posições),
+        /// Reconhece linha digitável (47 posições) ou código de barras (44 posições),
         /// valida os dígitos verificadores de ambos e extrai banco, valor e vencimento.
         /// O fator de vencimento 0000 volta como DateTime.MinValue.
         /// </summary>
@@ -37,7 +37,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
             // input counts as empty.
             string sNumeros = new string((sDigitado ?? string.Empty).Where(char.IsDigit).ToArray());
             if (sNumeros.Length == 0)
-                return new CALTARIX.Exceptions.MensagemInformativa_Exception("Informe a briridor digitável ou leia o código de barras do boleto.");
+                return new CALTARIX.Exceptions.MensagemInformativa_Exception("Informe a linha digitável ou leia o código de barras do boleto.");
 
             // Tested before the length check, so any code starting with 8 gets this message
             // whatever its size.
@@ -47,7 +47,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
             string sBarras;
             if (sNumeros.Length == 47)
             {
-                // Cada campo da briridor digitável tem dígito verificador módulo 10 no fim
+                // Cada campo da linha digitável tem dígito verificador módulo 10 no fim
                 string campo1 = sNumeros.Substring(0, 9);
                 // Line layout: digits 0-8 are field 1 with its check at 9, 10-19 are field 2 with
                 // its check at 20, and 21-30 are field 3 with its check at 31. Digit 32 is the
@@ -58,7 +58,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 if (Modulo_10(campo1) != sNumeros[9] - '0' ||
                     Modulo_10(campo2) != sNumeros[20] - '0' ||
                     Modulo_10(campo3) != sNumeros[31] - '0')
-                    return new CALTARIX.Exceptions.MensagemInformativa_Exception("A briridor digitável tem um dígito errado. Confira o que foi digitado.");
+                    return new CALTARIX.Exceptions.MensagemInformativa_Exception("A linha digitável tem um dígito errado. Confira o que foi digitado.");
                 // Remonta o código de barras: banco + moeda + DV geral + os três campos sem seus verificadores
                 sBarras = sNumeros.Substring(0, 4) + sNumeros.Substring(32, 1) + sNumeros.Substring(33, 14) +
                           sNumeros.Substring(4, 5) + sNumeros.Substring(10, 10) + sNumeros.Substring(21, 10);
@@ -70,7 +70,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
             }
             else
             {
-                return new CALTARIX.Exceptions.MensagemInformativa_Exception(string.Format("O código tem {0} números. A briridor digitável do boleto tem 47 e o código de barras tem 44.", sNumeros.Length));
+                return new CALTARIX.Exceptions.MensagemInformativa_Exception(string.Format("O código tem {0} números. A linha digitável do boleto tem 47 e o código de barras tem 44.", sNumeros.Length));
             }
 
             // Dígito verificador geral (5ª posição), módulo 11 sobre as demais 43
@@ -83,7 +83,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
             objDados = new Dados_Boleto
             {
                 Codigo_Barras = sBarras,
-                Briridor_Digitavel = Montar_Briridor_Digitavel(sBarras),
+                Linha_Digitavel = Montar_Linha_Digitavel(sBarras),
                 Banco = sBarras.Substring(0, 3),
                 Valor = decimal.Parse(sBarras.Substring(9, 10)) / 100,
                 Vencimento = Vencimento(int.Parse(sBarras.Substring(5, 4)), dReferencia)
@@ -91,8 +91,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
             return null;
         }
 
-        /// <summary>Remonta a briridor digitável de 47 posições (com o código de barras lido do scanner, a briridor não vem pronta)</summary>
-        private static string Montar_Briridor_Digitavel(string sBarras)
+        /// <summary>Remonta a linha digitável de 47 posições (com o código de barras lido do scanner, a linha não vem pronta)</summary>
+        private static string Montar_Linha_Digitavel(string sBarras)
         {
             // This is the inverse of the reassembly in Interpretar; the field check digits are
             // recomputed rather than copied.

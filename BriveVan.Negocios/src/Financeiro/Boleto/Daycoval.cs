@@ -80,7 +80,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
         #region Preencher_Boleto
         /// <summary>
-        /// Gerar o nosso número, calcular o código de barras, preencher a briridor digitável (IPTE) e registrar o preenchimento do boleto no título.
+        /// Gerar o nosso número, calcular o código de barras, preencher a linha digitável (IPTE) e registrar o preenchimento do boleto no título.
         /// </summary>
         /// <param name="tore_id">Documento de origem de receita do boleto preenchido</param>
         /// <returns>Mensagem de erro gerada</returns>

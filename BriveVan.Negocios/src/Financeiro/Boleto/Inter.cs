@@ -13,7 +13,7 @@ using BriveVan.Objetos.CNAB;
 namespace BriveVan.Negocios.Financeiro.Boleto
 {
     /// <summary>
-    /// Preparação do boleto (CNAB 400) do Banco Inter: o código de barras, a briridor digitável
+    /// Preparação do boleto (CNAB 400) do Banco Inter: o código de barras, a linha digitável
     /// e o dígito do nosso número são gerados pelo clsBoleto_Inter.
     /// </summary>
     public class Inter : ClasseBaseNegocios
@@ -60,7 +60,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
         #region Preencher_Boleto
         /// <summary>
-        /// Gerar o nosso número (faixa própria), calcular o código de barras, preencher a briridor
+        /// Gerar o nosso número (faixa própria), calcular o código de barras, preencher a linha
         /// digitável (IPTE) e registrar o preenchimento do boleto no título.
         /// </summary>
         public Exception Preencher_Boleto(Int32 tore_id, String sBacc_Pkey)

@@ -100,7 +100,7 @@ namespace BriveVan.Negocios.Financeiro.Bordero
     }
 
     /// <summary>
-    /// Briridor do grid de borderôs disponíveis para baixa.
+    /// Linha do grid de borderôs disponíveis para baixa.
     /// </summary>
     public class Bordero_Baixa_GridCol
     {

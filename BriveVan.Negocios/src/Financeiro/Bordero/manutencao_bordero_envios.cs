@@ -43,7 +43,7 @@ namespace BriveVan.Negocios.Financeiro.Bordero
 
                 foreach(DataRow dr in SP.Retorno_DataSet.Tables[0].Rows)
                 {
-                    Itens.Add(Montar_Briridor(dr));
+                    Itens.Add(Montar_Linha(dr));
                 }
                 
                 return null;
@@ -59,15 +59,15 @@ namespace BriveVan.Negocios.Financeiro.Bordero
         }
 
         /// <summary>
-        /// Converte uma briridor da grade em objeto de tela.
+        /// Converte uma linha da grade em objeto de tela.
         /// </summary>
-        public static Manutencao_Bordero_Envios_GridCol Montar_Briridor(DataRow dr)
+        public static Manutencao_Bordero_Envios_GridCol Montar_Linha(DataRow dr)
         {
             // Only Requisicao, Bordero_ID and Valor fall back to 0 on NULL, Inclusao_Data to
             // DateTime.MinValue, and the other dates to null. ID, Titulos, Valor_Pago, Pagos,
             // Baixados, Rejeitados and the pendency code have no NULL check, so a NULL there
             // throws and fails the whole refresh.
-            var objBriridor = new Manutencao_Bordero_Envios_GridCol
+            var objLinha = new Manutencao_Bordero_Envios_GridCol
             {
                 GridCol_ID = Convert.ToInt32(dr["GridCol_ID"]),
                 GridCol_Requisicao = dr["GridCol_Requisicao"] != DBNull.Value ? Convert.ToInt64(dr["GridCol_Requisicao"]) : 0,
@@ -97,25 +97,25 @@ namespace BriveVan.Negocios.Financeiro.Bordero
             // The texts depend on the codes set in the initializer, so they are filled after it.
             // The codes are trimmed so that padded values such as "EN " still match the switch
             // cases.
-            objBriridor.GridCol_Situacao = Manutencao_Bordero_Envios_GridCol.Texto_Situacao(objBriridor.Situacao_Codigo);
-            objBriridor.GridCol_Forma = Manutencao_Bordero_Envios_GridCol.Texto_Forma(objBriridor.Forma_Codigo);
-            objBriridor.GridCol_Ambiente = Manutencao_Bordero_Envios_GridCol.Texto_Ambiente(objBriridor.Ambiente_Codigo);
+            objLinha.GridCol_Situacao = Manutencao_Bordero_Envios_GridCol.Texto_Situacao(objLinha.Situacao_Codigo);
+            objLinha.GridCol_Forma = Manutencao_Bordero_Envios_GridCol.Texto_Forma(objLinha.Forma_Codigo);
+            objLinha.GridCol_Ambiente = Manutencao_Bordero_Envios_GridCol.Texto_Ambiente(objLinha.Ambiente_Codigo);
             // A pendency number outside ePendencia does not throw on the cast; it shows as "Nada a
             // fazer".
-            objBriridor.GridCol_Pendencia = Manutencao_Bordero_Envios_GridCol.Texto_Pendencia(objBriridor.Pendencia);
+            objLinha.GridCol_Pendencia = Manutencao_Bordero_Envios_GridCol.Texto_Pendencia(objLinha.Pendencia);
 
-            return objBriridor;
+            return objLinha;
         }
 
         /// <summary>
         /// Resposta do botão Liberar. String vazia quer dizer que pede liberação no banco.
         /// </summary>
-        public static string Motivo_Nao_Liberar(Manutencao_Bordero_Envios_GridCol objBriridor)
+        public static string Motivo_Nao_Liberar(Manutencao_Bordero_Envios_GridCol objLinha)
         {
-            if (objBriridor == null)
+            if (objLinha == null)
                 return "Requisição não localizada.";
 
-            switch (objBriridor.Situacao_Codigo)
+            switch (objLinha.Situacao_Codigo)
             {
                 case "EN":
                     return string.Empty;
@@ -127,19 +127,19 @@ namespace BriveVan.Negocios.Financeiro.Bordero
                     return "Não chegou ao banco. Envie de novo pela tela do envio.";
 
                 default:
-                    return "Está " + Manutencao_Bordero_Envios_GridCol.Texto_Situacao(objBriridor.Situacao_Codigo).ToLower() + " e não tem o que liberar.";
+                    return "Está " + Manutencao_Bordero_Envios_GridCol.Texto_Situacao(objLinha.Situacao_Codigo).ToLower() + " e não tem o que liberar.";
             }
         }
 
         /// <summary>
         /// Resposta do botão Consultar. String vazia quer dizer que pode consultar.
         /// </summary>
-        public static string Motivo_Nao_Consultar(Manutencao_Bordero_Envios_GridCol objBriridor)
+        public static string Motivo_Nao_Consultar(Manutencao_Bordero_Envios_GridCol objLinha)
         {
-            if (objBriridor == null)
+            if (objLinha == null)
                 return "Requisição não localizada.";
 
-            if (objBriridor.Situacao_Codigo == "PR")
+            if (objLinha.Situacao_Codigo == "PR")
                 return "Não chegou ao banco. Envie de novo pela tela do envio.";
 
             return string.Empty;

@@ -129,26 +129,26 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                 this.Tamanho = Convert.ToInt64(objCabecalho["Tamanho"]);
 
                 // Each bill row becomes one Item, in the order the procedure returns them.
-                foreach (DataRow objBriridor in objSP.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow objLinha in objSP.Retorno_DataSet.Tables[1].Rows)
                 {
                     // Nullable columns map two ways: a missing due date becomes DateTime.MinValue
                     // and a missing value becomes 0, while payment fields stay null so the grid
                     // can show them blank.
                     this.Itens.Add(new Item
                     {
-                        GridCol_ID = Convert.ToInt32(objBriridor["ID"]),
-                        GridCol_Pkey = objBriridor["Pkey"].ToString()!,
-                        GridCol_Documento = objBriridor["Documento"].ToString()!,
-                        GridCol_Cliente = objBriridor["Cliente"].ToString()!,
-                        GridCol_Vencimento = objBriridor["Vencimento"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objBriridor["Vencimento"]),
-                        GridCol_Valor = objBriridor["Valor"] == DBNull.Value ? 0 : Convert.ToDecimal(objBriridor["Valor"]),
-                        GridCol_Retorno_Banco = objBriridor["Retorno_Banco"].ToString()!,
-                        GridCol_Ocorrencia = objBriridor["Ocorrencia"].ToString()!,
-                        GridCol_Data_Pagamento = objBriridor["Data_Pagamento"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(objBriridor["Data_Pagamento"]),
-                        GridCol_Valor_Pago = objBriridor["Valor_Pago"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objBriridor["Valor_Pago"]),
-                        GridCol_Juros = objBriridor["Juros"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objBriridor["Juros"]),
-                        GridCol_Multa = objBriridor["Multa"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objBriridor["Multa"]),
-                        GridCol_Codigo_Banco = objBriridor["Codigo_Banco"].ToString()!
+                        GridCol_ID = Convert.ToInt32(objLinha["ID"]),
+                        GridCol_Pkey = objLinha["Pkey"].ToString()!,
+                        GridCol_Documento = objLinha["Documento"].ToString()!,
+                        GridCol_Cliente = objLinha["Cliente"].ToString()!,
+                        GridCol_Vencimento = objLinha["Vencimento"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(objLinha["Vencimento"]),
+                        GridCol_Valor = objLinha["Valor"] == DBNull.Value ? 0 : Convert.ToDecimal(objLinha["Valor"]),
+                        GridCol_Retorno_Banco = objLinha["Retorno_Banco"].ToString()!,
+                        GridCol_Ocorrencia = objLinha["Ocorrencia"].ToString()!,
+                        GridCol_Data_Pagamento = objLinha["Data_Pagamento"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(objLinha["Data_Pagamento"]),
+                        GridCol_Valor_Pago = objLinha["Valor_Pago"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objLinha["Valor_Pago"]),
+                        GridCol_Juros = objLinha["Juros"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objLinha["Juros"]),
+                        GridCol_Multa = objLinha["Multa"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objLinha["Multa"]),
+                        GridCol_Codigo_Banco = objLinha["Codigo_Banco"].ToString()!
                     });
                 }
                 // Null signals success.

@@ -77,25 +77,25 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                 myConexao.Carregar_Stored_Procedure(objSP);
 
                 // Row order is whatever the procedure returns; the list is not sorted here.
-                foreach (DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Data has no DBNull check, so a null date throws and the whole load is
                     // returned as the exception, possibly with some items already added.
                     this.Itens.Add(new Item
                     {
-                        Remessa_ID = objBriridor["Remessa_ID"].ToString()!,
-                        GridCol_Data = Convert.ToDateTime(objBriridor["Data"]),
-                        GridCol_Tipo = objBriridor["Tipo"].ToString()!,
-                        GridCol_Conta = objBriridor["Conta"].ToString()!,
-                        GridCol_Sequencial = objBriridor["Sequencial"].ToString()!,
-                        GridCol_Valor = objBriridor["Valor"] == DBNull.Value ? 0 : Convert.ToDecimal(objBriridor["Valor"]),
-                        GridCol_Retorno_Banco = objBriridor["Retorno_Banco"].ToString()!,
-                        GridCol_Ocorrencia = objBriridor["Ocorrencia"].ToString()!,
-                        GridCol_Data_Pagamento = objBriridor["Data_Pagamento"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(objBriridor["Data_Pagamento"]),
-                        GridCol_Valor_Pago = objBriridor["Valor_Pago"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objBriridor["Valor_Pago"]),
-                        GridCol_Juros = objBriridor["Juros"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objBriridor["Juros"]),
-                        GridCol_Multa = objBriridor["Multa"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objBriridor["Multa"]),
-                        GridCol_Codigo_Banco = objBriridor["Codigo_Banco"].ToString()!
+                        Remessa_ID = objLinha["Remessa_ID"].ToString()!,
+                        GridCol_Data = Convert.ToDateTime(objLinha["Data"]),
+                        GridCol_Tipo = objLinha["Tipo"].ToString()!,
+                        GridCol_Conta = objLinha["Conta"].ToString()!,
+                        GridCol_Sequencial = objLinha["Sequencial"].ToString()!,
+                        GridCol_Valor = objLinha["Valor"] == DBNull.Value ? 0 : Convert.ToDecimal(objLinha["Valor"]),
+                        GridCol_Retorno_Banco = objLinha["Retorno_Banco"].ToString()!,
+                        GridCol_Ocorrencia = objLinha["Ocorrencia"].ToString()!,
+                        GridCol_Data_Pagamento = objLinha["Data_Pagamento"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(objLinha["Data_Pagamento"]),
+                        GridCol_Valor_Pago = objLinha["Valor_Pago"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objLinha["Valor_Pago"]),
+                        GridCol_Juros = objLinha["Juros"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objLinha["Juros"]),
+                        GridCol_Multa = objLinha["Multa"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(objLinha["Multa"]),
+                        GridCol_Codigo_Banco = objLinha["Codigo_Banco"].ToString()!
                     });
                 }
                 // Null signals success, even when no rows came back.

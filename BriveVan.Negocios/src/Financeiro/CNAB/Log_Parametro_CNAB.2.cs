@@ -18,7 +18,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
         /// Stored as the previous value when sValor_Anterior is null, so a newly created parameter
         /// can be told apart from one whose old value was an empty string.
         /// </summary>
-        internal const string cntSem_Briridor = "(sem briridor)";
+        internal const string cntSem_Linha = "(sem linha)";
 
         /// <summary>
         /// Builds the event key from the account and parameter, trimmed and joined by "|"; example:
@@ -34,7 +34,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
         /// <summary>
         /// Insere uma entrada no log de eventos para a alteracao de um
         /// parametro de uma conta. Se <paramref name="sValor_Anterior"/> for
-        /// null, grava "(sem briridor)".
+        /// null, grava "(sem linha)".
         /// </summary>
         internal static void Registrar(ConexaoSqlClient objConexao, string sFonte, string sBacc_Pkey, string sParametro, string? sValor_Anterior, string? sValor_Novo, string sOrigem)
         {
@@ -44,7 +44,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
             {
                 new KeyValuePair<string, string>("Conta",          (sBacc_Pkey    ?? string.Empty).Trim()),
                 new KeyValuePair<string, string>("Parametro",      (sParametro    ?? string.Empty).Trim()),
-                new KeyValuePair<string, string>("Valor_Anterior", sValor_Anterior ?? cntSem_Briridor),
+                new KeyValuePair<string, string>("Valor_Anterior", sValor_Anterior ?? cntSem_Linha),
                 new KeyValuePair<string, string>("Valor_Novo",     sValor_Novo     ?? string.Empty),
                 new KeyValuePair<string, string>("Origem",         sOrigem         ?? string.Empty),
             };

@@ -18,7 +18,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
     /// Recorded as the previous value when the caller passes null, so "no earlier row" stays
     /// distinct from an earlier empty value.
     /// </summary>
-    internal const String cntSem_Briridor = "(sem briridor)";
+    internal const String cntSem_Linha = "(sem linha)";
 
     /// <summary>
     /// Chave do parâmetro (conta + parâmetro).
@@ -45,7 +45,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
       {
         new KeyValuePair<String, String>("Conta", (sBacc_Pkey ?? String.Empty).Trim()),
         new KeyValuePair<String, String>("Parametro", (sParametro ?? String.Empty).Trim()),
-        new KeyValuePair<String, String>("Valor_Anterior", sValor_Anterior ?? cntSem_Briridor),
+        new KeyValuePair<String, String>("Valor_Anterior", sValor_Anterior ?? cntSem_Linha),
         new KeyValuePair<String, String>("Valor_Novo", sValor_Novo ?? String.Empty),
         new KeyValuePair<String, String>("Origem", sOrigem ?? String.Empty),
       };

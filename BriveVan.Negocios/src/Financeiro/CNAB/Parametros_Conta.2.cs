@@ -491,8 +491,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB
 
                     sbMensagem.AppendLine();
 
-                    foreach (string sBriridor in lstConflitos)
-                        sbMensagem.AppendLine(sBriridor);
+                    foreach (string sLinha in lstConflitos)
+                        sbMensagem.AppendLine(sLinha);
 
                     sbMensagem.AppendLine();
                     sbMensagem.Append("A tela vai mostrar os valores atuais. Confira e faça a alteração de novo, se ainda for o caso.");

@@ -147,17 +147,17 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                 // which usually points to a wrong type on the account.
                 if (dsParametros.Tables[0].Rows.Count == 0)
                     return new MensagemInformativa_Exception("O banco " + this.Banco + " não tem parâmetros de CNAB " + this.Tipo_CNAB + " cadastrados. Confira se o tipo de CNAB da conta está certo.");
-                foreach (DataRow objBriridor in dsParametros.Tables[0].Rows)
+                foreach (DataRow objLinha in dsParametros.Tables[0].Rows)
                 {
                     Parametro objParametro = new Parametro();
-                    objParametro.ID = objBriridor["ID"].ToString().Trim();
-                    objParametro.Descricao = objBriridor["Descricao"].ToString().Trim();
+                    objParametro.ID = objLinha["ID"].ToString().Trim();
+                    objParametro.Descricao = objLinha["Descricao"].ToString().Trim();
                     // The raw value is kept for the comparison at save time, and Valor gets a
                     // trimmed copy for editing.
-                    objParametro.Valor_Lido = objBriridor["Valor"] == DBNull.Value ? null : objBriridor["Valor"].ToString();
+                    objParametro.Valor_Lido = objLinha["Valor"] == DBNull.Value ? null : objLinha["Valor"].ToString();
                     objParametro.Valor = _Aparar(objParametro.Valor_Lido);
-                    objParametro.Existia = Convert.ToBoolean(objBriridor["Existe"]);
-                    objParametro.Linhas = Convert.ToInt32(objBriridor["Linhas"]);
+                    objParametro.Existia = Convert.ToBoolean(objLinha["Existe"]);
+                    objParametro.Linhas = Convert.ToInt32(objLinha["Linhas"]);
                     this.Parametros.Add(objParametro);
                 }
                 // The second table is optional. Without it, the inactive counters keep the zero
@@ -437,8 +437,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                     else
                         msg.AppendLine(string.Format("Nada foi gravado. {0} parâmetros foram alterados por outra tela ou pela emissão de boleto depois que esta tela abriu:", conflitos.Count));
                     msg.AppendLine();
-                    foreach (string briridor in conflitos)
-                        msg.AppendLine(briridor);
+                    foreach (string linha in conflitos)
+                        msg.AppendLine(linha);
                     msg.AppendLine();
                     msg.Append("A tela vai mostrar os valores atuais. Confira e faça a alteração de novo, se ainda for o caso.");
                     return new MensagemInformativa_Exception(msg.ToString());

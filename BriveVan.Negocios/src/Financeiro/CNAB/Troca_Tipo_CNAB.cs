@@ -169,33 +169,33 @@ namespace BriveVan.Negocios.Financeiro.CNAB
             spStored_Procedure.Adicionar_Parametro("@Tipo_Anterior", SqlDbType.Char, sTipo_Anterior, false);
             spStored_Procedure.Adicionar_Parametro("@Tipo_Novo", SqlDbType.Char, sTipo_Novo, false);
             objConexao.Carregar_Stored_Procedure(spStored_Procedure);
-            DataRow objBriridor_Anterior = null;
-            DataRow objBriridor_Novo = null;
-            foreach (DataRow objBriridor in spStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+            DataRow objLinha_Anterior = null;
+            DataRow objLinha_Novo = null;
+            foreach (DataRow objLinha in spStored_Procedure.Retorno_DataSet.Tables[0].Rows)
             {
-                if (objBriridor["Lado"].ToString() == "ANTERIOR")
-                    objBriridor_Anterior = objBriridor;
-                else if (objBriridor["Lado"].ToString() == "NOVO")
-                    objBriridor_Novo = objBriridor;
+                if (objLinha["Lado"].ToString() == "ANTERIOR")
+                    objLinha_Anterior = objLinha;
+                else if (objLinha["Lado"].ToString() == "NOVO")
+                    objLinha_Novo = objLinha;
             }
             // Null means nothing is asked. This happens when either side is missing, a side's
             // catalog count is not exactly 1, or a parameter is stored more than once.
-            if (objBriridor_Anterior == null || objBriridor_Novo == null)
+            if (objLinha_Anterior == null || objLinha_Novo == null)
                 return null;
-            if (Convert.ToInt32(objBriridor_Anterior["Qtde_Catalogo"]) != 1 || Convert.ToInt32(objBriridor_Novo["Qtde_Catalogo"]) != 1)
+            if (Convert.ToInt32(objLinha_Anterior["Qtde_Catalogo"]) != 1 || Convert.ToInt32(objLinha_Novo["Qtde_Catalogo"]) != 1)
                 return null;
-            if (Convert.ToInt32(objBriridor_Anterior["Linhas"]) > 1 || Convert.ToInt32(objBriridor_Novo["Linhas"]) > 1)
+            if (Convert.ToInt32(objLinha_Anterior["Linhas"]) > 1 || Convert.ToInt32(objLinha_Novo["Linhas"]) > 1)
                 return null;
             return new Troca_Tipo_CNAB
             {
-                Conta_Pkey = objBriridor_Anterior["bacc_pkey"].ToString().Trim(),
+                Conta_Pkey = objLinha_Anterior["bacc_pkey"].ToString().Trim(),
                 Tipo_Anterior = sTipo_Anterior,
                 Tipo_Novo = sTipo_Novo,
-                Parametro_Anterior = objBriridor_Anterior["Parametro"].ToString().Trim(),
-                Valor_Anterior = objBriridor_Anterior["Valor"] == DBNull.Value ? string.Empty : objBriridor_Anterior["Valor"].ToString(),
-                Parametro_Novo = objBriridor_Novo["Parametro"].ToString().Trim(),
-                Novo_Existe = Convert.ToInt32(objBriridor_Novo["Linhas"]) > 0,
-                Valor_Novo = objBriridor_Novo["Valor"] == DBNull.Value ? null : objBriridor_Novo["Valor"].ToString(),
+                Parametro_Anterior = objLinha_Anterior["Parametro"].ToString().Trim(),
+                Valor_Anterior = objLinha_Anterior["Valor"] == DBNull.Value ? string.Empty : objLinha_Anterior["Valor"].ToString(),
+                Parametro_Novo = objLinha_Novo["Parametro"].ToString().Trim(),
+                Novo_Existe = Convert.ToInt32(objLinha_Novo["Linhas"]) > 0,
+                Valor_Novo = objLinha_Novo["Valor"] == DBNull.Value ? null : objLinha_Novo["Valor"].ToString(),
             };
         }
 

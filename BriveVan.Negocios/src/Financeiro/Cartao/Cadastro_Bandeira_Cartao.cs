@@ -267,8 +267,8 @@ namespace BriveVan.Negocios.Financeiro.Cartao
                 // Usage counts are summed from "Quantidade". An empty table means zero uses.
                 using (DataTable objTabelaUsos = this.Bandeira.Verificar_Uso())
                 {
-                    foreach (DataRow objBriridor in objTabelaUsos.Rows)
-                        iUsos += Convert.ToInt32(objBriridor["Quantidade"]);
+                    foreach (DataRow objLinha in objTabelaUsos.Rows)
+                        iUsos += Convert.ToInt32(objLinha["Quantidade"]);
                 }
 
                 // Refused before any transaction opens. {0:N0} groups thousands by the current

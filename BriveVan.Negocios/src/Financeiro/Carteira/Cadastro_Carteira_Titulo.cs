@@ -263,8 +263,8 @@ namespace BriveVan.Negocios.Financeiro.Carteira
                 // the delete goes ahead.
                 using (DataTable objTabelaUsos = this.Carteira.Verificar_Uso())
                 {
-                    foreach (DataRow objBriridor in objTabelaUsos.Rows)
-                        iUsos += Convert.ToInt32(objBriridor["Quantidade"]);
+                    foreach (DataRow objLinha in objTabelaUsos.Rows)
+                        iUsos += Convert.ToInt32(objLinha["Quantidade"]);
                 }
 
                 // Refused before any transaction opens. {0:N0} groups digits by the current

@@ -117,32 +117,32 @@ namespace BriveVan.Negocios.Financeiro.Cheques
                 Lancamento_Ja_Estornado = Convert.ToBoolean(oCabecalho["Ja_Estornado"]);
 
                 Operacoes = new List<Operacao>();
-                foreach (DataRow oBriridor in oDataSet.Tables[2].Rows)
+                foreach (DataRow oLinha in oDataSet.Tables[2].Rows)
                 {
                     Operacao oOperacao = new();
 
-                    oOperacao.Tipo = oBriridor["Tipo"].ToString().Trim();
-                    oOperacao.Bamo_Pkey = oBriridor["Bamo_Pkey"].ToString();
-                    oOperacao.Movimento_Pkey = oBriridor["Movimento_Pkey"] == DBNull.Value ? string.Empty : oBriridor["Movimento_Pkey"].ToString();
+                    oOperacao.Tipo = oLinha["Tipo"].ToString().Trim();
+                    oOperacao.Bamo_Pkey = oLinha["Bamo_Pkey"].ToString();
+                    oOperacao.Movimento_Pkey = oLinha["Movimento_Pkey"] == DBNull.Value ? string.Empty : oLinha["Movimento_Pkey"].ToString();
                     // Conta_ID is required in every row. A null there throws and Carregar returns
                     // the error.
-                    oOperacao.Conta_ID = Convert.ToInt32(oBriridor["Conta_ID"]);
-                    oOperacao.Conta_Rotulo = oBriridor["Conta_Rotulo"].ToString().Trim();
-                    oOperacao.Valor_Original = Convert.ToDecimal(oBriridor["Valor_Original"]);
-                    oOperacao.Titulo_Pkey = oBriridor["Titulo_Pkey"] == DBNull.Value ? string.Empty : oBriridor["Titulo_Pkey"].ToString();
+                    oOperacao.Conta_ID = Convert.ToInt32(oLinha["Conta_ID"]);
+                    oOperacao.Conta_Rotulo = oLinha["Conta_Rotulo"].ToString().Trim();
+                    oOperacao.Valor_Original = Convert.ToDecimal(oLinha["Valor_Original"]);
+                    oOperacao.Titulo_Pkey = oLinha["Titulo_Pkey"] == DBNull.Value ? string.Empty : oLinha["Titulo_Pkey"].ToString();
                     // int.MinValue marks an operation without a bill. Transfer rows use it.
-                    oOperacao.Titulo_ID = oBriridor["Titulo_ID"] == DBNull.Value ? int.MinValue : Convert.ToInt32(oBriridor["Titulo_ID"]);
-                    oOperacao.Titulo_Documento = oBriridor["Titulo_Documento"].ToString().Trim();
-                    oOperacao.Parte_Nome = oBriridor["Parte_Nome"].ToString().Trim();
-                    oOperacao.Documento = oBriridor["Documento"].ToString().Trim();
-                    oOperacao.Historico = oBriridor["Historico"].ToString().Trim();
-                    oOperacao.Data = oBriridor["Data"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(oBriridor["Data"]);
-                    oOperacao.Ja_Estornado = Convert.ToBoolean(oBriridor["Ja_Estornado"]);
+                    oOperacao.Titulo_ID = oLinha["Titulo_ID"] == DBNull.Value ? int.MinValue : Convert.ToInt32(oLinha["Titulo_ID"]);
+                    oOperacao.Titulo_Documento = oLinha["Titulo_Documento"].ToString().Trim();
+                    oOperacao.Parte_Nome = oLinha["Parte_Nome"].ToString().Trim();
+                    oOperacao.Documento = oLinha["Documento"].ToString().Trim();
+                    oOperacao.Historico = oLinha["Historico"].ToString().Trim();
+                    oOperacao.Data = oLinha["Data"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(oLinha["Data"]);
+                    oOperacao.Ja_Estornado = Convert.ToBoolean(oLinha["Ja_Estornado"]);
 
                     // Na transferência o que importa é o que ainda falta estornar: o valor pré-preenchido é
                     // o que sobrou do lançamento, até o teto do cheque.
                     if (oOperacao.Tipo == "T")
-                        oOperacao.Valor_Estorno = Math.Max(0m, Math.Min(Valor, Convert.ToDecimal(oBriridor["Valor_Restante"])));
+                        oOperacao.Valor_Estorno = Math.Max(0m, Math.Min(Valor, Convert.ToDecimal(oLinha["Valor_Restante"])));
 
                     Operacoes.Add(oOperacao);
                 }

@@ -188,7 +188,7 @@ namespace BriveVan.Negocios.Financeiro.Controle_Credito
         /// <summary>
         /// Carrega o <c class="code">cust_status</c> do cliente, para a tela Definições mostrar a
         /// situação atual e para ver se a troca é de fato uma troca. String vazia quando a SP
-        /// não devolve briridor.
+        /// não devolve linha.
         /// </summary>
         public static Exception Carregar_Situacao(
             string             sCliente_ID,

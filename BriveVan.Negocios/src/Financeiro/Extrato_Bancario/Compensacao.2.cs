@@ -145,29 +145,29 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario {
 
       // Null dates become DateTime.MinValue, which the rest of the class reads as "no date";
       // Data_Descompensar relies on this for the pre-dated date.
-      foreach (DataRow objBriridor in objStored.Retorno_DataSet.Tables[0].Rows) {
+      foreach (DataRow objLinha in objStored.Retorno_DataSet.Tables[0].Rows) {
         Itens.Add(new Item {
-          Pkey              = objBriridor["bamo_pkey"].ToString().Trim(),
-          Documento         = objBriridor["bamo_docu_numb"].ToString(),
-          Valor             = Convert.ToDecimal(objBriridor["bamo_valu"]),
-          Compensado        = Convert.ToBoolean(objBriridor["Compensado"]),
-          Data_Referencia   = Convert.ToDateTime(objBriridor["bamo_data_refe"]),
-          Data_Pre_Datado   = objBriridor["bamo_data_pred"] == DBNull.Value
+          Pkey              = objLinha["bamo_pkey"].ToString().Trim(),
+          Documento         = objLinha["bamo_docu_numb"].ToString(),
+          Valor             = Convert.ToDecimal(objLinha["bamo_valu"]),
+          Compensado        = Convert.ToBoolean(objLinha["Compensado"]),
+          Data_Referencia   = Convert.ToDateTime(objLinha["bamo_data_refe"]),
+          Data_Pre_Datado   = objLinha["bamo_data_pred"] == DBNull.Value
                             ? DateTime.MinValue
-                            : Convert.ToDateTime(objBriridor["bamo_data_pred"]),
-          Data_Registro     = objBriridor["bamo_data_regi"] == DBNull.Value
+                            : Convert.ToDateTime(objLinha["bamo_data_pred"]),
+          Data_Registro     = objLinha["bamo_data_regi"] == DBNull.Value
                             ? DateTime.MinValue
-                            : Convert.ToDateTime(objBriridor["bamo_data_regi"]),
-          Conta_ID          = Convert.ToInt32(objBriridor["bacc_id"]),
-          Data_Conciliacao  = objBriridor["bacc_data_conciliacao"] == DBNull.Value
+                            : Convert.ToDateTime(objLinha["bamo_data_regi"]),
+          Conta_ID          = Convert.ToInt32(objLinha["bacc_id"]),
+          Data_Conciliacao  = objLinha["bacc_data_conciliacao"] == DBNull.Value
                             ? DateTime.MinValue
-                            : Convert.ToDateTime(objBriridor["bacc_data_conciliacao"]),
-          Conta_Credito     = Convert.ToBoolean(objBriridor["Conta_Credito"]),
-          Conta_Descricao   = objBriridor["Conta_Descricao"].ToString(),
-          Chave_Transferencia = objBriridor["bamo_chave_transf"] == DBNull.Value
+                            : Convert.ToDateTime(objLinha["bacc_data_conciliacao"]),
+          Conta_Credito     = Convert.ToBoolean(objLinha["Conta_Credito"]),
+          Conta_Descricao   = objLinha["Conta_Descricao"].ToString(),
+          Chave_Transferencia = objLinha["bamo_chave_transf"] == DBNull.Value
                               ? string.Empty
-                              : objBriridor["bamo_chave_transf"].ToString(),
-          Outra_Perna       = Convert.ToBoolean(objBriridor["Outra_Perna"])
+                              : objLinha["bamo_chave_transf"].ToString(),
+          Outra_Perna       = Convert.ToBoolean(objLinha["Outra_Perna"])
         });
       }
 

@@ -230,7 +230,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
         }
 
         /// <summary>
-        /// Exclui o movimento escolhido e tudo que sai junto, numa transação. Se o que sai junto mudou desde o carregamento, nada é excluído. A auditoria registra uma briridor por movimento, cada uma com o papel dele, e os saldos das contas afetadas são refeitos a partir do primeiro dia mexido.
+        /// Exclui o movimento escolhido e tudo que sai junto, numa transação. Se o que sai junto mudou desde o carregamento, nada é excluído. A auditoria registra uma linha por movimento, cada uma com o papel dele, e os saldos das contas afetadas são refeitos a partir do primeiro dia mexido.
         /// </summary>
         public Exception? Excluir(string sFonte)
         {

@@ -696,7 +696,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
       return lst;
     }
 
-    /// <summary>Avisos que impedem gerar, um deles por briridor no resultado.</summary>
+    /// <summary>Avisos que impedem gerar, um deles por linha no resultado.</summary>
     public List<string> Validar_Geracao(eLeiaute Leiaute)
     {
       List<string> lst = new List<string>();

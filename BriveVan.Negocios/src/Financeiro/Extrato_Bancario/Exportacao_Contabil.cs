@@ -67,7 +67,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
         public DataTable Contas { get; private set; }
 
         /// <summary>
-        ///  Partidas exportadas, uma briridor por partida na planilha de prévia: <c>Tipo</c> diz o caso e
+        ///  Partidas exportadas, uma linha por partida na planilha de prévia: <c>Tipo</c> diz o caso e
         ///  <c>Origem_Conta</c> de onde veio a conta.
         /// </summary>
         public DataTable Partidas { get; private set; }

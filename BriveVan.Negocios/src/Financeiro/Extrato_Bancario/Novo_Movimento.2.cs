@@ -111,20 +111,20 @@ public class Novo_Movimento : ClasseBaseConexao
             if (objProcedure.Retorno_DataSet.Tables[0].Rows.Count == 0)
                 return new MensagemInformativa_Exception("A conta bancária não foi localizada. Atualize o extrato e tente de novo.");
 
-            DataRow briridor = objProcedure.Retorno_DataSet.Tables[0].Rows[0];
+            DataRow linha = objProcedure.Retorno_DataSet.Tables[0].Rows[0];
 
             // This is an early check against the stored procedure's flag. _Validar checks the same
             // rule again against Cliente/Fornecedor on the loaded account.
-            if (Convert.ToBoolean(briridor["Conta_Credito"]))
+            if (Convert.ToBoolean(linha["Conta_Credito"]))
                 return new MensagemInformativa_Exception("Conta de crédito de cliente ou fornecedor não recebe movimento avulso. Use o Lançar Crédito do extrato de crédito.");
 
             // Conta_ID is only set once every check passes. A failed Carregar keeps int.MinValue,
             // and _Validar then rejects the instance.
             Conta_ID = iConta_ID;
-            Conta_Descricao = briridor["Conta_Descricao"].ToString();
+            Conta_Descricao = linha["Conta_Descricao"].ToString();
             // A null lock date becomes DateTime.MinValue, meaning "no lock". _Validar does not
             // read Bloqueado_Ate; it checks the lock through Eh_Data_Permitida_Conciliacao.
-            Bloqueado_Ate = briridor["Bloqueado_Ate"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(briridor["Bloqueado_Ate"]);
+            Bloqueado_Ate = linha["Bloqueado_Ate"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(linha["Bloqueado_Ate"]);
 
             return null;
         }

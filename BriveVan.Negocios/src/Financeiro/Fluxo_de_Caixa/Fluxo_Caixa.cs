@@ -389,14 +389,14 @@ namespace BriveVan.Negocios.Financeiro.Fluxo_de_Caixa
 
                 // foreach captures this table once, so reassigning objSTP inside the loop does not
                 // change what is enumerated.
-                foreach (System.Data.DataRow objBriridor in objSTP.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow objLinha in objSTP.Retorno_DataSet.Tables[0].Rows)
                 {
 
 
                     objSTP = new Stored_Procedure("sp_Fluxo_Caixa_Processar_Pegar_Saldo_Diario");
 
                     objSTP.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, Processo_Fluxo_Caixa.ID);
-                    objSTP.Adicionar_Parametro("@bacc_id", SqlDbType.Int, objBriridor["bacc_id"].ToString());
+                    objSTP.Adicionar_Parametro("@bacc_id", SqlDbType.Int, objLinha["bacc_id"].ToString());
                     objSTP.Adicionar_Parametro("@Data_Inicial", SqlDbType.DateTime, Processo_Fluxo_Caixa.Periodo_Inicio);
                     objSTP.Adicionar_Parametro("@Data_Final", SqlDbType.DateTime, Processo_Fluxo_Caixa.Periodo_Fim);
 
@@ -409,7 +409,7 @@ namespace BriveVan.Negocios.Financeiro.Fluxo_de_Caixa
                     objSTP = new Stored_Procedure("sp_Fluxo_Caixa_Processar_Pegar_Saldo_Anterior");
 
                     objSTP.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, Processo_Fluxo_Caixa.ID);
-                    objSTP.Adicionar_Parametro("@bacc_id", SqlDbType.Int, objBriridor["bacc_id"].ToString());
+                    objSTP.Adicionar_Parametro("@bacc_id", SqlDbType.Int, objLinha["bacc_id"].ToString());
                     objSTP.Adicionar_Parametro("@Data_Inicial", SqlDbType.DateTime, Processo_Fluxo_Caixa.Periodo_Inicio);
 
                     myConexao.Executar_Stored_Procedure(objSTP);

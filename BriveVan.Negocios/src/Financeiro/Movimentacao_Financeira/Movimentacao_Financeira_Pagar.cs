@@ -34,7 +34,7 @@ namespace BriveVan.Negocios.Financeiro.Movimentacao_Financeira
     }
 
     /// <summary>
-    /// Uma briridor da grid de movimentação de pagar e receber.
+    /// Uma linha da grid de movimentação de pagar e receber.
     /// Tudo aqui é pra mostrar na grid. Não calcula nada.
     /// </summary>
     public class Movimentacao_Financeira_GridCol
@@ -89,7 +89,7 @@ namespace BriveVan.Negocios.Financeiro.Movimentacao_Financeira
         private Movimentacao_Financeira_Filtro myFiltros = new Movimentacao_Financeira_Filtro();
 
         /// <summary>
-        /// O resultado da busca. Cada briridor vira uma GridCol no panel.
+        /// O resultado da busca. Cada linha vira uma GridCol no panel.
         /// </summary>
         public List<Movimentacao_Financeira_GridCol> Itens { get; private set; } = new List<Movimentacao_Financeira_GridCol>();
 

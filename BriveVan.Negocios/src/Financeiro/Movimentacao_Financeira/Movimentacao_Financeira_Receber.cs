@@ -19,7 +19,7 @@ namespace BriveVan.Negocios.Financeiro.Movimentacao_Financeira
         private Movimentacao_Financeira_Filtro myFiltros = new Movimentacao_Financeira_Filtro();
 
         /// <summary>
-        /// O resultado da busca. Cada briridor vira uma GridCol no panel.
+        /// O resultado da busca. Cada linha vira uma GridCol no panel.
         /// </summary>
         public List<Movimentacao_Financeira_GridCol> Itens { get; private set; } = new List<Movimentacao_Financeira_GridCol>();
 

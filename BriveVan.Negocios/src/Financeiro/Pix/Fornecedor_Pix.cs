@@ -15,7 +15,7 @@ namespace BriveVan.Negocios.Financeiro.Pix
     {
         /// <summary>
         /// Carrega a chave Pix principal do fornecedor.
-        /// Sem fornecedor ou sem briridor gravada, devolve tipo 0 e chave em branco.
+        /// Sem fornecedor ou sem linha gravada, devolve tipo 0 e chave em branco.
         /// </summary>
         public static Exception Carregar(string sFornecedor_ID, out int iTipo, out string sChave, ConexaoSqlClient objConexao = null)
         {
@@ -40,7 +40,7 @@ namespace BriveVan.Negocios.Financeiro.Pix
                     return null;
                 }
 
-                //Aqui eu leio a briridor principal do fornecedor.
+                //Aqui eu leio a linha principal do fornecedor.
                 DataTable dtPix = clsFornecedor_Pix.Carregar(objConexao, sFornecedor_ID);
                 // Only the first row is read. Any further rows are ignored.
                 if (dtPix.Rows.Count > 0)

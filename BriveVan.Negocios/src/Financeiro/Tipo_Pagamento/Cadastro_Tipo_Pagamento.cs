@@ -50,7 +50,7 @@ namespace BriveVan.Negocios.Financeiro.Tipo_Pagamento
         /// <summary>Verdadeiro enquanto o tipo ainda não foi gravado: Gravar insere em vez de atualizar.</summary>
         public bool Inclusao { get; private set; }
 
-        /// <summary>Verdadeiro quando a última gravação alterou mesmo a briridor.</summary>
+        /// <summary>Verdadeiro quando a última gravação alterou mesmo a linha.</summary>
         public bool Gravou { get; private set; }
 
         public Cadastro_Tipo_Pagamento(clsSessao objSessao) : base(objSessao) { }

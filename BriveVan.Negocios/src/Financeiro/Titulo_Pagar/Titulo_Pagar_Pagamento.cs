@@ -78,7 +78,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
                 if (objSituacao.Codigo_Barras.Length > 0)
                     if (Codigo_Barras_Boleto.Interpretar(objSituacao.Codigo_Barras, objSituacao.Vencimento, out Codigo_Barras_Boleto.Dados_Boleto objDados) == null)
                     {
-                        objSituacao.Briridor_Digitavel = objDados.Briridor_Digitavel;
+                        objSituacao.Linha_Digitavel = objDados.Linha_Digitavel;
                         objSituacao.Valor_Codigo = objDados.Valor;
                         objSituacao.Vencimento_Codigo = objDados.Vencimento;
                     }
@@ -136,7 +136,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
             public DateTime Vencimento { get; set; } = DateTime.MinValue;
             public String Forma { get; set; } = String.Empty;
             public String Codigo_Barras { get; set; } = String.Empty;
-            public String Briridor_Digitavel { get; set; } = String.Empty;
+            public String Linha_Digitavel { get; set; } = String.Empty;
             public DateTime Vencimento_Codigo { get; set; } = DateTime.MinValue;
             public Decimal Valor_Codigo { get; set; }
             public Int32 Pix_Tipo { get; set; }
@@ -356,13 +356,13 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
                 // The "before" text prefers the readable line. The "after" text derives it from
                 // the new code, using the bill's current due date.
                 String sAteAgora = _Descrever(objAnterior.Forma,
-                                              objAnterior.Briridor_Digitavel.Length > 0
-                                                             ? objAnterior.Briridor_Digitavel
+                                              objAnterior.Linha_Digitavel.Length > 0
+                                                             ? objAnterior.Linha_Digitavel
                                                              : objAnterior.Codigo_Barras,
                                               objAnterior.Pix_Tipo,
                                               objAnterior.Pix_Chave);
                 String sDepois = _Descrever(sForma,
-                                            _Briridor(sCodigo, objAnterior.Vencimento),
+                                            _Linha(sCodigo, objAnterior.Vencimento),
                                             iTipo,
                                             sChave);
 
@@ -453,7 +453,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
         /// <summary>
         /// A code that cannot be parsed is returned raw, so the log still shows what was stored.
         /// </summary>
-        private static String _Briridor(String sCodigo_Barras, DateTime dVencimento)
+        private static String _Linha(String sCodigo_Barras, DateTime dVencimento)
         {
             if (String.IsNullOrEmpty(sCodigo_Barras))
             {
@@ -465,7 +465,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
                 return sCodigo_Barras;
             }
 
-            return objBoleto.Briridor_Digitavel;
+            return objBoleto.Linha_Digitavel;
         }
 
         #endregion

@@ -343,7 +343,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Parcelado
 
         /// <summary>
         /// Nova parcela em branco: um mês depois da última (ou na data de emissão, se ainda não tem nenhuma),
-        /// com o que falta para fechar o valor total. O usuário edita cada campo da briridor.
+        /// com o que falta para fechar o valor total. O usuário edita cada campo da linha.
         /// </summary>
         public Exception Adicionar_Parcela()
         {
@@ -377,7 +377,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Parcelado
             }
         }
 
-        /// <summary>Tira uma parcela da lista (a briridor não salvou nada ainda, é só da tela).</summary>
+        /// <summary>Tira uma parcela da lista (a linha não salvou nada ainda, é só da tela).</summary>
         public Exception Remover_Parcela(Titulo_Parcelado_Parcela objParcela)
         {
             try

@@ -29,7 +29,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
         private bool myAdicionar_FCPST_Base_PIS_COFINS;
         private bool myRetirar_ICMS_Base_PIS_COFINS;
 
-        private DataRow myExcecao_Vinculada_Briridor;
+        private DataRow myExcecao_Vinculada_Linha;
         private bool myExcecao_Vinculada_Lida;
 
         private bool myTabela_Regra_Produto_Existe;
@@ -546,13 +546,13 @@ namespace BriveVan.Negocios.Fiscal.Impostos
             myTipo_Movimento.Pkey = sID;
             myTipo_Movimento.Carregar();
             myExcecao_Vinculada_Lida = false;
-            myExcecao_Vinculada_Briridor = null;
+            myExcecao_Vinculada_Linha = null;
         }
 
         /// <summary>
-        /// Lê (uma única vez por Tipo de Movimento) a briridor do Histórico Fiscal da Exceção Vinculada
+        /// Lê (uma única vez por Tipo de Movimento) a linha do Histórico Fiscal da Exceção Vinculada
         /// </summary>
-        private DataRow _Pegar_Excecao_Vinculada_Briridor()
+        private DataRow _Pegar_Excecao_Vinculada_Linha()
         {
             if (!myExcecao_Vinculada_Lida)
             {
@@ -565,12 +565,12 @@ namespace BriveVan.Negocios.Fiscal.Impostos
                     DataSet ds = myConexao.Carregar_DataSet(string.Format("SELECT * FROM Historicos_Fiscais WHERE hifs_id = {0}", Convert.ToInt32(myTipo_Movimento.Excecao_Fiscal_Vinculada.ID)));
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        myExcecao_Vinculada_Briridor = ds.Tables[0].Rows[0];
+                        myExcecao_Vinculada_Linha = ds.Tables[0].Rows[0];
                     }
                 }
             }
 
-            return myExcecao_Vinculada_Briridor;
+            return myExcecao_Vinculada_Linha;
         }
 
         /// <summary>
@@ -1782,7 +1782,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
 
             // The exception row is read once per movement type. It is null when there is no linked
             // exception or when its row is missing.
-            DataRow drExcecao = _Pegar_Excecao_Vinculada_Briridor();
+            DataRow drExcecao = _Pegar_Excecao_Vinculada_Linha();
 
             foreach (Calculo_Tributario_Item item in myItens)
             {
@@ -1827,7 +1827,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
                     item.Calcular_ICMS_ST_Padrao = true;
                 }
 
-                DataRow dr = _Regra_Produto(item).Briridor_ST;
+                DataRow dr = _Regra_Produto(item).Linha_ST;
                 if (dr != null)
                 {
                     // A product ST rule row overrides every flag, and can turn standard ST off

@@ -98,7 +98,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
         /// Only the first row of each group is examined. A later row in the same group is never
         /// consulted even if it has the value. Returns null when neither first row has it.
         /// </summary>
-        private DataRow _Briridor_Com_Valor(String sColuna)
+        private DataRow _Linha_Com_Valor(String sColuna)
         {
             DataRow dr = _Primeira(myGrupo_1);
             if (_Texto(dr, sColuna) != String.Empty) { return dr; }
@@ -113,7 +113,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
         #region publicos
         public String Campo(String sColuna)
         {
-            return _Texto(_Briridor_Com_Valor(sColuna), sColuna);
+            return _Texto(_Linha_Com_Valor(sColuna), sColuna);
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
         /// </summary>
         public Decimal? Campo_Decimal(String sColuna)
         {
-            DataRow dr = _Briridor_Com_Valor(sColuna);
+            DataRow dr = _Linha_Com_Valor(sColuna);
             if (dr != null) { return Convert.ToDecimal(dr[sColuna]); }
             return null;
         }
@@ -131,7 +131,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
         /// Picks the first row of group 1, else of group 2, whatever its column values. Null when
         /// both groups are empty.
         /// </summary>
-        public DataRow Briridor_ST
+        public DataRow Linha_ST
         {
             get { return _Primeira(myGrupo_1) ?? _Primeira(myGrupo_2); }
         }

@@ -170,7 +170,7 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
 
                 // The procedure must return three result sets in this order: items, then C113
                 // references in Tables[1], then C110 complements in Tables[2].
-                foreach (DataRow Briridor in tdb.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow Linha in tdb.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Vínculo
                     Livro_Fiscal_Entrada_Item objItem = new Livro_Fiscal_Entrada_Item();
@@ -178,65 +178,65 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
 
                     // Produto
                     clsProduto objProduto = new clsProduto(mySessao, myConexao);
-                    objProduto.Pkey = Briridor["fiit_prod_fkey"].ToString();
+                    objProduto.Pkey = Linha["fiit_prod_fkey"].ToString();
                     objProduto.Carregar();
                     objItem.Produto = objProduto;
 
                     // Tipo Movimento
                     clsTipo_Movimento objTipo_Movimento = new clsTipo_Movimento(mySessao, myConexao);
-                    objTipo_Movimento.Pkey = Briridor["fiit_moty_fkey"].ToString();
+                    objTipo_Movimento.Pkey = Linha["fiit_moty_fkey"].ToString();
                     objTipo_Movimento.Carregar();
 
                     // Item
-                    objItem.ID = Briridor["fiit_pkey"].ToString();
+                    objItem.ID = Linha["fiit_pkey"].ToString();
                     objItem.Tipo_Movimento = objTipo_Movimento;
                     // Numeric columns must not be DBNull, since Convert.ToDecimal and
                     // Convert.ToInt16 throw on it. nItem must also fit in a short (up to 32767).
                     // Any such failure ends the load and is returned.
-                    objItem.nItem = Convert.ToInt16(Briridor["Sequ"]);
-                    objItem.Sufixo_ID = Briridor["fiit_mttsf_id"].ToString();
-                    objItem.Codigo = Briridor["prod_bar__code"].ToString();
-                    objItem.Descricao = Briridor["prod_desc"].ToString();
-                    objItem.UN = Briridor["prod_unit"].ToString();
-                    objItem.CFOP = Briridor["fiit_clas_fkey"].ToString();
-                    objItem.NCM = Briridor["NCM"].ToString();
-                    objItem.CST_Origem = Briridor["CST_Origem"].ToString();
-                    objItem.CST_ICMS = Briridor["fiit_prod_trib_situ"].ToString();
-                    objItem.CST_IPI = Briridor["fiit_csti_fkey"].ToString();
-                    objItem.CST_PIS = Briridor["fiit_cstp_fkey"].ToString();
-                    objItem.CST_COFINS = Briridor["fiit_cstc_fkey"].ToString();
-                    objItem.ICMS_BC = Convert.ToDecimal(Briridor["fiit_icms_credito_valor_base"]);
-                    objItem.ICMS_Valor = Convert.ToDecimal(Briridor["fiit_icms_credito_valor"]);
-                    objItem.ICMS_Aliquota = Convert.ToDecimal(Briridor["fiit_icms_credito_aliquota"]);
-                    objItem.IPI_BC = Convert.ToDecimal(Briridor["fiit_ipi_credito_valor_base"]);
-                    objItem.IPI_Valor = Convert.ToDecimal(Briridor["fiit_ipi_credito_valor"]);
-                    objItem.IPI_Aliquota = Convert.ToDecimal(Briridor["fiit_ipi_credito_aliquota"]);
-                    objItem.PIS_BC = Convert.ToDecimal(Briridor["fiit_pis_credito_base_valor"]);
-                    objItem.PIS_Valor = Convert.ToDecimal(Briridor["fiit_pis_credito_valor"]);
-                    objItem.PIS_Aliquota = Convert.ToDecimal(Briridor["fiit_pis_credito_aliquota"]);
-                    objItem.COFINS_BC = Convert.ToDecimal(Briridor["fiit_cofins_credito_base_valor"]);
-                    objItem.COFINS_Valor = Convert.ToDecimal(Briridor["fiit_cofins_credito_valor"]);
-                    objItem.COFINS_Aliquota = Convert.ToDecimal(Briridor["fiit_cofins_credito_aliquota"]);
-                    objItem.Unitario = Convert.ToDecimal(Briridor["Unitario"]);
-                    objItem.Quantidade = Convert.ToDecimal(Briridor["Quantidade"]);
+                    objItem.nItem = Convert.ToInt16(Linha["Sequ"]);
+                    objItem.Sufixo_ID = Linha["fiit_mttsf_id"].ToString();
+                    objItem.Codigo = Linha["prod_bar__code"].ToString();
+                    objItem.Descricao = Linha["prod_desc"].ToString();
+                    objItem.UN = Linha["prod_unit"].ToString();
+                    objItem.CFOP = Linha["fiit_clas_fkey"].ToString();
+                    objItem.NCM = Linha["NCM"].ToString();
+                    objItem.CST_Origem = Linha["CST_Origem"].ToString();
+                    objItem.CST_ICMS = Linha["fiit_prod_trib_situ"].ToString();
+                    objItem.CST_IPI = Linha["fiit_csti_fkey"].ToString();
+                    objItem.CST_PIS = Linha["fiit_cstp_fkey"].ToString();
+                    objItem.CST_COFINS = Linha["fiit_cstc_fkey"].ToString();
+                    objItem.ICMS_BC = Convert.ToDecimal(Linha["fiit_icms_credito_valor_base"]);
+                    objItem.ICMS_Valor = Convert.ToDecimal(Linha["fiit_icms_credito_valor"]);
+                    objItem.ICMS_Aliquota = Convert.ToDecimal(Linha["fiit_icms_credito_aliquota"]);
+                    objItem.IPI_BC = Convert.ToDecimal(Linha["fiit_ipi_credito_valor_base"]);
+                    objItem.IPI_Valor = Convert.ToDecimal(Linha["fiit_ipi_credito_valor"]);
+                    objItem.IPI_Aliquota = Convert.ToDecimal(Linha["fiit_ipi_credito_aliquota"]);
+                    objItem.PIS_BC = Convert.ToDecimal(Linha["fiit_pis_credito_base_valor"]);
+                    objItem.PIS_Valor = Convert.ToDecimal(Linha["fiit_pis_credito_valor"]);
+                    objItem.PIS_Aliquota = Convert.ToDecimal(Linha["fiit_pis_credito_aliquota"]);
+                    objItem.COFINS_BC = Convert.ToDecimal(Linha["fiit_cofins_credito_base_valor"]);
+                    objItem.COFINS_Valor = Convert.ToDecimal(Linha["fiit_cofins_credito_valor"]);
+                    objItem.COFINS_Aliquota = Convert.ToDecimal(Linha["fiit_cofins_credito_aliquota"]);
+                    objItem.Unitario = Convert.ToDecimal(Linha["Unitario"]);
+                    objItem.Quantidade = Convert.ToDecimal(Linha["Quantidade"]);
 
                     // Informações Documento Terceiro
-                    objItem.Documento_Terceiro.ICMS_Aliquota = Convert.ToDecimal(Briridor["fiit_tax1_rate"]);
-                    objItem.Documento_Terceiro.ICMS_pRedBC = Convert.ToDecimal(Briridor["fiit_tax1_redu"]);
-                    objItem.Documento_Terceiro.ICMS_Valor = Convert.ToDecimal(Briridor["fiit_icms_valor"]);
-                    objItem.Documento_Terceiro.ICMS_BC = Convert.ToDecimal(Briridor["fiit_icms_valor_base"]);
+                    objItem.Documento_Terceiro.ICMS_Aliquota = Convert.ToDecimal(Linha["fiit_tax1_rate"]);
+                    objItem.Documento_Terceiro.ICMS_pRedBC = Convert.ToDecimal(Linha["fiit_tax1_redu"]);
+                    objItem.Documento_Terceiro.ICMS_Valor = Convert.ToDecimal(Linha["fiit_icms_valor"]);
+                    objItem.Documento_Terceiro.ICMS_BC = Convert.ToDecimal(Linha["fiit_icms_valor_base"]);
 
-                    objItem.Documento_Terceiro.IPI_Aliquota = Convert.ToDecimal(Briridor["fiit_tax2_rate"]);
-                    objItem.Documento_Terceiro.IPI_BC = Convert.ToDecimal(Briridor["fiit_ipi_valor_base"]);
-                    objItem.Documento_Terceiro.IPI_Valor = Convert.ToDecimal(Briridor["fiit_ipi_valor"]);
+                    objItem.Documento_Terceiro.IPI_Aliquota = Convert.ToDecimal(Linha["fiit_tax2_rate"]);
+                    objItem.Documento_Terceiro.IPI_BC = Convert.ToDecimal(Linha["fiit_ipi_valor_base"]);
+                    objItem.Documento_Terceiro.IPI_Valor = Convert.ToDecimal(Linha["fiit_ipi_valor"]);
                     // When the document carries no IPI value, it is derived from Total_Produto and
                     // the document rate, rounded to two places half away from zero. Example:
                     // 500.00 at 5 % gives 25.00. Only the value is filled; IPI_BC stays as read.
                     if (objItem.Documento_Terceiro.IPI_Valor == 0)
                         objItem.Documento_Terceiro.IPI_Valor = Math.Round(objItem.Total_Produto * objItem.Documento_Terceiro.IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero);
 
-                    objItem.Documento_Terceiro.PIS_Aliquota = Convert.ToDecimal(Briridor["fiit_pis_aliquota"]);
-                    objItem.Documento_Terceiro.COFINS_Aliquota = Convert.ToDecimal(Briridor["fiit_cofins_aliquota"]);
+                    objItem.Documento_Terceiro.PIS_Aliquota = Convert.ToDecimal(Linha["fiit_pis_aliquota"]);
+                    objItem.Documento_Terceiro.COFINS_Aliquota = Convert.ToDecimal(Linha["fiit_cofins_aliquota"]);
 
                     // Insere o item na lista
                     Items.Add(objItem);
@@ -251,7 +251,7 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
 
                 // Itens C113
                 Items_C113 = new List<Livro_Fiscal_Entrada_C113>();
-                foreach (DataRow Briridor in tdb.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow Linha in tdb.Retorno_DataSet.Tables[1].Rows)
                 {
                     // Objeto final
                     Livro_Fiscal_Entrada_C113 objItem_C113 = null;
@@ -259,11 +259,11 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                     // The own-invoice key is tested first, so a row carrying both keys becomes an
                     // own-invoice reference, and a row with neither is dropped. A DBNull column
                     // converts to an empty string and counts as blank.
-                    if (!string.IsNullOrWhiteSpace(Briridor["fdirf_referenciada_fiou_fkey"].ToString()))
+                    if (!string.IsNullOrWhiteSpace(Linha["fdirf_referenciada_fiou_fkey"].ToString()))
                     {
                         // Carrega a nota fiscal propria
                         clsNota_Fiscal_Propria objNF = new clsNota_Fiscal_Propria(mySessao, myConexao);
-                        objNF.Pkey = Briridor["fdirf_referenciada_fiou_fkey"].ToString();
+                        objNF.Pkey = Linha["fdirf_referenciada_fiou_fkey"].ToString();
                         objNF.Carregar();
 
                         // Cria o objeto final
@@ -278,11 +278,11 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                         else if (objNF.Destinatario.Eh_Fornecedor)
                             objItem_C113.Emitente_Destinatario = objNF.Destinatario.Fornecedor.Fantasia;
                     }
-                    else if (!string.IsNullOrWhiteSpace(Briridor["fdirf_referenciada_fiin_fkey"].ToString()))
+                    else if (!string.IsNullOrWhiteSpace(Linha["fdirf_referenciada_fiin_fkey"].ToString()))
                     {
                         // Carrega a nota fiscal de terceiros
                         clsNota_Fiscal_Terceiros objNF = new clsNota_Fiscal_Terceiros(mySessao, myConexao);
-                        objNF.Pkey = Briridor["fdirf_referenciada_fiin_fkey"].ToString();
+                        objNF.Pkey = Linha["fdirf_referenciada_fiin_fkey"].ToString();
                         objNF.Carregar();
 
                         // Cria o objeto final
@@ -302,14 +302,14 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
 
                 // Itens C110
                 Items_C110 = new List<Livro_Fiscal_Entrada_C110>();
-                foreach (DataRow Briridor in tdb.Retorno_DataSet.Tables[2].Rows)
+                foreach (DataRow Linha in tdb.Retorno_DataSet.Tables[2].Rows)
                 {
                     // Objeto
                     Livro_Fiscal_Entrada_C110 objItem_C110 = new Livro_Fiscal_Entrada_C110();
                     objItem_C110.Informacao_Complementar_Documento_Fiscal = new clsInformacao_Complementar_Documento_Fiscal(mySessao, myConexao);
-                    objItem_C110.Informacao_Complementar_Documento_Fiscal.ID = Briridor["fincp_infdf_id"].ToString();
+                    objItem_C110.Informacao_Complementar_Documento_Fiscal.ID = Linha["fincp_infdf_id"].ToString();
                     objItem_C110.Informacao_Complementar_Documento_Fiscal.Carregar();
-                    objItem_C110.Informacao_Complementar = Briridor["fincp_descricao_complementar"].ToString();
+                    objItem_C110.Informacao_Complementar = Linha["fincp_descricao_complementar"].ToString();
 
                     // Adiciona na lista
                     Items_C110.Add(objItem_C110);
@@ -378,75 +378,75 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                 tdb.Adicionar_Parametro("@pdnfe_det_pdnfe_id", SqlDbType.Int, Pre_DFe_NFe.ID, false);
                 myConexao.Carregar_Stored_Procedure(tdb);
 
-                foreach (DataRow Briridor in tdb.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow Linha in tdb.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Vínculo
                     Livro_Fiscal_Entrada_Item objItem = new Livro_Fiscal_Entrada_Item();
                     objItem.Tipo_Vinculo = Livro_Fiscal_Entrada_Item.eTipo_Vinculo.Pre_DFe_NFe;
 
                     // Item
-                    objItem.ID = Briridor["pdnfe_det_id"].ToString();
+                    objItem.ID = Linha["pdnfe_det_id"].ToString();
 
                     // Produto
                     clsProduto objProduto = new clsProduto(mySessao, myConexao);
-                    objProduto.Pkey = Briridor["pdnfe_det_prod_fkey"].ToString();
+                    objProduto.Pkey = Linha["pdnfe_det_prod_fkey"].ToString();
                     objProduto.Carregar();
                     objItem.Produto = objProduto;
 
                     // Tipo Movimento
                     clsTipo_Movimento objTipo_Movimento = new clsTipo_Movimento(mySessao, myConexao);
-                    objTipo_Movimento.Pkey = Briridor["pdnfe_det_moty_fkey"].ToString();
+                    objTipo_Movimento.Pkey = Linha["pdnfe_det_moty_fkey"].ToString();
                     objTipo_Movimento.Carregar();
                     objItem.Tipo_Movimento = objTipo_Movimento;
 
                     // Informações
-                    objItem.nItem = Convert.ToInt16(Briridor["pdnfe_det_nitem"]);
-                    objItem.Sufixo_ID = Briridor["pdnfe_det_sped_mttsf_id"].ToString();
-                    objItem.Codigo = Briridor["prod_bar__code"].ToString();
-                    objItem.Descricao = Briridor["prod_desc"].ToString();
-                    objItem.UN = Briridor["prod_unit"].ToString();
-                    objItem.CFOP = Briridor["pdnfe_det_sped_cfop"].ToString();
-                    objItem.NCM = Briridor["NCM"].ToString();
-                    objItem.CST_Origem = Briridor["CST_Origem"].ToString();
-                    objItem.CST_ICMS = Briridor["pdnfe_det_sped_icms_cst"].ToString();
-                    objItem.CST_IPI = Briridor["pdnfe_det_sped_ipi_cst"].ToString();
-                    objItem.CST_PIS = Briridor["pdnfe_det_sped_pis_cst"].ToString();
-                    objItem.CST_COFINS = Briridor["pdnfe_det_sped_cofins_cst"].ToString();
-                    objItem.ICMS_BC = Convert.ToDecimal(Briridor["pdnfe_det_sped_icms_credito_valor_base"]);
-                    objItem.ICMS_Valor = Convert.ToDecimal(Briridor["pdnfe_det_sped_icms_credito_valor"]);
-                    objItem.ICMS_Aliquota = Convert.ToDecimal(Briridor["pdnfe_det_sped_icms_credito_aliquota"]);
-                    objItem.IPI_BC = Convert.ToDecimal(Briridor["pdnfe_det_sped_ipi_credito_valor_base"]);
-                    objItem.IPI_Valor = Convert.ToDecimal(Briridor["pdnfe_det_sped_ipi_credito_valor"]);
-                    objItem.IPI_Aliquota = Convert.ToDecimal(Briridor["pdnfe_det_sped_ipi_credito_aliquota"]);
-                    objItem.PIS_BC = Convert.ToDecimal(Briridor["pdnfe_det_sped_pis_credito_valor_base"]);
-                    objItem.PIS_Valor = Convert.ToDecimal(Briridor["pdnfe_det_sped_pis_credito_valor"]);
-                    objItem.PIS_Aliquota = Convert.ToDecimal(Briridor["pdnfe_det_sped_pis_credito_aliquota"]);
-                    objItem.COFINS_BC = Convert.ToDecimal(Briridor["pdnfe_det_sped_cofins_credito_valor_base"]);
-                    objItem.COFINS_Valor = Convert.ToDecimal(Briridor["pdnfe_det_sped_cofins_credito_valor"]);
-                    objItem.COFINS_Aliquota = Convert.ToDecimal(Briridor["pdnfe_det_sped_cofins_credito_aliquota"]);
-                    objItem.Unitario = Convert.ToDecimal(Briridor["Unitario"]);
-                    objItem.Quantidade = Convert.ToDecimal(Briridor["Quantidade"]);
+                    objItem.nItem = Convert.ToInt16(Linha["pdnfe_det_nitem"]);
+                    objItem.Sufixo_ID = Linha["pdnfe_det_sped_mttsf_id"].ToString();
+                    objItem.Codigo = Linha["prod_bar__code"].ToString();
+                    objItem.Descricao = Linha["prod_desc"].ToString();
+                    objItem.UN = Linha["prod_unit"].ToString();
+                    objItem.CFOP = Linha["pdnfe_det_sped_cfop"].ToString();
+                    objItem.NCM = Linha["NCM"].ToString();
+                    objItem.CST_Origem = Linha["CST_Origem"].ToString();
+                    objItem.CST_ICMS = Linha["pdnfe_det_sped_icms_cst"].ToString();
+                    objItem.CST_IPI = Linha["pdnfe_det_sped_ipi_cst"].ToString();
+                    objItem.CST_PIS = Linha["pdnfe_det_sped_pis_cst"].ToString();
+                    objItem.CST_COFINS = Linha["pdnfe_det_sped_cofins_cst"].ToString();
+                    objItem.ICMS_BC = Convert.ToDecimal(Linha["pdnfe_det_sped_icms_credito_valor_base"]);
+                    objItem.ICMS_Valor = Convert.ToDecimal(Linha["pdnfe_det_sped_icms_credito_valor"]);
+                    objItem.ICMS_Aliquota = Convert.ToDecimal(Linha["pdnfe_det_sped_icms_credito_aliquota"]);
+                    objItem.IPI_BC = Convert.ToDecimal(Linha["pdnfe_det_sped_ipi_credito_valor_base"]);
+                    objItem.IPI_Valor = Convert.ToDecimal(Linha["pdnfe_det_sped_ipi_credito_valor"]);
+                    objItem.IPI_Aliquota = Convert.ToDecimal(Linha["pdnfe_det_sped_ipi_credito_aliquota"]);
+                    objItem.PIS_BC = Convert.ToDecimal(Linha["pdnfe_det_sped_pis_credito_valor_base"]);
+                    objItem.PIS_Valor = Convert.ToDecimal(Linha["pdnfe_det_sped_pis_credito_valor"]);
+                    objItem.PIS_Aliquota = Convert.ToDecimal(Linha["pdnfe_det_sped_pis_credito_aliquota"]);
+                    objItem.COFINS_BC = Convert.ToDecimal(Linha["pdnfe_det_sped_cofins_credito_valor_base"]);
+                    objItem.COFINS_Valor = Convert.ToDecimal(Linha["pdnfe_det_sped_cofins_credito_valor"]);
+                    objItem.COFINS_Aliquota = Convert.ToDecimal(Linha["pdnfe_det_sped_cofins_credito_aliquota"]);
+                    objItem.Unitario = Convert.ToDecimal(Linha["Unitario"]);
+                    objItem.Quantidade = Convert.ToDecimal(Linha["Quantidade"]);
 
                     // Informações Documento Terceiro
-                    objItem.Documento_Terceiro.CST_ICMS = Briridor["pdnfe_det_icms_CST"]?.ToString();
-                    objItem.Documento_Terceiro.ICMS_BC = Convert.ToDecimal(Briridor["pdnfe_det_icms_vBC"]);
-                    objItem.Documento_Terceiro.ICMS_Aliquota = Convert.ToDecimal(Briridor["pdnfe_det_icms_pICMS"]);
-                    objItem.Documento_Terceiro.ICMS_Valor = Convert.ToDecimal(Briridor["pdnfe_det_icms_vICMS"]);
-                    objItem.Documento_Terceiro.ICMS_pRedBC = Convert.ToDecimal(Briridor["pdnfe_det_icms_pRedBC"]);
+                    objItem.Documento_Terceiro.CST_ICMS = Linha["pdnfe_det_icms_CST"]?.ToString();
+                    objItem.Documento_Terceiro.ICMS_BC = Convert.ToDecimal(Linha["pdnfe_det_icms_vBC"]);
+                    objItem.Documento_Terceiro.ICMS_Aliquota = Convert.ToDecimal(Linha["pdnfe_det_icms_pICMS"]);
+                    objItem.Documento_Terceiro.ICMS_Valor = Convert.ToDecimal(Linha["pdnfe_det_icms_vICMS"]);
+                    objItem.Documento_Terceiro.ICMS_pRedBC = Convert.ToDecimal(Linha["pdnfe_det_icms_pRedBC"]);
                     // vCredICMSSN is filled only by this loader, not by the third-party one.
-                    objItem.Documento_Terceiro.ICMS_vCredICMSSN = Convert.ToDecimal(Briridor["pdnfe_det_icms_vCredICMSSN"]);
+                    objItem.Documento_Terceiro.ICMS_vCredICMSSN = Convert.ToDecimal(Linha["pdnfe_det_icms_vCredICMSSN"]);
 
-                    objItem.Documento_Terceiro.IPI_BC = Convert.ToDecimal(Briridor["pdnfe_det_ipi_vBC"]);
-                    objItem.Documento_Terceiro.IPI_Aliquota = Convert.ToDecimal(Briridor["pdnfe_det_ipi_pIPI"]);
-                    objItem.Documento_Terceiro.IPI_Valor = Convert.ToDecimal(Briridor["pdnfe_det_ipi_vIPI"]);
+                    objItem.Documento_Terceiro.IPI_BC = Convert.ToDecimal(Linha["pdnfe_det_ipi_vBC"]);
+                    objItem.Documento_Terceiro.IPI_Aliquota = Convert.ToDecimal(Linha["pdnfe_det_ipi_pIPI"]);
+                    objItem.Documento_Terceiro.IPI_Valor = Convert.ToDecimal(Linha["pdnfe_det_ipi_vIPI"]);
 
-                    objItem.Documento_Terceiro.PIS_BC = Convert.ToDecimal(Briridor["pdnfe_det_pis_vBC"]);
-                    objItem.Documento_Terceiro.PIS_Aliquota = Convert.ToDecimal(Briridor["pdnfe_det_pis_pPIS"]);
-                    objItem.Documento_Terceiro.PIS_Valor = Convert.ToDecimal(Briridor["pdnfe_det_pis_vPIS"]);
+                    objItem.Documento_Terceiro.PIS_BC = Convert.ToDecimal(Linha["pdnfe_det_pis_vBC"]);
+                    objItem.Documento_Terceiro.PIS_Aliquota = Convert.ToDecimal(Linha["pdnfe_det_pis_pPIS"]);
+                    objItem.Documento_Terceiro.PIS_Valor = Convert.ToDecimal(Linha["pdnfe_det_pis_vPIS"]);
 
-                    objItem.Documento_Terceiro.COFINS_BC = Convert.ToDecimal(Briridor["pdnfe_det_cofins_vBC"]);
-                    objItem.Documento_Terceiro.COFINS_Aliquota = Convert.ToDecimal(Briridor["pdnfe_det_cofins_pCOFINS"]);
-                    objItem.Documento_Terceiro.COFINS_Valor = Convert.ToDecimal(Briridor["pdnfe_det_cofins_vCOFINS"]);
+                    objItem.Documento_Terceiro.COFINS_BC = Convert.ToDecimal(Linha["pdnfe_det_cofins_vBC"]);
+                    objItem.Documento_Terceiro.COFINS_Aliquota = Convert.ToDecimal(Linha["pdnfe_det_cofins_pCOFINS"]);
+                    objItem.Documento_Terceiro.COFINS_Valor = Convert.ToDecimal(Linha["pdnfe_det_cofins_vCOFINS"]);
 
                     // Insere o item na lista
                     Items.Add(objItem);
@@ -460,7 +460,7 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
 
                 // Itens C113
                 Items_C113 = new List<Livro_Fiscal_Entrada_C113>();
-                foreach (DataRow Briridor in tdb.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow Linha in tdb.Retorno_DataSet.Tables[1].Rows)
                 {
                     // Objeto Final
                     Livro_Fiscal_Entrada_C113 objItem_C113 = null;
@@ -468,11 +468,11 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                     // Same precedence as the third-party loader, but here the referenced invoice
                     // is found by numeric ID, so a non-blank value must convert with
                     // Convert.ToInt32.
-                    if (!string.IsNullOrWhiteSpace(Briridor["pdnfe_C113_referenciada_fiou_id"].ToString()))
+                    if (!string.IsNullOrWhiteSpace(Linha["pdnfe_C113_referenciada_fiou_id"].ToString()))
                     {
                         // Carrega a nota fiscal propria
                         clsNota_Fiscal_Propria objNF = new clsNota_Fiscal_Propria(mySessao, myConexao);
-                        objNF.ID = Convert.ToInt32(Briridor["pdnfe_C113_referenciada_fiou_id"]);
+                        objNF.ID = Convert.ToInt32(Linha["pdnfe_C113_referenciada_fiou_id"]);
                         objNF.Carregar();
 
                         // Cria o objeto final
@@ -487,11 +487,11 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                         else if (objNF.Destinatario.Eh_Fornecedor)
                             objItem_C113.Emitente_Destinatario = objNF.Destinatario.Fornecedor.Fantasia;
                     }
-                    else if (!string.IsNullOrWhiteSpace(Briridor["pdnfe_C113_referenciada_fiin_id"].ToString()))
+                    else if (!string.IsNullOrWhiteSpace(Linha["pdnfe_C113_referenciada_fiin_id"].ToString()))
                     {
                         // Carrega a nota fiscal de terceiros
                         clsNota_Fiscal_Terceiros objNF = new clsNota_Fiscal_Terceiros(mySessao, myConexao);
-                        objNF.ID = Convert.ToInt32(Briridor["pdnfe_C113_referenciada_fiin_id"]);
+                        objNF.ID = Convert.ToInt32(Linha["pdnfe_C113_referenciada_fiin_id"]);
                         objNF.Carregar();
 
                         // Cria o objeto final
@@ -511,14 +511,14 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
 
                 // Itens C110
                 Items_C110 = new List<Livro_Fiscal_Entrada_C110>();
-                foreach (DataRow Briridor in tdb.Retorno_DataSet.Tables[2].Rows)
+                foreach (DataRow Linha in tdb.Retorno_DataSet.Tables[2].Rows)
                 {
                     // Objeto
                     Livro_Fiscal_Entrada_C110 objItem_C110 = new Livro_Fiscal_Entrada_C110();
                     objItem_C110.Informacao_Complementar_Documento_Fiscal = new clsInformacao_Complementar_Documento_Fiscal(mySessao, myConexao);
-                    objItem_C110.Informacao_Complementar_Documento_Fiscal.ID = Briridor["pdnfe_det_C110_infdf_id"].ToString();
+                    objItem_C110.Informacao_Complementar_Documento_Fiscal.ID = Linha["pdnfe_det_C110_infdf_id"].ToString();
                     objItem_C110.Informacao_Complementar_Documento_Fiscal.Carregar();
-                    objItem_C110.Informacao_Complementar = Briridor["pdnfe_det_C110_COMPLEMENTO"].ToString();
+                    objItem_C110.Informacao_Complementar = Linha["pdnfe_det_C110_COMPLEMENTO"].ToString();
 
                     // Adiciona na lista
                     Items_C110.Add(objItem_C110);

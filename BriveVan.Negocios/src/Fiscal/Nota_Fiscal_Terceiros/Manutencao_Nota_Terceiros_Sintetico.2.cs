@@ -130,87 +130,87 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros
                 // what the procedure returns, or the indexer throws.
                 foreach (System.Data.DataRow drwItem in stpProcedimentoSalvar.Retorno_DataSet.Tables[0].Rows)
 				{
-                    Manutencao_Nota_Terceiros_Sintetico_GridCol objBriridor = new Manutencao_Nota_Terceiros_Sintetico_GridCol();
+                    Manutencao_Nota_Terceiros_Sintetico_GridCol objLinha = new Manutencao_Nota_Terceiros_Sintetico_GridCol();
                     // Convert.ToInt32 and Convert.ToDecimal throw on DBNull, so the procedure must
                     // return non-null values for every numeric column that is not guarded.
-                    objBriridor.GridCol_ID = Convert.ToInt32(drwItem["GridCol_ID"]);
-                    objBriridor.GridCol_Pkey = drwItem["GridCol_Pkey"].ToString();
-                    objBriridor.GridCol_Dist_Fkey = drwItem["GridCol_Dist_Fkey"].ToString();
-                    objBriridor.GridCol_SPED = Convert.ToInt32(drwItem["GridCol_SPED"]);
-                    objBriridor.GridCol_Lotes = Convert.ToInt32(drwItem["GridCol_Lotes"]);
-                    objBriridor.GridCol_Certificado_Qualidade = Convert.ToInt32(drwItem["GridCol_Certificado_Qualidade"]);
-                    objBriridor.GridCol_Numero = drwItem["GridCol_Numero"].ToString();
-                    objBriridor.GridCol_Serie = drwItem["GridCol_Serie"].ToString();
+                    objLinha.GridCol_ID = Convert.ToInt32(drwItem["GridCol_ID"]);
+                    objLinha.GridCol_Pkey = drwItem["GridCol_Pkey"].ToString();
+                    objLinha.GridCol_Dist_Fkey = drwItem["GridCol_Dist_Fkey"].ToString();
+                    objLinha.GridCol_SPED = Convert.ToInt32(drwItem["GridCol_SPED"]);
+                    objLinha.GridCol_Lotes = Convert.ToInt32(drwItem["GridCol_Lotes"]);
+                    objLinha.GridCol_Certificado_Qualidade = Convert.ToInt32(drwItem["GridCol_Certificado_Qualidade"]);
+                    objLinha.GridCol_Numero = drwItem["GridCol_Numero"].ToString();
+                    objLinha.GridCol_Serie = drwItem["GridCol_Serie"].ToString();
                     // Issue date is read without a null check, unlike entry date, so a null issue
                     // date from the database ends the load with an exception.
-                    objBriridor.GridCol_Emissao = Convert.ToDateTime(drwItem["GridCol_Emissao"]);
+                    objLinha.GridCol_Emissao = Convert.ToDateTime(drwItem["GridCol_Emissao"]);
                     // A null entry date is skipped and keeps the row's default value instead of
                     // failing the conversion.
                     if (drwItem["GridCol_Entrada"].Equals(DBNull.Value) == false)
-                        objBriridor.GridCol_Entrada = Convert.ToDateTime(drwItem["GridCol_Entrada"]);
-                    objBriridor.GridCol_Movimento = drwItem["GridCol_Movimento"].ToString();
-                    objBriridor.GridCol_Emitente = drwItem["GridCol_Emitente"].ToString();
-                    objBriridor.GridCol_Especie_Emitente = drwItem["GridCol_Especie_Emitente"].ToString();
+                        objLinha.GridCol_Entrada = Convert.ToDateTime(drwItem["GridCol_Entrada"]);
+                    objLinha.GridCol_Movimento = drwItem["GridCol_Movimento"].ToString();
+                    objLinha.GridCol_Emitente = drwItem["GridCol_Emitente"].ToString();
+                    objLinha.GridCol_Especie_Emitente = drwItem["GridCol_Especie_Emitente"].ToString();
                     // ToString on DBNull gives an empty string, so null text columns arrive as ""
                     // rather than throwing.
-                    objBriridor.GridCol_Recebimento = drwItem["GridCol_Recebimento"].ToString();
-                    objBriridor.GridCol_Total = Convert.ToDecimal(drwItem["GridCol_Total"]);
-                    objBriridor.GridCol_Base_ICMS = Convert.ToDecimal(drwItem["GridCol_Base_ICMS"]);
-                    objBriridor.GridCol_Valor_ICMS = Convert.ToDecimal(drwItem["GridCol_Valor_ICMS"]);
-                    objBriridor.GridCol_Valor_IPI = Convert.ToDecimal(drwItem["GridCol_Valor_IPI"]);
-                    objBriridor.GridCol_Total_Produtos = Convert.ToDecimal(drwItem["GridCol_Total_Produtos"]);
-                    objBriridor.GridCol_Valor_Seguro = Convert.ToDecimal(drwItem["GridCol_Valor_Seguro"]);
-                    objBriridor.GridCol_Valor_Frete = Convert.ToDecimal(drwItem["GridCol_Valor_Frete"]);
-                    objBriridor.GridCol_Valor_Despesas_Acessorias = Convert.ToDecimal(drwItem["GridCol_Valor_Despesas_Acessorias"]);
-                    objBriridor.GridCol_Valor_ICMS_ST = Convert.ToDecimal(drwItem["GridCol_Valor_ICMS_ST"]);
-                    objBriridor.GridCol_Arquivo = drwItem["GridCol_Arquivo"].ToString();
-                    objBriridor.GridCol_Almoxarifado = drwItem["GridCol_Almoxarifado"].ToString();
-                    objBriridor.GridCol_Modelo = drwItem["GridCol_Modelo"].ToString();
-                    objBriridor.GridCol_Chave_Acesso = drwItem["GridCol_Chave_Acesso"].ToString();
-                    objBriridor.GridCol_NFe_Protocolo = drwItem["GridCol_NFe_Protocolo"].ToString();
-                    objBriridor.GridCol_NFe_XML = drwItem["GridCol_NFe_XML"].ToString();
-                    objBriridor.GridCol_Tipo_Fornecedor = drwItem["GridCol_Tipo_Fornecedor"].ToString();
-                    objBriridor.GridCol_CFOP = drwItem["GridCol_CFOP"].ToString();
-                    objBriridor.GridCol_Emitente_CNPJ_CPF = drwItem["GridCol_Emitente_CNPJ_CPF"].ToString();
-                    objBriridor.GridCol_Ret_ISSQN = Convert.ToDecimal(drwItem["GridCol_Ret_ISSQN"]);
-                    objBriridor.GridCol_Ret_INSS = Convert.ToDecimal(drwItem["GridCol_Ret_INSS"]);
-                    objBriridor.GridCol_Ret_PIS = Convert.ToDecimal(drwItem["GridCol_Ret_PIS"]);
-                    objBriridor.GridCol_Ret_COFINS = Convert.ToDecimal(drwItem["GridCol_Ret_COFINS"]);
-                    objBriridor.GridCol_Ret_IR = Convert.ToDecimal(drwItem["GridCol_Ret_IR"]);
-                    objBriridor.GridCol_Ret_CSLL = Convert.ToDecimal(drwItem["GridCol_Ret_CSLL"]);
-                    objBriridor.GridCol_Cod_Ret_ISSQN = drwItem["GridCol_Cod_Ret_ISSQN"].ToString();
-                    objBriridor.GridCol_Cod_Ret_INSS = drwItem["GridCol_Cod_Ret_INSS"].ToString();
-                    objBriridor.GridCol_Cod_Ret_PIS = drwItem["GridCol_Cod_Ret_PIS"].ToString();
-                    objBriridor.GridCol_Cod_Ret_COFINS = drwItem["GridCol_Cod_Ret_COFINS"].ToString();
-                    objBriridor.GridCol_Cod_Ret_IR = drwItem["GridCol_Cod_Ret_IR"].ToString();
-                    objBriridor.GridCol_Cod_Ret_CSLL = drwItem["GridCol_Cod_Ret_CSLL"].ToString();
-                    objBriridor.GridCol_Perc_Ret_ISSQN = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_ISSQN"]);
-                    objBriridor.GridCol_Perc_Ret_INSS = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_INSS"]);
-                    objBriridor.GridCol_Perc_Ret_PIS = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_PIS"]);
-                    objBriridor.GridCol_Perc_Ret_COFINS = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_COFINS"]);
-                    objBriridor.GridCol_Perc_Ret_IR = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_IR"]);
-                    objBriridor.GridCol_Perc_Ret_CSLL = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_CSLL"]);
-                    objBriridor.GridCol_ISSQN_Ativ = drwItem["GridCol_ISSQN_Ativ"].ToString();
-                    objBriridor.GridCol_ISSQN_Forma_Trib = drwItem["GridCol_ISSQN_Forma_Trib"].ToString();
-                    objBriridor.GridCol_ISSQN_Local = drwItem["GridCol_ISSQN_Local"].ToString();
-                    objBriridor.GridCol_Data_Criacao = Convert.ToDateTime(drwItem["GridCol_Data_Criacao"]);
-                    objBriridor.GridCol_Usuario_Criador = drwItem["GridCol_Usuario_Criador"].ToString();
+                    objLinha.GridCol_Recebimento = drwItem["GridCol_Recebimento"].ToString();
+                    objLinha.GridCol_Total = Convert.ToDecimal(drwItem["GridCol_Total"]);
+                    objLinha.GridCol_Base_ICMS = Convert.ToDecimal(drwItem["GridCol_Base_ICMS"]);
+                    objLinha.GridCol_Valor_ICMS = Convert.ToDecimal(drwItem["GridCol_Valor_ICMS"]);
+                    objLinha.GridCol_Valor_IPI = Convert.ToDecimal(drwItem["GridCol_Valor_IPI"]);
+                    objLinha.GridCol_Total_Produtos = Convert.ToDecimal(drwItem["GridCol_Total_Produtos"]);
+                    objLinha.GridCol_Valor_Seguro = Convert.ToDecimal(drwItem["GridCol_Valor_Seguro"]);
+                    objLinha.GridCol_Valor_Frete = Convert.ToDecimal(drwItem["GridCol_Valor_Frete"]);
+                    objLinha.GridCol_Valor_Despesas_Acessorias = Convert.ToDecimal(drwItem["GridCol_Valor_Despesas_Acessorias"]);
+                    objLinha.GridCol_Valor_ICMS_ST = Convert.ToDecimal(drwItem["GridCol_Valor_ICMS_ST"]);
+                    objLinha.GridCol_Arquivo = drwItem["GridCol_Arquivo"].ToString();
+                    objLinha.GridCol_Almoxarifado = drwItem["GridCol_Almoxarifado"].ToString();
+                    objLinha.GridCol_Modelo = drwItem["GridCol_Modelo"].ToString();
+                    objLinha.GridCol_Chave_Acesso = drwItem["GridCol_Chave_Acesso"].ToString();
+                    objLinha.GridCol_NFe_Protocolo = drwItem["GridCol_NFe_Protocolo"].ToString();
+                    objLinha.GridCol_NFe_XML = drwItem["GridCol_NFe_XML"].ToString();
+                    objLinha.GridCol_Tipo_Fornecedor = drwItem["GridCol_Tipo_Fornecedor"].ToString();
+                    objLinha.GridCol_CFOP = drwItem["GridCol_CFOP"].ToString();
+                    objLinha.GridCol_Emitente_CNPJ_CPF = drwItem["GridCol_Emitente_CNPJ_CPF"].ToString();
+                    objLinha.GridCol_Ret_ISSQN = Convert.ToDecimal(drwItem["GridCol_Ret_ISSQN"]);
+                    objLinha.GridCol_Ret_INSS = Convert.ToDecimal(drwItem["GridCol_Ret_INSS"]);
+                    objLinha.GridCol_Ret_PIS = Convert.ToDecimal(drwItem["GridCol_Ret_PIS"]);
+                    objLinha.GridCol_Ret_COFINS = Convert.ToDecimal(drwItem["GridCol_Ret_COFINS"]);
+                    objLinha.GridCol_Ret_IR = Convert.ToDecimal(drwItem["GridCol_Ret_IR"]);
+                    objLinha.GridCol_Ret_CSLL = Convert.ToDecimal(drwItem["GridCol_Ret_CSLL"]);
+                    objLinha.GridCol_Cod_Ret_ISSQN = drwItem["GridCol_Cod_Ret_ISSQN"].ToString();
+                    objLinha.GridCol_Cod_Ret_INSS = drwItem["GridCol_Cod_Ret_INSS"].ToString();
+                    objLinha.GridCol_Cod_Ret_PIS = drwItem["GridCol_Cod_Ret_PIS"].ToString();
+                    objLinha.GridCol_Cod_Ret_COFINS = drwItem["GridCol_Cod_Ret_COFINS"].ToString();
+                    objLinha.GridCol_Cod_Ret_IR = drwItem["GridCol_Cod_Ret_IR"].ToString();
+                    objLinha.GridCol_Cod_Ret_CSLL = drwItem["GridCol_Cod_Ret_CSLL"].ToString();
+                    objLinha.GridCol_Perc_Ret_ISSQN = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_ISSQN"]);
+                    objLinha.GridCol_Perc_Ret_INSS = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_INSS"]);
+                    objLinha.GridCol_Perc_Ret_PIS = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_PIS"]);
+                    objLinha.GridCol_Perc_Ret_COFINS = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_COFINS"]);
+                    objLinha.GridCol_Perc_Ret_IR = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_IR"]);
+                    objLinha.GridCol_Perc_Ret_CSLL = Convert.ToDecimal(drwItem["GridCol_Perc_Ret_CSLL"]);
+                    objLinha.GridCol_ISSQN_Ativ = drwItem["GridCol_ISSQN_Ativ"].ToString();
+                    objLinha.GridCol_ISSQN_Forma_Trib = drwItem["GridCol_ISSQN_Forma_Trib"].ToString();
+                    objLinha.GridCol_ISSQN_Local = drwItem["GridCol_ISSQN_Local"].ToString();
+                    objLinha.GridCol_Data_Criacao = Convert.ToDateTime(drwItem["GridCol_Data_Criacao"]);
+                    objLinha.GridCol_Usuario_Criador = drwItem["GridCol_Usuario_Criador"].ToString();
                     // Last-change date is optional, for example on invoices that were never
                     // edited, so null keeps the default value.
                     if (drwItem["GridCol_Data_Ultima_Alteracao"].Equals(DBNull.Value) == false)
-                        objBriridor.GridCol_Data_Ultima_Alteracao = Convert.ToDateTime(drwItem["GridCol_Data_Ultima_Alteracao"]);
-                    objBriridor.GridCol_Usuario_Ultima_Alteracao = drwItem["GridCol_Usuario_Ultima_Alteracao"].ToString();
-                    objBriridor.GridCol_Credito_ICMS = Convert.ToDecimal(drwItem["GridCol_Credito_ICMS"]);
-                    objBriridor.GridCol_Credito_IPI = Convert.ToDecimal(drwItem["GridCol_Credito_IPI"]);
-                    objBriridor.GridCol_Credito_PIS = Convert.ToDecimal(drwItem["GridCol_Credito_PIS"]);
-                    objBriridor.GridCol_Credito_COFINS = Convert.ToDecimal(drwItem["GridCol_Credito_COFINS"]);
-                    objBriridor.GridCol_CTe_Ref_Nota = drwItem["GridCol_CTe_Ref_Nota"].ToString();
-                    objBriridor.GridCol_CTe_Ref_Emitente = drwItem["GridCol_CTe_Ref_Emitente"].ToString();
-                    objBriridor.GridCol_CTe_Ref_Total = Convert.ToDecimal(drwItem["GridCol_CTe_Ref_Total"]);
-                    objBriridor.GridCol_Seli_Criticidade = Convert.ToInt32(drwItem["GridCol_Seli_Criticidade"]);
-                    objBriridor.GridCol_Duplicatas_Qtde = Convert.ToInt32(drwItem["GridCol_Duplicatas_Qtde"]);
-                    objBriridor.GridCol_Duplicatas_Total = Convert.ToDecimal(drwItem["GridCol_Duplicatas_Total"]);
-                    Itens.Add(objBriridor);
+                        objLinha.GridCol_Data_Ultima_Alteracao = Convert.ToDateTime(drwItem["GridCol_Data_Ultima_Alteracao"]);
+                    objLinha.GridCol_Usuario_Ultima_Alteracao = drwItem["GridCol_Usuario_Ultima_Alteracao"].ToString();
+                    objLinha.GridCol_Credito_ICMS = Convert.ToDecimal(drwItem["GridCol_Credito_ICMS"]);
+                    objLinha.GridCol_Credito_IPI = Convert.ToDecimal(drwItem["GridCol_Credito_IPI"]);
+                    objLinha.GridCol_Credito_PIS = Convert.ToDecimal(drwItem["GridCol_Credito_PIS"]);
+                    objLinha.GridCol_Credito_COFINS = Convert.ToDecimal(drwItem["GridCol_Credito_COFINS"]);
+                    objLinha.GridCol_CTe_Ref_Nota = drwItem["GridCol_CTe_Ref_Nota"].ToString();
+                    objLinha.GridCol_CTe_Ref_Emitente = drwItem["GridCol_CTe_Ref_Emitente"].ToString();
+                    objLinha.GridCol_CTe_Ref_Total = Convert.ToDecimal(drwItem["GridCol_CTe_Ref_Total"]);
+                    objLinha.GridCol_Seli_Criticidade = Convert.ToInt32(drwItem["GridCol_Seli_Criticidade"]);
+                    objLinha.GridCol_Duplicatas_Qtde = Convert.ToInt32(drwItem["GridCol_Duplicatas_Qtde"]);
+                    objLinha.GridCol_Duplicatas_Total = Convert.ToDecimal(drwItem["GridCol_Duplicatas_Total"]);
+                    Itens.Add(objLinha);
                 }
                 return null;
 			}

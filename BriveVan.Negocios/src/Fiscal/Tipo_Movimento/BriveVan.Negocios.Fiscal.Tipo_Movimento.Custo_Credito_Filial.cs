@@ -128,28 +128,28 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento {
 
                 objConexao.Carregar_Stored_Procedure(objSp);
 
-                foreach (DataRow objBriridor in objSp.Retorno_DataSet.Tables[0].Rows) {
+                foreach (DataRow objLinha in objSp.Retorno_DataSet.Tables[0].Rows) {
 
                     Filial objFilial = new Filial() {
-                        Filial_ID = objBriridor["site_site"].ToString().Trim(),
-                        Nome = objBriridor["site_desc"].ToString(),
-                        Regime = objBriridor["site_cod_reg_trib"].ToString(),
-                        Aliquota_PIS = Convert.ToDecimal(objBriridor["site_aliquota_pis"]),
-                        Aliquota_COFINS = Convert.ToDecimal(objBriridor["site_aliquota_cofins"]),
+                        Filial_ID = objLinha["site_site"].ToString().Trim(),
+                        Nome = objLinha["site_desc"].ToString(),
+                        Regime = objLinha["site_cod_reg_trib"].ToString(),
+                        Aliquota_PIS = Convert.ToDecimal(objLinha["site_aliquota_pis"]),
+                        Aliquota_COFINS = Convert.ToDecimal(objLinha["site_aliquota_cofins"]),
                     };
 
                     Dictionary<eImposto, bool> dicTipo = new Dictionary<eImposto, bool> {
-                        { eImposto.ICMS, Convert.ToBoolean(objBriridor["moty_calc_icms"]) },
-                        { eImposto.IPI, Convert.ToBoolean(objBriridor["moty_calc_ipi"]) },
-                        { eImposto.PIS, Convert.ToBoolean(objBriridor["moty_calc_pis"]) },
-                        { eImposto.COFINS, Convert.ToBoolean(objBriridor["moty_calc_cofins"]) },
+                        { eImposto.ICMS, Convert.ToBoolean(objLinha["moty_calc_icms"]) },
+                        { eImposto.IPI, Convert.ToBoolean(objLinha["moty_calc_ipi"]) },
+                        { eImposto.PIS, Convert.ToBoolean(objLinha["moty_calc_pis"]) },
+                        { eImposto.COFINS, Convert.ToBoolean(objLinha["moty_calc_cofins"]) },
                     };
 
                     Dictionary<eImposto, bool> dicFilial = new Dictionary<eImposto, bool> {
-                        { eImposto.ICMS, Convert.ToBoolean(objBriridor["site_aproveita_cred_icms"]) },
-                        { eImposto.IPI, Convert.ToBoolean(objBriridor["site_aproveita_cred_ipi"]) },
-                        { eImposto.PIS, Convert.ToBoolean(objBriridor["site_aproveita_cred_pis"]) },
-                        { eImposto.COFINS, Convert.ToBoolean(objBriridor["site_aproveita_cred_cofins"]) },
+                        { eImposto.ICMS, Convert.ToBoolean(objLinha["site_aproveita_cred_icms"]) },
+                        { eImposto.IPI, Convert.ToBoolean(objLinha["site_aproveita_cred_ipi"]) },
+                        { eImposto.PIS, Convert.ToBoolean(objLinha["site_aproveita_cred_pis"]) },
+                        { eImposto.COFINS, Convert.ToBoolean(objLinha["site_aproveita_cred_cofins"]) },
                     };
 
                     // Every Filial built here gets all four taxes before it is added. Situacao and

@@ -177,32 +177,32 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
 
                 // The result must carry every column named below. A missing column throws and the
                 // refresh returns the error.
-                foreach (System.Data.DataRow briridor in objStored.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow linha in objStored.Retorno_DataSet.Tables[0].Rows)
                 {
                     Manutencao_Tipos_Movimento_GridCol colGrid  = new Manutencao_Tipos_Movimento_GridCol();
 
                     // Compared in upper case. Any value other than E or S leaves Tipo at its
                     // default.
-                    if (briridor["moty_tipo"].ToString().ToUpper() == "E")
+                    if (linha["moty_tipo"].ToString().ToUpper() == "E")
                         colGrid.Tipo                    = BriveVan.Objetos.clsTipo_Movimento.eTipo.Entrada;
-                    else if (briridor["moty_tipo"].ToString().ToUpper() == "S")
+                    else if (linha["moty_tipo"].ToString().ToUpper() == "S")
                         colGrid.Tipo                    = BriveVan.Objetos.clsTipo_Movimento.eTipo.Saida;
 
                     // moty_id must convert to int. A DBNull here throws, while the text columns
                     // below turn DBNull into an empty string.
-                    colGrid.GridCol_ID                  = System.Convert.ToInt32(briridor["moty_id"]);
-                    colGrid.GridCol_Pkey                = briridor["moty_pkey"].ToString();
-                    colGrid.GridCol_Completo            = briridor["Completo"].ToString();
-                    colGrid.GridCol_Tipo                = briridor["Tipo"].ToString();
-                    colGrid.GridCol_Codigo              = briridor["moty_code"].ToString();
-                    colGrid.GridCol_Nome                = briridor["moty_desc"].ToString();
-                    colGrid.GridCol_Movimenta_Estoque   = briridor["Estoque"].ToString();
-                    colGrid.GridCol_Gera_Nota_Fiscal    = briridor["NF"].ToString();
-                    colGrid.GridCol_CFOP                = briridor["CFOP"].ToString();
-                    colGrid.GridCol_Movimento_Venda     = briridor["Venda"].ToString();
-                    colGrid.GridCol_Movimento_Compra    = briridor["Compra"].ToString();
-                    colGrid.GridCol_Movimento_Devolucao_Venda = briridor["Devo_Venda"].ToString();
-                    colGrid.GridCol_Movimento_Devolucao_Compra = briridor["Devo_Compra"].ToString();
+                    colGrid.GridCol_ID                  = System.Convert.ToInt32(linha["moty_id"]);
+                    colGrid.GridCol_Pkey                = linha["moty_pkey"].ToString();
+                    colGrid.GridCol_Completo            = linha["Completo"].ToString();
+                    colGrid.GridCol_Tipo                = linha["Tipo"].ToString();
+                    colGrid.GridCol_Codigo              = linha["moty_code"].ToString();
+                    colGrid.GridCol_Nome                = linha["moty_desc"].ToString();
+                    colGrid.GridCol_Movimenta_Estoque   = linha["Estoque"].ToString();
+                    colGrid.GridCol_Gera_Nota_Fiscal    = linha["NF"].ToString();
+                    colGrid.GridCol_CFOP                = linha["CFOP"].ToString();
+                    colGrid.GridCol_Movimento_Venda     = linha["Venda"].ToString();
+                    colGrid.GridCol_Movimento_Compra    = linha["Compra"].ToString();
+                    colGrid.GridCol_Movimento_Devolucao_Venda = linha["Devo_Venda"].ToString();
+                    colGrid.GridCol_Movimento_Devolucao_Compra = linha["Devo_Compra"].ToString();
 
                     this.Itens.Add(colGrid);
                 }

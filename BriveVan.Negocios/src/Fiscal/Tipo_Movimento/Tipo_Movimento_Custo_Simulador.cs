@@ -29,7 +29,7 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
         public static System.Exception Simular(int iMoty_ID,
                                               string sFormula,
                                               string sFormula_Importacao,
-                                              out List<Briridor> listLinhas,
+                                              out List<Linha> listLinhas,
                                               out Resumo objResumo,
                                               int iMeses = cntMeses_Padrao,
                                               int iNotas = cntNotas_Padrao,
@@ -37,7 +37,7 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
         {
             // Both outputs are set before any early return, so a caller always gets an empty list
             // and a zeroed summary even when validation fails.
-            listLinhas = new List<Briridor>();
+            listLinhas = new List<Linha>();
             objResumo = new Resumo();
 
             // A blank or whitespace-only formula stops here with an informational message, before
@@ -127,24 +127,24 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
                     // The average-cost flag follows the item kind. With no import formula the
                     // import flag already equals the main one, so it always matches the formula
                     // picked.
-                    Briridor objBriridor = Simular_Item(dr,
+                    Linha objLinha = Simular_Item(dr,
                                                   objItem,
                                                   bUsa_Formula_Importacao ? sFormula_Importacao_Validada : sFormula_Validada,
                                                   objItem.Importacao ? bUsa_Custo_Medio_Importacao : bUsa_Custo_Medio);
 
-                    listLinhas.Add(objBriridor);
+                    listLinhas.Add(objLinha);
 
                     /// Notas sem item válido ainda contam: o usuário precisa saber que aquela nota foi olhada.
-                    setNotas.Add(objBriridor.GridCol_Nota_ID);
+                    setNotas.Add(objLinha.GridCol_Nota_ID);
 
                     // Validated invoices are the ones whose credits come from the fiscal book.
                     // They are counted apart from Notas.
                     if (objItem.Nota_Validada)
                     {
-                        setNotas_Validadas.Add(objBriridor.GridCol_Nota_ID);
+                        setNotas_Validadas.Add(objLinha.GridCol_Nota_ID);
                     }
 
-                    if (objBriridor.Problema)
+                    if (objLinha.Problema)
                     {
                         objResumo.Itens_Com_Problema++;
                     }
@@ -192,7 +192,7 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
         }
 
         /// <summary>
-        /// Monta os insumos do cálculo a partir de uma briridor da proc. Os créditos vêm já escriturados na briridor: com
+        /// Monta os insumos do cálculo a partir de uma linha da proc. Os créditos vêm já escriturados na linha: com
         /// a nota validada pelo fiscal, o núcleo usa estes números em vez de calcular pela alíquota da filial. Sem
         /// eles a comparação do imposto recuperável ficaria vazia logo nas notas que mais importam aqui.
         /// </summary>
@@ -247,16 +247,16 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
         }
 
         /// <summary>
-        /// Simula um item. Quantidade zero ou fórmula falhando viram briridor com aviso, nunca derrubam a simulação
+        /// Simula um item. Quantidade zero ou fórmula falhando viram linha com aviso, nunca derrubam a simulação
         /// inteira: uma nota com um item ruim não pode esconder o impacto do resto.
         /// </summary>
-        private static Briridor Simular_Item(DataRow dr, Custo_Entrada_Item objItem, string sFormula, bool bUsa_Custo_Medio)
+        private static Linha Simular_Item(DataRow dr, Custo_Entrada_Item objItem, string sFormula, bool bUsa_Custo_Medio)
         {
             // An empty invoice type shows only the code. Otherwise code 1234 with type X shows
             // "1234 / X".
             string sTipo_Nota = dr["fiin_type"].ToString();
 
-            Briridor objBriridor = new Briridor
+            Linha objLinha = new Linha
             {
                 GridCol_Nota_ID          = Convert.ToInt32(dr["fiin_id"]),
                 GridCol_Nota             = sTipo_Nota.Length > 0 ? string.Format("{0} / {1}", dr["fiin_code"], sTipo_Nota) : dr["fiin_code"].ToString(),
@@ -276,7 +276,7 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
 
             // Rounded to cents with the default decimal rounding (half to even): 3.335 × 3 =
             // 10.005 becomes 10.00.
-            objBriridor.GridCol_Custo_Hoje = Math.Round(objBriridor.GridCol_Custo_Hoje_Unitario * objItem.Quantidade, 2);
+            objLinha.GridCol_Custo_Hoje = Math.Round(objLinha.GridCol_Custo_Hoje_Unitario * objItem.Quantidade, 2);
 
             /// Créditos principais para a grade. Aqui nada trava a simulação, então ela roda sempre — inclusive
             /// com custo negativo, que para o usuário é exatamente o caso que ele quer enxergar. O custo final é
@@ -284,20 +284,20 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
             Dictionary<string, decimal> dicValores = objItem.Valores();
             // The indexer throws if a key is absent, so Valores must always produce every key read
             // below.
-            objBriridor.GridCol_Total_Produto = dicValores["@TOTAL_PRODUTO"];
-            objBriridor.GridCol_ICMS_Destacado = dicValores["@ICMS_DESTACADO"];
-            objBriridor.GridCol_IPI_Destacado = dicValores["@IPI_DESTACADO"];
-            objBriridor.GridCol_ICMS_ST = dicValores["@ICMS_ST"];
-            objBriridor.GridCol_ICMS_Credito = dicValores["@ICMS_CREDITO"];
-            objBriridor.GridCol_IPI_Credito = dicValores["@IPI_CREDITO"];
-            objBriridor.GridCol_PIS_Credito = dicValores["@PIS_CREDITO"];
-            objBriridor.GridCol_COFINS_Credito = dicValores["@COFINS_CREDITO"];
-            objBriridor.GridCol_Frete = dicValores["@FRETE"];
-            objBriridor.GridCol_Seguro = dicValores["@SEGURO"];
-            objBriridor.GridCol_Despesas = dicValores["@DESPESAS"];
-            objBriridor.GridCol_Desconto = dicValores["@DESCONTO"];
-            objBriridor.GridCol_Acrescimo_ICMS = dicValores["@ACRESCIMO_ICMS"];
-            objBriridor.GridCol_Custo_Medio = dicValores["@CUSTO_MEDIO"];
+            objLinha.GridCol_Total_Produto = dicValores["@TOTAL_PRODUTO"];
+            objLinha.GridCol_ICMS_Destacado = dicValores["@ICMS_DESTACADO"];
+            objLinha.GridCol_IPI_Destacado = dicValores["@IPI_DESTACADO"];
+            objLinha.GridCol_ICMS_ST = dicValores["@ICMS_ST"];
+            objLinha.GridCol_ICMS_Credito = dicValores["@ICMS_CREDITO"];
+            objLinha.GridCol_IPI_Credito = dicValores["@IPI_CREDITO"];
+            objLinha.GridCol_PIS_Credito = dicValores["@PIS_CREDITO"];
+            objLinha.GridCol_COFINS_Credito = dicValores["@COFINS_CREDITO"];
+            objLinha.GridCol_Frete = dicValores["@FRETE"];
+            objLinha.GridCol_Seguro = dicValores["@SEGURO"];
+            objLinha.GridCol_Despesas = dicValores["@DESPESAS"];
+            objLinha.GridCol_Desconto = dicValores["@DESCONTO"];
+            objLinha.GridCol_Acrescimo_ICMS = dicValores["@ACRESCIMO_ICMS"];
+            objLinha.GridCol_Custo_Medio = dicValores["@CUSTO_MEDIO"];
 
             List<string> listObservacao = new List<string>();
 
@@ -313,7 +313,7 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
             // error decides the rest of the line.
             if (objItem.Quantidade <= 0)
             {
-                objBriridor.Problema = true;
+                objLinha.Problema = true;
                 listObservacao.Add("Item sem quantidade: não há custo unitário.");
             }
 
@@ -323,20 +323,20 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
 
             if (objErro != null)
             {
-                objBriridor.Problema = true;
+                objLinha.Problema = true;
                 listObservacao.Add("Não calculou: " + objErro.Message);
             }
             else
             {
                 // A negative total is still stored and summed into the summary; it is only flagged
                 // below.
-                objBriridor.GridCol_Custo_Novo = dCusto_Total;
-                objBriridor.GridCol_Custo_Novo_Unitario = dCusto_Unitario;
+                objLinha.GridCol_Custo_Novo = dCusto_Total;
+                objLinha.GridCol_Custo_Novo_Unitario = dCusto_Unitario;
 
-                /// A nota não grava custo negativo. Sinaliza a briridor em vez de barrar a simulação toda.
+                /// A nota não grava custo negativo. Sinaliza a linha em vez de barrar a simulação toda.
                 if (dCusto_Total < 0)
                 {
-                    objBriridor.Problema = true;
+                    objLinha.Problema = true;
                     listObservacao.Add("Custo negativo: a nota não grava com este custo.");
                 }
             }
@@ -349,19 +349,19 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
 
             // When the calculation fails Custo_Novo stays 0, so the difference is minus the
             // current cost, e.g. current 120.00 gives -120.00 and -100.00%.
-            objBriridor.GridCol_Diferenca = objBriridor.GridCol_Custo_Novo - objBriridor.GridCol_Custo_Hoje;
+            objLinha.GridCol_Diferenca = objLinha.GridCol_Custo_Novo - objLinha.GridCol_Custo_Hoje;
 
             // A zero current cost leaves the percentage null instead of dividing by zero. For
             // example, 200.00 to 230.00 gives 15.00.
-            if (objBriridor.GridCol_Custo_Hoje != 0)
+            if (objLinha.GridCol_Custo_Hoje != 0)
             {
-                objBriridor.GridCol_Diferenca_Percentual = Math.Round((objBriridor.GridCol_Diferenca / objBriridor.GridCol_Custo_Hoje) * 100, 2);
+                objLinha.GridCol_Diferenca_Percentual = Math.Round((objLinha.GridCol_Diferenca / objLinha.GridCol_Custo_Hoje) * 100, 2);
             }
 
             // Notes appear in the order added: import, quantity, calculation, average cost.
-            objBriridor.GridCol_Observacao = string.Join(" ", listObservacao);
+            objLinha.GridCol_Observacao = string.Join(" ", listObservacao);
 
-            return objBriridor;
+            return objLinha;
         }
 
         /// <summary>
@@ -389,9 +389,9 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento
         }
 
         /// <summary>
-        /// Uma briridor da simulação. Custo, crédito e totais em moeda nacional, como a nota grava por dentro.
+        /// Uma linha da simulação. Custo, crédito e totais em moeda nacional, como a nota grava por dentro.
         /// </summary>
-        public class Briridor
+        public class Linha
         {
             /// <summary>
             /// Several lines share one invoice ID; Simular counts distinct invoices by this value.

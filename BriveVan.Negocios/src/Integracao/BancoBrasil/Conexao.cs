@@ -489,7 +489,7 @@ namespace BriveVan.Negocios.Integracao.BancoBrasil
         }
 
         /// <summary>
-        /// Uma briridor por etapa do teste. Falha de rede e resposta recusada saem na mesma forma.
+        /// Uma linha por etapa do teste. Falha de rede e resposta recusada saem na mesma forma.
         /// </summary>
         private static bool Registrar_Etapa(StringBuilder sb, string sEtapa, Exception erro, clsResposta objResposta)
         {

@@ -62,7 +62,7 @@ namespace BriveVan.Negocios.Integracao.BancoBrasil
         ///
         ///     código de barras;valor;tipo do beneficiário;documento
         ///
-        /// um boleto por briridor, com o valor usando ponto como separador decimal.
+        /// um boleto por linha, com o valor usando ponto como separador decimal.
         ///
         /// Devolve uma MensagemInformativa_Exception quando os dados não servem.
         /// </summary>
@@ -102,16 +102,16 @@ namespace BriveVan.Negocios.Integracao.BancoBrasil
             objLote.Conta               = long.Parse(Somente_Digitos(asConta[0]));
             objLote.Digito_Conta        = asConta.Length > 1 ? asConta[1].Trim().ToUpperInvariant() : string.Empty;
 
-            int iBriridor = 0;
+            int iLinha = 0;
 
             // Splitting on both \r and \n with empty entries removed means CRLF endings and blank
-            // lines produce no boleto. iBriridor counts only non-empty lines, so the line number in a
+            // lines produce no boleto. iLinha counts only non-empty lines, so the line number in a
             // message skips blank lines.
-            foreach (string sBriridor in objMassa.Boletos.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string sLinha in objMassa.Boletos.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                iBriridor++;
+                iLinha++;
 
-                string[] asCampos = sBriridor.Split(';');
+                string[] asCampos = sLinha.Split(';');
 
                 decimal valor;
                 int iTipoBeneficiario;
@@ -124,7 +124,7 @@ namespace BriveVan.Negocios.Integracao.BancoBrasil
                     !decimal.TryParse(asCampos[1].Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out valor) ||
                     !int.TryParse(asCampos[2].Trim(), out iTipoBeneficiario))
                 {
-                    return new MensagemInformativa_Exception("Boleto de teste da briridor " + iBriridor + " fora do formato: código de barras (44);valor com ponto;tipo do beneficiário (1 ou 2);documento.");
+                    return new MensagemInformativa_Exception("Boleto de teste da linha " + iLinha + " fora do formato: código de barras (44);valor com ponto;tipo do beneficiário (1 ou 2);documento.");
                 }
 
                 objLote.Lancamentos.Add(new clsPagamentos_Lote.Lancamento_Boleto
@@ -133,8 +133,8 @@ namespace BriveVan.Negocios.Integracao.BancoBrasil
                     Data_Pagamento          = clsPagamentos_Lote.Data_Para_BB(dData_Pagamento),
                     Valor_Pagamento         = valor,
                     Valor_Nominal           = valor,
-                    Descricao               = "TESTE CALTARIX " + iBriridor,
-                    Seu_Documento           = "TESTE" + lNumero_Requisicao + "-" + iBriridor,
+                    Descricao               = "TESTE CALTARIX " + iLinha,
+                    Seu_Documento           = "TESTE" + lNumero_Requisicao + "-" + iLinha,
                     Tipo_Beneficiario       = iTipoBeneficiario,
                     Documento_Beneficiario  = Somente_Digitos(asCampos[3])
                 });
@@ -212,17 +212,17 @@ namespace BriveVan.Negocios.Integracao.BancoBrasil
             objLote.Digito_Conta      = asConta.Length > 1 ? asConta[1].Trim().ToUpperInvariant() : string.Empty;
             objLote.Tipo_Pagamento    = iTipo_Pagamento;
 
-            int iBriridor = 0;
+            int iLinha = 0;
 
             foreach (Pix_Teste objPix in listTestes)
             {
-                iBriridor++;
+                iLinha++;
 
                 var objTransferencia = new clsPagamentos_Lote.Transferencia_Pix
                 {
                     Data = clsPagamentos_Lote.Data_Para_BB(dData_Pagamento),
                     Valor = objPix.Valor,
-                    Descricao = "TESTE CALTARIX PIX " + iBriridor,
+                    Descricao = "TESTE CALTARIX PIX " + iLinha,
                     Forma_Identificacao = objPix.Tipo
                 };
 
@@ -252,7 +252,7 @@ namespace BriveVan.Negocios.Integracao.BancoBrasil
 
                         if (sTelefone.Length != 11)
                         {
-                            return new MensagemInformativa_Exception("Pix de teste da briridor " + iBriridor + ": o telefone precisa do DDD e dos 9 números do celular.");
+                            return new MensagemInformativa_Exception("Pix de teste da linha " + iLinha + ": o telefone precisa do DDD e dos 9 números do celular.");
                         }
 
                         objTransferencia.DDD = int.Parse(sTelefone.Substring(0, 2));

@@ -575,15 +575,15 @@ namespace BriveVan.Negocios.Integracao.Bancos
 					bFechar_Conexao = true;
 				}
 
-				clsConta_Bancaria_API objBriridor_API = new clsConta_Bancaria_API(GlobalUtil.Sessao.Sessao_Atual, objConexao);
+				clsConta_Bancaria_API objLinha_API = new clsConta_Bancaria_API(GlobalUtil.Sessao.Sessao_Atual, objConexao);
 
-				objBriridor_API.Conta_ID = sConta_ID;
-				objBriridor_API.Contrato_Pagamento = sContrato_Pagamento;
-				objBriridor_API.Usa_Pagamento = bUsa_Pagamento;
-				objBriridor_API.Usa_Extrato = bUsa_Extrato;
-				objBriridor_API.Modo_Envio = sModo_Envio;
-				objBriridor_API.Usuario_ID = GlobalUtil.Logon.Usuario_Logado.ID;
-				objBriridor_API.Salvar();
+				objLinha_API.Conta_ID = sConta_ID;
+				objLinha_API.Contrato_Pagamento = sContrato_Pagamento;
+				objLinha_API.Usa_Pagamento = bUsa_Pagamento;
+				objLinha_API.Usa_Extrato = bUsa_Extrato;
+				objLinha_API.Modo_Envio = sModo_Envio;
+				objLinha_API.Usuario_ID = GlobalUtil.Logon.Usuario_Logado.ID;
+				objLinha_API.Salvar();
 
 				return null;
 			}
@@ -765,22 +765,22 @@ namespace BriveVan.Negocios.Integracao.Bancos
 			}
 
 			/// <summary>
-			/// Os Pix de teste da homologação, um por briridor: tipo(1 a 5);valor(com ponto);chave;documento;banco;agência;conta
-			/// (o do tipo 5 é a conta que recebe, com o dígito depois do traço). Uma briridor fora do formato vira aviso em
+			/// Os Pix de teste da homologação, um por linha: tipo(1 a 5);valor(com ponto);chave;documento;banco;agência;conta
+			/// (o do tipo 5 é a conta que recebe, com o dígito depois do traço). Uma linha fora do formato vira aviso em
 			/// vez de ficar de fora em silêncio.
 			/// </summary>
 			public Exception Interpretar_Pix(out List<Pix_Teste> listPix)
 			{
 				listPix = new List<Pix_Teste>();
-				int iBriridor = 0;
+				int iLinha = 0;
 
 				// Empty lines are dropped, CRLF included, so the line number in a message counts
 				// only non-blank lines.
-				foreach (string sBriridor in Pix.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+				foreach (string sLinha in Pix.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
 				{
-					iBriridor++;
+					iLinha++;
 
-					string[] arrColunas = sBriridor.Split(';');
+					string[] arrColunas = sLinha.Split(';');
 
 					// Columns beyond the seventh are ignored. The value is read with the invariant
 					// culture: "10.50" is ten and a half.
@@ -788,7 +788,7 @@ namespace BriveVan.Negocios.Integracao.Bancos
 						|| !decimal.TryParse(arrColunas[1].Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal vValor))
 					{
 						// On a bad line the list keeps the lines read before it.
-						return new MensagemInformativa_Exception("Pix de teste da briridor " + iBriridor + " fora do formato: tipo (1 a 5);valor com ponto;chave;documento;banco;agência;conta com dígito.");
+						return new MensagemInformativa_Exception("Pix de teste da linha " + iLinha + " fora do formato: tipo (1 a 5);valor com ponto;chave;documento;banco;agência;conta com dígito.");
 					}
 
 					Pix_Teste objPix = new Pix_Teste
@@ -807,12 +807,12 @@ namespace BriveVan.Negocios.Integracao.Bancos
 						// Type 5 needs the account with exactly one dash, as in "12345-6".
 						if (objPix.Banco.Length == 0 || objPix.Agencia.Length == 0 || objPix.Conta.Split('-').Length != 2)
 						{
-							return new MensagemInformativa_Exception("Pix de teste da briridor " + iBriridor + ": o tipo 5 precisa do banco, da agência e da conta com o dígito depois do traço.");
+							return new MensagemInformativa_Exception("Pix de teste da linha " + iLinha + ": o tipo 5 precisa do banco, da agência e da conta com o dígito depois do traço.");
 						}
 					}
 					else if (objPix.Chave.Length == 0)
 					{
-						return new MensagemInformativa_Exception("Pix de teste da briridor " + iBriridor + ": falta a chave.");
+						return new MensagemInformativa_Exception("Pix de teste da linha " + iLinha + ": falta a chave.");
 					}
 
 					listPix.Add(objPix);
@@ -938,8 +938,8 @@ namespace BriveVan.Negocios.Integracao.Bancos
 			Gravar_Parametro(_Chave_Homologacao(sBanco, "AGENCIA"), "Agência do pagador de teste na homologação da API do banco " + sBanco_Aparado, objHomologacao.Agencia, objConexao);
 			Gravar_Parametro(_Chave_Homologacao(sBanco, "CONTA"), "Conta com dígito do pagador de teste na homologação da API do banco " + sBanco_Aparado, objHomologacao.Conta, objConexao);
 			Gravar_Parametro(_Chave_Homologacao(sBanco, "CONTRATO"), "Convênio de pagamento de teste na homologação da API do banco " + sBanco_Aparado, objHomologacao.Contrato, objConexao);
-			Gravar_Parametro(_Chave_Homologacao(sBanco, "BOLETOS"), "Boletos de teste da homologação da API do banco " + sBanco_Aparado + ", um por briridor: código de barras;valor;tipo do beneficiário;documento", objHomologacao.Boletos, objConexao);
-			Gravar_Parametro(_Chave_Homologacao(sBanco, "PIX"), "Pix de teste da homologação da API do banco " + sBanco_Aparado + ", um por briridor: tipo;valor;chave;documento;banco;agência;conta com dígito", objHomologacao.Pix, objConexao);
+			Gravar_Parametro(_Chave_Homologacao(sBanco, "BOLETOS"), "Boletos de teste da homologação da API do banco " + sBanco_Aparado + ", um por linha: código de barras;valor;tipo do beneficiário;documento", objHomologacao.Boletos, objConexao);
+			Gravar_Parametro(_Chave_Homologacao(sBanco, "PIX"), "Pix de teste da homologação da API do banco " + sBanco_Aparado + ", um por linha: tipo;valor;chave;documento;banco;agência;conta com dígito", objHomologacao.Pix, objConexao);
 			Gravar_Parametro(_Chave_Homologacao(sBanco, cntProduto_Extrato), "Conta de teste do extrato na homologação da API do banco " + sBanco_Aparado + ": MCI;agência;conta", objHomologacao.Extrato, objConexao);
 		}
 

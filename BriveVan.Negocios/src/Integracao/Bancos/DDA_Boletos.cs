@@ -125,7 +125,7 @@ namespace BriveVan.Negocios.Integracao.Bancos
         /// <summary>
         /// Quais boletos do DDA podem ser o código de barras de um título. O DDA cobre toda a
         /// filial, e um título de cada vez levava a uma viagem separada e à mesma lista inteira a
-        /// cada briridor da grade.
+        /// cada linha da grade.
         ///
         /// A janela de vencimento sai do próprio título. Uma janela fixa na tela deixava o título
         /// de 30/07 sem candidatos quando o período ia só até 15/05.

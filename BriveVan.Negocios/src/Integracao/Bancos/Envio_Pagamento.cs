@@ -69,7 +69,7 @@ namespace BriveVan.Negocios.Integracao.Bancos
             /// </summary>
             public DateTime Data_Pagamento { get; set; } = DateTime.MinValue;
 
-            /// <summary>Briridor digitável do boleto.</summary>
+            /// <summary>Linha digitável do boleto.</summary>
             public string Codigo_Barras { get; set; } = string.Empty;
 
             /// <summary>Forma de pagamento: <see cref="cntForma_Boleto"/> ou <see cref="cntForma_Pix"/>.</summary>
@@ -170,29 +170,29 @@ namespace BriveVan.Negocios.Integracao.Bancos
 
                 // Every row becomes an item, included or not, so the grid can show the reason for
                 // each one left out.
-                foreach (DataRow dtrBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow dtrLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
-                    decimal dValor_Autorizado = Convert.ToDecimal(dtrBriridor["Valor_Autorizado"]);
-                    decimal dValor_Liquido = Convert.ToDecimal(dtrBriridor["Valor_Liquido"]);
-                    DateTime dVencimento = Convert.ToDateTime(dtrBriridor["Vencimento"]).Date;
+                    decimal dValor_Autorizado = Convert.ToDecimal(dtrLinha["Valor_Autorizado"]);
+                    decimal dValor_Liquido = Convert.ToDecimal(dtrLinha["Valor_Liquido"]);
+                    DateTime dVencimento = Convert.ToDateTime(dtrLinha["Vencimento"]).Date;
 
                     // Valor is the smaller of authorized and net: authorized 500.00 with net
                     // 480.00 sends 480.00. A past due date pays today: due two days ago pays
                     // today, while due next week pays on the due date.
                     Item_Plano objItem = new Item_Plano
                     {
-                        Bordero_Item_ID = Convert.ToInt32(dtrBriridor["brti_id"]),
-                        Titulo_Pkey = dtrBriridor["topa_pkey"].ToString(),
-                        Documento = dtrBriridor["Documento"].ToString(),
-                        Beneficiario = dtrBriridor["Beneficiario"].ToString(),
-                        Beneficiario_Documento = dtrBriridor["Beneficiario_Documento"].ToString().Trim(),
+                        Bordero_Item_ID = Convert.ToInt32(dtrLinha["brti_id"]),
+                        Titulo_Pkey = dtrLinha["topa_pkey"].ToString(),
+                        Documento = dtrLinha["Documento"].ToString(),
+                        Beneficiario = dtrLinha["Beneficiario"].ToString(),
+                        Beneficiario_Documento = dtrLinha["Beneficiario_Documento"].ToString().Trim(),
                         Vencimento = dVencimento,
                         Valor = Math.Min(dValor_Autorizado, dValor_Liquido),
                         Data_Pagamento = dVencimento < DateTime.Today ? DateTime.Today : dVencimento,
-                        Codigo_Barras = dtrBriridor["Codigo_Barras"].ToString().Trim(),
+                        Codigo_Barras = dtrLinha["Codigo_Barras"].ToString().Trim(),
                     };
                     // Anything other than the Pix code, blank included, is treated as a bank slip.
-                    objItem.Forma = dtrBriridor["Forma"].ToString().Trim() == cntForma_Pix ? cntForma_Pix : cntForma_Boleto;
+                    objItem.Forma = dtrLinha["Forma"].ToString().Trim() == cntForma_Pix ? cntForma_Pix : cntForma_Boleto;
 
                     // Worked out once here because both the Pix branch and the bank slip branch
                     // use it.
@@ -202,7 +202,7 @@ namespace BriveVan.Negocios.Integracao.Bancos
                     // Checks run in this order, and the first one that fails sets the only reason
                     // shown. An unapproved item is never checked for balance, for an earlier
                     // submission or for payee data.
-                    if (!Convert.ToBoolean(dtrBriridor["brti_aprovado"]))
+                    if (!Convert.ToBoolean(dtrLinha["brti_aprovado"]))
                     {
                         objItem.Motivo = "Item não aprovado no borderô.";
                     }
@@ -210,21 +210,21 @@ namespace BriveVan.Negocios.Integracao.Bancos
                     {
                         objItem.Motivo = "Sem saldo a pagar: o título já foi baixado ou o autorizado foi zerado.";
                     }
-                    else if (dtrBriridor["Envio_Ativo_Requisicao"] != DBNull.Value)
+                    else if (dtrLinha["Envio_Ativo_Requisicao"] != DBNull.Value)
                     {
                         // An item that still has an active submission stays out so the same bill
                         // is not sent twice. The reason names that submission.
-                        objItem.Motivo = $"Já enviado ao banco na requisição {dtrBriridor["Envio_Ativo_Requisicao"]}.";
+                        objItem.Motivo = $"Já enviado ao banco na requisição {dtrLinha["Envio_Ativo_Requisicao"]}.";
                     }
                     else if (objItem.Forma == cntForma_Pix)
                     {
                         //Pix vai para a chave ou a conta do fornecedor no cadastro.
                         //Sem destino válido o item não entra no envio.
                         Exception objErro_Pix = Chave_Pix.Resolver(
-                            Convert.ToInt32(dtrBriridor["Pix_Tipo"]), dtrBriridor["Pix_Chave"].ToString(),
-                            Convert.ToInt32(dtrBriridor["Fornecedor_Pix_Tipo"]), dtrBriridor["Fornecedor_Pix_Chave"].ToString(),
-                            objItem.Beneficiario_Documento, dtrBriridor["Fornecedor_Banco"].ToString(), dtrBriridor["Fornecedor_Agencia"].ToString(),
-                            dtrBriridor["Fornecedor_Conta"].ToString(), out Chave_Pix.Destino_Pix objDestino);
+                            Convert.ToInt32(dtrLinha["Pix_Tipo"]), dtrLinha["Pix_Chave"].ToString(),
+                            Convert.ToInt32(dtrLinha["Fornecedor_Pix_Tipo"]), dtrLinha["Fornecedor_Pix_Chave"].ToString(),
+                            objItem.Beneficiario_Documento, dtrLinha["Fornecedor_Banco"].ToString(), dtrLinha["Fornecedor_Agencia"].ToString(),
+                            dtrLinha["Fornecedor_Conta"].ToString(), out Chave_Pix.Destino_Pix objDestino);
 
                         // The Pix destination is checked before the document, so a supplier
                         // missing both gets the destination reason.
@@ -304,21 +304,21 @@ namespace BriveVan.Negocios.Integracao.Bancos
                 return new MensagemInformativa_Exception("Escolha a conta de débito.");
             }
 
-            DataRow dtrBriridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
+            DataRow dtrLinha = objSP.Retorno_DataSet.Tables[0].Rows[0];
 
-            if (!Convert.ToBoolean(dtrBriridor["Ativa"]))
+            if (!Convert.ToBoolean(dtrLinha["Ativa"]))
             {
                 return new MensagemInformativa_Exception("A conta de débito está encerrada.");
             }
 
-            if (!Convert.ToBoolean(dtrBriridor["Usa_Pagamento"]))
+            if (!Convert.ToBoolean(dtrLinha["Usa_Pagamento"]))
             {
                 return new MensagemInformativa_Exception("A conta não está marcada para pagamento por API. Marque em Parâmetros > Integrações.");
             }
 
             // A contract made only of spaces counts as missing. The stored value below is trimmed
             // the same way.
-            if (dtrBriridor["Contrato_Pagamento"].ToString().Trim().Length == 0)
+            if (dtrLinha["Contrato_Pagamento"].ToString().Trim().Length == 0)
             {
                 return new MensagemInformativa_Exception("A conta não tem o contrato de pagamento (convênio). Informe em Parâmetros > Integrações.");
             }
@@ -327,14 +327,14 @@ namespace BriveVan.Negocios.Integracao.Bancos
             // are kept as stored.
             objConta = new Conta_Envio
             {
-                Pkey = dtrBriridor["bacc_pkey"].ToString(),
-                ID = Convert.ToInt32(dtrBriridor["bacc_id"]),
-                Banco = dtrBriridor["Banco"].ToString().Trim(),
-                Filial_ID = dtrBriridor["Filial_ID"].ToString().Trim(),
-                Agencia = dtrBriridor["Agencia"].ToString(),
-                Conta = dtrBriridor["Conta"].ToString(),
-                Contrato_Pagamento = dtrBriridor["Contrato_Pagamento"].ToString().Trim(),
-                Modo_Envio = dtrBriridor["Modo_Envio"].ToString().Trim(),
+                Pkey = dtrLinha["bacc_pkey"].ToString(),
+                ID = Convert.ToInt32(dtrLinha["bacc_id"]),
+                Banco = dtrLinha["Banco"].ToString().Trim(),
+                Filial_ID = dtrLinha["Filial_ID"].ToString().Trim(),
+                Agencia = dtrLinha["Agencia"].ToString(),
+                Conta = dtrLinha["Conta"].ToString(),
+                Contrato_Pagamento = dtrLinha["Contrato_Pagamento"].ToString().Trim(),
+                Modo_Envio = dtrLinha["Modo_Envio"].ToString().Trim(),
             };
             return null;
         }

@@ -74,10 +74,10 @@ namespace BriveVan.Negocios.Integracao.Bancos
                 objSP.Adicionar_Parametro("@topa_pkey_in", SqlDbType.VarChar, string.Join(",", listChaves));
                 objConexao.Carregar_Stored_Procedure(objSP);
 
-                foreach (DataRow objBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow objLinha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Trimmed before comparing with the titles already added.
-                    string sPkey = objBriridor["Titulo_Pkey"].ToString().Trim();
+                    string sPkey = objLinha["Titulo_Pkey"].ToString().Trim();
 
                     //Um aviso por título: fica o primeiro envio de cada chave.
                     if (listAtivas.Any(x => x.Titulo_Pkey == sPkey))
@@ -92,11 +92,11 @@ namespace BriveVan.Negocios.Integracao.Bancos
                     listAtivas.Add(new Requisicao_Ativa
                     {
                         Titulo_Pkey = sPkey,
-                        Documento = objBriridor["Documento"].ToString(),
-                        Requisicao = Convert.ToInt64(objBriridor["Requisicao"]),
-                        Situacao = objBriridor["Situacao"].ToString().Trim(),
-                        Valor_Enviado = objBriridor["Valor_Enviado"] != DBNull.Value ? Convert.ToDecimal(objBriridor["Valor_Enviado"]) : 0,
-                        Data_Pagamento = objBriridor["Data_Pagamento"] != DBNull.Value ? Convert.ToDateTime(objBriridor["Data_Pagamento"]) : DateTime.MinValue,
+                        Documento = objLinha["Documento"].ToString(),
+                        Requisicao = Convert.ToInt64(objLinha["Requisicao"]),
+                        Situacao = objLinha["Situacao"].ToString().Trim(),
+                        Valor_Enviado = objLinha["Valor_Enviado"] != DBNull.Value ? Convert.ToDecimal(objLinha["Valor_Enviado"]) : 0,
+                        Data_Pagamento = objLinha["Data_Pagamento"] != DBNull.Value ? Convert.ToDateTime(objLinha["Data_Pagamento"]) : DateTime.MinValue,
                     });
                 }
 

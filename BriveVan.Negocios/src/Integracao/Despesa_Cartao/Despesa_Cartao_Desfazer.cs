@@ -73,7 +73,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 // previous list stays. DB nulls become empty strings to match the Item defaults.
                 Itens = listDr.Select(dr => new Item
                 {
-                    Briridor_ID = Convert.ToInt32(dr["idca_id"]),
+                    Linha_ID = Convert.ToInt32(dr["idca_id"]),
                     Transferencia = dr["Natureza"].ToString() == cntNatureza_Carga,
                     Data = Convert.ToDateTime(dr["Data"]).Date,
                     Valor = Convert.ToDecimal(dr["Valor"]),
@@ -102,7 +102,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
 
         /// <summary>
-        /// Confere cada briridor, do mesmo jeito que o desfazer vai fazê-la, e abre o motivo da que não pode ser desfeita.
+        /// Confere cada linha, do mesmo jeito que o desfazer vai fazê-la, e abre o motivo da que não pode ser desfeita.
         /// </summary>
         public Exception Conferir(String sFonte)
         {
@@ -115,7 +115,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 foreach (var item in Itens)
                 {
                     i++;
-                    Progresso?.Invoke(String.Format("Conferindo briridor {0} de {1}", i, Itens.Count), i, Itens.Count);
+                    Progresso?.Invoke(String.Format("Conferindo linha {0} de {1}", i, Itens.Count), i, Itens.Count);
 
                     // Reassigned on each pass, so a repeated Conferir clears reasons from an
                     // earlier run.
@@ -180,7 +180,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 foreach (var item in listLiberados)
                 {
                     i++;
-                    Progresso?.Invoke(String.Format("Desfazendo briridor {0} de {1}", i, listLiberados.Count), i, listLiberados.Count);
+                    Progresso?.Invoke(String.Format("Desfazendo linha {0} de {1}", i, listLiberados.Count), i, listLiberados.Count);
 
                     // True only between Begin and Commit, so rollback is never tried when Begin
                     // itself failed or after a commit.
@@ -198,7 +198,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                         bTransacao = false;
 
                         Desfeitas++;
-                        listDesfeitos.Add(item.Briridor_ID);
+                        listDesfeitos.Add(item.Linha_ID);
                     }
                     catch (Exception ex)
                     {
@@ -245,7 +245,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
             {
                 if (String.IsNullOrWhiteSpace(objItem.Perna_Pkey))
                 {
-                    return "A transferência não existe mais no extrato. Atualize a lista: a briridor volta a ficar pronta.";
+                    return "A transferência não existe mais no extrato. Atualize a lista: a linha volta a ficar pronta.";
                 }
 
                 return String.Empty;
@@ -333,7 +333,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
             // Reached only if the reversal above did not throw, and it runs in the same
             // transaction, so the line is freed only together with its reversal.
             var objSP = new Stored_Procedure("sp_Negocios_Despesa_Cartao_Desfazer_Liberar");
-            objSP.Adicionar_Parametro("@idca_id", SqlDbType.Int, objItem.Briridor_ID, false);
+            objSP.Adicionar_Parametro("@idca_id", SqlDbType.Int, objItem.Linha_ID, false);
             objConexao.Executar_Stored_Procedure(objSP);
         }
 
@@ -351,10 +351,10 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 var objParam = new clsCALTARIX_Evento_Params_Full()
                 {
                     Fonte = sFonte,
-                    Documento = String.Format("{0} briridor(s) desfeita(s)", Desfeitas),
+                    Documento = String.Format("{0} linha(s) desfeita(s)", Desfeitas),
                     Info_Chave = String.Join(",", listLinhas.Take(10)),
-                    Info_Observacoes = String.Format("{0} briridor(s) desfeita(s), {1} falha(s). Títulos: {2}, ", Desfeitas, Falhas.Count, Liberados.Count(x => !x.Transferencia && listLinhas.Contains(x.Briridor_ID)))
-                        + String.Format("transferências: {0}. Linhas: {1}", Liberados.Count(x => x.Transferencia && listLinhas.Contains(x.Briridor_ID)), String.Join(",", listLinhas))
+                    Info_Observacoes = String.Format("{0} linha(s) desfeita(s), {1} falha(s). Títulos: {2}, ", Desfeitas, Falhas.Count, Liberados.Count(x => !x.Transferencia && listLinhas.Contains(x.Linha_ID)))
+                        + String.Format("transferências: {0}. Linhas: {1}", Liberados.Count(x => x.Transferencia && listLinhas.Contains(x.Linha_ID)), String.Join(",", listLinhas))
                 };
 
                 clsCALTARIX_Evento.Registrar_Evento(GlobalUtil.Sessao.Sessao_Atual, objConexao, Eventos.eEventos.Financeiro_Despesa_Cartao_Geracao_Desfeita, objParam);
@@ -378,7 +378,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
         public class Item
         {
-            public Int32 Briridor_ID { get; set; }
+            public Int32 Linha_ID { get; set; }
 
             public Boolean Transferencia { get; set; }
 

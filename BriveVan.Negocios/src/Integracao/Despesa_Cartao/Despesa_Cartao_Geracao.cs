@@ -29,12 +29,12 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
         #endregion
 
-        #region Constantes da situação da briridor
+        #region Constantes da situação da linha
 
-        /// <summary>Briridor completa e livre, pode gerar título</summary>
+        /// <summary>Linha completa e livre, pode gerar título</summary>
         private const string cntSituacao_Pronta = "Pronta";
 
-        /// <summary>Briridor completa, com aviso, também pode gerar título</summary>
+        /// <summary>Linha completa, com aviso, também pode gerar título</summary>
         private const string cntSituacao_Com_Aviso = "Com aviso";
 
         #endregion
@@ -84,7 +84,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
         /// <summary>
         /// Carrega as linhas marcadas.
-        /// Só tudo ou nada, marcou briridor fora do ponto não deixa gerar.
+        /// Só tudo ou nada, marcou linha fora do ponto não deixa gerar.
         /// </summary>
         public Exception Carregar(List<int> listLinhas)
         {
@@ -121,7 +121,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                                                                             iTransferencias, listLinhas.Count));
                 }
 
-                //Briridor fora do ponto devolve a marca.
+                //Linha fora do ponto devolve a marca.
                 int iFora_do_Ponto = listLinhas.Count - listLinhas_Encontradas.Count(r => r["Situacao"].ToString() == cntSituacao_Pronta ||
                                                                                            r["Situacao"].ToString() == cntSituacao_Com_Aviso);
                 
@@ -162,7 +162,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         /// <summary>
-        /// Monta uma briridor do lote, já com o que saiu da procedure.
+        /// Monta uma linha do lote, já com o que saiu da procedure.
         /// </summary>
         private static Item _Montar_Item(DataRow dr)
         {
@@ -172,14 +172,14 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
             string sFatura = dr["Despesa_ID"].ToString().Trim();
             string sRelatorio = dr["Relatorio_ID"].ToString().Trim();
             string sDescricao = dr["Descricao"].ToString().Trim();
-            int iBriridor = Convert.ToInt32(dr["idca_id"]);
+            int iLinha = Convert.ToInt32(dr["idca_id"]);
 
-            //Documento pela fatura, sem fatura ou estourando o tamanho vai pelo número da briridor.
+            //Documento pela fatura, sem fatura ou estourando o tamanho vai pelo número da linha.
             string sDocumento = objLeitor.Sigla_Documento + " #" + sFatura;
 
             if (sFatura == String.Empty || sDocumento.Length > cntTamanho_Documento)
             {
-                sDocumento = String.Format("{0} L{1}", objLeitor.Sigla_Documento, iBriridor);
+                sDocumento = String.Format("{0} L{1}", objLeitor.Sigla_Documento, iLinha);
             }
 
             string sConta_Cartao = dr["Conta_Corrente"].ToString().Trim();
@@ -200,7 +200,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
             return new Item
             {
-                Briridor_ID = iBriridor,
+                Linha_ID = iLinha,
                 Layout_ID = Convert.ToInt32(dr["Layout_ID"]),
                 Data_Despesa = Convert.ToDateTime(dr["Data"]).Date,
                 Documento = sDocumento,
@@ -274,8 +274,8 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         /// <summary>
-        /// Prepara uma briridor, antes de validar ou gravar.
-        /// O valor movimentado é o da briridor, na data do título.
+        /// Prepara uma linha, antes de validar ou gravar.
+        /// O valor movimentado é o da linha, na data do título.
         /// </summary>
         private Exception _Preparar(ConexaoSqlClient objConexao, Item objItem, Dictionary<string, string> dicHistoricos, out Baixa_Titulo_Individual objBaixa)
         {
@@ -359,7 +359,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         {
             if (Itens.Count == 0)
             {
-                return new MensagemInformativa_Exception("Não há briridor para gerar título.");
+                return new MensagemInformativa_Exception("Não há linha para gerar título.");
             }
 
             if (GlobalUtil.Logon.Filial_Atual == null)
@@ -370,7 +370,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
             // MinValue means the bill date was never set for that line.
             if (Itens.Any(x => x.Data_Titulo == DateTime.MinValue))
             {
-                return new MensagemInformativa_Exception("Há briridor sem data do título. Informe a data na coluna Data do Título.");
+                return new MensagemInformativa_Exception("Há linha sem data do título. Informe a data na coluna Data do Título.");
             }
 
             if (String.IsNullOrWhiteSpace(Historico_ID))
@@ -396,10 +396,10 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
             if (listDocumento.Count > 0)
             {
                 // Only the first five lines are listed. Example: 8 bad lines show 5, then "E mais
-                // 3 briridor(s)".
-                String sMais = listDocumento.Count > 5 ? String.Format("{0}E mais {1} briridor(s).", Environment.NewLine, listDocumento.Count - 5) : String.Empty;
+                // 3 linha(s)".
+                String sMais = listDocumento.Count > 5 ? String.Format("{0}E mais {1} linha(s).", Environment.NewLine, listDocumento.Count - 5) : String.Empty;
 
-                return new MensagemInformativa_Exception(String.Format("Nada foi gravado. {0} briridor(s) com documento vazio ou acima de {1} caracteres. " +
+                return new MensagemInformativa_Exception(String.Format("Nada foi gravado. {0} linha(s) com documento vazio ou acima de {1} caracteres. " +
                                                                        "Corrija na coluna Documento:{2}{3}{4}",
                                                                         listDocumento.Count, cntTamanho_Documento, Environment.NewLine,
                                                                         String.Join(Environment.NewLine, listDocumento.Take(5)), sMais));
@@ -414,9 +414,9 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
             if (listValor.Count > 0)
             {
-                String sMais = listValor.Count > 5 ? String.Format("{0}E mais {1} briridor(s).", Environment.NewLine, listValor.Count - 5) : String.Empty;
+                String sMais = listValor.Count > 5 ? String.Format("{0}E mais {1} linha(s).", Environment.NewLine, listValor.Count - 5) : String.Empty;
 
-                return new MensagemInformativa_Exception(String.Format("Nada foi gravado. {0} briridor(s) com valor fora do permitido. " +
+                return new MensagemInformativa_Exception(String.Format("Nada foi gravado. {0} linha(s) com valor fora do permitido. " +
                                                                        "O valor do título vai de 0,01 até o valor da despesa. " +
                                                                        "Corrija na coluna Valor do Título:{1}{2}{3}",
                                                                         listValor.Count, Environment.NewLine,
@@ -440,7 +440,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 foreach (Item objItem in Itens)
                 {
                     iFeitas++;
-                    Progresso?.Invoke($"Conferindo briridor {iFeitas} de {Itens.Count}", iFeitas, Itens.Count);
+                    Progresso?.Invoke($"Conferindo linha {iFeitas} de {Itens.Count}", iFeitas, Itens.Count);
 
                     Exception excErro = _Preparar(objConexao, objItem, dicHistoricos, out Baixa_Titulo_Individual objBaixa);
 
@@ -453,9 +453,9 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                     return null;
                 }
 
-                String sMais = listFalhas.Count > 5 ? String.Format("{0}E mais {1} briridor(s).", Environment.NewLine, listFalhas.Count - 5) : String.Empty;
+                String sMais = listFalhas.Count > 5 ? String.Format("{0}E mais {1} linha(s).", Environment.NewLine, listFalhas.Count - 5) : String.Empty;
 
-                return new MensagemInformativa_Exception(String.Format("Nada foi gravado. {0} briridor(s) não podem gerar título:{1}{2}{3}",
+                return new MensagemInformativa_Exception(String.Format("Nada foi gravado. {0} linha(s) não podem gerar título:{1}{2}{3}",
                                                                         listFalhas.Count, Environment.NewLine,
                                                                         String.Join(Environment.NewLine, listFalhas.Take(5)), sMais));
             }
@@ -473,9 +473,9 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         /// <summary>
-        /// Gera e baixa cada título na própria movimentação financeira, com o lote reservado na primeira briridor que movimenta.
-        /// Cada briridor grava o título, a baixa, a conciliação e o número do lote na mesma transação.
-        /// Briridor com falha não atrapalha as outras.
+        /// Gera e baixa cada título na própria movimentação financeira, com o lote reservado na primeira linha que movimenta.
+        /// Cada linha grava o título, a baixa, a conciliação e o número do lote na mesma transação.
+        /// Linha com falha não atrapalha as outras.
         /// </summary>
         public Exception Gravar(string sFonte)
         {
@@ -511,21 +511,21 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                         continue;
                     }
 
-                    //Reserva o lote só quando alguma briridor está para gravar, dentro da transação da movimentação junto com a marca da briridor.
-                    int iLote_Briridor = Lote;
-                    Baixa_Titulo_Individual objBaixa_Briridor = objBaixa;
+                    //Reserva o lote só quando alguma linha está para gravar, dentro da transação da movimentação junto com a marca da linha.
+                    int iLote_Linha = Lote;
+                    Baixa_Titulo_Individual objBaixa_Linha = objBaixa;
                     // This callback runs inside the movement's transaction, after the bill and its
                     // settlement are written. The batch number is reserved only when this line's
                     // copy of it is still zero. So the first line that actually moves reserves it,
                     // and a run where every line fails never reserves one.
                     objBaixa.Apos_Movimentar = () =>
                     {
-                        if (iLote_Briridor == 0)
+                        if (iLote_Linha == 0)
                         {
-                            iLote_Briridor = clsMovimento_Financeiro_Lote.Pegar_Proximo(objConexao);
+                            iLote_Linha = clsMovimento_Financeiro_Lote.Pegar_Proximo(objConexao);
                         }
 
-                        _Marcar_Briridor(objConexao, objItem.Briridor_ID, objBaixa_Briridor, iLote_Briridor);
+                        _Marcar_Linha(objConexao, objItem.Linha_ID, objBaixa_Linha, iLote_Linha);
                     };
 
                     excErro = objBaixa.Movimentar();
@@ -539,7 +539,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                     // Lote takes the number only after a successful move. Later lines start from
                     // it and reuse the same batch. If a line fails after its callback reserved a
                     // number, Lote stays zero and the next line reserves again.
-                    Lote = iLote_Briridor;
+                    Lote = iLote_Linha;
                     Geradas++;
                     listTitulos.Add(objBaixa.Titulo_ID);
                 }
@@ -575,13 +575,13 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         /// <summary>
-        /// Marca a briridor do cartão como gerada, na mesma transação da movimentação.
+        /// Marca a linha do cartão como gerada, na mesma transação da movimentação.
         /// </summary>
-        private static void _Marcar_Briridor(ConexaoSqlClient objConexao, int iBriridor, Baixa_Titulo_Individual objBaixa, int iLote)
+        private static void _Marcar_Linha(ConexaoSqlClient objConexao, int iLinha, Baixa_Titulo_Individual objBaixa, int iLote)
         {
             Stored_Procedure objMarcar = new Stored_Procedure("sp_Negocios_Despesa_Cartao_Geracao_Marcar_Titulo");
 
-            objMarcar.Adicionar_Parametro("@idca_id", SqlDbType.Int, iBriridor, false);
+            objMarcar.Adicionar_Parametro("@idca_id", SqlDbType.Int, iLinha, false);
             objMarcar.Adicionar_Parametro("@topa_id", SqlDbType.Int, objBaixa.Titulo_ID, false);
             objMarcar.Adicionar_Parametro("@lote", SqlDbType.Int, iLote, false);
             objConexao.Executar_Stored_Procedure(objMarcar);
@@ -669,7 +669,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         /// </summary>
         private string _Valores_Editados()
         {
-            List<String> listValor = Itens.Where(x => x.Valor_Editado).Select(x => String.Format("briridor {0} de {1:N2} para {2:N2}", x.Briridor_ID,
+            List<String> listValor = Itens.Where(x => x.Valor_Editado).Select(x => String.Format("linha {0} de {1:N2} para {2:N2}", x.Linha_ID,
                                                                                                  x.Valor_Despesa, x.Valor)).ToList();
 
             // This returns empty text when no value was edited, so the event text gets no empty
@@ -678,11 +678,11 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         /// <summary>
-        /// Uma briridor, com o título que sai dela.
+        /// Uma linha, com o título que sai dela.
         /// </summary>
         public class Item
         {
-            public int Briridor_ID { get; set; }
+            public int Linha_ID { get; set; }
             public int Layout_ID { get; set; }
 
             /// <summary>Data da despesa no cartão</summary>

@@ -12,7 +12,7 @@ using Eventos = BriveVan.Objetos.Eventos;
 namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 {
     /// <summary>
-    /// Importação de despesas e taxas de cartão de crédito. Cada briridor é montada pelo leitor do
+    /// Importação de despesas e taxas de cartão de crédito. Cada linha é montada pelo leitor do
     /// layout e gravada numa importação, com a contagem do que foi incluído, atualizado ou gerado.
     /// </summary>
     public static class Despesa_Cartao_Importacao
@@ -35,11 +35,11 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         public const String cntCampo_Projeto = "Projeto";
         public const String cntCampo_Percentual_Projeto = "Percentual_Projeto";
 
-        #region Briridor
+        #region Linha
 
-        public class Briridor
+        public class Linha
         {
-            public Int32 Briridor_Planilha { get; set; }
+            public Int32 Linha_Planilha { get; set; }
             public String Transacao { get; set; } = String.Empty;
             /// <summary>
             /// Must be set before Gravar, because SqlDbType.DateTime cannot hold DateTime.MinValue.
@@ -80,20 +80,20 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
         #endregion
 
-        #region Montar_Briridor
+        #region Montar_Linha
 
         /// <summary>
-        /// Recebe o dicionário campo->valor e monta a briridor pelo leitor do layout.
+        /// Recebe o dicionário campo->valor e monta a linha pelo leitor do layout.
         /// Erro de conversão não interrompe nada: volta como retorno.
         /// </summary>
-        public static Exception Montar_Briridor(Int32 iLayout_ID, Int32 iBriridor, IDictionary<String, String> valores, out Briridor briridor)
+        public static Exception Montar_Linha(Int32 iLayout_ID, Int32 iLinha, IDictionary<String, String> valores, out Linha linha)
         {
             // Starts as null so the out value is assigned even when Pegar throws before Montar
             // runs.
-            briridor = null;
+            linha = null;
             try
             {
-                Leitor_Despesa_Cartao.Pegar(iLayout_ID).Montar(iBriridor, valores, out briridor);
+                Leitor_Despesa_Cartao.Pegar(iLayout_ID).Montar(iLinha, valores, out linha);
                 return null;
             }
             catch (Exception ex)
@@ -122,17 +122,17 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         /// Failures other than the no-valid-line case are rolled back and rethrown, not returned.
         /// The import header, every line, the fill step and the audit event share one transaction.
         /// </summary>
-        public static Exception Gravar(Int32 iLayout_ID, List<Briridor> linhas, Int32 iDescartadas,
+        public static Exception Gravar(Int32 iLayout_ID, List<Linha> linhas, Int32 iDescartadas,
             String sFonte, out Resultado resultado, ConexaoSqlClient objConexao = null)
         {
             resultado = new Resultado();
             // A null list is treated as empty, so it ends in the message below.
-            if (linhas == null) linhas = new List<Briridor>();
+            if (linhas == null) linhas = new List<Linha>();
 
             var aValidas = linhas.Where(l => l.Ok).ToList();
             // This is returned before any connection is opened, so nothing is written.
             if (aValidas.Count == 0)
-                return new MensagemInformativa_Exception("Não há briridor sem erro para importar.");
+                return new MensagemInformativa_Exception("Não há linha sem erro para importar.");
             Boolean bConexao_Local = false;
             Boolean bTransacao = false;
             try
@@ -165,9 +165,9 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 // to this ID.
                 resultado.Importacao_ID = Convert.ToInt32(objSP.Retorno_DataSet.Tables[0].Rows[0]["idci_id"]);
                 objSP.Retorno_DataSet.Dispose();
-                foreach (Briridor briridor in aValidas)
+                foreach (Linha linha in aValidas)
                 {
-                    switch (_Gravar_Briridor(resultado.Importacao_ID, iLayout_ID, briridor, objConexao))
+                    switch (_Gravar_Linha(resultado.Importacao_ID, iLayout_ID, linha, objConexao))
                     {
                         case "N": resultado.Incluidas++; break;
                         case "A": resultado.Atualizadas++; break;
@@ -219,31 +219,31 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         // 'N' nova, 'A' atualizada, 'I' igual, 'G' gerada.
-        private static String _Gravar_Briridor(Int32 iImportacao_ID, Int32 iLayout_ID, Briridor briridor,
+        private static String _Gravar_Linha(Int32 iImportacao_ID, Int32 iLayout_ID, Linha linha,
             ConexaoSqlClient objConexao)
         {
             // Only an exactly empty text becomes NULL. Transacao and Usuario skip this and are
             // sent as they are.
             Func<String, Object> vaZio = sTexto => sTexto == String.Empty ? (Object)DBNull.Value : sTexto;
-            Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Despesa_Cartao_Importacao_Gravar_Briridor");
+            Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Despesa_Cartao_Importacao_Gravar_Linha");
             objSP.Adicionar_Parametro("@idci_id", SqlDbType.Int, iImportacao_ID);
             objSP.Adicionar_Parametro("@edies_id", SqlDbType.Int, iLayout_ID);
-            objSP.Adicionar_Parametro("@transacao", SqlDbType.VarChar, briridor.Transacao);
-            objSP.Adicionar_Parametro("@data", SqlDbType.DateTime, briridor.Data);
-            objSP.Adicionar_Parametro("@cartao_final", SqlDbType.VarChar, vaZio(briridor.Cartao_Final));
-            objSP.Adicionar_Parametro("@usuario", SqlDbType.VarChar, briridor.Usuario);
+            objSP.Adicionar_Parametro("@transacao", SqlDbType.VarChar, linha.Transacao);
+            objSP.Adicionar_Parametro("@data", SqlDbType.DateTime, linha.Data);
+            objSP.Adicionar_Parametro("@cartao_final", SqlDbType.VarChar, vaZio(linha.Cartao_Final));
+            objSP.Adicionar_Parametro("@usuario", SqlDbType.VarChar, linha.Usuario);
             // Sends the enum's character, for example Taxa as "T".
-            objSP.Adicionar_Parametro("@natureza", SqlDbType.Char, ((Char)briridor.Natureza).ToString());
-            objSP.Adicionar_Parametro("@tipo", SqlDbType.VarChar, vaZio(briridor.Tipo));
-            objSP.Adicionar_Parametro("@descricao", SqlDbType.VarChar, vaZio(briridor.Descricao));
-            objSP.Adicionar_Parametro("@valor", SqlDbType.Decimal, briridor.Valor);
-            objSP.Adicionar_Parametro("@status", SqlDbType.VarChar, vaZio(briridor.Status));
-            objSP.Adicionar_Parametro("@despesa_id", SqlDbType.VarChar, vaZio(briridor.Despesa_ID));
-            objSP.Adicionar_Parametro("@relatorio_id", SqlDbType.VarChar, vaZio(briridor.Relatorio_ID));
-            objSP.Adicionar_Parametro("@tipo_despesa", SqlDbType.VarChar, vaZio(briridor.Tipo_Despesa));
-            objSP.Adicionar_Parametro("@centro_custo", SqlDbType.VarChar, vaZio(briridor.Centro_Custo));
-            objSP.Adicionar_Parametro("@projeto", SqlDbType.VarChar, vaZio(briridor.Projeto));
-            objSP.Adicionar_Parametro("@percentual_projeto", SqlDbType.Decimal, briridor.Percentual_Projeto.HasValue ? (Object)briridor.Percentual_Projeto.Value : DBNull.Value);
+            objSP.Adicionar_Parametro("@natureza", SqlDbType.Char, ((Char)linha.Natureza).ToString());
+            objSP.Adicionar_Parametro("@tipo", SqlDbType.VarChar, vaZio(linha.Tipo));
+            objSP.Adicionar_Parametro("@descricao", SqlDbType.VarChar, vaZio(linha.Descricao));
+            objSP.Adicionar_Parametro("@valor", SqlDbType.Decimal, linha.Valor);
+            objSP.Adicionar_Parametro("@status", SqlDbType.VarChar, vaZio(linha.Status));
+            objSP.Adicionar_Parametro("@despesa_id", SqlDbType.VarChar, vaZio(linha.Despesa_ID));
+            objSP.Adicionar_Parametro("@relatorio_id", SqlDbType.VarChar, vaZio(linha.Relatorio_ID));
+            objSP.Adicionar_Parametro("@tipo_despesa", SqlDbType.VarChar, vaZio(linha.Tipo_Despesa));
+            objSP.Adicionar_Parametro("@centro_custo", SqlDbType.VarChar, vaZio(linha.Centro_Custo));
+            objSP.Adicionar_Parametro("@projeto", SqlDbType.VarChar, vaZio(linha.Projeto));
+            objSP.Adicionar_Parametro("@percentual_projeto", SqlDbType.Decimal, linha.Percentual_Projeto.HasValue ? (Object)linha.Percentual_Projeto.Value : DBNull.Value);
             objConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
             // The procedure must return at least one row with a Resultado column.
             String sResultado = objSP.Retorno_DataSet.Tables[0].Rows[0]["Resultado"].ToString();

@@ -47,7 +47,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
             iAtribuidas = 0;
             // A null or empty list is answered before any connection is opened.
             if (listLinhas == null || listLinhas.Count == 0)
-                return new MensagemInformativa_Exception("Marque ou selecione uma briridor.");
+                return new MensagemInformativa_Exception("Marque ou selecione uma linha.");
             ConexaoSqlClient objConexao = null;
             Boolean bTransacao = false;
             try
@@ -55,10 +55,10 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 objConexao.Transacao_Begin();
                 bTransacao = true;
-                foreach (Int32 iBriridor in listLinhas)
+                foreach (Int32 iLinha in listLinhas)
                 {
-                    Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Despesa_Cartao_Alterar_Briridor");
-                    objSP.Adicionar_Parametro("@idca_id", SqlDbType.Int, iBriridor);
+                    Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Despesa_Cartao_Alterar_Linha");
+                    objSP.Adicionar_Parametro("@idca_id", SqlDbType.Int, iLinha);
                     objSP.Adicionar_Parametro("@campo", SqlDbType.Char, _Letra(campo));
                     // Exactly one of @valor and @conta carries a value. Conta_Corrente sends
                     // iConta, and every other field sends sValor.
@@ -76,11 +76,11 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 clsCALTARIX_Evento_Params_Full objEvt = new clsCALTARIX_Evento_Params_Full();
                 objEvt.Fonte = sFonte;
                 // listLinhas[0] cannot fail here because an empty list was rejected above.
-                objEvt.Documento = listLinhas.Count > 1 ? "Atribuição em massa" : String.Format("Briridor {0}", listLinhas[0]);
+                objEvt.Documento = listLinhas.Count > 1 ? "Atribuição em massa" : String.Format("Linha {0}", listLinhas[0]);
                 objEvt.Info_Chave = listLinhas[0].ToString();
-                // For example, 3 IDs with one ignored give "Fornecedor: X em 2 briridor(s). IDs:
+                // For example, 3 IDs with one ignored give "Fornecedor: X em 2 linha(s). IDs:
                 // 10,11,12". The field is written by its enum name.
-                objEvt.Info_Observacoes = String.Format("{0}: {1} em {2} briridor(s). IDs: {3}",
+                objEvt.Info_Observacoes = String.Format("{0}: {1} em {2} linha(s). IDs: {3}",
                     campo, campo == eCampo.Conta_Corrente ? iConta.ToString() : sValor,
                     iAtribuidas, String.Join(",", listLinhas));
                 // The event is registered inside the transaction, so it is kept only if the
@@ -211,7 +211,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
             Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Despesa_Cartao_Depara_Tipo_Excluir");
             objSP.Adicionar_Parametro("@idct_id", SqlDbType.Int, iDepara_ID);
             // sTipo_Despesa is used only for the event key. The row is chosen by iDepara_ID.
-            return _Gravar_Depara(objSP, sTipo_Despesa, String.Format("Excluída a briridor {0}", iDepara_ID), sFonte);
+            return _Gravar_Depara(objSP, sTipo_Despesa, String.Format("Excluída a linha {0}", iDepara_ID), sFonte);
         }
 
         public static Exception Gravar_Depara_Usuario(Int32 iFonte_ID, String sUsuario, String sCampo, String sValor, String sFonte)

@@ -16,7 +16,7 @@ using Eventos = BriveVan.Objetos.Eventos;
 namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 {
     /// <summary>
-    /// Gera transferência bancária para cada briridor marcada.
+    /// Gera transferência bancária para cada linha marcada.
     ///
     /// Para levar só PARTE do cartão, MARQUE só essas linhas.
     /// </summary>
@@ -27,7 +27,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         // Débitos que sustentam o cartão: só natureza C vira transferência.
         public const string cntNatureza_Carga = "C";
 
-        // Situações em que a briridor pode gerar transferência.
+        // Situações em que a linha pode gerar transferência.
         private const string cntSituacao_Pronta = "Pronta";
         /// <summary>
         /// Only lines in one of these two situations pass the check in Carregar; the comparison is
@@ -84,7 +84,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         /// <summary>
         /// Carrega as linhas para a grade de prévia.
         ///
-        /// Só gera transferência briridor de natureza Carga em situação apta.
+        /// Só gera transferência linha de natureza Carga em situação apta.
         /// </summary>
         public Exception Carregar(List<int> listLinhas)
         {
@@ -172,7 +172,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
             return new Item
             {
-                Briridor_ID = Convert.ToInt32(dr["idca_id"]),
+                Linha_ID = Convert.ToInt32(dr["idca_id"]),
                 Layout_ID = Convert.ToInt32(dr["Layout_ID"]),
                 Data = Convert.ToDateTime(dr["Data"]).Date,
 
@@ -297,7 +297,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         /// <summary>
-        /// Reaplica o histórico em toda briridor que o operador não editou. Chamado ao trocar
+        /// Reaplica o histórico em toda linha que o operador não editou. Chamado ao trocar
         /// o histórico ou a origem.
         /// </summary>
         public void Aplicar_Historico()
@@ -328,7 +328,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         #region Validar / Gravar
 
         /// <summary>
-        /// Monta a Transferencia de uma briridor. Serve para os dois: validar e gravar.
+        /// Monta a Transferencia de uma linha. Serve para os dois: validar e gravar.
         /// </summary>
         private Transferencia _Preparar(ConexaoSqlClient objConexao, Item objItem)
         {
@@ -355,7 +355,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
             // These checks need no connection and stop at the first missing choice.
             if (Itens.Count == 0)
             {
-                return new CALTARIX.Exceptions.MensagemInformativa_Exception("Não há briridor para gerar transferência.");
+                return new CALTARIX.Exceptions.MensagemInformativa_Exception("Não há linha para gerar transferência.");
             }
 
             if (Conta_Origem_ID < 0)
@@ -389,7 +389,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 {
                     iAtual++;
 
-                    Progresso?.Invoke($"Conferindo briridor {iAtual} de {Itens.Count}", iAtual, Itens.Count);
+                    Progresso?.Invoke($"Conferindo linha {iAtual} de {Itens.Count}", iAtual, Itens.Count);
 
                     // Every line is checked; an error does not stop the loop.
                     Exception? erro = _Preparar(objConexao, objItem).Validar();
@@ -407,13 +407,13 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                     return null; // Void.
                 }
 
-                // With 8 errors, 5 are listed and then "E mais 3 briridor(s)." is added.
+                // With 8 errors, 5 are listed and then "E mais 3 linha(s)." is added.
                 string sMais = listErros.Count > cntMaximo_Citados
-                    ? $"{Environment.NewLine}E mais {listErros.Count - cntMaximo_Citados} briridor(s)."
+                    ? $"{Environment.NewLine}E mais {listErros.Count - cntMaximo_Citados} linha(s)."
                     : string.Empty;
 
                 return new CALTARIX.Exceptions.MensagemInformativa_Exception(
-                    $"Nada foi gravado. {listErros.Count} briridor(s) não podem gerar transferência:{Environment.NewLine}" +
+                    $"Nada foi gravado. {listErros.Count} linha(s) não podem gerar transferência:{Environment.NewLine}" +
                     string.Join(Environment.NewLine, listErros.Take(cntMaximo_Citados)) + sMais);
             }
             catch (Exception erro)
@@ -430,7 +430,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         /// <summary>
-        /// Grava uma transferência por briridor e registra o fechamento no log.
+        /// Grava uma transferência por linha e registra o fechamento no log.
         ///
         /// Uma por uma. Não é "tudo ou nada" de propósito: se alguma falhar no meio,
         /// "Falhas" diz quais.
@@ -461,10 +461,10 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                     Transferencia objTransferencia = _Preparar(objConexao, objItem);
 
                     // The callback captures this line's id and the same connection.
-                    int iBriridor = objItem.Briridor_ID;
+                    int iLinha = objItem.Linha_ID;
 
-                    // Marca a briridor com a chave da transferência gravada, na mesma conexão.
-                    objTransferencia.Apos_Gravar = gChave => _Marcar_Briridor(objConexao, iBriridor, gChave);
+                    // Marca a linha com a chave da transferência gravada, na mesma conexão.
+                    objTransferencia.Apos_Gravar = gChave => _Marcar_Linha(objConexao, iLinha, gChave);
 
                     Exception? erro = objTransferencia.Gravar();
 
@@ -477,7 +477,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                     }
 
                     Geradas++;
-                    listGeradas.Add(iBriridor);
+                    listGeradas.Add(iLinha);
                 }
 
                 // The closing step runs only if at least one transfer was saved. A failure there
@@ -512,13 +512,13 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         /// <summary>
-        /// Grava a chave da transferência na briridor que a gerou.
+        /// Grava a chave da transferência na linha que a gerou.
         /// </summary>
-        private static void _Marcar_Briridor(ConexaoSqlClient objConexao, int iBriridor, Guid gChave)
+        private static void _Marcar_Linha(ConexaoSqlClient objConexao, int iLinha, Guid gChave)
         {
             Stored_Procedure objSP = new("sp_Negocios_Despesa_Cartao_Transferencia_Marcar");
 
-            objSP.Adicionar_Parametro("@idca_id", SqlDbType.Int, iBriridor);
+            objSP.Adicionar_Parametro("@idca_id", SqlDbType.Int, iLinha);
             objSP.Adicionar_Parametro("@chave", SqlDbType.UniqueIdentifier, gChave);
 
             objConexao.Executar_Stored_Procedure(objSP);
@@ -540,7 +540,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
                 bTransacao = true;
 
-                // Uma briridor por layout: a opção é por usuário/layout.
+                // Uma linha por layout: a opção é por usuário/layout.
                 foreach (int iLayout in Itens.Select(x => x.Layout_ID).Distinct())
                 {
                     Stored_Procedure objSP = new("sp_Negocios_Despesa_Cartao_Transferencia_Opcao_Gravar");
@@ -594,12 +594,12 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         #region Item
 
         /// <summary>
-        /// One line of the preview. Valor is always positive, and Briridor_ID is the row that gets
+        /// One line of the preview. Valor is always positive, and Linha_ID is the row that gets
         /// marked with the transfer key.
         /// </summary>
         public class Item
         {
-            public int Briridor_ID { get; set; }
+            public int Linha_ID { get; set; }
             public int Layout_ID { get; set; }
             public string Usuario { get; set; } = string.Empty;
             public DateTime Data { get; set; }

@@ -6,7 +6,7 @@ using CALTARIX;
 namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 {
     /// <summary>
-    /// Traduz uma briridor do relatório em uma Despesa_Cartao_Importacao.Briridor.
+    /// Traduz uma linha do relatório em uma Despesa_Cartao_Importacao.Linha.
     /// 
     /// Cada layout tem a sua tradução, e quem instancia o leitor é Pegar().
     /// Um layout novo acrescenta um leitor derivado desta classe e uma entrada em Pegar().
@@ -60,9 +60,9 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         protected virtual string Texto_Sem_Valor => string.Empty;
         #endregion
 
-        #region Tradução da briridor
+        #region Tradução da linha
         /// <summary>
-        /// Diz se a briridor é ruído e deve ser descartada. Por padrão, nenhum descarte.
+        /// Diz se a linha é ruído e deve ser descartada. Por padrão, nenhum descarte.
         /// </summary>
         protected virtual bool Descartar(string sTransacao)
         {
@@ -100,28 +100,28 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         }
 
         /// <summary>
-        /// Monta a briridor a partir do dicionário nome da coluna -> célula. Chave ausente
+        /// Monta a linha a partir do dicionário nome da coluna -> célula. Chave ausente
         /// ou célula vazia é texto vazio.
         ///
-        /// briridor fica null quando a briridor é descartada; erro de tradução vai em briridor.Erro.
+        /// linha fica null quando a linha é descartada; erro de tradução vai em linha.Erro.
         /// </summary>
-        public void Montar(int iBriridor, IDictionary<string, string> valores, out Despesa_Cartao_Importacao.Briridor briridor)
+        public void Montar(int iLinha, IDictionary<string, string> valores, out Despesa_Cartao_Importacao.Linha linha)
         {
-            // A null briridor means the line was discarded. The caller must check it before using it.
-            briridor = null;
+            // A null linha means the line was discarded. The caller must check it before using it.
+            linha = null;
 
             string sData = _Valor(valores, "Data");
             string sTransacao = _Valor(valores, "Transacao");
 
-            // Cabeçalho repetido: a briridor de títulos é descartada.
+            // Cabeçalho repetido: a linha de títulos é descartada.
             if (sData.Equals("Data", StringComparison.OrdinalIgnoreCase) || Descartar(sTransacao))
             {
                 return;
             }
 
-            briridor = new Despesa_Cartao_Importacao.Briridor
+            linha = new Despesa_Cartao_Importacao.Linha
             {
-                Briridor_Planilha = iBriridor,
+                Linha_Planilha = iLinha,
                 Transacao = sTransacao,
                 Usuario = _Valor(valores, "Usuario"),
                 Tipo = _Valor(valores, "Tipo"),
@@ -139,13 +139,13 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
             // On failure the date and the amount stay at their defaults. Every later step also
             // returns at its first error, so Erro holds a single message.
-            if (!Traduzir_Natureza(briridor.Tipo, out natureza, out sErro))
+            if (!Traduzir_Natureza(linha.Tipo, out natureza, out sErro))
             {
-                briridor.Erro = sErro;
+                linha.Erro = sErro;
                 return;
             }
 
-            briridor.Natureza = natureza;
+            linha.Natureza = natureza;
 
             // --- Data ---
             //
@@ -155,7 +155,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
             if (!_Ler_Data(sData, out dtData))
             {
-                briridor.Erro = "Data inválida: \"" + sData + "\".";
+                linha.Erro = "Data inválida: \"" + sData + "\".";
                 return;
             }
 
@@ -170,7 +170,7 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 dtData = dtData.Date.Add(tsHora);
             }
 
-            briridor.Data = dtData;
+            linha.Data = dtData;
 
             // --- Valor ---
             //
@@ -181,12 +181,12 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
             if (!_Ler_Numero(sValor, out dValor))
             {
-                briridor.Erro = "Valor inválido: \"" + sValor + "\".";
+                linha.Erro = "Valor inválido: \"" + sValor + "\".";
                 return;
             }
 
             // Arredonda a duas casas antes de ajustar o sinal.
-            briridor.Valor = Ajustar_Valor(Math.Round(dValor, 2, MidpointRounding.AwayFromZero), natureza);
+            linha.Valor = Ajustar_Valor(Math.Round(dValor, 2, MidpointRounding.AwayFromZero), natureza);
 
             // --- Percentual do projeto: só quando veio preenchido ---
 
@@ -199,11 +199,11 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 
                 if (!_Ler_Numero(sPercentual, out dPercentual))
                 {
-                    briridor.Erro = "Percentual de projeto inválido: \"" + sPercentual + "\".";
+                    linha.Erro = "Percentual de projeto inválido: \"" + sPercentual + "\".";
                     return;
                 }
 
-                briridor.Percentual_Projeto = dPercentual;
+                linha.Percentual_Projeto = dPercentual;
             }
 
             // --- Cartão: final de quatro dígitos ---
@@ -219,65 +219,65 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
                 // characters and fails. "12a" becomes "012a" and fails on the digit test.
                 if (sCartao.Length != cntTamanho_Final || !sCartao.All(char.IsDigit))
                 {
-                    briridor.Erro = "Final do cartão inválido: \"" + sCartao + "\".";
+                    linha.Erro = "Final do cartão inválido: \"" + sCartao + "\".";
                     return;
                 }
             }
 
             // Empty when the column is absent or empty.
-            briridor.Cartao_Final = sCartao;
+            linha.Cartao_Final = sCartao;
 
             // --- Tamanho ---
 
-            briridor.Erro = _Validar_Textos(briridor);
+            linha.Erro = _Validar_Textos(linha);
         }
 
-        private static string _Validar_Textos(Despesa_Cartao_Importacao.Briridor briridor)
+        private static string _Validar_Textos(Despesa_Cartao_Importacao.Linha linha)
         {
             // Required fields are checked before lengths, and only the first problem is reported.
-            if (briridor.Transacao == string.Empty)
+            if (linha.Transacao == string.Empty)
             {
                 return "Código de transação não informado.";
             }
 
-            if (briridor.Usuario == string.Empty)
+            if (linha.Usuario == string.Empty)
             {
                 return "Usuário não informado.";
             }
 
-            if (briridor.Transacao.Length > cntTamanho_Transacao)
+            if (linha.Transacao.Length > cntTamanho_Transacao)
             {
                 return $"Código de transação com mais de {cntTamanho_Transacao} caracteres.";
             }
 
-            if (briridor.Usuario.Length > cntTamanho_Usuario)
+            if (linha.Usuario.Length > cntTamanho_Usuario)
             {
                 return $"Usuário com mais de {cntTamanho_Usuario} caracteres.";
             }
 
-            if (briridor.Tipo.Length > cntTamanho_Tipo)
+            if (linha.Tipo.Length > cntTamanho_Tipo)
             {
                 return $"Tipo com mais de {cntTamanho_Tipo} caracteres.";
             }
 
-            if (briridor.Descricao.Length > cntTamanho_Descricao)
+            if (linha.Descricao.Length > cntTamanho_Descricao)
             {
                 return $"Descrição com mais de {cntTamanho_Descricao} caracteres.";
             }
 
-            if (briridor.Status.Length > cntTamanho_Status)
+            if (linha.Status.Length > cntTamanho_Status)
             {
                 return $"Status com mais de {cntTamanho_Status} caracteres.";
             }
 
-            if (briridor.Despesa_ID.Length > cntTamanho_ID || briridor.Relatorio_ID.Length > cntTamanho_ID)
+            if (linha.Despesa_ID.Length > cntTamanho_ID || linha.Relatorio_ID.Length > cntTamanho_ID)
             {
                 return $"ID da despesa ou do relatório com mais de {cntTamanho_ID} caracteres.";
             }
 
-            if (briridor.Tipo_Despesa.Length > cntTamanho_Texto ||
-                briridor.Centro_Custo.Length > cntTamanho_Texto ||
-                briridor.Projeto.Length > cntTamanho_Texto)
+            if (linha.Tipo_Despesa.Length > cntTamanho_Texto ||
+                linha.Centro_Custo.Length > cntTamanho_Texto ||
+                linha.Projeto.Length > cntTamanho_Texto)
             {
                 return $"Tipo de despesa, centro de custo ou projeto com mais de {cntTamanho_Texto} caracteres.";
             }

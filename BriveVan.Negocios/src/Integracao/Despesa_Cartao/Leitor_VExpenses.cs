@@ -22,8 +22,8 @@ namespace BriveVan.Negocios.Integracao.Despesa_Cartao
         protected override string Texto_Sem_Valor => "-";
         #endregion
 
-        #region Tradução da briridor
-        // Briridor sem Transacao é descartada.
+        #region Tradução da linha
+        // Linha sem Transacao é descartada.
         protected override bool Descartar(string sTransacao)
         {
             // A cell holding only "-" also reaches here as empty through Texto_Sem_Valor, so it is

@@ -170,10 +170,10 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
                 objSP.Retorno_DataSet.Dispose();
 
-                foreach (Briridor objBriridor in leitura.Linhas)
+                foreach (Linha objLinha in leitura.Linhas)
                 {
-                    string sResultado = _Gravar_Briridor(
-                        resultado.Importacao_ID, iLayout_ID, iTipo_ID, dMes, objBriridor, objConta, objConexao);
+                    string sResultado = _Gravar_Linha(
+                        resultado.Importacao_ID, iLayout_ID, iTipo_ID, dMes, objLinha, objConta, objConexao);
 
                     switch (sResultado)
                     {
@@ -240,27 +240,27 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
             }
         }
 
-        private static string _Gravar_Briridor(int iImportacao_ID, int iLayout_ID, int iTipo_ID, DateTime dCompetencia,
-            Briridor briridor, object objConta, ConexaoSqlClient objConexao)
+        private static string _Gravar_Linha(int iImportacao_ID, int iLayout_ID, int iTipo_ID, DateTime dCompetencia,
+            Linha linha, object objConta, ConexaoSqlClient objConexao)
         {
             Func<string, object> aVazio_Nulo = delegate (string sTexto)
             {
                 return string.IsNullOrEmpty(sTexto) ? (object)DBNull.Value : sTexto;
             };
 
-            Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Folha_Pagamento_Importacao_Gravar_Briridor");
+            Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Folha_Pagamento_Importacao_Gravar_Linha");
 
             objSP.Adicionar_Parametro("@ifpi_id", SqlDbType.Int, iImportacao_ID);
             objSP.Adicionar_Parametro("@edies_id", SqlDbType.Int, iLayout_ID);
             objSP.Adicionar_Parametro("@ifpt_id", SqlDbType.Int, iTipo_ID);
             objSP.Adicionar_Parametro("@competencia", SqlDbType.DateTime, dCompetencia);
-            objSP.Adicionar_Parametro("@chave", SqlDbType.VarChar, briridor.Chave);
-            objSP.Adicionar_Parametro("@data_pagamento", SqlDbType.DateTime, briridor.Data_Pagamento);
-            objSP.Adicionar_Parametro("@favorecido_documento", SqlDbType.VarChar, aVazio_Nulo(briridor.Documento));
-            objSP.Adicionar_Parametro("@favorecido_codigo", SqlDbType.VarChar, aVazio_Nulo(briridor.Codigo));
-            objSP.Adicionar_Parametro("@favorecido_nome", SqlDbType.VarChar, briridor.Nome);
-            objSP.Adicionar_Parametro("@valor", SqlDbType.Decimal, briridor.Valor);
-            objSP.Adicionar_Parametro("@aviso_arquivo", SqlDbType.VarChar, aVazio_Nulo(briridor.Aviso));
+            objSP.Adicionar_Parametro("@chave", SqlDbType.VarChar, linha.Chave);
+            objSP.Adicionar_Parametro("@data_pagamento", SqlDbType.DateTime, linha.Data_Pagamento);
+            objSP.Adicionar_Parametro("@favorecido_documento", SqlDbType.VarChar, aVazio_Nulo(linha.Documento));
+            objSP.Adicionar_Parametro("@favorecido_codigo", SqlDbType.VarChar, aVazio_Nulo(linha.Codigo));
+            objSP.Adicionar_Parametro("@favorecido_nome", SqlDbType.VarChar, linha.Nome);
+            objSP.Adicionar_Parametro("@valor", SqlDbType.Decimal, linha.Valor);
+            objSP.Adicionar_Parametro("@aviso_arquivo", SqlDbType.VarChar, aVazio_Nulo(linha.Aviso));
             objSP.Adicionar_Parametro("@bacc_id", SqlDbType.Int, objConta);
 
             objConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
@@ -271,9 +271,9 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
             return sResultado;
         }
 
-        public class Briridor
+        public class Linha
         {
-            public int Briridor_Arquivo { get; set; }
+            public int Linha_Arquivo { get; set; }
             public string Lote { get; set; } = string.Empty;
             public int Sequencia { get; set; }
             public string Chave { get; set; } = string.Empty;
@@ -290,7 +290,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
         public class Leitura
         {
-            public List<Briridor> Linhas { get; } = new List<Briridor>();
+            public List<Linha> Linhas { get; } = new List<Linha>();
             public List<string> Avisos { get; } = new List<string>();
 
             //Não vazio: o arquivo está com defeito e nada vai para o banco.

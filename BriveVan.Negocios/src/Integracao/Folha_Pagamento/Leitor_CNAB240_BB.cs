@@ -56,7 +56,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
             if (lLinhas.Count < 2 || lLinhas[0].Length < 143 || _Campo(lLinhas[0], 8, 1) != "0")
             {
-                objLeitura.Erro = "O arquivo não é uma remessa CNAB 240: a primeira briridor não é o cabeçalho do arquivo.";
+                objLeitura.Erro = "O arquivo não é uma remessa CNAB 240: a primeira linha não é o cabeçalho do arquivo.";
                 return objLeitura;
             }
 
@@ -96,12 +96,12 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
             for (int i = 0; i < lLinhas.Count; i++)
             {
                 string sRegistro = lLinhas[i];
-                int iBriridor = i + 1;
+                int iLinha = i + 1;
 
                 if (sRegistro.Length != cntTamanho_Registro && _Campo(sRegistro, 14, 1) != "A")
                 {
                     objLeitura.Avisos.Add(string.Format(
-                        "Briridor {0}: tem {1} posições, o layout pede {2}.", iBriridor, sRegistro.Length, cntTamanho_Registro));
+                        "Linha {0}: tem {1} posições, o layout pede {2}.", iLinha, sRegistro.Length, cntTamanho_Registro));
                 }
 
                 string sTipo = _Campo(sRegistro, 8, 1);
@@ -112,7 +112,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                         if (i > 0)
                         {
                             objLeitura.Erro = string.Format(
-                                "Briridor {0}: cabeçalho de arquivo no meio do arquivo. Podem ser dois arquivos colados.", iBriridor);
+                                "Linha {0}: cabeçalho de arquivo no meio do arquivo. Podem ser dois arquivos colados.", iLinha);
                             return objLeitura;
                         }
                         break;
@@ -121,7 +121,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                         if (objLote != null)
                         {
                             objLeitura.Erro = string.Format(
-                                "Briridor {0}: o lote {1} não tem trailer antes do lote seguinte.", iBriridor, objLote.Numero);
+                                "Linha {0}: o lote {1} não tem trailer antes do lote seguinte.", iLinha, objLote.Numero);
                             return objLeitura;
                         }
 
@@ -131,8 +131,8 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                         if (sServico != cntServico_Salario)
                         {
                             objLeitura.Avisos.Add(string.Format(
-                                "Briridor {0}: o lote {1} é do serviço {2}, não de pagamento de salário (30). "
-                                + "As linhas entram, confira antes de gerar.", iBriridor,
+                                "Linha {0}: o lote {1} é do serviço {2}, não de pagamento de salário (30). "
+                                + "As linhas entram, confira antes de gerar.", iLinha,
                                 _Campo(sRegistro, 4, 4), sServico));
                         }
 
@@ -143,7 +143,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                     case "3":
                         if (objLote == null)
                         {
-                            objLeitura.Erro = string.Format("Briridor {0}: pagamento fora de lote.", iBriridor);
+                            objLeitura.Erro = string.Format("Linha {0}: pagamento fora de lote.", iLinha);
                             return objLeitura;
                         }
 
@@ -153,8 +153,8 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
                         if (sSegmento == "A")
                         {
-                            Briridor objBriridor;
-                            string sErro = _Ler_Segmento_A(sRegistro, iBriridor, objLote.Numero, objLeitura, out objBriridor);
+                            Linha objLinha;
+                            string sErro = _Ler_Segmento_A(sRegistro, iLinha, objLote.Numero, objLeitura, out objLinha);
 
                             if (sErro != string.Empty)
                             {
@@ -162,23 +162,23 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                                 return objLeitura;
                             }
 
-                            objLote.Soma += objBriridor.Valor;
+                            objLote.Soma += objLinha.Valor;
 
                             //Exclusão de pagamento: o segmento B não a traz.
                             if (_Campo(sRegistro, 15, 1) == "9")
                             {
                                 objLeitura.Avisos.Add(string.Format(
-                                    "Briridor {0} ({1}): é exclusão de pagamento e fica de fora.", iBriridor, objBriridor.Nome));
+                                    "Linha {0} ({1}): é exclusão de pagamento e fica de fora.", iLinha, objLinha.Nome));
                                 objLote.Ultima_A = null;
                                 continue;
                             }
 
-                            objLeitura.Linhas.Add(objBriridor);
-                            objLote.Ultima_A = objBriridor;
+                            objLeitura.Linhas.Add(objLinha);
+                            objLote.Ultima_A = objLinha;
                         }
                         else if (sSegmento == "B")
                         {
-                            string sErro = _Ler_Segmento_B(sRegistro, iBriridor, objLote.Ultima_A);
+                            string sErro = _Ler_Segmento_B(sRegistro, iLinha, objLote.Ultima_A);
 
                             if (sErro != string.Empty)
                             {
@@ -191,20 +191,20 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                         else
                         {
                             objLeitura.Avisos.Add(string.Format(
-                                "Briridor {0}: segmento {1} não é lido por este layout e fica de fora.", iBriridor, sSegmento));
+                                "Linha {0}: segmento {1} não é lido por este layout e fica de fora.", iLinha, sSegmento));
                         }
                         break;
 
                     case "5":
                         if (objLote == null)
                         {
-                            objLeitura.Erro = string.Format("Briridor {0}: trailer de lote sem o cabeçalho do lote.", iBriridor);
+                            objLeitura.Erro = string.Format("Linha {0}: trailer de lote sem o cabeçalho do lote.", iLinha);
                             return objLeitura;
                         }
 
                         objLote.Registros++;
 
-                        string sErroLote = _Conferir_Trailer_Lote(sRegistro, iBriridor, objLote);
+                        string sErroLote = _Conferir_Trailer_Lote(sRegistro, iLinha, objLote);
 
                         if (sErroLote != string.Empty)
                         {
@@ -219,7 +219,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                         if (objLote != null)
                         {
                             objLeitura.Erro = string.Format(
-                                "Briridor {0}: o lote {1} não tem trailer.", iBriridor, objLote.Numero);
+                                "Linha {0}: o lote {1} não tem trailer.", iLinha, objLote.Numero);
                             return objLeitura;
                         }
 
@@ -227,7 +227,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                             !int.TryParse(_Campo(sRegistro, 24, 6), out int iTrailer_Registros))
                         {
                             objLeitura.Erro = string.Format(
-                                "Briridor {0}: o trailer do arquivo não traz a quantidade de lotes e de registros.", iBriridor);
+                                "Linha {0}: o trailer do arquivo não traz a quantidade de lotes e de registros.", iLinha);
                             return objLeitura;
                         }
 
@@ -244,14 +244,14 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
                         if (i < lLinhas.Count - 1)
                         {
-                            objLeitura.Erro = string.Format("Briridor {0}: há linhas depois do trailer do arquivo.", iBriridor);
+                            objLeitura.Erro = string.Format("Linha {0}: há linhas depois do trailer do arquivo.", iLinha);
                             return objLeitura;
                         }
                         break;
 
                     default:
                         objLeitura.Erro = string.Format(
-                            "Briridor {0}: tipo de registro \"{1}\" desconhecido no CNAB 240.", iBriridor, sTipo);
+                            "Linha {0}: tipo de registro \"{1}\" desconhecido no CNAB 240.", iLinha, sTipo);
                         return objLeitura;
                 }
             }
@@ -268,9 +268,9 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                 return objLeitura;
             }
 
-            foreach (Briridor objBriridor in objLeitura.Linhas.Where(l => l.Documento == string.Empty))
+            foreach (Linha objLinha in objLeitura.Linhas.Where(l => l.Documento == string.Empty))
             {
-                _Avisar(objLeitura, objBriridor, "sem o segmento B, não traz o CPF. O fornecedor fica para escolher.");
+                _Avisar(objLeitura, objLinha, "sem o segmento B, não traz o CPF. O fornecedor fica para escolher.");
             }
 
             return objLeitura;
@@ -280,10 +280,10 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
         #region Segmentos
 
-        private string _Ler_Segmento_A(string sRegistro, int iBriridor, string sLote,
-            Folha_Pagamento_Importacao.Leitura leitura, out Briridor briridor)
+        private string _Ler_Segmento_A(string sRegistro, int iLinha, string sLote,
+            Folha_Pagamento_Importacao.Leitura leitura, out Linha linha)
         {
-            briridor = null;
+            linha = null;
 
             //Deslocamento antes do nome do favorecido: data e valor também andam com ele.
             int iDeslocamento = 0;
@@ -295,8 +295,8 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                 if (iPosicao == int.MinValue)
                 {
                     return string.Format(
-                        "Briridor {0}: tem {1} posições e a moeda (BRL) não está onde o layout diz, "
-                        + "então não dá para saber onde estão a data e o valor.", iBriridor, sRegistro.Length);
+                        "Linha {0}: tem {1} posições e a moeda (BRL) não está onde o layout diz, "
+                        + "então não dá para saber onde estão a data e o valor.", iLinha, sRegistro.Length);
                 }
 
                 iDeslocamento = iPosicao - cntPosicao_Moeda;
@@ -306,28 +306,28 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
             if (!DateTime.TryParseExact(sData, "ddMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dData))
             {
-                return string.Format("Briridor {0}: data do pagamento inválida (\"{1}\").", iBriridor, sData);
+                return string.Format("Linha {0}: data do pagamento inválida (\"{1}\").", iLinha, sData);
             }
 
             string sValor = _Campo(sRegistro, 120 + iDeslocamento, 15);
 
             if (sValor.Length != 15 || !sValor.All(char.IsDigit))
             {
-                return string.Format("Briridor {0}: valor do pagamento inválido (\"{1}\").", iBriridor, sValor);
+                return string.Format("Linha {0}: valor do pagamento inválido (\"{1}\").", iLinha, sValor);
             }
 
             decimal dValor = Convert.ToDecimal(long.Parse(sValor)) / 100;
 
             if (!int.TryParse(_Campo(sRegistro, 9, 5), out int iSequencia))
             {
-                return string.Format("Briridor {0}: número do registro no lote inválido.", iBriridor);
+                return string.Format("Linha {0}: número do registro no lote inválido.", iLinha);
             }
 
             string sNome = _Campo(sRegistro, 44 + iDeslocamento, 30).Trim();
 
-            briridor = new Briridor
+            linha = new Linha
             {
-                Briridor_Arquivo = iBriridor,
+                Linha_Arquivo = iLinha,
                 Lote = sLote,
                 Sequencia = iSequencia,
                 Data_Pagamento = dData,
@@ -337,12 +337,12 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
             };
 
             //Documento da empresa, data, lote e sequência dão igual se o mesmo arquivo for lido de novo.
-            briridor.Chave = Cortar(string.Format("{0}|{1:yyyyMMdd}|{2}|{3:00000}",
+            linha.Chave = Cortar(string.Format("{0}|{1:yyyyMMdd}|{2}|{3:00000}",
                 leitura.Empresa_Documento, dData, sLote, iSequencia), 64);
 
             if (iDeslocamento != 0)
             {
-                _Avisar(leitura, briridor, string.Format(
+                _Avisar(leitura, linha, string.Format(
                     "tem {0} posições, o layout pede {1}. Há {2} caractere(s) ", sRegistro.Length, cntTamanho_Registro,
                     Math.Abs(iDeslocamento))
                     + "a " + (iDeslocamento > 0 ? "mais" : "menos")
@@ -353,15 +353,15 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
             if (sNome == string.Empty)
             {
-                _Avisar(leitura, briridor, "sem o nome do favorecido.");
+                _Avisar(leitura, linha, "sem o nome do favorecido.");
             }
 
             return string.Empty;
         }
 
-        private string _Ler_Segmento_B(string sRegistro, int iBriridor, Briridor briridor)
+        private string _Ler_Segmento_B(string sRegistro, int iLinha, Linha linha)
         {
-            if (briridor == null)
+            if (linha == null)
             {
                 //B órfão: nada a amarrar.
                 return string.Empty;
@@ -372,25 +372,25 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
             if (sDocumento.Length != 14 || !sDocumento.All(char.IsDigit) || (sTipo != "1" && sTipo != "2"))
             {
-                return string.Format("Briridor {0}: CPF ou CNPJ do favorecido {1} inválido (\"{2} {3}\").",
-                    iBriridor, briridor.Nome, sTipo, sDocumento);
+                return string.Format("Linha {0}: CPF ou CNPJ do favorecido {1} inválido (\"{2} {3}\").",
+                    iLinha, linha.Nome, sTipo, sDocumento);
             }
 
             //CPF vem em 14 posições: guardar só os 11 finais.
-            briridor.Documento = sTipo == "1" ? sDocumento.Substring(3) : sDocumento;
+            linha.Documento = sTipo == "1" ? sDocumento.Substring(3) : sDocumento;
 
             return string.Empty;
         }
 
-        private string _Conferir_Trailer_Lote(string sRegistro, int iBriridor, Lote lote)
+        private string _Conferir_Trailer_Lote(string sRegistro, int iLinha, Lote lote)
         {
             string sSoma = _Campo(sRegistro, 24, 18);
 
             if (!int.TryParse(_Campo(sRegistro, 18, 6), out int iTrailer_Registros) ||
                 sSoma.Length != 18 || !sSoma.All(char.IsDigit))
             {
-                return string.Format("Briridor {0}: o trailer do lote {1} não traz a quantidade de registros e a soma.",
-                    iBriridor, lote.Numero);
+                return string.Format("Linha {0}: o trailer do lote {1} não traz a quantidade de registros e a soma.",
+                    iLinha, lote.Numero);
             }
 
             decimal dSoma = Convert.ToDecimal(long.Parse(sSoma)) / 100;
@@ -424,10 +424,10 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
             return int.MinValue;
         }
 
-        private static void _Avisar(Folha_Pagamento_Importacao.Leitura leitura, Briridor briridor, string sAviso)
+        private static void _Avisar(Folha_Pagamento_Importacao.Leitura leitura, Linha linha, string sAviso)
         {
-            briridor.Aviso = Cortar(briridor.Aviso == string.Empty ? sAviso : briridor.Aviso + " " + sAviso, cntTamanho_Aviso);
-            leitura.Avisos.Add(string.Format("Briridor {0} ({1}): {2}", briridor.Briridor_Arquivo, briridor.Nome, sAviso));
+            linha.Aviso = Cortar(linha.Aviso == string.Empty ? sAviso : linha.Aviso + " " + sAviso, cntTamanho_Aviso);
+            leitura.Avisos.Add(string.Format("Linha {0} ({1}): {2}", linha.Linha_Arquivo, linha.Nome, sAviso));
         }
 
         private static string _Campo(string sRegistro, int iInicio, int iTamanho)
@@ -449,7 +449,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
             public string Numero = string.Empty;
             public int Registros;
             public decimal Soma;
-            public Briridor Ultima_A;
+            public Linha Ultima_A;
         }
     }
 }

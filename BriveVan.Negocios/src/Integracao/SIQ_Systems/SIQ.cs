@@ -352,7 +352,7 @@ namespace BriveVan.Negocios.Integracao.SIQ_Systems
                     continue;
                 }
 
-                //Se uma briridor anterior do mesmo lote foi adiada, não pode haver ajuste fora de ordem.
+                //Se uma linha anterior do mesmo lote foi adiada, não pode haver ajuste fora de ordem.
                 if (sLote != string.Empty && tLotesAdiados.Contains(sLote))
                 {
                     SIQ_Decisao_Uso_Recebimento._Adiar(sb, ref iAdiadas, iID, sLote,

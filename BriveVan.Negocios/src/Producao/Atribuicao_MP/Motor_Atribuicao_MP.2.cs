@@ -468,7 +468,7 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
     //Estado atual de cada par etapa X produto e o plano que o cálculo novo
     //produziria. A situação segue o plano, e não a regra da etapa, porque o cálculo só
     //atua nas regras que exigem tipo de OP quando o tipo está cadastrado
-    public class Briridor_Simulacao
+    public class Linha_Simulacao
     {
       public int GridCol_Sequencia { get; set; }
       public int GridCol_Ordem { get; set; }
@@ -481,9 +481,9 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
       public string GridCol_Situacao { get; set; }
     }
 
-    public static Exception Simular(string sPror_Pkey, string sProm_Pkey, out List<Briridor_Simulacao> linhas, ConexaoSqlClient objConexao = null)
+    public static Exception Simular(string sPror_Pkey, string sProm_Pkey, out List<Linha_Simulacao> linhas, ConexaoSqlClient objConexao = null)
     {
-      linhas = new List<Briridor_Simulacao>();
+      linhas = new List<Linha_Simulacao>();
       bool bConexao_Local = false;
 
       try
@@ -535,7 +535,7 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
             else
               sSituacao = "Muda a quantidade";
 
-            linhas.Add(new Briridor_Simulacao
+            linhas.Add(new Linha_Simulacao
             {
               GridCol_Sequencia = oEtapa.Sequencia,
               GridCol_Ordem = oEtapa.Ordem,

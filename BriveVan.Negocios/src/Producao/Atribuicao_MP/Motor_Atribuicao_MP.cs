@@ -148,9 +148,9 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
         /// <summary>
         /// Modo Comparar: calcula o plano novo sem aplicá-lo, roda o legado e compara o que o
         /// legado deixou em ficha_circulante_item com o que o motor novo deixaria. Cada par
-        /// (etapa, produto) divergente vira uma briridor em ficha_circulante_item_atrib_mp_log.
+        /// (etapa, produto) divergente vira uma linha em ficha_circulante_item_atrib_mp_log.
         ///
-        /// Falha no cálculo ou na comparação é registrada como uma briridor só, com a mensagem
+        /// Falha no cálculo ou na comparação é registrada como uma linha só, com a mensagem
         /// de erro, e nunca interrompe o fluxo do usuário.
         /// </summary>
         private static void _Comparar (eOrigem origem, string sPror_Pkey, string sProm_Pkey,
@@ -247,7 +247,7 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
         }
 
         /// <summary>
-        /// Grava uma briridor em ficha_circulante_item_atrib_mp_log via sp_Negocios_Motor_Atribuicao_MP_Registrar_Divergencia.
+        /// Grava uma linha em ficha_circulante_item_atrib_mp_log via sp_Negocios_Motor_Atribuicao_MP_Registrar_Divergencia.
         /// Campos vazios vão como NULL.
         /// </summary>
         private static void _Registrar_Divergencia (eOrigem origem,
@@ -549,9 +549,9 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
         }
 
         /// <summary>
-        /// Briridor da pré-visualização do plano novo.
+        /// Linha da pré-visualização do plano novo.
         /// </summary>
-        public class Briridor_Simulacao
+        public class Linha_Simulacao
         {
             public int     GridCol_Sequencia  { get; set; }
             public int     GridCol_Ordem      { get; set; }
@@ -570,10 +570,10 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
         /// Linhas: uma por (etapa da rota, produto), inclusive nas etapas sem regra. Etapa sem regra
         /// fica sempre de fora do plano novo, então mostra o que já está atribuído com Atual = Novo.
         /// </summary>
-        public static Exception Simular (string sPror_Pkey, string sProm_Pkey, out List<Briridor_Simulacao> linhas, ConexaoSqlClient objConexao = null)
+        public static Exception Simular (string sPror_Pkey, string sProm_Pkey, out List<Linha_Simulacao> linhas, ConexaoSqlClient objConexao = null)
         {
             // Assigned first so that the out value is an empty list, not null, when loading fails.
-            linhas = new List<Briridor_Simulacao> ();
+            linhas = new List<Linha_Simulacao> ();
 
             bool blnFecharConexao = false;
 
@@ -635,7 +635,7 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
                         else
                             sSituacao = "Muda a quantidade";
 
-                        linhas.Add (new Briridor_Simulacao ()
+                        linhas.Add (new Linha_Simulacao ()
                         {
                             GridCol_Sequencia = objEtapa.Sequencia,
                             GridCol_Ordem     = objEtapa.Ordem,

@@ -29,7 +29,7 @@ namespace BriveVan.Negocios.Producao.Custo
         /// <summary>Fonte do evento registrado no log de eventos.</summary>
         public const string cntFonte_Evento = "BriveVan.Negocios.Producao.Custo.Atualizacao_Custo";
 
-        /// <summary>Prefixo que antecede a briridor de opções registrada dentro da mensagem do log.</summary>
+        /// <summary>Prefixo que antecede a linha de opções registrada dentro da mensagem do log.</summary>
         private const string cntPrefixo_Opcoes = "Opções: ";
 
 
@@ -158,7 +158,7 @@ namespace BriveVan.Negocios.Producao.Custo
                 // The memo is the summary, then a line starting with cntPrefixo_Opcoes. Pegar_Log
                 // splits on the last occurrence of that prefix, so this layout and the prefix must
                 // stay in step with it.
-                string sMemo = sResumo + Environment.NewLine + cntPrefixo_Opcoes + objParametros.Pegar_Briridor_Comando_Equivalente();
+                string sMemo = sResumo + Environment.NewLine + cntPrefixo_Opcoes + objParametros.Pegar_Linha_Comando_Equivalente();
 
                 // The event is written in its own transaction, separate from the level
                 // transactions, which are already committed by this point.
@@ -203,7 +203,7 @@ namespace BriveVan.Negocios.Producao.Custo
 
         /// <summary>
         /// Retorna o histórico de reprocessos de custo registrado no log de eventos, com a situação, o resumo
-        /// e a briridor de opções desmembrados do texto salvo.
+        /// e a linha de opções desmembrados do texto salvo.
         /// </summary>
         /// <param name="iMaximo">Limite de registros retornados (mais recentes)</param>
         public DataTable Pegar_Log(int iMaximo = 200)
@@ -223,17 +223,17 @@ namespace BriveVan.Negocios.Producao.Custo
             dtb.Columns.Add("Resumo", typeof(string));
             dtb.Columns.Add("Opcoes", typeof(string));
 
-            foreach (DataRow briridor in dtb.Rows)
+            foreach (DataRow linha in dtb.Rows)
             {
                 // A null message ID becomes 0, which matches none of the three events and leaves
                 // Situacao empty.
-                int iEvtID = briridor["cpdev_msg_id"] == DBNull.Value ? 0 : Convert.ToInt32(briridor["cpdev_msg_id"]);
-                if (iEvtID == ((Evento_Enumeration)eEventos.Custo_Atualizacao_Concluida).ID) briridor["Situacao"] = "Concluída";
-                else if (iEvtID == ((Evento_Enumeration)eEventos.Custo_Atualizacao_Nao_Realizada).ID) briridor["Situacao"] = "Não realizada";
-                else if (iEvtID == ((Evento_Enumeration)eEventos.Custo_Atualizacao_Erro).ID) briridor["Situacao"] = "Erro";
-                else briridor["Situacao"] = string.Empty;
+                int iEvtID = linha["cpdev_msg_id"] == DBNull.Value ? 0 : Convert.ToInt32(linha["cpdev_msg_id"]);
+                if (iEvtID == ((Evento_Enumeration)eEventos.Custo_Atualizacao_Concluida).ID) linha["Situacao"] = "Concluída";
+                else if (iEvtID == ((Evento_Enumeration)eEventos.Custo_Atualizacao_Nao_Realizada).ID) linha["Situacao"] = "Não realizada";
+                else if (iEvtID == ((Evento_Enumeration)eEventos.Custo_Atualizacao_Erro).ID) linha["Situacao"] = "Erro";
+                else linha["Situacao"] = string.Empty;
 
-                string sMemo = briridor["cpdev_memo"] == DBNull.Value ? string.Empty : briridor["cpdev_memo"].ToString();
+                string sMemo = linha["cpdev_memo"] == DBNull.Value ? string.Empty : linha["cpdev_memo"].ToString();
 
                 string sResumo = sMemo;
                 string sOpcoes = string.Empty;
@@ -249,8 +249,8 @@ namespace BriveVan.Negocios.Producao.Custo
 
                 // Line breaks become " | " so the summary fits on one grid row, and trailing
                 // separators are trimmed away.
-                briridor["Resumo"] = sResumo.Replace("\r\n", " | ").Replace("\n", " | ").Trim().TrimEnd('|').Trim();
-                briridor["Opcoes"] = sOpcoes;
+                linha["Resumo"] = sResumo.Replace("\r\n", " | ").Replace("\n", " | ").Trim().TrimEnd('|').Trim();
+                linha["Opcoes"] = sOpcoes;
             }
 
             return dtb;
@@ -358,19 +358,19 @@ namespace BriveVan.Negocios.Producao.Custo
                 myConexao.Carregar_Stored_Procedure(spNiveis);
 
                 // Total de produtos é pré calculado para a barra de progresso refletir o avanço por produtos, não por níveis
-                foreach (DataRow briridor in spNiveis.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow linha in spNiveis.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Example: three levels with 10, 5 and 2 products give a total of 17, and the
                     // bar moves 10, then 15, then 17.
-                    poEvtProgresso.Progresso_Total += Convert.ToInt32(briridor["Produtos"]);
+                    poEvtProgresso.Progresso_Total += Convert.ToInt32(linha["Produtos"]);
                 }
 
                 // Rows are processed in the order the procedure returns them. A level's cost
                 // depends on the levels below it, so that ordering must be kept.
-                foreach (DataRow briridor in spNiveis.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow linha in spNiveis.Retorno_DataSet.Tables[0].Rows)
                 {
-                    int iNivel = Convert.ToInt32(briridor["Nivel"]);
-                    int iProdutos = Convert.ToInt32(briridor["Produtos"]);
+                    int iNivel = Convert.ToInt32(linha["Nivel"]);
+                    int iProdutos = Convert.ToInt32(linha["Produtos"]);
 
                     poEvtProgresso.Progresso_Descricao = string.Format("Apurando o nível {0} da árvore ({1} produto(s))...", iNivel, iProdutos);
                     Disparar_Progresso(poEvtProgresso);

@@ -138,7 +138,7 @@ namespace BriveVan.Negocios.Producao.Custo
                 sDuracao = (DateTime.Now - dtInicio).ToString(@"hh\:mm\:ss");
                 // Memo layout is the summary, a newline, then cntPrefixo_Opcoes followed by the
                 // options. Pegar_Log depends on this shape.
-                sMemo = sResumo + Environment.NewLine + cntPrefixo_Opcoes + objParametros.Pegar_Briridor_Comando_Equivalente();
+                sMemo = sResumo + Environment.NewLine + cntPrefixo_Opcoes + objParametros.Pegar_Linha_Comando_Equivalente();
 
                 objConexao.Transacao_Begin();
                 bTransacaoAberta = true;
@@ -197,28 +197,28 @@ namespace BriveVan.Negocios.Producao.Custo
             dtbLog.Columns.Add("Resumo", typeof(string));
             dtbLog.Columns.Add("Opcoes", typeof(string));
 
-            foreach (DataRow objBriridor in dtbLog.Rows)
+            foreach (DataRow objLinha in dtbLog.Rows)
             {
                 int iMsg;
 
                 // A null message id becomes 0, which matches no event and leaves Situacao empty.
-                iMsg = objBriridor["cpdev_msg_id"] == DBNull.Value ? 0 : Convert.ToInt32(objBriridor["cpdev_msg_id"]);
+                iMsg = objLinha["cpdev_msg_id"] == DBNull.Value ? 0 : Convert.ToInt32(objLinha["cpdev_msg_id"]);
 
                 if (iMsg == eEventos.Custo_Atualizacao_Concluida.ID)
                 {
-                    objBriridor["Situacao"] = "Concluída";
+                    objLinha["Situacao"] = "Concluída";
                 }
                 else if (iMsg == eEventos.Custo_Atualizacao_Nao_Realizada.ID)
                 {
-                    objBriridor["Situacao"] = "Não realizada";
+                    objLinha["Situacao"] = "Não realizada";
                 }
                 else if (iMsg == eEventos.Custo_Atualizacao_Erro.ID)
                 {
-                    objBriridor["Situacao"] = "Erro";
+                    objLinha["Situacao"] = "Erro";
                 }
                 else
                 {
-                    objBriridor["Situacao"] = string.Empty;
+                    objLinha["Situacao"] = string.Empty;
                 }
 
                 string sMemo;
@@ -226,7 +226,7 @@ namespace BriveVan.Negocios.Producao.Custo
                 string sOpcoes;
                 int iPosPrefixo;
 
-                sMemo = objBriridor["cpdev_memo"] == DBNull.Value ? string.Empty : objBriridor["cpdev_memo"].ToString();
+                sMemo = objLinha["cpdev_memo"] == DBNull.Value ? string.Empty : objLinha["cpdev_memo"].ToString();
                 sResumo = sMemo;
                 sOpcoes = string.Empty;
                 // LastIndexOf, because the options are always appended last, while the summary
@@ -241,8 +241,8 @@ namespace BriveVan.Negocios.Producao.Custo
 
                 // Example: "X\r\n" becomes "X | ", then "X |", then "X". Line breaks become " | "
                 // and a trailing separator is dropped.
-                objBriridor["Resumo"] = sResumo.Replace("\r\n", " | ").Replace("\n", " | ").Trim().TrimEnd('|').Trim();
-                objBriridor["Opcoes"] = sOpcoes;
+                objLinha["Resumo"] = sResumo.Replace("\r\n", " | ").Replace("\n", " | ").Trim().TrimEnd('|').Trim();
+                objLinha["Opcoes"] = sOpcoes;
             }
 
             return dtbLog;
@@ -367,19 +367,19 @@ namespace BriveVan.Negocios.Producao.Custo
 
                 // First pass sums the products of every level so the progress total is known up
                 // front. Example: levels of 120, 45 and 5 give 170.
-                foreach (DataRow objBriridor in objSpNiveis.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow objLinha in objSpNiveis.Retorno_DataSet.Tables[0].Rows)
                 {
-                    evtArgs.Progresso_Total += Convert.ToInt32(objBriridor["Produtos"]);
+                    evtArgs.Progresso_Total += Convert.ToInt32(objLinha["Produtos"]);
                 }
 
                 // Levels run in the order the procedure returns them.
-                foreach (DataRow objBriridor in objSpNiveis.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow objLinha in objSpNiveis.Retorno_DataSet.Tables[0].Rows)
                 {
                     int iNivel;
                     int iQuantidade;
 
-                    iNivel = Convert.ToInt32(objBriridor["Nivel"]);
-                    iQuantidade = Convert.ToInt32(objBriridor["Produtos"]);
+                    iNivel = Convert.ToInt32(objLinha["Nivel"]);
+                    iQuantidade = Convert.ToInt32(objLinha["Produtos"]);
 
                     evtArgs.Progresso_Descricao = $"Apurando o nível {iNivel} da árvore ({iQuantidade} produto(s))...";
                     _Atualizacao_Custo_Progresso(evtArgs);

@@ -20,7 +20,7 @@ namespace BriveVan.Negocios.Producao.Custo
         /// order changes how later history rows read compared with earlier ones, because Pegar_Log
         /// shows the stored text exactly as saved.
         /// </summary>
-        public string Pegar_Briridor_Comando_Equivalente()
+        public string Pegar_Linha_Comando_Equivalente()
         {
             return string.Format(@"/VERIFICAR_RECURSIVIDADE {0} /CALCULAR_PROFUNDIDADE {1} /NIVEL_ZERO {2} /PRECO_VENDA {3} /IGNORAR_SERVICO {4} /IGNORAR_F6 {5} /IGNORAR_CUSTO_ZERO {6}",
                 Verificar_Recursividade ? 1 : 0, Calcular_Profundidade ? 1 : 0, Incluir_Nivel_Zero ? 1 : 0, Atualizar_Preco_Venda ? 1 : 0, Ignorar_Servico ? 1 : 0, Ignorar_Descartavel_F6 ? 1 : 0, Ignorar_Custo_Zero ? 1 : 0);

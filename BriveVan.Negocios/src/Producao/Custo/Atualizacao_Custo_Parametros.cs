@@ -20,7 +20,7 @@ namespace BriveVan.Negocios.Producao.Custo
         /// Options as a "/FLAG 1|0" line. It is stored in the log memo and shown as Opcoes by
         /// Pegar_Log.
         /// </summary>
-        public string Pegar_Briridor_Comando_Equivalente()
+        public string Pegar_Linha_Comando_Equivalente()
         {
             return $"/VERIFICAR_RECURSIVIDADE {(Verificar_Recursividade ? 1 : 0)} /CALCULAR_PROFUNDIDADE {(Calcular_Profundidade ? 1 : 0)} /NIVEL_ZERO {(Incluir_Nivel_Zero ? 1 : 0)} /PRECO_VENDA {(Atualizar_Preco_Venda ? 1 : 0)} /IGNORAR_SERVICO {(Ignorar_Servico ? 1 : 0)} /IGNORAR_F6 {(Ignorar_Descartavel_F6 ? 1 : 0)} /IGNORAR_CUSTO_ZERO {(Ignorar_Custo_Zero ? 1 : 0)}";
         }

@@ -151,24 +151,24 @@ namespace BriveVan.Negocios.Producao.Estrutura
             Sp.Adicionar_Parametro("@prmo_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(myProduto_Ficha_Tecnica.ID));
 
             myConexao.Carregar_Stored_Procedure(Sp);
-            foreach (DataRow oBriridor in Sp.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow oLinha in Sp.Retorno_DataSet.Tables[0].Rows)
             {
-                var iOrdem = Convert.ToInt32(oBriridor["prmi_order"]);
-                var sProd_fkey = oBriridor["prmi_prod_fkey"].ToString();
+                var iOrdem = Convert.ToInt32(oLinha["prmi_order"]);
+                var sProd_fkey = oLinha["prmi_prod_fkey"].ToString();
                 var sClassificacao_Prod_Pkey_Pai = sClassificacao_Prod_Pkey + "/" + sProd_fkey;
                 // The dotted classification grows one segment per level. A child with order 3 gets
                 // "0.3", and its child with order 1 gets "0.3.1".
                 var sClassificacao = String.Format("{0}.{1}", sClassificacao_Pai, iOrdem);
-                var dQuantidade_UN = Convert.ToDecimal(oBriridor["prmi_qty"]);
+                var dQuantidade_UN = Convert.ToDecimal(oLinha["prmi_qty"]);
 
                 var FT_Item = new BriveVan.Objetos.clsProduto_Ficha_Tecnica_Item(mySessao, myConexao);
-                FT_Item.ID = oBriridor["prmi_pkey"].ToString();
+                FT_Item.ID = oLinha["prmi_pkey"].ToString();
                 FT_Item.Carregar();
 
                 var Item = new Estrutura_Item(mySessao, myConexao, FT_Item);
                 // This phantom flag comes from the row's structure columns, and it decides the
                 // level given to this item's children.
-                Item.Eh_Fantasma = Convert.ToBoolean(oBriridor["prmo_use_child"]);
+                Item.Eh_Fantasma = Convert.ToBoolean(oLinha["prmo_use_child"]);
                 Item.Nivel_Considerando_Fantasma = 1;
                 Item.Classificacao = sClassificacao;
                 Item.Classificacao_Pai = sClassificacao_Pai;
@@ -177,22 +177,22 @@ namespace BriveVan.Negocios.Producao.Estrutura
                 // Online means the item has no offline structure key of its own.
                 Item.Eh_Estrutura_Online = FT_Item.Prmi_Offline_prmo_fkey.IsNullOrWhiteSpace() || FT_Item.Prmi_Offline_prmo_fkey == Guid.Empty.ToString();
                 Item.Ordem = iOrdem;
-                Item.Produto_Codigo = oBriridor["prod_bar__code"].ToString();
-                Item.Produto_Custo_Reposicao = Convert.ToDecimal(oBriridor["prod_buy__pric"]);
-                Item.Produto_Descricao = oBriridor["prod_desc"].ToString();
-                Item.Produto_Eh_Ativo = oBriridor["prod_type"].ToString().Trim() == "2";
-                Item.Produto_Eh_Servico = Convert.ToBoolean(oBriridor["prod_service"]);
-                Item.Produto_Fal3_Pkey = oBriridor["prod_fal3_fkey"].ToString();
-                Item.Produto_Lead_Time = Convert.ToDecimal(oBriridor["prod_lead_time"]);
+                Item.Produto_Codigo = oLinha["prod_bar__code"].ToString();
+                Item.Produto_Custo_Reposicao = Convert.ToDecimal(oLinha["prod_buy__pric"]);
+                Item.Produto_Descricao = oLinha["prod_desc"].ToString();
+                Item.Produto_Eh_Ativo = oLinha["prod_type"].ToString().Trim() == "2";
+                Item.Produto_Eh_Servico = Convert.ToBoolean(oLinha["prod_service"]);
+                Item.Produto_Fal3_Pkey = oLinha["prod_fal3_fkey"].ToString();
+                Item.Produto_Lead_Time = Convert.ToDecimal(oLinha["prod_lead_time"]);
                 Item.Produto_Pkey = sProd_fkey;
-                Item.Produto_UN = oBriridor["prod_unit"].ToString();
+                Item.Produto_UN = oLinha["prod_unit"].ToString();
                 Item.Quantidade_Recursiva = dQuantidade_UN * dQuantidade_Base;
                 Item.Quantidade_Unitaria = dQuantidade_UN;
                 // Only a provisional value. The recursive step sets it to true when it finds a
                 // structure to expand.
                 Item.Possui_Filhos = false;
                 Item.Prmo_Pai = myProduto_Ficha_Tecnica.ID;
-                Item.Produto_Prmo_Pkey = oBriridor["prod_prmo_fkey"].ToString();
+                Item.Produto_Prmo_Pkey = oLinha["prod_prmo_fkey"].ToString();
                 objColecao_Produtos.Add(Item);
 
                 // Phantom items pass their own level to their children, so the children appear at
@@ -225,7 +225,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
             var sp = new CALTARIX.Stored_Procedure("sp_Negocios_Producao_Estrutura_Pegar_Estrutura_Plana_Recursiva");
             sp.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, itemPai.Produto_Pkey);
             myConexao.Carregar_Stored_Procedure(sp);
-            foreach (DataRow oBriridor in sp.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow oLinha in sp.Retorno_DataSet.Tables[0].Rows)
             {
                 string sProd_prmo_pkey_Item;
                 // An offline structure set on the parent's structure item takes precedence over
@@ -234,9 +234,9 @@ namespace BriveVan.Negocios.Producao.Estrutura
                 {
                     sProd_prmo_pkey_Item = itemPai.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey;
                 }
-                else if (oBriridor["prod_prmo_fkey"].ToString() != string.Empty)
+                else if (oLinha["prod_prmo_fkey"].ToString() != string.Empty)
                 {
-                    sProd_prmo_pkey_Item = oBriridor["prod_prmo_fkey"].ToString();
+                    sProd_prmo_pkey_Item = oLinha["prod_prmo_fkey"].ToString();
                 }
                 else
                 {
@@ -253,20 +253,20 @@ namespace BriveVan.Negocios.Producao.Estrutura
                     // propagates to the caller.
                     Sp.Adicionar_Parametro("@prmo_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(sProd_prmo_pkey_Item));
                     myConexao.Carregar_Stored_Procedure(Sp);
-                    foreach (DataRow oBriridor_SP in Sp.Retorno_DataSet.Tables[0].Rows)
+                    foreach (DataRow oLinha_SP in Sp.Retorno_DataSet.Tables[0].Rows)
                     {
-                        var sClassificacao = itemPai.Classificacao + "." + Convert.ToInt32(oBriridor_SP["prmi_order"]).ToString();
-                        var sProd_pkey_Item = oBriridor_SP["prmi_prod_fkey"].ToString();
+                        var sClassificacao = itemPai.Classificacao + "." + Convert.ToInt32(oLinha_SP["prmi_order"]).ToString();
+                        var sProd_pkey_Item = oLinha_SP["prmi_prod_fkey"].ToString();
                         var sClassificacao_Prod_Pkey_Pai = itemPai.Classificacao_Prod_Pkey + "/" + sProd_pkey_Item;
-                        var iOrdem = Convert.ToInt32(oBriridor_SP["prmi_order"]);
-                        var dQuantidade_UN = Convert.ToDecimal(oBriridor_SP["prmi_qty"]);
+                        var iOrdem = Convert.ToInt32(oLinha_SP["prmi_order"]);
+                        var dQuantidade_UN = Convert.ToDecimal(oLinha_SP["prmi_qty"]);
 
                         var FT_Item = new BriveVan.Objetos.clsProduto_Ficha_Tecnica_Item(mySessao, myConexao);
-                        FT_Item.ID = oBriridor_SP["prmi_pkey"].ToString();
+                        FT_Item.ID = oLinha_SP["prmi_pkey"].ToString();
                         FT_Item.Carregar();
 
                         var Item = new Estrutura_Item(mySessao, myConexao, FT_Item);
-                        Item.Eh_Fantasma = Convert.ToBoolean(oBriridor_SP["prmo_use_child"]);
+                        Item.Eh_Fantasma = Convert.ToBoolean(oLinha_SP["prmo_use_child"]);
                         Item.Nivel_Considerando_Fantasma = iNivel_Considerando_Fantasma;
                         Item.Classificacao = sClassificacao;
                         Item.Classificacao_Pai = itemPai.Classificacao;
@@ -274,15 +274,15 @@ namespace BriveVan.Negocios.Producao.Estrutura
                         Item.Classificacao_Prod_Pkey_Pai = itemPai.Classificacao_Prod_Pkey;
                         Item.Eh_Estrutura_Online = FT_Item.Prmi_Offline_prmo_fkey.IsNullOrWhiteSpace() || FT_Item.Prmi_Offline_prmo_fkey == Guid.Empty.ToString();
                         Item.Ordem = iOrdem;
-                        Item.Produto_Codigo = oBriridor_SP["prod_bar__code"].ToString();
-                        Item.Produto_Custo_Reposicao = Convert.ToDecimal(oBriridor_SP["prod_buy__pric"]);
-                        Item.Produto_Descricao = oBriridor_SP["prod_desc"].ToString();
-                        Item.Produto_Eh_Ativo = oBriridor_SP["prod_type"].ToString().Trim() == "2";
-                        Item.Produto_Eh_Servico = Convert.ToBoolean(oBriridor_SP["prod_service"]);
-                        Item.Produto_Fal3_Pkey = oBriridor_SP["prod_fal3_fkey"].ToString();
-                        Item.Produto_Lead_Time = Convert.ToDecimal(oBriridor_SP["prod_lead_time"]);
+                        Item.Produto_Codigo = oLinha_SP["prod_bar__code"].ToString();
+                        Item.Produto_Custo_Reposicao = Convert.ToDecimal(oLinha_SP["prod_buy__pric"]);
+                        Item.Produto_Descricao = oLinha_SP["prod_desc"].ToString();
+                        Item.Produto_Eh_Ativo = oLinha_SP["prod_type"].ToString().Trim() == "2";
+                        Item.Produto_Eh_Servico = Convert.ToBoolean(oLinha_SP["prod_service"]);
+                        Item.Produto_Fal3_Pkey = oLinha_SP["prod_fal3_fkey"].ToString();
+                        Item.Produto_Lead_Time = Convert.ToDecimal(oLinha_SP["prod_lead_time"]);
                         Item.Produto_Pkey = sProd_pkey_Item;
-                        Item.Produto_UN = oBriridor_SP["prod_unit"].ToString();
+                        Item.Produto_UN = oLinha_SP["prod_unit"].ToString();
                         // Multiplies by the parent's recursive quantity, not the base, so
                         // quantities accumulate over any depth.
                         Item.Quantidade_Recursiva = dQuantidade_UN * itemPai.Quantidade_Recursiva;
@@ -291,7 +291,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                         // Records the structure the item was actually read from, which may be the
                         // offline one rather than the product's own structure.
                         Item.Prmo_Pai = sProd_prmo_pkey_Item;
-                        Item.Produto_Prmo_Pkey = oBriridor_SP["prod_prmo_fkey"].ToString();
+                        Item.Produto_Prmo_Pkey = oLinha_SP["prod_prmo_fkey"].ToString();
                         objColecao_Produtos.Add(Item);
 
                         int iNivel_Considerando_Fantasma_Filhos;
@@ -918,11 +918,11 @@ namespace BriveVan.Negocios.Producao.Estrutura
                         continue;
                     }
 
-                    DataRow briridor = sp.Retorno_DataSet.Tables[0].Rows[0];
-                    decimal pesoLiquidoAntes = Convert.ToDecimal(briridor["Peso_Liquido_Antes"]);
-                    decimal pesoLiquidoDepois = Convert.ToDecimal(briridor["Peso_Liquido_Depois"]);
-                    decimal pesoBrutoAntes = Convert.ToDecimal(briridor["Peso_Bruto_Antes"]);
-                    decimal pesoBrutoDepois = Convert.ToDecimal(briridor["Peso_Bruto_Depois"]);
+                    DataRow linha = sp.Retorno_DataSet.Tables[0].Rows[0];
+                    decimal pesoLiquidoAntes = Convert.ToDecimal(linha["Peso_Liquido_Antes"]);
+                    decimal pesoLiquidoDepois = Convert.ToDecimal(linha["Peso_Liquido_Depois"]);
+                    decimal pesoBrutoAntes = Convert.ToDecimal(linha["Peso_Bruto_Antes"]);
+                    decimal pesoBrutoDepois = Convert.ToDecimal(linha["Peso_Bruto_Depois"]);
 
                     // A returned row whose before and after weights are equal also counts as not
                     // changed, and no event is logged for it.
@@ -935,8 +935,8 @@ namespace BriveVan.Negocios.Producao.Estrutura
                     // handled before the failure, even though the rollback undoes the writes.
                     resultado.Produtos_Alterados++;
 
-                    string sCodigo = briridor["Codigo"].ToString().Trim();
-                    string sDetalhe = "Peso do cadastro gravado a partir da estrutura do produto [" + sCodigo + "] - [" + briridor["Descricao"].ToString().Trim() + "]";
+                    string sCodigo = linha["Codigo"].ToString().Trim();
+                    string sDetalhe = "Peso do cadastro gravado a partir da estrutura do produto [" + sCodigo + "] - [" + linha["Descricao"].ToString().Trim() + "]";
                     if (!string.IsNullOrWhiteSpace(parametros.LOG_Observacoes))
                     {
                         sDetalhe += " - " + parametros.LOG_Observacoes;

@@ -95,10 +95,10 @@ namespace BriveVan.Negocios.Producao.Estrutura
             // them all at 0, and Remove_Ficha_Tecnica_Inteira is then false.
             if (objSP.Retorno_DataSet.Tables.Count > 0 && objSP.Retorno_DataSet.Tables[0].Rows.Count == 1)
             {
-                DataRow briridor = objSP.Retorno_DataSet.Tables[0].Rows[0];
-                objResultado.Linhas_Componente     = Convert.ToInt32(briridor["Linhas_Componente"]);
-                objResultado.Itens_Montagem        = Convert.ToInt32(briridor["Itens_Montagem"]);
-                objResultado.Linhas_Process_Flow   = Convert.ToInt32(briridor["Linhas_Process_Flow"]);
+                DataRow linha = objSP.Retorno_DataSet.Tables[0].Rows[0];
+                objResultado.Linhas_Componente     = Convert.ToInt32(linha["Linhas_Componente"]);
+                objResultado.Itens_Montagem        = Convert.ToInt32(linha["Itens_Montagem"]);
+                objResultado.Linhas_Process_Flow   = Convert.ToInt32(linha["Linhas_Process_Flow"]);
             }
 
             return objResultado;
@@ -128,18 +128,18 @@ namespace BriveVan.Negocios.Producao.Estrutura
             // Tabela 1: resumo dos ciclos encontrados (um registro por ciclo)
             if (objSP.Retorno_DataSet.Tables.Count > 0)
             {
-                foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     Estrutura_Recursividade_Ciclo objCiclo = new Estrutura_Recursividade_Ciclo();
 
                     // Convert.ToInt32 throws on a DBNull size. The ToString calls below turn
                     // DBNull into an empty string.
-                    objCiclo.Tamanho     = Convert.ToInt32(briridor["Tamanho_Ciclo"]);
-                    objCiclo.Prmo_Pkey   = briridor["Prmo_Pkey"].ToString();
-                    objCiclo.Prod_Pkey   = briridor["Prod_Pkey"].ToString();
-                    objCiclo.Codigo      = briridor["Codigo"].ToString();
-                    objCiclo.Descricao   = briridor["Descricao"].ToString();
-                    objCiclo.Trilha      = briridor["Trilha"].ToString();
+                    objCiclo.Tamanho     = Convert.ToInt32(linha["Tamanho_Ciclo"]);
+                    objCiclo.Prmo_Pkey   = linha["Prmo_Pkey"].ToString();
+                    objCiclo.Prod_Pkey   = linha["Prod_Pkey"].ToString();
+                    objCiclo.Codigo      = linha["Codigo"].ToString();
+                    objCiclo.Descricao   = linha["Descricao"].ToString();
+                    objCiclo.Trilha      = linha["Trilha"].ToString();
 
                     objResultado.Ciclos.Add(objCiclo);
                 }
@@ -148,29 +148,29 @@ namespace BriveVan.Negocios.Producao.Estrutura
             // Tabela 2: linhas da estrutura envolvidas
             if (objSP.Retorno_DataSet.Tables.Count > 1)
             {
-                foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[1].Rows)
+                foreach (DataRow linha in objSP.Retorno_DataSet.Tables[1].Rows)
                 {
                     Estrutura_Recursividade_Item objItem = new Estrutura_Recursividade_Item();
 
-                    objItem.Pai_Prmo_Pkey     = briridor["Pai_Prmo_Pkey"].ToString();
-                    objItem.Pai_Prod_Pkey     = briridor["Pai_Prod_Pkey"].ToString();
-                    objItem.Pai_Codigo        = briridor["Pai_Codigo"].ToString();
-                    objItem.Pai_Descricao     = briridor["Pai_Descricao"].ToString();
-                    objItem.Filho_Codigo      = briridor["Filho_Codigo"].ToString();
-                    objItem.Filho_Descricao   = briridor["Filho_Descricao"].ToString();
-                    objItem.Prmi_Pkey         = briridor["prmi_pkey"].ToString();
-                    objItem.Prmi_Prmo_Fkey    = briridor["prmi_prmo_fkey"].ToString();
-                    objItem.Prmi_Prod_Fkey    = briridor["prmi_prod_fkey"].ToString();
-                    objItem.Prmi_Offline_Prmo_Fkey = briridor["prmi_offline_prmo_fkey"].ToString();
+                    objItem.Pai_Prmo_Pkey     = linha["Pai_Prmo_Pkey"].ToString();
+                    objItem.Pai_Prod_Pkey     = linha["Pai_Prod_Pkey"].ToString();
+                    objItem.Pai_Codigo        = linha["Pai_Codigo"].ToString();
+                    objItem.Pai_Descricao     = linha["Pai_Descricao"].ToString();
+                    objItem.Filho_Codigo      = linha["Filho_Codigo"].ToString();
+                    objItem.Filho_Descricao   = linha["Filho_Descricao"].ToString();
+                    objItem.Prmi_Pkey         = linha["prmi_pkey"].ToString();
+                    objItem.Prmi_Prmo_Fkey    = linha["prmi_prmo_fkey"].ToString();
+                    objItem.Prmi_Prod_Fkey    = linha["prmi_prod_fkey"].ToString();
+                    objItem.Prmi_Offline_Prmo_Fkey = linha["prmi_offline_prmo_fkey"].ToString();
                     // Nullable columns keep their defaults when null, so Quantidade stays 0 and
                     // Data_Alteracao stays DateTime.MinValue.
-                    if (briridor["prmi_qty"] != DBNull.Value)
+                    if (linha["prmi_qty"] != DBNull.Value)
                     {
-                        objItem.Quantidade = Convert.ToDecimal(briridor["prmi_qty"]);
+                        objItem.Quantidade = Convert.ToDecimal(linha["prmi_qty"]);
                     }
-                    if (briridor["prmi_data_alteracao"] != DBNull.Value)
+                    if (linha["prmi_data_alteracao"] != DBNull.Value)
                     {
-                        objItem.Data_Alteracao = Convert.ToDateTime(briridor["prmi_data_alteracao"]);
+                        objItem.Data_Alteracao = Convert.ToDateTime(linha["prmi_data_alteracao"]);
                     }
 
                     objResultado.Itens.Add(objItem);

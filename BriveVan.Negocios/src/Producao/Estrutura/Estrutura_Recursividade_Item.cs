@@ -3,11 +3,11 @@ using System;
 namespace BriveVan.Negocios.Producao.Estrutura
 {
     /// <summary>
-    /// Uma briridor da estrutura (prmo + prmi) envolvida num ciclo de recursividade.
+    /// Uma linha da estrutura (prmo + prmi) envolvida num ciclo de recursividade.
     /// </summary>
     public class Estrutura_Recursividade_Item
     {
-        /// <summary>PKey da briridor em prmo.</summary>
+        /// <summary>PKey da linha em prmo.</summary>
         public string Pai_Prmo_Pkey { get; set; } = string.Empty;
 
         /// <summary>Produto pai (dono da ficha técnica).</summary>
@@ -20,11 +20,11 @@ namespace BriveVan.Negocios.Producao.Estrutura
         public string Pai_Codigo { get; set; } = string.Empty;
         public string Pai_Descricao { get; set; } = string.Empty;
 
-        /// <summary>Código do componente (filho) desta briridor.</summary>
+        /// <summary>Código do componente (filho) desta linha.</summary>
         public string Filho_Codigo { get; set; } = string.Empty;
         public string Filho_Descricao { get; set; } = string.Empty;
 
-        /// <summary>PKey da briridor em prmi.</summary>
+        /// <summary>PKey da linha em prmi.</summary>
         public string Prmi_Pkey { get; set; } = string.Empty;
 
         /// <summary>FK em prmi.prmi_prmo_fkey.</summary>
@@ -41,7 +41,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
         /// </summary>
         public decimal Quantidade { get; set; }
 
-        /// <summary>Data/hora da última alteração da briridor em <c>prmi</c>.</summary>
+        /// <summary>Data/hora da última alteração da linha em <c>prmi</c>.</summary>
         public DateTime Data_Alteracao { get; set; } = DateTime.MinValue;
     }
 }

@@ -16,7 +16,7 @@ namespace BriveVan.Negocios.Producao.OP
     //  A tela mostra o plano e o usuario marca os itens.
     //==========================================================================
 
-    // Quantidade de cada briridor da estrutura:
+    // Quantidade de cada linha da estrutura:
     //   Saldo_Faltante      - o que ainda falta, descontando o saldo
     //   Estrutura_Completa  - a estrutura inteira na quantidade do pai, sem descontar estoque
     public class Ordem_Producao_Cascata_Opcoes
@@ -81,8 +81,8 @@ namespace BriveVan.Negocios.Producao.OP
         public String Pedido_Venda_Numero { get; internal set; } = string.Empty;
     }
 
-    // Uma briridor da arvore = uma necessidade de um produto, em um nivel.
-    public class Ordem_Producao_Cascata_Briridor
+    // Uma linha da arvore = uma necessidade de um produto, em um nivel.
+    public class Ordem_Producao_Cascata_Linha
     {
         public enum eSituacao
         {
@@ -96,10 +96,10 @@ namespace BriveVan.Negocios.Producao.OP
         }
 
         // ---- Estrutura da arvore ----
-        public Int32 Briridor_ID { get; internal set; }
-        public Int32 Briridor_Pai_ID { get; internal set; }
-        // Briridor que vira a OP PAI da OP que sera gerada desta briridor.
-        public Int32 Briridor_OP_Pai_ID { get; internal set; }
+        public Int32 Linha_ID { get; internal set; }
+        public Int32 Linha_Pai_ID { get; internal set; }
+        // Linha que vira a OP PAI da OP que sera gerada desta linha.
+        public Int32 Linha_OP_Pai_ID { get; internal set; }
         public Int32 Nivel { get; internal set; }
         public Int32 Profundidade { get; internal set; }
 
@@ -114,7 +114,7 @@ namespace BriveVan.Negocios.Producao.OP
             new String(' ', Math.Max(0, Profundidade - 1) * 4) + Produto_Descricao;
         public String Produto_Unidade { get; internal set; } = string.Empty;
 
-        // Necessidade da briridor
+        // Necessidade da linha
         public Decimal Quantidade_Estrutura { get; internal set; }
         public Decimal Necessario { get; internal set; }
         public Decimal Em_Filhas_Existentes { get; internal set; }
@@ -160,7 +160,7 @@ namespace BriveVan.Negocios.Producao.OP
     // Cabecalho de uma Ordem de Producao (pai ou filha) ja criada no banco.
     public class Ordem_Producao_Cascata_OP_Gerada
     {
-        public Int32 Briridor_ID { get; internal set; }
+        public Int32 Linha_ID { get; internal set; }
         public Int32 Pror_ID { get; internal set; }
         public String Numero { get; internal set; } = string.Empty;
         public String Classificacao { get; internal set; } = string.Empty;
@@ -180,7 +180,7 @@ namespace BriveVan.Negocios.Producao.OP
         public DateTime Data_Calculo { get; internal set; }
         public String Restricao { get; internal set; } = string.Empty;
         public List<String> Avisos { get; internal set; } = new List<string>();
-        public List<Ordem_Producao_Cascata_Briridor> Linhas { get; internal set; } = new List<Ordem_Producao_Cascata_Briridor>();
+        public List<Ordem_Producao_Cascata_Linha> Linhas { get; internal set; } = new List<Ordem_Producao_Cascata_Linha>();
 
         // Base do pai de origem para a renumeracao.
         internal String Classificacao_Pai_Origem { get; set; } = string.Empty;
@@ -191,12 +191,12 @@ namespace BriveVan.Negocios.Producao.OP
         internal Int32 Primeira_Ordem_Origem { get; set; }
 
         // Linhas marcadas.
-        public List<Ordem_Producao_Cascata_Briridor> Linhas_Marcadas =>
+        public List<Ordem_Producao_Cascata_Linha> Linhas_Marcadas =>
             Linhas.Where(l => l.Marcada).ToList();
 
-        public Ordem_Producao_Cascata_Briridor Pegar_Briridor(Int32 iBriridor_ID)
+        public Ordem_Producao_Cascata_Linha Pegar_Linha(Int32 iLinha_ID)
         {
-            return Linhas.FirstOrDefault(l => l.Briridor_ID == iBriridor_ID);
+            return Linhas.FirstOrDefault(l => l.Linha_ID == iLinha_ID);
         }
 
         // Renumera todas as classificacoes conforme as linhas marcadas.
@@ -213,104 +213,104 @@ namespace BriveVan.Negocios.Producao.OP
             // Lines are read in list order, so each OP parent must come before its children. A
             // child's classification is built from the parent's Classificacao_Prevista as already
             // renumbered in this same pass.
-            foreach (Ordem_Producao_Cascata_Briridor objBriridor in this.Linhas)
+            foreach (Ordem_Producao_Cascata_Linha objLinha in this.Linhas)
             {
-                Ordem_Producao_Cascata_Briridor objPai = objBriridor.Briridor_OP_Pai_ID == 0
+                Ordem_Producao_Cascata_Linha objPai = objLinha.Linha_OP_Pai_ID == 0
                     ? null
-                    : this.Pegar_Briridor(objBriridor.Briridor_OP_Pai_ID);
+                    : this.Pegar_Linha(objLinha.Linha_OP_Pai_ID);
 
                 // Atualiza Descricao do Pai
                 if (objPai != null)
-                { objBriridor.Pai_Descricao = objPai.Classificacao_Prevista; }
+                { objLinha.Pai_Descricao = objPai.Classificacao_Prevista; }
 
                 // Lines that do not generate an OP are skipped, so their classification is left as
                 // it was. Only Pai_Descricao above is refreshed for them.
-                if (objBriridor.Gera_OP)
+                if (objLinha.Gera_OP)
                 {
                     // Unmarked lines do not advance the counters, so the marked siblings after
                     // them close the gap in the numbering.
-                    if (!objBriridor.Marcada)      // No caso de OP desmarcada, limpa classificacao e ordem previstas
+                    if (!objLinha.Marcada)      // No caso de OP desmarcada, limpa classificacao e ordem previstas
                     {
-                        objBriridor.Classificacao_Prevista = String.Empty;
-                        objBriridor.Classificacao_Ordem_Prevista = 0;
+                        objLinha.Classificacao_Prevista = String.Empty;
+                        objLinha.Classificacao_Ordem_Prevista = 0;
                     }
                     else                        // Caso contrario renumera
                     {
                         Int32 iProximoN;
-                        if (!dctProximoFilho.TryGetValue(objBriridor.Briridor_OP_Pai_ID, out iProximoN))
+                        if (!dctProximoFilho.TryGetValue(objLinha.Linha_OP_Pai_ID, out iProximoN))
                         { iProximoN = 1; }
 
                         Int32 iProximaOrdem;
-                        if (!dctProximaOrdemFilho.TryGetValue(objBriridor.Briridor_OP_Pai_ID, out iProximaOrdem))
+                        if (!dctProximaOrdemFilho.TryGetValue(objLinha.Linha_OP_Pai_ID, out iProximaOrdem))
                         { iProximaOrdem = 0; }
 
                         // Example: with Classificacao_Pai_Origem "1" and Primeiro_N_Origem 3, the
                         // first marked top-level line gets "1.3" and the next "1.4". The first
                         // marked child of "1.3" gets "1.3.1".
                         String sClassificacaoPai = objPai == null ? this.Classificacao_Pai_Origem : objPai.Classificacao_Prevista;
-                        objBriridor.Classificacao_Prevista = $"{sClassificacaoPai}.{iProximoN}";
+                        objLinha.Classificacao_Prevista = $"{sClassificacaoPai}.{iProximoN}";
                         // The order counter is kept per OP parent, like the number, so siblings
                         // get consecutive values from their parent's starting point.
-                        objBriridor.Classificacao_Ordem_Prevista = iProximaOrdem;
-                        dctProximoFilho[objBriridor.Briridor_OP_Pai_ID] = iProximoN + 1;
-                        dctProximaOrdemFilho[objBriridor.Briridor_OP_Pai_ID] = iProximaOrdem + 1;
+                        objLinha.Classificacao_Ordem_Prevista = iProximaOrdem;
+                        dctProximoFilho[objLinha.Linha_OP_Pai_ID] = iProximoN + 1;
+                        dctProximaOrdemFilho[objLinha.Linha_OP_Pai_ID] = iProximaOrdem + 1;
                     }
                 }
             }
         }
 
-        // Marca ou desmarca uma briridor (e seus ascendentes, se marcando).
-        // Desmarcar uma briridor implica em desmarcar todos os produtos abaixo dela,
+        // Marca ou desmarca uma linha (e seus ascendentes, se marcando).
+        // Desmarcar uma linha implica em desmarcar todos os produtos abaixo dela,
         // em qualquer nivel da estrutura. Depois renumera e retorna as linhas
         // alteradas.
-        public List<Ordem_Producao_Cascata_Briridor> Marcar(Int32 iBriridor_ID, Boolean bMarcar)
+        public List<Ordem_Producao_Cascata_Linha> Marcar(Int32 iLinha_ID, Boolean bMarcar)
         {
-            List<Ordem_Producao_Cascata_Briridor> lstAlteradas = new List<Ordem_Producao_Cascata_Briridor>();
-            Ordem_Producao_Cascata_Briridor objBriridorInicial = this.Pegar_Briridor(iBriridor_ID);
+            List<Ordem_Producao_Cascata_Linha> lstAlteradas = new List<Ordem_Producao_Cascata_Linha>();
+            Ordem_Producao_Cascata_Linha objLinhaInicial = this.Pegar_Linha(iLinha_ID);
             // An unknown ID changes nothing and returns an empty list.
-            if (objBriridorInicial == null) { return lstAlteradas; }
+            if (objLinhaInicial == null) { return lstAlteradas; }
 
             if (bMarcar)
             {
-                Ordem_Producao_Cascata_Briridor objBriridor = objBriridorInicial;
-                while (objBriridor != null)
+                Ordem_Producao_Cascata_Linha objLinha = objLinhaInicial;
+                while (objLinha != null)
                 {
                     // Only lines that generate an OP are marked, so a start line in any other
                     // situation still marks its ancestors but stays unmarked itself.
-                    if (objBriridor.Gera_OP && !objBriridor.Marcada)
+                    if (objLinha.Gera_OP && !objLinha.Marcada)
                     {
-                        objBriridor.Marcada = true;
-                        lstAlteradas.Add(objBriridor);
+                        objLinha.Marcada = true;
+                        lstAlteradas.Add(objLinha);
                     }
 
                     // The walk goes up through every ancestor, including those that do not
                     // generate an OP, and stops when the chain reaches 0 or an ID not in Linhas.
-                    objBriridor = objBriridor.Briridor_OP_Pai_ID == 0
+                    objLinha = objLinha.Linha_OP_Pai_ID == 0
                         ? null
-                        : this.Pegar_Briridor(objBriridor.Briridor_OP_Pai_ID);
+                        : this.Pegar_Linha(objLinha.Linha_OP_Pai_ID);
                 }
             }
             else
             {
                 Queue<Int32> qFila = new Queue<Int32>();
-                qFila.Enqueue(objBriridorInicial.Briridor_ID);
+                qFila.Enqueue(objLinhaInicial.Linha_ID);
 
                 while (qFila.Count > 0)
                 {
-                    // IDs in the queue always come from existing lines. With duplicate Briridor_ID
-                    // values, Pegar_Briridor only ever returns the first one.
-                    Ordem_Producao_Cascata_Briridor objBriridor = this.Pegar_Briridor(qFila.Dequeue());
-                    if (objBriridor.Marcada)
+                    // IDs in the queue always come from existing lines. With duplicate Linha_ID
+                    // values, Pegar_Linha only ever returns the first one.
+                    Ordem_Producao_Cascata_Linha objLinha = this.Pegar_Linha(qFila.Dequeue());
+                    if (objLinha.Marcada)
                     {
-                        objBriridor.Marcada = false;
-                        lstAlteradas.Add(objBriridor);
+                        objLinha.Marcada = false;
+                        lstAlteradas.Add(objLinha);
                     }
 
-                    // Descendants are found through Briridor_OP_Pai_ID, not Briridor_Pai_ID. Every line
+                    // Descendants are found through Linha_OP_Pai_ID, not Linha_Pai_ID. Every line
                     // in that subtree is unmarked whatever its situation, and each step scans the
                     // whole list.
-                    foreach (Ordem_Producao_Cascata_Briridor objFilha in this.Linhas.Where(l => l.Briridor_OP_Pai_ID == objBriridor.Briridor_ID))
-                    { qFila.Enqueue(objFilha.Briridor_ID); }
+                    foreach (Ordem_Producao_Cascata_Linha objFilha in this.Linhas.Where(l => l.Linha_OP_Pai_ID == objLinha.Linha_ID))
+                    { qFila.Enqueue(objFilha.Linha_ID); }
                 }
             }
 

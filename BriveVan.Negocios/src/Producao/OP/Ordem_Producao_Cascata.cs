@@ -222,7 +222,7 @@ namespace BriveVan.Negocios.Producao.OP
         /// Executa o plano calculado, gravando as ordens de produção filhas marcadas.
         /// </summary>
         /// <param name="Plano">Plano calculado por Calcular_Plano.</param>
-        /// <param name="OPs_Geradas">Recebe uma briridor para cada ordem de produção gravada.</param>
+        /// <param name="OPs_Geradas">Recebe uma linha para cada ordem de produção gravada.</param>
         /// <param name="objConexao">Conexão com o banco de dados. Quando for nula, uma nova conexão é criada e aberta.</param>
         /// <returns>Exceção de aviso, caso o plano não possa ser executado; caso contrário, null.</returns>
         /// <exception cref="Exception">Erro inesperado. Tudo que foi gravado nesta execução é desfeito.</exception>
@@ -253,20 +253,20 @@ namespace BriveVan.Negocios.Producao.OP
 
             // Checked before any transaction: a line that opens nothing, or a child whose parent
             // OP will not be written, would have nothing to attach to.
-            foreach (var Briridor in objMarcadas)
+            foreach (var Linha in objMarcadas)
             {
-                if (!Briridor.Gera_OP)
+                if (!Linha.Gera_OP)
                 {
-                    return new MensagemInformativa_Exception("O componente " + Briridor.Produto_Codigo + " não abre OP (" + Briridor.Situacao_Descricao + ") e não pode ficar marcado. Revise a lista e gere de novo.");
+                    return new MensagemInformativa_Exception("O componente " + Linha.Produto_Codigo + " não abre OP (" + Linha.Situacao_Descricao + ") e não pode ficar marcado. Revise a lista e gere de novo.");
                 }
 
-                if (Briridor.Briridor_OP_Pai_ID != 0)
+                if (Linha.Linha_OP_Pai_ID != 0)
                 {
-                    var objPai = Plano.Pegar_Briridor(Briridor.Briridor_OP_Pai_ID);
+                    var objPai = Plano.Pegar_Linha(Linha.Linha_OP_Pai_ID);
 
                     if (objPai == null || !objPai.Marcada)
                     {
-                        return new MensagemInformativa_Exception("O componente " + Briridor.Produto_Codigo + " está marcado sem a OP pai dele. Revise a lista e gere de novo.");
+                        return new MensagemInformativa_Exception("O componente " + Linha.Produto_Codigo + " está marcado sem a OP pai dele. Revise a lista e gere de novo.");
                     }
                 }
             }
@@ -350,32 +350,32 @@ namespace BriveVan.Negocios.Producao.OP
                 var myOrigem_Metodo = (typeof(Ordem_Producao_Cascata).FullName + ".Executar_Plano()");
                 var objOP_Gerada = new Dictionary<int, clsOrdem_Producao>();
 
-                foreach (var Briridor in objMarcadas)
+                foreach (var Linha in objMarcadas)
                 {
                     // The lookup needs the parent's line to have been written earlier in this
                     // loop. _Processar adds a parent line to Plano.Linhas before descending into
                     // its children. The check above only proves the parent is marked; if it came
                     // later, the lookup throws and the generic catch undoes everything.
-                    var objOP_Pai = (Briridor.Briridor_OP_Pai_ID == 0 ? objOrigem : objOP_Gerada[Briridor.Briridor_OP_Pai_ID]);
+                    var objOP_Pai = (Linha.Linha_OP_Pai_ID == 0 ? objOrigem : objOP_Gerada[Linha.Linha_OP_Pai_ID]);
 
-                    var myClassificacao_Pai = (Briridor.Briridor_OP_Pai_ID == 0 ? myClassificacao_Origem : objOP_Pai.Classificacao);
+                    var myClassificacao_Pai = (Linha.Linha_OP_Pai_ID == 0 ? myClassificacao_Origem : objOP_Pai.Classificacao);
 
                     var objProduto = new clsProduto(objSessao, objConexao);
 
-                    objProduto.Pkey = Briridor.Produto_Pkey;
+                    objProduto.Pkey = Linha.Produto_Pkey;
 
                     if (!objProduto.Carregar())
                     {
-                        throw new MensagemInformativa_Exception("O produto " + Briridor.Produto_Codigo + " não foi encontrado. Revise a lista e gere de novo.");
+                        throw new MensagemInformativa_Exception("O produto " + Linha.Produto_Codigo + " não foi encontrado. Revise a lista e gere de novo.");
                     }
 
                     var objOP = new clsOrdem_Producao(objSessao, objConexao);
 
                     objOP.Produto = objProduto;
-                    objOP.Quantidade = Briridor.Abrir;
+                    objOP.Quantidade = Linha.Abrir;
                     objOP.Data_Emissao = myData_Servidor;
                     // Falls back to the origin's final date if the line has no forecast.
-                    objOP.Data_Final = (Briridor.Previsao.HasValue ? Briridor.Previsao.GetValueOrDefault() : objOrigem.Data_Final);
+                    objOP.Data_Final = (Linha.Previsao.HasValue ? Linha.Previsao.GetValueOrDefault() : objOrigem.Data_Final);
                     objOP.Descricao_Tecnica = objProduto.Descricao_Tecnica_PT;
                     objOP.Observacoes = (objProduto.Observacoes_OP ?? string.Empty).Trim();
                     objOP.Tipo_Movimento_Entrada = objOrigem.Tipo_Movimento_Entrada;
@@ -404,16 +404,16 @@ namespace BriveVan.Negocios.Producao.OP
 
                     objSP.Adicionar_Parametro("@pror_id_filha", SqlDbType.Int, objOP.ID);
                     objSP.Adicionar_Parametro("@pror_id_pai", SqlDbType.Int, objOP_Pai.ID);
-                    objSP.Adicionar_Parametro("@podp_qty", SqlDbType.Decimal, Briridor.Abrir);
+                    objSP.Adicionar_Parametro("@podp_qty", SqlDbType.Decimal, Linha.Abrir);
 
                     objConexao.Executar_Stored_Procedure(objSP);
 
-                    GlobalUtil.Seguranca.Registrar_Evento(objConexao, eEventos.OP_Gerada_Cascata, myOrigem_Metodo, objOP.Numero.Trim(), objOP.ID.ToString(), "OP " + objOP.Numero.Trim() + " (" + objOP.Classificacao + ") gerada em cascata como filha da OP " + objOP_Pai.Numero.Trim() + ", " + string.Format("a partir da OP {0}. Produto {1}, quantidade {2:0.####} {3}, ", objOrigem.Numero.Trim(), Briridor.Produto_Codigo, Briridor.Abrir, Briridor.Produto_Unidade) + string.Format("previsão {0:dd/MM/yyyy}.", objOP.Data_Final), null, new KeyValuePair<string, string>("OP_Pai", objOP_Pai.Numero.Trim()), new KeyValuePair<string, string>("OP_Origem", objOrigem.Numero.Trim()), new KeyValuePair<string, string>("Produto", Briridor.Produto_Codigo), new KeyValuePair<string, string>("Quantidade", Briridor.Abrir.ToString("0.####")));
+                    GlobalUtil.Seguranca.Registrar_Evento(objConexao, eEventos.OP_Gerada_Cascata, myOrigem_Metodo, objOP.Numero.Trim(), objOP.ID.ToString(), "OP " + objOP.Numero.Trim() + " (" + objOP.Classificacao + ") gerada em cascata como filha da OP " + objOP_Pai.Numero.Trim() + ", " + string.Format("a partir da OP {0}. Produto {1}, quantidade {2:0.####} {3}, ", objOrigem.Numero.Trim(), Linha.Produto_Codigo, Linha.Abrir, Linha.Produto_Unidade) + string.Format("previsão {0:dd/MM/yyyy}.", objOP.Data_Final), null, new KeyValuePair<string, string>("OP_Pai", objOP_Pai.Numero.Trim()), new KeyValuePair<string, string>("OP_Origem", objOrigem.Numero.Trim()), new KeyValuePair<string, string>("Produto", Linha.Produto_Codigo), new KeyValuePair<string, string>("Quantidade", Linha.Abrir.ToString("0.####")));
 
                     // Kept by line ID so later children can find this OP as their parent.
-                    objOP_Gerada[Briridor.Briridor_ID] = objOP;
+                    objOP_Gerada[Linha.Linha_ID] = objOP;
 
-                    OPs_Geradas.Add(new Ordem_Producao_Cascata_OP_Gerada() { Briridor_ID = Briridor.Briridor_ID, Pror_ID = objOP.ID, Numero = objOP.Numero.Trim(), Classificacao = objOP.Classificacao, Produto_Codigo = Briridor.Produto_Codigo, Quantidade = Briridor.Abrir, Pai_Pror_ID = objOP_Pai.ID, Pai_Numero = objOP_Pai.Numero.Trim() });
+                    OPs_Geradas.Add(new Ordem_Producao_Cascata_OP_Gerada() { Linha_ID = Linha.Linha_ID, Pror_ID = objOP.ID, Numero = objOP.Numero.Trim(), Classificacao = objOP.Classificacao, Produto_Codigo = Linha.Produto_Codigo, Quantidade = Linha.Abrir, Pai_Pror_ID = objOP_Pai.ID, Pai_Numero = objOP_Pai.Numero.Trim() });
                 }
 
                 objConexao.Transacao_Commit(false);
@@ -489,28 +489,28 @@ namespace BriveVan.Negocios.Producao.OP
             // A null restriction appends nothing, leaving only the separator.
             objTexto.Append(plano.Restricao).Append('|');
 
-            foreach (var Briridor in plano.Linhas)
+            foreach (var Linha in plano.Linhas)
             {
-                objTexto.Append(Briridor.Briridor_ID).Append(';');
-                objTexto.Append(Briridor.Briridor_OP_Pai_ID).Append(';');
-                objTexto.Append(Briridor.Produto_Pkey.Trim()).Append(';');
-                objTexto.Append((int)Briridor.Situacao).Append(';');
+                objTexto.Append(Linha.Linha_ID).Append(';');
+                objTexto.Append(Linha.Linha_OP_Pai_ID).Append(';');
+                objTexto.Append(Linha.Produto_Pkey.Trim()).Append(';');
+                objTexto.Append((int)Linha.Situacao).Append(';');
                 // Invariant culture and a fixed format make both signatures compare the same
                 // whatever the culture; 2.50 is written as "2.5".
-                objTexto.Append(Briridor.Necessario.ToString("0.########", objInvariante)).Append(';');
-                objTexto.Append(Briridor.Abrir.ToString("0.########", objInvariante)).Append(';');
+                objTexto.Append(Linha.Necessario.ToString("0.########", objInvariante)).Append(';');
+                objTexto.Append(Linha.Abrir.ToString("0.########", objInvariante)).Append(';');
                 // Only the day is compared, not the time.
-                objTexto.Append(Briridor.Previsao.HasValue ? Briridor.Previsao.Value.ToString("yyyyMMdd") : string.Empty).Append('|');
+                objTexto.Append(Linha.Previsao.HasValue ? Linha.Previsao.Value.ToString("yyyyMMdd") : string.Empty).Append('|');
             }
 
             return objTexto.ToString();
         }
 
         /// <summary>
-        /// Preenche o cabeçalho da OP de origem a partir da briridor retornada pela stored procedure.
+        /// Preenche o cabeçalho da OP de origem a partir da linha retornada pela stored procedure.
         /// </summary>
         /// <param name="origem">Cabeçalho a preencher.</param>
-        /// <param name="dr">Briridor retornada pela stored procedure.</param>
+        /// <param name="dr">Linha retornada pela stored procedure.</param>
         private static void _Carregar_Origem(Ordem_Producao_Cascata_Origem origem, DataRow dr)
         {
             origem.ID = Convert.ToInt32(dr["pror_id"]);
@@ -554,12 +554,12 @@ namespace BriveVan.Negocios.Producao.OP
 
             var objEmpenho_MP = new Dictionary<string, decimal>(StringComparer.OrdinalIgnoreCase);
 
-            foreach (DataRow Briridor in ds.Tables[0].Rows)
+            foreach (DataRow Linha in ds.Tables[0].Rows)
             {
                 var myComponente = new Componente_OP();
-                myComponente.Produto_Pkey = Briridor["prod_pkey"].ToString();
-                myComponente.Requisitado = Convert.ToDecimal(Briridor["poit_qty_requisitado"]);
-                myComponente.Empenho_MP = Convert.ToDecimal(Briridor["empenho_mp"]);
+                myComponente.Produto_Pkey = Linha["prod_pkey"].ToString();
+                myComponente.Requisitado = Convert.ToDecimal(Linha["poit_qty_requisitado"]);
+                myComponente.Empenho_MP = Convert.ToDecimal(Linha["empenho_mp"]);
                 objComponentes.Add(myComponente);
 
                 // One product can appear in several component rows, so its commitments add up
@@ -569,9 +569,9 @@ namespace BriveVan.Negocios.Producao.OP
                 objEmpenho_MP[myComponente.Produto_Pkey] = myEmpenho + myComponente.Empenho_MP;
             }
 
-            foreach (DataRow Briridor in ds.Tables[1].Rows)
+            foreach (DataRow Linha in ds.Tables[1].Rows)
             {
-                var myFicha = Briridor["prmi_prmo_fkey"].ToString();
+                var myFicha = Linha["prmi_prmo_fkey"].ToString();
                 var objItens = default(List<Ordem_Producao_Cascata.Item_Ficha>);
 
                 if (!ctx.Fichas.TryGetValue(myFicha, out objItens))
@@ -580,27 +580,27 @@ namespace BriveVan.Negocios.Producao.OP
                     ctx.Fichas[myFicha] = objItens;
                 }
 
-                objItens.Add(new Ordem_Producao_Cascata.Item_Ficha() { Produto_Pkey = Briridor["prmi_prod_fkey"].ToString(), Quantidade = Convert.ToDecimal(Briridor["prmi_qty"]), Ficha_Offline_Pkey = Briridor["prmi_offline_prmo_fkey"].ToString() });
+                objItens.Add(new Ordem_Producao_Cascata.Item_Ficha() { Produto_Pkey = Linha["prmi_prod_fkey"].ToString(), Quantidade = Convert.ToDecimal(Linha["prmi_qty"]), Ficha_Offline_Pkey = Linha["prmi_offline_prmo_fkey"].ToString() });
             }
 
-            foreach (DataRow Briridor in ds.Tables[2].Rows)
+            foreach (DataRow Linha in ds.Tables[2].Rows)
             {
                 var objProduto = new Ordem_Producao_Cascata.Produto();
-                objProduto.Pkey = Briridor["prod_pkey"].ToString();
-                objProduto.Codigo = Briridor["prod_codigo"].ToString();
-                objProduto.Descricao = Briridor["prod_desc"].ToString().Trim();
-                objProduto.Unidade = Briridor["prod_unit"].ToString().Trim();
-                objProduto.Lead_Time = Convert.ToDecimal(Briridor["prod_lead_time"]);
-                objProduto.Ficha_Pkey = Briridor["prod_prmo_fkey"].ToString();
-                objProduto.Fantasma = Convert.ToBoolean(Briridor["prmo_use_child"]);
-                objProduto.Fabricado = Convert.ToBoolean(Briridor["prod_fabricado"]);
+                objProduto.Pkey = Linha["prod_pkey"].ToString();
+                objProduto.Codigo = Linha["prod_codigo"].ToString();
+                objProduto.Descricao = Linha["prod_desc"].ToString().Trim();
+                objProduto.Unidade = Linha["prod_unit"].ToString().Trim();
+                objProduto.Lead_Time = Convert.ToDecimal(Linha["prod_lead_time"]);
+                objProduto.Ficha_Pkey = Linha["prod_prmo_fkey"].ToString();
+                objProduto.Fantasma = Convert.ToBoolean(Linha["prmo_use_child"]);
+                objProduto.Fabricado = Convert.ToBoolean(Linha["prod_fabricado"]);
                 ctx.Produtos[objProduto.Pkey] = objProduto;
 
                 // Negative stock is clamped to 0 before adding what is already committed to this
                 // OP. Example: balance -5 and commitment 3 give 3 available.
                 if (ctx.Saldo_Faltante)
                 {
-                    var dSaldo = Math.Max(0, Convert.ToDecimal(Briridor["saldo_mp"]));
+                    var dSaldo = Math.Max(0, Convert.ToDecimal(Linha["saldo_mp"]));
                     var myEmpenho = default(decimal);
                     objEmpenho_MP.TryGetValue(objProduto.Pkey, out myEmpenho);
                     ctx.Saldo_Disponivel[objProduto.Pkey] = dSaldo + myEmpenho;
@@ -616,13 +616,13 @@ namespace BriveVan.Negocios.Producao.OP
             // other OPs.
             if (ctx.Plano.Opcoes.Descontar_Filhas_Existentes)
             {
-                foreach (DataRow Briridor in ds.Tables[4].Rows)
+                foreach (DataRow Linha in ds.Tables[4].Rows)
                 {
                     var objFilha = new Ordem_Producao_Cascata.Filha_Existente();
-                    objFilha.Pror_Pkey = Briridor["pror_pkey"].ToString();
-                    objFilha.Numero = Briridor["pror_docu_numb"].ToString();
-                    objFilha.Produto_Pkey = Briridor["prod_pkey"].ToString();
-                    objFilha.Quantidade = Convert.ToDecimal(Briridor["podp_qty"]);
+                    objFilha.Pror_Pkey = Linha["pror_pkey"].ToString();
+                    objFilha.Numero = Linha["pror_docu_numb"].ToString();
+                    objFilha.Produto_Pkey = Linha["prod_pkey"].ToString();
+                    objFilha.Quantidade = Convert.ToDecimal(Linha["podp_qty"]);
 
                     objFilhas_Da_Origem.Add(objFilha.Pror_Pkey);
 
@@ -646,17 +646,17 @@ namespace BriveVan.Negocios.Producao.OP
             // collected above. This keeps their quantity from being discounted twice.
             if (ctx.Saldo_Faltante)
             {
-                foreach (DataRow Briridor in ds.Tables[3].Rows)
+                foreach (DataRow Linha in ds.Tables[3].Rows)
                 {
-                    if (objFilhas_Da_Origem.Contains(Briridor["pror_pkey"].ToString()))
+                    if (objFilhas_Da_Origem.Contains(Linha["pror_pkey"].ToString()))
                     {
                         continue;
                     }
 
-                    var myProduto = Briridor["prod_pkey"].ToString();
+                    var myProduto = Linha["prod_pkey"].ToString();
                     var myEmProducao = default(decimal);
                     ctx.Saldo_Em_Producao.TryGetValue(myProduto, out myEmProducao);
-                    ctx.Saldo_Em_Producao[myProduto] = myEmProducao + Convert.ToDecimal(Briridor["pror_qtde_pendente"]);
+                    ctx.Saldo_Em_Producao[myProduto] = myEmProducao + Convert.ToDecimal(Linha["pror_qtde_pendente"]);
                 }
             }
 
@@ -666,7 +666,7 @@ namespace BriveVan.Negocios.Producao.OP
         }
 
         /// <summary>
-        /// Monta uma briridor de produto do plano e, quando o produto é fabricado com ficha técnica,
+        /// Monta uma linha de produto do plano e, quando o produto é fabricado com ficha técnica,
         /// continua a explosão na ficha dele (recursivo). O que já existe em estoque, em
         /// produção ou em filha da OP cobre parte do necessário antes de abrir ordem.
         /// </summary>
@@ -676,15 +676,15 @@ namespace BriveVan.Negocios.Producao.OP
         /// <param name="dNecessario">Quantidade necessária para o componente, nesta OP de origem.</param>
         /// <param name="dEstrutura">Quantidade do componente na ficha tecnica pai, por uma unidade do pai.</param>
         /// <param name="iNivel">Nível da camada da OP pai, partindo de 1 na OP de origem.</param>
-        /// <param name="iProfundidade">Profundidade da briridor na estrutura, partindo de 1.</param>
-        /// <param name="iBriridor_Pai_ID">ID da briridor do componente pai, ou 0 nas linhas de primeiro nível.</param>
-        /// <param name="iBriridor_OP_Pai_ID">ID da briridor da OP que vai pai da OP nova desta briridor.</param>
-        /// <param name="dtPrevisao_Pai">Previsão da OP que vai pai da OP nova desta briridor.</param>
-        /// <param name="sClassificacao_Pai">Classificação da OP que vai pai da OP nova desta briridor.</param>
-        /// <param name="sPai_Descricao">Descrição da OP que vai pai da OP nova desta briridor.</param>
-        /// <param name="sPai_Pror_Pkey">PKey da OP que vai pai da OP nova desta briridor; vazio na raiz.</param>
-        /// <param name="hsCaminho">Produtos das fichas de cima desta briridor, para achar ciclo.</param>
-        private static void _Processar(Contexto ctx, Ordem_Producao_Cascata.Produto prod, string sFicha_Offline, decimal dNecessario, decimal dEstrutura, int iNivel, int iProfundidade, int iBriridor_Pai_ID, int iBriridor_OP_Pai_ID, DateTime dtPrevisao_Pai, string sClassificacao_Pai, string sPai_Descricao, string sPai_Pror_Pkey, HashSet<string> hsCaminho)
+        /// <param name="iProfundidade">Profundidade da linha na estrutura, partindo de 1.</param>
+        /// <param name="iLinha_Pai_ID">ID da linha do componente pai, ou 0 nas linhas de primeiro nível.</param>
+        /// <param name="iLinha_OP_Pai_ID">ID da linha da OP que vai pai da OP nova desta linha.</param>
+        /// <param name="dtPrevisao_Pai">Previsão da OP que vai pai da OP nova desta linha.</param>
+        /// <param name="sClassificacao_Pai">Classificação da OP que vai pai da OP nova desta linha.</param>
+        /// <param name="sPai_Descricao">Descrição da OP que vai pai da OP nova desta linha.</param>
+        /// <param name="sPai_Pror_Pkey">PKey da OP que vai pai da OP nova desta linha; vazio na raiz.</param>
+        /// <param name="hsCaminho">Produtos das fichas de cima desta linha, para achar ciclo.</param>
+        private static void _Processar(Contexto ctx, Ordem_Producao_Cascata.Produto prod, string sFicha_Offline, decimal dNecessario, decimal dEstrutura, int iNivel, int iProfundidade, int iLinha_Pai_ID, int iLinha_OP_Pai_ID, DateTime dtPrevisao_Pai, string sClassificacao_Pai, string sPai_Descricao, string sPai_Pror_Pkey, HashSet<string> hsCaminho)
         {
             var bTem_Ficha = !string.IsNullOrWhiteSpace(prod.Ficha_Pkey);
 
@@ -695,44 +695,44 @@ namespace BriveVan.Negocios.Producao.OP
                 return;
             }
 
-            var objBriridor = new Ordem_Producao_Cascata_Briridor();
+            var objLinha = new Ordem_Producao_Cascata_Linha();
 
             // IDs go up by one per line in traversal order, so a parent always has a lower ID than
             // its children. Since the counter starts at 0, the first line gets ID 1 and 0 is left
             // for the origin.
-            System.Threading.Interlocked.Increment(ref ctx.Ultima_Briridor_ID);
+            System.Threading.Interlocked.Increment(ref ctx.Ultima_Linha_ID);
 
-            objBriridor.Briridor_ID = ctx.Ultima_Briridor_ID;
-            objBriridor.Briridor_Pai_ID = iBriridor_Pai_ID;
-            objBriridor.Briridor_OP_Pai_ID = iBriridor_OP_Pai_ID;
-            objBriridor.Nivel = iNivel;
-            objBriridor.Profundidade = iProfundidade;
-            objBriridor.Produto_Pkey = prod.Pkey;
-            objBriridor.Produto_Codigo = prod.Codigo;
-            objBriridor.Produto_Descricao = prod.Descricao;
-            objBriridor.Produto_Unidade = prod.Unidade;
-            objBriridor.Ficha_Tecnica_Pkey = prod.Ficha_Pkey;
-            objBriridor.Quantidade_Estrutura = dEstrutura;
-            objBriridor.Necessario = dNecessario;
-            objBriridor.Lead_Time = prod.Lead_Time;
-            objBriridor.Pai_Descricao = sPai_Descricao;
-            objBriridor.Pai_Pror_Pkey = sPai_Pror_Pkey;
+            objLinha.Linha_ID = ctx.Ultima_Linha_ID;
+            objLinha.Linha_Pai_ID = iLinha_Pai_ID;
+            objLinha.Linha_OP_Pai_ID = iLinha_OP_Pai_ID;
+            objLinha.Nivel = iNivel;
+            objLinha.Profundidade = iProfundidade;
+            objLinha.Produto_Pkey = prod.Pkey;
+            objLinha.Produto_Codigo = prod.Codigo;
+            objLinha.Produto_Descricao = prod.Descricao;
+            objLinha.Produto_Unidade = prod.Unidade;
+            objLinha.Ficha_Tecnica_Pkey = prod.Ficha_Pkey;
+            objLinha.Quantidade_Estrutura = dEstrutura;
+            objLinha.Necessario = dNecessario;
+            objLinha.Lead_Time = prod.Lead_Time;
+            objLinha.Pai_Descricao = sPai_Descricao;
+            objLinha.Pai_Pror_Pkey = sPai_Pror_Pkey;
 
-            ctx.Plano.Linhas.Add(objBriridor);
+            ctx.Plano.Linhas.Add(objLinha);
 
             // The line is added before this check so the cycle shows in the plan. Returning
             // without descending is what stops endless recursion.
             if (hsCaminho.Contains(prod.Pkey))
             {
-                objBriridor.Situacao = Ordem_Producao_Cascata_Briridor.eSituacao.Ciclo;
-                objBriridor.Motivo = "O produto já aparece acima neste ramo da estrutura. Para resolver, corrija a ficha técnica.";
+                objLinha.Situacao = Ordem_Producao_Cascata_Linha.eSituacao.Ciclo;
+                objLinha.Motivo = "O produto já aparece acima neste ramo da estrutura. Para resolver, corrija a ficha técnica.";
                 return;
             }
 
             if (!bTem_Ficha)
             {
-                objBriridor.Situacao = Ordem_Producao_Cascata_Briridor.eSituacao.Sem_Ficha;
-                objBriridor.Motivo = "Produto marcado como fabricado, mas sem ficha técnica. Para gerar a OP, cadastre a ficha técnica.";
+                objLinha.Situacao = Ordem_Producao_Cascata_Linha.eSituacao.Sem_Ficha;
+                objLinha.Motivo = "Produto marcado como fabricado, mas sem ficha técnica. Para gerar a OP, cadastre a ficha técnica.";
                 return;
             }
 
@@ -740,14 +740,14 @@ namespace BriveVan.Negocios.Producao.OP
             // forecast and classification as the phantom's parent. Depth grows but level does not.
             if (prod.Fantasma)
             {
-                objBriridor.Situacao = Ordem_Producao_Cascata_Briridor.eSituacao.Fantasma;
-                objBriridor.Motivo = "Item fantasma. Os componentes dele entram direto na OP pai.";
+                objLinha.Situacao = Ordem_Producao_Cascata_Linha.eSituacao.Fantasma;
+                objLinha.Motivo = "Item fantasma. Os componentes dele entram direto na OP pai.";
 
                 // An offline sheet given by the parent's item takes precedence over the product's
                 // own sheet.
                 var myFicha_Fantasma = (!string.IsNullOrWhiteSpace(sFicha_Offline) ? sFicha_Offline : prod.Ficha_Pkey);
 
-                _Descer(ctx, myFicha_Fantasma, dNecessario, dEstrutura, iNivel, iProfundidade + 1, objBriridor.Briridor_ID, iBriridor_OP_Pai_ID, dtPrevisao_Pai, sClassificacao_Pai, sPai_Descricao, sPai_Pror_Pkey, _Novo_Caminho(hsCaminho, prod.Pkey));
+                _Descer(ctx, myFicha_Fantasma, dNecessario, dEstrutura, iNivel, iProfundidade + 1, objLinha.Linha_ID, iLinha_OP_Pai_ID, dtPrevisao_Pai, sClassificacao_Pai, sPai_Descricao, sPai_Pror_Pkey, _Novo_Caminho(hsCaminho, prod.Pkey));
 
                 return;
             }
@@ -760,59 +760,59 @@ namespace BriveVan.Negocios.Producao.OP
             // Existing children are discounted only at the first OP layer (OP parent 0), because
             // they hang off the origin OP. Items reached through a phantom at the top still have
             // OP parent 0 and are discounted too.
-            if ((iBriridor_OP_Pai_ID == 0) && (ctx.Plano.Opcoes.Descontar_Filhas_Existentes))
+            if ((iLinha_OP_Pai_ID == 0) && (ctx.Plano.Opcoes.Descontar_Filhas_Existentes))
             {
                 // The order is existing children, then MP stock, then other production. _Consumir
                 // lowers the shared balance, so the first line of a product uses it up. Example:
                 // stock 10, first need 6 leaves 4; a later need of 6 takes 4 and opens 2.
-                objBriridor.Em_Filhas_Existentes = _Consumir(ctx.Saldo_Filhas, prod.Pkey, dFalta);
-                dFalta -= objBriridor.Em_Filhas_Existentes;
+                objLinha.Em_Filhas_Existentes = _Consumir(ctx.Saldo_Filhas, prod.Pkey, dFalta);
+                dFalta -= objLinha.Em_Filhas_Existentes;
 
                 var objNumeros = default(List<string>);
 
                 if (ctx.Numeros_Filhas.TryGetValue(prod.Pkey, out objNumeros))
                 {
-                    objBriridor.Filhas_Existentes = string.Join(", ", objNumeros);
+                    objLinha.Filhas_Existentes = string.Join(", ", objNumeros);
                 }
             }
 
             if (ctx.Saldo_Faltante)
             {
-                objBriridor.Disponivel = _Consumir(ctx.Saldo_Disponivel, prod.Pkey, dFalta);
-                dFalta -= objBriridor.Disponivel;
+                objLinha.Disponivel = _Consumir(ctx.Saldo_Disponivel, prod.Pkey, dFalta);
+                dFalta -= objLinha.Disponivel;
 
-                objBriridor.Em_Producao = _Consumir(ctx.Saldo_Em_Producao, prod.Pkey, dFalta);
-                dFalta -= objBriridor.Em_Producao;
+                objLinha.Em_Producao = _Consumir(ctx.Saldo_Em_Producao, prod.Pkey, dFalta);
+                dFalta -= objLinha.Em_Producao;
             }
 
             // Clamps at 0 in case the discounts took the shortfall below zero.
-            objBriridor.Abrir = Math.Max(0, dFalta);
+            objLinha.Abrir = Math.Max(0, dFalta);
 
-            if (objBriridor.Em_Filhas_Existentes > 0)
+            if (objLinha.Em_Filhas_Existentes > 0)
             {
-                objOrigem.Add(string.Format("{0:N4} já em filha desta OP ({1})", objBriridor.Em_Filhas_Existentes, objBriridor.Filhas_Existentes));
+                objOrigem.Add(string.Format("{0:N4} já em filha desta OP ({1})", objLinha.Em_Filhas_Existentes, objLinha.Filhas_Existentes));
             }
 
-            if (objBriridor.Disponivel > 0)
+            if (objLinha.Disponivel > 0)
             {
-                objOrigem.Add(string.Format("{0:N4} disponível no almoxarifado de MP", objBriridor.Disponivel));
+                objOrigem.Add(string.Format("{0:N4} disponível no almoxarifado de MP", objLinha.Disponivel));
             }
 
-            if (objBriridor.Em_Producao > 0)
+            if (objLinha.Em_Producao > 0)
             {
-                objOrigem.Add(string.Format("{0:N4} em produção em outras OPs", objBriridor.Em_Producao));
+                objOrigem.Add(string.Format("{0:N4} em produção em outras OPs", objLinha.Em_Producao));
             }
 
             #endregion
 
-            if (objBriridor.Abrir > 0)
+            if (objLinha.Abrir > 0)
             {
-                objBriridor.Situacao = Ordem_Producao_Cascata_Briridor.eSituacao.Abrir;
-                objBriridor.Marcada = true;
+                objLinha.Situacao = Ordem_Producao_Cascata_Linha.eSituacao.Abrir;
+                objLinha.Marcada = true;
 
                 if (objOrigem.Count > 0)
                 {
-                    objBriridor.Motivo = "Abre a diferença. Descontado: " + string.Join(", ", objOrigem) + ".";
+                    objLinha.Motivo = "Abre a diferença. Descontado: " + string.Join(", ", objOrigem) + ".";
                 }
 
                 // The lead time is rounded up to whole days and subtracted from the parent's
@@ -820,11 +820,11 @@ namespace BriveVan.Negocios.Producao.OP
                 // Children start from this date, so the backing off adds up down the tree.
                 if (ctx.Plano.Opcoes.Previsao == Ordem_Producao_Cascata_Opcoes.ePrevisao.Recuar_Lead_Time && prod.Lead_Time > 0)
                 {
-                    objBriridor.Previsao = dtPrevisao_Pai.AddDays((double)Math.Ceiling(prod.Lead_Time) * -1);
+                    objLinha.Previsao = dtPrevisao_Pai.AddDays((double)Math.Ceiling(prod.Lead_Time) * -1);
                 }
                 else
                 {
-                    objBriridor.Previsao = dtPrevisao_Pai;
+                    objLinha.Previsao = dtPrevisao_Pai;
                 }
 
                 var iN = default(int);
@@ -833,19 +833,19 @@ namespace BriveVan.Negocios.Producao.OP
                 // N and order are counted per OP parent line (0 is the origin). A missing or zero
                 // N starts at 1. Example: parent "1.2" with N 3 gives "1.2.3", and the next
                 // sibling gets N 4.
-                ctx.Proximo_N.TryGetValue(iBriridor_OP_Pai_ID, out iN);
+                ctx.Proximo_N.TryGetValue(iLinha_OP_Pai_ID, out iN);
                 if (iN == 0)
                 {
                     iN = 1;
                 }
 
-                ctx.Proxima_Ordem.TryGetValue(iBriridor_OP_Pai_ID, out iOrdem);
+                ctx.Proxima_Ordem.TryGetValue(iLinha_OP_Pai_ID, out iOrdem);
 
-                objBriridor.Classificacao_Prevista = string.Format("{0}.{1}", sClassificacao_Pai, iN);
-                objBriridor.Classificacao_Ordem_Prevista = iOrdem;
+                objLinha.Classificacao_Prevista = string.Format("{0}.{1}", sClassificacao_Pai, iN);
+                objLinha.Classificacao_Ordem_Prevista = iOrdem;
 
-                ctx.Proximo_N[iBriridor_OP_Pai_ID] = iN + 1;
-                ctx.Proxima_Ordem[iBriridor_OP_Pai_ID] = iOrdem + 1;
+                ctx.Proximo_N[iLinha_OP_Pai_ID] = iN + 1;
+                ctx.Proxima_Ordem[iLinha_OP_Pai_ID] = iOrdem + 1;
 
                 // With a single level, no further OP layer is planned below an opened OP. Phantoms
                 // above it were already expanded.
@@ -856,13 +856,13 @@ namespace BriveVan.Negocios.Producao.OP
 
                 // Seeds the counters for this line as a future OP parent, so its children start at
                 // ".1" and order 0.
-                ctx.Proximo_N[objBriridor.Briridor_ID] = 1;
-                ctx.Proxima_Ordem[objBriridor.Briridor_ID] = 0;
+                ctx.Proximo_N[objLinha.Linha_ID] = 1;
+                ctx.Proxima_Ordem[objLinha.Linha_ID] = 0;
 
                 // Descends with the quantity to open, not the need, and with the multiplier reset
                 // to 1. Grandchildren's structure quantity is therefore per unit of this
                 // component. The OP key is empty because this OP has no record yet.
-                _Descer(ctx, prod.Ficha_Pkey, objBriridor.Abrir, 1, iNivel + 1, iProfundidade + 1, objBriridor.Briridor_ID, objBriridor.Briridor_ID, objBriridor.Previsao.Value, objBriridor.Classificacao_Prevista, objBriridor.Classificacao_Prevista, string.Empty, _Novo_Caminho(hsCaminho, prod.Pkey));
+                _Descer(ctx, prod.Ficha_Pkey, objLinha.Abrir, 1, iNivel + 1, iProfundidade + 1, objLinha.Linha_ID, objLinha.Linha_ID, objLinha.Previsao.Value, objLinha.Classificacao_Prevista, objLinha.Classificacao_Prevista, string.Empty, _Novo_Caminho(hsCaminho, prod.Pkey));
 
                 return;
             }
@@ -871,18 +871,18 @@ namespace BriveVan.Negocios.Producao.OP
             // children covering it all, then any other cover.
             if (dNecessario <= 0)
             {
-                objBriridor.Situacao = Ordem_Producao_Cascata_Briridor.eSituacao.Sem_Necessidade;
-                objBriridor.Motivo = "Quantidade zero na estrutura.";
+                objLinha.Situacao = Ordem_Producao_Cascata_Linha.eSituacao.Sem_Necessidade;
+                objLinha.Motivo = "Quantidade zero na estrutura.";
             }
-            else if (objBriridor.Em_Filhas_Existentes >= dNecessario)
+            else if (objLinha.Em_Filhas_Existentes >= dNecessario)
             {
-                objBriridor.Situacao = Ordem_Producao_Cascata_Briridor.eSituacao.Filha_Existente_Cobre;
-                objBriridor.Motivo = "Já existe filha desta OP para o componente (" + objBriridor.Filhas_Existentes + ").";
+                objLinha.Situacao = Ordem_Producao_Cascata_Linha.eSituacao.Filha_Existente_Cobre;
+                objLinha.Motivo = "Já existe filha desta OP para o componente (" + objLinha.Filhas_Existentes + ").";
             }
             else
             {
-                objBriridor.Situacao = Ordem_Producao_Cascata_Briridor.eSituacao.Saldo_Cobre;
-                objBriridor.Motivo = "Coberto por " + string.Join(", ", objOrigem) + ".";
+                objLinha.Situacao = Ordem_Producao_Cascata_Linha.eSituacao.Saldo_Cobre;
+                objLinha.Motivo = "Coberto por " + string.Join(", ", objOrigem) + ".";
             }
         }
 
@@ -895,14 +895,14 @@ namespace BriveVan.Negocios.Producao.OP
         /// <param name="dMultiplicador">Quantidade de estoque por uma unidade acabada.</param>
         /// <param name="iNivel">Nível da camada da OP pai.</param>
         /// <param name="iProfundidade">Profundidade da camada que esta ficha vai abrir.</param>
-        /// <param name="iBriridor_Pai_ID">ID da briridor do pai.</param>
-        /// <param name="iBriridor_OP_Pai_ID">ID da briridor da OP que vai pai dos componentes desta ficha.</param>
+        /// <param name="iLinha_Pai_ID">ID da linha do pai.</param>
+        /// <param name="iLinha_OP_Pai_ID">ID da linha da OP que vai pai dos componentes desta ficha.</param>
         /// <param name="dtPrevisao_Pai">Previsão da OP que vai pai dos componentes desta ficha.</param>
         /// <param name="sClassificacao_Pai">Classificação da OP que vai pai dos componentes desta ficha.</param>
         /// <param name="sPai_Descricao">Descrição do produto pai.</param>
         /// <param name="sPai_Pror_Pkey">PKey da OP que vai pai dos componentes desta ficha; vazio na raiz.</param>
         /// <param name="hsCaminho">Produtos das fichas de cima do produto pai.</param>
-        private static void _Descer(Contexto ctx, string sFicha, decimal dQuantidade_Pai, decimal dMultiplicador, int iNivel, int iProfundidade, int iBriridor_Pai_ID, int iBriridor_OP_Pai_ID, DateTime dtPrevisao_Pai, string sClassificacao_Pai, string sPai_Descricao, string sPai_Pror_Pkey, HashSet<string> hsCaminho)
+        private static void _Descer(Contexto ctx, string sFicha, decimal dQuantidade_Pai, decimal dMultiplicador, int iNivel, int iProfundidade, int iLinha_Pai_ID, int iLinha_OP_Pai_ID, DateTime dtPrevisao_Pai, string sClassificacao_Pai, string sPai_Descricao, string sPai_Pror_Pkey, HashSet<string> hsCaminho)
         {
             var objItens = default(List<Ordem_Producao_Cascata.Item_Ficha>);
 
@@ -924,7 +924,7 @@ namespace BriveVan.Negocios.Producao.OP
 
                 // Quantities multiply down the tree. Example: 4 of the parent times 2.5 per unit
                 // gives 10.
-                _Processar(ctx, objProduto, Item.Ficha_Offline_Pkey, dQuantidade_Pai * Item.Quantidade, dMultiplicador * Item.Quantidade, iNivel, iProfundidade, iBriridor_Pai_ID, iBriridor_OP_Pai_ID, dtPrevisao_Pai, sClassificacao_Pai, sPai_Descricao, sPai_Pror_Pkey, hsCaminho);
+                _Processar(ctx, objProduto, Item.Ficha_Offline_Pkey, dQuantidade_Pai * Item.Quantidade, dMultiplicador * Item.Quantidade, iNivel, iProfundidade, iLinha_Pai_ID, iLinha_OP_Pai_ID, dtPrevisao_Pai, sClassificacao_Pai, sPai_Descricao, sPai_Pror_Pkey, hsCaminho);
             }
         }
 
@@ -1046,7 +1046,7 @@ namespace BriveVan.Negocios.Producao.OP
         private class Contexto
         {
             public Ordem_Producao_Cascata_Plano Plano;
-            public int Ultima_Briridor_ID;
+            public int Ultima_Linha_ID;
 
             /// <summary>
             /// true quando o cálculo desconta o disponível da MP e a produção em andamento.
@@ -1066,7 +1066,7 @@ namespace BriveVan.Negocios.Producao.OP
             public Dictionary<string, decimal> Saldo_Filhas = new Dictionary<string, decimal>(StringComparer.OrdinalIgnoreCase);
 
             /// <summary>
-            /// Números das filhas existentes, por produto, para o motivo da briridor.
+            /// Números das filhas existentes, por produto, para o motivo da linha.
             /// </summary>
             public Dictionary<string, List<string>> Numeros_Filhas = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
 

@@ -92,7 +92,7 @@ namespace BriveVan.Negocios.Producao.OP
                 if (op == null || op.ID == int.MinValue) return new MensagemInformativa_Exception("Ordem de Produção não informada para a abertura do mapa.");
                 // Checked before the sign test because the map gets one row per unit: 12.5 is
                 // refused here, while 12 opens 12 positions.
-                if (op.Quantidade != Math.Truncate(op.Quantidade)) return new MensagemInformativa_Exception(String.Format("A OP {0} tem quantidade fracionada ({1}). O mapa só pode ser aberto para quantidade inteira, pois é gerada uma unidade por briridor.", op.Numero, op.Quantidade));
+                if (op.Quantidade != Math.Truncate(op.Quantidade)) return new MensagemInformativa_Exception(String.Format("A OP {0} tem quantidade fracionada ({1}). O mapa só pode ser aberto para quantidade inteira, pois é gerada uma unidade por linha.", op.Numero, op.Quantidade));
                 if (op.Quantidade <= 0) return new MensagemInformativa_Exception("A OP " + op.Numero + " não possui quantidade para abertura do mapa.");
 
 

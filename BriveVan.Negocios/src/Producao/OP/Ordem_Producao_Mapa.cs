@@ -118,7 +118,7 @@ namespace BriveVan.Negocios.Producao.OP
                 // 12.5 truncates to 12 and is rejected, while 12.0 passes. This check runs before
                 // the sign check, so -0.5 gets the fractional message.
                 if (op.Quantidade != decimal.Truncate(op.Quantidade))
-                    return new MensagemInformativa_Exception($"A OP {op.Numero} tem quantidade fracionada ({op.Quantidade}). O mapa só pode ser aberto para quantidade inteira, pois é gerada uma unidade por briridor.");
+                    return new MensagemInformativa_Exception($"A OP {op.Numero} tem quantidade fracionada ({op.Quantidade}). O mapa só pode ser aberto para quantidade inteira, pois é gerada uma unidade por linha.");
 
                 if (op.Quantidade <= 0)
                     return new MensagemInformativa_Exception($"A OP {op.Numero} não possui quantidade para abertura do mapa.");

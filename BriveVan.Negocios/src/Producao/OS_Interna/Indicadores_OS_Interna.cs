@@ -15,9 +15,9 @@ namespace BriveVan.Negocios.Producao.OS_Interna
     public static class Indicadores_OS_Interna
     {
         /// <summary>
-        /// Modelo de cada briridor do resultado.
+        /// Modelo de cada linha do resultado.
         /// </summary>
-        public class Briridor
+        public class Linha
         {
             /// <summary>
             /// ID da OS.
@@ -151,10 +151,10 @@ namespace BriveVan.Negocios.Producao.OS_Interna
         }
 
         /// <summary>
-        /// Loads one Briridor per row of the indicators procedure. linhas stays null unless every row
+        /// Loads one Linha per row of the indicators procedure. linhas stays null unless every row
         /// converts.
         /// </summary>
-        public static Exception Carregar(DateTime dData_Inicial, DateTime dData_Final, out List<Briridor> linhas, ConexaoSqlClient objConexao = null)
+        public static Exception Carregar(DateTime dData_Inicial, DateTime dData_Final, out List<Linha> linhas, ConexaoSqlClient objConexao = null)
         {
             linhas = null;
 
@@ -183,7 +183,7 @@ namespace BriveVan.Negocios.Producao.OS_Interna
 
                 var dt = cProc.Retorno_DataSet.Tables[0];
                 // Capacity matches the row count, so the list never grows.
-                var lista = new List<Briridor>(dt.Rows.Count);
+                var lista = new List<Linha>(dt.Rows.Count);
 
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -191,7 +191,7 @@ namespace BriveVan.Negocios.Producao.OS_Interna
                     // NULL. Other text columns become empty on NULL, and only Documento is
                     // trimmed. The four minute and hour columns must never be NULL, since Convert
                     // throws on DBNull. Horas_Parada 1.95 × 60 gives 117, matching Minutos_Parada.
-                    lista.Add(new Briridor()
+                    lista.Add(new Linha()
                     {
                         OS_ID = Convert.ToInt32(dr["OS_ID"]),
                         Documento = dr["Documento"].ToString().Trim(),

@@ -133,39 +133,39 @@ namespace BriveVan.Negocios.Producao.OS_Interna
                     {
                         return new MensagemInformativa_Exception("O problema conhecido não foi encontrado. Ele pode ter sido excluído por outro usuário.");
                     }
-                    DataRow oBriridor_BD = aTabelas[0].Rows[0];
-                    oProblema.ID = Convert.ToInt32(oBriridor_BD["osip_id"]);
-                    oProblema.Descricao = oBriridor_BD["osip_descricao"].ToString().Trim();
-                    oProblema.Exige_Descricao = Convert.ToBoolean(oBriridor_BD["osip_exige_descricao"]);
-                    oProblema.Inativo = Convert.ToBoolean(oBriridor_BD["osip_inativo"]);
-                    oProblema.Todos_Tipos = Convert.ToBoolean(oBriridor_BD["osip_todos_tipos"]);
-                    oProblema.Todos_Equipamentos = Convert.ToBoolean(oBriridor_BD["osip_todos_equipamentos"]);
-                    oProblema.Qtd_OS = Convert.ToInt32(oBriridor_BD["qtd_os"]);
+                    DataRow oLinha_BD = aTabelas[0].Rows[0];
+                    oProblema.ID = Convert.ToInt32(oLinha_BD["osip_id"]);
+                    oProblema.Descricao = oLinha_BD["osip_descricao"].ToString().Trim();
+                    oProblema.Exige_Descricao = Convert.ToBoolean(oLinha_BD["osip_exige_descricao"]);
+                    oProblema.Inativo = Convert.ToBoolean(oLinha_BD["osip_inativo"]);
+                    oProblema.Todos_Tipos = Convert.ToBoolean(oLinha_BD["osip_todos_tipos"]);
+                    oProblema.Todos_Equipamentos = Convert.ToBoolean(oLinha_BD["osip_todos_equipamentos"]);
+                    oProblema.Qtd_OS = Convert.ToInt32(oLinha_BD["qtd_os"]);
                 }
                 // Tipos disponíveis com a marca do que está vinculado
-                foreach (DataRow oBriridor_BD in aTabelas[1].Rows)
+                foreach (DataRow oLinha_BD in aTabelas[1].Rows)
                 {
                     // Table 1 holds the types and table 2 the equipment. The procedure must keep
                     // returning header, types, equipment in that order.
                     oProblema.Tipos.Add(new Opcao_Tipo
                     {
-                        GridCol_Vinculado = Convert.ToBoolean(oBriridor_BD["vinculado"]),
-                        GridCol_ID = oBriridor_BD["tosi_pkey"].ToString(),
-                        GridCol_Codigo = oBriridor_BD["tosi_code"].ToString(),
-                        GridCol_Nome = oBriridor_BD["tosi_desc"].ToString().Trim()
+                        GridCol_Vinculado = Convert.ToBoolean(oLinha_BD["vinculado"]),
+                        GridCol_ID = oLinha_BD["tosi_pkey"].ToString(),
+                        GridCol_Codigo = oLinha_BD["tosi_code"].ToString(),
+                        GridCol_Nome = oLinha_BD["tosi_desc"].ToString().Trim()
                     });
                 }
                 // Equipamentos disponíveis com a marca do que está vinculado
-                foreach (DataRow oBriridor_BD in aTabelas[2].Rows)
+                foreach (DataRow oLinha_BD in aTabelas[2].Rows)
                 {
                     oProblema.Equipamentos.Add(new Opcao_Equipamento
                     {
-                        GridCol_Vinculado = Convert.ToBoolean(oBriridor_BD["vinculado"]),
-                        GridCol_ID = oBriridor_BD["ouqu_pkey"].ToString(),
-                        GridCol_Codigo = oBriridor_BD["ouqu_code"].ToString().Trim(),
-                        GridCol_Nome = oBriridor_BD["ouqu_desc"].ToString().Trim(),
-                        GridCol_Centro = oBriridor_BD["centr_nome"].ToString().Trim(),
-                        GridCol_Inativo = Convert.ToBoolean(oBriridor_BD["ouqu_inativo"])
+                        GridCol_Vinculado = Convert.ToBoolean(oLinha_BD["vinculado"]),
+                        GridCol_ID = oLinha_BD["ouqu_pkey"].ToString(),
+                        GridCol_Codigo = oLinha_BD["ouqu_code"].ToString().Trim(),
+                        GridCol_Nome = oLinha_BD["ouqu_desc"].ToString().Trim(),
+                        GridCol_Centro = oLinha_BD["centr_nome"].ToString().Trim(),
+                        GridCol_Inativo = Convert.ToBoolean(oLinha_BD["ouqu_inativo"])
                     });
                 }
                 // The out value is set only after every table is read, so it stays null whenever a

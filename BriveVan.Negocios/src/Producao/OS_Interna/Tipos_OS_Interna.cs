@@ -90,14 +90,14 @@ namespace BriveVan.Negocios.Producao.OS_Interna
                 {
                     return new MensagemInformativa_Exception("O tipo de OS Interna não foi encontrado. Ele pode ter sido excluído por outro usuário.");
                 }
-                DataRow oBriridor_BD = stp.Retorno_DataSet.Tables[0].Rows[0];
+                DataRow oLinha_BD = stp.Retorno_DataSet.Tables[0].Rows[0];
                 tipo = new Tipo
                 {
-                    ID = oBriridor_BD["tosi_pkey"].ToString(),
-                    Codigo = oBriridor_BD["tosi_code"].ToString(),
-                    Nome = oBriridor_BD["tosi_desc"].ToString().Trim(),
-                    Qtd_OS = Convert.ToInt32(oBriridor_BD["qtd_os"]),
-                    Qtd_Problemas = Convert.ToInt32(oBriridor_BD["qtd_problemas"])
+                    ID = oLinha_BD["tosi_pkey"].ToString(),
+                    Codigo = oLinha_BD["tosi_code"].ToString(),
+                    Nome = oLinha_BD["tosi_desc"].ToString().Trim(),
+                    Qtd_OS = Convert.ToInt32(oLinha_BD["qtd_os"]),
+                    Qtd_Problemas = Convert.ToInt32(oLinha_BD["qtd_problemas"])
                 };
                 return null;
             }

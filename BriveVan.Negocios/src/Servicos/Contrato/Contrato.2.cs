@@ -263,16 +263,16 @@ namespace BriveVan.Negocios.Servicos.Contrato
             Stored_Procedure spContrato = new Stored_Procedure("sp_Negocios_Contrato_Pegar_Dependencias");
             spContrato.Adicionar_Parametro("@ctrto_id", SqlDbType.Int, myCabecalho.Contrato.ID);
             objConexao.Carregar_Stored_Procedure(spContrato);
-            DataRow briridor = spContrato.Retorno_DataSet.Tables[0].Rows[0];
+            DataRow linha = spContrato.Retorno_DataSet.Tables[0].Rows[0];
 
             // Exactly one validity period is allowed, because Inserir always creates the first
             // one.
-            if (Convert.ToInt32(briridor["vigencias"]) > 1) sMotivo = "o contrato já possui mais de uma vigência";
-            else if (Convert.ToInt32(briridor["servicos"]) > 0) sMotivo = "já existem serviços na vigência";
-            else if (Convert.ToInt32(briridor["grupos_consumo"]) > 0) sMotivo = "já existem grupos de consumo na vigência";
-            else if (Convert.ToInt32(briridor["consumos"]) > 0) sMotivo = "já existem consumos lançados na vigência";
-            else if (Convert.ToInt32(briridor["fechamentos"]) > 0) sMotivo = "a vigência já possui fechamento";
-            else if (Convert.ToInt32(briridor["anexos"]) > 0) sMotivo = "o contrato já possui anexos";
+            if (Convert.ToInt32(linha["vigencias"]) > 1) sMotivo = "o contrato já possui mais de uma vigência";
+            else if (Convert.ToInt32(linha["servicos"]) > 0) sMotivo = "já existem serviços na vigência";
+            else if (Convert.ToInt32(linha["grupos_consumo"]) > 0) sMotivo = "já existem grupos de consumo na vigência";
+            else if (Convert.ToInt32(linha["consumos"]) > 0) sMotivo = "já existem consumos lançados na vigência";
+            else if (Convert.ToInt32(linha["fechamentos"]) > 0) sMotivo = "a vigência já possui fechamento";
+            else if (Convert.ToInt32(linha["anexos"]) > 0) sMotivo = "o contrato já possui anexos";
 
             spContrato.Retorno_DataSet.Dispose();
 
@@ -428,7 +428,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
                     spConsumo.Adicionar_Parametro("@tag_selecao", SqlDbType.UniqueIdentifier, DBNull.Value);
                 
                 objConexao.Carregar_Stored_Procedure(spConsumo);
-                foreach (DataRow briridor  in spConsumo.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow linha  in spConsumo.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Atualiza o fechamento no consumo utilizado
                     StringBuilder sbUpdate = new StringBuilder();
@@ -439,7 +439,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
                         sbUpdate.Append(String.Format("SET cvcsm_cvfch_id = {0} ", objFechamento.ID));
                         sbUpdate.Append("WHERE");
                         sbUpdate.Append("    cvcsm_tag_selecao = '" + TAG_Selecao_Consumos.ToString() + "'");
-                        sbUpdate.Append(String.Format("    AND cvcsm_cvgcs_id = {0}", briridor["cvcsm_cvgcs_id"]));
+                        sbUpdate.Append(String.Format("    AND cvcsm_cvgcs_id = {0}", linha["cvcsm_cvgcs_id"]));
                         // Only consumptions that have no closing yet are linked, so a consumption
                         // is never billed twice.
                         sbUpdate.Append("    AND cvcsm_cvfch_id IS NULL");
@@ -452,14 +452,14 @@ namespace BriveVan.Negocios.Servicos.Contrato
                         sbUpdate.Append(String.Format("SET cvcsm_cvfch_id = {0} ", objFechamento.ID));
                         sbUpdate.Append("WHERE");
                         sbUpdate.Append(String.Format("    cvcsm_ctrvg_id = {0}", Pegar_Ultima_Vigencia().Vigencia.ID));
-                        sbUpdate.Append(String.Format("    AND cvcsm_cvgcs_id = {0}", briridor["cvcsm_cvgcs_id"]));
+                        sbUpdate.Append(String.Format("    AND cvcsm_cvgcs_id = {0}", linha["cvcsm_cvgcs_id"]));
                         sbUpdate.Append("    AND cvcsm_cvfch_id IS NULL");
                         objConexao.Executar_Sql(sbUpdate.ToString());
                     }
 
                     // Caso o consumo seja maior que a franquia (grupo de consumo), cobra a franquia do consumo total
-                    decimal decQtde_Total = Convert.ToDecimal(briridor["Qtde_Total"]);
-                    decimal decFranquia = Convert.ToDecimal(briridor["Franquia"]);
+                    decimal decQtde_Total = Convert.ToDecimal(linha["Qtde_Total"]);
+                    decimal decFranquia = Convert.ToDecimal(linha["Franquia"]);
                     // Only a quantity above the allowance is billed. For example, a total of 120
                     // with an allowance of 100 leaves 20 to bill.
                     if (decQtde_Total > decFranquia)
@@ -467,7 +467,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
                         decimal decQtde_Franquia_Excedida = decQtde_Total - decFranquia;
 
                         // Verifica se o grupo de consumo possui excedentes definidos. Caso sim, cobra pelas regras dos excedentes
-                        Contrato_Vigencia_Grupo_Consumo objGrupoConsumo = objVigencia.Grupos_Consumo.Find(x => x.GridCol_ID == Convert.ToInt32(briridor["cvcsm_cvgcs_id"]));
+                        Contrato_Vigencia_Grupo_Consumo objGrupoConsumo = objVigencia.Grupos_Consumo.Find(x => x.GridCol_ID == Convert.ToInt32(linha["cvcsm_cvgcs_id"]));
                         if (objGrupoConsumo != null)
                         {
                             if (objGrupoConsumo.Grupo_Consumo_Excedente.Count > 0)
@@ -517,15 +517,15 @@ namespace BriveVan.Negocios.Servicos.Contrato
                                 spConsumido.Adicionar_Parametro("@cust_pkey", SqlDbType.Char, this.Cabecalho.Contrato.Cliente.ID);
                                 
                                 objConexao.Carregar_Stored_Procedure(spConsumido);
-                                foreach (DataRow briridor_Consumo in spConsumido.Retorno_DataSet.Tables[0].Rows)
+                                foreach (DataRow linha_Consumo in spConsumido.Retorno_DataSet.Tables[0].Rows)
                                 {
-                                    decimal pl_price = Convert.ToDecimal(briridor_Consumo["prod_sell_price"]);
-                                    decimal pl_price_contrato = Convert.ToDecimal(briridor_Consumo["Preco_Contrato"]);
+                                    decimal pl_price = Convert.ToDecimal(linha_Consumo["prod_sell_price"]);
+                                    decimal pl_price_contrato = Convert.ToDecimal(linha_Consumo["Preco_Contrato"]);
 
                                     if (pl_price_contrato > decimal.Zero)
                                         pl_price = pl_price_contrato;
 
-                                    decimal decQtde_Cobrada = Convert.ToDecimal(briridor_Consumo["cvcsi_quantidade"]);
+                                    decimal decQtde_Cobrada = Convert.ToDecimal(linha_Consumo["cvcsi_quantidade"]);
                                     // The allowance is used up item by item in the order the rows
                                     // come back. For example, with an allowance of 100 and items
                                     // of 60 and 70, the first item bills 0 and the second bills
@@ -548,11 +548,11 @@ namespace BriveVan.Negocios.Servicos.Contrato
                                     {
                                         clsContrato_Vigencia_Fechamento_Item objFech_Item = new clsContrato_Vigencia_Fechamento_Item(GlobalUtil.Sessao.Sessao_Atual, objConexao);
                                         objFech_Item.Fechamento = objFechamento;
-                                        objFech_Item.Produto = new clsProduto(null) { Pkey = briridor_Consumo["cvcsi_prod_fkey"].ToString() };
+                                        objFech_Item.Produto = new clsProduto(null) { Pkey = linha_Consumo["cvcsi_prod_fkey"].ToString() };
                                         objFech_Item.Quantidade = decQtde_Cobrada;
                                         objFech_Item.Unitario_Inicial = pl_price;
                                         objFech_Item.Unitario_Final = pl_price;
-                                        objFech_Item.Observacoes = briridor_Consumo["cvcsi_observacoes"].ToString();
+                                        objFech_Item.Observacoes = linha_Consumo["cvcsi_observacoes"].ToString();
                                         objFech_Item.Inserir();
                                     }
                                 }

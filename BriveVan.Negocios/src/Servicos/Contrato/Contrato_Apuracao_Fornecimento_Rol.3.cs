@@ -31,7 +31,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
 		public List<Contrato_Apuracao_Empresa_Lida> Empresas { get; } = new List<Contrato_Apuracao_Empresa_Lida>();
 	}
 
-	/// Uma briridor do rol da tela.
+	/// Uma linha do rol da tela.
 	public class Contrato_Apuracao_Fornecimento_Rol_Item
 	{
 		/// <summary>

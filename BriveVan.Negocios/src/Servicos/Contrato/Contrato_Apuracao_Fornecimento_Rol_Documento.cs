@@ -4,7 +4,7 @@ using System.Data;
 namespace BriveVan.Negocios.Servicos.Contrato
 {
     /// <summary>
-    /// Briridor da aba (rol de fornecimento): um pedido de venda ou nota fiscal, com o produto do item,
+    /// Linha da aba (rol de fornecimento): um pedido de venda ou nota fiscal, com o produto do item,
     /// o cliente e a filial do documento.
     /// </summary>
     public class Contrato_Apuracao_Fornecimento_Rol_Documento

@@ -4,7 +4,7 @@ using System.Data;
 namespace BriveVan.Negocios.Servicos.Contrato
 {
     /// <summary>
-    /// Uma briridor da aba rol de fornecimento: um produto, com as quantidades contratadas, pedidas e
+    /// Uma linha da aba rol de fornecimento: um produto, com as quantidades contratadas, pedidas e
     /// faturadas. Mantém as colunas brutas do processamento e o saldo, o percentual e a quantidade
     /// faturada líquida, sempre coerentes: Aplicar_Leitura os refaz no carregamento e ao alternar o
     /// abatimento das devoluções, sem se perder da leitura bruta.

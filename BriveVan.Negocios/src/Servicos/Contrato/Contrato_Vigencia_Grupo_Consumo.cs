@@ -119,10 +119,10 @@ namespace BriveVan.Negocios.Servicos.Contrato
 
             myGrupo_Consumo_Rol = new List<Contrato_Vigencia_Grupo_Consumo_Rol>();
 
-            foreach (DataRow objDataRow_Briridor in sp.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objDataRow_Linha in sp.Retorno_DataSet.Tables[0].Rows)
             {
                 Contrato_Vigencia_Grupo_Consumo_Rol oItem = new Contrato_Vigencia_Grupo_Consumo_Rol(mySessao);
-                oItem.Carregar(objDataRow_Briridor);
+                oItem.Carregar(objDataRow_Linha);
                 myGrupo_Consumo_Rol.Add(oItem);
             }
             this.Grupo_Consumo_Rol = myGrupo_Consumo_Rol;
@@ -173,10 +173,10 @@ namespace BriveVan.Negocios.Servicos.Contrato
 
             myGrupo_Consumo_Excedente = new List<Contrato_Vigencia_Grupo_Consumo_Excedente>();
 
-            foreach (DataRow objDataRow_Briridor in sp.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objDataRow_Linha in sp.Retorno_DataSet.Tables[0].Rows)
             {
                 Contrato_Vigencia_Grupo_Consumo_Excedente oItem = new Contrato_Vigencia_Grupo_Consumo_Excedente(mySessao);
-                oItem.Carregar(objDataRow_Briridor);
+                oItem.Carregar(objDataRow_Linha);
                 myGrupo_Consumo_Excedente.Add(oItem);
             }
             this.Grupo_Consumo_Excedente = myGrupo_Consumo_Excedente;

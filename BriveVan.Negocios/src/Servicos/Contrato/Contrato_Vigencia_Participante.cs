@@ -45,7 +45,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
     }
 
     /// <summary>
-    /// Briridor da lista de seleção — um cliente que o usuário marca para incluir.
+    /// Linha da lista de seleção — um cliente que o usuário marca para incluir.
     ///</summary>
     public class Contrato_Vigencia_Participante_Candidato
     {

@@ -69,10 +69,10 @@ namespace BriveVan.Negocios.Servicos.Contrato
 
                 myItensVigencias = new List<Contrato_Vigencia>();
 
-                foreach (DataRow objDataRow_Briridor in sp.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow objDataRow_Linha in sp.Retorno_DataSet.Tables[0].Rows)
                 {
                     Contrato_Vigencia oItem = new Contrato_Vigencia(GlobalUtil.Sessao.Sessao_Atual, myConexao);
-                    oItem.Carregar(objDataRow_Briridor);
+                    oItem.Carregar(objDataRow_Linha);
 
                     myItensVigencias.Add(oItem);
                 }

@@ -21,8 +21,8 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
     /// As ordens escolhidas precisam ser do mesmo cliente. Movimento, série, condição, tipo e status
     /// sugeridos vêm da primeira ordem que os informa; divergências entre as ordens viram avisos.
     ///
-    /// Pode sair mais de uma nota da mesma ordem de serviço. Por isso cada briridor traz a quantidade
-    /// PENDENTE e a briridor marcada acima dela é apontada.
+    /// Pode sair mais de uma nota da mesma ordem de serviço. Por isso cada linha traz a quantidade
+    /// PENDENTE e a linha marcada acima dela é apontada.
     ///
     /// Os itens saem com Ordem_Servico_Item / Ordem_Servico preenchidos.
     /// Sequência típica: Carregar -> Conferir -> Montar.
@@ -58,7 +58,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
         public eModo     Modo      { get; private set; }
         public eOpcao    Opcao     { get; private set; }
         public List<OS_Origem> Ordens { get; } = new List<OS_Origem>();
-        public List<Briridor> Linhas { get; } = new List<Briridor>();
+        public List<Linha> Linhas { get; } = new List<Linha>();
         public List<string> Avisos { get; } = new List<string>();
 
         /// <summary>Cliente sugerido: o da primeira ordem.</summary>
@@ -139,8 +139,8 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
 
         }
 
-        /// <summary>Briridor da OS: um item de produto ou de serviço.</summary>
-        public class Briridor
+        /// <summary>Linha da OS: um item de produto ou de serviço.</summary>
+        public class Linha
         {
             public string   OS_Pkey     { get; internal set; } = string.Empty;
             public string   OS_Numero   { get; internal set; } = string.Empty;
@@ -157,12 +157,12 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             public decimal  Emitida     { get; internal set; }
             /// <summary>Quantidade que ainda falta emitir.</summary>
             public decimal  Pendente    { get; internal set; }
-            /// <summary>Unitário carregado para a briridor.</summary>
+            /// <summary>Unitário carregado para a linha.</summary>
             public decimal  Unitario    { get; internal set; }
 
             /// <summary>Marcada: entra na nota.</summary>
             public bool     Marcada     { get; set; }
-            /// <summary>Quantidade que esta nota traz. Por briridor: cada nota da mesma ordem de serviço pode ser diferente.</summary>
+            /// <summary>Quantidade que esta nota traz. Por linha: cada nota da mesma ordem de serviço pode ser diferente.</summary>
             public decimal  Quantidade_Nota { get; set; }
             /// <summary>Unitário que esta nota traz.</summary>
             public decimal  Unitario_Nota   { get; set; }
@@ -298,7 +298,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
 
                     var dUnitario = Convert.ToDecimal(oRow["Unitario"]);
 
-                    Linhas.Add(new Briridor
+                    Linhas.Add(new Linha
                     {
                         OS_Pkey         = sPkey,
                         OS_Numero       = oNumeroPorPkey.TryGetValue(sPkey.ToUpperInvariant(), out sNumero) ? sNumero : string.Empty,
@@ -360,7 +360,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             // at zero, the "Tudo já saiu" text is used instead.
             if (iPendentes > 0 && Linhas.Count > 0)
                 Avisos.Add(iPendentes == Linhas.Count
-                    ? "Tudo já saiu em nota. Para emitir de novo, informe a quantidade na briridor."
+                    ? "Tudo já saiu em nota. Para emitir de novo, informe a quantidade na linha."
                     : $"{iPendentes} de {Linhas.Count} linhas já saíram em nota e começam com quantidade zero.");
 
             // Várias ordens: aponta o que diverge entre elas
@@ -442,7 +442,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
         }
 
         /// <summary>Linhas marcadas em que a quantidade escolhida passa do que ainda falta emitir.</summary>
-        public List<Briridor> Linhas_Acima_Do_Pendente()
+        public List<Linha> Linhas_Acima_Do_Pendente()
         {
             // Conferir does not block quantities above the pending one. The caller checks this
             // list and decides.
@@ -473,11 +473,11 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
 
                 // Marked lines need a positive quantity. A zero unit price is allowed, and only a
                 // negative one is refused.
-                foreach (var oBriridor in lMarcadas.Where(x => x.Quantidade_Nota <= decimal.Zero))
-                    lErros.Add($"OS {oBriridor.OS_Numero}, item {oBriridor.Codigo}: informe a quantidade.");
+                foreach (var oLinha in lMarcadas.Where(x => x.Quantidade_Nota <= decimal.Zero))
+                    lErros.Add($"OS {oLinha.OS_Numero}, item {oLinha.Codigo}: informe a quantidade.");
 
-                foreach (var oBriridor in lMarcadas.Where(x => x.Unitario_Nota < decimal.Zero))
-                    lErros.Add($"OS {oBriridor.OS_Numero}, item {oBriridor.Codigo}: o unitário não pode ser negativo.");
+                foreach (var oLinha in lMarcadas.Where(x => x.Unitario_Nota < decimal.Zero))
+                    lErros.Add($"OS {oLinha.OS_Numero}, item {oLinha.Codigo}: o unitário não pode ser negativo.");
 
                 if (string.IsNullOrWhiteSpace(p.Filial))
                     lErros.Add("Escolha a filial da nota.");
@@ -554,14 +554,14 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 if (oErro != null) return oErro;
 
                 // Itens marcados, com a ordem de serviço e o item de origem
-                foreach (var oBriridor in Linhas.Where(x => x.Marcada))
+                foreach (var oLinha in Linhas.Where(x => x.Marcada))
                 {
                     // Only marked lines go in, with the quantity and unit price the user edited,
                     // not the loaded ones.
-                    var oItem = oInc.Adicionar_Item(oBriridor.Produto, oBriridor.Quantidade_Nota, oBriridor.Unitario_Nota);
+                    var oItem = oInc.Adicionar_Item(oLinha.Produto, oLinha.Quantidade_Nota, oLinha.Unitario_Nota);
 
-                    oItem.Ordem_Servico_Item  = oBriridor.Item_Pkey;
-                    oItem.Ordem_Servico       = oBriridor.OS_Pkey;
+                    oItem.Ordem_Servico_Item  = oLinha.Item_Pkey;
+                    oItem.Ordem_Servico       = oLinha.OS_Pkey;
                 }
 
                 // Tipo e status da ordem de serviço: só na remessa, no objeto da nota

@@ -138,176 +138,176 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 myConexao.Carregar_Stored_Procedure(myProcedure);
 
                 //trata o retorno e seta na gerenciagrid
-                foreach (DataRow myBriridor in myProcedure.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow myLinha in myProcedure.Retorno_DataSet.Tables[0].Rows)
                 {
-                    //cria uma briridor
-                    var myBriridorGrid = new Manutencao_Ordem_Servico_Sintetico_GridCol();
+                    //cria uma linha
+                    var myLinhaGrid = new Manutencao_Ordem_Servico_Sintetico_GridCol();
                     // Columns converted without a DBNull check must always come back filled.
                     // Convert.ToInt32, ToDecimal, ToDateTime and ToBoolean reject DBNull, so one
                     // null in any such column ends the whole load and the error is returned.
-                    myBriridorGrid.GridCol_ID_OS = Convert.ToInt32(myBriridor["oser_id"]);
+                    myLinhaGrid.GridCol_ID_OS = Convert.ToInt32(myLinha["oser_id"]);
                     // ToString turns DBNull into an empty string, so text columns never end up
                     // null.
-                    myBriridorGrid.GridCol_Pkey_OS = myBriridor["oser_pkey"].ToString();
-                    myBriridorGrid.GridCol_Oser_Cust_Fkey = myBriridor["oser_cust_fkey"].ToString();
-                    myBriridorGrid.GridCol_Oser_Prod_Fkey = myBriridor["oser_prod_fkey"].ToString();
+                    myLinhaGrid.GridCol_Pkey_OS = myLinha["oser_pkey"].ToString();
+                    myLinhaGrid.GridCol_Oser_Cust_Fkey = myLinha["oser_cust_fkey"].ToString();
+                    myLinhaGrid.GridCol_Oser_Prod_Fkey = myLinha["oser_prod_fkey"].ToString();
                     // This value is converted through its text form, so it must be plain integer
                     // text. A DBNull becomes an empty string, which Convert.ToInt32 rejects, and a
                     // value with decimals such as "1.00" is rejected too. The same applies to
                     // Ult_Evento_Dias and Agendado.
-                    myBriridorGrid.GridCol_Possui_Eventos = Convert.ToInt32(myBriridor["Eventos"].ToString());
-                    myBriridorGrid.GridCol_Possui_Anexos = Convert.ToInt32(myBriridor["Anexos"].ToString());
-                    myBriridorGrid.GridCol_Numero_OS = myBriridor["Documento"].ToString();
-                    myBriridorGrid.GridCol_Abertura = Convert.ToDateTime(myBriridor["oser_abertura"]);
-                    myBriridorGrid.GridCol_Cliente_Rzs = myBriridor["Cliente_Rzs"].ToString();
-                    myBriridorGrid.GridCol_Cliente_Cidade = myBriridor["Cliente_Cidade"].ToString();
-                    myBriridorGrid.GridCol_Cliente_UF = myBriridor["Cliente_UF"].ToString();
-                    myBriridorGrid.GridCol_Produto_Objeto_OS = myBriridor["Produto_Objeto_OS"].ToString();
-                    myBriridorGrid.GridCol_Produto_Objeto_OS_Cod = myBriridor["prod_bar__code"].ToString();
-                    myBriridorGrid.GridCol_Produto_Objeto_OS_Quantidade = Convert.ToDecimal(myBriridor["oser_prod_qtde"]);
+                    myLinhaGrid.GridCol_Possui_Eventos = Convert.ToInt32(myLinha["Eventos"].ToString());
+                    myLinhaGrid.GridCol_Possui_Anexos = Convert.ToInt32(myLinha["Anexos"].ToString());
+                    myLinhaGrid.GridCol_Numero_OS = myLinha["Documento"].ToString();
+                    myLinhaGrid.GridCol_Abertura = Convert.ToDateTime(myLinha["oser_abertura"]);
+                    myLinhaGrid.GridCol_Cliente_Rzs = myLinha["Cliente_Rzs"].ToString();
+                    myLinhaGrid.GridCol_Cliente_Cidade = myLinha["Cliente_Cidade"].ToString();
+                    myLinhaGrid.GridCol_Cliente_UF = myLinha["Cliente_UF"].ToString();
+                    myLinhaGrid.GridCol_Produto_Objeto_OS = myLinha["Produto_Objeto_OS"].ToString();
+                    myLinhaGrid.GridCol_Produto_Objeto_OS_Cod = myLinha["prod_bar__code"].ToString();
+                    myLinhaGrid.GridCol_Produto_Objeto_OS_Quantidade = Convert.ToDecimal(myLinha["oser_prod_qtde"]);
                     // The closing date stays null while the order has none, which keeps open
                     // orders apart from a real date.
-                    if (!myBriridor["oser_encerramento"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_Encerramento = Convert.ToDateTime(myBriridor["oser_encerramento"]);
+                    if (!myLinha["oser_encerramento"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_Encerramento = Convert.ToDateTime(myLinha["oser_encerramento"]);
                     else
-                        myBriridorGrid.GridCol_Encerramento = null;
-                    myBriridorGrid.GridCol_Tipo = myBriridor["osti_desc"].ToString();
-                    myBriridorGrid.GridCol_Status = myBriridor["osst_desc"].ToString();
-                    myBriridorGrid.GridCol_Total_Real = Convert.ToDecimal(myBriridor["oser_valu"]);
-                    myBriridorGrid.GridCol_Total_Previsto = Convert.ToDecimal(myBriridor["oser_valu_previsto"]);
-                    myBriridorGrid.GridCol_Assunto = myBriridor["Assunto"].ToString();
-                    myBriridorGrid.GridCol_Horas_Previstas = Convert.ToDecimal(myBriridor["oser_horas_previstas"]);
-                    myBriridorGrid.GridCol_Horas_Realizadas = Convert.ToDecimal(myBriridor["Horas_Realizadas"]);
-                    myBriridorGrid.GridCol_Veiculo = myBriridor["Veiculo"].ToString();
-                    myBriridorGrid.GridCol_Nota_Fiscal_Obs_NF = myBriridor["Nota_Fiscal_Obs_NF"].ToString();
-                    myBriridorGrid.GridCol_Criticidade = myBriridor["Criticidade"].ToString();
-                    if (!myBriridor["oser_data_retirada"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_Data_Retirada = Convert.ToDateTime(myBriridor["oser_data_retirada"]);
+                        myLinhaGrid.GridCol_Encerramento = null;
+                    myLinhaGrid.GridCol_Tipo = myLinha["osti_desc"].ToString();
+                    myLinhaGrid.GridCol_Status = myLinha["osst_desc"].ToString();
+                    myLinhaGrid.GridCol_Total_Real = Convert.ToDecimal(myLinha["oser_valu"]);
+                    myLinhaGrid.GridCol_Total_Previsto = Convert.ToDecimal(myLinha["oser_valu_previsto"]);
+                    myLinhaGrid.GridCol_Assunto = myLinha["Assunto"].ToString();
+                    myLinhaGrid.GridCol_Horas_Previstas = Convert.ToDecimal(myLinha["oser_horas_previstas"]);
+                    myLinhaGrid.GridCol_Horas_Realizadas = Convert.ToDecimal(myLinha["Horas_Realizadas"]);
+                    myLinhaGrid.GridCol_Veiculo = myLinha["Veiculo"].ToString();
+                    myLinhaGrid.GridCol_Nota_Fiscal_Obs_NF = myLinha["Nota_Fiscal_Obs_NF"].ToString();
+                    myLinhaGrid.GridCol_Criticidade = myLinha["Criticidade"].ToString();
+                    if (!myLinha["oser_data_retirada"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_Data_Retirada = Convert.ToDateTime(myLinha["oser_data_retirada"]);
                     else
-                        myBriridorGrid.GridCol_Data_Retirada = null;
-                    myBriridorGrid.GridCol_Retirada_30d = Convert.ToDecimal(myBriridor["Retirada_30d"]);
-                    myBriridorGrid.GridCol_Defeito = myBriridor["Defeito"].ToString();
-                    myBriridorGrid.GridCol_Causa_Defeito = myBriridor["Causa_Defeito"].ToString();
-                    myBriridorGrid.GridCol_Total_Faturamento = Convert.ToDecimal(myBriridor["Total_Faturamento"]);
-                    myBriridorGrid.GridCol_Fornecedor_Preferencial = myBriridor["Fornecedor_Preferencial"].ToString();
-                    myBriridorGrid.GridCol_Fornecedor_Preferencial_UF = myBriridor["Fornecedor_Preferencial_UF"].ToString();
-                    myBriridorGrid.GridCol_Total_Lucro = Convert.ToDecimal(myBriridor["Total_Lucro"]);
-                    myBriridorGrid.GridCol_Total_Real_Impr_S = Convert.ToDecimal(myBriridor["Total_Real_IMPR_S"]);
-                    myBriridorGrid.GridCol_Total_Prev_Impre_S = Convert.ToDecimal(myBriridor["Total_Prev_IMPR_S"]);
-                    myBriridorGrid.GridCol_Tipo_Produto = myBriridor["Tipo_Produto"].ToString();
-                    myBriridorGrid.GridCol_Numero_Serie = myBriridor["N_Serie"].ToString();
-                    myBriridorGrid.GridCol_Codigo_Cliente = myBriridor["cust_code"].ToString();
-                    myBriridorGrid.GridCol_Sintoma = myBriridor["Oser_Diag_Sintoma"].ToString();
-                    myBriridorGrid.GridCol_NF_1_Compra = myBriridor["NF_1_Compra"].ToString();
-                    myBriridorGrid.GridCol_NF_1_Compra_Site = myBriridor["NF_1_Compra_Site"].ToString();
-                    myBriridorGrid.GridCol_Cliente_Regiao = myBriridor["Cliente_Regiao"].ToString();
-                    myBriridorGrid.GridCol_Emitido_Por = myBriridor["Emitido_Por"].ToString();
-                    myBriridorGrid.GridCol_Terceiro_Executante = myBriridor["Terceiro_Executante"].ToString();
-                    myBriridorGrid.GridCol_Terceiro_Valor = Convert.ToDecimal(myBriridor["Terceiro_Valor"]);
-                    if (!myBriridor["NF_1_Compra_Emissao"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_NF_1_Compra_Emissao = Convert.ToDateTime(myBriridor["NF_1_Compra_Emissao"]);
+                        myLinhaGrid.GridCol_Data_Retirada = null;
+                    myLinhaGrid.GridCol_Retirada_30d = Convert.ToDecimal(myLinha["Retirada_30d"]);
+                    myLinhaGrid.GridCol_Defeito = myLinha["Defeito"].ToString();
+                    myLinhaGrid.GridCol_Causa_Defeito = myLinha["Causa_Defeito"].ToString();
+                    myLinhaGrid.GridCol_Total_Faturamento = Convert.ToDecimal(myLinha["Total_Faturamento"]);
+                    myLinhaGrid.GridCol_Fornecedor_Preferencial = myLinha["Fornecedor_Preferencial"].ToString();
+                    myLinhaGrid.GridCol_Fornecedor_Preferencial_UF = myLinha["Fornecedor_Preferencial_UF"].ToString();
+                    myLinhaGrid.GridCol_Total_Lucro = Convert.ToDecimal(myLinha["Total_Lucro"]);
+                    myLinhaGrid.GridCol_Total_Real_Impr_S = Convert.ToDecimal(myLinha["Total_Real_IMPR_S"]);
+                    myLinhaGrid.GridCol_Total_Prev_Impre_S = Convert.ToDecimal(myLinha["Total_Prev_IMPR_S"]);
+                    myLinhaGrid.GridCol_Tipo_Produto = myLinha["Tipo_Produto"].ToString();
+                    myLinhaGrid.GridCol_Numero_Serie = myLinha["N_Serie"].ToString();
+                    myLinhaGrid.GridCol_Codigo_Cliente = myLinha["cust_code"].ToString();
+                    myLinhaGrid.GridCol_Sintoma = myLinha["Oser_Diag_Sintoma"].ToString();
+                    myLinhaGrid.GridCol_NF_1_Compra = myLinha["NF_1_Compra"].ToString();
+                    myLinhaGrid.GridCol_NF_1_Compra_Site = myLinha["NF_1_Compra_Site"].ToString();
+                    myLinhaGrid.GridCol_Cliente_Regiao = myLinha["Cliente_Regiao"].ToString();
+                    myLinhaGrid.GridCol_Emitido_Por = myLinha["Emitido_Por"].ToString();
+                    myLinhaGrid.GridCol_Terceiro_Executante = myLinha["Terceiro_Executante"].ToString();
+                    myLinhaGrid.GridCol_Terceiro_Valor = Convert.ToDecimal(myLinha["Terceiro_Valor"]);
+                    if (!myLinha["NF_1_Compra_Emissao"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_NF_1_Compra_Emissao = Convert.ToDateTime(myLinha["NF_1_Compra_Emissao"]);
                     else
-                        myBriridorGrid.GridCol_NF_1_Compra_Emissao = null;
-                    myBriridorGrid.GridCol_Responsavel = myBriridor["Responsavel"].ToString();
-                    myBriridorGrid.GridCol_Vendedor = myBriridor["Vendedor"].ToString();
-                    if (!myBriridor["Ult_Evento_Data"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_Ult_Evento_Data = Convert.ToDateTime(myBriridor["Ult_Evento_Data"]);
+                        myLinhaGrid.GridCol_NF_1_Compra_Emissao = null;
+                    myLinhaGrid.GridCol_Responsavel = myLinha["Responsavel"].ToString();
+                    myLinhaGrid.GridCol_Vendedor = myLinha["Vendedor"].ToString();
+                    if (!myLinha["Ult_Evento_Data"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_Ult_Evento_Data = Convert.ToDateTime(myLinha["Ult_Evento_Data"]);
                     else
-                        myBriridorGrid.GridCol_Ult_Evento_Data = null;
-                    myBriridorGrid.GridCol_Ult_Evento_Dias = Convert.ToInt32(myBriridor["Ult_Evento_Dias"].ToString());
-                    myBriridorGrid.GridCol_Ult_Evento_Memo = myBriridor["Ult_Evento_Memo"].ToString();
+                        myLinhaGrid.GridCol_Ult_Evento_Data = null;
+                    myLinhaGrid.GridCol_Ult_Evento_Dias = Convert.ToInt32(myLinha["Ult_Evento_Dias"].ToString());
+                    myLinhaGrid.GridCol_Ult_Evento_Memo = myLinha["Ult_Evento_Memo"].ToString();
                     // The warranty flag has no null check, unlike the extension flags, so a null
                     // here also ends the load.
-                    myBriridorGrid.GridCol_Garantia = Convert.ToBoolean(myBriridor["oser_garantia"]);
-                    myBriridorGrid.GridCol_osext_varchar_01 = myBriridor["osext_varchar_01"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_02 = myBriridor["osext_varchar_02"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_03 = myBriridor["osext_varchar_03"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_04 = myBriridor["osext_varchar_04"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_05 = myBriridor["osext_varchar_05"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_06 = myBriridor["osext_varchar_06"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_07 = myBriridor["osext_varchar_07"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_08 = myBriridor["osext_varchar_08"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_09 = myBriridor["osext_varchar_09"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_10 = myBriridor["osext_varchar_10"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_11 = myBriridor["osext_varchar_11"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_12 = myBriridor["osext_varchar_12"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_13 = myBriridor["osext_varchar_13"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_14 = myBriridor["osext_varchar_14"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_15 = myBriridor["osext_varchar_15"].ToString();
-                    myBriridorGrid.GridCol_osext_varchar_16 = myBriridor["osext_varchar_16"].ToString();
+                    myLinhaGrid.GridCol_Garantia = Convert.ToBoolean(myLinha["oser_garantia"]);
+                    myLinhaGrid.GridCol_osext_varchar_01 = myLinha["osext_varchar_01"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_02 = myLinha["osext_varchar_02"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_03 = myLinha["osext_varchar_03"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_04 = myLinha["osext_varchar_04"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_05 = myLinha["osext_varchar_05"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_06 = myLinha["osext_varchar_06"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_07 = myLinha["osext_varchar_07"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_08 = myLinha["osext_varchar_08"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_09 = myLinha["osext_varchar_09"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_10 = myLinha["osext_varchar_10"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_11 = myLinha["osext_varchar_11"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_12 = myLinha["osext_varchar_12"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_13 = myLinha["osext_varchar_13"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_14 = myLinha["osext_varchar_14"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_15 = myLinha["osext_varchar_15"].ToString();
+                    myLinhaGrid.GridCol_osext_varchar_16 = myLinha["osext_varchar_16"].ToString();
                     // Extension dates are assigned only when the column is filled. A null leaves
                     // the field as the new grid line initialises it.
-                    if (!myBriridor["osext_datetime_01"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_01 = Convert.ToDateTime(myBriridor["osext_datetime_01"]);
-                    if (!myBriridor["osext_datetime_02"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_02 = Convert.ToDateTime(myBriridor["osext_datetime_02"]);
-                    if (!myBriridor["osext_datetime_03"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_03 = Convert.ToDateTime(myBriridor["osext_datetime_03"]);
-                    if (!myBriridor["osext_datetime_04"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_04 = Convert.ToDateTime(myBriridor["osext_datetime_04"]);
-                    if (!myBriridor["osext_datetime_05"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_05 = Convert.ToDateTime(myBriridor["osext_datetime_05"]);
-                    if (!myBriridor["osext_datetime_06"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_06 = Convert.ToDateTime(myBriridor["osext_datetime_06"]);
-                    if (!myBriridor["osext_datetime_07"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_07 = Convert.ToDateTime(myBriridor["osext_datetime_07"]);
-                    if (!myBriridor["osext_datetime_08"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_08 = Convert.ToDateTime(myBriridor["osext_datetime_08"]);
-                    if (!myBriridor["osext_datetime_09"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_09 = Convert.ToDateTime(myBriridor["osext_datetime_09"]);
-                    if (!myBriridor["osext_datetime_10"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_10 = Convert.ToDateTime(myBriridor["osext_datetime_10"]);
-                    if (!myBriridor["osext_datetime_11"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_11 = Convert.ToDateTime(myBriridor["osext_datetime_11"]);
-                    if (!myBriridor["osext_datetime_12"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_12 = Convert.ToDateTime(myBriridor["osext_datetime_12"]);
-                    if (!myBriridor["osext_datetime_13"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_13 = Convert.ToDateTime(myBriridor["osext_datetime_13"]);
-                    if (!myBriridor["osext_datetime_14"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_14 = Convert.ToDateTime(myBriridor["osext_datetime_14"]);
-                    if (!myBriridor["osext_datetime_15"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_15 = Convert.ToDateTime(myBriridor["osext_datetime_15"]);
-                    if (!myBriridor["osext_datetime_16"].Equals(DBNull.Value))
-                        myBriridorGrid.GridCol_osext_datetime_16 = Convert.ToDateTime(myBriridor["osext_datetime_16"]);
+                    if (!myLinha["osext_datetime_01"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_01 = Convert.ToDateTime(myLinha["osext_datetime_01"]);
+                    if (!myLinha["osext_datetime_02"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_02 = Convert.ToDateTime(myLinha["osext_datetime_02"]);
+                    if (!myLinha["osext_datetime_03"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_03 = Convert.ToDateTime(myLinha["osext_datetime_03"]);
+                    if (!myLinha["osext_datetime_04"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_04 = Convert.ToDateTime(myLinha["osext_datetime_04"]);
+                    if (!myLinha["osext_datetime_05"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_05 = Convert.ToDateTime(myLinha["osext_datetime_05"]);
+                    if (!myLinha["osext_datetime_06"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_06 = Convert.ToDateTime(myLinha["osext_datetime_06"]);
+                    if (!myLinha["osext_datetime_07"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_07 = Convert.ToDateTime(myLinha["osext_datetime_07"]);
+                    if (!myLinha["osext_datetime_08"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_08 = Convert.ToDateTime(myLinha["osext_datetime_08"]);
+                    if (!myLinha["osext_datetime_09"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_09 = Convert.ToDateTime(myLinha["osext_datetime_09"]);
+                    if (!myLinha["osext_datetime_10"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_10 = Convert.ToDateTime(myLinha["osext_datetime_10"]);
+                    if (!myLinha["osext_datetime_11"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_11 = Convert.ToDateTime(myLinha["osext_datetime_11"]);
+                    if (!myLinha["osext_datetime_12"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_12 = Convert.ToDateTime(myLinha["osext_datetime_12"]);
+                    if (!myLinha["osext_datetime_13"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_13 = Convert.ToDateTime(myLinha["osext_datetime_13"]);
+                    if (!myLinha["osext_datetime_14"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_14 = Convert.ToDateTime(myLinha["osext_datetime_14"]);
+                    if (!myLinha["osext_datetime_15"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_15 = Convert.ToDateTime(myLinha["osext_datetime_15"]);
+                    if (!myLinha["osext_datetime_16"].Equals(DBNull.Value))
+                        myLinhaGrid.GridCol_osext_datetime_16 = Convert.ToDateTime(myLinha["osext_datetime_16"]);
                     // A null extension number becomes 0, so a null value and a stored zero look
                     // the same in the grid.
-                    myBriridorGrid.GridCol_osext_numeric_01 = myBriridor["osext_numeric_01"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_01"]);
-                    myBriridorGrid.GridCol_osext_numeric_02 = myBriridor["osext_numeric_02"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_02"]);
-                    myBriridorGrid.GridCol_osext_numeric_03 = myBriridor["osext_numeric_03"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_03"]);
-                    myBriridorGrid.GridCol_osext_numeric_04 = myBriridor["osext_numeric_04"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_04"]);
-                    myBriridorGrid.GridCol_osext_numeric_05 = myBriridor["osext_numeric_05"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_05"]);
-                    myBriridorGrid.GridCol_osext_numeric_06 = myBriridor["osext_numeric_06"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_06"]);
-                    myBriridorGrid.GridCol_osext_numeric_07 = myBriridor["osext_numeric_07"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_07"]);
-                    myBriridorGrid.GridCol_osext_numeric_08 = myBriridor["osext_numeric_08"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_08"]);
-                    myBriridorGrid.GridCol_osext_numeric_09 = myBriridor["osext_numeric_09"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_09"]);
-                    myBriridorGrid.GridCol_osext_numeric_10 = myBriridor["osext_numeric_10"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_10"]);
-                    myBriridorGrid.GridCol_osext_numeric_11 = myBriridor["osext_numeric_11"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_11"]);
-                    myBriridorGrid.GridCol_osext_numeric_12 = myBriridor["osext_numeric_12"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_12"]);
-                    myBriridorGrid.GridCol_osext_numeric_13 = myBriridor["osext_numeric_13"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_13"]);
-                    myBriridorGrid.GridCol_osext_numeric_14 = myBriridor["osext_numeric_14"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_14"]);
-                    myBriridorGrid.GridCol_osext_numeric_15 = myBriridor["osext_numeric_15"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_15"]);
-                    myBriridorGrid.GridCol_osext_numeric_16 = myBriridor["osext_numeric_16"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myBriridor["osext_numeric_16"]);
+                    myLinhaGrid.GridCol_osext_numeric_01 = myLinha["osext_numeric_01"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_01"]);
+                    myLinhaGrid.GridCol_osext_numeric_02 = myLinha["osext_numeric_02"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_02"]);
+                    myLinhaGrid.GridCol_osext_numeric_03 = myLinha["osext_numeric_03"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_03"]);
+                    myLinhaGrid.GridCol_osext_numeric_04 = myLinha["osext_numeric_04"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_04"]);
+                    myLinhaGrid.GridCol_osext_numeric_05 = myLinha["osext_numeric_05"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_05"]);
+                    myLinhaGrid.GridCol_osext_numeric_06 = myLinha["osext_numeric_06"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_06"]);
+                    myLinhaGrid.GridCol_osext_numeric_07 = myLinha["osext_numeric_07"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_07"]);
+                    myLinhaGrid.GridCol_osext_numeric_08 = myLinha["osext_numeric_08"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_08"]);
+                    myLinhaGrid.GridCol_osext_numeric_09 = myLinha["osext_numeric_09"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_09"]);
+                    myLinhaGrid.GridCol_osext_numeric_10 = myLinha["osext_numeric_10"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_10"]);
+                    myLinhaGrid.GridCol_osext_numeric_11 = myLinha["osext_numeric_11"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_11"]);
+                    myLinhaGrid.GridCol_osext_numeric_12 = myLinha["osext_numeric_12"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_12"]);
+                    myLinhaGrid.GridCol_osext_numeric_13 = myLinha["osext_numeric_13"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_13"]);
+                    myLinhaGrid.GridCol_osext_numeric_14 = myLinha["osext_numeric_14"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_14"]);
+                    myLinhaGrid.GridCol_osext_numeric_15 = myLinha["osext_numeric_15"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_15"]);
+                    myLinhaGrid.GridCol_osext_numeric_16 = myLinha["osext_numeric_16"].Equals(DBNull.Value) ? 0M : Convert.ToDecimal(myLinha["osext_numeric_16"]);
                     // A null extension flag becomes false, so it cannot be told apart from a
                     // stored false.
-                    myBriridorGrid.GridCol_osext_bit_01 = !myBriridor["osext_bit_01"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_01"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_02 = !myBriridor["osext_bit_02"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_02"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_03 = !myBriridor["osext_bit_03"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_03"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_04 = !myBriridor["osext_bit_04"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_04"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_05 = !myBriridor["osext_bit_05"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_05"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_06 = !myBriridor["osext_bit_06"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_06"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_07 = !myBriridor["osext_bit_07"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_07"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_08 = !myBriridor["osext_bit_08"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_08"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_09 = !myBriridor["osext_bit_09"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_09"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_10 = !myBriridor["osext_bit_10"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_10"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_11 = !myBriridor["osext_bit_11"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_11"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_12 = !myBriridor["osext_bit_12"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_12"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_13 = !myBriridor["osext_bit_13"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_13"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_14 = !myBriridor["osext_bit_14"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_14"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_15 = !myBriridor["osext_bit_15"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_15"]) : false;
-                    myBriridorGrid.GridCol_osext_bit_16 = !myBriridor["osext_bit_16"].Equals(DBNull.Value) ? Convert.ToBoolean(myBriridor["osext_bit_16"]) : false;
-                    myBriridorGrid.GridCol_Agendado = Convert.ToInt32(myBriridor["Agendado"].ToString());
+                    myLinhaGrid.GridCol_osext_bit_01 = !myLinha["osext_bit_01"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_01"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_02 = !myLinha["osext_bit_02"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_02"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_03 = !myLinha["osext_bit_03"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_03"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_04 = !myLinha["osext_bit_04"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_04"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_05 = !myLinha["osext_bit_05"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_05"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_06 = !myLinha["osext_bit_06"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_06"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_07 = !myLinha["osext_bit_07"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_07"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_08 = !myLinha["osext_bit_08"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_08"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_09 = !myLinha["osext_bit_09"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_09"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_10 = !myLinha["osext_bit_10"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_10"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_11 = !myLinha["osext_bit_11"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_11"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_12 = !myLinha["osext_bit_12"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_12"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_13 = !myLinha["osext_bit_13"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_13"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_14 = !myLinha["osext_bit_14"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_14"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_15 = !myLinha["osext_bit_15"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_15"]) : false;
+                    myLinhaGrid.GridCol_osext_bit_16 = !myLinha["osext_bit_16"].Equals(DBNull.Value) ? Convert.ToBoolean(myLinha["osext_bit_16"]) : false;
+                    myLinhaGrid.GridCol_Agendado = Convert.ToInt32(myLinha["Agendado"].ToString());
                     // Lines are added in the order the procedure returns the rows.
-                    Itens.Add(myBriridorGrid);
+                    Itens.Add(myLinhaGrid);
                 }
                 // Null means every row was converted and added.
                 return null;

@@ -112,26 +112,26 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 myItens_Faturamento_Servicos = new List<Ordem_Servico_Item>();
                 // Each row goes to exactly one list: osit_sai_nota false goes to Itens, otherwise
                 // prod_service picks the products list or the services list.
-                foreach (DataRow briridor in spCarregar.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow linha in spCarregar.Retorno_DataSet.Tables[0].Rows)
                 {
-                    if (!Convert.ToBoolean(briridor["osit_sai_nota"]))
+                    if (!Convert.ToBoolean(linha["osit_sai_nota"]))
                     {
                         Ordem_Servico_Item item = new Ordem_Servico_Item(GlobalUtil.Sessao.Sessao_Atual, myConexao);
-                        item.Carregar(briridor);
+                        item.Carregar(linha);
                         myItens.Add(item);
                     }
                     else
                     {
-                        if (!Convert.ToBoolean(briridor["prod_service"]))
+                        if (!Convert.ToBoolean(linha["prod_service"]))
                         {
                             Ordem_Servico_Item item = new Ordem_Servico_Item(GlobalUtil.Sessao.Sessao_Atual, myConexao);
-                            item.Carregar(briridor);
+                            item.Carregar(linha);
                             myItens_Faturamento_Produtos.Add(item);
                         }
                         else
                         {
                             Ordem_Servico_Item item = new Ordem_Servico_Item(GlobalUtil.Sessao.Sessao_Atual, myConexao);
-                            item.Carregar(briridor);
+                            item.Carregar(linha);
                             myItens_Faturamento_Servicos.Add(item);
                         }
                     }

@@ -167,7 +167,7 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 				}
 
 				// Lines are numbered after all installments are added and before Calcular_Rebate,
-				// which matches results by Briridor.
+				// which matches results by Linha.
 				fechamento._Numerar();
 				erro = fechamento.Calcular_Rebate(objConexao);
 				if (erro != null) return erro;

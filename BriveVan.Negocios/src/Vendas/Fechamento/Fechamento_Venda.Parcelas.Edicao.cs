@@ -17,8 +17,8 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 		/// </summary>
 		private void _Numerar()
 		{
-			for (int i = 0; i < A_Vista.Count; i++) { A_Vista[i].Briridor = i + 1; A_Vista[i].Percentual = _Percentual(A_Vista[i].Valor); }
-			for (int i = 0; i < A_Prazo.Count; i++) { A_Prazo[i].Briridor = i + 1; A_Prazo[i].Percentual = _Percentual(A_Prazo[i].Valor); }
+			for (int i = 0; i < A_Vista.Count; i++) { A_Vista[i].Linha = i + 1; A_Vista[i].Percentual = _Percentual(A_Vista[i].Valor); }
+			for (int i = 0; i < A_Prazo.Count; i++) { A_Prazo[i].Linha = i + 1; A_Prazo[i].Percentual = _Percentual(A_Prazo[i].Valor); }
 		}
 
 		/// <summary>
@@ -64,7 +64,7 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 		/// <summary>Monta de novo o cartão quando o valor da parcela muda, mantendo bandeira, autorização e desdobramentos.</summary>
 		private System.Exception _Refazer_Cartao(Parcela_A_Vista p)
 		{
-			var anterior = p.Cartao_Briridor;
+			var anterior = p.Cartao_Linha;
 			// Without a previous card line, a blank card is built.
 			if (anterior == null) return _Montar_Cartao(p, int.MinValue, string.Empty, string.Empty, null, 1);
 
@@ -134,7 +134,7 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 			catch (Exception ex) { return ex; }
 		}
 
-		/// <summary>Adiciona uma parcela à vista com o pendente e devolve a briridor criada.</summary>
+		/// <summary>Adiciona uma parcela à vista com o pendente e devolve a linha criada.</summary>
 		public Parcela_A_Vista Adicionar_A_Vista()
 		{
 			// When entries already exceed the total, the new line starts at 0, and Validar rejects

@@ -47,18 +47,18 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 			try
 			{
 				// Builds one XML element per installment. Cash installments are tagged "V" and
-				// term installments "P", each with its Briridor, so the results can be matched back
-				// to the installment because Briridor restarts at 1 in each list.
+				// term installments "P", each with its Linha, so the results can be matched back
+				// to the installment because Linha restarts at 1 in each list.
 				var linhas = new StringBuilder();
 				foreach (var vista in A_Vista)
 				{
-					var cartao = vista.Cartao_Briridor;
+					var cartao = vista.Cartao_Linha;
 					// A cash installment without a card line is sent with an empty brand and 1
 					// installment.
-					_Briridor_Rebate(linhas, "V", vista.Briridor, vista.Tipo_Pagamento_ID, cartao == null ? string.Empty : cartao.Bandeira_ID, cartao == null ? 1 : cartao.Parcelas);
+					_Linha_Rebate(linhas, "V", vista.Linha, vista.Tipo_Pagamento_ID, cartao == null ? string.Empty : cartao.Bandeira_ID, cartao == null ? 1 : cartao.Parcelas);
 				}
 				foreach (var prazo in A_Prazo)
-					_Briridor_Rebate(linhas, "P", prazo.Briridor, prazo.Tipo_Pagamento_ID, string.Empty, 1);
+					_Linha_Rebate(linhas, "P", prazo.Linha, prazo.Tipo_Pagamento_ID, string.Empty, 1);
 
 				// Percentages and the flag are cleared before the call. Lines the procedure does
 				// not return, or a call that throws, leave 0 rather than an earlier value.
@@ -75,21 +75,21 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 
 				var tabelas = sp.Retorno_DataSet.Tables;
 				// The first table has a single row holding the "regras" flag. The second table has
-				// one row per matched line, with grade, briridor and percentual.
+				// one row per matched line, with grade, linha and percentual.
 				Rebate_Calculado = Convert.ToBoolean(tabelas[0].Rows[0]["regras"]);
-				foreach (DataRow briridor in tabelas[1].Rows)
+				foreach (DataRow linha in tabelas[1].Rows)
 				{
-					var iBriridor = Convert.ToInt32(briridor["briridor"]);
-					var dPercentual = Convert.ToDecimal(briridor["percentual"]);
+					var iLinha = Convert.ToInt32(linha["linha"]);
+					var dPercentual = Convert.ToDecimal(linha["percentual"]);
 					// Any grade other than "V" is treated as a term installment.
-					if (briridor["grade"].ToString().Trim() == "V")
+					if (linha["grade"].ToString().Trim() == "V")
 					{
-						var vista = A_Vista.FirstOrDefault(x => x.Briridor == iBriridor);
+						var vista = A_Vista.FirstOrDefault(x => x.Linha == iLinha);
 						if (vista != null) vista.Rebate_Percentual = dPercentual;
 					}
 					else
 					{
-						var prazo = A_Prazo.FirstOrDefault(x => x.Briridor == iBriridor);
+						var prazo = A_Prazo.FirstOrDefault(x => x.Linha == iLinha);
 						if (prazo != null) prazo.Rebate_Percentual = dPercentual;
 					}
 				}
@@ -99,12 +99,12 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 			catch (Exception ex) { return ex; }
 		}
 
-		private static void _Briridor_Rebate(StringBuilder sb, string sGrade, int iBriridor, string sTipo, string sBandeira, int iParcelas)
+		private static void _Linha_Rebate(StringBuilder sb, string sGrade, int iLinha, string sTipo, string sBandeira, int iParcelas)
 		{
 			// The installment count is sent as at least 1. Numbers use the invariant culture so
 			// the XML does not depend on the server's locale.
 			sb.Append("<l g=\"").Append(sGrade)
-				.Append("\" n=\"").Append(iBriridor.ToString(System.Globalization.CultureInfo.InvariantCulture))
+				.Append("\" n=\"").Append(iLinha.ToString(System.Globalization.CultureInfo.InvariantCulture))
 				.Append("\" tipo=\"").Append(_Xml((sTipo ?? string.Empty).Trim()))
 				.Append("\" bandeira=\"").Append(_Xml((sBandeira ?? string.Empty).Trim()))
 				.Append("\" parcelas=\"").Append(Math.Max(1, iParcelas).ToString(System.Globalization.CultureInfo.InvariantCulture))
@@ -147,10 +147,10 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 				if (A_Vista.Count == 0 && A_Prazo.Count == 0 && Pendente > 0) return new MensagemInformativa_Exception("Informe as parcelas do recebimento.");
 
 				var sem_valor = A_Vista.FirstOrDefault(p => p.Valor <= 0);
-				if (sem_valor != null) return new MensagemInformativa_Exception($"A parcela à vista {sem_valor.Briridor} está sem valor. Informe o valor ou remova a parcela.");
+				if (sem_valor != null) return new MensagemInformativa_Exception($"A parcela à vista {sem_valor.Linha} está sem valor. Informe o valor ou remova a parcela.");
 
 				var sem_valor_prazo = A_Prazo.FirstOrDefault(p => p.Valor <= 0);
-				if (sem_valor_prazo != null) return new MensagemInformativa_Exception($"A parcela a prazo {sem_valor_prazo.Briridor} está sem valor. Informe o valor ou remova a parcela.");
+				if (sem_valor_prazo != null) return new MensagemInformativa_Exception($"A parcela a prazo {sem_valor_prazo.Linha} está sem valor. Informe o valor ou remova a parcela.");
 
 				var pendente = Pendente;
 				// The pending amount is read once here and formatted as pt-BR currency for both
@@ -161,17 +161,17 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 				if (myExigir_Tipo)
 				{
 					var sem_tipo = A_Vista.FirstOrDefault(p => p.Tipo_Pagamento_ID == string.Empty);
-					if (sem_tipo != null) return new MensagemInformativa_Exception($"Informe o tipo de pagamento da parcela à vista {sem_tipo.Briridor}. Nesta empresa o tipo de pagamento é obrigatório em todas as parcelas.");
+					if (sem_tipo != null) return new MensagemInformativa_Exception($"Informe o tipo de pagamento da parcela à vista {sem_tipo.Linha}. Nesta empresa o tipo de pagamento é obrigatório em todas as parcelas.");
 
 					var sem_tipo_prazo = A_Prazo.FirstOrDefault(p => p.Tipo_Pagamento_ID == string.Empty);
-					if (sem_tipo_prazo != null) return new MensagemInformativa_Exception($"Informe o tipo de pagamento da parcela a prazo {sem_tipo_prazo.Briridor}. Nesta empresa o tipo de pagamento é obrigatório em todas as parcelas.");
+					if (sem_tipo_prazo != null) return new MensagemInformativa_Exception($"Informe o tipo de pagamento da parcela a prazo {sem_tipo_prazo.Linha}. Nesta empresa o tipo de pagamento é obrigatório em todas as parcelas.");
 				}
 
 				// Only cash installments that have card entries are checked here.
 				foreach (var vista in A_Vista.Where(x => x.Cartao != null))
 				{
 					var err = vista.Cartao.Validar(false);
-					if (err != null) return new MensagemInformativa_Exception($"Parcela à vista {vista.Briridor}: {err.Message}");
+					if (err != null) return new MensagemInformativa_Exception($"Parcela à vista {vista.Linha}: {err.Message}");
 				}
 
 				// Runs after all installment checks and before the credit check, so the extra

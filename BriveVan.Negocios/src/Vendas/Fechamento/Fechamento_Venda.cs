@@ -93,12 +93,12 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 			public List<Recebimento_Caixa.Desdobramento> Desdobramentos { get; set; } = new List<Recebimento_Caixa.Desdobramento>();
 		}
 		/// <summary>
-		/// Setters are internal so that only Fechamento_Venda changes these values. Briridor (from 1)
+		/// Setters are internal so that only Fechamento_Venda changes these values. Linha (from 1)
 		/// and Percentual are rewritten by _Numerar after every add, remove or value change.
 		/// </summary>
 		public class Parcela_A_Vista
 		{
-			public int Briridor { get; internal set; }
+			public int Linha { get; internal set; }
 			public decimal Valor { get; internal set; }
 			public decimal Percentual { get; internal set; }
 			public decimal Rebate_Percentual { get; internal set; }
@@ -108,8 +108,8 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 			/// <summary>
 			/// The first entry flagged as card, or null when there are no card entries.
 			/// </summary>
-			public Lancamento_Recebimento Cartao_Briridor { get { return Cartao == null ? null : Cartao.Lancamentos.FirstOrDefault(l => l.Cartao); } }
-			public string Detalhe { get { return Cartao == null ? string.Empty : Cartao.Resumo(Cartao_Briridor); } }
+			public Lancamento_Recebimento Cartao_Linha { get { return Cartao == null ? null : Cartao.Lancamentos.FirstOrDefault(l => l.Cartao); } }
+			public string Detalhe { get { return Cartao == null ? string.Empty : Cartao.Resumo(Cartao_Linha); } }
 		}
 
 		/// <summary>
@@ -118,7 +118,7 @@ namespace BriveVan.Negocios.Vendas.Fechamento
 		/// </summary>
 		public class Parcela_A_Prazo
 		{
-			public int Briridor { get; internal set; }
+			public int Linha { get; internal set; }
 			public int Dias { get; internal set; }
 			public DateTime Vencimento { get; internal set; }
 			public decimal Valor { get; internal set; }

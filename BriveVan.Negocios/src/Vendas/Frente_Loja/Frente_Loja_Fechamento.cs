@@ -173,7 +173,7 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
                         Dias = 0,
                         Valor = p.Valor,
                         Tipo_ID = p.Tipo_Pagamento_ID,
-                        Cartao = p.Cartao_Briridor,
+                        Cartao = p.Cartao_Linha,
                     })
                     .Concat(fechamento.A_Prazo.Select(p => new Parcela_Confirmada()
                     {

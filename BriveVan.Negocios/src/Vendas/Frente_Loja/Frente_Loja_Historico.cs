@@ -17,7 +17,7 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
 
         public enum eOrigem { Pedidos, Notas }
 
-        public class Briridor
+        public class Linha
         {
             public DateTime Emissao { get; set; }
             public string Documento { get; set; }
@@ -39,9 +39,9 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
             return sID != string.Empty && sID != "01000000";
         }
 
-        public static Exception Carregar(string sCliente_ID, eOrigem origem, out List<Briridor> linhas, ConexaoSqlClient objConexao = null)
+        public static Exception Carregar(string sCliente_ID, eOrigem origem, out List<Linha> linhas, ConexaoSqlClient objConexao = null)
         {
-            linhas = new List<Briridor>();
+            linhas = new List<Linha>();
 
             bool bFecharConexao = false;
 
@@ -68,7 +68,7 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
                 // Only the first result table is read. A null Emissao throws, and the error is
                 // returned with `linhas` still empty. Null text columns become empty strings, and
                 // null amounts become zero.
-                linhas = st.Retorno_DataSet.Tables[0].Rows.Cast<DataRow>().Select(dr => new Briridor()
+                linhas = st.Retorno_DataSet.Tables[0].Rows.Cast<DataRow>().Select(dr => new Linha()
                 {
                     Emissao = Convert.ToDateTime(dr["Emissao"]),
                     Documento = dr["Documento"].ToString(),

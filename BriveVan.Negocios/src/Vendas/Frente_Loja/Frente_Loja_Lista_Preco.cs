@@ -172,7 +172,7 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
                 // dropped. With a limit of 0 this check is skipped and bHa_Mais stays false.
                 if (iLimite > 0 && dt.Rows.Count > iLimite)
                 {
-                    //*** PEDIU UMA BRIRIDOR A MAIS PARA SABER SE HÁ POSSIBILIDADE DE MAIS RESULTADOS
+                    //*** PEDIU UMA LINHA A MAIS PARA SABER SE HÁ POSSIBILIDADE DE MAIS RESULTADOS
 
                     bHa_Mais = true;
                     dt.Rows.RemoveAt(dt.Rows.Count - 1);

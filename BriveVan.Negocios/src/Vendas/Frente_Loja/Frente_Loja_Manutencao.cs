@@ -94,7 +94,7 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
         /// One row of the Consultar result, mapped column by column from the procedure's first
         /// table.
         /// </summary>
-        public class Briridor
+        public class Linha
         {
             public int ID { get; set; }
             public string Numero { get; set; } = string.Empty;
@@ -133,11 +133,11 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
         /// Failures are returned, not thrown. On failure, linhas keeps any rows already added
         /// before the error.
         /// </summary>
-        public static Exception Consultar(Filtros filtros, out List<Briridor> linhas, ConexaoSqlClient objConexao = null)
+        public static Exception Consultar(Filtros filtros, out List<Linha> linhas, ConexaoSqlClient objConexao = null)
         {
             // linhas is assigned before the try, so callers always get a list, even an empty one
             // on failure.
-            linhas = new List<Briridor>();
+            linhas = new List<Linha>();
 
             bool bConexao_Criada = false;
 
@@ -178,27 +178,27 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
                 // column throws, and the exception is returned.
                 foreach (DataRow dr in objProc.Retorno_DataSet.Tables[0].Rows)
                 {
-                    Briridor oBriridor = new Briridor();
+                    Linha oLinha = new Linha();
 
-                    oBriridor.ID = Convert.ToInt32(dr["ID"]);
-                    oBriridor.Numero = dr["Numero"].ToString().Trim();
-                    oBriridor.Emissao = Convert.ToDateTime(dr["Emissao"]);
-                    oBriridor.Cliente_ID = dr["Cliente_ID"].ToString().Trim();
-                    oBriridor.Cliente = dr["Cliente"].ToString().Trim();
-                    oBriridor.Vendedor_ID = dr["Vendedor_ID"].ToString().Trim();
-                    oBriridor.Vendedor = dr["Vendedor"].ToString().Trim();
-                    oBriridor.Total = Convert.ToDecimal(dr["Total"]);
-                    oBriridor.Acerto = dr["Acerto"].ToString().Trim();
+                    oLinha.ID = Convert.ToInt32(dr["ID"]);
+                    oLinha.Numero = dr["Numero"].ToString().Trim();
+                    oLinha.Emissao = Convert.ToDateTime(dr["Emissao"]);
+                    oLinha.Cliente_ID = dr["Cliente_ID"].ToString().Trim();
+                    oLinha.Cliente = dr["Cliente"].ToString().Trim();
+                    oLinha.Vendedor_ID = dr["Vendedor_ID"].ToString().Trim();
+                    oLinha.Vendedor = dr["Vendedor"].ToString().Trim();
+                    oLinha.Total = Convert.ToDecimal(dr["Total"]);
+                    oLinha.Acerto = dr["Acerto"].ToString().Trim();
                     // The observation fields are not trimmed, unlike the other text columns, so
                     // their spacing is kept.
-                    oBriridor.Observacoes_Internas = dr["Observacoes_Internas"].ToString();
-                    oBriridor.Observacoes_Cliente = dr["Observacoes_Cliente"].ToString();
-                    oBriridor.Duplicatas = Convert.ToDecimal(dr["Duplicatas"]);
-                    oBriridor.Faturado = Convert.ToBoolean(dr["Faturado"]);
-                    oBriridor.Cancelado = Convert.ToBoolean(dr["Cancelado"]);
-                    oBriridor.Balcao = Convert.ToBoolean(dr["Balcao"]);
+                    oLinha.Observacoes_Internas = dr["Observacoes_Internas"].ToString();
+                    oLinha.Observacoes_Cliente = dr["Observacoes_Cliente"].ToString();
+                    oLinha.Duplicatas = Convert.ToDecimal(dr["Duplicatas"]);
+                    oLinha.Faturado = Convert.ToBoolean(dr["Faturado"]);
+                    oLinha.Cancelado = Convert.ToBoolean(dr["Cancelado"]);
+                    oLinha.Balcao = Convert.ToBoolean(dr["Balcao"]);
 
-                    linhas.Add(oBriridor);
+                    linhas.Add(oLinha);
                 }
 
                 return null;

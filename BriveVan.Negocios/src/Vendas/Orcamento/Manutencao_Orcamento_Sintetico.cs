@@ -135,7 +135,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
 
                 // Only the first result set is read. Any further tables from the procedure are
                 // ignored.
-                foreach (DataRow vBriridor in spConsulta.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow vLinha in spConsulta.Retorno_DataSet.Tables[0].Rows)
                 {
                     if (token.IsCancellationRequested)
                         throw new OperationCanceledException("Operação cancelada", token);
@@ -145,58 +145,58 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                         // Numeric and date columns read with Convert must never be NULL, or the
                         // whole load fails. String columns read with ToString become empty strings
                         // when NULL.
-                        vItem.GridCol_ID_Orcamento = Convert.ToInt32(vBriridor["GridCol_ID_Orcamento"]);
-                        vItem.GridCol_Pkey_Orcamento = vBriridor["GridCol_Pkey_Orcamento"].ToString();
-                        vItem.GridCol_Cliente_Pkey = vBriridor["GridCol_Cliente_Pkey"].ToString();
-                        vItem.GridCol_Aprovacao = Convert.ToInt32(vBriridor["GridCol_Aprovacao"]);
-                        vItem.GridCol_Criticidade = Convert.ToInt32(vBriridor["GridCol_Criticidade"]);
-                        vItem.GridCol_Eventos = Convert.ToInt32(vBriridor["GridCol_Eventos"]);
-                        vItem.GridCol_Orcamento = vBriridor["GridCol_Orcamento"].ToString();
-                        vItem.GridCol_Emissao = Convert.ToDateTime(vBriridor["GridCol_Emissao"]);
-                        vItem.GridCol_Cliente_Rzs = vBriridor["GridCol_Cliente_Rzs"].ToString();
-                        vItem.GridCol_Cliente_Fantasia = vBriridor["GridCol_Cliente_Fantasia"].ToString();
-                        vItem.GridCol_Posicao = vBriridor["GridCol_Posicao"].ToString();
-                        vItem.GridCol_bupo_color = Convert.ToInt64(vBriridor["GridCol_bupo_color"]);
-                        vItem.GridCol_Total = Convert.ToDecimal(vBriridor["GridCol_Total"]);
-                        vItem.GridCol_Vendedor = vBriridor["GridCol_Vendedor"].ToString();
-                        vItem.GridCol_Ref_Cliente = (vBriridor["GridCol_Ref_Cliente"].ToString());
+                        vItem.GridCol_ID_Orcamento = Convert.ToInt32(vLinha["GridCol_ID_Orcamento"]);
+                        vItem.GridCol_Pkey_Orcamento = vLinha["GridCol_Pkey_Orcamento"].ToString();
+                        vItem.GridCol_Cliente_Pkey = vLinha["GridCol_Cliente_Pkey"].ToString();
+                        vItem.GridCol_Aprovacao = Convert.ToInt32(vLinha["GridCol_Aprovacao"]);
+                        vItem.GridCol_Criticidade = Convert.ToInt32(vLinha["GridCol_Criticidade"]);
+                        vItem.GridCol_Eventos = Convert.ToInt32(vLinha["GridCol_Eventos"]);
+                        vItem.GridCol_Orcamento = vLinha["GridCol_Orcamento"].ToString();
+                        vItem.GridCol_Emissao = Convert.ToDateTime(vLinha["GridCol_Emissao"]);
+                        vItem.GridCol_Cliente_Rzs = vLinha["GridCol_Cliente_Rzs"].ToString();
+                        vItem.GridCol_Cliente_Fantasia = vLinha["GridCol_Cliente_Fantasia"].ToString();
+                        vItem.GridCol_Posicao = vLinha["GridCol_Posicao"].ToString();
+                        vItem.GridCol_bupo_color = Convert.ToInt64(vLinha["GridCol_bupo_color"]);
+                        vItem.GridCol_Total = Convert.ToDecimal(vLinha["GridCol_Total"]);
+                        vItem.GridCol_Vendedor = vLinha["GridCol_Vendedor"].ToString();
+                        vItem.GridCol_Ref_Cliente = (vLinha["GridCol_Ref_Cliente"].ToString());
                         // The column is GridCol_Data_Prox_Acao, not the property name. Renaming it
                         // in the procedure breaks this line.
-                        vItem.GridCol_Data_Proxima_Acao = Convert.ToDateTime(vBriridor["GridCol_Data_Prox_Acao"]);
-                        vItem.GridCol_Usuario_Criador = vBriridor["GridCol_Usuario_Criador"].ToString();
-                        vItem.GridCol_Usuario_Ult_Alteracao = vBriridor["GridCol_Usuario_Ult_Alteracao"].ToString();
-                        vItem.GridCol_Canal = vBriridor["GridCol_Canal"].ToString();
-                        vItem.GridCol_Cidade_Comercial = vBriridor["GridCol_Cidade_Comercial"].ToString();
-                        vItem.GridCol_UF_Comercial = vBriridor["GridCol_UF_Comercial"].ToString();
-                        vItem.GridCol_Cidade_Entrega = vBriridor["GridCol_Cidade_Entrega"].ToString();
-                        vItem.GridCol_UF_Entrega = vBriridor["GridCol_UF_Entrega"].ToString();
-                        vItem.GridCol_Telefone = vBriridor["GridCol_Telefone"].ToString();
-                        vItem.GridCol_CPF_CNPJ = vBriridor["GridCol_CPF_CNPJ"].ToString();
+                        vItem.GridCol_Data_Proxima_Acao = Convert.ToDateTime(vLinha["GridCol_Data_Prox_Acao"]);
+                        vItem.GridCol_Usuario_Criador = vLinha["GridCol_Usuario_Criador"].ToString();
+                        vItem.GridCol_Usuario_Ult_Alteracao = vLinha["GridCol_Usuario_Ult_Alteracao"].ToString();
+                        vItem.GridCol_Canal = vLinha["GridCol_Canal"].ToString();
+                        vItem.GridCol_Cidade_Comercial = vLinha["GridCol_Cidade_Comercial"].ToString();
+                        vItem.GridCol_UF_Comercial = vLinha["GridCol_UF_Comercial"].ToString();
+                        vItem.GridCol_Cidade_Entrega = vLinha["GridCol_Cidade_Entrega"].ToString();
+                        vItem.GridCol_UF_Entrega = vLinha["GridCol_UF_Entrega"].ToString();
+                        vItem.GridCol_Telefone = vLinha["GridCol_Telefone"].ToString();
+                        vItem.GridCol_CPF_CNPJ = vLinha["GridCol_CPF_CNPJ"].ToString();
 
                         // These nullable columns are tested for DBNull first, so the property
                         // stays null instead of throwing.
-                        if (!vBriridor["GridCol_Data_Solicitacao"].Equals(DBNull.Value))
-                            vItem.GridCol_Data_Solicitacao = Convert.ToDateTime(vBriridor["GridCol_Data_Solicitacao"]);
+                        if (!vLinha["GridCol_Data_Solicitacao"].Equals(DBNull.Value))
+                            vItem.GridCol_Data_Solicitacao = Convert.ToDateTime(vLinha["GridCol_Data_Solicitacao"]);
 
-                        vItem.GridCol_Vendedor_2 = vBriridor["GridCol_Vendedor_2"].ToString();
-                        vItem.GridCol_Dias_Prox_Acao = Convert.ToInt32(vBriridor["GridCol_Dias_Prox_Acao"]);
-                        vItem.GridCol_Dias_Emissao = Convert.ToInt32(vBriridor["GridCol_Dias_Emissao"]);
+                        vItem.GridCol_Vendedor_2 = vLinha["GridCol_Vendedor_2"].ToString();
+                        vItem.GridCol_Dias_Prox_Acao = Convert.ToInt32(vLinha["GridCol_Dias_Prox_Acao"]);
+                        vItem.GridCol_Dias_Emissao = Convert.ToInt32(vLinha["GridCol_Dias_Emissao"]);
 
-                        if (!vBriridor["GridCol_CRM_Ultimo_Contato"].Equals(DBNull.Value))
-                            vItem.GridCol_CRM_Ultimo_Contato = Convert.ToDateTime(vBriridor["GridCol_CRM_Ultimo_Contato"]);
+                        if (!vLinha["GridCol_CRM_Ultimo_Contato"].Equals(DBNull.Value))
+                            vItem.GridCol_CRM_Ultimo_Contato = Convert.ToDateTime(vLinha["GridCol_CRM_Ultimo_Contato"]);
 
-                        vItem.GridCol_CRM_Ultimo_Flw_Up = vBriridor["GridCol_CRM_Ultimo_Flw_Up"].ToString();
+                        vItem.GridCol_CRM_Ultimo_Flw_Up = vLinha["GridCol_CRM_Ultimo_Flw_Up"].ToString();
 
-                        if (!vBriridor["GridCol_CRM_Primeiro_Contato"].Equals(DBNull.Value))
-                            vItem.GridCol_CRM_Primeiro_Contato = Convert.ToDateTime(vBriridor["GridCol_CRM_Primeiro_Contato"]);
+                        if (!vLinha["GridCol_CRM_Primeiro_Contato"].Equals(DBNull.Value))
+                            vItem.GridCol_CRM_Primeiro_Contato = Convert.ToDateTime(vLinha["GridCol_CRM_Primeiro_Contato"]);
 
-                        if (!vBriridor["GridCol_Data_Fat_Programado"].Equals(DBNull.Value))
-                            vItem.GridCol_Data_Fat_Programado = Convert.ToDateTime(vBriridor["GridCol_Data_Fat_Programado"]);
+                        if (!vLinha["GridCol_Data_Fat_Programado"].Equals(DBNull.Value))
+                            vItem.GridCol_Data_Fat_Programado = Convert.ToDateTime(vLinha["GridCol_Data_Fat_Programado"]);
 
-                        vItem.GridCol_Participacao = Convert.ToDecimal(vBriridor["GridCol_Participacao"]);
-                        vItem.GridCol_Total_Moeda_Estrangeira = Convert.ToDecimal(vBriridor["GridCol_Total_Moeda_Estrangeira"]);
-                        vItem.GridCol_Tipo_de_Pedido = vBriridor["GridCol_Tipo_de_Pedido"].ToString();
-                        vItem.GridCol_Contato = vBriridor["GridCol_Contato"].ToString();
+                        vItem.GridCol_Participacao = Convert.ToDecimal(vLinha["GridCol_Participacao"]);
+                        vItem.GridCol_Total_Moeda_Estrangeira = Convert.ToDecimal(vLinha["GridCol_Total_Moeda_Estrangeira"]);
+                        vItem.GridCol_Tipo_de_Pedido = vLinha["GridCol_Tipo_de_Pedido"].ToString();
+                        vItem.GridCol_Contato = vLinha["GridCol_Contato"].ToString();
                     }
 
                     this.Itens.Add(vItem);

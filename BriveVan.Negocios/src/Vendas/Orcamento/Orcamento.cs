@@ -876,7 +876,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
 
         #region[ Operações de Venda - colunas da grade ]
 
-        // No orçamento o prazo de entrega fica na briridor do item.
+        // No orçamento o prazo de entrega fica na linha do item.
         protected override string Sigla_Parametros_Grade
         {
             get { return "SEBU"; }
@@ -1051,7 +1051,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             }).ToList();
         }
 
-        // Prazo da primeira briridor do orçamento.
+        // Prazo da primeira linha do orçamento.
         public int Dalsalin_Prazo_Atual()
         {
             Orcamento_Item atual = myItens.Itens.FirstOrDefault();
@@ -1332,13 +1332,13 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             return dic;
         }
 
-        protected override void _Preencher_Briridor_Grade(Venda_Grade_Item briridor, Orcamento_Item item)
+        protected override void _Preencher_Linha_Grade(Venda_Grade_Item linha, Orcamento_Item item)
         {
             clsOrcamento_Item objItem = item.Item;
-            briridor.Quantidade_Convertida = objItem.Quantidade_Convertida;
-            briridor.Entrega_Dias = objItem.Prazo_Entrega_Dias;
+            linha.Quantidade_Convertida = objItem.Quantidade_Convertida;
+            linha.Entrega_Dias = objItem.Prazo_Entrega_Dias;
             // An item with no service order shows a blank cell.
-            briridor.OS = objItem.OS_ID != int.MinValue ? objItem.OS_ID.ToString() : string.Empty;
+            linha.OS = objItem.OS_ID != int.MinValue ? objItem.OS_ID.ToString() : string.Empty;
         }
 
         protected override void _Definir_Entrega_Importacao(Orcamento_Item rascunho, DateTime? dEntrega, DateTime dHoje)

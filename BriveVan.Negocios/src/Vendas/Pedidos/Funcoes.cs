@@ -283,7 +283,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                                           .OrderBy(x => x)
                                           .ToList();
 
-                            // Formatar briridor
+                            // Formatar linha
                             orig.Add($"{(docs.Count > 1 ? grp.Key == "pedido" ? "pedidos" : "solicitações" : grp.Key)} {string.Join(", ", docs)}");
                         }
 

@@ -213,158 +213,158 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                         throw new OperationCanceledException("Operação cancelada", token);
                     }
 
-                    Manutencao_Pedido_Analitico_GridCol myBriridor = new Manutencao_Pedido_Analitico_GridCol();
+                    Manutencao_Pedido_Analitico_GridCol myLinha = new Manutencao_Pedido_Analitico_GridCol();
 
                     // Columns converted here without a DBNull check must never be null in the SP
                     // result. Convert throws InvalidCastException on DBNull, which ends the load
                     // with that exception and leaves Itens holding only the rows read so far.
-                    myBriridor.GridCol_Criticidade = Convert.ToInt32(dr["GridCol_Criticidade"]);
+                    myLinha.GridCol_Criticidade = Convert.ToInt32(dr["GridCol_Criticidade"]);
                     // DBNull.ToString() yields an empty string, so a null text column arrives as
                     // "" instead of failing.
-                    myBriridor.GridCol_Pedido = dr["GridCol_Pedido"].ToString();
-                    myBriridor.GridCol_Emissao = Convert.ToDateTime(dr["GridCol_Emissao"]);
-                    myBriridor.GridCol_Tipo_Movimento = dr["GridCol_Tipo_Movimento"].ToString();
-                    myBriridor.GridCol_Cliente_Rzs = dr["GridCol_Cliente_Rzs"].ToString();
-                    myBriridor.GridCol_Endereco_Comercial = dr["GridCol_Endereco_Comercial"].ToString();
-                    myBriridor.GridCol_Numero_Comercial = dr["GridCol_Numero_Comercial"].ToString();
-                    myBriridor.GridCol_CEP_Comercial = dr["GridCol_CEP_Comercial"].ToString();
-                    myBriridor.GridCol_Bairro_Comercial = dr["GridCol_Bairro_Comercial"].ToString();
-                    myBriridor.GridCol_Cidade_Comercial = dr["GridCol_Cidade_Comercial"].ToString();
-                    myBriridor.GridCol_Pais_Comercial = dr["GridCol_Pais_Comercial"].ToString();
-                    myBriridor.GridCol_Endereco_Entrega = dr["GridCol_Endereco_Entrega"].ToString();
-                    myBriridor.GridCol_Numero_Entrega = dr["GridCol_Numero_Entrega"].ToString();
-                    myBriridor.GridCol_CEP_Entrega = dr["GridCol_CEP_Entrega"].ToString();
-                    myBriridor.GridCol_Bairro_Entrega = dr["GridCol_Bairro_Entrega"].ToString();
-                    myBriridor.GridCol_Cidade_Entrega = dr["GridCol_Cidade_Entrega"].ToString();
-                    myBriridor.GridCol_Pais_Entrega = dr["GridCol_Pais_Entrega"].ToString();
-                    myBriridor.GridCol_Cliente_Fantasia = dr["GridCol_Cliente_Fantasia"].ToString();
-                    myBriridor.GridCol_Total_Pedido = Convert.ToDecimal(dr["GridCol_Total_Pedido"]);
-                    myBriridor.GridCol_Vendedor_01 = dr["GridCol_Vendedor_01"].ToString();
-                    myBriridor.GridCol_Vendedor_02 = dr["GridCol_Vendedor_02"].ToString();
-                    myBriridor.GridCol_Serie = dr["GridCol_Serie"].ToString();
-                    myBriridor.GridCol_Cond_Pagamento = dr["GridCol_Cond_Pagamento"].ToString();
-                    myBriridor.GridCol_Transportadora = dr["GridCol_Transportadora"].ToString();
-                    myBriridor.GridCol_Tipo_Frete = dr["GridCol_Tipo_Frete"].ToString();
-                    myBriridor.GridCol_Tipo_de_Pedido = dr["GridCol_Tipo_de_Pedido"].ToString();
-                    myBriridor.GridCol_Ref_Cliente = dr["GridCol_Ref_Cliente"].ToString();
-                    myBriridor.GridCol_Codigo = dr["GridCol_Codigo"].ToString();
-                    myBriridor.GridCol_Descricao = dr["GridCol_Descricao"].ToString();
-                    myBriridor.GridCol_UN = dr["GridCol_UN"].ToString();
-                    myBriridor.GridCol_Item = Convert.ToInt32(dr["GridCol_Item"]);
-                    myBriridor.GridCol_Quantidade = Convert.ToDecimal(dr["GridCol_Quantidade"]);
-                    myBriridor.GridCol_Unitario = Convert.ToDecimal(dr["GridCol_Unitario"]);
-                    myBriridor.GridCol_SubTotal_Item = Convert.ToDecimal(dr["GridCol_SubTotal_Item"]);
+                    myLinha.GridCol_Pedido = dr["GridCol_Pedido"].ToString();
+                    myLinha.GridCol_Emissao = Convert.ToDateTime(dr["GridCol_Emissao"]);
+                    myLinha.GridCol_Tipo_Movimento = dr["GridCol_Tipo_Movimento"].ToString();
+                    myLinha.GridCol_Cliente_Rzs = dr["GridCol_Cliente_Rzs"].ToString();
+                    myLinha.GridCol_Endereco_Comercial = dr["GridCol_Endereco_Comercial"].ToString();
+                    myLinha.GridCol_Numero_Comercial = dr["GridCol_Numero_Comercial"].ToString();
+                    myLinha.GridCol_CEP_Comercial = dr["GridCol_CEP_Comercial"].ToString();
+                    myLinha.GridCol_Bairro_Comercial = dr["GridCol_Bairro_Comercial"].ToString();
+                    myLinha.GridCol_Cidade_Comercial = dr["GridCol_Cidade_Comercial"].ToString();
+                    myLinha.GridCol_Pais_Comercial = dr["GridCol_Pais_Comercial"].ToString();
+                    myLinha.GridCol_Endereco_Entrega = dr["GridCol_Endereco_Entrega"].ToString();
+                    myLinha.GridCol_Numero_Entrega = dr["GridCol_Numero_Entrega"].ToString();
+                    myLinha.GridCol_CEP_Entrega = dr["GridCol_CEP_Entrega"].ToString();
+                    myLinha.GridCol_Bairro_Entrega = dr["GridCol_Bairro_Entrega"].ToString();
+                    myLinha.GridCol_Cidade_Entrega = dr["GridCol_Cidade_Entrega"].ToString();
+                    myLinha.GridCol_Pais_Entrega = dr["GridCol_Pais_Entrega"].ToString();
+                    myLinha.GridCol_Cliente_Fantasia = dr["GridCol_Cliente_Fantasia"].ToString();
+                    myLinha.GridCol_Total_Pedido = Convert.ToDecimal(dr["GridCol_Total_Pedido"]);
+                    myLinha.GridCol_Vendedor_01 = dr["GridCol_Vendedor_01"].ToString();
+                    myLinha.GridCol_Vendedor_02 = dr["GridCol_Vendedor_02"].ToString();
+                    myLinha.GridCol_Serie = dr["GridCol_Serie"].ToString();
+                    myLinha.GridCol_Cond_Pagamento = dr["GridCol_Cond_Pagamento"].ToString();
+                    myLinha.GridCol_Transportadora = dr["GridCol_Transportadora"].ToString();
+                    myLinha.GridCol_Tipo_Frete = dr["GridCol_Tipo_Frete"].ToString();
+                    myLinha.GridCol_Tipo_de_Pedido = dr["GridCol_Tipo_de_Pedido"].ToString();
+                    myLinha.GridCol_Ref_Cliente = dr["GridCol_Ref_Cliente"].ToString();
+                    myLinha.GridCol_Codigo = dr["GridCol_Codigo"].ToString();
+                    myLinha.GridCol_Descricao = dr["GridCol_Descricao"].ToString();
+                    myLinha.GridCol_UN = dr["GridCol_UN"].ToString();
+                    myLinha.GridCol_Item = Convert.ToInt32(dr["GridCol_Item"]);
+                    myLinha.GridCol_Quantidade = Convert.ToDecimal(dr["GridCol_Quantidade"]);
+                    myLinha.GridCol_Unitario = Convert.ToDecimal(dr["GridCol_Unitario"]);
+                    myLinha.GridCol_SubTotal_Item = Convert.ToDecimal(dr["GridCol_SubTotal_Item"]);
 
                     // A null delivery date leaves GridCol_Dt_Entrega null, keeping "no date"
                     // distinct from DateTime.MinValue.
                     if (!dr["GridCol_Dt_Entrega"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Dt_Entrega = Convert.ToDateTime(dr["GridCol_Dt_Entrega"]);
+                        myLinha.GridCol_Dt_Entrega = Convert.ToDateTime(dr["GridCol_Dt_Entrega"]);
                     }
 
-                    myBriridor.GridCol_Qtde_Liberada = Convert.ToDecimal(dr["GridCol_Qtde_Liberada"]);
-                    myBriridor.GridCol_Qtde_Faturada = Convert.ToDecimal(dr["GridCol_Qtde_Faturada"]);
-                    myBriridor.GridCol_Qtde_Cancelada = Convert.ToDecimal(dr["GridCol_Qtde_Cancelada"]);
-                    myBriridor.GridCol_Qtde_Pendente = Convert.ToDecimal(dr["GridCol_Qtde_Pendente"]);
-                    myBriridor.GridCol_Item_Ref_Cliente = dr["GridCol_Item_Ref_Cliente"].ToString();
+                    myLinha.GridCol_Qtde_Liberada = Convert.ToDecimal(dr["GridCol_Qtde_Liberada"]);
+                    myLinha.GridCol_Qtde_Faturada = Convert.ToDecimal(dr["GridCol_Qtde_Faturada"]);
+                    myLinha.GridCol_Qtde_Cancelada = Convert.ToDecimal(dr["GridCol_Qtde_Cancelada"]);
+                    myLinha.GridCol_Qtde_Pendente = Convert.ToDecimal(dr["GridCol_Qtde_Pendente"]);
+                    myLinha.GridCol_Item_Ref_Cliente = dr["GridCol_Item_Ref_Cliente"].ToString();
 
                     // For each guarded numeric column, a null skips the assignment and the
                     // property keeps its default of 0.
                     if (!dr["GridCol_Perc_IPI"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Perc_IPI = Convert.ToDecimal(dr["GridCol_Perc_IPI"]);
+                        myLinha.GridCol_Perc_IPI = Convert.ToDecimal(dr["GridCol_Perc_IPI"]);
                     }
 
                     if (!dr["GridCol_Perc_ICMS"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Perc_ICMS = Convert.ToDecimal(dr["GridCol_Perc_ICMS"]);
+                        myLinha.GridCol_Perc_ICMS = Convert.ToDecimal(dr["GridCol_Perc_ICMS"]);
                     }
 
                     if (!dr["GridCol_Perc_Base_ICMS"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Perc_Base_ICMS = Convert.ToDecimal(dr["GridCol_Perc_Base_ICMS"]);
+                        myLinha.GridCol_Perc_Base_ICMS = Convert.ToDecimal(dr["GridCol_Perc_Base_ICMS"]);
                     }
 
                     if (!dr["GridCol_Fator_Liquidez"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Fator_Liquidez = Convert.ToDecimal(dr["GridCol_Fator_Liquidez"]);
+                        myLinha.GridCol_Fator_Liquidez = Convert.ToDecimal(dr["GridCol_Fator_Liquidez"]);
                     }
 
-                    myBriridor.GridCol_SubTotal_Pendente = Convert.ToDecimal(dr["GridCol_SubTotal_Pendente"]);
-                    myBriridor.GridCol_sopo_color = Convert.ToInt64(dr["GridCol_sopo_color"]);
-                    myBriridor.GridCol_Pkey_Item = dr["GridCol_Pkey_Item"].ToString();
-                    myBriridor.GridCol_Pkey_Pedido = dr["GridCol_Pkey_Pedido"].ToString();
-                    myBriridor.GridCol_Prod_Pkey = dr["GridCol_Prod_Pkey"].ToString();
-                    myBriridor.GridCol_Localizacao = dr["GridCol_Localizacao"].ToString();
+                    myLinha.GridCol_SubTotal_Pendente = Convert.ToDecimal(dr["GridCol_SubTotal_Pendente"]);
+                    myLinha.GridCol_sopo_color = Convert.ToInt64(dr["GridCol_sopo_color"]);
+                    myLinha.GridCol_Pkey_Item = dr["GridCol_Pkey_Item"].ToString();
+                    myLinha.GridCol_Pkey_Pedido = dr["GridCol_Pkey_Pedido"].ToString();
+                    myLinha.GridCol_Prod_Pkey = dr["GridCol_Prod_Pkey"].ToString();
+                    myLinha.GridCol_Localizacao = dr["GridCol_Localizacao"].ToString();
 
                     if (!dr["GridCol_Saldo_Fisico"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Saldo_Fisico = Convert.ToDecimal(dr["GridCol_Saldo_Fisico"]);
+                        myLinha.GridCol_Saldo_Fisico = Convert.ToDecimal(dr["GridCol_Saldo_Fisico"]);
                     }
 
                     if (!dr["GridCol_Saldo_Empenhado"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Saldo_Empenhado = Convert.ToDecimal(dr["GridCol_Saldo_Empenhado"]);
+                        myLinha.GridCol_Saldo_Empenhado = Convert.ToDecimal(dr["GridCol_Saldo_Empenhado"]);
                     }
 
                     if (!dr["GridCol_Saldo_Disponivel"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Saldo_Disponivel = Convert.ToDecimal(dr["GridCol_Saldo_Disponivel"]);
+                        myLinha.GridCol_Saldo_Disponivel = Convert.ToDecimal(dr["GridCol_Saldo_Disponivel"]);
                     }
 
-                    myBriridor.GridCol_Canal = dr["GridCol_Canal"].ToString();
+                    myLinha.GridCol_Canal = dr["GridCol_Canal"].ToString();
 
                     if (!dr["GridCol_Preco_Moeda_Estrangeira"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Preco_Moeda_Estrangeira = Convert.ToDecimal(dr["GridCol_Preco_Moeda_Estrangeira"]);
+                        myLinha.GridCol_Preco_Moeda_Estrangeira = Convert.ToDecimal(dr["GridCol_Preco_Moeda_Estrangeira"]);
                     }
 
-                    myBriridor.GridCol_Total_Liberado = Convert.ToDecimal(dr["GridCol_Total_Liberado"]);
+                    myLinha.GridCol_Total_Liberado = Convert.ToDecimal(dr["GridCol_Total_Liberado"]);
                     // These three are kept as the column's text and are not parsed, so their
                     // number format is whatever the SP returns.
-                    myBriridor.GridCol_Custo_Offline_FT = dr["GridCol_Custo_Offline_FT"].ToString();
-                    myBriridor.GridCol_Unitario_Liquido = dr["GridCol_Unitario_Liquido"].ToString();
-                    myBriridor.GridCol_Margem_Liquida_FT = dr["GridCol_Margem_Liquida_FT"].ToString();
+                    myLinha.GridCol_Custo_Offline_FT = dr["GridCol_Custo_Offline_FT"].ToString();
+                    myLinha.GridCol_Unitario_Liquido = dr["GridCol_Unitario_Liquido"].ToString();
+                    myLinha.GridCol_Margem_Liquida_FT = dr["GridCol_Margem_Liquida_FT"].ToString();
 
                     if (!dr["GridCol_Perc_Desconto"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Perc_Desconto = Convert.ToDecimal(dr["GridCol_Perc_Desconto"]);
+                        myLinha.GridCol_Perc_Desconto = Convert.ToDecimal(dr["GridCol_Perc_Desconto"]);
                     }
 
-                    myBriridor.GridCol_Observacoes = dr["GridCol_Observacoes"].ToString();
+                    myLinha.GridCol_Observacoes = dr["GridCol_Observacoes"].ToString();
 
                     if (!dr["GridCol_Custo_Reposicao_Retroativo"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Custo_Reposicao_Retroativo = Convert.ToDecimal(dr["GridCol_Custo_Reposicao_Retroativo"]);
+                        myLinha.GridCol_Custo_Reposicao_Retroativo = Convert.ToDecimal(dr["GridCol_Custo_Reposicao_Retroativo"]);
                     }
 
                     if (!dr["GridCol_Perc_MarkUp_Retroativo"].Equals(DBNull.Value))
                     {
-                        myBriridor.GridCol_Perc_MarkUp_Retroativo = Convert.ToDecimal(dr["GridCol_Perc_MarkUp_Retroativo"]);
+                        myLinha.GridCol_Perc_MarkUp_Retroativo = Convert.ToDecimal(dr["GridCol_Perc_MarkUp_Retroativo"]);
                     }
 
-                    myBriridor.GridCol_Ex_Tipo_T = dr["GridCol_Ex_Tipo_T"].ToString();
-                    myBriridor.GridCol_Ex_Flight_Shipp = dr["GridCol_Ex_Flight_Shipp"].ToString();
+                    myLinha.GridCol_Ex_Tipo_T = dr["GridCol_Ex_Tipo_T"].ToString();
+                    myLinha.GridCol_Ex_Flight_Shipp = dr["GridCol_Ex_Flight_Shipp"].ToString();
                     // Unlike Dt_Entrega, the export dates are read with no null check, so the SP
                     // must return a date in these columns for every row.
-                    myBriridor.GridCol_Ex_Departure = Convert.ToDateTime(dr["GridCol_Ex_Departure"]);
-                    myBriridor.GridCol_Ex_Arrival = Convert.ToDateTime(dr["GridCol_Ex_Arrival"]);
-                    myBriridor.GridCol_Ex_AWB_BL = dr["GridCol_Ex_AWB_BL"].ToString();
-                    myBriridor.GridCol_Ex_Origin = dr["GridCol_Ex_Origin"].ToString();
-                    myBriridor.GridCol_Ex_Destination = dr["GridCol_Ex_Destination"].ToString();
-                    myBriridor.GridCol_Ex_Vessel = dr["GridCol_Ex_Vessel"].ToString();
-                    myBriridor.GridCol_Ex_Date_of_Invoice = Convert.ToDateTime(dr["GridCol_Ex_Date_of_Invoice"]);
-                    myBriridor.GridCol_Lista_de_Preco = dr["GridCol_Lista_de_Preco"].ToString();
-                    myBriridor.GridCol_Familia_N1 = dr["GridCol_Familia_N1"].ToString();
-                    myBriridor.GridCol_Familia_N2 = dr["GridCol_Familia_N2"].ToString();
-                    myBriridor.GridCol_Familia_N3 = dr["GridCol_Familia_N3"].ToString();
-                    myBriridor.GridCol_Briridor_Produto = dr["GridCol_Briridor_Produto"].ToString();
-                    myBriridor.GridCol_Custo_Offline_PV_IT = Convert.ToDecimal(dr["GridCol_Custo_Offline_PV_IT"]);
-                    myBriridor.GridCol_Ramo_Atividade = dr["GridCol_Ramo_Atividade"].ToString();
-                    myBriridor.GridCol_Fabricante = dr["GridCol_Fabricante"].ToString();
+                    myLinha.GridCol_Ex_Departure = Convert.ToDateTime(dr["GridCol_Ex_Departure"]);
+                    myLinha.GridCol_Ex_Arrival = Convert.ToDateTime(dr["GridCol_Ex_Arrival"]);
+                    myLinha.GridCol_Ex_AWB_BL = dr["GridCol_Ex_AWB_BL"].ToString();
+                    myLinha.GridCol_Ex_Origin = dr["GridCol_Ex_Origin"].ToString();
+                    myLinha.GridCol_Ex_Destination = dr["GridCol_Ex_Destination"].ToString();
+                    myLinha.GridCol_Ex_Vessel = dr["GridCol_Ex_Vessel"].ToString();
+                    myLinha.GridCol_Ex_Date_of_Invoice = Convert.ToDateTime(dr["GridCol_Ex_Date_of_Invoice"]);
+                    myLinha.GridCol_Lista_de_Preco = dr["GridCol_Lista_de_Preco"].ToString();
+                    myLinha.GridCol_Familia_N1 = dr["GridCol_Familia_N1"].ToString();
+                    myLinha.GridCol_Familia_N2 = dr["GridCol_Familia_N2"].ToString();
+                    myLinha.GridCol_Familia_N3 = dr["GridCol_Familia_N3"].ToString();
+                    myLinha.GridCol_Linha_Produto = dr["GridCol_Linha_Produto"].ToString();
+                    myLinha.GridCol_Custo_Offline_PV_IT = Convert.ToDecimal(dr["GridCol_Custo_Offline_PV_IT"]);
+                    myLinha.GridCol_Ramo_Atividade = dr["GridCol_Ramo_Atividade"].ToString();
+                    myLinha.GridCol_Fabricante = dr["GridCol_Fabricante"].ToString();
 
                     // Rows are added in the order the SP returns them; nothing here sorts them.
-                    Itens.Add(myBriridor);
+                    Itens.Add(myLinha);
                 }
 
                 return null;
@@ -468,7 +468,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
         public string GridCol_Familia_N1 { get; set; } = string.Empty;
         public string GridCol_Familia_N2 { get; set; } = string.Empty;
         public string GridCol_Familia_N3 { get; set; } = string.Empty;
-        public string GridCol_Briridor_Produto { get; set; } = string.Empty;
+        public string GridCol_Linha_Produto { get; set; } = string.Empty;
         public decimal GridCol_Custo_Offline_PV_IT { get; set; }
         public string GridCol_Ramo_Atividade { get; set; } = string.Empty;
         public string GridCol_Fabricante { get; set; } = string.Empty;

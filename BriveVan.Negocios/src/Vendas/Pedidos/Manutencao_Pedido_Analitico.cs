@@ -167,7 +167,7 @@ public class Manutencao_Pedido_Analitico : ClasseBaseConexao
 
             // Only the first result set is read. Any further tables the procedure returns are
             // ignored.
-            foreach (DataRow dtBriridor in objSP.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow dtLinha in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 // Cancellation is checked only between rows. The procedure call above runs to the
                 // end whatever the token says, so a slow query cannot be cut short from here.
@@ -179,121 +179,121 @@ public class Manutencao_Pedido_Analitico : ClasseBaseConexao
                 // Columns converted without a DBNull check must never come back null. A null there
                 // makes Convert throw, and the load ends with that exception returned and Itens
                 // only partly filled.
-                row.GridCol_Criticidade = Convert.ToInt32(dtBriridor["GridCol_Criticidade"]);
+                row.GridCol_Criticidade = Convert.ToInt32(dtLinha["GridCol_Criticidade"]);
                 // DBNull.ToString() gives an empty string, so the text columns need no null check.
-                row.GridCol_Pedido = dtBriridor["GridCol_Pedido"].ToString();
-                row.GridCol_Emissao = Convert.ToDateTime(dtBriridor["GridCol_Emissao"]);
-                row.GridCol_Tipo_Movimento = dtBriridor["GridCol_Tipo_Movimento"].ToString();
-                row.GridCol_Cliente_Rzs = dtBriridor["GridCol_Cliente_Rzs"].ToString();
+                row.GridCol_Pedido = dtLinha["GridCol_Pedido"].ToString();
+                row.GridCol_Emissao = Convert.ToDateTime(dtLinha["GridCol_Emissao"]);
+                row.GridCol_Tipo_Movimento = dtLinha["GridCol_Tipo_Movimento"].ToString();
+                row.GridCol_Cliente_Rzs = dtLinha["GridCol_Cliente_Rzs"].ToString();
 
-                row.GridCol_Endereco_Comercial = dtBriridor["GridCol_Endereco_Comercial"].ToString();
-                row.GridCol_Numero_Comercial = dtBriridor["GridCol_Numero_Comercial"].ToString();
-                row.GridCol_CEP_Comercial = dtBriridor["GridCol_CEP_Comercial"].ToString();
-                row.GridCol_Bairro_Comercial = dtBriridor["GridCol_Bairro_Comercial"].ToString();
-                row.GridCol_Cidade_Comercial = dtBriridor["GridCol_Cidade_Comercial"].ToString();
-                row.GridCol_Pais_Comercial = dtBriridor["GridCol_Pais_Comercial"].ToString();
+                row.GridCol_Endereco_Comercial = dtLinha["GridCol_Endereco_Comercial"].ToString();
+                row.GridCol_Numero_Comercial = dtLinha["GridCol_Numero_Comercial"].ToString();
+                row.GridCol_CEP_Comercial = dtLinha["GridCol_CEP_Comercial"].ToString();
+                row.GridCol_Bairro_Comercial = dtLinha["GridCol_Bairro_Comercial"].ToString();
+                row.GridCol_Cidade_Comercial = dtLinha["GridCol_Cidade_Comercial"].ToString();
+                row.GridCol_Pais_Comercial = dtLinha["GridCol_Pais_Comercial"].ToString();
 
-                row.GridCol_Endereco_Entrega = dtBriridor["GridCol_Endereco_Entrega"].ToString();
-                row.GridCol_Numero_Entrega = dtBriridor["GridCol_Numero_Entrega"].ToString();
-                row.GridCol_CEP_Entrega = dtBriridor["GridCol_CEP_Entrega"].ToString();
-                row.GridCol_Bairro_Entrega = dtBriridor["GridCol_Bairro_Entrega"].ToString();
-                row.GridCol_Cidade_Entrega = dtBriridor["GridCol_Cidade_Entrega"].ToString();
-                row.GridCol_Pais_Entrega = dtBriridor["GridCol_Pais_Entrega"].ToString();
+                row.GridCol_Endereco_Entrega = dtLinha["GridCol_Endereco_Entrega"].ToString();
+                row.GridCol_Numero_Entrega = dtLinha["GridCol_Numero_Entrega"].ToString();
+                row.GridCol_CEP_Entrega = dtLinha["GridCol_CEP_Entrega"].ToString();
+                row.GridCol_Bairro_Entrega = dtLinha["GridCol_Bairro_Entrega"].ToString();
+                row.GridCol_Cidade_Entrega = dtLinha["GridCol_Cidade_Entrega"].ToString();
+                row.GridCol_Pais_Entrega = dtLinha["GridCol_Pais_Entrega"].ToString();
 
-                row.GridCol_Cliente_Fantasia = dtBriridor["GridCol_Cliente_Fantasia"].ToString();
-                row.GridCol_Total_Pedido = Convert.ToDecimal(dtBriridor["GridCol_Total_Pedido"]);
-                row.GridCol_Vendedor_01 = dtBriridor["GridCol_Vendedor_01"].ToString();
-                row.GridCol_Vendedor_02 = dtBriridor["GridCol_Vendedor_02"].ToString();
-                row.GridCol_Serie = dtBriridor["GridCol_Serie"].ToString();
-                row.GridCol_Cond_Pagamento = dtBriridor["GridCol_Cond_Pagamento"].ToString();
-                row.GridCol_Transportadora = dtBriridor["GridCol_Transportadora"].ToString();
-                row.GridCol_Tipo_Frete = dtBriridor["GridCol_Tipo_Frete"].ToString();
-                row.GridCol_Tipo_de_Pedido = dtBriridor["GridCol_Tipo_de_Pedido"].ToString();
-                row.GridCol_Ref_Cliente = dtBriridor["GridCol_Ref_Cliente"].ToString();
-                row.GridCol_Codigo = dtBriridor["GridCol_Codigo"].ToString();
-                row.GridCol_Descricao = dtBriridor["GridCol_Descricao"].ToString();
-                row.GridCol_UN = dtBriridor["GridCol_UN"].ToString();
-                row.GridCol_Item = Convert.ToInt32(dtBriridor["GridCol_Item"]);
-                row.GridCol_Quantidade = Convert.ToDecimal(dtBriridor["GridCol_Quantidade"]);
-                row.GridCol_Unitario = Convert.ToDecimal(dtBriridor["GridCol_Unitario"]);
-                row.GridCol_SubTotal_Item = Convert.ToDecimal(dtBriridor["GridCol_SubTotal_Item"]);
+                row.GridCol_Cliente_Fantasia = dtLinha["GridCol_Cliente_Fantasia"].ToString();
+                row.GridCol_Total_Pedido = Convert.ToDecimal(dtLinha["GridCol_Total_Pedido"]);
+                row.GridCol_Vendedor_01 = dtLinha["GridCol_Vendedor_01"].ToString();
+                row.GridCol_Vendedor_02 = dtLinha["GridCol_Vendedor_02"].ToString();
+                row.GridCol_Serie = dtLinha["GridCol_Serie"].ToString();
+                row.GridCol_Cond_Pagamento = dtLinha["GridCol_Cond_Pagamento"].ToString();
+                row.GridCol_Transportadora = dtLinha["GridCol_Transportadora"].ToString();
+                row.GridCol_Tipo_Frete = dtLinha["GridCol_Tipo_Frete"].ToString();
+                row.GridCol_Tipo_de_Pedido = dtLinha["GridCol_Tipo_de_Pedido"].ToString();
+                row.GridCol_Ref_Cliente = dtLinha["GridCol_Ref_Cliente"].ToString();
+                row.GridCol_Codigo = dtLinha["GridCol_Codigo"].ToString();
+                row.GridCol_Descricao = dtLinha["GridCol_Descricao"].ToString();
+                row.GridCol_UN = dtLinha["GridCol_UN"].ToString();
+                row.GridCol_Item = Convert.ToInt32(dtLinha["GridCol_Item"]);
+                row.GridCol_Quantidade = Convert.ToDecimal(dtLinha["GridCol_Quantidade"]);
+                row.GridCol_Unitario = Convert.ToDecimal(dtLinha["GridCol_Unitario"]);
+                row.GridCol_SubTotal_Item = Convert.ToDecimal(dtLinha["GridCol_SubTotal_Item"]);
                 
                 // The delivery date may be null. The row then keeps its default value.
-                if(!dtBriridor["GridCol_Dt_Entrega"].Equals(DBNull.Value))
-                    row.GridCol_Dt_Entrega = Convert.ToDateTime(dtBriridor["GridCol_Dt_Entrega"]);
+                if(!dtLinha["GridCol_Dt_Entrega"].Equals(DBNull.Value))
+                    row.GridCol_Dt_Entrega = Convert.ToDateTime(dtLinha["GridCol_Dt_Entrega"]);
                 
-                row.GridCol_Qtde_Liberada = Convert.ToDecimal(dtBriridor["GridCol_Qtde_Liberada"]);
-                row.GridCol_Qtde_Faturada = Convert.ToDecimal(dtBriridor["GridCol_Qtde_Faturada"]);
-                row.GridCol_Qtde_Cancelada = Convert.ToDecimal(dtBriridor["GridCol_Qtde_Cancelada"]);
-                row.GridCol_Qtde_Pendente = Convert.ToDecimal(dtBriridor["GridCol_Qtde_Pendente"]);
-                row.GridCol_Item_Ref_Cliente = dtBriridor["GridCol_Item_Ref_Cliente"].ToString();
+                row.GridCol_Qtde_Liberada = Convert.ToDecimal(dtLinha["GridCol_Qtde_Liberada"]);
+                row.GridCol_Qtde_Faturada = Convert.ToDecimal(dtLinha["GridCol_Qtde_Faturada"]);
+                row.GridCol_Qtde_Cancelada = Convert.ToDecimal(dtLinha["GridCol_Qtde_Cancelada"]);
+                row.GridCol_Qtde_Pendente = Convert.ToDecimal(dtLinha["GridCol_Qtde_Pendente"]);
+                row.GridCol_Item_Ref_Cliente = dtLinha["GridCol_Item_Ref_Cliente"].ToString();
                 
                 // The tax percentages, the liquidity factor and the stock balances may be null.
                 // They are copied only when present, so a missing value stays at the row's default
                 // rather than failing the load.
-                if(!dtBriridor["GridCol_Perc_IPI"].Equals(DBNull.Value)) 
-                    row.GridCol_Perc_IPI = Convert.ToDecimal(dtBriridor["GridCol_Perc_IPI"]);
+                if(!dtLinha["GridCol_Perc_IPI"].Equals(DBNull.Value)) 
+                    row.GridCol_Perc_IPI = Convert.ToDecimal(dtLinha["GridCol_Perc_IPI"]);
                 
-                if(!dtBriridor["GridCol_Perc_ICMS"].Equals(DBNull.Value)) 
-                    row.GridCol_Perc_ICMS = Convert.ToDecimal(dtBriridor["GridCol_Perc_ICMS"]);
+                if(!dtLinha["GridCol_Perc_ICMS"].Equals(DBNull.Value)) 
+                    row.GridCol_Perc_ICMS = Convert.ToDecimal(dtLinha["GridCol_Perc_ICMS"]);
                 
-                if(!dtBriridor["GridCol_Perc_Base_ICMS"].Equals(DBNull.Value)) 
-                    row.GridCol_Perc_Base_ICMS = Convert.ToDecimal(dtBriridor["GridCol_Perc_Base_ICMS"]);
+                if(!dtLinha["GridCol_Perc_Base_ICMS"].Equals(DBNull.Value)) 
+                    row.GridCol_Perc_Base_ICMS = Convert.ToDecimal(dtLinha["GridCol_Perc_Base_ICMS"]);
                 
-                if(!dtBriridor["GridCol_Fator_Liquidez"].Equals(DBNull.Value)) 
-                    row.GridCol_Fator_Liquidez = Convert.ToDecimal(dtBriridor["GridCol_Fator_Liquidez"]);
+                if(!dtLinha["GridCol_Fator_Liquidez"].Equals(DBNull.Value)) 
+                    row.GridCol_Fator_Liquidez = Convert.ToDecimal(dtLinha["GridCol_Fator_Liquidez"]);
                 
-                row.GridCol_SubTotal_Pendente = Convert.ToDecimal(dtBriridor["GridCol_SubTotal_Pendente"]);
-                row.GridCol_sopo_color = Convert.ToInt64(dtBriridor["GridCol_sopo_color"]);
-                row.GridCol_Pkey_Item = dtBriridor["GridCol_Pkey_Item"].ToString();
-                row.GridCol_Pkey_Pedido = dtBriridor["GridCol_Pkey_Pedido"].ToString();
-                row.GridCol_Prod_Pkey = dtBriridor["GridCol_Prod_Pkey"].ToString();
-                row.GridCol_Localizacao = dtBriridor["GridCol_Localizacao"].ToString();
+                row.GridCol_SubTotal_Pendente = Convert.ToDecimal(dtLinha["GridCol_SubTotal_Pendente"]);
+                row.GridCol_sopo_color = Convert.ToInt64(dtLinha["GridCol_sopo_color"]);
+                row.GridCol_Pkey_Item = dtLinha["GridCol_Pkey_Item"].ToString();
+                row.GridCol_Pkey_Pedido = dtLinha["GridCol_Pkey_Pedido"].ToString();
+                row.GridCol_Prod_Pkey = dtLinha["GridCol_Prod_Pkey"].ToString();
+                row.GridCol_Localizacao = dtLinha["GridCol_Localizacao"].ToString();
                 
-                if(!dtBriridor["GridCol_Saldo_Fisico"].Equals(DBNull.Value)) row.GridCol_Saldo_Fisico = Convert.ToDecimal(dtBriridor["GridCol_Saldo_Fisico"]);
-                if(!dtBriridor["GridCol_Saldo_Empenhado"].Equals(DBNull.Value)) row.GridCol_Saldo_Empenhado = Convert.ToDecimal(dtBriridor["GridCol_Saldo_Empenhado"]);
-                if(!dtBriridor["GridCol_Saldo_Disponivel"].Equals(DBNull.Value)) row.GridCol_Saldo_Disponivel = Convert.ToDecimal(dtBriridor["GridCol_Saldo_Disponivel"]);
+                if(!dtLinha["GridCol_Saldo_Fisico"].Equals(DBNull.Value)) row.GridCol_Saldo_Fisico = Convert.ToDecimal(dtLinha["GridCol_Saldo_Fisico"]);
+                if(!dtLinha["GridCol_Saldo_Empenhado"].Equals(DBNull.Value)) row.GridCol_Saldo_Empenhado = Convert.ToDecimal(dtLinha["GridCol_Saldo_Empenhado"]);
+                if(!dtLinha["GridCol_Saldo_Disponivel"].Equals(DBNull.Value)) row.GridCol_Saldo_Disponivel = Convert.ToDecimal(dtLinha["GridCol_Saldo_Disponivel"]);
                 
-                row.GridCol_Canal = dtBriridor["GridCol_Canal"].ToString();
+                row.GridCol_Canal = dtLinha["GridCol_Canal"].ToString();
                 // The foreign-currency price is optional in the same way as the other guarded
                 // columns.
-                if(!dtBriridor["GridCol_Preco_Moeda_Estrangeira"].Equals(DBNull.Value)) row.GridCol_Preco_Moeda_Estrangeira = Convert.ToDecimal(dtBriridor["GridCol_Preco_Moeda_Estrangeira"]);
-                row.GridCol_Total_Liberado = Convert.ToDecimal(dtBriridor["GridCol_Total_Liberado"]);
+                if(!dtLinha["GridCol_Preco_Moeda_Estrangeira"].Equals(DBNull.Value)) row.GridCol_Preco_Moeda_Estrangeira = Convert.ToDecimal(dtLinha["GridCol_Preco_Moeda_Estrangeira"]);
+                row.GridCol_Total_Liberado = Convert.ToDecimal(dtLinha["GridCol_Total_Liberado"]);
                 // These cost and margin columns are kept as text, not converted to decimal, so any
                 // value the procedure returns is accepted as is.
-                row.GridCol_Custo_Offline_FT = dtBriridor["GridCol_Custo_Offline_FT"].ToString();
-                row.GridCol_Unitario_Liquido = dtBriridor["GridCol_Unitario_Liquido"].ToString();
-                row.GridCol_Margem_Liquida_FT = dtBriridor["GridCol_Margem_Liquida_FT"].ToString();
+                row.GridCol_Custo_Offline_FT = dtLinha["GridCol_Custo_Offline_FT"].ToString();
+                row.GridCol_Unitario_Liquido = dtLinha["GridCol_Unitario_Liquido"].ToString();
+                row.GridCol_Margem_Liquida_FT = dtLinha["GridCol_Margem_Liquida_FT"].ToString();
                 
-                if(!dtBriridor["GridCol_Perc_Desconto"].Equals(DBNull.Value)) row.GridCol_Perc_Desconto = Convert.ToDecimal(dtBriridor["GridCol_Perc_Desconto"]);
-                if(!dtBriridor["GridCol_Custo_Reposicao_Retroativo"].Equals(DBNull.Value)) row.GridCol_Custo_Reposicao_Retroativo = Convert.ToDecimal(dtBriridor["GridCol_Custo_Reposicao_Retroativo"]);
+                if(!dtLinha["GridCol_Perc_Desconto"].Equals(DBNull.Value)) row.GridCol_Perc_Desconto = Convert.ToDecimal(dtLinha["GridCol_Perc_Desconto"]);
+                if(!dtLinha["GridCol_Custo_Reposicao_Retroativo"].Equals(DBNull.Value)) row.GridCol_Custo_Reposicao_Retroativo = Convert.ToDecimal(dtLinha["GridCol_Custo_Reposicao_Retroativo"]);
                 
-                row.GridCol_Observacoes = dtBriridor["GridCol_Observacoes"].ToString();
+                row.GridCol_Observacoes = dtLinha["GridCol_Observacoes"].ToString();
                 
-                if(!dtBriridor["GridCol_Perc_MarkUp_Retroativo"].Equals(DBNull.Value)) row.GridCol_Perc_MarkUp_Retroativo = Convert.ToDecimal(dtBriridor["GridCol_Perc_MarkUp_Retroativo"]);
+                if(!dtLinha["GridCol_Perc_MarkUp_Retroativo"].Equals(DBNull.Value)) row.GridCol_Perc_MarkUp_Retroativo = Convert.ToDecimal(dtLinha["GridCol_Perc_MarkUp_Retroativo"]);
                 
-                row.GridCol_Ex_Tipo_T = dtBriridor["GridCol_Ex_Tipo_T"].ToString();
-                row.GridCol_Ex_Flight_Shipp = dtBriridor["GridCol_Ex_Flight_Shipp"].ToString();
+                row.GridCol_Ex_Tipo_T = dtLinha["GridCol_Ex_Tipo_T"].ToString();
+                row.GridCol_Ex_Flight_Shipp = dtLinha["GridCol_Ex_Flight_Shipp"].ToString();
                 // The export dates are converted without a null check, so the procedure must
                 // always return a date for these columns.
-                row.GridCol_Ex_Departure = Convert.ToDateTime(dtBriridor["GridCol_Ex_Departure"]);
-                row.GridCol_Ex_Arrival = Convert.ToDateTime(dtBriridor["GridCol_Ex_Arrival"]);
-                row.GridCol_Ex_AWB_BL = dtBriridor["GridCol_Ex_AWB_BL"].ToString();
-                row.GridCol_Ex_Origin = dtBriridor["GridCol_Ex_Origin"].ToString();
-                row.GridCol_Ex_Destination = dtBriridor["GridCol_Ex_Destination"].ToString();
-                row.GridCol_Ex_Vessel = dtBriridor["GridCol_Ex_Vessel"].ToString();
-                row.GridCol_Ex_Date_of_Invoice = Convert.ToDateTime(dtBriridor["GridCol_Ex_Date_of_Invoice"]);
+                row.GridCol_Ex_Departure = Convert.ToDateTime(dtLinha["GridCol_Ex_Departure"]);
+                row.GridCol_Ex_Arrival = Convert.ToDateTime(dtLinha["GridCol_Ex_Arrival"]);
+                row.GridCol_Ex_AWB_BL = dtLinha["GridCol_Ex_AWB_BL"].ToString();
+                row.GridCol_Ex_Origin = dtLinha["GridCol_Ex_Origin"].ToString();
+                row.GridCol_Ex_Destination = dtLinha["GridCol_Ex_Destination"].ToString();
+                row.GridCol_Ex_Vessel = dtLinha["GridCol_Ex_Vessel"].ToString();
+                row.GridCol_Ex_Date_of_Invoice = Convert.ToDateTime(dtLinha["GridCol_Ex_Date_of_Invoice"]);
 
-                row.GridCol_Lista_de_Preco = dtBriridor["GridCol_Lista_de_Preco"].ToString();
-                row.GridCol_Familia_N1 = dtBriridor["GridCol_Familia_N1"].ToString();
-                row.GridCol_Familia_N2 = dtBriridor["GridCol_Familia_N2"].ToString();
-                row.GridCol_Familia_N3 = dtBriridor["GridCol_Familia_N3"].ToString();
-                row.GridCol_Briridor_Produto = dtBriridor["GridCol_Briridor_Produto"].ToString();
+                row.GridCol_Lista_de_Preco = dtLinha["GridCol_Lista_de_Preco"].ToString();
+                row.GridCol_Familia_N1 = dtLinha["GridCol_Familia_N1"].ToString();
+                row.GridCol_Familia_N2 = dtLinha["GridCol_Familia_N2"].ToString();
+                row.GridCol_Familia_N3 = dtLinha["GridCol_Familia_N3"].ToString();
+                row.GridCol_Linha_Produto = dtLinha["GridCol_Linha_Produto"].ToString();
                 // Unlike the FT cost column, which is kept as text, this cost column is converted
                 // to decimal and must not be null.
-                row.GridCol_Custo_Offline_PV_IT = Convert.ToDecimal(dtBriridor["GridCol_Custo_Offline_PV_IT"]);
-                row.GridCol_Ramo_Atividade = dtBriridor["GridCol_Ramo_Atividade"].ToString();
-                row.GridCol_Fabricante = dtBriridor["GridCol_Fabricante"].ToString();
+                row.GridCol_Custo_Offline_PV_IT = Convert.ToDecimal(dtLinha["GridCol_Custo_Offline_PV_IT"]);
+                row.GridCol_Ramo_Atividade = dtLinha["GridCol_Ramo_Atividade"].ToString();
+                row.GridCol_Fabricante = dtLinha["GridCol_Fabricante"].ToString();
                 
                 this.Itens.Add(row);
             }

@@ -125,7 +125,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
         public string GridCol_Familia_N1 { get; set; } = string.Empty;
         public string GridCol_Familia_N2 { get; set; } = string.Empty;
         public string GridCol_Familia_N3 { get; set; } = string.Empty;
-        public string GridCol_Briridor_Produto { get; set; } = string.Empty;
+        public string GridCol_Linha_Produto { get; set; } = string.Empty;
         public decimal GridCol_Custo_Offline_PV_IT { get; set; } = 0;
         public string GridCol_Ramo_Atividade { get; set; } = string.Empty;
         public string GridCol_Fabricante { get; set; } = string.Empty;

@@ -1949,12 +1949,12 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 			return apoio;
 		}
 
-		protected override void _Preencher_Briridor_Grade(Venda_Grade_Item briridor, Pedido_Venda_Item item)
+		protected override void _Preencher_Linha_Grade(Venda_Grade_Item linha, Pedido_Venda_Item item)
 		{
-			briridor.Quantidade_Faturada = item.Item.Quantidade_Faturada;
-			briridor.Quantidade_Cancelada = item.Item.Quantidade_Cancelada;
+			linha.Quantidade_Faturada = item.Item.Quantidade_Faturada;
+			linha.Quantidade_Cancelada = item.Item.Quantidade_Cancelada;
 			// Empty factory dates show as DateTime.MinValue.
-			briridor.Data_Entrega_Fabrica = item.Item.Data_Entrega_Fabrica.Year <= 1900 ? DateTime.MinValue : item.Item.Data_Entrega_Fabrica.Date;
+			linha.Data_Entrega_Fabrica = item.Item.Data_Entrega_Fabrica.Year <= 1900 ? DateTime.MinValue : item.Item.Data_Entrega_Fabrica.Date;
 		}
 
 		#endregion

@@ -66,7 +66,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                     objConexao = new ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);
                     bAbriuConexao = true;
                 }
-                System.Data.DataRow briridor;
+                System.Data.DataRow linha;
                 Pedido retorno;
                 Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Pedido_Venda_Almoxarifado_Carregar");
                 objSP.Adicionar_Parametro("@selo_id", SqlDbType.Int, iSelo_ID, false);
@@ -79,16 +79,16 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                     return new MensagemInformativa_Exception(little_ex.Message);
                 }
                 DataSet dsRetorno = objSP.Retorno_DataSet;
-                briridor = dsRetorno.Tables[0].Rows[0];
+                linha = dsRetorno.Tables[0].Rows[0];
                 retorno = new Pedido()
                 {
-                    Selo_ID = Convert.ToInt32(briridor["selo_id"]),
-                    Numero = briridor["numero"].ToString(),
-                    Cliente_Codigo = briridor["cliente_codigo"].ToString(),
-                    Cliente = briridor["cliente"].ToString(),
-                    Filial = briridor["filial"].ToString(),
-                    Alteracao = briridor["alteracao"] != DBNull.Value ? Convert.ToDateTime(briridor["alteracao"]) : (DateTime?)null,
-                    Alterado_Por = briridor["alterado_por"].ToString()
+                    Selo_ID = Convert.ToInt32(linha["selo_id"]),
+                    Numero = linha["numero"].ToString(),
+                    Cliente_Codigo = linha["cliente_codigo"].ToString(),
+                    Cliente = linha["cliente"].ToString(),
+                    Filial = linha["filial"].ToString(),
+                    Alteracao = linha["alteracao"] != DBNull.Value ? Convert.ToDateTime(linha["alteracao"]) : (DateTime?)null,
+                    Alterado_Por = linha["alterado_por"].ToString()
                 };
 
                 foreach (DataRow dr in dsRetorno.Tables[1].Rows)

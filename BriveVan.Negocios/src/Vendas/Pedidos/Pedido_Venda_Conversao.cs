@@ -91,13 +91,13 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 
 				DataSet ds = objConexao.Carregar_DataSet(sSql);
 
-				foreach (DataRow briridor in ds.Tables[0].Rows)
+				foreach (DataRow linha in ds.Tables[0].Rows)
 				{
 					// A null list converts every listed quote. An empty list converts none.
-					if (listSebu_ID != null && !listSebu_ID.Contains(Convert.ToInt32(briridor["sebic_sebu_id"])))
+					if (listSebu_ID != null && !listSebu_ID.Contains(Convert.ToInt32(linha["sebic_sebu_id"])))
 						continue;
 
-					Resultado resultado = new Resultado() { Orcamento_ID = Convert.ToInt32(briridor["sebic_sebu_id"]), Orcamento_Numero = briridor["sebu_docu_numb"].ToString() };
+					Resultado resultado = new Resultado() { Orcamento_ID = Convert.ToInt32(linha["sebic_sebu_id"]), Orcamento_Numero = linha["sebu_docu_numb"].ToString() };
 					// Each quote gets its own result and transaction. A failure is stored in Erro
 					// and the loop goes on to the next quote.
 					resultado.Erro = _Converter_Orcamento(objConexao, resultado, iSessa_ID, autorizacoes, myDono_Transacao, opcoes);

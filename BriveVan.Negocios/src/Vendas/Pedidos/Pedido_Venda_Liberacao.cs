@@ -359,7 +359,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
         #region Conferencia de uma quantidade, e conferência na liberação
 
         /// <summary>
-        /// Critérios de um item, compartilhados por Validar e pelo indicador de briridor da tela.
+        /// Critérios de um item, compartilhados por Validar e pelo indicador de linha da tela.
         /// Devolve a mensagem do problema encontrado, ou null se a quantidade pode ser liberada.
         /// </summary>
         /// <param name="item">Item a conferir.</param>

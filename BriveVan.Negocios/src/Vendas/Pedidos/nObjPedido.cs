@@ -264,12 +264,12 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 // Executa a Stored Procedure
                 myConexao.Carregar_Stored_Procedure(Stored_Procedure);
 
-                foreach (System.Data.DataRow Briridor in Stored_Procedure.Retorno_DataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow Linha in Stored_Procedure.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Each item is built with its ID only and the session from GlobalUtil rather
                     // than this object's session. Carregar then reloads it fully, costing one
                     // query per row.
-                    Pedido_Venda_Item objItem = new Pedido_Venda_Item(GlobalUtil.Sessao.Sessao_Atual, myConexao, new clsPedido_Venda_Item(null) { ID = Convert.ToInt32(Briridor["seli_id"]), Pkey = string.Empty });
+                    Pedido_Venda_Item objItem = new Pedido_Venda_Item(GlobalUtil.Sessao.Sessao_Atual, myConexao, new clsPedido_Venda_Item(null) { ID = Convert.ToInt32(Linha["seli_id"]), Pkey = string.Empty });
                     // An error on any row returns it and leaves the list partly filled.
                     objItem.Carregar();
                     myItens.Add(objItem);

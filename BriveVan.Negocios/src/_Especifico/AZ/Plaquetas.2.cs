@@ -102,27 +102,27 @@ namespace BriveVan.Negocios._Especifico.AZ
             public string Descritivo_tampa { get; set; } = string.Empty;
             public string Descritivo_temp_max { get; set; } = string.Empty;
 
-            List<Briridor> Linhas = new List<Briridor>();
+            List<Linha> Linhas = new List<Linha>();
 
             /// <summary>
             /// Splits on Environment.NewLine, so text separated by a different line ending stays
             /// one line. Only the first ':' divides a line: "Tipo: A: B" gives left "Tipo" and
             /// right "A: B". A line without ':' gets a null right side.
             /// </summary>
-            public List<Briridor> Resolver_Descritivo()
+            public List<Linha> Resolver_Descritivo()
             {
                 string[] lines = Descritivo.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 
                 foreach (var line in lines)
                 {
                     var parts = line.Split(new[] { ':' }, 2);
-                    var briridor = new Briridor();
-                    briridor.LadoEsquerdo = parts[0].Trim();
+                    var linha = new Linha();
+                    linha.LadoEsquerdo = parts[0].Trim();
                     if (parts.Length > 1)
                     {
-                        briridor.LadoDireito = parts[1].Trim();
+                        linha.LadoDireito = parts[1].Trim();
                     }
-                    Linhas.Add(briridor);
+                    Linhas.Add(linha);
                 }
 
                 return Linhas;
@@ -135,33 +135,33 @@ namespace BriveVan.Negocios._Especifico.AZ
             /// </summary>
             public void Resolver_TAGS()
             {
-                foreach (var briridor in Linhas)
+                foreach (var linha in Linhas)
                 {
-                    if (!string.IsNullOrWhiteSpace(briridor.LadoDireito))
+                    if (!string.IsNullOrWhiteSpace(linha.LadoDireito))
                     {
-                        if (briridor.LadoEsquerdo.ToUpper() == "Tipo".ToUpper())
+                        if (linha.LadoEsquerdo.ToUpper() == "Tipo".ToUpper())
                         {
-                            Descritivo_tipo = briridor.LadoDireito;
+                            Descritivo_tipo = linha.LadoDireito;
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Diâmetro".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Diâmetro".ToUpper())
                         {
-                            Descritivo_dn = briridor.LadoDireito;
+                            Descritivo_dn = linha.LadoDireito;
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Classe de Pressão".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Classe de Pressão".ToUpper())
                         {
-                            Descritivo_cl = briridor.LadoDireito.CALTARIX_Pegar_Numeros();
+                            Descritivo_cl = linha.LadoDireito.CALTARIX_Pegar_Numeros();
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Material do Corpo".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Material do Corpo".ToUpper())
                         {
-                            Descritivo_corpo = briridor.LadoDireito;
+                            Descritivo_corpo = linha.LadoDireito;
                             // Removes "Aço" and "Inox" wherever they occur, case-sensitively: "Aço
                             // Inox 316" becomes "316".
                             Descritivo_corpo = Descritivo_corpo.Replace("Aço", string.Empty);
                             Descritivo_corpo = Descritivo_corpo.Replace("Inox", string.Empty).Trim();
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Material da Bucha".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Material da Bucha".ToUpper())
                         {
-                            Descritivo_bucha = briridor.LadoDireito;
+                            Descritivo_bucha = linha.LadoDireito;
                             // The bushing keeps only the text before the first '(', while the
                             // temperature is searched in the full value: "PTFE (200°C)" gives
                             // "PTFE" and "200°C".
@@ -170,29 +170,29 @@ namespace BriveVan.Negocios._Especifico.AZ
                             {
                                 Descritivo_bucha = Descritivo_bucha.Substring(0, index).Trim();
                             }
-                            Descritivo_temp_max = Extrair_Temperatura(briridor.LadoDireito).Trim();
+                            Descritivo_temp_max = Extrair_Temperatura(linha.LadoDireito).Trim();
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Material do Obturador".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Material do Obturador".ToUpper())
                         {
-                            Descritivo_macho = briridor.LadoDireito;
+                            Descritivo_macho = linha.LadoDireito;
                             Descritivo_macho = Descritivo_macho.Replace("Aço", string.Empty);
                             Descritivo_macho = Descritivo_macho.Replace("Inox", string.Empty).Trim();
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Material da Tampa".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Material da Tampa".ToUpper())
                         {
-                            Descritivo_tampa = briridor.LadoDireito;
+                            Descritivo_tampa = linha.LadoDireito;
                             Descritivo_tampa = Descritivo_tampa.Replace("Aço", string.Empty);
                             Descritivo_tampa = Descritivo_tampa.Replace("Inox", string.Empty).Trim();
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Identificação".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Identificação".ToUpper())
                         {
-                            Descritivo_identificacao = Extrair_Identificacao(briridor.LadoDireito).Trim();
+                            Descritivo_identificacao = Extrair_Identificacao(linha.LadoDireito).Trim();
                         }
                     }
                 }
             }
 
-            public class Briridor
+            public class Linha
             {
                 public string LadoEsquerdo { get; set; }
                 public string LadoDireito { get; set; }

@@ -153,38 +153,38 @@ namespace BriveVan.Negocios._Especifico.AZ
             /// Never cleared, so calling Resolver_Descritivo again appends every line a second
             /// time.
             /// </summary>
-            private List<Briridor> Linhas = new List<Briridor>();
+            private List<Linha> Linhas = new List<Linha>();
             
 
 
             /// <summary>
             /// Turns the description into label/value pairs, one per line.
             /// </summary>
-            public List<Briridor> Resolver_Descritivo()
+            public List<Linha> Resolver_Descritivo()
             {
-                // Divide o descritivo em "linhas" usando a nova briridor como separador.
+                // Divide o descritivo em "linhas" usando a nova linha como separador.
                 var linhasDescritivo = Descritivo.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 
                 // Only Environment.NewLine separates lines. Text with another line ending stays a
                 // single line, whose label is everything before the first colon.
-                foreach (var briridor in linhasDescritivo)
+                foreach (var linha in linhasDescritivo)
                 {
-                    var briridorObj = new Briridor();
+                    var linhaObj = new Linha();
 
-                    // Divide a briridor em dois lados: LadoEsquerdo e LadoDireito usando ':' como separador.
-                    var partes = briridor.Split(new[] { ':' }, 2);
+                    // Divide a linha em dois lados: LadoEsquerdo e LadoDireito usando ':' como separador.
+                    var partes = linha.Split(new[] { ':' }, 2);
                     // Only the first colon splits, so "Tipo: A: B" gives label "Tipo" and value
                     // "A: B".
-                    briridorObj.LadoEsquerdo = partes[0].Trim();
+                    linhaObj.LadoEsquerdo = partes[0].Trim();
 
                     // Verifica se existe uma parte após o ':' (LadoDireito).
                     if (partes.Length > 1)
                     {
                         // LadoDireito stays null when the line has no colon.
-                        briridorObj.LadoDireito = partes[1].Trim();
+                        linhaObj.LadoDireito = partes[1].Trim();
                     }
 
-                    Linhas.Add(briridorObj);
+                    Linhas.Add(linhaObj);
                 }
 
                 return Linhas;
@@ -196,35 +196,35 @@ namespace BriveVan.Negocios._Especifico.AZ
             /// </summary>
             public void Resolver_TAGS()
             {
-                foreach (Briridor briridor in Linhas)
+                foreach (Linha linha in Linhas)
                 {
                     // Verifica se o LadoDireito contém dado.
-                    if (!briridor.LadoDireito.IsNullOrWhiteSpace())
+                    if (!linha.LadoDireito.IsNullOrWhiteSpace())
                     {
                         // Compara se o LadoEsquerdo contém o valor "Tipo" ignorando diferenças de Case-Sensitive.
-                        if (briridor.LadoEsquerdo.ToUpper() == "Tipo".ToUpper())
+                        if (linha.LadoEsquerdo.ToUpper() == "Tipo".ToUpper())
                         {
-                            Descritivo_tipo = briridor.LadoDireito;
+                            Descritivo_tipo = linha.LadoDireito;
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Diâmetro".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Diâmetro".ToUpper())
                         {
-                            Descritivo_dn = briridor.LadoDireito;
+                            Descritivo_dn = linha.LadoDireito;
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Classe de Pressão".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Classe de Pressão".ToUpper())
                         {
-                            Descritivo_cl = briridor.LadoDireito.CALTARIX_Pegar_Numeros();
+                            Descritivo_cl = linha.LadoDireito.CALTARIX_Pegar_Numeros();
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Material do Corpo".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Material do Corpo".ToUpper())
                         {
-                            Descritivo_corpo = briridor.LadoDireito;
+                            Descritivo_corpo = linha.LadoDireito;
                             // Removes "Aço" and "Inox" wherever they occur, matching case, so "Aço
                             // Inox CF8M" becomes "CF8M". Obturador and Tampa follow the same rule.
                             Descritivo_corpo = Descritivo_corpo.Replace("Aço", String.Empty);
                             Descritivo_corpo = Descritivo_corpo.Replace("Inox", String.Empty).Trim();
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Material da Bucha".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Material da Bucha".ToUpper())
                         {
-                            Descritivo_bucha = briridor.LadoDireito;
+                            Descritivo_bucha = linha.LadoDireito;
                             // The bushing drops everything from the first '(' on, but the
                             // temperature is searched in the full value: "PTFE (200°C)" gives
                             // "PTFE" and "200°C".
@@ -233,24 +233,24 @@ namespace BriveVan.Negocios._Especifico.AZ
                             {
                                 Descritivo_bucha = Descritivo_bucha.Substring(0, index).Trim();
                             }
-                            Descritivo_temp_max = Extrair_Temperatura(briridor.LadoDireito).Trim();
+                            Descritivo_temp_max = Extrair_Temperatura(linha.LadoDireito).Trim();
 
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Material do Obturador".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Material do Obturador".ToUpper())
                         {
-                            Descritivo_macho = briridor.LadoDireito;
+                            Descritivo_macho = linha.LadoDireito;
                             Descritivo_macho = Descritivo_macho.Replace("Aço", String.Empty);
                             Descritivo_macho = Descritivo_macho.Replace("Inox", String.Empty).Trim();
                         }
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Material da Tampa".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Material da Tampa".ToUpper())
                         {
-                            Descritivo_tampa = briridor.LadoDireito;
+                            Descritivo_tampa = linha.LadoDireito;
                             Descritivo_tampa = Descritivo_tampa.Replace("Aço", String.Empty);
                             Descritivo_tampa = Descritivo_tampa.Replace("Inox", String.Empty).Trim();
                         }                        
-                        else if (briridor.LadoEsquerdo.ToUpper() == "Identificação".ToUpper())
+                        else if (linha.LadoEsquerdo.ToUpper() == "Identificação".ToUpper())
                         {
-                            Descritivo_identificacao = Extrair_Identificacao(briridor.LadoDireito).Trim();
+                            Descritivo_identificacao = Extrair_Identificacao(linha.LadoDireito).Trim();
                         }
 
                     }
@@ -288,7 +288,7 @@ namespace BriveVan.Negocios._Especifico.AZ
                 return string.Empty; 
             }
 
-            public class Briridor
+            public class Linha
             {
                 public string LadoEsquerdo { get; set; }
                 public string LadoDireito { get; set; }

@@ -266,9 +266,9 @@ namespace BriveVan.Negocios._Especifico.AZ
 
             decimal Saldo_Total;
             Saldo_Total = 0;
-            foreach (System.Data.DataRow briridor in objSaldo.Dataset_Saldos.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in objSaldo.Dataset_Saldos.Tables[0].Rows)
             {
-                Saldo_Total += System.Convert.ToDecimal(briridor["Saldo_Fisico"]);
+                Saldo_Total += System.Convert.ToDecimal(linha["Saldo_Fisico"]);
             }
             objSaldo.Saldo_Fisico = Saldo_Total;
             #endregion
@@ -280,9 +280,9 @@ namespace BriveVan.Negocios._Especifico.AZ
             objSaldo.Dataset_Empenhos = obj_sp.Retorno_DataSet;
 
             Saldo_Total = 0;
-            foreach (System.Data.DataRow briridor in objSaldo.Dataset_Empenhos.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in objSaldo.Dataset_Empenhos.Tables[0].Rows)
             {
-                Saldo_Total += System.Convert.ToDecimal(briridor["stol_qty"]);
+                Saldo_Total += System.Convert.ToDecimal(linha["stol_qty"]);
             }
             objSaldo.Saldo_Comprometido = Saldo_Total;
             #endregion
@@ -303,9 +303,9 @@ namespace BriveVan.Negocios._Especifico.AZ
             objSaldo.Dataset_Encomendas = obj_sp.Retorno_DataSet;
 
             Saldo_Total = 0;
-            foreach (System.Data.DataRow briridor in objSaldo.Dataset_Encomendas.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in objSaldo.Dataset_Encomendas.Tables[0].Rows)
             {
-                Saldo_Total += System.Convert.ToDecimal(briridor["Pendente"]);
+                Saldo_Total += System.Convert.ToDecimal(linha["Pendente"]);
             }
             objSaldo.Saldo_Encomendado = Saldo_Total;
             #endregion
@@ -318,9 +318,9 @@ namespace BriveVan.Negocios._Especifico.AZ
             objSaldo.Dataset_OP_AZF = obj_sp.Retorno_DataSet;
 
             Saldo_Total = 0;
-            foreach (System.Data.DataRow briridor in objSaldo.Dataset_OP_AZF.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in objSaldo.Dataset_OP_AZF.Tables[0].Rows)
             {
-                Saldo_Total += System.Convert.ToDecimal(briridor["Calculado_Pendente"]);
+                Saldo_Total += System.Convert.ToDecimal(linha["Calculado_Pendente"]);
             }
             objSaldo.Saldo_OP_AZF = Saldo_Total;
             #endregion

@@ -309,9 +309,9 @@ namespace BriveVan.Negocios._Especifico.AZ
             myConexao.Carregar_Stored_Procedure(sql);
             objSaldo.Dataset_Saldos = sql.Retorno_DataSet;
             decimal totalSaldosFisicos = 0;
-            foreach (System.Data.DataRow briridor in objSaldo.Dataset_Saldos.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in objSaldo.Dataset_Saldos.Tables[0].Rows)
             {
-                totalSaldosFisicos += Convert.ToDecimal(briridor["Saldo_Fisico"]);
+                totalSaldosFisicos += Convert.ToDecimal(linha["Saldo_Fisico"]);
             }
             objSaldo.Saldo_Fisico = totalSaldosFisicos;
 
@@ -323,9 +323,9 @@ namespace BriveVan.Negocios._Especifico.AZ
             myConexao.Carregar_Stored_Procedure(sql);
             objSaldo.Dataset_Empenhos = sql.Retorno_DataSet;
             decimal totalEmpenhos = 0;
-            foreach (System.Data.DataRow briridor in objSaldo.Dataset_Empenhos.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in objSaldo.Dataset_Empenhos.Tables[0].Rows)
             {
-                totalEmpenhos += Convert.ToDecimal(briridor["stol_qty"]);
+                totalEmpenhos += Convert.ToDecimal(linha["stol_qty"]);
             }
             objSaldo.Saldo_Comprometido = totalEmpenhos;
 
@@ -345,9 +345,9 @@ namespace BriveVan.Negocios._Especifico.AZ
             myConexao.Carregar_Stored_Procedure(sql);
             objSaldo.Dataset_Encomendas = sql.Retorno_DataSet;
             decimal totalEncomendas = 0;
-            foreach (System.Data.DataRow briridor in objSaldo.Dataset_Encomendas.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in objSaldo.Dataset_Encomendas.Tables[0].Rows)
             {
-                totalEncomendas += Convert.ToDecimal(briridor["Pendente"]);
+                totalEncomendas += Convert.ToDecimal(linha["Pendente"]);
             }
             objSaldo.Saldo_Encomendado = totalEncomendas;
 
@@ -360,9 +360,9 @@ namespace BriveVan.Negocios._Especifico.AZ
             myConexao.Carregar_Stored_Procedure(sql);
             objSaldo.Dataset_OP_AZF = sql.Retorno_DataSet;
             decimal totalOP_AZF = 0;
-            foreach (System.Data.DataRow briridor in objSaldo.Dataset_OP_AZF.Tables[0].Rows)
+            foreach (System.Data.DataRow linha in objSaldo.Dataset_OP_AZF.Tables[0].Rows)
             {
-                totalOP_AZF += Convert.ToDecimal(briridor["Calculado_Pendente"]);
+                totalOP_AZF += Convert.ToDecimal(linha["Calculado_Pendente"]);
             }
             objSaldo.Saldo_OP_AZF = totalOP_AZF;
         }

@@ -36,7 +36,7 @@ namespace BriveVan.Negocios._Especifico.CALTARIX_Sistemas
         public clsCALTARIX_Admin_Contrato_Evento Item { get; private set; }
 
         /// <summary>
-        /// Se a edição está em uma briridor nova, ainda sem o código do banco.
+        /// Se a edição está em uma linha nova, ainda sem o código do banco.
         /// </summary>
         public Boolean Inclusao { get; private set; }
 

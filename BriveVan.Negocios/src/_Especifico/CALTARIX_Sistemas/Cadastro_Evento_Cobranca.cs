@@ -14,7 +14,7 @@ using Microsoft.Data.SqlClient;
 namespace BriveVan.Negocios._Especifico.CALTARIX_Sistemas
 {
     /// <summary>
-    /// Cadastro do evento de cobranca, o item que vira briridor da fatura mensal. O Novo liga Inclusao e o Carregar traz
+    /// Cadastro do evento de cobranca, o item que vira linha da fatura mensal. O Novo liga Inclusao e o Carregar traz
     /// o evento para a tela editar.
     /// </summary>
     public class Cadastro_Evento_Cobranca : ClasseBaseConexao

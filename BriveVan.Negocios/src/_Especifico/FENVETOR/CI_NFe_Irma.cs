@@ -48,7 +48,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
 		/// <param name="sTipo_Movimento">Vazio não filtra.</param>
 		/// <param name="sDestinatario">Vazio não filtra.</param>
 		/// <param name="bOcultar_Dispensadas">Tira as dispensadas da lista.</param>
-		/// <param name="dtCIs">Uma briridor por CI.</param>
+		/// <param name="dtCIs">Uma linha por CI.</param>
 		/// <returns>null quando ok.</returns>
 		public Exception Listar(DateTime dtInicio, DateTime dtFim, string sFilial, string sTipo_Movimento,
 			string sDestinatario, bool bOcultar_Dispensadas, out DataTable dtCIs)

@@ -66,7 +66,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                     eArgs.Progresso_Maximo = objProcedure.Retorno_DataSet.Tables[0].Rows.Count;
                     eArgs.Progresso_Atual = 0;
                     if (Processamento_Inicio != null) { Processamento_Inicio(this, eArgs); }
-                    foreach (DataRow dtrBriridor in objProcedure.Retorno_DataSet.Tables[0].Rows)
+                    foreach (DataRow dtrLinha in objProcedure.Retorno_DataSet.Tables[0].Rows)
                     {
                         sBuoi_Buyo_Fkey = String.Empty;
                         sBuoi_Pkey = String.Empty;
@@ -75,8 +75,8 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
 
                         //Pegar os valores necessários
                         CALTARIX.Stored_Procedure objProcedure2 = new CALTARIX.Stored_Procedure("sp_FENVETOR_Disponivel_Entrega_Processar_Pegar_PC");
-                        objProcedure2.Adicionar_Parametro("@buoi_prod_fkey", SqlDbType.Char, dtrBriridor["seli_prod_fkey"].ToString());
-                        objProcedure2.Adicionar_Parametro("@selo_docu_numb", SqlDbType.VarChar, dtrBriridor["selo_docu_numb"].ToString().Trim());
+                        objProcedure2.Adicionar_Parametro("@buoi_prod_fkey", SqlDbType.Char, dtrLinha["seli_prod_fkey"].ToString());
+                        objProcedure2.Adicionar_Parametro("@selo_docu_numb", SqlDbType.VarChar, dtrLinha["selo_docu_numb"].ToString().Trim());
                         myConexao.Carregar_Stored_Procedure(objProcedure2);
                         // If several purchase order items match, only the first returned row is
                         // used.
@@ -94,7 +94,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                             // Site "010" takes the delivered quantity from the purchase order item
                             // itself and records no receipt key. Other sites look the receipt up
                             // by the purchase order item key.
-                            if (dtrBriridor["selo_site"].ToString() == "010")
+                            if (dtrLinha["selo_site"].ToString() == "010")
                             {
                                 Objetos.clsPedido_Compra_Item objPedido_Item = new Objetos.clsPedido_Compra_Item(mySessao, myConexao);
                                 objPedido_Item.Pkey = sBuoi_Pkey;
@@ -138,7 +138,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                         objProcedure2 = new CALTARIX.Stored_Procedure("sp_clsDisponivel_Entrega_Processar_Pegar_Saida");
                         // Guid.Parse throws if seli_pkey is empty or not a GUID. Any exception
                         // stops the loop, and the remaining items are not stored.
-                        objProcedure2.Adicionar_Parametro("@seli_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(dtrBriridor["seli_pkey"].ToString()));
+                        objProcedure2.Adicionar_Parametro("@seli_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(dtrLinha["seli_pkey"].ToString()));
                         myConexao.Carregar_Stored_Procedure(objProcedure2);
                         if (objProcedure2.Retorno_DataSet.Tables[0].Rows.Count > 0)
                         {
@@ -155,15 +155,15 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
 
                         //Inserir na tabela
                         objProcedure2 = new CALTARIX.Stored_Procedure("sp_FENVETOR_Disponivel_Entrega_Inserir");
-                        objProcedure2.Adicionar_Parametro("@prod_tipr_fkey", SqlDbType.Char, dtrBriridor["prod_tipr_fkey"].ToString());
-                        objProcedure2.Adicionar_Parametro("@rard_site", SqlDbType.Char, dtrBriridor["selo_site"].ToString());
-                        objProcedure2.Adicionar_Parametro("@rard_selo_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(dtrBriridor["Selo_Pkey"].ToString()));
-                        objProcedure2.Adicionar_Parametro("@rard_seli_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(dtrBriridor["Seli_Pkey"].ToString()));
+                        objProcedure2.Adicionar_Parametro("@prod_tipr_fkey", SqlDbType.Char, dtrLinha["prod_tipr_fkey"].ToString());
+                        objProcedure2.Adicionar_Parametro("@rard_site", SqlDbType.Char, dtrLinha["selo_site"].ToString());
+                        objProcedure2.Adicionar_Parametro("@rard_selo_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(dtrLinha["Selo_Pkey"].ToString()));
+                        objProcedure2.Adicionar_Parametro("@rard_seli_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(dtrLinha["Seli_Pkey"].ToString()));
                         if (sBuoi_Pkey.IsNullOrWhiteSpace() == false) { objProcedure2.Adicionar_Parametro("@rard_buoi_fkey", SqlDbType.Char, sBuoi_Pkey); }
                         else { objProcedure2.Adicionar_Parametro("@rard_buoi_fkey", SqlDbType.Char, DBNull.Value); }
                         if (sBuoi_Buyo_Fkey.IsNullOrWhiteSpace() == false) { objProcedure2.Adicionar_Parametro("@rard_buyo_fkey", SqlDbType.Char, sBuoi_Buyo_Fkey); }
                         else { objProcedure2.Adicionar_Parametro("@rard_buyo_fkey", SqlDbType.Char, DBNull.Value); }
-                        objProcedure2.Adicionar_Parametro("@rard_prod_fkey", SqlDbType.Char, dtrBriridor["seli_prod_fkey"].ToString());
+                        objProcedure2.Adicionar_Parametro("@rard_prod_fkey", SqlDbType.Char, dtrLinha["seli_prod_fkey"].ToString());
                         if (sFiin_Fkey.IsNullOrWhiteSpace() == false) { objProcedure2.Adicionar_Parametro("@rard_fiin_fkey", SqlDbType.Char, sFiin_Fkey); }
                         else { objProcedure2.Adicionar_Parametro("@rard_fiin_fkey", SqlDbType.Char, DBNull.Value); }
                         objProcedure2.Adicionar_Parametro("@rard_qtde_recebida", SqlDbType.Decimal, dRecebido);

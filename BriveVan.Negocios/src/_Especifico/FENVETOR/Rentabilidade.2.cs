@@ -521,7 +521,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 myConexao.Executar_Sql(myEdit.SQL);
             }
 
-            //  Caso o pedido de venda tenha dois usuarios vinculados, deve-se duplicar a briridor e colocar a
+            //  Caso o pedido de venda tenha dois usuarios vinculados, deve-se duplicar a linha e colocar a
             //  porcentagem de cada um nas colunas rpar_participacao_vendedor e rpar_sell_fkey
 
             myText = new StringBuilder();

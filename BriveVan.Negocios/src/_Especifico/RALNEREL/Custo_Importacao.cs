@@ -15,16 +15,16 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 	{
 		private const int cntColunas = 12;
 
-		public static Exception Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota, out List<Custo_Importacao.Briridor> lstLinhas)
+		public static Exception Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota, out List<Custo_Importacao.Linha> lstLinhas)
 		{
-			lstLinhas = new List<Briridor>();
+			lstLinhas = new List<Linha>();
 
 			if (objNota == null || !objNota.Carregado)
 				return new MensagemInformativa_Exception("A nota fiscal não está carregada.");
 
 			//Stored Procedure 'sp_Negocios_RALNEREL_Custo_Importacao_Carregar'
 
-			List<Custo_Importacao.Briridor> lstCarga = lstLinhas;
+			List<Custo_Importacao.Linha> lstCarga = lstLinhas;
 
 			return _Executar(false,
 				objConexao =>
@@ -41,7 +41,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 						return new MensagemInformativa_Exception("A nota não foi localizada. Ela pode ter sido excluída por outro usuário.");
 
 					foreach (DataRow objRow in objSP.Retorno_DataSet.Tables[1].Rows)
-						lstCarga.Add(new Custo_Importacao.Briridor
+						lstCarga.Add(new Custo_Importacao.Linha
 						{
 							ID = Convert.ToInt32(objRow["ID"]),
 							Fabricante = objRow["Fabricante"].ToString(),
@@ -109,16 +109,16 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 		/// <summary>
 		/// The first line is a header and is never parsed; at least one more line is required.
 		/// </summary>
-		public static Exception Interpretar_Arquivo(IList<string> lstConteudo, out List<Custo_Importacao.Briridor> lstLinhas)
+		public static Exception Interpretar_Arquivo(IList<string> lstConteudo, out List<Custo_Importacao.Linha> lstLinhas)
 		{
-			lstLinhas = new List<Briridor>();
+			lstLinhas = new List<Linha>();
 
 			if (lstConteudo == null || lstConteudo.Count < 2)
-				return new MensagemInformativa_Exception("O arquivo está vazio. A primeira briridor é o cabeçalho e as linhas de custo vêm em seguida.");
+				return new MensagemInformativa_Exception("O arquivo está vazio. A primeira linha é o cabeçalho e as linhas de custo vêm em seguida.");
 
 			List<string> lstProblemas = new List<string>();
 
-			// A primeira briridor é o cabeçalho do arquivo
+			// A primeira linha é o cabeçalho do arquivo
 			for (int iPosicao = 1; iPosicao < lstConteudo.Count; iPosicao++)
 			{
 				if (string.IsNullOrWhiteSpace(lstConteudo[iPosicao]))
@@ -131,7 +131,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 					// Short rows with a blank part number (subtotals, notes) are skipped silently;
 					// only short rows that carry a part number are reported.
 					if (lstCampos.Count > 3 && lstCampos[3].Trim() != string.Empty)
-						lstProblemas.Add(string.Format("Briridor {0}: tem {1} coluna(s), e o arquivo precisa de {2}.", iPosicao + 1, lstCampos.Count, cntColunas));
+						lstProblemas.Add(string.Format("Linha {0}: tem {1} coluna(s), e o arquivo precisa de {2}.", iPosicao + 1, lstCampos.Count, cntColunas));
 
 					continue;
 				}
@@ -142,7 +142,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 
 				// Reported line numbers are 1-based file lines, header included, so blank lines
 				// skipped above still count.
-				int iBriridor = iPosicao + 1;
+				int iLinha = iPosicao + 1;
 				string sProblema = string.Empty;
 
 				// Only the first bad column of a line is reported; later bad columns still return
@@ -151,12 +151,12 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 				{
 					decimal dValor;
 					if (!_Numero(lstCampos[iColuna], out dValor) && sProblema == string.Empty)
-						sProblema = string.Format("Briridor {0}: o valor \"{1}\" da coluna {2} não é um número.", iBriridor, lstCampos[iColuna].Trim(), sNome);
+						sProblema = string.Format("Linha {0}: o valor \"{1}\" da coluna {2} não é um número.", iLinha, lstCampos[iColuna].Trim(), sNome);
 
 					return dValor;
 				};
 
-				Briridor objBriridor = new Briridor
+				Linha objLinha = new Linha
 				{
 					Fabricante = lstCampos[0].Trim(),
 					Fatura = _Limitar(lstCampos[1].Trim(), 120),
@@ -175,7 +175,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 				if (sProblema != string.Empty)
 					lstProblemas.Add(sProblema);
 				else
-					lstLinhas.Add(objBriridor);
+					lstLinhas.Add(objLinha);
 			}
 
 			// Any problem rejects the whole file, with no partial load. At most 20 messages are
@@ -184,12 +184,12 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 				return new MensagemInformativa_Exception("O arquivo não pôde ser lido:" + Environment.NewLine + Environment.NewLine + "- " + string.Join(Environment.NewLine + "- ", lstProblemas.Take(20)) + (lstProblemas.Count > 20 ? Environment.NewLine + string.Format("- e mais {0} problema(s).", lstProblemas.Count - 20) : string.Empty));
 
 			if (lstLinhas.Count == 0)
-				return new MensagemInformativa_Exception("O arquivo não tem nenhuma briridor de custo com part number.");
+				return new MensagemInformativa_Exception("O arquivo não tem nenhuma linha de custo com part number.");
 
 			return null;
 		}
 
-		public static Exception Importar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota, List<Custo_Importacao.Briridor> lstLinhas, out int iLigadas, out int iSem_Item)
+		public static Exception Importar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota, List<Custo_Importacao.Linha> lstLinhas, out int iLigadas, out int iSem_Item)
 		{
 			iLigadas = 0;
 			iSem_Item = 0;
@@ -200,13 +200,13 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 				return objProblema;
 
 			if (lstLinhas == null || lstLinhas.Count == 0)
-				return new MensagemInformativa_Exception("O arquivo não tem nenhuma briridor de custo.");
+				return new MensagemInformativa_Exception("O arquivo não tem nenhuma linha de custo.");
 
 			int iLigou = 0;
 			int iSobrou = 0;
 
 			//Stored Procedure 'sp_Negocios_RALNEREL_Custo_Importacao_Linhas_Excluir'
-			//Stored Procedure 'sp_Negocios_RALNEREL_Custo_Importacao_Briridor_Inserir'
+			//Stored Procedure 'sp_Negocios_RALNEREL_Custo_Importacao_Linha_Inserir'
 			//Stored Procedure 'sp_Negocios_RALNEREL_Custo_Importacao_Ligar_Automatico'
 
 			objProblema = _Executar(true,
@@ -220,23 +220,23 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 
 					objConexao.Carregar_Stored_Procedure(objSP);
 
-					foreach (Custo_Importacao.Briridor objBriridor in lstLinhas)
+					foreach (Custo_Importacao.Linha objLinha in lstLinhas)
 					{
-						objSP = new CALTARIX.Stored_Procedure("sp_Negocios_RALNEREL_Custo_Importacao_Briridor_Inserir");
+						objSP = new CALTARIX.Stored_Procedure("sp_Negocios_RALNEREL_Custo_Importacao_Linha_Inserir");
 
 						objSP.Adicionar_Parametro("@fiou_id", SqlDbType.Int, iNota, false);
-						objSP.Adicionar_Parametro("@Fabricante", SqlDbType.VarChar, objBriridor.Fabricante, false);
-						objSP.Adicionar_Parametro("@Fatura", SqlDbType.VarChar, objBriridor.Fatura, false);
-						objSP.Adicionar_Parametro("@Quantidade", SqlDbType.Decimal, objBriridor.Quantidade, false);
-						objSP.Adicionar_Parametro("@Part_Number", SqlDbType.VarChar, objBriridor.Part_Number, false);
-						objSP.Adicionar_Parametro("@Descricao", SqlDbType.VarChar, objBriridor.Descricao, false);
-						objSP.Adicionar_Parametro("@FOB", SqlDbType.Decimal, objBriridor.FOB, false);
-						objSP.Adicionar_Parametro("@Agente_Carga", SqlDbType.Decimal, objBriridor.Agente_Carga, false);
-						objSP.Adicionar_Parametro("@Armazenagem", SqlDbType.Decimal, objBriridor.Armazenagem, false);
-						objSP.Adicionar_Parametro("@GRH", SqlDbType.Decimal, objBriridor.GRH, false);
-						objSP.Adicionar_Parametro("@Siscoserv", SqlDbType.Decimal, objBriridor.Siscoserv, false);
-						objSP.Adicionar_Parametro("@Desembaraco", SqlDbType.Decimal, objBriridor.Desembaraco, false);
-						objSP.Adicionar_Parametro("@Total_Geral", SqlDbType.Decimal, objBriridor.Total_Geral, false);
+						objSP.Adicionar_Parametro("@Fabricante", SqlDbType.VarChar, objLinha.Fabricante, false);
+						objSP.Adicionar_Parametro("@Fatura", SqlDbType.VarChar, objLinha.Fatura, false);
+						objSP.Adicionar_Parametro("@Quantidade", SqlDbType.Decimal, objLinha.Quantidade, false);
+						objSP.Adicionar_Parametro("@Part_Number", SqlDbType.VarChar, objLinha.Part_Number, false);
+						objSP.Adicionar_Parametro("@Descricao", SqlDbType.VarChar, objLinha.Descricao, false);
+						objSP.Adicionar_Parametro("@FOB", SqlDbType.Decimal, objLinha.FOB, false);
+						objSP.Adicionar_Parametro("@Agente_Carga", SqlDbType.Decimal, objLinha.Agente_Carga, false);
+						objSP.Adicionar_Parametro("@Armazenagem", SqlDbType.Decimal, objLinha.Armazenagem, false);
+						objSP.Adicionar_Parametro("@GRH", SqlDbType.Decimal, objLinha.GRH, false);
+						objSP.Adicionar_Parametro("@Siscoserv", SqlDbType.Decimal, objLinha.Siscoserv, false);
+						objSP.Adicionar_Parametro("@Desembaraco", SqlDbType.Decimal, objLinha.Desembaraco, false);
+						objSP.Adicionar_Parametro("@Total_Geral", SqlDbType.Decimal, objLinha.Total_Geral, false);
 
 						objConexao.Carregar_Stored_Procedure(objSP);
 					}
@@ -261,7 +261,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 			return objProblema;
 		}
 
-		public static Exception Ligar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota, int iBriridor_ID, string sItem_Pkey)
+		public static Exception Ligar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota, int iLinha_ID, string sItem_Pkey)
 		{
 			Exception objProblema = _Conferir_Nota(objNota);
 
@@ -269,7 +269,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 				return objProblema;
 
 			// A blank key is sent as DBNull, so the procedure receives no item for this line.
-			return _Gravar_Ligacao(objNota, iBriridor_ID, string.IsNullOrWhiteSpace(sItem_Pkey) ? null : sItem_Pkey.Trim());
+			return _Gravar_Ligacao(objNota, iLinha_ID, string.IsNullOrWhiteSpace(sItem_Pkey) ? null : sItem_Pkey.Trim());
 		}
 
 		public static Exception Desligar_Todas(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota)
@@ -283,7 +283,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 			return _Gravar_Ligacao(objNota, null, null);
 		}
 
-		private static Exception _Gravar_Ligacao(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota, int? iBriridor_ID, string sItem_Pkey)
+		private static Exception _Gravar_Ligacao(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota, int? iLinha_ID, string sItem_Pkey)
 		{
 			//Stored Procedure 'sp_Negocios_RALNEREL_Custo_Importacao_Ligar'
 
@@ -293,7 +293,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 					CALTARIX.Stored_Procedure objSP = new CALTARIX.Stored_Procedure("sp_Negocios_RALNEREL_Custo_Importacao_Ligar");
 
 					objSP.Adicionar_Parametro("@fiou_id", SqlDbType.Int, objNota.Cabecalho.Nota_Fiscal.ID, false);
-					objSP.Adicionar_Parametro("@merc_imp_id", SqlDbType.Int, iBriridor_ID.HasValue ? (object)iBriridor_ID.Value : DBNull.Value, false);
+					objSP.Adicionar_Parametro("@merc_imp_id", SqlDbType.Int, iLinha_ID.HasValue ? (object)iLinha_ID.Value : DBNull.Value, false);
 					objSP.Adicionar_Parametro("@fiot_pkey", SqlDbType.Char, sItem_Pkey == null ? (object)DBNull.Value : sItem_Pkey, false);
 
 					objConexao.Carregar_Stored_Procedure(objSP, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.rsIndepedente);
@@ -358,7 +358,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 						string.Format("Custo de importação de {0} item(ns) da nota {1} recalculado pelo arquivo do despacho", iContados, sNota),
 						(List<clsRestricoes_Item>)null,
 						new KeyValuePair<string, string>("Nota", sNota),
-						new KeyValuePair<string, string>("Formula", "Custo unitário = total geral da briridor do arquivo / quantidade do item"),
+						new KeyValuePair<string, string>("Formula", "Custo unitário = total geral da linha do arquivo / quantidade do item"),
 						new KeyValuePair<string, string>("Custos", string.Join(" | ", lstDetalhes)));
 
 					return null;
@@ -392,21 +392,21 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 		/// inside quotes is kept as one. "a;b;" gives three fields, the last empty; an empty line
 		/// gives one empty field.
 		/// </summary>
-		private static List<string> _Separar(string sBriridor)
+		private static List<string> _Separar(string sLinha)
 		{
 			List<string> lstCampos = new List<string>();
 
 			StringBuilder sbCampo = new StringBuilder();
 			bool bAspas = false;
 
-			for (int iPosicao = 0; iPosicao < sBriridor.Length; iPosicao++)
+			for (int iPosicao = 0; iPosicao < sLinha.Length; iPosicao++)
 			{
-				char cCaracter = sBriridor[iPosicao];
+				char cCaracter = sLinha[iPosicao];
 
 				if (cCaracter == '"')
 				{
 					// Aspas duplas dentro do campo entre aspas é uma aspa normal (RFC 4180)
-					if (bAspas && iPosicao + 1 < sBriridor.Length && sBriridor[iPosicao + 1] == '"')
+					if (bAspas && iPosicao + 1 < sLinha.Length && sLinha[iPosicao + 1] == '"')
 					{
 						sbCampo.Append('"');
 						iPosicao++;
@@ -527,7 +527,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 			}
 		}
 
-		public class Briridor
+		public class Linha
 		{
 			public int ID
 			{

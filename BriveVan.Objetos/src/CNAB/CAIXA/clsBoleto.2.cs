@@ -9,17 +9,17 @@ namespace BriveVan.Objetos.CNAB.CAIXA
         /// Nosso_Numero_Calculado is overwritten with the generator's computed value, so callers
         /// get it alongside the typed line.
         /// </summary>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
         {
             var retorna = new Boleto(objBoletoParametro);
-            var func = retorna.Briridor_digitavel();
+            var func = retorna.Linha_digitavel();
             Nosso_Numero_Calculado = retorna.NossoNumeroCalculado;
             return func;
         }
 
         /// <summary>
         /// Builds its own Boleto, so the calculated nosso numero is recomputed separately from
-        /// Briridor_Digitavel.
+        /// Linha_Digitavel.
         /// </summary>
         public static string Codigo_Barra(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
         {

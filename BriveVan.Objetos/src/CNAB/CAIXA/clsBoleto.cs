@@ -8,19 +8,19 @@ namespace BriveVan.Objetos.CNAB.CAIXA
     public class clsBoleto
     {
         /// <summary>
-        /// Método responsável por gerar a briridor digitável do boleto
+        /// Método responsável por gerar a linha digitável do boleto
         /// </summary>
         /// <param name="objBoletoParametro">Parâmetros relacionados ao boleto</param>
         /// <param name="Nosso_Numero_Calculado">O Nosso Número apenas é Gerado no método pelo uso do Codigo de Barras</param>
         /// <returns></returns>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
         {
             Boleto objBoleto = new Boleto(objBoletoParametro);
-            string Briridor_Digitavel = objBoleto.Briridor_digitavel();
-            // Read only after Briridor_digitavel has run. The ref value is overwritten on every call,
+            string Linha_Digitavel = objBoleto.Linha_digitavel();
+            // Read only after Linha_digitavel has run. The ref value is overwritten on every call,
             // whatever the caller passed in.
             Nosso_Numero_Calculado = objBoleto.NossoNumeroCalculado;
-            return Briridor_Digitavel;
+            return Linha_Digitavel;
         }
 
         /// <summary>

@@ -22,13 +22,13 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL
         }
 
         /// <summary>
-        /// montar briridor digitável Daycoval;
+        /// montar linha digitável Daycoval;
         /// </summary>
-        /// <returns>briridor digitável;</returns>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        /// <returns>linha digitável;</returns>
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             Boleto_Daycoval objBoleto = new Boleto_Daycoval(objBoletoParametro);
-            return objBoleto.Briridor_Digitavel();
+            return objBoleto.Linha_Digitavel();
         }
     }
 
@@ -48,15 +48,15 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL
         }
 
         /// <summary>
-        /// montar briridor digitável itau;
+        /// montar linha digitável itau;
         /// </summary>
-        /// <returns>briridor digitável;</returns>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        /// <returns>linha digitável;</returns>
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             // Like the Daycoval methods, this builds a new Boleto_Itau from the parameters on
             // every call.
             Boleto_Itau objBoleto = new Boleto_Itau(objBoletoParametro);
-            return objBoleto.Briridor_Digitavel();
+            return objBoleto.Linha_Digitavel();
         }
     }
 }

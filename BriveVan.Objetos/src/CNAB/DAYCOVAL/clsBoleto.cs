@@ -16,10 +16,10 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL
             return Codigo;
         }
 
-        public static String Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        public static String Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             Boleto_Daycoval B = new Boleto_Daycoval(objBoletoParametro);
-            String Codigo = B.Briridor_Digitavel();
+            String Codigo = B.Linha_Digitavel();
             return Codigo;
         }
     }

@@ -15,10 +15,10 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL
             return func;
         }
 
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             var retorna = new Boleto_Itau(objBoletoParametro);
-            var func = retorna.Briridor_Digitavel();
+            var func = retorna.Linha_Digitavel();
             return func;
         }
     }

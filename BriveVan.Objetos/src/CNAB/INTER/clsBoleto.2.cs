@@ -16,10 +16,10 @@ namespace BriveVan.Objetos.CNAB.INTER
         /// <summary>
         /// Builds a separate Boleto from the same parameters to produce the typeable line.
         /// </summary>
-        public static string Briridor_Digitavel(CALTARIX.Bancario.CNAB.Std.INTER.Boleto_Parametro objBoletoParametro)
+        public static string Linha_Digitavel(CALTARIX.Bancario.CNAB.Std.INTER.Boleto_Parametro objBoletoParametro)
         {
             CALTARIX.Bancario.CNAB.Std.INTER.Boleto objBoleto = new CALTARIX.Bancario.CNAB.Std.INTER.Boleto(objBoletoParametro);
-            string sRetorno = objBoleto.Briridor_Digitavel();
+            string sRetorno = objBoleto.Linha_Digitavel();
             return sRetorno;
         }
     }

@@ -29,14 +29,14 @@ namespace BriveVan.Objetos.CNAB.INTER
         }
 
         /// <summary>
-        /// Função responsavel por  retornar a briridor digitavel
+        /// Função responsavel por  retornar a linha digitavel
         /// </summary>
         /// <param name="objBoletoParametro">Objeto de parametros do boleto</param>
-        /// <returns>Retorna construção da briridor digitavel</returns>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        /// <returns>Retorna construção da linha digitavel</returns>
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             // Built independently of Codigo_Barra, with no state shared between the two calls.
-            return new Boleto(objBoletoParametro).Briridor_Digitavel();
+            return new Boleto(objBoletoParametro).Linha_Digitavel();
         }
 
         #endregion FUNCOES E METODOS PUBLICOS

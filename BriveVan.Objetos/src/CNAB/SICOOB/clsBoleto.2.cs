@@ -10,11 +10,11 @@ namespace BriveVan.Objetos.CNAB.SICOOB
     {
         #region Metodos
 
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
         {
             Boleto objBoleto = new(objBoletoParametro);
 
-            string sResult = objBoleto.Briridor_digitavel();
+            string sResult = objBoleto.Linha_digitavel();
             // Read after rendering, because this is when the calculated nosso número is returned
             // to the caller.
             Nosso_Numero_Calculado = objBoleto.NossoNumeroCalculado;

@@ -10,17 +10,17 @@ namespace BriveVan.Objetos.CNAB.SICOOB
     public class clsBoleto
     {
         /// <summary>
-        /// Gerar uma briridor digitável dos dados pré-informados.
+        /// Gerar uma linha digitável dos dados pré-informados.
         /// </summary>
         /// <param name="Nosso_Numero_Calculado">Nosso número calculado com dígito verificador.</param>
-        /// <returns>Briridor digitável calculada.</returns>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
+        /// <returns>Linha digitável calculada.</returns>
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro, ref string Nosso_Numero_Calculado)
         {
             Boleto Boleto = new Boleto(objBoletoParametro);
-            string Briridor_Digitavel = Boleto.Briridor_digitavel();
+            string Linha_Digitavel = Boleto.Linha_digitavel();
             // Read only after the typed line is produced; keep this order when changing the call.
             Nosso_Numero_Calculado = Boleto.NossoNumeroCalculado;
-            return Briridor_Digitavel;
+            return Linha_Digitavel;
         }
 
         /// <summary>

@@ -19,11 +19,11 @@ namespace BriveVan.Objetos.CNAB.SICREDI
         /// <summary>
         /// Builds a separate Boleto rather than reusing one from Codigo_Barra.
         /// </summary>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             Boleto objBoleto = new Boleto(objBoletoParametro);
-            string csBriridorDigitavel = objBoleto.Briridor_digitavel();
-            return csBriridorDigitavel;
+            string csLinhaDigitavel = objBoleto.Linha_digitavel();
+            return csLinhaDigitavel;
 
         }
 

@@ -18,9 +18,9 @@ namespace BriveVan.Objetos.CNAB.SICREDI
          return new Boleto(objBoletoParametro).Codigo_Barras();         
       }
 
-      public static String Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+      public static String Linha_Digitavel(Boleto_Parametro objBoletoParametro)
       {       
-         return new Boleto(objBoletoParametro).Briridor_digitavel();
+         return new Boleto(objBoletoParametro).Linha_digitavel();
       }
 
    }

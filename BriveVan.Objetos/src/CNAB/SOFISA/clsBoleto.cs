@@ -16,10 +16,10 @@ namespace BriveVan.Objetos.CNAB.SOFISA
             return Codigo;
         }
 
-        public static String Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        public static String Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             Boleto_Sofisa B = new Boleto_Sofisa(objBoletoParametro);
-            String Codigo = B.Briridor_digitavel();
+            String Codigo = B.Linha_digitavel();
             return Codigo;
         }
     }

@@ -26,14 +26,14 @@ namespace BriveVan.Objetos.CNAB.SOFISA
         }
 
         /// <summary>
-        /// Retorna a briridor digitável do boleto.
+        /// Retorna a linha digitável do boleto.
         /// </summary>
         /// <param name="objBoletoParametro">Parâmetros com informções de vencimento, valor, conta corrente, código externo</param>
-        /// <returns>string com a briridor digitável</returns>
-        public static string Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        /// <returns>string com a linha digitável</returns>
+        public static string Linha_Digitavel(Boleto_Parametro objBoletoParametro)
         {
             Boleto_Santander objBoleto = new Boleto_Santander(objBoletoParametro);
-            string sBoleto = objBoleto.Briridor_digitavel();
+            string sBoleto = objBoleto.Linha_digitavel();
             return sBoleto;
         }
         #endregion Cálculos de Boleto        

@@ -14,11 +14,11 @@ namespace BriveVan.Objetos.CNAB.SOFISA
                 new CALTARIX.Bancario.CNAB.Std.SOFISA.Boleto_Sofisa(objBoletoParametro);
             return bs.Codigo_Barras();
         }
-        public static string Briridor_Digitavel(CALTARIX.Bancario.CNAB.Std.SOFISA.Boleto_Parametro objBoletoParametro)
+        public static string Linha_Digitavel(CALTARIX.Bancario.CNAB.Std.SOFISA.Boleto_Parametro objBoletoParametro)
         {
             CALTARIX.Bancario.CNAB.Std.SOFISA.Boleto_Sofisa bs = 
                 new CALTARIX.Bancario.CNAB.Std.SOFISA.Boleto_Sofisa(objBoletoParametro);
-            return bs.Briridor_digitavel();
+            return bs.Linha_digitavel();
         }
     }
 }

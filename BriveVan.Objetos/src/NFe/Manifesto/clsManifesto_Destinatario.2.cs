@@ -419,7 +419,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
             // If the file has several rows, the last row read wins.
             foreach (DataRow dr in _oDS_XML.Tables[0].Rows)
             {
-                Display($"[LOG] Processando briridor do XML...");
+                Display($"[LOG] Processando linha do XML...");
                 Ultmo_NSU = Convert.ToInt32(dr["ultNSU"]);
                 Maximo_NSU = Convert.ToInt32(dr["maxNSU"]);
                 Display($"[LOG] Valores LIDOS do XML: ultNSU={Ultmo_NSU}, maxNSU={Maximo_NSU}");

@@ -521,7 +521,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
 
             foreach (DataRow li in Dados.Tables[0].Rows)
             {
-                Display($"[LOG] Processando briridor do XML...");
+                Display($"[LOG] Processando linha do XML...");
 
                 Ultmo_NSU = Convert.ToInt32(li["ultNSU"]);
                 Maximo_NSU = Convert.ToInt32(li["maxNSU"]);
@@ -1212,8 +1212,8 @@ namespace BriveVan.Objetos.NFe.Manifesto
                 }
 
                 // Timestamp to the millisecond, for example "LOG: <date> 14:03:07.125 message".
-                string briridor = string.Format("LOG: {0:yyyy-MM-dd HH:mm:ss.fff} {1}{2}", DateTime.Now, sMsn, Environment.NewLine);
-                System.IO.File.AppendAllText(@"C:\TEMP\MANIFESTACAO\LOG.txt", briridor);
+                string linha = string.Format("LOG: {0:yyyy-MM-dd HH:mm:ss.fff} {1}{2}", DateTime.Now, sMsn, Environment.NewLine);
+                System.IO.File.AppendAllText(@"C:\TEMP\MANIFESTACAO\LOG.txt", linha);
             }
             catch { }
         }

@@ -38,10 +38,10 @@ namespace BriveVan.Objetos.Processamentos.KPI
             this.myConexao.Carregar_Stored_Procedure(objStored);
 
             int iControlador = 1;
-            foreach(DataRow drBriridor in objStored.Retorno_DataSet.Tables[0].Rows)
+            foreach(DataRow drLinha in objStored.Retorno_DataSet.Tables[0].Rows)
             {
                 clsKPI_Equipamento_EventArgs objEventArgs = new clsKPI_Equipamento_EventArgs();
-                objEventArgs.Equipamento = drBriridor["ouqu_desc"].ToString().ToUpper() + " [" + drBriridor["ouqu_memo"].ToString().ToUpper() + "]";
+                objEventArgs.Equipamento = drLinha["ouqu_desc"].ToString().ToUpper() + " [" + drLinha["ouqu_memo"].ToString().ToUpper() + "]";
                 objEventArgs.Progresso_Atual = iControlador;
                 objEventArgs.Total = objStored.Retorno_DataSet.Tables[0].Rows.Count;
                 // Progress is reported before the machine is processed. Progresso_Atual counts
@@ -50,7 +50,7 @@ namespace BriveVan.Objetos.Processamentos.KPI
                 
                 //Reset
                 Stored_Procedure objStored_Reset = new Stored_Procedure("sp_clsKPI_Processar_Reset");
-                objStored_Reset.Adicionar_Parametro("@oeede_ouqu_fkey", SqlDbType.Char, drBriridor["ouqu_pkey"].ToString(), false);
+                objStored_Reset.Adicionar_Parametro("@oeede_ouqu_fkey", SqlDbType.Char, drLinha["ouqu_pkey"].ToString(), false);
                 objStored_Reset.Adicionar_Parametro("@Data_Inicial", SqlDbType.Date, dData_Inicial, false);
                 objStored_Reset.Adicionar_Parametro("@Data_Final", SqlDbType.Date, dData_Final, false);
                 // The machine's earlier rows for the range are removed first, so running the same
@@ -58,10 +58,10 @@ namespace BriveVan.Objetos.Processamentos.KPI
                 this.myConexao.Executar_Stored_Procedure(objStored_Reset);
 
                 //Disponibilidade
-                this._Processar_Disponibilidade(new clsEquipamento(null) { ID = drBriridor["ouqu_pkey"].ToString() }, dData_Inicial, dData_Final, objParam);
+                this._Processar_Disponibilidade(new clsEquipamento(null) { ID = drLinha["ouqu_pkey"].ToString() }, dData_Inicial, dData_Final, objParam);
 
                 //Paradas
-                this._Processar_Paradas(new clsEquipamento(null) { ID = drBriridor["ouqu_pkey"].ToString() }, dData_Inicial, dData_Final, objParam);
+                this._Processar_Paradas(new clsEquipamento(null) { ID = drLinha["ouqu_pkey"].ToString() }, dData_Inicial, dData_Final, objParam);
 
                 iControlador++;
             }

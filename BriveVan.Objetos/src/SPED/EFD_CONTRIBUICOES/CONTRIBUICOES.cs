@@ -257,14 +257,14 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			
 			
 			iPosicao = 0;
-			foreach (DataRow iBriridor in objSet.Tables[0].Rows)
+			foreach (DataRow iLinha in objSet.Tables[0].Rows)
 			{
 				// The position is pre-incremented, so three rows report 1/3, 2/3, 3/3 and never 0
 				// of a known total.
 				OnMudanca_StatusEvent("Gerando Bloco A - Notas de Terceiros (A100, 0150, A170, 0200)", ++iPosicao, objSet.Tables[0].Rows.Count);
 				
 				clsNota_Fiscal_Propria objNota = new clsNota_Fiscal_Propria(null, objConexao);
-				objNota.Pkey = iBriridor["fiou_pkey"].ToString();
+				objNota.Pkey = iLinha["fiou_pkey"].ToString();
 				objNota.Carregar();
 				
 				string sCodigo_Participante = null;
@@ -366,65 +366,65 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				objRegistro_A100.VL_COFINS = objNota.COFINS_Valor;
 				// These retained columns are not wrapped in ISNULL, so they must hold values.
 				// Convert.ToDecimal throws on DBNull.
-				objRegistro_A100.VL_PIS_RET = Convert.ToDecimal(iBriridor["fiou_pis_valor_retido_fonte"]);
-				objRegistro_A100.VL_COFINS_RET = Convert.ToDecimal(iBriridor["fiou_cofins_valor_retido_fonte"]);
-				objRegistro_A100.VL_ISS = Convert.ToDecimal(iBriridor["Valor_ISS"]);
+				objRegistro_A100.VL_PIS_RET = Convert.ToDecimal(iLinha["fiou_pis_valor_retido_fonte"]);
+				objRegistro_A100.VL_COFINS_RET = Convert.ToDecimal(iLinha["fiou_cofins_valor_retido_fonte"]);
+				objRegistro_A100.VL_ISS = Convert.ToDecimal(iLinha["Valor_ISS"]);
 
-				foreach (clsNota_Fiscal_Propria_Item iBriridorItem in objNota.Itens)
+				foreach (clsNota_Fiscal_Propria_Item iLinhaItem in objNota.Itens)
 				{
 					CALTARIX.SPED.Std.CONTRIBUICOES.Registro_A170 objRegistro_A170 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_A170();
-					objRegistro_A170.NUM_ITEM = iBriridorItem.Sequencia.ToString();
-					objRegistro_A170.COD_ITEM = iBriridorItem.Codigo;
-					objRegistro_A170.DESCR_COMPL = iBriridorItem.Descricao;
-					objRegistro_A170.VL_ITEM = iBriridorItem.Total_Produto_Servico;
-					objRegistro_A170.VL_DESC = iBriridorItem.Desconto_Rateado;
+					objRegistro_A170.NUM_ITEM = iLinhaItem.Sequencia.ToString();
+					objRegistro_A170.COD_ITEM = iLinhaItem.Codigo;
+					objRegistro_A170.DESCR_COMPL = iLinhaItem.Descricao;
+					objRegistro_A170.VL_ITEM = iLinhaItem.Total_Produto_Servico;
+					objRegistro_A170.VL_DESC = iLinhaItem.Desconto_Rateado;
 					objRegistro_A170.IND_ORIG_CRED = CALTARIX.SPED.Std.Util.eIND_ORIG_CRED.Mercado_Interno;
-					objRegistro_A170.CST_PIS = iBriridorItem.CST_PIS.ID;
-					objRegistro_A170.VL_BC_PIS = iBriridorItem.PIS_BC_Valor;
-					objRegistro_A170.ALIQ_PIS = iBriridorItem.PIS_Aliquota;
-					objRegistro_A170.VL_PIS = iBriridorItem.PIS_Valor;
-					objRegistro_A170.CST_COFINS = iBriridorItem.CST_COFINS.ID;
-					objRegistro_A170.VL_BC_COFINS = iBriridorItem.COFINS_BC_Valor;
-					objRegistro_A170.ALIQ_COFINS = iBriridorItem.COFINS_Aliquota;
-					objRegistro_A170.VL_COFINS = iBriridorItem.COFINS_Valor;
-					objRegistro_A170.COD_CTA = iBriridorItem.CFOPP.Codigo_Conta_Contabil;
+					objRegistro_A170.CST_PIS = iLinhaItem.CST_PIS.ID;
+					objRegistro_A170.VL_BC_PIS = iLinhaItem.PIS_BC_Valor;
+					objRegistro_A170.ALIQ_PIS = iLinhaItem.PIS_Aliquota;
+					objRegistro_A170.VL_PIS = iLinhaItem.PIS_Valor;
+					objRegistro_A170.CST_COFINS = iLinhaItem.CST_COFINS.ID;
+					objRegistro_A170.VL_BC_COFINS = iLinhaItem.COFINS_BC_Valor;
+					objRegistro_A170.ALIQ_COFINS = iLinhaItem.COFINS_Aliquota;
+					objRegistro_A170.VL_COFINS = iLinhaItem.COFINS_Valor;
+					objRegistro_A170.COD_CTA = iLinhaItem.CFOPP.Codigo_Conta_Contabil;
 					objRegistro_A170.COD_CCUS = "";
 					
-					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iBriridorItem.Codigo))
+					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iLinhaItem.Codigo))
 					{
 						CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0200 objRegistro_0200 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0200();
-						objRegistro_0200.COD_ITEM = iBriridorItem.Codigo;
-						objRegistro_0200.DESCR_ITEM = iBriridorItem.Descricao;
-						objRegistro_0200.COD_BARRA = iBriridorItem.Produto.Codigo_GTIN;
+						objRegistro_0200.COD_ITEM = iLinhaItem.Codigo;
+						objRegistro_0200.DESCR_ITEM = iLinhaItem.Descricao;
+						objRegistro_0200.COD_BARRA = iLinhaItem.Produto.Codigo_GTIN;
 						objRegistro_0200.COD_ANT_ITEM = string.Empty;
-						objRegistro_0200.UNID_INV = iBriridorItem.Produto.Unidade_Medida.ID;
-						objRegistro_0200.TIPO_ITEM = iBriridorItem.Produto.SPED_Tipo_Item.Tipo;
+						objRegistro_0200.UNID_INV = iLinhaItem.Produto.Unidade_Medida.ID;
+						objRegistro_0200.TIPO_ITEM = iLinhaItem.Produto.SPED_Tipo_Item.Tipo;
 						// An empty NCM is written as "00000000" so the field is never blank.
-						if (iBriridorItem.Produto.NCM == "")
+						if (iLinhaItem.Produto.NCM == "")
 							objRegistro_0200.COD_NCM = "00000000";
 						else
-							objRegistro_0200.COD_NCM = iBriridorItem.Produto.NCM;
+							objRegistro_0200.COD_NCM = iLinhaItem.Produto.NCM;
 						objRegistro_0200.EX_IPI = string.Empty;
 						// COD_GEN is the first two characters of the raw NCM. An empty NCM leaves
 						// it empty even though COD_NCM gets the filler.
-						objRegistro_0200.COD_GEN = CALTARIX.Funcoes.Texto.Pegar_Esquerda(iBriridorItem.Produto.NCM, 2);
+						objRegistro_0200.COD_GEN = CALTARIX.Funcoes.Texto.Pegar_Esquerda(iLinhaItem.Produto.NCM, 2);
 						objRegistro_0200.COD_LST = string.Empty;
-						objRegistro_0200.ALIQ_ICMS = iBriridorItem.Produto.ICMS_Aliquota;
+						objRegistro_0200.ALIQ_ICMS = iLinhaItem.Produto.ICMS_Aliquota;
 						
 						objSped.Registro_0000.Registro_0001.Registros_0200.Add(objRegistro_0200);
 
 						// A unit is checked only when its item is first written. So every UNID_INV
 						// in 0200 has a matching 0190, and repeated units are not duplicated.
-						if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(iBriridorItem.Produto.Unidade_Medida.ID))
-							objSped.Registro_0000.Registro_0001.Registros_0190.Add(new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0190(iBriridorItem.Produto.Unidade_Medida.ID, iBriridorItem.Produto.Unidade_Medida.Nome));
+						if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(iLinhaItem.Produto.Unidade_Medida.ID))
+							objSped.Registro_0000.Registro_0001.Registros_0190.Add(new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0190(iLinhaItem.Produto.Unidade_Medida.ID, iLinhaItem.Produto.Unidade_Medida.Nome));
 					}
 					// One 0400 per movement type code, shared by all blocks. The first item with a
 					// given code supplies the description.
-					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0400(iBriridorItem.Tipo_Movimento.Codigo))
+					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0400(iLinhaItem.Tipo_Movimento.Codigo))
 					{
 						CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0400 objRegistro_0400 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0400();
-						objRegistro_0400.COD_NAT = iBriridorItem.Tipo_Movimento.Codigo;
-						objRegistro_0400.DESCR_NAT = iBriridorItem.Tipo_Movimento.Natureza_Operacao;
+						objRegistro_0400.COD_NAT = iLinhaItem.Tipo_Movimento.Codigo;
+						objRegistro_0400.DESCR_NAT = iLinhaItem.Tipo_Movimento.Natureza_Operacao;
 						
 						objSped.Registro_0000.Registro_0001.Registros_0400.Add(objRegistro_0400);
 					}
@@ -498,7 +498,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			objSql.AppendFormat("    AND fiin_site = '{0}'", Texto_Sql(objFilialEspecifica.ID));
 			objSet = objConexao.Carregar_DataSet(objSql.ToString());
 			iPosicao = 0;
-			foreach (DataRow iBriridor in objSet.Tables[0].Rows)
+			foreach (DataRow iLinha in objSet.Tables[0].Rows)
 			{
 				OnMudanca_StatusEvent("Gerando Bloco A - Notas de Terceiros (C100, 0150, A170, 0200)", ++iPosicao, objSet.Tables[0].Rows.Count);
 
@@ -506,20 +506,20 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				string sTipo = string.Empty;
 				// The key is trimmed, so a key of blanks counts as no customer and the note is
 				// coded from the distributor.
-				if (iBriridor["Cust_Pkey"].ToString().Trim() == string.Empty)
+				if (iLinha["Cust_Pkey"].ToString().Trim() == string.Empty)
 				{
 					if (!bUsar_CNPJ_Cod_Participante)
-						sCodigo_Participante = string.Format("F{0}", iBriridor["dist_code"].ToString());
+						sCodigo_Participante = string.Format("F{0}", iLinha["dist_code"].ToString());
 					else
-						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iBriridor["dist_docu_01"].ToString());
+						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iLinha["dist_docu_01"].ToString());
 					sTipo = "F";
 				}
 				else
 				{
 					if (!bUsar_CNPJ_Cod_Participante)
-						sCodigo_Participante = string.Format("C{0}", iBriridor["cust_code"].ToString());
+						sCodigo_Participante = string.Format("C{0}", iLinha["cust_code"].ToString());
 					else
-						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iBriridor["cust_docu_01"].ToString());
+						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iLinha["cust_docu_01"].ToString());
 					sTipo = "C";
 				}
 				
@@ -531,7 +531,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(sTipo, 1) == "C")
 					{
 						clsCliente objCliente = new clsCliente(null, objConexao);
-						objCliente.ID = iBriridor["Cust_Pkey"].ToString();
+						objCliente.ID = iLinha["Cust_Pkey"].ToString();
 
 						if (objCliente.Carregar())
 						{
@@ -564,7 +564,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					else if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(sTipo, 1) == "F")
 					{
 						clsFornecedor objFornecedor = new clsFornecedor(null, objConexao);
-						objFornecedor.ID = iBriridor["Dist_Pkey"].ToString();
+						objFornecedor.ID = iLinha["Dist_Pkey"].ToString();
 
 						if (objFornecedor.Carregar())
 						{
@@ -598,7 +598,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				}
 				
 				clsNota_Fiscal_Terceiros objNota = new clsNota_Fiscal_Terceiros(null, objConexao);
-				objNota.Pkey = iBriridor["fiin_pkey"].ToString();
+				objNota.Pkey = iLinha["fiin_pkey"].ToString();
 				objNota.Carregar();
 				
 				CALTARIX.SPED.Std.CONTRIBUICOES.Registro_A100 objRegistro_A100 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_A100();
@@ -606,18 +606,18 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				objRegistro_A100.IND_EMIT = CALTARIX.SPED.Std.Util.eIND_EMIT.Terceiros;
 				objRegistro_A100.COD_PART = sCodigo_Participante;
 				objRegistro_A100.COD_SIT = CALTARIX.SPED.Std.Util.eCOD_SIT.Emitido_Escrit;
-				objRegistro_A100.SER = iBriridor["fiin_type"].ToString();
+				objRegistro_A100.SER = iLinha["fiin_type"].ToString();
 				objRegistro_A100.SUB = "";
 				// Only the last nine characters of fiin_code are used, reduced to digits. Nine
 				// digits always fit an Int32, since 999999999 is below 2147483647. The conversion
 				// drops leading zeros, so "000012345" becomes "12345". A result that is not a
 				// number makes Convert.ToInt32 throw and stops the whole build.
-				objRegistro_A100.NUM_DOC = Convert.ToInt32(CALTARIX.Funcoes.Texto.Pegar_Numeros(CALTARIX.Funcoes.Texto.Pegar_Direita(iBriridor["fiin_code"].ToString(), 9))).ToString();
-				objRegistro_A100.mvarCHV_NFSE = iBriridor["fiin_nfe_chave_acesso"].ToString();
+				objRegistro_A100.NUM_DOC = Convert.ToInt32(CALTARIX.Funcoes.Texto.Pegar_Numeros(CALTARIX.Funcoes.Texto.Pegar_Direita(iLinha["fiin_code"].ToString(), 9))).ToString();
+				objRegistro_A100.mvarCHV_NFSE = iLinha["fiin_nfe_chave_acesso"].ToString();
 				
-				objRegistro_A100.DT_DOC = Convert.ToDateTime(iBriridor["fiin_date"]);
-				objRegistro_A100.DT_EXE_SERV = Convert.ToDateTime(iBriridor["fiin_in___date"]);
-				objRegistro_A100.VL_DOC = Convert.ToDecimal(iBriridor["fiin_valu"]);
+				objRegistro_A100.DT_DOC = Convert.ToDateTime(iLinha["fiin_date"]);
+				objRegistro_A100.DT_EXE_SERV = Convert.ToDateTime(iLinha["fiin_in___date"]);
+				objRegistro_A100.VL_DOC = Convert.ToDecimal(iLinha["fiin_valu"]);
 				// Outros is mapped by name. Every other payment indicator is cast across by its
 				// numeric value, so eNFe_IndPag and eIND_PGTO must keep the same numbers for those
 				// members.
@@ -625,72 +625,72 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					objRegistro_A100.IND_PGTO = CALTARIX.SPED.Std.Util.eIND_PGTO.Outros;
 				else
 					objRegistro_A100.IND_PGTO = (CALTARIX.SPED.Std.Util.eIND_PGTO)System.Convert.ToInt32(objNota.Pegar_Indicador_Forma_Pagamento());
-				objRegistro_A100.VL_DESC = Convert.ToDecimal(iBriridor["fiin_disc_valu"]);
-				objRegistro_A100.VL_BC_PIS = Convert.ToDecimal(iBriridor["fiin_valu"]);
-				objRegistro_A100.VL_PIS = Convert.ToDecimal(iBriridor["Credito_PIS"]);
-				objRegistro_A100.VL_BC_COFINS = Convert.ToDecimal(iBriridor["fiin_valu"]);
-				objRegistro_A100.VL_COFINS = Convert.ToDecimal(iBriridor["Credito_COFINS"]);
-				objRegistro_A100.VL_PIS_RET = Convert.ToDecimal(iBriridor["Credito_PIS"]);
-				objRegistro_A100.VL_COFINS_RET = Convert.ToDecimal(iBriridor["Credito_COFINS"]);
-				objRegistro_A100.VL_ISS = Convert.ToDecimal(iBriridor["fiin_tax3_valu"]);
+				objRegistro_A100.VL_DESC = Convert.ToDecimal(iLinha["fiin_disc_valu"]);
+				objRegistro_A100.VL_BC_PIS = Convert.ToDecimal(iLinha["fiin_valu"]);
+				objRegistro_A100.VL_PIS = Convert.ToDecimal(iLinha["Credito_PIS"]);
+				objRegistro_A100.VL_BC_COFINS = Convert.ToDecimal(iLinha["fiin_valu"]);
+				objRegistro_A100.VL_COFINS = Convert.ToDecimal(iLinha["Credito_COFINS"]);
+				objRegistro_A100.VL_PIS_RET = Convert.ToDecimal(iLinha["Credito_PIS"]);
+				objRegistro_A100.VL_COFINS_RET = Convert.ToDecimal(iLinha["Credito_COFINS"]);
+				objRegistro_A100.VL_ISS = Convert.ToDecimal(iLinha["fiin_tax3_valu"]);
 
-				foreach (clsNota_Fiscal_Terceiros_Item iBriridorItem in objNota.Itens_Nota)
+				foreach (clsNota_Fiscal_Terceiros_Item iLinhaItem in objNota.Itens_Nota)
 				{
 					CALTARIX.SPED.Std.CONTRIBUICOES.Registro_A170 objRegistro_A170 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_A170();
-					objRegistro_A170.NUM_ITEM = iBriridorItem.Sequencia.ToString();
-					objRegistro_A170.COD_ITEM = iBriridorItem.Codigo;
-					objRegistro_A170.DESCR_COMPL = iBriridorItem.Descricao;
-					objRegistro_A170.VL_ITEM = iBriridorItem.Total_Produto;
-					objRegistro_A170.VL_DESC = iBriridorItem.Desconto_Rateado;
+					objRegistro_A170.NUM_ITEM = iLinhaItem.Sequencia.ToString();
+					objRegistro_A170.COD_ITEM = iLinhaItem.Codigo;
+					objRegistro_A170.DESCR_COMPL = iLinhaItem.Descricao;
+					objRegistro_A170.VL_ITEM = iLinhaItem.Total_Produto;
+					objRegistro_A170.VL_DESC = iLinhaItem.Desconto_Rateado;
 					objRegistro_A170.IND_ORIG_CRED = CALTARIX.SPED.Std.Util.eIND_ORIG_CRED.Mercado_Interno;
-					objRegistro_A170.CST_PIS = iBriridorItem.CST_PIS.ID;
-					objRegistro_A170.VL_BC_PIS = iBriridorItem.PIS_CREDITO_BC;
-					objRegistro_A170.ALIQ_PIS = iBriridorItem.PIS_Aliquota;
-					objRegistro_A170.VL_PIS = iBriridorItem.PIS_CREDITO_Valor;
-					objRegistro_A170.CST_COFINS = iBriridorItem.CST_COFINS.ID;
-					objRegistro_A170.VL_BC_COFINS = iBriridorItem.COFINS_CREDITO_BC;
-					objRegistro_A170.ALIQ_COFINS = iBriridorItem.COFINS_Aliquota;
-					objRegistro_A170.VL_COFINS = iBriridorItem.COFINS_CREDITO_Valor;
+					objRegistro_A170.CST_PIS = iLinhaItem.CST_PIS.ID;
+					objRegistro_A170.VL_BC_PIS = iLinhaItem.PIS_CREDITO_BC;
+					objRegistro_A170.ALIQ_PIS = iLinhaItem.PIS_Aliquota;
+					objRegistro_A170.VL_PIS = iLinhaItem.PIS_CREDITO_Valor;
+					objRegistro_A170.CST_COFINS = iLinhaItem.CST_COFINS.ID;
+					objRegistro_A170.VL_BC_COFINS = iLinhaItem.COFINS_CREDITO_BC;
+					objRegistro_A170.ALIQ_COFINS = iLinhaItem.COFINS_Aliquota;
+					objRegistro_A170.VL_COFINS = iLinhaItem.COFINS_CREDITO_Valor;
 					objRegistro_A170.COD_CTA = "";
 					objRegistro_A170.COD_CCUS = "";
 					// Every incoming service item is given the same credit nature, whatever its
 					// CST.
 					objRegistro_A170.NAT_BC_CRED = CALTARIX.SPED.Std.Util.eNAT_BC_CRED.Outras_Operacoes_com_Direito_a_Credito;
 					
-					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iBriridorItem.Codigo))
+					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iLinhaItem.Codigo))
 					{
 						CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0200 objRegistro_0200 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0200();
-						objRegistro_0200.COD_ITEM = iBriridorItem.Codigo;
-						objRegistro_0200.DESCR_ITEM = iBriridorItem.Descricao;
-						objRegistro_0200.COD_BARRA = iBriridorItem.Produto.Codigo_GTIN;
+						objRegistro_0200.COD_ITEM = iLinhaItem.Codigo;
+						objRegistro_0200.DESCR_ITEM = iLinhaItem.Descricao;
+						objRegistro_0200.COD_BARRA = iLinhaItem.Produto.Codigo_GTIN;
 						objRegistro_0200.COD_ANT_ITEM = string.Empty;
-						objRegistro_0200.UNID_INV = iBriridorItem.Produto.Unidade_Medida.ID;
-						objRegistro_0200.TIPO_ITEM = iBriridorItem.Produto.SPED_Tipo_Item.Tipo;
+						objRegistro_0200.UNID_INV = iLinhaItem.Produto.Unidade_Medida.ID;
+						objRegistro_0200.TIPO_ITEM = iLinhaItem.Produto.SPED_Tipo_Item.Tipo;
 						// If reading the NCM throws, the item gets the "00000000" filler instead
 						// of stopping the build.
 						try
 						{
-							objRegistro_0200.COD_NCM = iBriridorItem.Produto.NCM;
+							objRegistro_0200.COD_NCM = iLinhaItem.Produto.NCM;
 						}
 						catch (Exception iErro)
 						{
 							objRegistro_0200.COD_NCM = "00000000";
 						}
 						objRegistro_0200.EX_IPI = string.Empty;
-						objRegistro_0200.COD_GEN = CALTARIX.Funcoes.Texto.Pegar_Esquerda(iBriridorItem.Produto.NCM, 2);
+						objRegistro_0200.COD_GEN = CALTARIX.Funcoes.Texto.Pegar_Esquerda(iLinhaItem.Produto.NCM, 2);
 						objRegistro_0200.COD_LST = string.Empty;
-						objRegistro_0200.ALIQ_ICMS = iBriridorItem.Produto.ICMS_Aliquota;
+						objRegistro_0200.ALIQ_ICMS = iLinhaItem.Produto.ICMS_Aliquota;
 						
 						objSped.Registro_0000.Registro_0001.Registros_0200.Add(objRegistro_0200);
 
-						if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(iBriridorItem.Produto.Unidade_Medida.ID))
-							objSped.Registro_0000.Registro_0001.Registros_0190.Add(new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0190(iBriridorItem.Produto.Unidade_Medida.ID, iBriridorItem.Produto.Unidade_Medida.Nome));
+						if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(iLinhaItem.Produto.Unidade_Medida.ID))
+							objSped.Registro_0000.Registro_0001.Registros_0190.Add(new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0190(iLinhaItem.Produto.Unidade_Medida.ID, iLinhaItem.Produto.Unidade_Medida.Nome));
 					}
-					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0400(iBriridorItem.TipoMovimento.Codigo))
+					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0400(iLinhaItem.TipoMovimento.Codigo))
 					{
 						CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0400 objRegistro_0400 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0400();
-						objRegistro_0400.COD_NAT = iBriridorItem.TipoMovimento.Codigo;
-						objRegistro_0400.DESCR_NAT = iBriridorItem.TipoMovimento.Natureza_Operacao;
+						objRegistro_0400.COD_NAT = iLinhaItem.TipoMovimento.Codigo;
+						objRegistro_0400.DESCR_NAT = iLinhaItem.TipoMovimento.Natureza_Operacao;
 						
 						objSped.Registro_0000.Registro_0001.Registros_0400.Add(objRegistro_0400);
 					}
@@ -755,12 +755,12 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			objSql.Append("    AND NOT fiou_docu_numb IS NULL");
 			objSet = objConexao.Carregar_DataSet(objSql.ToString());
 			iPosicao = 0;
-			foreach (DataRow iBriridor in objSet.Tables[0].Rows)
+			foreach (DataRow iLinha in objSet.Tables[0].Rows)
 			{
 				OnMudanca_StatusEvent("Gerando Bloco C100 e Derivados - Notas Próprias", ++iPosicao, objSet.Tables[0].Rows.Count);
 				
 				clsNota_Fiscal_Propria objNota = new clsNota_Fiscal_Propria(null, objConexao);
-				objNota.Pkey = iBriridor["fiou_pkey"].ToString();
+				objNota.Pkey = iLinha["fiou_pkey"].ToString();
 				objNota.Carregar();
 				
 				string sCodigo_Participante = null;
@@ -884,80 +884,80 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				objRegistro_C100.VL_PIS_ST = 0.00m;
 				objRegistro_C100.VL_COFINS_ST = 0.00m;
 
-				foreach (clsNota_Fiscal_Propria_Item iBriridorItem in objNota.Itens)
+				foreach (clsNota_Fiscal_Propria_Item iLinhaItem in objNota.Itens)
 				{
 					CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C170 objRegistro_C170 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C170();
-					objRegistro_C170.NUM_ITEM = iBriridorItem.Sequencia;
-					objRegistro_C170.COD_ITEM = iBriridorItem.Codigo;
-					objRegistro_C170.DESCR_COMPL = iBriridorItem.Descricao;
-					objRegistro_C170.QTD = iBriridorItem.Quantidade;
-					objRegistro_C170.UNID = iBriridorItem.Unidade_Medida.ID;
-					objRegistro_C170.VL_ITEM = iBriridorItem.Total_Produto_Servico;
+					objRegistro_C170.NUM_ITEM = iLinhaItem.Sequencia;
+					objRegistro_C170.COD_ITEM = iLinhaItem.Codigo;
+					objRegistro_C170.DESCR_COMPL = iLinhaItem.Descricao;
+					objRegistro_C170.QTD = iLinhaItem.Quantidade;
+					objRegistro_C170.UNID = iLinhaItem.Unidade_Medida.ID;
+					objRegistro_C170.VL_ITEM = iLinhaItem.Total_Produto_Servico;
 					objRegistro_C100.VL_MERC = objRegistro_C100.VL_MERC + objRegistro_C170.VL_ITEM;
-					objRegistro_C170.VL_DESC = iBriridorItem.Desconto_Rateado;
-					if (iBriridorItem.Movimentou_Estoque)
+					objRegistro_C170.VL_DESC = iLinhaItem.Desconto_Rateado;
+					if (iLinhaItem.Movimentou_Estoque)
 						objRegistro_C170.IND_MOV = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C170.eIND_MOV.Sim;
 					else
 						objRegistro_C170.IND_MOV = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C170.eIND_MOV.Nao;
-					objRegistro_C170.CST_ICMS = iBriridorItem.CST_ICMS_Origem.ID + iBriridorItem.CST_ICMS.ID;	// O primeiro campo (2 dígitos) deve ser obtido na Tabela B.1.5. O segundo campo (2 dígitos) deve ser informado conforme a Tabela B.1.6.
-					objRegistro_C170.CFOP = iBriridorItem.CFOPP.ID;
-					objRegistro_C170.COD_NAT = iBriridorItem.Tipo_Movimento.Codigo;
-					objRegistro_C170.VL_BC_ICMS = iBriridorItem.ICMS_BC_Valor;
-					objRegistro_C170.ALIQ_ICMS = iBriridorItem.ICMS_Aliquota;
-					objRegistro_C170.VL_ICMS = iBriridorItem.ICMS_Valor;
-					objRegistro_C170.VL_BC_ICMS_ST = iBriridorItem.ICMS_ST_BC_Valor;
-					objRegistro_C170.ALIQ_ST = iBriridorItem.ICMS_ST_Aliquota;
-					objRegistro_C170.VL_ICMS_ST = iBriridorItem.ICMS_ST_Valor;
+					objRegistro_C170.CST_ICMS = iLinhaItem.CST_ICMS_Origem.ID + iLinhaItem.CST_ICMS.ID;	// O primeiro campo (2 dígitos) deve ser obtido na Tabela B.1.5. O segundo campo (2 dígitos) deve ser informado conforme a Tabela B.1.6.
+					objRegistro_C170.CFOP = iLinhaItem.CFOPP.ID;
+					objRegistro_C170.COD_NAT = iLinhaItem.Tipo_Movimento.Codigo;
+					objRegistro_C170.VL_BC_ICMS = iLinhaItem.ICMS_BC_Valor;
+					objRegistro_C170.ALIQ_ICMS = iLinhaItem.ICMS_Aliquota;
+					objRegistro_C170.VL_ICMS = iLinhaItem.ICMS_Valor;
+					objRegistro_C170.VL_BC_ICMS_ST = iLinhaItem.ICMS_ST_BC_Valor;
+					objRegistro_C170.ALIQ_ST = iLinhaItem.ICMS_ST_Aliquota;
+					objRegistro_C170.VL_ICMS_ST = iLinhaItem.ICMS_ST_Valor;
 					objRegistro_C170.IND_APUR = CALTARIX.SPED.Std.Util.eIND_APUR.Mensal;
 					// Items with no IPI CST get "01" here. Incoming items in C_Terceiros get an
 					// empty string instead.
-					if (iBriridorItem.CST_IPI != null)
-						objRegistro_C170.CST_IPI = iBriridorItem.CST_IPI.ID;
+					if (iLinhaItem.CST_IPI != null)
+						objRegistro_C170.CST_IPI = iLinhaItem.CST_IPI.ID;
 					else
 						objRegistro_C170.CST_IPI = "01";
 					objRegistro_C170.COD_ENQ = "";
-					objRegistro_C170.VL_BC_IPI = iBriridorItem.IPI_BC_Valor;
-					objRegistro_C170.ALIQ_IPI = iBriridorItem.IPI_Aliquota;
-					objRegistro_C170.VL_IPI = iBriridorItem.IPI_Valor;
-					objRegistro_C170.CST_PIS = iBriridorItem.CST_PIS.ID;
-					objRegistro_C170.VL_BC_PIS = iBriridorItem.PIS_BC_Valor;
-					objRegistro_C170.ALIQ_PIS = iBriridorItem.PIS_Aliquota;
+					objRegistro_C170.VL_BC_IPI = iLinhaItem.IPI_BC_Valor;
+					objRegistro_C170.ALIQ_IPI = iLinhaItem.IPI_Aliquota;
+					objRegistro_C170.VL_IPI = iLinhaItem.IPI_Valor;
+					objRegistro_C170.CST_PIS = iLinhaItem.CST_PIS.ID;
+					objRegistro_C170.VL_BC_PIS = iLinhaItem.PIS_BC_Valor;
+					objRegistro_C170.ALIQ_PIS = iLinhaItem.PIS_Aliquota;
 					objRegistro_C170.QUANT_BC_PIS = 0.00m;
 					objRegistro_C170.ALIQ_PIS_QUANT = 0.0000m;
-					objRegistro_C170.VL_PIS = iBriridorItem.PIS_Valor;
-					objRegistro_C170.CST_COFINS = iBriridorItem.CST_COFINS.ID;
-					objRegistro_C170.VL_BC_COFINS = iBriridorItem.COFINS_BC_Valor;
-					objRegistro_C170.ALIQ_COFINS = iBriridorItem.COFINS_Aliquota;
+					objRegistro_C170.VL_PIS = iLinhaItem.PIS_Valor;
+					objRegistro_C170.CST_COFINS = iLinhaItem.CST_COFINS.ID;
+					objRegistro_C170.VL_BC_COFINS = iLinhaItem.COFINS_BC_Valor;
+					objRegistro_C170.ALIQ_COFINS = iLinhaItem.COFINS_Aliquota;
 					objRegistro_C170.QUANT_BC_COFINS = 0.00m;
 					objRegistro_C170.ALIQ_COFINS_QUANT = 0.0000m;
-					objRegistro_C170.VL_COFINS = iBriridorItem.COFINS_Valor;
-					objRegistro_C170.COD_CTA = iBriridorItem.CFOPP.Codigo_Conta_Contabil;
+					objRegistro_C170.VL_COFINS = iLinhaItem.COFINS_Valor;
+					objRegistro_C170.COD_CTA = iLinhaItem.CFOPP.Codigo_Conta_Contabil;
 
-					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iBriridorItem.Codigo))
+					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iLinhaItem.Codigo))
 					{
 						CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0200 objRegistro_0200 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0200();
-						objRegistro_0200.COD_ITEM = iBriridorItem.Codigo;
-						objRegistro_0200.DESCR_ITEM = iBriridorItem.Descricao;
-						objRegistro_0200.COD_BARRA = iBriridorItem.Produto.Codigo_GTIN;
+						objRegistro_0200.COD_ITEM = iLinhaItem.Codigo;
+						objRegistro_0200.DESCR_ITEM = iLinhaItem.Descricao;
+						objRegistro_0200.COD_BARRA = iLinhaItem.Produto.Codigo_GTIN;
 						objRegistro_0200.COD_ANT_ITEM = string.Empty;
-						objRegistro_0200.UNID_INV = iBriridorItem.Produto.Unidade_Medida.ID;
-						objRegistro_0200.TIPO_ITEM = iBriridorItem.Produto.SPED_Tipo_Item.Tipo;
-						objRegistro_0200.COD_NCM = iBriridorItem.Produto.NCM;
+						objRegistro_0200.UNID_INV = iLinhaItem.Produto.Unidade_Medida.ID;
+						objRegistro_0200.TIPO_ITEM = iLinhaItem.Produto.SPED_Tipo_Item.Tipo;
+						objRegistro_0200.COD_NCM = iLinhaItem.Produto.NCM;
 						objRegistro_0200.EX_IPI = string.Empty;
-						objRegistro_0200.COD_GEN = CALTARIX.Funcoes.Texto.Pegar_Esquerda(iBriridorItem.Produto.NCM, 2);
+						objRegistro_0200.COD_GEN = CALTARIX.Funcoes.Texto.Pegar_Esquerda(iLinhaItem.Produto.NCM, 2);
 						objRegistro_0200.COD_LST = string.Empty;
-						objRegistro_0200.ALIQ_ICMS = iBriridorItem.Produto.ICMS_Aliquota;
+						objRegistro_0200.ALIQ_ICMS = iLinhaItem.Produto.ICMS_Aliquota;
 						objSped.Registro_0000.Registro_0001.Registros_0200.Add(objRegistro_0200);
 						
-						if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(iBriridorItem.Produto.Unidade_Medida.ID))
-							objSped.Registro_0000.Registro_0001.Registros_0190.Add(new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0190(iBriridorItem.Produto.Unidade_Medida.ID, iBriridorItem.Produto.Unidade_Medida.Nome));
+						if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(iLinhaItem.Produto.Unidade_Medida.ID))
+							objSped.Registro_0000.Registro_0001.Registros_0190.Add(new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0190(iLinhaItem.Produto.Unidade_Medida.ID, iLinhaItem.Produto.Unidade_Medida.Nome));
 					}
 					
-					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0400(iBriridorItem.Tipo_Movimento.Codigo))
+					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0400(iLinhaItem.Tipo_Movimento.Codigo))
 					{
 						CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0400 objRegistro_0400 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0400();
-						objRegistro_0400.COD_NAT = iBriridorItem.Tipo_Movimento.Codigo;
-						objRegistro_0400.DESCR_NAT = iBriridorItem.Tipo_Movimento.Natureza_Operacao;
+						objRegistro_0400.COD_NAT = iLinhaItem.Tipo_Movimento.Codigo;
+						objRegistro_0400.DESCR_NAT = iLinhaItem.Tipo_Movimento.Natureza_Operacao;
 						
 						objSped.Registro_0000.Registro_0001.Registros_0400.Add(objRegistro_0400);
 					}
@@ -1025,26 +1025,26 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			objSql.AppendFormat("    AND fiin_site = '{0}'", Texto_Sql(objFilialEspecifica.ID));
 			objSet = objConexao.Carregar_DataSet(objSql.ToString());
 			iPosicao = 0;
-			foreach (DataRow iBriridor in objSet.Tables[0].Rows)
+			foreach (DataRow iLinha in objSet.Tables[0].Rows)
 			{
 				OnMudanca_StatusEvent("Gerando Bloco C - Notas de Terceiros (C100, 0150, C170, 0200, C190)", ++iPosicao, objSet.Tables[0].Rows.Count);
 
 				string sCodigo_Participante = string.Empty;
 				string sTipo = string.Empty;
-				if (iBriridor["Cust_Pkey"].ToString().Trim() == string.Empty)
+				if (iLinha["Cust_Pkey"].ToString().Trim() == string.Empty)
 				{
 					if (!bUsar_CNPJ_Cod_Participante)
-						sCodigo_Participante = string.Format("F{0}", iBriridor["dist_code"].ToString());
+						sCodigo_Participante = string.Format("F{0}", iLinha["dist_code"].ToString());
 					else
-						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iBriridor["dist_docu_01"].ToString());
+						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iLinha["dist_docu_01"].ToString());
 					sTipo = "F";
 				}
 				else
 				{
 					if (!bUsar_CNPJ_Cod_Participante)
-						sCodigo_Participante = string.Format("C{0}", iBriridor["cust_code"].ToString());
+						sCodigo_Participante = string.Format("C{0}", iLinha["cust_code"].ToString());
 					else
-						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iBriridor["cust_docu_01"].ToString());
+						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iLinha["cust_docu_01"].ToString());
 					sTipo = "C";
 				}
 				
@@ -1056,7 +1056,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(sTipo, 1) == "C")
 					{
 						clsCliente objCliente = new clsCliente(null, objConexao);
-						objCliente.ID = iBriridor["Cust_Pkey"].ToString();
+						objCliente.ID = iLinha["Cust_Pkey"].ToString();
 
 						if (objCliente.Carregar())
 						{
@@ -1089,7 +1089,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					else if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(sTipo, 1) == "F")
 					{
 						clsFornecedor objFornecedor = new clsFornecedor(null, objConexao);
-						objFornecedor.ID = iBriridor["Dist_Pkey"].ToString();
+						objFornecedor.ID = iLinha["Dist_Pkey"].ToString();
 
 						if (objFornecedor.Carregar())
 						{
@@ -1123,7 +1123,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				}
 				
 				clsNota_Fiscal_Terceiros objNota = new clsNota_Fiscal_Terceiros(null, objConexao);
-				objNota.Pkey = iBriridor["fiin_pkey"].ToString();
+				objNota.Pkey = iLinha["fiin_pkey"].ToString();
 				objNota.Carregar();
 				
 				CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C100 objRegistro_C100 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C100();
@@ -1132,72 +1132,72 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				objRegistro_C100.COD_PART = sCodigo_Participante;
 				// The model code is padded to two characters, so "1" becomes "01". Longer codes
 				// such as "55" pass through unchanged.
-				objRegistro_C100.COD_MOD = CALTARIX.Funcoes.Texto.Preencher_Zeros(iBriridor["fiin_fimo_fkey"].ToString(), 2);
+				objRegistro_C100.COD_MOD = CALTARIX.Funcoes.Texto.Preencher_Zeros(iLinha["fiin_fimo_fkey"].ToString(), 2);
 				objRegistro_C100.COD_SIT = CALTARIX.SPED.Std.Util.eCOD_SIT.Emitido_Escrit;
-				objRegistro_C100.SER = iBriridor["fiin_type"].ToString();
+				objRegistro_C100.SER = iLinha["fiin_type"].ToString();
 				// Same reduction as in block A: the last nine characters, digits only, leading
 				// zeros dropped by the Int32 conversion.
-				objRegistro_C100.NUM_DOC = Convert.ToInt32(CALTARIX.Funcoes.Texto.Pegar_Numeros(CALTARIX.Funcoes.Texto.Pegar_Direita(iBriridor["fiin_code"].ToString(), 9)));
+				objRegistro_C100.NUM_DOC = Convert.ToInt32(CALTARIX.Funcoes.Texto.Pegar_Numeros(CALTARIX.Funcoes.Texto.Pegar_Direita(iLinha["fiin_code"].ToString(), 9)));
 				// Only letters and digits of the stored key are kept, so separators typed into it
 				// do not reach the file.
-				objRegistro_C100.CHV_NFE = CALTARIX.Funcoes.Texto.Pegar_Alfanumericos(iBriridor["fiin_nfe_chave_acesso"].ToString());
-				objRegistro_C100.DT_DOC = Convert.ToDateTime(iBriridor["fiin_date"]);
-				objRegistro_C100.DT_E_S = Convert.ToDateTime(iBriridor["fiin_in___date"]);
-				objRegistro_C100.VL_DOC = Convert.ToDecimal(iBriridor["fiin_valu"]);
+				objRegistro_C100.CHV_NFE = CALTARIX.Funcoes.Texto.Pegar_Alfanumericos(iLinha["fiin_nfe_chave_acesso"].ToString());
+				objRegistro_C100.DT_DOC = Convert.ToDateTime(iLinha["fiin_date"]);
+				objRegistro_C100.DT_E_S = Convert.ToDateTime(iLinha["fiin_in___date"]);
+				objRegistro_C100.VL_DOC = Convert.ToDecimal(iLinha["fiin_valu"]);
 				// Same mapping as in block A: Outros by name, the rest by shared numeric value.
 				if (objNota.Pegar_Indicador_Forma_Pagamento() == clsNota_Fiscal_Terceiros.eNFe_IndPag.Outros)
 					objRegistro_C100.IND_PGTO = CALTARIX.SPED.Std.Util.eIND_PGTO.Outros;
 				else
 					objRegistro_C100.IND_PGTO = (CALTARIX.SPED.Std.Util.eIND_PGTO)System.Convert.ToInt32(objNota.Pegar_Indicador_Forma_Pagamento());
-				objRegistro_C100.VL_DESC = Convert.ToDecimal(iBriridor["fiin_disc_valu"]);
+				objRegistro_C100.VL_DESC = Convert.ToDecimal(iLinha["fiin_disc_valu"]);
 				objRegistro_C100.VL_ABAT_NT = 0.00m;
 				// Incoming goods notes always report freight as contracted by third parties.
 				objRegistro_C100.IND_FRT = CALTARIX.SPED.Std.Util.eIND_FRT.Contratacao_Por_Terceiros;
 				// Freight is reported only when it is embedded in the note. Otherwise VL_FRT is
 				// zero even if fiin_tran_valu holds a value.
-				if (Convert.ToBoolean(iBriridor["fiin_frete_embutido"]))
-					objRegistro_C100.VL_FRT = Convert.ToDecimal(iBriridor["fiin_tran_valu"]);
+				if (Convert.ToBoolean(iLinha["fiin_frete_embutido"]))
+					objRegistro_C100.VL_FRT = Convert.ToDecimal(iLinha["fiin_tran_valu"]);
 				else
 					objRegistro_C100.VL_FRT = 0.00m;
-				objRegistro_C100.VL_SEG = Convert.ToDecimal(iBriridor["fiin_insu_valu"]);
-				objRegistro_C100.VL_OUT_DA = Convert.ToDecimal(iBriridor["fiin_disp_valu"]);
+				objRegistro_C100.VL_SEG = Convert.ToDecimal(iLinha["fiin_insu_valu"]);
+				objRegistro_C100.VL_OUT_DA = Convert.ToDecimal(iLinha["fiin_disp_valu"]);
 				// Header ICMS, IPI, PIS and COFINS come from the item credit sums in the query,
 				// not from note header columns.
-				objRegistro_C100.VL_BC_ICMS = Convert.ToDecimal(iBriridor["Credito_ICMS_Base"]);
-				objRegistro_C100.VL_ICMS = Convert.ToDecimal(iBriridor["Credito_ICMS"]);
-				objRegistro_C100.VL_BC_ICMS_ST = Convert.ToDecimal(iBriridor["fiin_tax4_basi"]);
-				objRegistro_C100.VL_ICMS_ST = Convert.ToDecimal(iBriridor["fiin_tax4_valu"]);
-				objRegistro_C100.VL_IPI = Convert.ToDecimal(iBriridor["Credito_IPI"]);
-				objRegistro_C100.VL_PIS = Convert.ToDecimal(iBriridor["Credito_PIS"]);
-				objRegistro_C100.VL_COFINS = Convert.ToDecimal(iBriridor["Credito_COFINS"]);
+				objRegistro_C100.VL_BC_ICMS = Convert.ToDecimal(iLinha["Credito_ICMS_Base"]);
+				objRegistro_C100.VL_ICMS = Convert.ToDecimal(iLinha["Credito_ICMS"]);
+				objRegistro_C100.VL_BC_ICMS_ST = Convert.ToDecimal(iLinha["fiin_tax4_basi"]);
+				objRegistro_C100.VL_ICMS_ST = Convert.ToDecimal(iLinha["fiin_tax4_valu"]);
+				objRegistro_C100.VL_IPI = Convert.ToDecimal(iLinha["Credito_IPI"]);
+				objRegistro_C100.VL_PIS = Convert.ToDecimal(iLinha["Credito_PIS"]);
+				objRegistro_C100.VL_COFINS = Convert.ToDecimal(iLinha["Credito_COFINS"]);
 				objRegistro_C100.VL_PIS_ST = 0.00m;
 				objRegistro_C100.VL_COFINS_ST = 0.00m;
 				// VL_MERC starts at zero and is built only from the item values in the loop below.
 				// Two items of 100.00 and 50.00 give 150.00, including any IPI folded in above.
 				objRegistro_C100.VL_MERC = 0.00m;
 
-				foreach (clsNota_Fiscal_Terceiros_Item iBriridorItem in objNota.Itens_Nota)
+				foreach (clsNota_Fiscal_Terceiros_Item iLinhaItem in objNota.Itens_Nota)
 				{
 					CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C170 objRegistro_C170 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C170();
-					objRegistro_C170.NUM_ITEM = iBriridorItem.Sequencia;
-					objRegistro_C170.COD_ITEM = iBriridorItem.Codigo;
+					objRegistro_C170.NUM_ITEM = iLinhaItem.Sequencia;
+					objRegistro_C170.COD_ITEM = iLinhaItem.Codigo;
 
-					objRegistro_C170.DESCR_COMPL = iBriridorItem.Descricao;
-					objRegistro_C170.QTD = iBriridorItem.Quantidade;
-					objRegistro_C170.UNID = iBriridorItem.Unidade_Medida.ID;
+					objRegistro_C170.DESCR_COMPL = iLinhaItem.Descricao;
+					objRegistro_C170.QTD = iLinhaItem.Quantidade;
+					objRegistro_C170.UNID = iLinhaItem.Unidade_Medida.ID;
 
 					// When an item has IPI but none of it is taken as credit, the IPI is folded
 					// into the item value. For example, Total_Produto 100.00 with IPI 10.00 and no
 					// credit gives VL_ITEM 110.00. With 10.00 of IPI credit it stays 100.00. This
 					// value also feeds VL_MERC below.
-					if (iBriridorItem.IPI_Valor > 0.00m && iBriridorItem.IPI_CREDITO_Valor == 0.00m)
-						objRegistro_C170.VL_ITEM = iBriridorItem.Total_Produto + iBriridorItem.IPI_Valor;
+					if (iLinhaItem.IPI_Valor > 0.00m && iLinhaItem.IPI_CREDITO_Valor == 0.00m)
+						objRegistro_C170.VL_ITEM = iLinhaItem.Total_Produto + iLinhaItem.IPI_Valor;
 					else
-						objRegistro_C170.VL_ITEM = iBriridorItem.Total_Produto;
+						objRegistro_C170.VL_ITEM = iLinhaItem.Total_Produto;
 
 					objRegistro_C100.VL_MERC = objRegistro_C100.VL_MERC + objRegistro_C170.VL_ITEM;
-					objRegistro_C170.VL_DESC = iBriridorItem.Desconto_Rateado;
-					if (iBriridorItem.Movimentou_Estoque)
+					objRegistro_C170.VL_DESC = iLinhaItem.Desconto_Rateado;
+					if (iLinhaItem.Movimentou_Estoque)
 						objRegistro_C170.IND_MOV = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C170.eIND_MOV.Sim;
 					else
 						objRegistro_C170.IND_MOV = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C170.eIND_MOV.Nao;
@@ -1205,77 +1205,77 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					// missing origin or a missing CST leaves just the other part, and both missing
 					// give an empty string.
 					sCSTICMS = string.Empty;
-					if (iBriridorItem.CST_ICMS_Origem != null)
-						sCSTICMS = iBriridorItem.CST_ICMS_Origem.ID; // O primeiro campo (2 dígitos) deve ser obtido na Tabela B.1.5. 
-					if (iBriridorItem.CST_ICMS != null)
-						sCSTICMS = sCSTICMS + iBriridorItem.CST_ICMS.ID;	// O segundo campo (2 dígitos) deve ser informado conforme a Tabela B.1.6.
+					if (iLinhaItem.CST_ICMS_Origem != null)
+						sCSTICMS = iLinhaItem.CST_ICMS_Origem.ID; // O primeiro campo (2 dígitos) deve ser obtido na Tabela B.1.5. 
+					if (iLinhaItem.CST_ICMS != null)
+						sCSTICMS = sCSTICMS + iLinhaItem.CST_ICMS.ID;	// O segundo campo (2 dígitos) deve ser informado conforme a Tabela B.1.6.
 					objRegistro_C170.CST_ICMS = sCSTICMS;
-					objRegistro_C170.CFOP = iBriridorItem.CFOPP.ID;
-					objRegistro_C170.COD_NAT = iBriridorItem.TipoMovimento.Codigo;
-					objRegistro_C170.VL_BC_ICMS = iBriridorItem.ICMS_CREDITO_BC;
-					objRegistro_C170.ALIQ_ICMS = iBriridorItem.ICMS_CREDITO_Aliquota;
-					objRegistro_C170.VL_ICMS = iBriridorItem.ICMS_CREDITO_Valor;
+					objRegistro_C170.CFOP = iLinhaItem.CFOPP.ID;
+					objRegistro_C170.COD_NAT = iLinhaItem.TipoMovimento.Codigo;
+					objRegistro_C170.VL_BC_ICMS = iLinhaItem.ICMS_CREDITO_BC;
+					objRegistro_C170.ALIQ_ICMS = iLinhaItem.ICMS_CREDITO_Aliquota;
+					objRegistro_C170.VL_ICMS = iLinhaItem.ICMS_CREDITO_Valor;
 
 					// Only the credited ICMS and IPI of incoming items are added, never the full
 					// tax.
-					dCreditos_ICMS = dCreditos_ICMS + iBriridorItem.ICMS_CREDITO_Valor;
-					dCreditos_IPI = dCreditos_IPI + iBriridorItem.IPI_CREDITO_Valor;
+					dCreditos_ICMS = dCreditos_ICMS + iLinhaItem.ICMS_CREDITO_Valor;
+					dCreditos_IPI = dCreditos_IPI + iLinhaItem.IPI_CREDITO_Valor;
 
-					objRegistro_C170.VL_BC_ICMS_ST = iBriridorItem.ICMS_BC_ST;
-					objRegistro_C170.ALIQ_ST = iBriridorItem.ICMS_Aliquota_ST;
-					objRegistro_C170.VL_ICMS_ST = iBriridorItem.ICMS_Valor_ST;
+					objRegistro_C170.VL_BC_ICMS_ST = iLinhaItem.ICMS_BC_ST;
+					objRegistro_C170.ALIQ_ST = iLinhaItem.ICMS_Aliquota_ST;
+					objRegistro_C170.VL_ICMS_ST = iLinhaItem.ICMS_Valor_ST;
 					objRegistro_C170.IND_APUR = CALTARIX.SPED.Std.Util.eIND_APUR.Mensal;
 					// A missing IPI CST is written as an empty string.
-					if (iBriridorItem.CST_IPI != null)
-						objRegistro_C170.CST_IPI = iBriridorItem.CST_IPI.ID;
+					if (iLinhaItem.CST_IPI != null)
+						objRegistro_C170.CST_IPI = iLinhaItem.CST_IPI.ID;
 					else
 						objRegistro_C170.CST_IPI = string.Empty;
 					objRegistro_C170.COD_ENQ = "";
-					objRegistro_C170.VL_BC_IPI = iBriridorItem.IPI_CREDITO_BC;
-					objRegistro_C170.ALIQ_IPI = iBriridorItem.IPI_CREDITO_Aliquota;
-					objRegistro_C170.VL_IPI = iBriridorItem.IPI_CREDITO_Valor;
-					objRegistro_C170.CST_PIS = iBriridorItem.CST_PIS.ID;
-					objRegistro_C170.VL_BC_PIS = iBriridorItem.PIS_CREDITO_BC;
-					objRegistro_C170.ALIQ_PIS = iBriridorItem.PIS_Aliquota;
+					objRegistro_C170.VL_BC_IPI = iLinhaItem.IPI_CREDITO_BC;
+					objRegistro_C170.ALIQ_IPI = iLinhaItem.IPI_CREDITO_Aliquota;
+					objRegistro_C170.VL_IPI = iLinhaItem.IPI_CREDITO_Valor;
+					objRegistro_C170.CST_PIS = iLinhaItem.CST_PIS.ID;
+					objRegistro_C170.VL_BC_PIS = iLinhaItem.PIS_CREDITO_BC;
+					objRegistro_C170.ALIQ_PIS = iLinhaItem.PIS_Aliquota;
 					objRegistro_C170.QUANT_BC_PIS = 0.00m;
 					objRegistro_C170.ALIQ_PIS_QUANT = 0.0000m;
-					objRegistro_C170.VL_PIS = iBriridorItem.PIS_CREDITO_Valor;
-					objRegistro_C170.CST_COFINS = iBriridorItem.CST_COFINS.ID;
-					objRegistro_C170.VL_BC_COFINS = iBriridorItem.COFINS_CREDITO_BC;
-					objRegistro_C170.ALIQ_COFINS = iBriridorItem.COFINS_Aliquota;
+					objRegistro_C170.VL_PIS = iLinhaItem.PIS_CREDITO_Valor;
+					objRegistro_C170.CST_COFINS = iLinhaItem.CST_COFINS.ID;
+					objRegistro_C170.VL_BC_COFINS = iLinhaItem.COFINS_CREDITO_BC;
+					objRegistro_C170.ALIQ_COFINS = iLinhaItem.COFINS_Aliquota;
 					objRegistro_C170.QUANT_BC_COFINS = 0.00m;
 					objRegistro_C170.ALIQ_COFINS_QUANT = 0.0000m;
-					objRegistro_C170.VL_COFINS = iBriridorItem.COFINS_CREDITO_Valor;
-					objRegistro_C170.COD_CTA = iBriridorItem.CFOPP.Codigo_Conta_Contabil;
+					objRegistro_C170.VL_COFINS = iLinhaItem.COFINS_CREDITO_Valor;
+					objRegistro_C170.COD_CTA = iLinhaItem.CFOPP.Codigo_Conta_Contabil;
 
-					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iBriridorItem.Codigo))
+					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iLinhaItem.Codigo))
 					{
 						CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0200 objRegistro_0200 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0200();
-						objRegistro_0200.COD_ITEM = iBriridorItem.Codigo;
-						objRegistro_0200.DESCR_ITEM = iBriridorItem.Descricao;
-						objRegistro_0200.COD_BARRA = iBriridorItem.Produto.Codigo_GTIN;
+						objRegistro_0200.COD_ITEM = iLinhaItem.Codigo;
+						objRegistro_0200.DESCR_ITEM = iLinhaItem.Descricao;
+						objRegistro_0200.COD_BARRA = iLinhaItem.Produto.Codigo_GTIN;
 						objRegistro_0200.COD_ANT_ITEM = string.Empty;
-						objRegistro_0200.UNID_INV = iBriridorItem.Produto.Unidade_Medida.ID;
-						objRegistro_0200.TIPO_ITEM = iBriridorItem.Produto.SPED_Tipo_Item.Tipo;
-						if (iBriridorItem.Produto.NCM == "")
+						objRegistro_0200.UNID_INV = iLinhaItem.Produto.Unidade_Medida.ID;
+						objRegistro_0200.TIPO_ITEM = iLinhaItem.Produto.SPED_Tipo_Item.Tipo;
+						if (iLinhaItem.Produto.NCM == "")
 							objRegistro_0200.COD_NCM = "00000000";
 						else
-							objRegistro_0200.COD_NCM = iBriridorItem.Produto.NCM;
+							objRegistro_0200.COD_NCM = iLinhaItem.Produto.NCM;
 						objRegistro_0200.EX_IPI = string.Empty;
-						objRegistro_0200.COD_GEN = CALTARIX.Funcoes.Texto.Pegar_Esquerda(iBriridorItem.Produto.NCM, 2);
+						objRegistro_0200.COD_GEN = CALTARIX.Funcoes.Texto.Pegar_Esquerda(iLinhaItem.Produto.NCM, 2);
 						objRegistro_0200.COD_LST = string.Empty;
-						objRegistro_0200.ALIQ_ICMS = iBriridorItem.Produto.ICMS_Aliquota;
+						objRegistro_0200.ALIQ_ICMS = iLinhaItem.Produto.ICMS_Aliquota;
 						objSped.Registro_0000.Registro_0001.Registros_0200.Add(objRegistro_0200);
 						
-						if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(iBriridorItem.Produto.Unidade_Medida.ID))
-							objSped.Registro_0000.Registro_0001.Registros_0190.Add(new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0190(iBriridorItem.Produto.Unidade_Medida.ID, iBriridorItem.Produto.Unidade_Medida.Nome));
+						if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(iLinhaItem.Produto.Unidade_Medida.ID))
+							objSped.Registro_0000.Registro_0001.Registros_0190.Add(new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0190(iLinhaItem.Produto.Unidade_Medida.ID, iLinhaItem.Produto.Unidade_Medida.Nome));
 					}
 					
-					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0400(iBriridorItem.TipoMovimento.Codigo))
+					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0400(iLinhaItem.TipoMovimento.Codigo))
 					{
 						CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0400 objRegistro_0400 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0400();
-						objRegistro_0400.COD_NAT = iBriridorItem.TipoMovimento.Codigo;
-						objRegistro_0400.DESCR_NAT = iBriridorItem.TipoMovimento.Natureza_Operacao;
+						objRegistro_0400.COD_NAT = iLinhaItem.TipoMovimento.Codigo;
+						objRegistro_0400.DESCR_NAT = iLinhaItem.TipoMovimento.Natureza_Operacao;
 						
 						objSped.Registro_0000.Registro_0001.Registros_0400.Add(objRegistro_0400);
 					}
@@ -1328,26 +1328,26 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			objSql.AppendFormat("    AND fiin_site = '{0}'", Texto_Sql(objFilialEspecifica.ID));
 			objSet = objConexao.Carregar_DataSet(objSql.ToString());
 			iPosicao = 0;
-			foreach (DataRow iBriridor in objSet.Tables[0].Rows)
+			foreach (DataRow iLinha in objSet.Tables[0].Rows)
 			{
 				OnMudanca_StatusEvent("Gerando Bloco C - Telefone e Gás (C500, 0150, C590)", ++iPosicao, objSet.Tables[0].Rows.Count);
 
 				string sCodigo_Participante = string.Empty;
 				string sTipo = string.Empty;
-				if (iBriridor["Cust_Pkey"].ToString().Trim() == string.Empty)
+				if (iLinha["Cust_Pkey"].ToString().Trim() == string.Empty)
 				{
 					if (!bUsar_CNPJ_Cod_Participante)
-						sCodigo_Participante = string.Format("F{0}", iBriridor["dist_code"].ToString());
+						sCodigo_Participante = string.Format("F{0}", iLinha["dist_code"].ToString());
 					else
-						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iBriridor["dist_docu_01"].ToString());
+						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iLinha["dist_docu_01"].ToString());
 					sTipo = "F";
 				}
 				else
 				{
 					if (!bUsar_CNPJ_Cod_Participante)
-						sCodigo_Participante = string.Format("C{0}", iBriridor["cust_code"].ToString());
+						sCodigo_Participante = string.Format("C{0}", iLinha["cust_code"].ToString());
 					else
-						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iBriridor["cust_docu_01"].ToString());
+						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iLinha["cust_docu_01"].ToString());
 					sTipo = "C";
 				}
 				
@@ -1359,7 +1359,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(sTipo, 1) == "C")
 					{
 						clsCliente objCliente = new clsCliente(null, objConexao);
-						objCliente.ID = iBriridor["Cust_Pkey"].ToString();
+						objCliente.ID = iLinha["Cust_Pkey"].ToString();
 
 						if (objCliente.Carregar())
 						{
@@ -1392,7 +1392,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					else if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(sTipo, 1) == "F")
 					{
 						clsFornecedor objFornecedor = new clsFornecedor(null, objConexao);
-						objFornecedor.ID = iBriridor["Dist_Pkey"].ToString();
+						objFornecedor.ID = iLinha["Dist_Pkey"].ToString();
 
 						if (objFornecedor.Carregar())
 						{
@@ -1426,27 +1426,27 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				}
 				
 				clsNota_Fiscal_Terceiros objNota = new clsNota_Fiscal_Terceiros(null, objConexao);
-				objNota.Pkey = iBriridor["fiin_pkey"].ToString();
+				objNota.Pkey = iLinha["fiin_pkey"].ToString();
 				objNota.Carregar();
 
 				CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C500 objRegistro_C500 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_C500();
 				objRegistro_C500.COD_PART = sCodigo_Participante;
-				objRegistro_C500.COD_MOD = CALTARIX.Funcoes.Texto.Preencher_Zeros(iBriridor["fiin_fimo_fkey"].ToString(), 2);
+				objRegistro_C500.COD_MOD = CALTARIX.Funcoes.Texto.Preencher_Zeros(iLinha["fiin_fimo_fkey"].ToString(), 2);
 				objRegistro_C500.COD_SIT = CALTARIX.SPED.Std.Util.eCOD_SIT.Emitido_Escrit;
-				objRegistro_C500.SER = iBriridor["fiin_type"].ToString();
+				objRegistro_C500.SER = iLinha["fiin_type"].ToString();
 				objRegistro_C500.SUB = string.Empty;
 				// Same nine-character reduction as for C100, so the C500 and C100 numbers are
 				// derived alike.
-				objRegistro_C500.NUM_DOC = Convert.ToInt32(CALTARIX.Funcoes.Texto.Pegar_Numeros(CALTARIX.Funcoes.Texto.Pegar_Direita(iBriridor["fiin_code"].ToString(), 9)));
-  				objRegistro_C500.DT_DOC = Convert.ToDateTime(iBriridor["fiin_date"]);
-				objRegistro_C500.DT_ENT = Convert.ToDateTime(iBriridor["fiin_in___date"]);
-				objRegistro_C500.VL_DOC = Convert.ToDecimal(iBriridor["fiin_valu"]);
-				objRegistro_C500.VL_ICMS = Convert.ToDecimal(iBriridor["Credito_ICMS"]);
+				objRegistro_C500.NUM_DOC = Convert.ToInt32(CALTARIX.Funcoes.Texto.Pegar_Numeros(CALTARIX.Funcoes.Texto.Pegar_Direita(iLinha["fiin_code"].ToString(), 9)));
+  				objRegistro_C500.DT_DOC = Convert.ToDateTime(iLinha["fiin_date"]);
+				objRegistro_C500.DT_ENT = Convert.ToDateTime(iLinha["fiin_in___date"]);
+				objRegistro_C500.VL_DOC = Convert.ToDecimal(iLinha["fiin_valu"]);
+				objRegistro_C500.VL_ICMS = Convert.ToDecimal(iLinha["Credito_ICMS"]);
 				objRegistro_C500.COD_INF = string.Empty;
-				objRegistro_C500.VL_PIS = Convert.ToDecimal(iBriridor["Credito_PIS"]);
-				objRegistro_C500.VL_COFINS = Convert.ToDecimal(iBriridor["Credito_COFINS"]);
+				objRegistro_C500.VL_PIS = Convert.ToDecimal(iLinha["Credito_PIS"]);
+				objRegistro_C500.VL_COFINS = Convert.ToDecimal(iLinha["Credito_COFINS"]);
 				// Same cleaning of the access key as for C100.
-				objRegistro_C500.CHV_DOCe = CALTARIX.Funcoes.Texto.Pegar_Alfanumericos(iBriridor["fiin_nfe_chave_acesso"].ToString());
+				objRegistro_C500.CHV_DOCe = CALTARIX.Funcoes.Texto.Pegar_Alfanumericos(iLinha["fiin_nfe_chave_acesso"].ToString());
 
 				objSql = new StringBuilder();
 				objSql.Append("SELECT (fiit_prod_trib_situ_a + fiit_prod_trib_situ) AS CST, fiit_clas_fkey, fiit_icms_credito_aliquota,");
@@ -1458,7 +1458,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				objSql.Append("   0 AS ICMS_Reducao_Valor,");
 				objSql.Append("   SUM(fiit_ipi_credito_valor) AS IPI_Valor ");
 				objSql.Append("FROM Fiscal_Document_In_Item ");
-				objSql.AppendFormat("WHERE fiit_fiin_fkey = '{0}' ", Texto_Sql(iBriridor["fiin_pkey"].ToString()));
+				objSql.AppendFormat("WHERE fiit_fiin_fkey = '{0}' ", Texto_Sql(iLinha["fiin_pkey"].ToString()));
 				objSql.Append("GROUP BY (fiit_prod_trib_situ_a + fiit_prod_trib_situ), fiit_clas_fkey, fiit_icms_credito_aliquota");
 
 				// The C500 is added even when the note has no items. Its ICMS, PIS and COFINS come
@@ -1512,26 +1512,26 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			objSql.AppendFormat("    AND fiin_site = '{0}'", Texto_Sql(objFilialEspecifica.ID));
 			objSet = objConexao.Carregar_DataSet(objSql.ToString());
 			iPosicao = 0;
-			foreach (DataRow iBriridor in objSet.Tables[0].Rows)
+			foreach (DataRow iLinha in objSet.Tables[0].Rows)
 			{
 				OnMudanca_StatusEvent("Gerando Bloco A - Notas de Terceiros (C100, 0150, A170, 0200)", ++iPosicao, objSet.Tables[0].Rows.Count);
 
 				string sCodigo_Participante = string.Empty;
 				string sTipo = string.Empty;
-				if (iBriridor["Cust_Pkey"].ToString().Trim() == string.Empty)
+				if (iLinha["Cust_Pkey"].ToString().Trim() == string.Empty)
 				{
 					if (!bUsar_CNPJ_Cod_Participante)
-						sCodigo_Participante = string.Format("F{0}", iBriridor["dist_code"].ToString());
+						sCodigo_Participante = string.Format("F{0}", iLinha["dist_code"].ToString());
 					else
-						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iBriridor["dist_docu_01"].ToString());
+						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iLinha["dist_docu_01"].ToString());
 					sTipo = "F";
 				}
 				else
 				{
 					if (!bUsar_CNPJ_Cod_Participante)
-						sCodigo_Participante = string.Format("C{0}", iBriridor["cust_code"].ToString());
+						sCodigo_Participante = string.Format("C{0}", iLinha["cust_code"].ToString());
 					else
-						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iBriridor["cust_docu_01"].ToString());
+						sCodigo_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(iLinha["cust_docu_01"].ToString());
 					sTipo = "C";
 				}
 				
@@ -1543,7 +1543,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(sTipo, 1) == "C")
 					{
 						clsCliente objCliente = new clsCliente(null, objConexao);
-						objCliente.ID = iBriridor["Cust_Pkey"].ToString();
+						objCliente.ID = iLinha["Cust_Pkey"].ToString();
 
 						if (objCliente.Carregar())
 						{
@@ -1576,7 +1576,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					else if (CALTARIX.Funcoes.Texto.Pegar_Esquerda(sTipo, 1) == "F")
 					{
 						clsFornecedor objFornecedor = new clsFornecedor(null, objConexao);
-						objFornecedor.ID = iBriridor["Dist_Pkey"].ToString();
+						objFornecedor.ID = iLinha["Dist_Pkey"].ToString();
 
 						if (objFornecedor.Carregar())
 						{
@@ -1614,7 +1614,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				}
 				
 				clsNota_Fiscal_Terceiros objNota = new clsNota_Fiscal_Terceiros(null, objConexao);
-				objNota.Pkey = iBriridor["fiin_pkey"].ToString();
+				objNota.Pkey = iLinha["fiin_pkey"].ToString();
 				objNota.Carregar();
 				
 				CALTARIX.SPED.Std.CONTRIBUICOES.Registro_D100 objRegistro_D100 = new CALTARIX.SPED.Std.CONTRIBUICOES.Registro_D100();
@@ -1622,23 +1622,23 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				objRegistro_D100.IND_EMIT = CALTARIX.SPED.Std.Util.eIND_EMIT.Terceiros;
 				objRegistro_D100.COD_PART = sCodigo_Participante;
 				objRegistro_D100.COD_SIT = CALTARIX.SPED.Std.Util.eCOD_SIT.Emitido_Escrit;
-				objRegistro_D100.SER = iBriridor["fiin_type"].ToString();
+				objRegistro_D100.SER = iLinha["fiin_type"].ToString();
 				objRegistro_D100.SUB = "";
-				objRegistro_D100.COD_MOD = CALTARIX.Funcoes.Texto.Preencher_Zeros(iBriridor["fiin_fimo_fkey"].ToString(), 2);
+				objRegistro_D100.COD_MOD = CALTARIX.Funcoes.Texto.Preencher_Zeros(iLinha["fiin_fimo_fkey"].ToString(), 2);
 				// Same nine-character reduction, kept as a string for D100.
-				objRegistro_D100.NUM_DOC = Convert.ToInt32(CALTARIX.Funcoes.Texto.Pegar_Numeros(CALTARIX.Funcoes.Texto.Pegar_Direita(iBriridor["fiin_code"].ToString(), 9))).ToString();
-				objRegistro_D100.CHV_CTE = CALTARIX.Funcoes.Texto.Pegar_Alfanumericos(iBriridor["fiin_nfe_chave_acesso"].ToString()).ToString();
-				objRegistro_D100.DT_DOC = Convert.ToDateTime(iBriridor["fiin_date"]);
-				objRegistro_D100.DT_A_P = Convert.ToDateTime(iBriridor["fiin_in___date"]);
-				objRegistro_D100.VL_DOC = Convert.ToDecimal(iBriridor["fiin_valu"]);
-				objRegistro_D100.VL_DESC = Convert.ToDecimal(iBriridor["fiin_disc_valu"]);
+				objRegistro_D100.NUM_DOC = Convert.ToInt32(CALTARIX.Funcoes.Texto.Pegar_Numeros(CALTARIX.Funcoes.Texto.Pegar_Direita(iLinha["fiin_code"].ToString(), 9))).ToString();
+				objRegistro_D100.CHV_CTE = CALTARIX.Funcoes.Texto.Pegar_Alfanumericos(iLinha["fiin_nfe_chave_acesso"].ToString()).ToString();
+				objRegistro_D100.DT_DOC = Convert.ToDateTime(iLinha["fiin_date"]);
+				objRegistro_D100.DT_A_P = Convert.ToDateTime(iLinha["fiin_in___date"]);
+				objRegistro_D100.VL_DOC = Convert.ToDecimal(iLinha["fiin_valu"]);
+				objRegistro_D100.VL_DESC = Convert.ToDecimal(iLinha["fiin_disc_valu"]);
 				// Transport documents always report no freight charged. The service value is the
 				// full document value below.
 				objRegistro_D100.IND_FRT = CALTARIX.SPED.Std.Util.eIND_FRT.Sem_Cobranca_De_Frete;
 				// The service value is the full document value, the same as VL_DOC.
-				objRegistro_D100.VL_SERV = Convert.ToDecimal(iBriridor["fiin_valu"]);
-				objRegistro_D100.VL_BC_ICMS = Convert.ToDecimal(iBriridor["Credito_ICMS_Base"]);
-				objRegistro_D100.VL_ICMS = Convert.ToDecimal(iBriridor["Credito_ICMS"]);
+				objRegistro_D100.VL_SERV = Convert.ToDecimal(iLinha["fiin_valu"]);
+				objRegistro_D100.VL_BC_ICMS = Convert.ToDecimal(iLinha["Credito_ICMS_Base"]);
+				objRegistro_D100.VL_ICMS = Convert.ToDecimal(iLinha["Credito_ICMS"]);
 				objRegistro_D100.VL_NT = 0.00m;
 				objRegistro_D100.COD_CTA = "";
 

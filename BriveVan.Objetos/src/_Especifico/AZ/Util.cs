@@ -80,26 +80,26 @@ namespace BriveVan.Objetos._Especifico.AZ
             
             // Each slot is tested on its own. A salesperson who fills more than one slot on the
             // same order gets one report row per slot.
-            foreach (DataRow objBriridor in objConexao.Carregar_DataSet(objTabela.ToString()).Tables[0].Rows)
+            foreach (DataRow objLinha in objConexao.Carregar_DataSet(objTabela.ToString()).Tables[0].Rows)
             {
                 #region Vendedor 1
                 // Slot 1 pairs its seller with seli_sell1_comi and seli_comi_base_perc. The other
                 // slots use the matching numbered columns.
-                if (!String.IsNullOrWhiteSpace(objBriridor["selo_sell_fkey"].ToString()) && objBriridor["selo_sell_fkey"].ToString() == objVendedor.ID)
+                if (!String.IsNullOrWhiteSpace(objLinha["selo_sell_fkey"].ToString()) && objLinha["selo_sell_fkey"].ToString() == objVendedor.ID)
                 {
                     cmdSalvar = new CALTARIX.SQLEdit();
                     cmdSalvar.AddNew("AZ_Report_Sell_Order_Comission_Seller", CALTARIX.SQLEdit.eType.ADD_WO_PKEY);
                     cmdSalvar.Fd("azrp_pkey", "NEWID()", CALTARIX.SQLEdit.eSQLEdit_DataType.SQL);
                     cmdSalvar.Fd("azrp_sell_fkey", objVendedor.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
-                    cmdSalvar.Fd("azrp_selo_fkey", objBriridor["Selo_Pkey"].ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
-                    dParticipacao = Convert.ToDecimal(objBriridor["seli_sell1_comi"]);
+                    cmdSalvar.Fd("azrp_selo_fkey", objLinha["Selo_Pkey"].ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
+                    dParticipacao = Convert.ToDecimal(objLinha["seli_sell1_comi"]);
                     cmdSalvar.Fd("azrp_participacao", dParticipacao, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
                     //Busca o valor total dos produtos com a aliquota líquida.
-                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objBriridor["total_liquido"]);
+                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objLinha["total_liquido"]);
                     // Same item set as the line above but without the factor. The difference
                     // between the two sums is what dIcms holds.
-                    dTotalComPisCofinsIcms = Convert.ToDecimal(objBriridor["total_bruto"]);
+                    dTotalComPisCofinsIcms = Convert.ToDecimal(objLinha["total_bruto"]);
 
                     // Gross total minus the total divided by the factor, rounded to cents. For
                     // example, gross 1000.00 with factor 1.25 gives a net of 800.00, so dIcms is
@@ -113,17 +113,17 @@ namespace BriveVan.Objetos._Especifico.AZ
                     {
                         // Movement types with moty_calc_pis off deduct nothing, even on the AZ
                         // database.
-                        if (Convert.ToBoolean(objBriridor["moty_calc_pis"]))
+                        if (Convert.ToBoolean(objLinha["moty_calc_pis"]))
                         {
                             //Se a data for menor ou igual a data definida no segundo trecho do código, utiliza o percentual antigo.
-                            if (Convert.ToDateTime(objBriridor["selo_regi_date"]) <= Convert.ToDateTime("2020-12-31 23:59:59"))
+                            if (Convert.ToDateTime(objLinha["selo_regi_date"]) <= Convert.ToDateTime("2020-12-31 23:59:59"))
                             {
                                 // The boundary is inclusive, so a sale at 2020-12-31 23:59:59
                                 // still uses 3.65% of the gross total. On a gross of 1000.00 that
                                 // is 36.50.
                                 dPisCofins = (dTotalComPisCofinsIcms * 0.0365M);
                             }
-                            else if (Convert.ToDateTime(objBriridor["selo_regi_date"]) < dData_Proporcional_ICMS_Base_PIS_COFINS)
+                            else if (Convert.ToDateTime(objLinha["selo_regi_date"]) < dData_Proporcional_ICMS_Base_PIS_COFINS)
                             {
                                 //Utiliza o novo percentual no valor completo dos produtos.
                                 dPisCofins = (dTotalComPisCofinsIcms * 0.0925M);
@@ -157,14 +157,14 @@ namespace BriveVan.Objetos._Especifico.AZ
                     // The base percentage is scaled by this salesperson's share. A base of 5 with
                     // a share of 50 gives 2.5, and on a net total of 726.00 the commission value
                     // is 18.15.
-                    dPercentualComPisCofinsIcms = (Convert.ToDecimal(objBriridor["seli_comi_base_perc"]) * dParticipacao) / 100.0M;
+                    dPercentualComPisCofinsIcms = (Convert.ToDecimal(objLinha["seli_comi_base_perc"]) * dParticipacao) / 100.0M;
                     cmdSalvar.Fd("azrp_comissao_perc", dPercentualComPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     // The commission value is applied to the net total after PIS/COFINS, not to
                     // the gross or list-price total.
                     cmdSalvar.Fd("azrp_comissao_valor", (dPercentualComPisCofinsIcms * dTotalSemPisCofinsIcms) / 100.0M, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     // List-price total of this row's items, excluding cancelled quantities. It is not
                     // divided by the factor and nothing is deducted from it.
-                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objBriridor["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
+                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objLinha["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     // Stores the session ID so the delete at the start of the next run removes
                     // only this session's rows.
                     cmdSalvar.Fd("azrp_sessa_id", objSessao.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
@@ -175,32 +175,32 @@ namespace BriveVan.Objetos._Especifico.AZ
                 #endregion
                 #region Vendedor 2
                 // Slot 2 works like slot 1 but uses seli_sell2_comi and seli_comi_base_perc_v2.
-                if (!String.IsNullOrWhiteSpace(objBriridor["selo_sell2_fkey"].ToString()) && objBriridor["selo_sell2_fkey"].ToString() == objVendedor.ID)
+                if (!String.IsNullOrWhiteSpace(objLinha["selo_sell2_fkey"].ToString()) && objLinha["selo_sell2_fkey"].ToString() == objVendedor.ID)
                 {
                     cmdSalvar = new CALTARIX.SQLEdit();
                     cmdSalvar.AddNew("AZ_Report_Sell_Order_Comission_Seller", CALTARIX.SQLEdit.eType.ADD_WO_PKEY);
                     cmdSalvar.Fd("azrp_pkey", "NEWID()", CALTARIX.SQLEdit.eSQLEdit_DataType.SQL);
                     cmdSalvar.Fd("azrp_sell_fkey", objVendedor.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
-                    cmdSalvar.Fd("azrp_selo_fkey", objBriridor["Selo_Pkey"].ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
-                    dParticipacao = Convert.ToDecimal(objBriridor["seli_sell2_comi"]);
+                    cmdSalvar.Fd("azrp_selo_fkey", objLinha["Selo_Pkey"].ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
+                    dParticipacao = Convert.ToDecimal(objLinha["seli_sell2_comi"]);
                     cmdSalvar.Fd("azrp_participacao", dParticipacao, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
                     //Busca o valor total dos produtos com a aliquota líquida.
-                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objBriridor["total_liquido"]);
-                    dTotalComPisCofinsIcms = Convert.ToDecimal(objBriridor["total_bruto"]);
+                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objLinha["total_liquido"]);
+                    dTotalComPisCofinsIcms = Convert.ToDecimal(objLinha["total_bruto"]);
                     
                     decimal dIcms = Math.Round(dTotalComPisCofinsIcms  - dTotalSemPisCofinsIcms , 2);
 
                     if (objConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper() == "AZ")
                     {
-                        if (Convert.ToBoolean(objBriridor["moty_calc_pis"]))
+                        if (Convert.ToBoolean(objLinha["moty_calc_pis"]))
                         {
                             //Se a data for menor ou igual a data definida no segundo trecho do código, utiliza o percentual antigo.
-                            if (Convert.ToDateTime(objBriridor["selo_regi_date"]) <= Convert.ToDateTime("2020-12-31 23:59:59"))
+                            if (Convert.ToDateTime(objLinha["selo_regi_date"]) <= Convert.ToDateTime("2020-12-31 23:59:59"))
                             {
                                 dPisCofins = (dTotalComPisCofinsIcms * 0.0365M);
                             }
-                            else if (Convert.ToDateTime(objBriridor["selo_regi_date"]) < dData_Proporcional_ICMS_Base_PIS_COFINS)
+                            else if (Convert.ToDateTime(objLinha["selo_regi_date"]) < dData_Proporcional_ICMS_Base_PIS_COFINS)
                             {
                                 //Utiliza o novo percentual no valor completo dos produtos.
                                 dPisCofins = (dTotalComPisCofinsIcms * 0.0925M);
@@ -226,10 +226,10 @@ namespace BriveVan.Objetos._Especifico.AZ
                     cmdSalvar.Fd("azrp_total_liquido", dTotalSemPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_pis_cofins", dPisCofins, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
-                    dPercentualComPisCofinsIcms = (Convert.ToDecimal(objBriridor["seli_comi_base_perc_v2"]) * dParticipacao) / 100.0M;
+                    dPercentualComPisCofinsIcms = (Convert.ToDecimal(objLinha["seli_comi_base_perc_v2"]) * dParticipacao) / 100.0M;
                     cmdSalvar.Fd("azrp_comissao_perc", dPercentualComPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_comissao_valor", (dPercentualComPisCofinsIcms * dTotalSemPisCofinsIcms) / 100.0M, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
-                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objBriridor["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
+                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objLinha["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_sessa_id", objSessao.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.CreateSQL();
 
@@ -238,32 +238,32 @@ namespace BriveVan.Objetos._Especifico.AZ
                 #endregion
                 #region Vendedor 3
                 // Slot 3 works like slot 1 but uses seli_sell3_comi and seli_comi_base_perc_v3.
-                if (!String.IsNullOrWhiteSpace(objBriridor["selo_sell3_fkey"].ToString()) && objBriridor["selo_sell3_fkey"].ToString() == objVendedor.ID)
+                if (!String.IsNullOrWhiteSpace(objLinha["selo_sell3_fkey"].ToString()) && objLinha["selo_sell3_fkey"].ToString() == objVendedor.ID)
                 {
                     cmdSalvar = new CALTARIX.SQLEdit();
                     cmdSalvar.AddNew("AZ_Report_Sell_Order_Comission_Seller", CALTARIX.SQLEdit.eType.ADD_WO_PKEY);
                     cmdSalvar.Fd("azrp_pkey", "NEWID()", CALTARIX.SQLEdit.eSQLEdit_DataType.SQL);
                     cmdSalvar.Fd("azrp_sell_fkey", objVendedor.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
-                    cmdSalvar.Fd("azrp_selo_fkey", objBriridor["Selo_Pkey"].ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
-                    dParticipacao = Convert.ToDecimal(objBriridor["seli_sell3_comi"]);
+                    cmdSalvar.Fd("azrp_selo_fkey", objLinha["Selo_Pkey"].ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
+                    dParticipacao = Convert.ToDecimal(objLinha["seli_sell3_comi"]);
                     cmdSalvar.Fd("azrp_participacao", dParticipacao, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
                     //Busca o valor total dos produtos com a aliquota líquida.
-                    decimal dTotalLiquido = Convert.ToDecimal(objBriridor["total_liquido"]);
-                    dTotalComPisCofinsIcms = Convert.ToDecimal(objBriridor["total_bruto"]);
+                    decimal dTotalLiquido = Convert.ToDecimal(objLinha["total_liquido"]);
+                    dTotalComPisCofinsIcms = Convert.ToDecimal(objLinha["total_bruto"]);
 
                     decimal dIcms = Math.Round(dTotalComPisCofinsIcms - dTotalLiquido, 2);
 
                     if (objConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper() == "AZ")
                     {
-                        if (Convert.ToBoolean(objBriridor["moty_calc_pis"]))
+                        if (Convert.ToBoolean(objLinha["moty_calc_pis"]))
                         {
                             //Se a data for menor ou igual a data definida no segundo trecho do código, utiliza o percentual antigo.
-                            if (Convert.ToDateTime(objBriridor["selo_regi_date"]) <= Convert.ToDateTime("2020-12-31 23:59:59"))
+                            if (Convert.ToDateTime(objLinha["selo_regi_date"]) <= Convert.ToDateTime("2020-12-31 23:59:59"))
                             {
                                 dPisCofins = (dTotalComPisCofinsIcms * 0.0365M);
                             }
-                            else if (Convert.ToDateTime(objBriridor["selo_regi_date"]) < dData_Proporcional_ICMS_Base_PIS_COFINS)
+                            else if (Convert.ToDateTime(objLinha["selo_regi_date"]) < dData_Proporcional_ICMS_Base_PIS_COFINS)
                             {
                                 //Utiliza o novo percentual no valor completo dos produtos.
                                 dPisCofins = (dTotalComPisCofinsIcms * 0.0925M);
@@ -291,10 +291,10 @@ namespace BriveVan.Objetos._Especifico.AZ
                     cmdSalvar.Fd("azrp_total_liquido", dTotalSemPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_pis_cofins", dPisCofins, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
-                    dPercentualComPisCofinsIcms = (Convert.ToDecimal(objBriridor["seli_comi_base_perc_v3"]) * dParticipacao) / 100.0M;
+                    dPercentualComPisCofinsIcms = (Convert.ToDecimal(objLinha["seli_comi_base_perc_v3"]) * dParticipacao) / 100.0M;
                     cmdSalvar.Fd("azrp_comissao_perc", dPercentualComPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_comissao_valor", (dPercentualComPisCofinsIcms * dTotalSemPisCofinsIcms) / 100.0M, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
-                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objBriridor["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
+                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objLinha["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_sessa_id", objSessao.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.CreateSQL();
 
@@ -303,32 +303,32 @@ namespace BriveVan.Objetos._Especifico.AZ
                 #endregion
                 #region Vendedor 4
                 // Slot 4 works like slot 1 but uses seli_sell4_comi and seli_comi_base_perc_v4.
-                if (!String.IsNullOrWhiteSpace(objBriridor["selo_sell4_fkey"].ToString()) && objBriridor["selo_sell4_fkey"].ToString() == objVendedor.ID)
+                if (!String.IsNullOrWhiteSpace(objLinha["selo_sell4_fkey"].ToString()) && objLinha["selo_sell4_fkey"].ToString() == objVendedor.ID)
                 {
                     cmdSalvar = new CALTARIX.SQLEdit();
                     cmdSalvar.AddNew("AZ_Report_Sell_Order_Comission_Seller", CALTARIX.SQLEdit.eType.ADD_WO_PKEY);
                     cmdSalvar.Fd("azrp_pkey", "NEWID()", CALTARIX.SQLEdit.eSQLEdit_DataType.SQL);
                     cmdSalvar.Fd("azrp_sell_fkey", objVendedor.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
-                    cmdSalvar.Fd("azrp_selo_fkey", objBriridor["Selo_Pkey"].ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
-                    dParticipacao = Convert.ToDecimal(objBriridor["seli_sell4_comi"]);
+                    cmdSalvar.Fd("azrp_selo_fkey", objLinha["Selo_Pkey"].ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType.STR);
+                    dParticipacao = Convert.ToDecimal(objLinha["seli_sell4_comi"]);
                     cmdSalvar.Fd("azrp_participacao", dParticipacao, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
                     //Busca o valor total dos produtos com a aliquota líquida.
-                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objBriridor["total_liquido"]);
-                    dTotalComPisCofinsIcms = Convert.ToDecimal(objBriridor["total_bruto"]);
+                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objLinha["total_liquido"]);
+                    dTotalComPisCofinsIcms = Convert.ToDecimal(objLinha["total_bruto"]);
 
                     decimal dIcms = Math.Round(dTotalComPisCofinsIcms - dTotalSemPisCofinsIcms, 2);
 
                     if (objConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper() == "AZ")
                     {
-                        if (Convert.ToBoolean(objBriridor["moty_calc_pis"]))
+                        if (Convert.ToBoolean(objLinha["moty_calc_pis"]))
                         {
                             //Se a data for menor ou igual a data definida no segundo trecho do código, utiliza o percentual antigo.
-                            if (Convert.ToDateTime(objBriridor["selo_regi_date"]) <= Convert.ToDateTime("2020-12-31 23:59:59"))
+                            if (Convert.ToDateTime(objLinha["selo_regi_date"]) <= Convert.ToDateTime("2020-12-31 23:59:59"))
                             {
                                 dPisCofins = (dTotalComPisCofinsIcms * 0.0365M);
                             }
-                            else if (Convert.ToDateTime(objBriridor["selo_regi_date"]) < dData_Proporcional_ICMS_Base_PIS_COFINS)
+                            else if (Convert.ToDateTime(objLinha["selo_regi_date"]) < dData_Proporcional_ICMS_Base_PIS_COFINS)
                             {
                                 //Utiliza o novo percentual no valor completo dos produtos.
                                 dPisCofins = (dTotalComPisCofinsIcms * 0.0925M);
@@ -354,10 +354,10 @@ namespace BriveVan.Objetos._Especifico.AZ
                     cmdSalvar.Fd("azrp_total_liquido", dTotalSemPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_pis_cofins", dPisCofins, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
-                    dPercentualComPisCofinsIcms = (Convert.ToDecimal(objBriridor["seli_comi_base_perc_v4"]) * dParticipacao) / 100.0M;
+                    dPercentualComPisCofinsIcms = (Convert.ToDecimal(objLinha["seli_comi_base_perc_v4"]) * dParticipacao) / 100.0M;
                     cmdSalvar.Fd("azrp_comissao_perc", dPercentualComPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_comissao_valor", (dPercentualComPisCofinsIcms * dTotalSemPisCofinsIcms) / 100.0M, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
-                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objBriridor["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
+                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objLinha["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_sessa_id", objSessao.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.CreateSQL();
 

@@ -19,7 +19,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
         /// instead of the five 40-character information fields.
         /// </summary>
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myTipo_Fonte = string.Empty;
         /// <summary>
@@ -69,12 +69,12 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
         }
 
         /// <summary>
-        /// Identificação do Número da Briridor Impressa
+        /// Identificação do Número da Linha Impressa
         /// </summary>
-        public string Numero_Briridor_Impressa
+        public string Numero_Linha_Impressa
         {
-            get { return myNumero_Briridor_Impressa; }
-            set { myNumero_Briridor_Impressa = value; }
+            get { return myNumero_Linha_Impressa; }
+            set { myNumero_Linha_Impressa = value; }
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
                 case clsTipos_Enum.eIdentificacao_Impressao.Frente:
                 case clsTipos_Enum.eIdentificacao_Impressao.Verso:
                     //FICHA DE EXIGENCIAS - NUMERO DE LINHAS IMPRESSA CN
-                    mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2);
+                    mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2);
                     //MENSAGEM A SER IMPRESSA
                     mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myMensagem, 140);
                     //TIPO DA FONTE

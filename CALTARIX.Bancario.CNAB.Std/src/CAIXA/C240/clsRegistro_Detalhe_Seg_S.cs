@@ -12,7 +12,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
         /// changed.
         /// </summary>
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myTipo_Fonte = string.Empty;
         private string myCNAB_01 = string.Empty;
@@ -45,15 +45,15 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             }
         }
 
-        public string Numero_Briridor_Impressa
+        public string Numero_Linha_Impressa
         {
             get
             {
-                return myNumero_Briridor_Impressa;
+                return myNumero_Linha_Impressa;
             }
             set
             {
-                myNumero_Briridor_Impressa = value;
+                myNumero_Linha_Impressa = value;
             }
         }
 
@@ -191,8 +191,8 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             // of the layout that is not chosen never reach the file.
             if (myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Frente || myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso)
             {
-                //Nº da Briridor Flexível  
-                Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2);
+                //Nº da Linha Flexível  
+                Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2);
 
                 //Mensagem  
                 Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myMensagem, 140);

@@ -313,84 +313,84 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL.C400
         /// </summary>
         public override string ToString()
         {
-            string briridor = "";
-            briridor = briridor + myCodigo_Registro;                                                  // 1 - JUST DIREITA
+            string linha = "";
+            linha = linha + myCodigo_Registro;                                                  // 1 - JUST DIREITA
             // Enum values are written as two-digit codes, so values above 99 would widen the line.
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(((int)myTipo_Inscricao).ToString("00"),2); //2 - JUST DIREITA
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myNumero_Inscricao, 14, ' ');        // 2
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(((int)myTipo_Inscricao).ToString("00"),2); //2 - JUST DIREITA
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myNumero_Inscricao, 14, ' ');        // 2
 
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myCodigo_Empresa, 20, ' ');          // 3
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myCodigo_Empresa, 20, ' ');          // 3
 
 
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myUso_Empresa_1, 25, ' ');           // 4
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myUso_Empresa_1, 25, ' ');           // 4
 
             // The value is padded to 9 with the text on the left, then cut to 8, so only the first
             // 8 characters are kept.
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero, 9, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda).Substring(0, 8);
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero, 9, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda).Substring(0, 8);
 
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myComplemento, 5, ' ');
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myComplemento, 5, ' ');
 
             // Uses the same 9-then-8 cut as Nosso_Numero.
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero_Repetir, 9, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda).Substring(0, 8);
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero_Repetir, 9, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda).Substring(0, 8);
 
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myUso_do_Banco, 24, ' ');           // 5
-            briridor = briridor + myCodigo_Remessa;                                                   // 6
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(((int)myCodigo_Ocorrencia).ToString("00"), 2); //7
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(mySeu_Numero, 10, ' ');              // 8
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myUso_do_Banco, 24, ' ');           // 5
+            linha = linha + myCodigo_Remessa;                                                   // 6
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(((int)myCodigo_Ocorrencia).ToString("00"), 2); //7
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(mySeu_Numero, 10, ' ');              // 8
             // An unset date (DateTime.MinValue) is written as 010101, not zeros.
-            briridor = briridor + myVencimento.ToString("ddMMyy");                                    // 9
+            linha = linha + myVencimento.ToString("ddMMyy");                                    // 9
             // Money is written as 13 digits with 2 implied decimals.
-            briridor = briridor + Texto.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 13);             // 10
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myCodigo_Banco, 3, ' ');             // 11
+            linha = linha + Texto.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 13);             // 10
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myCodigo_Banco, 3, ' ');             // 11
             // This assignment also stores the padded value back into the field, so ToString
             // changes Agencia_Cobradora.
-            briridor = briridor + (myAgencia_Cobradora = Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0'));     // 12
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myDac_da_Agencia_Cobradora, 1, '0'); // 13
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(((int)myEspecie).ToString("00"),2);  // 14
-            briridor = briridor + myAceite;                                                           // 15
-            briridor = briridor + myData_Emissao.ToString("ddMMyy");                                  // 16
+            linha = linha + (myAgencia_Cobradora = Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0'));     // 12
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myDac_da_Agencia_Cobradora, 1, '0'); // 13
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(((int)myEspecie).ToString("00"),2);  // 14
+            linha = linha + myAceite;                                                           // 15
+            linha = linha + myData_Emissao.ToString("ddMMyy");                                  // 16
 
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myBrancos_2, 2,'0');                 // 17
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myBrancos_3, 2,'0');                 // 18
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myBrancos_2, 2,'0');                 // 17
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myBrancos_3, 2,'0');                 // 18
 
-            briridor = briridor + Texto.Pegar_Numero_Largura_Fixa(myJuros_Dia, 2, 13);                // 19
+            linha = linha + Texto.Pegar_Numero_Largura_Fixa(myJuros_Dia, 2, 13);                // 19
 
             // The unset-date sentinel becomes six zeros here, unlike the other date fields.
             if (myData_Limite_do_Desconto == DateTime.MinValue)                                 // 20
-                briridor = briridor + Texto.Pegar_Texto_Largura_Fixa("", 6, '0');
+                linha = linha + Texto.Pegar_Texto_Largura_Fixa("", 6, '0');
             else
-                briridor = briridor + myData_Limite_do_Desconto.ToString("ddMMyy");
+                linha = linha + myData_Limite_do_Desconto.ToString("ddMMyy");
 			
-            briridor = briridor + Texto.Pegar_Numero_Largura_Fixa(myValor_Desconto, 2, 13);           // 21
+            linha = linha + Texto.Pegar_Numero_Largura_Fixa(myValor_Desconto, 2, 13);           // 21
             // The padded value is written back into Uso_Banco_1 as a side effect.
-            briridor = briridor + (myUso_Banco_1 = Texto.Pegar_Texto_Largura_Fixa(myUso_Banco_1, 13, '0'));            // 22
-            briridor = briridor + Texto.Pegar_Numero_Largura_Fixa(myValor_Abatimento, 2, 13);         // 23
+            linha = linha + (myUso_Banco_1 = Texto.Pegar_Texto_Largura_Fixa(myUso_Banco_1, 13, '0'));            // 22
+            linha = linha + Texto.Pegar_Numero_Largura_Fixa(myValor_Abatimento, 2, 13);         // 23
 
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(((int)mySacado_Tipo_Inscricao).ToString("00"),2); // 24
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14, '0'); // 25
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(mySacado_Nome, 30, ' ');             // 26
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myBrancos_4, 10, ' ');               // 27
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(mySacado_Logradouro, 40, ' ');       // 28
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(mySacado_Bairro, 12, ' ');           // 29
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(((int)mySacado_Tipo_Inscricao).ToString("00"),2); // 24
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14, '0'); // 25
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(mySacado_Nome, 30, ' ');             // 26
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myBrancos_4, 10, ' ');               // 27
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(mySacado_Logradouro, 40, ' ');       // 28
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(mySacado_Bairro, 12, ' ');           // 29
             // Only digits are kept from the postal code before zero-padding to 8.
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(mySacado_Cep), 8, '0');  // 30
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(mySacado_Cidade, 15, ' ');           // 31
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(mySacado_Estado, 2, ' ');            // 32
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista, 30, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita); // 33
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myBrancos_5, 4, ' ');                // 34
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myBrancos_6, 6, ' ');                // 35
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(mySacado_Cep), 8, '0');  // 30
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(mySacado_Cidade, 15, ' ');           // 31
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(mySacado_Estado, 2, ' ');            // 32
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista, 30, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita); // 33
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myBrancos_5, 4, ' ');                // 34
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myBrancos_6, 6, ' ');                // 35
             // The term is written as two digits with no decimals.
-            briridor = briridor + Texto.Pegar_Numero_Largura_Fixa(myPrazo_Em_dias, 0, 2);             // 36
-            briridor = briridor + Texto.Pegar_Texto_Largura_Fixa(myMoeda, 1, ' ');                    // 37
+            linha = linha + Texto.Pegar_Numero_Largura_Fixa(myPrazo_Em_dias, 0, 2);             // 36
+            linha = linha + Texto.Pegar_Texto_Largura_Fixa(myMoeda, 1, ' ');                    // 37
             // The sequence is written as six digits. The caller keeps it unique and in order.
-            briridor = briridor + Texto.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);         // 38
+            linha = linha + Texto.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);         // 38
 
             // All widths must sum to 400; changing any field width without a matching change
             // elsewhere triggers this exception.
-            if (!(briridor.Length == 400))
-                throw new Exception(string.Format("Tamanho inválido da briridor: {0} caracteres", briridor.Length));
+            if (!(linha.Length == 400))
+                throw new Exception(string.Format("Tamanho inválido da linha: {0} caracteres", linha.Length));
 
-            return Texto.Remover_Acentos(briridor);
+            return Texto.Remover_Acentos(linha);
         }
     }
 }

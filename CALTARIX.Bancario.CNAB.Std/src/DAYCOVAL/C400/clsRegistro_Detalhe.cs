@@ -323,101 +323,101 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL.C400
 
         public override string ToString()
         {
-            string myBriridor = "";
+            string myLinha = "";
             // Codigo_Registro, Codigo_Remessa and Aceite are appended without fitting, so each
             // must be exactly one character or the length check below throws.
-            myBriridor += this.myCodigo_Registro;
+            myLinha += this.myCodigo_Registro;
 
             // The enum's numeric value goes into the file: CNPJ_cedente = 2 is written as "02".
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(((int)this.myTipo_Inscricao).ToString("00"), 2);
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myNumero_Inscricao, 14, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(((int)this.myTipo_Inscricao).ToString("00"), 2);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myNumero_Inscricao, 14, ' ');
 
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myCodigo_Empresa, 20, ' ');
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myUso_Empresa_1, 25, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myCodigo_Empresa, 20, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myUso_Empresa_1, 25, ' ');
             // The value is fitted to 9 and only the first 8 characters are kept, so this field
             // takes 8 positions, not 9.
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myNosso_Numero, 9, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda).Substring(0, 8);
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myComplemento, 5, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myNosso_Numero, 9, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda).Substring(0, 8);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myComplemento, 5, ' ');
             // Same 9-then-8 cut as Nosso_Numero, so both copies take 8 positions.
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myNosso_Numero_Repetir, 9, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda).Substring(0, 8);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myNosso_Numero_Repetir, 9, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda).Substring(0, 8);
 
 
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myUso_do_Banco, 24, ' ');
-            myBriridor += this.myCodigo_Remessa;
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(((int)this.myCodigo_Ocorrencia).ToString("00"), 2);
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySeu_Numero, 10, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myUso_do_Banco, 24, ' ');
+            myLinha += this.myCodigo_Remessa;
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(((int)this.myCodigo_Ocorrencia).ToString("00"), 2);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.mySeu_Numero, 10, ' ');
 
             // Dates in this record use six digits (day, month, two-digit year). A date left at
             // DateTime.MinValue prints as "010101".
-            myBriridor += this.myVencimento.ToString("ddMMyy");
+            myLinha += this.myVencimento.ToString("ddMMyy");
 
             // Money fields are written with 2 decimal places in 13 positions, and the same applies
             // to interest, discount and rebate below.
-            myBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myValor_Titulo, 2, 13);
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myCodigo_Banco, 3, ' ');
+            myLinha += Texto.Pegar_Numero_Largura_Fixa(this.myValor_Titulo, 2, 13);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myCodigo_Banco, 3, ' ');
             // The padded value is also stored back into the field. After ToString,
             // Agencia_Cobradora returns the 4-character, zero-filled form.
-            myBriridor += (this.myAgencia_Cobradora = Texto.Pegar_Texto_Largura_Fixa(this.myAgencia_Cobradora, 4, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myDac_da_Agencia_Cobradora, 1, '0');
+            myLinha += (this.myAgencia_Cobradora = Texto.Pegar_Texto_Largura_Fixa(this.myAgencia_Cobradora, 4, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myDac_da_Agencia_Cobradora, 1, '0');
             // Especie is written as its enum number in two digits, for example Itau_Outros = 99
             // gives "99".
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(((int)this.myEspecie).ToString("00"), 2);
-            myBriridor += this.myAceite;
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(((int)this.myEspecie).ToString("00"), 2);
+            myLinha += this.myAceite;
 
-            myBriridor += this.myData_Emissao.ToString("ddMMyy");
+            myLinha += this.myData_Emissao.ToString("ddMMyy");
 
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_2, 2, '0');
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_3, 2, '0');
-            myBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myJuros_Dia, 2, 13);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_2, 2, '0');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_3, 2, '0');
+            myLinha += Texto.Pegar_Numero_Largura_Fixa(this.myJuros_Dia, 2, 13);
 
             // No discount date is written as six zeros, not the "010101" that MinValue would
             // format to.
             if (this.myData_Limite_do_Desconto == DateTime.MinValue)
-                myBriridor += Texto.Pegar_Texto_Largura_Fixa("", 6, '0');
+                myLinha += Texto.Pegar_Texto_Largura_Fixa("", 6, '0');
             else
-                myBriridor += this.myData_Limite_do_Desconto.ToString("ddMMyy");
+                myLinha += this.myData_Limite_do_Desconto.ToString("ddMMyy");
 
 
-            myBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myValor_Desconto, 2, 13);
+            myLinha += Texto.Pegar_Numero_Largura_Fixa(this.myValor_Desconto, 2, 13);
             // As with the agency, the 13-character zero-filled value is written back into
             // myUso_Banco_1, so the property changes after ToString.
-            myBriridor += (this.myUso_Banco_1 = Texto.Pegar_Texto_Largura_Fixa(this.myUso_Banco_1, 13, '0'));
-            myBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myValor_Abatimento, 2, 13);
+            myLinha += (this.myUso_Banco_1 = Texto.Pegar_Texto_Largura_Fixa(this.myUso_Banco_1, 13, '0'));
+            myLinha += Texto.Pegar_Numero_Largura_Fixa(this.myValor_Abatimento, 2, 13);
 
 
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(((int)this.mySacado_Tipo_Inscricao).ToString("00"), 2);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(((int)this.mySacado_Tipo_Inscricao).ToString("00"), 2);
             // The payer's document number is zero-filled, while the company's number above is
             // space-filled.
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Numero_Inscricao, 14, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Nome, 30, ' ');
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_4, 10, ' ');
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Logradouro, 40, ' ');
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Bairro, 12, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Numero_Inscricao, 14, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Nome, 30, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_4, 10, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Logradouro, 40, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Bairro, 12, ' ');
             // The CEP goes through Texto.Pegar_Numeros before being fitted to 8 positions with
             // '0'.
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(this.mySacado_Cep), 8, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Cidade, 15, ' ');
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Estado, 2, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(this.mySacado_Cep), 8, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Cidade, 15, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Estado, 2, ' ');
             // Sacador_Avalista is padded on the Direita side to 30 positions.
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista, 30, Convert.ToChar(" "), Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista, 30, Convert.ToChar(" "), Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
 
 
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_5, 4, ' ');
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_6, 6, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_5, 4, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_6, 6, ' ');
             // Prazo_Em_dias takes 2 positions with no decimals.
-            myBriridor += Texto.Pegar_Numero_Largura_Fixa((decimal)this.myPrazo_Em_dias, 0, 2);
+            myLinha += Texto.Pegar_Numero_Largura_Fixa((decimal)this.myPrazo_Em_dias, 0, 2);
 
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myMoeda, 1, ' ');
+            myLinha += Texto.Pegar_Texto_Largura_Fixa(this.myMoeda, 1, ' ');
             // The record's sequence number takes the last 6 of the 400 positions.
-            myBriridor += Texto.Pegar_Numero_Largura_Fixa((decimal)this.myNumero_Sequencial, 0, 6);
+            myLinha += Texto.Pegar_Numero_Largura_Fixa((decimal)this.myNumero_Sequencial, 0, 6);
 
             // Checked on the raw line, before accents are removed. With the widths above it only
             // fails when one of the unfitted fields has the wrong length.
-            if (myBriridor.Length != 400)
-                throw (new Exception(string.Format("Tamanho inválido da briridor: {0} caracteres", myBriridor.Length)));
+            if (myLinha.Length != 400)
+                throw (new Exception(string.Format("Tamanho inválido da linha: {0} caracteres", myLinha.Length)));
 
             // Accents are stripped last, after the length has been confirmed.
-            return Texto.Remover_Acentos(myBriridor);
+            return Texto.Remover_Acentos(myLinha);
         }
     }
 }

@@ -78,28 +78,28 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
         /// </summary>
         public override string ToString()
         {
-            string sBriridor = "";
+            string sLinha = "";
 
             // The lot number is left-padded with '0' to 4 columns. For example, lot 1 becomes
             // "0001".
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_Sicoob, 3);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_Sicoob, 3);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
             // Nine columns of filler between the control block and the totals.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9);
 
             // The three counters use no decimal places. Each fills exactly 6 columns, so the next
             // field starts at a fixed offset.
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotais_Qtde_Lotes, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotais_Qtde_Registros, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotais_Qtde_Contas_Concil, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotais_Qtde_Lotes, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotais_Qtde_Registros, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotais_Qtde_Contas_Concil, 0, 6);
 
             // The final 205 columns are padded with spaces to bring the line to 240.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 205, ' ');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 205, ' ');
 
             // Accents are removed after the line is assembled. Each character must stay a single
             // column, or the fixed layout is lost.
-            return CALTARIX.Funcoes.Texto.Remover_Acentos(sBriridor);
+            return CALTARIX.Funcoes.Texto.Remover_Acentos(sLinha);
 
 
         }
@@ -225,37 +225,37 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
         /// </summary>
         public override string ToString()
         {
-            string sBriridor = "";
+            string sLinha = "";
 
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_Sicoob, 3);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_Sicoob, 3);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9);
 
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myQtde_Registros, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myQtde_Registros, 0, 6);
 
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Simples_Qtd, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Simples_Qtd, 0, 6);
             // Values carry two implied decimal places across 17 columns. For example, 1234.56 is
             // written as the digits 123456 padded to 17 positions.
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Simples_Valor, 2, 17);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Simples_Valor, 2, 17);
 
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Vinculada_Qtd, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Vinculada_Valor, 2, 17);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Vinculada_Qtd, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Vinculada_Valor, 2, 17);
 
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Caucionada_Qtd, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Caucionada_Valor, 2, 17);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Caucionada_Qtd, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Caucionada_Valor, 2, 17);
 
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Descontada_Qtd, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Descontada_Valor, 2, 17);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Descontada_Qtd, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Descontada_Valor, 2, 17);
 
             // The notice number follows the four collection pairs directly. Reordering these
             // appends would shift every later column.
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myNumero_Aviso, 0, 8);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myNumero_Aviso, 0, 8);
 
             // The tail of 117 columns completes the 240-column line.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 117);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 117);
 
-            return CALTARIX.Funcoes.Texto.Remover_Acentos(sBriridor);
+            return CALTARIX.Funcoes.Texto.Remover_Acentos(sLinha);
         }
         #endregion [ METODOS PUBLICOS ]
 

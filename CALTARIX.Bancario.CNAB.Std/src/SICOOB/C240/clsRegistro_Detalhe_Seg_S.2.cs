@@ -14,7 +14,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
         /// until the type is changed.
         /// </summary>
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myTipo_Fonte = string.Empty;
         private string myCNAB_01 = string.Empty;
@@ -37,7 +37,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
         #region Propriedades
 
         public clsTipos_Enum.eIdentificacao_Impressao Tipo_Impressao { get => myTipo_Impressao; set => myTipo_Impressao = value; }
-        public string Numero_Briridor_Impressa { get => myNumero_Briridor_Impressa; set => myNumero_Briridor_Impressa = value; }
+        public string Numero_Linha_Impressa { get => myNumero_Linha_Impressa; set => myNumero_Linha_Impressa = value; }
         public string Mensagem { get => myMensagem; set => myMensagem = value; }
         public string Tipo_Fonte { get => myTipo_Fonte; set => myTipo_Fonte = value; }
         public string Tipo_Impressao_Corpo { get => myTipo_Impressao_Corpo; set => myTipo_Impressao_Corpo = value; }
@@ -68,7 +68,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
             // is 222 positions after the 18 before it, for a total of 240.
             if (myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Frente || myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso)
             {
-                u += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2);
+                u += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2);
                 u += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myMensagem, 140);
                 u += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);
                 u += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 78);

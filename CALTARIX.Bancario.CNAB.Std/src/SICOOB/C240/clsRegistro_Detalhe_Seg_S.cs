@@ -16,7 +16,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
         /// layout.
         /// </summary>
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = String.Empty;
+        private string myNumero_Linha_Impressa = String.Empty;
         private string myMensagem = String.Empty;
         private string myTipo_Fonte = String.Empty;
         /// <summary>
@@ -48,15 +48,15 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
                 this.myTipo_Impressao = value;
             }
         }
-        public string Numero_Briridor_Impressa
+        public string Numero_Linha_Impressa
         {
             get
             {
-                return myNumero_Briridor_Impressa;
+                return myNumero_Linha_Impressa;
             }
             set
             {
-                this.myNumero_Briridor_Impressa = value;
+                this.myNumero_Linha_Impressa = value;
             }
         }
         public string Mensagem
@@ -168,7 +168,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
             // belonging to the layout not chosen are not written.
             if ((myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Frente) || (myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso))
             {
-                vTexto += Texto.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2);
+                vTexto += Texto.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2);
                 vTexto += Texto.Pegar_Texto_Largura_Fixa(myMensagem, 140);
                 vTexto += Texto.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);
                 vTexto += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 78);

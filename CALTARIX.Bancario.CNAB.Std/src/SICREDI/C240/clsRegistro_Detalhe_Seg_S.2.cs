@@ -11,7 +11,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         private clsServico myServico;
         //
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myCNAB_00 = string.Empty;
         private string myTipo_Fonte = string.Empty;
@@ -33,7 +33,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         }
         //
         public clsTipos_Enum.eIdentificacao_Impressao Tipo_Impressao { get => myTipo_Impressao; set => myTipo_Impressao = value; }
-        public string Numero_Briridor_Impressa { get => myNumero_Briridor_Impressa; set => myNumero_Briridor_Impressa = value; }
+        public string Numero_Linha_Impressa { get => myNumero_Linha_Impressa; set => myNumero_Linha_Impressa = value; }
         public string Mensagem { get => myMensagem; set => myMensagem = value; }
         public string Tipo_Fonte { get => myTipo_Fonte; set => myTipo_Fonte = value; }
         public string Tipo_Impressao_Corpo { get => myTipo_Impressao_Corpo; set => myTipo_Impressao_Corpo = value; }
@@ -61,7 +61,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             if (myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Frente || myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso)
             {
                 // The line number is zero-padded to two digits, e.g. "3" becomes "03".
-                mySaída += Texto.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2, '0');
+                mySaída += Texto.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2, '0');
                 mySaída += Texto.Pegar_Texto_Largura_Fixa(myMensagem, 80);
                 mySaída += Texto.Pegar_Texto_Largura_Fixa(myCNAB_00, 60);
                 mySaída += Texto.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);

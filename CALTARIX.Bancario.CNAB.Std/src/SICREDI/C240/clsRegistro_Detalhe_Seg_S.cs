@@ -20,7 +20,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         /// Tipo_Impressao is changed.
         /// </summary>
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myCNAB_00 = string.Empty;
         private string myTipo_Fonte = string.Empty;
@@ -52,9 +52,9 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         public clsTipos_Enum.eIdentificacao_Impressao Tipo_Impressao { get => myTipo_Impressao; set => myTipo_Impressao = value; }
         
         /// <summary>
-        /// Número da briridor a ser impressa
+        /// Número da linha a ser impressa
         /// </summary>
-        public string Numero_Briridor_Impressa { get => myNumero_Briridor_Impressa; set => myNumero_Briridor_Impressa = value; }
+        public string Numero_Linha_Impressa { get => myNumero_Linha_Impressa; set => myNumero_Linha_Impressa = value; }
 
         /// <summary>
         /// Mensagem a ser impressa
@@ -133,7 +133,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             {
                 // The line number is padded with '0' to two columns, so it must not exceed two
                 // characters.
-                Retorno += Texto.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2,'0');
+                Retorno += Texto.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2,'0');
                 Retorno += Texto.Pegar_Texto_Largura_Fixa(myMensagem, 80);
                 Retorno += Texto.Pegar_Texto_Largura_Fixa(myCNAB_00, 60);
                 Retorno += Texto.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);

@@ -136,44 +136,44 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         /// </summary>
         public override string ToString()
         {
-            StringBuilder myBriridor = new StringBuilder();
-            myBriridor.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_Sicred, 3));
+            StringBuilder myLinha = new StringBuilder();
+            myLinha.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_Sicred, 3));
             // The batch number is zero-padded to 4 columns.
-            myBriridor.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0'));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo_Operacao, 1));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo, 2));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_CNAB, 2));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote_Versao, 3));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 1));
+            myLinha.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0'));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo_Operacao, 1));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo, 2));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_CNAB, 2));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote_Versao, 3));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 1));
             // The enum's numeric value fills a single column, so each member's value must be one
             // digit.
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1));
             // The registration number is left-padded with zeros to 15 columns.
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(myEmpresa_CC_Agencia_Codigo), 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(myEmpresa_CC_Agencia_Codigo), 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1));
             // Non-digits are stripped from the account number before it is zero-padded to 12
             // columns, so formatted input such as "12.345-6" is accepted.
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1));
             // Special characters are removed from the company name before it is cut or padded to
             // 30 columns.
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Remover_Caracter_Especial(myEmpresa_Nome), 30, ' '));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_1, 40));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_2, 40));
-            myBriridor.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(myControle_Cobrança_Num_Rem_Ret, 0, 8));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Remover_Caracter_Especial(myEmpresa_Nome), 30, ' '));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_1, 40));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_2, 40));
+            myLinha.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(myControle_Cobrança_Num_Rem_Ret, 0, 8));
             // Both dates are written as ddMMyyyy, which is always 8 characters, so they need no
             // padding call.
-            myBriridor.Append(myControle_Cobranca_Data_Gravacao.ToString("ddMMyyyy"));
-            myBriridor.Append(myData_do_Credito.ToString("ddMMyyyy"));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 33));
+            myLinha.Append(myControle_Cobranca_Data_Gravacao.ToString("ddMMyyyy"));
+            myLinha.Append(myData_do_Credito.ToString("ddMMyyyy"));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 33));
 
             // Accents are stripped after the whole line is assembled. The widths assume one
             // character per accented letter.
-            return Funcoes.Texto.Remover_Acentos(myBriridor.ToString());
+            return Funcoes.Texto.Remover_Acentos(myLinha.ToString());
         }
         #endregion
     }//End Public Class clsRemessa_Header_Lote

@@ -41,21 +41,21 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         }
         public override string ToString()
         {
-            StringBuilder myBriridor = new StringBuilder();
-            myBriridor.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Codigo_Sicred, 3));
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Controle_Lote, 0, 4, '0'));
-            myBriridor.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Registro, 1));
+            StringBuilder myLinha = new StringBuilder();
+            myLinha.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Codigo_Sicred, 3));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Controle_Lote, 0, 4, '0'));
+            myLinha.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Registro, 1));
             // The filler fields have no setters, so they are written as blanks at their widths.
-            myBriridor.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (myCNAB_01, 9));
+            myLinha.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (myCNAB_01, 9));
             // The totals are decimals but are written with 0 decimal places in 6 columns.
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totais_Qtde_Lotes, 0, 6));
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totais_Qtde_Registros, 0, 6));
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totais_Qtde_Contas_Concil, 0, 6));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totais_Qtde_Lotes, 0, 6));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totais_Qtde_Registros, 0, 6));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totais_Qtde_Contas_Concil, 0, 6));
             // The last 205 columns are padded with spaces to complete the 240-column line.
-            myBriridor.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (myCNAB_02, 205, ' '));
+            myLinha.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (myCNAB_02, 205, ' '));
 
             // Accents are removed last, over the finished line.
-            return Funcoes.Texto.Remover_Acentos (myBriridor.ToString ());
+            return Funcoes.Texto.Remover_Acentos (myLinha.ToString ());
         }
 
         #endregion

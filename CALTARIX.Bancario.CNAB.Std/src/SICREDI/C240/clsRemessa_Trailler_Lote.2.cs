@@ -85,29 +85,29 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         }
         public override string ToString()
         {
-            StringBuilder myBriridor = new StringBuilder();
-            myBriridor.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Codigo_Sicred, 3));
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Controle_Lote, 0, 4, '0'));
-            myBriridor.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Registro, 1));
-            myBriridor.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (myCNAB_01, 9));
+            StringBuilder myLinha = new StringBuilder();
+            myLinha.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Codigo_Sicred, 3));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Controle_Lote, 0, 4, '0'));
+            myLinha.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Registro, 1));
+            myLinha.Append (Funcoes.Texto.Pegar_Texto_Largura_Fixa (myCNAB_01, 9));
             // Record count for the batch, written with no decimal places in 6 columns.
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Qtde_Registros, 0, 6));
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totalizacao_Cobranca_Simples_Qtd , 0, 6));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Qtde_Registros, 0, 6));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totalizacao_Cobranca_Simples_Qtd , 0, 6));
             // The value totals are written with 2 decimal places in 17 columns. Each value follows
             // its quantity, for simple, linked, pledged and discounted collection.
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totalizacao_Cobranca_Simples_Valor , 2, 17));
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totalizacao_Cobranca_Vinculada_Qtd , 0, 6));
-            myBriridor.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totalizacao_Cobranca_Vinculada_Valor , 2, 17));
-            myBriridor.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Totalizacao_Cobranca_Caucionada_Qtd, 0, 6));
-            myBriridor.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Totalizacao_Cobranca_Caucionada_Valor, 2, 17));
-            myBriridor.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Totalizacao_Cobranca_Descontada_Qtd, 0, 6));
-            myBriridor.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Totalizacao_Cobranca_Descontada_Valor, 2, 17));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totalizacao_Cobranca_Simples_Valor , 2, 17));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totalizacao_Cobranca_Vinculada_Qtd , 0, 6));
+            myLinha.Append (Funcoes.Texto.Pegar_Numero_Largura_Fixa (Totalizacao_Cobranca_Vinculada_Valor , 2, 17));
+            myLinha.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Totalizacao_Cobranca_Caucionada_Qtd, 0, 6));
+            myLinha.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Totalizacao_Cobranca_Caucionada_Valor, 2, 17));
+            myLinha.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Totalizacao_Cobranca_Descontada_Qtd, 0, 6));
+            myLinha.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Totalizacao_Cobranca_Descontada_Valor, 2, 17));
             // The notice number takes 8 columns, with no decimals.
-            myBriridor.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Numero_Aviso, 0, 8));
+            myLinha.Append(Funcoes.Texto.Pegar_Numero_Largura_Fixa(Numero_Aviso, 0, 8));
             // The remaining 117 columns complete the 240-column line.
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 117));
+            myLinha.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 117));
 
-            return Funcoes.Texto.Remover_Acentos (myBriridor.ToString ());
+            return Funcoes.Texto.Remover_Acentos (myLinha.ToString ());
         }
         #endregion
     }//End Public Class clsRemessa_Trailler_Lote

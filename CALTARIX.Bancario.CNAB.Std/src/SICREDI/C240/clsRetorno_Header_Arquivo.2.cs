@@ -141,52 +141,52 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
 
         public override string ToString()
         {
-            string myBriridor;
+            string myLinha;
 
-            myBriridor = Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_Sicred, 3);
+            myLinha = Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_Sicred, 3);
             // The batch number is zero-padded to 4 columns.
-            myBriridor += Funcoes.Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0'); // lote
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1); // Tipo Registro
+            myLinha += Funcoes.Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0'); // lote
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1); // Tipo Registro
             // This writes 9 blanks and also stores them in the field, so the field's earlier value
             // is ignored.
-            myBriridor += myCNAB_01 = Funcoes.Texto.Pegar_Texto_Largura_Fixa(string.Empty, 9);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString (), 1);
+            myLinha += myCNAB_01 = Funcoes.Texto.Pegar_Texto_Largura_Fixa(string.Empty, 9);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString (), 1);
             // This file header uses 14 columns for the registration number, with no zero-fill side
             // given. The batch headers use 15 columns, left-padded with zeros.
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             // Here the agency code has non-digits removed before it is zero-padded. The batch
             // headers pad it as given.
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros (myEmpresa_CC_Agencia_Codigo), 5 ,'0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros (myEmpresa_CC_Agencia_Codigo), 5 ,'0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1);
             // An empty value in this one-column field is filled with '0' instead of the default
             // padding.
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1, '0');
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1, '0');
 
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Nome, 30, ' ');
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myBanco_Nome, 30, ' ');
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 10);
-            myBriridor += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myArquivo_Codigo, 0, 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Nome, 30, ' ');
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myBanco_Nome, 30, ' ');
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 10);
+            myLinha += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myArquivo_Codigo, 0, 1);
             // The date is written as ddMMyyyy (8 columns) and the time as HHmmss (6 columns).
             // Unset values print as MinValue, "01010001" and "000000".
-            myBriridor += myArquivo_Data_Geracao.ToString("ddMMyyyy");
+            myLinha += myArquivo_Data_Geracao.ToString("ddMMyyyy");
 
-            myBriridor += myArquivo_Hora_Geracao.ToString("HHmmss");
-            myBriridor += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myArquivo_Numero_Sequencial, 0, 6);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myArquivo_Layout, 3);
+            myLinha += myArquivo_Hora_Geracao.ToString("HHmmss");
+            myLinha += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myArquivo_Numero_Sequencial, 0, 6);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myArquivo_Layout, 3);
             // The density is written in 5 columns with no decimals.
-            myBriridor += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myArquivo_Desnsidade, 0, 5);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 20);
+            myLinha += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myArquivo_Desnsidade, 0, 5);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 20);
 
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myReservado_Empresa, 20);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myReservado_Empresa, 20);
             // The final 29 columns of filler complete the line at 240.
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_03, 29);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_03, 29);
 
             // Accents are removed after the line is assembled.
-            return Funcoes.Texto.Remover_Acentos(myBriridor);
+            return Funcoes.Texto.Remover_Acentos(myLinha);
         }
 
         #endregion

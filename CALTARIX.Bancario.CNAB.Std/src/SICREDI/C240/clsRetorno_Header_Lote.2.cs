@@ -124,44 +124,44 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         /// </summary>
         public override string ToString()
         {
-            string myBriridor;
+            string myLinha;
 
-            myBriridor = Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Codigo_Sicred , 3);
-            myBriridor += Funcoes.Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo_Operacao, 1);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo, 2);
+            myLinha = Funcoes.Texto.Pegar_Texto_Largura_Fixa (Controle_Codigo_Sicred , 3);
+            myLinha += Funcoes.Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo_Operacao, 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo, 2);
 
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_CNAB, 2);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote_Versao, 3);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 1);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_CNAB, 2);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote_Versao, 3);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
             // The registration number is left-padded with zeros to 15 columns.
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_Codigo, 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_Codigo, 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1);
             // Only the account number has non-digits removed before it is zero-padded to 12
             // columns.
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros (myEmpresa_CC_Conta_Numero), 12, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros (myEmpresa_CC_Conta_Numero), 12, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1);
 
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1);
             // Unlike the outgoing header, the name is padded without removing special characters
             // first. Only accents are stripped, at the end.
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Nome, 30, ' ');
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_1, 40);
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_2, 40);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Nome, 30, ' ');
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_1, 40);
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_2, 40);
             // The remittance or return number is written in 8 columns, with no decimals.
-            myBriridor += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myControle_Cobrança_Num_Rem_Ret, 0, 8);
+            myLinha += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myControle_Cobrança_Num_Rem_Ret, 0, 8);
 
-            myBriridor += myControle_Cobranca_Data_Gravacao.ToString("ddMMyyyy");
-            myBriridor += myData_do_Credito.ToString("ddMMyyyy");
-            myBriridor += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 33);
+            myLinha += myControle_Cobranca_Data_Gravacao.ToString("ddMMyyyy");
+            myLinha += myData_do_Credito.ToString("ddMMyyyy");
+            myLinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 33);
 
             // Accents are removed once, over the whole line.
-            return Funcoes.Texto.Remover_Acentos(myBriridor);
+            return Funcoes.Texto.Remover_Acentos(myLinha);
         }
     }//End Public Class clsRetorno_Header_Lote
 }//End Namespace

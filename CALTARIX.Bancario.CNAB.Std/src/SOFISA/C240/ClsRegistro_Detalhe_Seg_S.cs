@@ -15,7 +15,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
 
         //S
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myTipo_Fonte = string.Empty;
         private string myCNAB_01 = string.Empty;
@@ -45,10 +45,10 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             get { return myTipo_Impressao; }
             set { myTipo_Impressao = value; }
         }
-        public string Numero_Briridor_Impressa
+        public string Numero_Linha_Impressa
         {
-            get { return myNumero_Briridor_Impressa; }
-            set { myNumero_Briridor_Impressa = value; }
+            get { return myNumero_Linha_Impressa; }
+            set { myNumero_Linha_Impressa = value; }
         }
 
         public string Mensagem
@@ -119,7 +119,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             if (myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Frente || myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso)
             {
                 // The line number is filled with '0' rather than blanks.
-                _Valor_Retorno += Texto.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2, '0');
+                _Valor_Retorno += Texto.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2, '0');
                 _Valor_Retorno += Texto.Pegar_Texto_Largura_Fixa(myMensagem, 140);
                 _Valor_Retorno += Texto.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);
                 _Valor_Retorno += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 78);

@@ -162,7 +162,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
         }
 
         /// <summary>
-        /// Propriedade de leitura/escrita com o texto que irá na segunda briridor de informação ao pagador.
+        /// Propriedade de leitura/escrita com o texto que irá na segunda linha de informação ao pagador.
         /// </summary>
         public string Informacao_3
         {
@@ -171,7 +171,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
         }
 
         /// <summary>
-        /// Propriedade de leitura/escrita com o texto que irá na terceira briridor de informação ao pagador.
+        /// Propriedade de leitura/escrita com o texto que irá na terceira linha de informação ao pagador.
         /// </summary>
         public string Informacao_4
         {

@@ -17,7 +17,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240 {
         /// changed.
         /// </summary>
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myTipo_Fonte = string.Empty;
         /// <summary>
@@ -44,9 +44,9 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240 {
             get { return myTipo_Impressao; }
             set { myTipo_Impressao = value; }
         }
-        public string Numero_Briridor_Impressa {
-            get { return myNumero_Briridor_Impressa; }
-            set { myNumero_Briridor_Impressa = value; }
+        public string Numero_Linha_Impressa {
+            get { return myNumero_Linha_Impressa; }
+            set { myNumero_Linha_Impressa = value; }
         }
         public string Mensagem {
             get { return myMensagem; }
@@ -87,38 +87,38 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240 {
         /// for 240 in total.
         /// </summary>
         public override string ToString() {
-            string sBriridor = ""; ;
+            string sLinha = ""; ;
 
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myServico.Sequencia_Registro, 0, 5, '0');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myServico.Segmento, 1);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myServico.CNAB, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myServico.Sequencia_Registro, 0, 5, '0');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myServico.Segmento, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myServico.CNAB, 1);
             // The enum value is formatted as two digits, so a value of 1 writes "01".
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(((int)myServico.Cod_Mov_Remessa).ToString("00"), 2);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(((int)myTipo_Impressao).ToString("0"), 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(((int)myServico.Cod_Mov_Remessa).ToString("00"), 2);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(((int)myTipo_Impressao).ToString("0"), 1);
             // Only Frente and Verso carry a line number and message. Any other value writes the
             // five Informacao fields instead, and the unused fields are ignored.
             if (myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Frente ||
                 myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso) {
                 // The line number is padded with '0' to 2 characters, so "3" becomes "03".
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2, '0');
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myMensagem, 140);
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 78);
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2, '0');
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myMensagem, 140);
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 78);
             } else {
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myInformacao_5, 40);
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myInformacao_6, 40);
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myInformacao_7, 40);
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myInformacao_8, 40);
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myInformacao_9, 40);
-                sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 22);
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myInformacao_5, 40);
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myInformacao_6, 40);
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myInformacao_7, 40);
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myInformacao_8, 40);
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myInformacao_9, 40);
+                sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 22);
             }
 
             // Accents are removed after padding, so the result depends on Remover_Acentos keeping
             // each character as one character.
-            return Funcoes.Texto.Remover_Acentos(sBriridor);
+            return Funcoes.Texto.Remover_Acentos(sLinha);
         }
     }
 }

@@ -101,46 +101,46 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240 {
 
 
         public override string ToString() {
-            string sBriridor = ""; ;
+            string sLinha = ""; ;
 
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
 
             // This assigns the padded blanks back to myCNAB_01 as well as appending them, so the
             // field always holds 9 spaces after a call.
-            sBriridor += myCNAB_01 = Texto.Pegar_Texto_Largura_Fixa(string.Empty, 9);
+            sLinha += myCNAB_01 = Texto.Pegar_Texto_Largura_Fixa(string.Empty, 9);
 
 
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14);
             // The company code and the agreement code are padded on opposite sides: the company
             // code on the left, the agreement code on the right.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Empresa, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Convenio, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Empresa, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Convenio, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             // Special characters are removed from the company name before it is cut to 30
             // characters. The shorter text is then padded back to the full width.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Remover_Caracter_Especial(myEmpresa_Nome), 30, ' ');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myBanco_Nome, 30, ' ');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 10);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myArquivo_Codigo, 0, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Remover_Caracter_Especial(myEmpresa_Nome), 30, ' ');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myBanco_Nome, 30, ' ');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 10);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myArquivo_Codigo, 0, 1);
             // The date and time skip the fixed-width helper. Their formats alone give 8 and 6
             // characters, and an unset MinValue writes "01010001" and "000000".
-            sBriridor += myArquivo_Data_Geracao.ToString("ddMMyyyy");
-            sBriridor += myArquivo_Hora_Geracao.ToString("HHmmss");
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myArquivo_Numero_Sequencial, 0, 6);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myArquivo_Layout, 3);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myArquivo_Desnsidade, 0, 5);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 20);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myReservado_Empresa, 20);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_03, 14, ' ');
+            sLinha += myArquivo_Data_Geracao.ToString("ddMMyyyy");
+            sLinha += myArquivo_Hora_Geracao.ToString("HHmmss");
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myArquivo_Numero_Sequencial, 0, 6);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myArquivo_Layout, 3);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myArquivo_Desnsidade, 0, 5);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 20);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myReservado_Empresa, 20);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_03, 14, ' ');
             // myCNAB_04 starts as "" like the other fillers, so this always writes 3 spaces unless
             // the value is changed.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_04, 3, ' ');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_05, 12, ' ');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_04, 3, ' ');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_05, 12, ' ');
 
 
-            return Funcoes.Texto.Remover_Acentos(sBriridor);
+            return Funcoes.Texto.Remover_Acentos(sLinha);
         }
 
     }

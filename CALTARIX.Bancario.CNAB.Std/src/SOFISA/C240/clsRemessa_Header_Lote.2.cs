@@ -87,35 +87,35 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240 {
         }
 
         public override string ToString() {
-            string sBriridor = ""; ;
+            string sLinha = ""; ;
 
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
 
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo_Operacao, 1);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo, 2);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myServico_CNAB, 2);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote_Versao, 3);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 1);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo_Operacao, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myServico_Tipo, 2);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myServico_CNAB, 2);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote_Versao, 3);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
             // The registration number here is 15 characters padded with '0' on the left, while the
             // file header uses 14.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Empresa, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Convenio, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Remover_Caracter_Especial(myEmpresa_Nome), 30, ' ');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myInformacao_1, 40);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myInformacao_2, 40);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(myControle_Cobrança_Num_Rem_Ret, 0, 8);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Empresa, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Convenio, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Remover_Caracter_Especial(myEmpresa_Nome), 30, ' ');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myInformacao_1, 40);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myInformacao_2, 40);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(myControle_Cobrança_Num_Rem_Ret, 0, 8);
             // The date format gives exactly 8 characters, so the layout width holds without
             // padding.
-            sBriridor += myControle_Cobranca_Data_Gravacao.ToString("ddMMyyyy");
-            sBriridor += myData_do_Credito.ToString("ddMMyyyy");
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 33);
+            sLinha += myControle_Cobranca_Data_Gravacao.ToString("ddMMyyyy");
+            sLinha += myData_do_Credito.ToString("ddMMyyyy");
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 33);
 
 
-            return Funcoes.Texto.Remover_Acentos(sBriridor);
+            return Funcoes.Texto.Remover_Acentos(sLinha);
         }
 
     }

@@ -35,21 +35,21 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240 {
 
 
         public override string ToString() {
-            string sBriridor = ""; ;
+            string sLinha = ""; ;
 
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotais_Qtde_Lotes, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotais_Qtde_Registros, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotais_Qtde_Contas_Concil, 0, 6);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotais_Qtde_Lotes, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotais_Qtde_Registros, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotais_Qtde_Contas_Concil, 0, 6);
             // This filler takes up the rest of the 240-character line after the 35 characters of
             // control and totals.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 205, ' ');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 205, ' ');
 
 
-            return Funcoes.Texto.Remover_Acentos(sBriridor);
+            return Funcoes.Texto.Remover_Acentos(sLinha);
         }
 
     }

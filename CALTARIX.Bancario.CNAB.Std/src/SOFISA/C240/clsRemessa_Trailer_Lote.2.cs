@@ -73,31 +73,31 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240 {
 
 
         public override string ToString() {
-            string sBriridor = ""; ;
+            string sLinha = ""; ;
 
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myQtde_Registros, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Simples_Qtd, 0, 6);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Codigo, 3);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myQtde_Registros, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Simples_Qtd, 0, 6);
             // Each value total is written in 17 characters with 2 decimal places. Each count
             // before it uses 6 characters, so every pair takes 23.
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Simples_Valor, 2, 17);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Vinculada_Qtd, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Vinculada_Valor, 2, 17);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Caucionada_Qtd, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Caucionada_Valor, 2, 17);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Descontada_Qtd, 0, 6);
-            sBriridor += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Descontada_Valor, 2, 17);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Simples_Valor, 2, 17);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Vinculada_Qtd, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Vinculada_Valor, 2, 17);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Caucionada_Qtd, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Caucionada_Valor, 2, 17);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Descontada_Qtd, 0, 6);
+            sLinha += Texto.Pegar_Numero_Largura_Fixa(this.myTotalizacao_Cobranca_Descontada_Valor, 2, 17);
             // The notice number is padded with spaces to 8 characters.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myNumero_Aviso, 8, ' ');
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myNumero_Aviso, 8, ' ');
             // The 117 blanks complete the line from character 124 to character 240.
-            sBriridor += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 117);
+            sLinha += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 117);
 
 
 
-            return Funcoes.Texto.Remover_Acentos(sBriridor);
+            return Funcoes.Texto.Remover_Acentos(sLinha);
         }
 
     }

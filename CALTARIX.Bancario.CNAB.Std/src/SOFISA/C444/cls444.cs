@@ -1006,7 +1006,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C444
 			// of shifting every later column.
 			if(c.Length != 444)
 			{
-				throw new Exception(string.Format("Tamanho inválido da briridor: {0} caracteres", c.Length));
+				throw new Exception(string.Format("Tamanho inválido da linha: {0} caracteres", c.Length));
 			}
             return c.Remover_Acentos();
 		}

@@ -730,7 +730,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C444
             // The length is checked before accents are removed. A field that comes out wider or
             // narrower than its slot makes the method throw instead of returning a shifted line.
             if (xResultado.Length != 444)
-                throw new Exception(string.Format("Tamanho inválido da briridor: {0} caracteres", xResultado.Length));
+                throw new Exception(string.Format("Tamanho inválido da linha: {0} caracteres", xResultado.Length));
 
             return Funcoes.Texto.Remover_Acentos(xResultado);
         }

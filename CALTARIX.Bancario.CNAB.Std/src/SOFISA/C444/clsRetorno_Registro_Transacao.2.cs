@@ -118,78 +118,78 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C444
         /// </summary>
         public override string ToString()
         {
-            string sBriridor = "";
+            string sLinha = "";
 
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1);     //001
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myInscricao_Tipo).ToString("00"), 2);     //002
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1);     //001
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myInscricao_Tipo).ToString("00"), 2);     //002
             // Only the digits of the registration number are kept, then it is padded to 14 with
             // zeros on the left side, so a formatted CNPJ like "12.345.678/0001-90" becomes
             // "12345678000190".
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(CALTARIX.Funcoes.Texto.Pegar_Numeros(myInscricao_Numero),
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(CALTARIX.Funcoes.Texto.Pegar_Numeros(myInscricao_Numero),
                                                                     14, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //004
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo, 20, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //018
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myUso_Empresa, 25, ' ');     //038
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo, 20, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //018
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myUso_Empresa, 25, ' ');     //038
             // Non-digits are stripped and the value is zero-filled to 11 columns, the same way as
             // the registration number.
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(CALTARIX.Funcoes.Texto.Pegar_Numeros(myNosso_Numero),
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(CALTARIX.Funcoes.Texto.Pegar_Numeros(myNosso_Numero),
                                                                     11, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //063
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9, ' ');     //074
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9, ' ');     //074
             // The enum value itself is the code written, as three digits, so Cobranca_Simples
             // becomes "001".
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myCarteira).ToString("000"), 3);     //083
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 9, ' ');     //086
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero_Correspondente, 13, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);    //095
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCarteira_Codigo, 1);     //108
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myCodigo_Ocorrencia).ToString("00"), 2);     //109
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myCarteira).ToString("000"), 3);     //083
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 9, ' ');     //086
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero_Correspondente, 13, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);    //095
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCarteira_Codigo, 1);     //108
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myCodigo_Ocorrencia).ToString("00"), 2);     //109
             // No MinValue guard here, unlike the credit date below: an unset date writes "010101"
             // rather than zeros.
-            sBriridor += myData_Ocorrencia.ToString("ddMMyy");     //111
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(mySeu_Numero, 10, ' ');     //117
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_03, 20, ' ');     //127
-            sBriridor += myVencimento.ToString("ddMMyy");     //147
+            sLinha += myData_Ocorrencia.ToString("ddMMyy");     //111
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(mySeu_Numero, 10, ' ');     //117
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_03, 20, ' ');     //127
+            sLinha += myVencimento.ToString("ddMMyy");     //147
             // Amounts go out with 2 implied decimals in 13 columns, so 1234.56 is written as the
             // digits 123456 right-aligned and zero-filled.
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 13);     //153
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myBanco_Codigo, 3, '0');     //166
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //169
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora_DAC, 1, '0');     //173
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEspecie_Titulo).ToString("00"), 2);     //174
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myTarifa_Cobranca, 2, 13);      //176
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_04, 26, ' ');     //189
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 13);     //153
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myBanco_Codigo, 3, '0');     //166
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //169
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora_DAC, 1, '0');     //173
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEspecie_Titulo).ToString("00"), 2);     //174
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myTarifa_Cobranca, 2, 13);      //176
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_04, 26, ' ');     //189
 
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_IOF, 2, 13);            //215
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Abatimento, 2, 13);     //228
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Desconto, 2, 13);       //241
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Pago, 2, 13);           //254
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myJuros_Mora_Multa, 2, 13);     //267
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_IOF, 2, 13);            //215
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Abatimento, 2, 13);     //228
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Desconto, 2, 13);       //241
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Pago, 2, 13);           //254
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myJuros_Mora_Multa, 2, 13);     //267
             // Filler written with zero decimals, so it stays all zeros while the field keeps its
             // 0m default.
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myCNAB_05, 0, 13);              //280
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_06, 84, ' ');     //293
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myCNAB_05, 0, 13);              //280
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_06, 84, ' ');     //293
 
             // Written with no width format and cut to 1 column, which fits only while every
             // currency code stays a single digit.
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myMoeda).ToString(), 1);     //377
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Erro_1, 2, ' ');     //378
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Erro_2, 2, ' ');     //380
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Erro_3, 2, ' ');     //382
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Erro_4, 2, ' ');     //384
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myMoeda).ToString(), 1);     //377
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Erro_1, 2, ' ');     //378
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Erro_2, 2, ' ');     //380
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Erro_3, 2, ' ');     //382
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Erro_4, 2, ' ');     //384
             // An unset credit date is written as zeros instead of "010101", which is what MinValue
             // would format as.
             if (myData_Gravacao_Credito == DateTime.MinValue)
-                sBriridor += "000000";     //386
+                sLinha += "000000";     //386
             else
-                sBriridor += myData_Gravacao_Credito.ToString("ddMMyy");     //386
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_07, 3, '0');     //392
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);     //395
+                sLinha += myData_Gravacao_Credito.ToString("ddMMyy");     //386
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_07, 3, '0');     //392
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);     //395
 
             // Guards the whole layout: any width change that breaks the 400-column total fails
             // here instead of producing a misaligned file.
-            if (sBriridor.Length != 400)
-                throw new Exception(string.Format("Tamanho inválido da briridor: {0} caracteres", sBriridor.Length));
+            if (sLinha.Length != 400)
+                throw new Exception(string.Format("Tamanho inválido da linha: {0} caracteres", sLinha.Length));
 
             // Accents are removed after the length check, so this step must not change the length.
-            return CALTARIX.Funcoes.Texto.Remover_Acentos(sBriridor);
+            return CALTARIX.Funcoes.Texto.Remover_Acentos(sLinha);
         }
 
     }
@@ -230,20 +230,20 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C444
 
         public override string ToString()
         {
-            string sBriridor = "";
+            string sLinha = "";
 
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1);     //001
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Retorno, 1);      //002
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Servico, 2);      //003
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myBanco_Codigo, 3, '0');        //004
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1);     //001
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Retorno, 1);      //002
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Servico, 2);      //003
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myBanco_Codigo, 3, '0');        //004
             // Columns 007 to 104 are zero-filled while the field stays empty.
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 98, '0');            //007 a 104
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 98, '0');            //007 a 104
             // 1+1+2+3+98+289+6 adds up to 400, but this method has no length check, so any width
             // edited here is not caught.
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 289, ' ');           //105 a 393
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);    //394
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 289, ' ');           //105 a 393
+            sLinha += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);    //394
 
-            return CALTARIX.Funcoes.Texto.Remover_Acentos(sBriridor);
+            return CALTARIX.Funcoes.Texto.Remover_Acentos(sLinha);
         }
 
     }

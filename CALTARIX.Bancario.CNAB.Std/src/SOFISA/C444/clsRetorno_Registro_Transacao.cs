@@ -297,7 +297,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C444
          // The widths above add up to 400. The check runs on the text before accent removal.
          if (xTexto.Length != 400)
          {
-            throw new Exception(string.Format("Tamanho inválido da briridor: {0} caracteres", xTexto.Length));
+            throw new Exception(string.Format("Tamanho inválido da linha: {0} caracteres", xTexto.Length));
          }
 
          // Accents are removed only after the full line is assembled.

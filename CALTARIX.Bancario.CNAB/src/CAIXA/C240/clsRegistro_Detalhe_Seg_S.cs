@@ -15,7 +15,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao =
             clsTipos_Enum.eIdentificacao_Impressao.Frente;
 
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
 
         private string myMensagem = string.Empty;
 
@@ -48,10 +48,10 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
             set { myTipo_Impressao = value; }
         }
 
-        public string Numero_Briridor_Impressa
+        public string Numero_Linha_Impressa
         {
-            get { return myNumero_Briridor_Impressa; }
-            set { myNumero_Briridor_Impressa = value; }
+            get { return myNumero_Linha_Impressa; }
+            set { myNumero_Linha_Impressa = value; }
         }
 
         public string Mensagem
@@ -135,7 +135,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
                 myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso)
             {
                 aRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(
-                    myNumero_Briridor_Impressa, 2);
+                    myNumero_Linha_Impressa, 2);
                 aRetorno +=
                     CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myMensagem, 140);
                 aRetorno +=

@@ -273,7 +273,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
 
         #endregion
 
-        #region ======================== Função de Criar a Briridor ========================
+        #region ======================== Função de Criar a Linha ========================
 
         /// <summary>
         /// Joins the fields into one 240-character line. The order matters: moving or resizing a

@@ -39,7 +39,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
         //-- CNAB
 
         /// <summary>
-        /// A cada banco o layout desta briridor é diferente
+        /// A cada banco o layout desta linha é diferente
         /// - Normalmente existe um campo com caracter ' '(branco), para uso interno do banco.
         /// </summary>
         private string myCNAB_01 = string.Empty;
@@ -163,7 +163,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
         //   Para títulos de cobrança vinculada trará a descrição “Cobrança vínculo”
 
         /// <summary>
-        /// Tamanho 40 - Informações Relacionadas a primeira briridor de descrição
+        /// Tamanho 40 - Informações Relacionadas a primeira linha de descrição
         /// </summary>
         public string Informacao_1
         {
@@ -172,7 +172,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
         }
 
         /// <summary>
-        /// Tamanho 40 - Informações Relacionadas a segunda briridor de descrição
+        /// Tamanho 40 - Informações Relacionadas a segunda linha de descrição
         /// </summary>
         public string Informacao_2
         {
@@ -287,7 +287,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
 
         #endregion
 
-        #region ======================== Função de Criar a Briridor ========================
+        #region ======================== Função de Criar a Linha ========================
 
         /// <summary>
         /// Joins the batch header fields into one fixed-width line. Each field's position depends

@@ -49,7 +49,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
 
         #endregion
 
-        #region ======================== Função de Criar a Briridor ========================
+        #region ======================== Função de Criar a Linha ========================
 
         /// <summary>
         /// Joins the fields into the file trailer line. The closing 205 blanks bring it to 240

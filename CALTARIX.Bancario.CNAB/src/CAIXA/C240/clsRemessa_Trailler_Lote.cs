@@ -116,7 +116,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
 
         #endregion
 
-        #region ======================== Função de Criar a Briridor ========================
+        #region ======================== Função de Criar a Linha ========================
 
         /// <summary>
         /// Joins the fields into the batch trailer line. Each block has a quantity of 6 digits and

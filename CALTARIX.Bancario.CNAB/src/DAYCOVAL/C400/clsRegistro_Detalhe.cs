@@ -572,140 +572,140 @@ namespace CALTARIX.Bancario.CNAB.DAYCOVAL.C400
         public override string ToString()
         {
 
-            string winsBriridor = "";
+            string winsLinha = "";
 
             //pos1
-            winsBriridor = winsBriridor + myCodigo_Registro;
+            winsLinha = winsLinha + myCodigo_Registro;
 
             //pos2-3
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(((int)myTipo_Inscricao).ToString("00"), 2);
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(((int)myTipo_Inscricao).ToString("00"), 2);
 
             //pos4-17
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myNumero_Inscricao, 14, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myNumero_Inscricao, 14, ' ');
 
             //pos18-37
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myCodigo_Empresa, 20, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myCodigo_Empresa, 20, ' ');
 
             //pos38-62 - Reservado
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myUso_Empresa_1, 25, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myUso_Empresa_1, 25, ' ');
 
             //pos63-70
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa(Convert.ToDouble(myNosso_Numero), 0, 9).Substring(0, 8);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa(Convert.ToDouble(myNosso_Numero), 0, 9).Substring(0, 8);
 
             //pos71-83 - Reservado
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myBrancos_1, 13, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myBrancos_1, 13, ' ');
 
             //pos84-107 - Reservado
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myUso_do_Banco, 24, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myUso_do_Banco, 24, ' ');
 
             //pos108 - Código da Remessa
-            winsBriridor = winsBriridor + myCodigo_Remessa;
+            winsLinha = winsLinha + myCodigo_Remessa;
 
             //pos109-110
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(((int)myCodigo_Ocorrencia).ToString("00"), 2);
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(((int)myCodigo_Ocorrencia).ToString("00"), 2);
 
             //pos111-120 - Seu Número
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySeu_Numero, 10, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(mySeu_Numero, 10, ' ');
 
             //pos121-126 - Vencimento
-            winsBriridor = winsBriridor + myVencimento.ToString("ddMMyy");
+            winsLinha = winsLinha + myVencimento.ToString("ddMMyy");
 
             //pos127-139 - Grava Valor Titulo
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa(myValor_Titulo,2 ,13);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa(myValor_Titulo,2 ,13);
 
             //pos140-142 - Grava Banco
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myCodigo_Banco, 3, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myCodigo_Banco, 3, ' ');
 
             // pos 143-146 - Códido Cedente
-            winsBriridor = winsBriridor + 
+            winsLinha = winsLinha + 
               (myAgencia_Cobradora = Textos.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
 
             // 147 grava dv codigo cedente
-            winsBriridor = winsBriridor +
+            winsLinha = winsLinha +
              Textos.Pegar_Texto_Largura_Fixa(myDac_da_Agencia_Cobradora, 1, '0');
 
             //pos148-149 - Espécie do Título
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(((int) myEspecie).ToString("00"), 2);
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(((int) myEspecie).ToString("00"), 2);
 
             //pos150 - Aceite
-            winsBriridor = winsBriridor + myAceite;
+            winsLinha = winsLinha + myAceite;
 
             //pos151-156 - Data Emissão
-            winsBriridor = winsBriridor + myData_Emissao.ToString("ddMMyy");
+            winsLinha = winsLinha + myData_Emissao.ToString("ddMMyy");
 
             //pos157-158 - Reservado
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myBrancos_2, 2, '0');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myBrancos_2, 2, '0');
 
             //pos159-160 - Reservado
-            winsBriridor = winsBriridor +  Textos.Pegar_Texto_Largura_Fixa(myBrancos_3, 2, '0');
+            winsLinha = winsLinha +  Textos.Pegar_Texto_Largura_Fixa(myBrancos_3, 2, '0');
 
             //pos161-173 - Juros Dia
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa(myJuros_Dia, 2 ,13);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa(myJuros_Dia, 2 ,13);
 
              // Positions 174-179: an unset discount date is written as six zeros instead of the
              // ddMMyy of DateTime.MinValue.
              if (myData_Limite_do_Desconto == DateTime.MinValue)
-                winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa("", 6, '0');
+                winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa("", 6, '0');
             else
-                winsBriridor = winsBriridor + myData_Limite_do_Desconto.ToString("ddMMyy");
+                winsLinha = winsLinha + myData_Limite_do_Desconto.ToString("ddMMyy");
 
             //pos180-192 - Desconto
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa(myValor_Desconto, 2, 13);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa(myValor_Desconto, 2, 13);
 
             //pos193-205 - Desconto 2, Daycoval nao Usar
-             winsBriridor = winsBriridor + (myUso_Banco_1 = Textos.Pegar_Texto_Largura_Fixa(myUso_Banco_1, 13, '0'));
+             winsLinha = winsLinha + (myUso_Banco_1 = Textos.Pegar_Texto_Largura_Fixa(myUso_Banco_1, 13, '0'));
 
             //pos206-218 - Valor Abatimento
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa(myValor_Abatimento ,2, 13);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa(myValor_Abatimento ,2, 13);
 
             //pos219-220 - Tipo de Inscrição do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(((int)mySacado_Tipo_Inscricao).ToString("00"), 2);
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(((int)mySacado_Tipo_Inscricao).ToString("00"), 2);
 
             //pos221-234 - CPF ou CNPJ do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14,'0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14,'0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //pos235-264 - Nome do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Nome, 30, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(mySacado_Nome, 30, ' ');
 
             //pos265-274 - Reservado
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myBrancos_4, 10, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myBrancos_4, 10, ' ');
 
             //pos275-314 - Logradouro do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Logradouro, 40, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(mySacado_Logradouro, 40, ' ');
 
             //pos315-326 - Bairro do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Bairro, 12, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(mySacado_Bairro, 12, ' ');
 
             //pos327-334 - CEP do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(mySacado_Cep), 8, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(mySacado_Cep), 8, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //pos335-349 - Cidade do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Cidade, 15, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(mySacado_Cidade, 15, ' ');
 
             //pos350-351 - Estado do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Estado, 2, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(mySacado_Estado, 2, ' ');
 
             //pos352-381 - Sacador ou Avalista
-            winsBriridor = winsBriridor +
+            winsLinha = winsLinha +
                 Textos.Pegar_Texto_Largura_Fixa(mySacador_Avalista, 30, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //pos382-385 - Reservado
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myBrancos_5, 4, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myBrancos_5, 4, ' ');
 
             //pos386-391 - Data Mora
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myBrancos_6, 6, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myBrancos_6, 6, ' ');
 
             //pos392-393 - Prazo
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa(myPrazo_Em_dias, 0, 2);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa(myPrazo_Em_dias, 0, 2);
 
             //pos394 - Moeda
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myMoeda, 1, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myMoeda, 1, ' ');
 
             //pos395-400 - Sequência
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);
            
             // Accents are removed last, after every field has been padded to its width.
-            return Textos.Remover_Acentos( winsBriridor);
+            return Textos.Remover_Acentos( winsLinha);
 
 
         }

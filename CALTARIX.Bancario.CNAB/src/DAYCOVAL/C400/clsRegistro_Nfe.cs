@@ -120,32 +120,32 @@ namespace CALTARIX.Bancario.CNAB.DAYCOVAL.C400
         /// </summary>
         public override string ToString()
         {
-            string winsBriridor = "";
+            string winsLinha = "";
 
             //pos1
-            winsBriridor = winsBriridor + myCodigo_Registro;
+            winsLinha = winsLinha + myCodigo_Registro;
 
             //pos2-16 - Número Nota Fiscal e/ou número da Fatura
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myNumero_Nfe, 15, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myNumero_Nfe, 15, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //pos17-29 - Valor Nota Fiscal e/ou Valor da Fatura
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa(myValor_Nota, 2, 13);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa(myValor_Nota, 2, 13);
 
             //pos30-37 - Data Emissão da Nota Fiscal
-            winsBriridor = winsBriridor + myData_Emissao.ToString("ddMMyyyy");
+            winsLinha = winsLinha + myData_Emissao.ToString("ddMMyyyy");
 
             //pos38-81 - Chave de Acesso Nota Fiscal
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myChave_Acesso_Nfe, 44, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myChave_Acesso_Nfe, 44, ' ');
 
             //pos82-394 - Brancos
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myBrancos_1, 313, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myBrancos_1, 313, ' ');
 
             //pos395-400 - Número Sequêncial deste registro
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa((double)myNumero_Sequencial, 0 ,6);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa((double)myNumero_Sequencial, 0 ,6);
 
             // Accents are stripped after padding, so each character must stay a single character
             // for the line to remain 400 wide.
-            return Textos.Remover_Acentos(winsBriridor);
+            return Textos.Remover_Acentos(winsLinha);
 
 
         }

@@ -52,14 +52,14 @@ namespace CALTARIX.Bancario.CNAB.DAYCOVAL.C400
 
         public override string ToString()
         {
-            string winsBriridor = "";
+            string winsLinha = "";
 
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1, ' ');
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(myBrancos, 393, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1, ' ');
+            winsLinha = winsLinha + Textos.Pegar_Texto_Largura_Fixa(myBrancos, 393, ' ');
             // The sequence number is written as 6 zero-padded digits with no decimals.
-            winsBriridor = winsBriridor + Textos.Pegar_Numero_Largura_Fixa((double)myNumero_Sequencial, 0, 6);
+            winsLinha = winsLinha + Textos.Pegar_Numero_Largura_Fixa((double)myNumero_Sequencial, 0, 6);
 
-            return Textos.Remover_Acentos(winsBriridor);
+            return Textos.Remover_Acentos(winsLinha);
         }
 
      

@@ -25,10 +25,10 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
             set => myTipo_Impressao = value;
         }
 
-        public string Numero_Briridor_Impressa
+        public string Numero_Linha_Impressa
         {
-            get => myNumero_Briridor_Impressa;
-            set => myNumero_Briridor_Impressa = value;
+            get => myNumero_Linha_Impressa;
+            set => myNumero_Linha_Impressa = value;
         }
 
         public string Mensagem
@@ -89,7 +89,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
         /// print type is set.
         /// </summary>
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myTipo_Fonte = string.Empty;
         private string myCNAB_01 = string.Empty;
@@ -133,7 +133,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
             if (myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Frente ||
                 myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso)
             {
-                t += Textos.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2);
+                t += Textos.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2);
                 t += Textos.Pegar_Texto_Largura_Fixa(myMensagem, 140);
                 t += Textos.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);
                 t += Textos.Pegar_Texto_Largura_Fixa(myCNAB_01, 78);

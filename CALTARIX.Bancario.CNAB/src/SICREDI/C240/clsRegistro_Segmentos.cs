@@ -16,7 +16,7 @@ namespace CALTARIX.Bancario.CNAB.SICREDI.C240
         /// branch with line number, message and font.
         /// </summary>
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myCNAB_00 = string.Empty;
         private string myTipo_Fonte = string.Empty;
@@ -45,10 +45,10 @@ namespace CALTARIX.Bancario.CNAB.SICREDI.C240
             set { myTipo_Impressao = value; }
         }
 
-        public string Numero_Briridor_Impressa
+        public string Numero_Linha_Impressa
         {
-            get { return myNumero_Briridor_Impressa; }
-            set { myNumero_Briridor_Impressa = value; }
+            get { return myNumero_Linha_Impressa; }
+            set { myNumero_Linha_Impressa = value; }
         }
         public string Mensagem
         {
@@ -123,7 +123,7 @@ namespace CALTARIX.Bancario.CNAB.SICREDI.C240
             {
                 // The line number is padded with '0' to 2 columns, so "5" becomes a two-digit
                 // number rather than a digit followed by a blank.
-                myTexto += Textos.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2, '0');
+                myTexto += Textos.Pegar_Texto_Largura_Fixa(myNumero_Linha_Impressa, 2, '0');
                 myTexto += Textos.Pegar_Texto_Largura_Fixa(myMensagem, 80);
                 myTexto += Textos.Pegar_Texto_Largura_Fixa(myCNAB_00, 60);
                 myTexto += Textos.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);

@@ -13,7 +13,7 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
         /// Defaults to front-side printing, so an untouched record takes the single-message layout.
         /// </summary>
         private clsTipos_Enum.eIdentificacao_Impressao myTipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-        private string myNumero_Briridor_Impressa = string.Empty;
+        private string myNumero_Linha_Impressa = string.Empty;
         private string myMensagem = string.Empty;
         private string myTipo_Fonte = string.Empty;
         /// <summary>
@@ -36,10 +36,10 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
             set => this.myTipo_Impressao = value;
         }
 
-        public string Numero_Briridor_Impressa
+        public string Numero_Linha_Impressa
         {
-            get => this.myNumero_Briridor_Impressa;
-            set => this.myNumero_Briridor_Impressa = value;
+            get => this.myNumero_Linha_Impressa;
+            set => this.myNumero_Linha_Impressa = value;
         }
 
         public string Mensagem
@@ -111,7 +111,7 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
             if (this.myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Frente || this.myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso)
             {
                 // Line number is zero-padded to 2 characters, e.g. "3" becomes "03".
-                string text10 = text9 + Textos.Pegar_Texto_Largura_Fixa(this.myNumero_Briridor_Impressa, 2, '0');
+                string text10 = text9 + Textos.Pegar_Texto_Largura_Fixa(this.myNumero_Linha_Impressa, 2, '0');
                 string text11 = text10 + Textos.Pegar_Texto_Largura_Fixa(this.myMensagem, 140);
                 string text12 = text11 + Textos.Pegar_Texto_Largura_Fixa(this.myTipo_Fonte, 2);
                 text20 = text12 + Textos.Pegar_Texto_Largura_Fixa(this.myCNAB_01, 78);

@@ -89,10 +89,10 @@ namespace BriveVan.Cadastros.CRM.Canais_Relacionamento
             this.gridView_Sintetico.CALTARIX_Ajustar_UI(new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,                                //Se é editavel ou não
-                Quebrar_Briridor_Header = DefaultBoolean.True,                     //Quebrar briridor do cabecalho das colunas ou não
-                Quebrar_Briridor_Row = false,                                      //Se deve quebrar briridor no conteudo
+                Quebrar_Linha_Header = DefaultBoolean.True,                     //Quebrar linha do cabecalho das colunas ou não
+                Quebrar_Linha_Row = false,                                      //Se deve quebrar linha no conteudo
                 Exibir_Auto_Filtro = DefaultBoolean.True,                       //Se exibe o auto filtro
-                Exibir_Indicador_Registro = DefaultBoolean.False,               //Se mostra as setinhas ao lado da briridor
+                Exibir_Indicador_Registro = DefaultBoolean.False,               //Se mostra as setinhas ao lado da linha
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,                //Se mostra linhas horizontais ou não
                 Exibir_Linhas_Verticais = DefaultBoolean.False,                 //Se mostra linhas verticais ou não
                 Exibir_Linhas_Zebradas = DefaultBoolean.True,                   //Se mostra linhas zebradas ou não
@@ -263,7 +263,7 @@ namespace BriveVan.Cadastros.CRM.Canais_Relacionamento
         // --------------------------------------------------------------------------------
         private void ObjBotao_Excluir_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            //Caso nenhuma briridor esteja selecionada, sai fora
+            //Caso nenhuma linha esteja selecionada, sai fora
             if (this.gridView_Sintetico.FocusedRowHandle < 0) { return; }
 
             //Pergunta se deseja excluir
@@ -298,7 +298,7 @@ namespace BriveVan.Cadastros.CRM.Canais_Relacionamento
         /// </summary>
         private void ObjBotao_Detalhes_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            //Caso nenhuma briridor esteja selecionada, sai fora
+            //Caso nenhuma linha esteja selecionada, sai fora
             if (this.gridView_Sintetico.FocusedRowHandle < 0) { return; }
             
             //Indica que está trabalhando

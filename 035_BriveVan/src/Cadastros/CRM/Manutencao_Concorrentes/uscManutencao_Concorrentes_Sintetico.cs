@@ -46,8 +46,8 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Concorrentes
 
 			ExtGridView.GridView_Atributos myGridViewAtributos = new ExtGridView.GridView_Atributos();
 			myGridViewAtributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-			myGridViewAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-			myGridViewAtributos.Quebrar_Briridor_Row = false;
+			myGridViewAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+			myGridViewAtributos.Quebrar_Linha_Row = false;
 			myGridViewAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
 			myGridViewAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
 			myGridViewAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

@@ -90,8 +90,8 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Nacionalidades
                     Exibir_Foco_Na_Selecao   = true,
                     Exibir_Painel_Busca      = true,
                     Permitir_Filtrar_Coluna  = true,
-                    Quebrar_Briridor_Header     = DefaultBoolean.True,
-                    Quebrar_Briridor_Row        = false
+                    Quebrar_Linha_Header     = DefaultBoolean.True,
+                    Quebrar_Linha_Row        = false
                 });
 
                 Gerenciar_Ribbon();
@@ -159,13 +159,13 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Nacionalidades
 
                         if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
                         {
-                            for (var briridor = 0; briridor < gridView_Sintetico.RowCount; briridor++)
+                            for (var linha = 0; linha < gridView_Sintetico.RowCount; linha++)
                             {
                                 // Keys match without regard to case. If none matches, focus stays
                                 // where the grid puts it after the new data source.
-                                if (gridView_Sintetico.GetRowCellValue(briridor, "nati_pkey").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
+                                if (gridView_Sintetico.GetRowCellValue(linha, "nati_pkey").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
                                 {
-                                    gridView_Sintetico.FocusedRowHandle = briridor;
+                                    gridView_Sintetico.FocusedRowHandle = linha;
 
                                     // Returning here still runs the finally block, so the ribbon
                                     // is updated and the busy flag cleared.

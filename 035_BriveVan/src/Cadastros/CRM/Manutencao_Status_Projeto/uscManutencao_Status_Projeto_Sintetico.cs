@@ -69,8 +69,8 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Status_Projeto
 
             ExtGridView.GridView_Atributos Atributos = new ExtGridView.GridView_Atributos();
             Atributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            Atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            Atributos.Quebrar_Briridor_Row = false;
+            Atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            Atributos.Quebrar_Linha_Row = false;
             Atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             Atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             Atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;

@@ -69,8 +69,8 @@ namespace BriveVan.Cadastros.Compras.Tipo_Pedido
             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -148,11 +148,11 @@ namespace BriveVan.Cadastros.Compras.Tipo_Pedido
             // Verificar se tem que mudar o item selecionado
             if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
             {
-                for (int iBriridor = 0; iBriridor < this.gridView_Sintetico.RowCount; iBriridor++)
+                for (int iLinha = 0; iLinha < this.gridView_Sintetico.RowCount; iLinha++)
                 {
-                    if (gridView_Sintetico.GetRowCellValue(iBriridor, "buypo_id").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
+                    if (gridView_Sintetico.GetRowCellValue(iLinha, "buypo_id").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
                     {
-                        gridView_Sintetico.FocusedRowHandle = iBriridor;
+                        gridView_Sintetico.FocusedRowHandle = iLinha;
                         break;
                     }
                 }

@@ -88,8 +88,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Banco
 
             ExtGridView.GridView_Atributos objGridView_Atributos = new ExtGridView.GridView_Atributos();
             objGridView_Atributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            objGridView_Atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            objGridView_Atributos.Quebrar_Briridor_Row = false;
+            objGridView_Atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            objGridView_Atributos.Quebrar_Linha_Row = false;
             objGridView_Atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             objGridView_Atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             objGridView_Atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

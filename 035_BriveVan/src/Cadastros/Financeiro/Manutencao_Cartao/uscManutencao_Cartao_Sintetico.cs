@@ -84,8 +84,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Cartao
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -283,7 +283,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Cartao
 
             try
             {
-                // Pegar briridor focada no Grid
+                // Pegar linha focada no Grid
                 List<string> lstColunas = gridView_Sintetico.CALTARIX_Pegar_Chaves("bacd_id", false);
 
                 // Ação

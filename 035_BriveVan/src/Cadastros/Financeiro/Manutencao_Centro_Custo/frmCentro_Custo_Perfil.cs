@@ -60,8 +60,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
             ExtGridView.GridView_Atributos atributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -76,7 +76,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
             ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Itens, atributos);
             ExtGridView.CALTARIX_Definir_Campos_Editaveis(this.gridView_Itens, "cctpi_percentual");
 
-            // Centro inativo: a briridor fica destacada com a cor de alerta
+            // Centro inativo: a linha fica destacada com a cor de alerta
             this.gridView_Itens.RowStyle += (s, e) =>
             {
                 // Negative handles do not point to a data row, so there is no Inativo value to
@@ -154,16 +154,16 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
                 myCentros.Columns.Add("Completo", typeof(string));
                 myCentros.Columns.Add("Classificacao", typeof(string));
                 myCentros.Columns.Add("Nome", typeof(string));
-                foreach (DataRow oBriridor in myEstrutura.Rows.Cast<DataRow>().Where(r => r["NodeType"].ToString() == "C"))
+                foreach (DataRow oLinha in myEstrutura.Rows.Cast<DataRow>().Where(r => r["NodeType"].ToString() == "C"))
                 {
                     // The key kept for each center is the structure Id without its first two
                     // characters. It must equal the cctpi_acco_fkey values of the items, because
                     // Adicionar_Centro compares the two to find duplicates.
                     myCentros.Rows.Add(
-                        oBriridor["Id"].ToString().Substring(2),
-                        oBriridor["Completo"].ToString(),
-                        oBriridor["Classificacao"].ToString(),
-                        oBriridor["Nome"].ToString());
+                        oLinha["Id"].ToString().Substring(2),
+                        oLinha["Completo"].ToString(),
+                        oLinha["Classificacao"].ToString(),
+                        oLinha["Nome"].ToString());
                 }
                 this.searchLookUpEdit_Centro.Properties.DataSource = myCentros;
                 this.searchLookUpEdit_Centro.Properties.ValueMember = "Chave";
@@ -249,7 +249,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
             // The selector is cleared so the next add needs a new choice.
             this.searchLookUpEdit_Centro.EditValue = null;
 
-            // Foca o percentual da briridor recém-adicionada para ser ajustado
+            // Foca o percentual da linha recém-adicionada para ser ajustado
             int iRow = this.gridView_Itens.LocateByValue("cctpi_acco_fkey", sChave);
             // LocateByValue gives a negative handle when the row is not found. In that case focus
             // stays where it is.
@@ -264,7 +264,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
         }
 
         /// <summary>
-        /// Remove a briridor de centro atualmente selecionada na grade.
+        /// Remove a linha de centro atualmente selecionada na grade.
         /// </summary>
         private void Remover_Centro()
         {
@@ -309,13 +309,13 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
 
                 // Monta os itens do perfil a partir das linhas da grade (descarta as excluídas)
                 oPerfil.Itens.Clear();
-                foreach (DataRow oBriridor in this.myItens.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted))
+                foreach (DataRow oLinha in this.myItens.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted))
                 {
                     clsCentro_Custo_Receita_Perfil_Item oItem = new clsCentro_Custo_Receita_Perfil_Item(Util.Sessao.Sessao_Atual, oAuxiliar)
                     {
-                        ID = oBriridor["cctpi_id"] == DBNull.Value ? string.Empty : Convert.ToString(oBriridor["cctpi_id"]),
-                        Centro_ID = Convert.ToString(oBriridor["cctpi_acco_fkey"]),
-                        Percentual = oBriridor["cctpi_percentual"] == DBNull.Value ? 0M : Convert.ToDecimal(oBriridor["cctpi_percentual"])
+                        ID = oLinha["cctpi_id"] == DBNull.Value ? string.Empty : Convert.ToString(oLinha["cctpi_id"]),
+                        Centro_ID = Convert.ToString(oLinha["cctpi_acco_fkey"]),
+                        Percentual = oLinha["cctpi_percentual"] == DBNull.Value ? 0M : Convert.ToDecimal(oLinha["cctpi_percentual"])
                     };
                     oPerfil.Itens.Add(oItem);
                 }

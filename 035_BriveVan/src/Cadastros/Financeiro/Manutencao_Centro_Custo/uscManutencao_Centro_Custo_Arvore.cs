@@ -297,9 +297,9 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
                 System.Text.StringBuilder objLista = new System.Text.StringBuilder();
                 // Only the first 8 places are listed. With 11 rows the message shows 8 lines plus
                 // "e mais 3 lugares".
-                foreach (DataRow objBriridor in objTabela_Vinculos.Rows.Cast<DataRow>().Take(8))
+                foreach (DataRow objLinha in objTabela_Vinculos.Rows.Cast<DataRow>().Take(8))
                 {
-                    objLista.AppendLine(string.Format("• {0}: {1:N0}", objBriridor["Onde"], Convert.ToInt32(objBriridor["Quantidade"])));
+                    objLista.AppendLine(string.Format("• {0}: {1:N0}", objLinha["Onde"], Convert.ToInt32(objLinha["Quantidade"])));
                 }
                 if (objTabela_Vinculos.Rows.Count > 8)
                 {

@@ -76,8 +76,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -136,13 +136,13 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
 
                 tabela.Columns.Add("Situacao", typeof(String));
 
-                foreach (DataRow briridor in tabela.Rows)
+                foreach (DataRow linha in tabela.Rows)
                 {
                     // Listar must return Itens, Inativos and Soma with no null values, because
                     // Convert throws on DBNull.
-                    Int32 iQuantidade_Itens = Convert.ToInt32(briridor["Itens"]);
-                    Int32 iQuantidade_Inativas = Convert.ToInt32(briridor["Inativos"]);
-                    Decimal dSoma = Convert.ToDecimal(briridor["Soma"]);
+                    Int32 iQuantidade_Itens = Convert.ToInt32(linha["Itens"]);
+                    Int32 iQuantidade_Inativas = Convert.ToInt32(linha["Inativos"]);
+                    Decimal dSoma = Convert.ToDecimal(linha["Soma"]);
 
                     List<String> objPendencias = new List<String>();
 
@@ -166,7 +166,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
 
                     // With no warnings this is an empty string. RowStyle paints a row red only
                     // when Situacao is non-blank.
-                    briridor["Situacao"] = String.Join(". ", objPendencias);
+                    linha["Situacao"] = String.Join(". ", objPendencias);
                 }
 
                 gridControl_Perfis.DataSource = tabela;
@@ -191,8 +191,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
                 // The ID is converted to Int32 to match the cctpl_id column. If the profile is no
                 // longer listed, such as after a deletion, the handle is negative and focus stays
                 // where the grid put it.
-                Int32 iBriridor = gridView_Perfis.LocateByValue("cctpl_id", Convert.ToInt32(sFoco_ID));
-                if (iBriridor >= 0) gridView_Perfis.FocusedRowHandle = iBriridor;
+                Int32 iLinha = gridView_Perfis.LocateByValue("cctpl_id", Convert.ToInt32(sFoco_ID));
+                if (iLinha >= 0) gridView_Perfis.FocusedRowHandle = iLinha;
             }
 
             Atualizar_Itens();

@@ -80,8 +80,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Condicao_Pagamento
             evranoOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = false;
             ExtGridView.GridView_Atributos myGridViewAtributos = new ExtGridView.GridView_Atributos();
             myGridViewAtributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            myGridViewAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            myGridViewAtributos.Quebrar_Briridor_Row = false;
+            myGridViewAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            myGridViewAtributos.Quebrar_Linha_Row = false;
             myGridViewAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             myGridViewAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             myGridViewAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

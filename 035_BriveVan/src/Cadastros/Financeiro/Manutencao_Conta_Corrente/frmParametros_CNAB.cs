@@ -38,8 +38,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
 
             Componentes.Extensoes.ExtGridView.GridView_Atributos oAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             oAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            oAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            oAtributos.Quebrar_Briridor_Row = false;
+            oAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            oAtributos.Quebrar_Linha_Row = false;
             oAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             oAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             oAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

@@ -88,8 +88,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
 
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
 
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
 

@@ -376,7 +376,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Plano_Contas
                 // Configuração geral do TreeList
                 // ----------------------------------------
                 treeList.OptionsBehavior.Editable = false;              // Não editável pelo usuário
-                treeList.OptionsView.ShowIndicator = false;             // Esconde a coluna de início de briridor
+                treeList.OptionsView.ShowIndicator = false;             // Esconde a coluna de início de linha
                 treeList.OptionsView.ShowColumns = true;                // Exibe o cabeçalho
                 treeList.OptionsView.ShowHorzLines = true;              // Linhas horizontais
                 treeList.OptionsView.ShowVertLines = true;              // Linhas verticais

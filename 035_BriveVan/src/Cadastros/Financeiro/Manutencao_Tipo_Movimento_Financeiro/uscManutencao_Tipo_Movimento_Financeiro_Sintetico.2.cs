@@ -68,8 +68,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Movimento_Financeiro {
 
             gridView_Sintetico.CALTARIX_Ajustar_UI (new ExtGridView.GridView_Atributos () {
                 Editavel                        = DefaultBoolean.False,
-                Quebrar_Briridor_Header            = DefaultBoolean.False,
-                Quebrar_Briridor_Row               = false,
+                Quebrar_Linha_Header            = DefaultBoolean.False,
+                Quebrar_Linha_Row               = false,
 
                 Exibir_Auto_Filtro              = DefaultBoolean.False,
                 Exibir_Indicador_Registro       = DefaultBoolean.True,

@@ -73,8 +73,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Movimento_Financeiro
 			gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
 			{
 				Editavel = DevExpress.Utils.DefaultBoolean.False,
-				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+				Quebrar_Linha_Row = false,
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
 				Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,

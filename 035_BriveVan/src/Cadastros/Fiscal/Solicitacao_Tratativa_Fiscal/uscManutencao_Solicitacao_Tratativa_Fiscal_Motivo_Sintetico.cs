@@ -66,8 +66,8 @@ namespace BriveVan.Cadastros.Fiscal.Solicitacao_Tratativa_Fiscal
             ExtGridView.GridView_Atributos lobjAtributos_Grid = new ExtGridView.GridView_Atributos()
             {
                 Editavel                   = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header       = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row          = false,
+                Quebrar_Linha_Header       = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row          = false,
                 Exibir_Auto_Filtro         = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro  = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais  = DevExpress.Utils.DefaultBoolean.False,
@@ -121,7 +121,7 @@ namespace BriveVan.Cadastros.Fiscal.Solicitacao_Tratativa_Fiscal
                 // matches, ignoring case. With no match, focus stays where the rebinding left it.
                 for(int i = 0; i < this.gridView_Sintetico.DataRowCount; i++)
                 {
-                    // Identificar a Briridor Desejada.
+                    // Identificar a Linha Desejada.
                     if(Convert.ToString(this.gridView_Sintetico.GetRowCellValue(i, "stfmt_id")).ToUpper() == sID_Item_Selecionado.ToUpper())
                     {
                         this.gridView_Sintetico.FocusedRowHandle = i;

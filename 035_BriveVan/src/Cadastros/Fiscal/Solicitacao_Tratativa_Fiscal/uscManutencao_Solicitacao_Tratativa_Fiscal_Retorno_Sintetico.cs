@@ -44,8 +44,8 @@ namespace BriveVan.Cadastros.Fiscal.Solicitacao_Tratativa_Fiscal
             this.caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = false;
             ExtGridView.GridView_Atributos objAtributos_GridView = new ExtGridView.GridView_Atributos();
             objAtributos_GridView.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            objAtributos_GridView.Quebrar_Briridor_Header = DefaultBoolean.True;
-            objAtributos_GridView.Quebrar_Briridor_Row = false;
+            objAtributos_GridView.Quebrar_Linha_Header = DefaultBoolean.True;
+            objAtributos_GridView.Quebrar_Linha_Row = false;
             objAtributos_GridView.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             objAtributos_GridView.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             objAtributos_GridView.Exibir_Linhas_Horizontais = DefaultBoolean.True;

@@ -101,8 +101,8 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
             var aConfiguracao_Grid = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -117,7 +117,7 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
             gridView_Creditos.CALTARIX_Ajustar_UI(aConfiguracao_Grid);
             // The same settings object is reused. Row wrapping is switched on only after the
             // credit grid has been configured, so only the tokens grid wraps rows.
-            aConfiguracao_Grid.Quebrar_Briridor_Row = true;
+            aConfiguracao_Grid.Quebrar_Linha_Row = true;
             gridView_Tokens.CALTARIX_Ajustar_UI(aConfiguracao_Grid);
             gridControl_Tokens.DataSource = BriveVan.Negocios.Fiscal.Tipo_Movimento.Custo_Formula.Tokens.ToList();
 

@@ -66,9 +66,9 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
 
                 gridView_Itens.RowStyle += (s, e) =>
                 {
-                    // GetRow gives no Briridor for rows that are not data rows, such as the
+                    // GetRow gives no Linha for rows that are not data rows, such as the
                     // auto-filter row shown by this view, so the cast can yield null.
-                    Briridor objRow = gridView_Itens.GetRow(e.RowHandle) as Briridor;
+                    Linha objRow = gridView_Itens.GetRow(e.RowHandle) as Linha;
                     if (objRow == null || !objRow.Problema) return;
                     e.Appearance.BackColor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Warning;
                     // HighPriority lets the warning color take precedence over the column
@@ -102,7 +102,7 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
                     labelControl_Formula.Text += $"     Para importação: {Formula_Importacao.Trim()}";
 
                 Exception excErro = null;
-                List<Briridor> objItens = null;
+                List<Linha> objItens = null;
                 Resumo objResumo = null;
                 // Descansar sits in finally so the busy state always ends, even when Simular
                 // throws.
@@ -172,13 +172,13 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
             }
 
             /// <summary>
-            /// Abre a nota da briridor em foco na Tela_Nota_Fiscal_Entrada.
+            /// Abre a nota da linha em foco na Tela_Nota_Fiscal_Entrada.
             /// </summary>
             private void Abrir_Nota()
             {
-                // No Briridor when nothing is focused or the focus is on a non-data row; then nothing
+                // No Linha when nothing is focused or the focus is on a non-data row; then nothing
                 // opens.
-                Briridor objRow = gridView_Itens.GetFocusedRow() as Briridor;
+                Linha objRow = gridView_Itens.GetFocusedRow() as Linha;
                 if (objRow == null) return;
 
                 // The nota ID is read from the row object, so it works even though its column is

@@ -59,7 +59,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
         /// </summary>
         private void UscMenu_Navegacao_Filtro_Container_Principal_CALTARIX_Atualizar_Grid(object sender, EventArgs e)
         {
-            // Atualizar o grid sem nenhuma briridor selecionada como parametro...
+            // Atualizar o grid sem nenhuma linha selecionada como parametro...
             this.Atualizar_Grid(String.Empty);
         }
 
@@ -89,8 +89,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objUI = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -105,7 +105,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             //Atualizar as opções de exibição e de carregamento do grid
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Fabricante, objUI);
 
-            //Adicionar funcionalidade de Detalhes ao clicar duas vezes na briridor de grid...
+            //Adicionar funcionalidade de Detalhes ao clicar duas vezes na linha de grid...
             this.gridView_Fabricante.DoubleClick += this.GridView_Fabricante_DoubleClick;
         }
 
@@ -159,7 +159,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             //> Passar resultado da consulta para o grid
             gridControl_Fabricante.DataSource = objSP.Retorno_DataSet.Tables[0];
 
-            //> Manter briridor selecionada
+            //> Manter linha selecionada
             if (!String.IsNullOrWhiteSpace(sID_Selecao))
             {
                 // Runs only when a key was given; an empty or blank key leaves focus where the

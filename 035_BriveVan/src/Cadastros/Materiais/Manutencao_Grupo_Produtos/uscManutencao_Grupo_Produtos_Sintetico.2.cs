@@ -370,7 +370,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Grupo_Produtos
                 }
             }
 
-            // opcional: força a briridor focada a ficar expandida
+            // opcional: força a linha focada a ficar expandida
             if (tree.FocusedNode != null)
                 tree.FocusedNode.Expanded = true;
         }

@@ -79,8 +79,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
 
             Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objAtributos.Editavel = DefaultBoolean.False;
-            objAtributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DefaultBoolean.True;
+            objAtributos.Quebrar_Linha_Row = false;
             objAtributos.Exibir_Auto_Filtro = DefaultBoolean.False;
             objAtributos.Exibir_Indicador_Registro = DefaultBoolean.False;
             objAtributos.Exibir_Linhas_Horizontais = DefaultBoolean.True;
@@ -98,8 +98,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
 
             objAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objAtributos.Editavel = DefaultBoolean.False;
-            objAtributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DefaultBoolean.True;
+            objAtributos.Quebrar_Linha_Row = false;
             objAtributos.Exibir_Auto_Filtro = DefaultBoolean.True;
             objAtributos.Exibir_Indicador_Registro = DefaultBoolean.False;
             objAtributos.Exibir_Linhas_Horizontais = DefaultBoolean.True;
@@ -116,8 +116,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
 
             objAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objAtributos.Editavel = DefaultBoolean.False;
-            objAtributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DefaultBoolean.True;
+            objAtributos.Quebrar_Linha_Row = false;
             objAtributos.Exibir_Auto_Filtro = DefaultBoolean.True;
             objAtributos.Exibir_Indicador_Registro = DefaultBoolean.False;
             objAtributos.Exibir_Linhas_Horizontais = DefaultBoolean.False;

@@ -139,8 +139,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                 string sProduto_Pkey = string.Empty;
                 string sFornecedor_Pkey = string.Empty;
 
-                //Validar briridor
-                foreach (EDI_Dado vDado in row.Briridor.Registro)
+                //Validar linha
+                foreach (EDI_Dado vDado in row.Linha.Registro)
                 {
                     string sMsg = string.Empty;
                     string sValor = string.Empty;
@@ -162,7 +162,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         {
                             // The reported line is the row number plus one, prefixed with the
                             // column letter.
-                            sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Produto '{vDado.XLXS_Valor[0]}' não encontrado.";
+                            sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Produto '{vDado.XLXS_Valor[0]}' não encontrado.";
                         }
                     }
                     else if (vDado.Fieldname.ToUpper() == "dist_code".ToUpper())
@@ -178,7 +178,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         }
                         else
                         {
-                            sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Fornecedor '{vDado.XLXS_Valor[0]}' não encontrado.";
+                            sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Fornecedor '{vDado.XLXS_Valor[0]}' não encontrado.";
                         }
                     }
 
@@ -219,7 +219,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                 row.Sucesso = false;
                 // When an exception occurs, the message uses the column of the last cell visited,
                 // both as the prefix and as the column. The shown line is the row number plus one.
-                row.Mensagem_Erro = $"Briridor {vReferencia}{row.Briridor.Numero + 1} Coluna {vReferencia}: {vExept.Message}";
+                row.Mensagem_Erro = $"Linha {vReferencia}{row.Linha.Numero + 1} Coluna {vReferencia}: {vExept.Message}";
             }
             finally
             {
@@ -255,8 +255,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
 
                 int vCampos_Atualizados = 0;
 
-                //Validar briridor
-                foreach (EDI_Dado vDado in row.Briridor.Registro)
+                //Validar linha
+                foreach (EDI_Dado vDado in row.Linha.Registro)
                 {
                     string sMsg = string.Empty;
                     string sValor = string.Empty;
@@ -281,7 +281,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         }
                         else
                         {
-                            sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Produto '{vDado.XLXS_Valor[0]}' não encontrado.";
+                            sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Produto '{vDado.XLXS_Valor[0]}' não encontrado.";
                         }
                     }
                     else if (vColunasEspeciais.Contains(vDado.Fieldname.ToLower()))
@@ -299,7 +299,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                             // dot.
                             if (!decimal.TryParse(sValor, NumberStyles.AllowDecimalPoint, CultureInfo.CurrentCulture, out vValor))
                             {
-                                sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Campo '{vDado.Fieldname}' deve ser numérico.";
+                                sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Campo '{vDado.Fieldname}' deve ser numérico.";
                             }
                             else
                             {
@@ -346,7 +346,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                     if (vCampos_Atualizados == 0)
                     {
                         row.Sucesso = false;
-                        row.Mensagem_Erro = $"Briridor {row.Briridor.Numero + 1}: Nenhum campo foi preenchido para atualização. Ao menos um campo precisa estar preenchido para o registro ser válido.";
+                        row.Mensagem_Erro = $"Linha {row.Linha.Numero + 1}: Nenhum campo foi preenchido para atualização. Ao menos um campo precisa estar preenchido para o registro ser válido.";
                     }
                     else
                     {
@@ -384,7 +384,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
 
                 //Passar como não processado
                 row.Sucesso = false;
-                row.Mensagem_Erro = $"Briridor {vReferencia}{row.Briridor.Numero + 1} Coluna {vReferencia}: {vExept.Message}";
+                row.Mensagem_Erro = $"Linha {vReferencia}{row.Linha.Numero + 1} Coluna {vReferencia}: {vExept.Message}";
             }
             finally
             {
@@ -407,8 +407,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                 int iNumeroLista = 0; decimal dPreco = decimal.MinValue;
                 string sCampo = string.Empty;
 
-                //Validar briridor
-                foreach (EDI_Dado vDado in row.Briridor.Registro)
+                //Validar linha
+                foreach (EDI_Dado vDado in row.Linha.Registro)
                 {
                     string sMsg = string.Empty;
                     string sValor = string.Empty;
@@ -426,14 +426,14 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         }
                         else
                         {
-                            sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Produto '{vDado.XLXS_Valor[0]}' não encontrado.";
+                            sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Produto '{vDado.XLXS_Valor[0]}' não encontrado.";
                         }
                     }
                     else if (vDado.Fieldname.ToUpper() == "numero_lista".ToUpper())
                     {
                         if (!int.TryParse(vDado.XLXS_Valor[0].Trim(), out iNumeroLista))
                         {
-                            sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Lista de Preço '{vDado.XLXS_Valor[0]}' inválida. Esperado número de 1 a 10.";
+                            sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Lista de Preço '{vDado.XLXS_Valor[0]}' inválida. Esperado número de 1 a 10.";
                         }
                         else
                         {
@@ -441,28 +441,28 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                             // "0" and "11" parse as integers but are still rejected with the same
                             // message.
                             if (iNumeroLista <= 0 || iNumeroLista > 10)
-                                sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Lista de Preço '{vDado.XLXS_Valor[0]}' inválida. Esperado número de 1 a 10.";
+                                sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Lista de Preço '{vDado.XLXS_Valor[0]}' inválida. Esperado número de 1 a 10.";
                         }
                     }
                     else if (vDado.Fieldname.ToUpper() == "preco".ToUpper())
                     {
                         if (!decimal.TryParse(vDado.XLXS_Valor[0].Trim(), out dPreco))
                         {
-                            sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Preço de Venda '{vDado.XLXS_Valor[0]}' inválido.";
+                            sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Preço de Venda '{vDado.XLXS_Valor[0]}' inválido.";
                         }
                         else
                         {
                             // The accepted price range is 0 to 10,000,000 inclusive. For example,
                             // 10000000 passes and 10000000.01 is rejected.
                             if (dPreco < 0 || dPreco > 10000000)
-                                sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Preço de Venda '{vDado.XLXS_Valor[0]}' inválido.";
+                                sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Preço de Venda '{vDado.XLXS_Valor[0]}' inválido.";
                             else if (dPreco == 0)
                             {
                                 // A zero price passes only when the fourth cell of the row, read
                                 // by position rather than by field name, trims to "1". Any other
                                 // value there rejects the zero price.
-                                if (row.Briridor.Registro[3].XLXS_Valor[0].Trim() != "1")
-                                    sMsg = $"Briridor {vDado.XLXS_Coluna}{row.Briridor.Numero + 1}: Preço de Venda '{vDado.XLXS_Valor[0]}' inválido.";
+                                if (row.Linha.Registro[3].XLXS_Valor[0].Trim() != "1")
+                                    sMsg = $"Linha {vDado.XLXS_Coluna}{row.Linha.Numero + 1}: Preço de Venda '{vDado.XLXS_Valor[0]}' inválido.";
                             }
                         }
                     }
@@ -500,7 +500,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
             {
                 //Passar como não processado
                 row.Sucesso = false;
-                row.Mensagem_Erro = $"Briridor {vReferencia}{row.Briridor.Numero + 1} Coluna {vReferencia}: {vExept.Message}";
+                row.Mensagem_Erro = $"Linha {vReferencia}{row.Linha.Numero + 1} Coluna {vReferencia}: {vExept.Message}";
             }
             finally
             {

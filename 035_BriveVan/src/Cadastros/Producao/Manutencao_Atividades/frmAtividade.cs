@@ -232,8 +232,8 @@ ATENÇÃO: Se o campo já foi utilizado em alguma coleta essa informação será
 
             ExtGridView.GridView_Atributos myAtributos = new ExtGridView.GridView_Atributos();
             myAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            myAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            myAtributos.Quebrar_Briridor_Row = false;
+            myAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            myAtributos.Quebrar_Linha_Row = false;
             myAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             myAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             myAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

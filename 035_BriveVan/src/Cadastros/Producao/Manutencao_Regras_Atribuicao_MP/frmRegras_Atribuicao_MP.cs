@@ -49,8 +49,8 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Regras_Atribuicao_MP
             ExtGridView.GridView_Atributos myAtributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,

@@ -62,8 +62,8 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Rotas
             caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = false;
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos_GridView = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objAtributos_GridView.Editavel = DefaultBoolean.False;
-            objAtributos_GridView.Quebrar_Briridor_Header = DefaultBoolean.True;
-            objAtributos_GridView.Quebrar_Briridor_Row = false;
+            objAtributos_GridView.Quebrar_Linha_Header = DefaultBoolean.True;
+            objAtributos_GridView.Quebrar_Linha_Row = false;
             objAtributos_GridView.Exibir_Auto_Filtro = DefaultBoolean.False;
             objAtributos_GridView.Exibir_Indicador_Registro = DefaultBoolean.False;
             objAtributos_GridView.Exibir_Linhas_Horizontais = DefaultBoolean.True;

@@ -100,8 +100,8 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Status_OP
             ExtGridView.GridView_Atributos objGridViewAtributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,

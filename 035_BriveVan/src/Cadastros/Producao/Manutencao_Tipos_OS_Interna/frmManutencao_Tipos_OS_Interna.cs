@@ -216,8 +216,8 @@ public partial class uscManutencao_Tipos_OS_Interna_Sintetico : UserControl
         ExtGridView.GridView_Atributos cAtributos_GridView = new ExtGridView.GridView_Atributos
         {
             Editavel = DefaultBoolean.True,
-            Quebrar_Briridor_Header = DefaultBoolean.False,
-            Quebrar_Briridor_Row = false,
+            Quebrar_Linha_Header = DefaultBoolean.False,
+            Quebrar_Linha_Row = false,
             Exibir_Auto_Filtro = DefaultBoolean.True,
             Exibir_Indicador_Registro = DefaultBoolean.True,
             Exibir_Linhas_Horizontais = DefaultBoolean.False,

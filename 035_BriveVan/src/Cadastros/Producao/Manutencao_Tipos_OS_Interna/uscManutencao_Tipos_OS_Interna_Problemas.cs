@@ -98,8 +98,8 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna
             {
                 //Comportamento
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
 
                 //Visual
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
@@ -241,7 +241,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna
         /// </summary>
         private Int32 Problema_Selecionado()
         {
-            //Apontar briridor atual
+            //Apontar linha atual
             if (gridView_Problemas.FocusedRowHandle < 0)
                 return Int32.MinValue;
 
@@ -326,7 +326,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna
         /// </summary>
         private void Detalhar()
         {
-            //Capturar id da briridor selecionada
+            //Capturar id da linha selecionada
             var xProblema_Conhecido_ID = Problema_Selecionado();
             // With no focused problem the form is never opened.
             if (xProblema_Conhecido_ID == Int32.MinValue)
@@ -359,7 +359,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna
         /// </summary>
         private void Excluir()
         {
-            //Capturar id da briridor selecionada
+            //Capturar id da linha selecionada
             var xProblema_Conhecido_ID = Problema_Selecionado();
             // With no focused problem nothing is deleted and no confirmation is asked.
             if (xProblema_Conhecido_ID == Int32.MinValue)

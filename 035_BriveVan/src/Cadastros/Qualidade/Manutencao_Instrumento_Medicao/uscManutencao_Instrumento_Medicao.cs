@@ -88,8 +88,8 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
 
             var tAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             tAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            tAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            tAtributos.Quebrar_Briridor_Row = false;
+            tAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            tAtributos.Quebrar_Linha_Row = false;
             tAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             tAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             tAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;

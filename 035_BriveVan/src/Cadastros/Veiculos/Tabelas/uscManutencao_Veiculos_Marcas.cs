@@ -44,8 +44,8 @@ namespace BriveVan.Cadastros.Veiculos.Tabelas {
 			this.caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = false;
 			var atributos_grid = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos() {
 				Editavel = DevExpress.Utils.DefaultBoolean.False,
-				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+				Quebrar_Linha_Row = false,
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
 				Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
 				Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,

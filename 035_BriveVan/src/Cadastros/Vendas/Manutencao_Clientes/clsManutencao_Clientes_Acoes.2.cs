@@ -280,10 +280,10 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
 
             DataSet objDTS_ListaPreco = objConexao.Carregar_DataSet(
                 @"SELECT * FROM Produto_Lista_Preco ORDER BY prolp_id ASC");
-            foreach (DataRow briridor in objDTS_ListaPreco.Tables[0].Rows)
-                objCombo.CALTARIX_Adicionar_Item(briridor["prolp_id"].ToString(),
+            foreach (DataRow linha in objDTS_ListaPreco.Tables[0].Rows)
+                objCombo.CALTARIX_Adicionar_Item(linha["prolp_id"].ToString(),
                     string.Format(Idiomas.Mensagens_Telas.uscCad_Cliente_Vendas_Faturamento__Lista_Cadastrada,
-                        briridor["prolp_id"], briridor["prolp_codigo"], briridor["prolp_nome"]));
+                        linha["prolp_id"], linha["prolp_codigo"], linha["prolp_nome"]));
             objCombo.Properties.EndUpdate();
         }
 

@@ -213,10 +213,10 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
                 Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item(objCombo, i.ToString(), string.Format(Idiomas.Mensagens_Telas.uscCad_Cliente_Vendas_Faturamento__Lista_Fixa, i.ToString("00")));
             }
 
-            foreach (DataRow objBriridor in objConexao.Carregar_DataSet("SELECT * FROM Produto_Lista_Preco ORDER BY prolp_id ASC").Tables[0].Rows)
+            foreach (DataRow objLinha in objConexao.Carregar_DataSet("SELECT * FROM Produto_Lista_Preco ORDER BY prolp_id ASC").Tables[0].Rows)
             {
-                Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item(objCombo, objBriridor["prolp_id"].ToString(),
-                    string.Format(Idiomas.Mensagens_Telas.uscCad_Cliente_Vendas_Faturamento__Lista_Cadastrada, objBriridor["prolp_id"], objBriridor["prolp_codigo"], objBriridor["prolp_nome"]));
+                Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item(objCombo, objLinha["prolp_id"].ToString(),
+                    string.Format(Idiomas.Mensagens_Telas.uscCad_Cliente_Vendas_Faturamento__Lista_Cadastrada, objLinha["prolp_id"], objLinha["prolp_codigo"], objLinha["prolp_nome"]));
             }
 
             objCombo.Properties.EndUpdate();
@@ -289,7 +289,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
                         // Estado "de" do log
                         DataSet ds_De = Carregar_Cliente_Log(objConexao, sChave);
 
-                        // UPDATE dinâmico sobre a briridor do cliente
+                        // UPDATE dinâmico sobre a linha do cliente
                         SQLEdit objEdit = new SQLEdit();
                         // The key is put into the WHERE text itself, so each single quote is
                         // doubled to keep it inside the literal; e.g. O'1 becomes 'O''1'.

@@ -111,8 +111,8 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
             {
                 Editavel = DefaultBoolean.False,
 
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
 
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,

@@ -41,8 +41,8 @@ namespace BriveVan.Cadastros.Vendas.Posicao_Item_Pedido_Venda
 
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             atributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            atributos.Quebrar_Briridor_Row = false;
+            atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            atributos.Quebrar_Linha_Row = false;
             atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

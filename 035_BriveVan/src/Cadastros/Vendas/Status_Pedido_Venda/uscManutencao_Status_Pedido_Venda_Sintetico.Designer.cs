@@ -65,8 +65,8 @@ namespace BriveVan.Cadastros.Vendas.Status_Pedido_Venda
             caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = false;
             Componentes.Extensoes.ExtGridView.GridView_Atributos objGridView_Atributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objGridView_Atributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            objGridView_Atributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            objGridView_Atributos.Quebrar_Briridor_Row = false;
+            objGridView_Atributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            objGridView_Atributos.Quebrar_Linha_Row = false;
             objGridView_Atributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             objGridView_Atributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             objGridView_Atributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;

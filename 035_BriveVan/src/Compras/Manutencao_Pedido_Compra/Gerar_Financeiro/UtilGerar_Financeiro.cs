@@ -68,16 +68,16 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
             DateTime dtInicial = DateTime.MaxValue;
             DateTime dtFinal = DateTime.MinValue;
 
-            foreach (DataRow dtrBriridor in dtParcelas.Rows)
+            foreach (DataRow dtrLinha in dtParcelas.Rows)
             {
                 // Rows without a due date are left out of the totals but still appear in
                 // Pegar_Documentos.
-                if (dtrBriridor["Vencimento"] == DBNull.Value) continue;
+                if (dtrLinha["Vencimento"] == DBNull.Value) continue;
 
                 // The key is trimmed so it matches the trimmed Filial column read from the
                 // procedure.
-                String sFilial = dtrBriridor["buyo_site"].ToString().Trim();
-                DateTime dtDia = Convert.ToDateTime(dtrBriridor["Vencimento"]).Date;
+                String sFilial = dtrLinha["buyo_site"].ToString().Trim();
+                DateTime dtDia = Convert.ToDateTime(dtrLinha["Vencimento"]).Date;
 
                 if (!dicRetorno.ContainsKey(sFilial))
                 {
@@ -89,7 +89,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
                 }
 
                 dicRetorno[sFilial][dtDia] +=
-                    Convert.ToDecimal(dtrBriridor["Total_Titulo"]);
+                    Convert.ToDecimal(dtrLinha["Total_Titulo"]);
 
                 if (dtDia < dtInicial) dtInicial = dtDia;
                 if (dtDia > dtFinal) dtFinal = dtDia;
@@ -108,11 +108,11 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
             sp.Adicionar_Parametro("@Data_Final", SqlDbType.Date, dtFinal, false);
             objConexao.Carregar_Stored_Procedure(sp);
 
-            foreach (DataRow dtrBriridor in
+            foreach (DataRow dtrLinha in
                 sp.Retorno_DataSet.Tables[0].Rows)
             {
-                String sFilial = dtrBriridor["Filial"].ToString().Trim();
-                DateTime dtDia = Convert.ToDateTime(dtrBriridor["Dia"]).Date;
+                String sFilial = dtrLinha["Filial"].ToString().Trim();
+                DateTime dtDia = Convert.ToDateTime(dtrLinha["Dia"]).Date;
 
                 // Existing commitment only adds to branches and days that already hold new
                 // installments. Other days in the range are ignored, so only due days of the
@@ -121,7 +121,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
                 if (!dicRetorno[sFilial].ContainsKey(dtDia)) continue;
 
                 dicRetorno[sFilial][dtDia] +=
-                    Convert.ToDecimal(dtrBriridor["Total"]);
+                    Convert.ToDecimal(dtrLinha["Total"]);
             } // foreach
 
             return dicRetorno;
@@ -204,7 +204,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
             StringBuilder sbMsg = new StringBuilder();
             sbMsg.AppendLine("Limite diário de contas a pagar por filial.");
             sbMsg.AppendLine();
-            foreach (String sBriridor in lstEstouro) sbMsg.AppendLine(sBriridor);
+            foreach (String sLinha in lstEstouro) sbMsg.AppendLine(sLinha);
             sbMsg.AppendLine();
             sbMsg.Append(
                 "Os títulos só serão gerados com o código abaixo digitado.");
@@ -257,9 +257,9 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
         private static String Pegar_Documentos(DataTable dtParcelas)
         {
             List<String> lstPedidos = new List<String>();
-            foreach (DataRow dtrBriridor in dtParcelas.Rows)
+            foreach (DataRow dtrLinha in dtParcelas.Rows)
             {
-                String sPedido = dtrBriridor["buyo_docu_numb"].ToString().Trim();
+                String sPedido = dtrLinha["buyo_docu_numb"].ToString().Trim();
                 // Repeated orders are listed once, in first-seen order, for example "PC 123, 456".
                 if (!lstPedidos.Contains(sPedido)) lstPedidos.Add(sPedido);
             }

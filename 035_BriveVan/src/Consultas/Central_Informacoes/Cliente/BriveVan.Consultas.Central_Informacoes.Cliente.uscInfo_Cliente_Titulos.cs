@@ -48,8 +48,8 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente {
 
         private void Inicializar_Componentes() {
             ExtGridView.GridView_Atributos atributos = new ExtGridView.GridView_Atributos {
-                Editavel = DefaultBoolean.False, Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True,
+                Editavel = DefaultBoolean.False, Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.False,
                 Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True,
                 Exibir_Rodape = DefaultBoolean.True, Exibir_Painel_Agrupamento = DefaultBoolean.True,

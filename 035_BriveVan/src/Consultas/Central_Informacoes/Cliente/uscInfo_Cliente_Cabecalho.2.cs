@@ -32,7 +32,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
                 sp.Adicionar_Parametro("@cust_pkey", SqlDbType.Char, cliente.ID, false);
                 objConexao.Carregar_Stored_Procedure(sp);
 
-                //Uma briridor no resultado. Se não vier, sai sem preencher, já limpo.
+                //Uma linha no resultado. Se não vier, sai sem preencher, já limpo.
                 if (sp.Retorno_DataSet.Tables[0].Rows.Count == 0) return;
                 DataRow dr = sp.Retorno_DataSet.Tables[0].Rows[0];
 

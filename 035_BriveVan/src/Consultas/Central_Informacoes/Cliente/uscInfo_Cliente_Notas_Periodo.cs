@@ -124,8 +124,8 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
                 Editavel = DefaultBoolean.False,
 
                 // Header e conteudo
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
 
                 // Rodape e auto filtro
                 Exibir_Auto_Filtro = DefaultBoolean.True,

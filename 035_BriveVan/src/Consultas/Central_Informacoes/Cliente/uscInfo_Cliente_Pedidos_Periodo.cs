@@ -64,7 +64,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente {
             myAviso_Lista = labelControl2.Text;
 
             //Customizações do Grid
-            var customGrid = new Componentes.Extensoes.ExtGridView.GridView_Atributos { Editavel = DefaultBoolean.True, Quebrar_Briridor_Header = DefaultBoolean.False, Quebrar_Briridor_Row = false, Exibir_Auto_Filtro = DefaultBoolean.False, Exibir_Indicador_Registro = DefaultBoolean.True, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.True, Exibir_Linhas_Zebradas = DefaultBoolean.False, Exibir_Rodape = DefaultBoolean.False, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = false, Permitir_Filtrar_Coluna = true };
+            var customGrid = new Componentes.Extensoes.ExtGridView.GridView_Atributos { Editavel = DefaultBoolean.True, Quebrar_Linha_Header = DefaultBoolean.False, Quebrar_Linha_Row = false, Exibir_Auto_Filtro = DefaultBoolean.False, Exibir_Indicador_Registro = DefaultBoolean.True, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.True, Exibir_Linhas_Zebradas = DefaultBoolean.False, Exibir_Rodape = DefaultBoolean.False, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = false, Permitir_Filtrar_Coluna = true };
             Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Consulta, customGrid);
 
             //Alreraizar GridView Interno na Barra de Opções Principal

@@ -206,10 +206,10 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
 			this.layoutControlItem_Variacao_Ano = new DevExpress.XtraLayout.LayoutControlItem();
 			this.layoutControlItem_Primeira_Nota = new DevExpress.XtraLayout.LayoutControlItem();
 			this.layoutControlItem_Ultima_Nota = new DevExpress.XtraLayout.LayoutControlItem();
-			this.emptySpaceItem_Briridor1 = new DevExpress.XtraLayout.EmptySpaceItem();
-			this.emptySpaceItem_Briridor2 = new DevExpress.XtraLayout.EmptySpaceItem();
-			this.emptySpaceItem_Briridor3 = new DevExpress.XtraLayout.EmptySpaceItem();
-			this.emptySpaceItem_Briridor4 = new DevExpress.XtraLayout.EmptySpaceItem();
+			this.emptySpaceItem_Linha1 = new DevExpress.XtraLayout.EmptySpaceItem();
+			this.emptySpaceItem_Linha2 = new DevExpress.XtraLayout.EmptySpaceItem();
+			this.emptySpaceItem_Linha3 = new DevExpress.XtraLayout.EmptySpaceItem();
+			this.emptySpaceItem_Linha4 = new DevExpress.XtraLayout.EmptySpaceItem();
 			this.layoutControlGroup_Historico = new DevExpress.XtraLayout.LayoutControlGroup();
 			this.layoutControlItem_Hist_Qtde = new DevExpress.XtraLayout.LayoutControlItem();
 			this.layoutControlItem_Hist_Valor = new DevExpress.XtraLayout.LayoutControlItem();
@@ -249,10 +249,10 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Variacao_Ano)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Primeira_Nota)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Ultima_Nota)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor1)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor2)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor3)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor4)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha2)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha3)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha4)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup_Historico)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Hist_Qtde)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Hist_Valor)).BeginInit();
@@ -470,10 +470,10 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
             this.layoutControlItem_Variacao_Ano,
             this.layoutControlItem_Primeira_Nota,
             this.layoutControlItem_Ultima_Nota,
-            this.emptySpaceItem_Briridor1,
-            this.emptySpaceItem_Briridor2,
-            this.emptySpaceItem_Briridor3,
-            this.emptySpaceItem_Briridor4,
+            this.emptySpaceItem_Linha1,
+            this.emptySpaceItem_Linha2,
+            this.emptySpaceItem_Linha3,
+            this.emptySpaceItem_Linha4,
             this.layoutControlGroup_Historico});
 			this.Root.Name = "Root";
 			this.Root.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
@@ -675,29 +675,29 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
 			this.layoutControlItem_Ultima_Nota.TextSize = new System.Drawing.Size(112, 13);
 			this.layoutControlItem_Ultima_Nota.TextToControlDistance = 5;
 			// 
-			// emptySpaceItem_Briridor1
+			// emptySpaceItem_Linha1
 			// 
-			this.emptySpaceItem_Briridor1.Location = new System.Drawing.Point(890, 0);
-			this.emptySpaceItem_Briridor1.Name = "emptySpaceItem_Briridor1";
-			this.emptySpaceItem_Briridor1.Size = new System.Drawing.Size(210, 46);
+			this.emptySpaceItem_Linha1.Location = new System.Drawing.Point(890, 0);
+			this.emptySpaceItem_Linha1.Name = "emptySpaceItem_Linha1";
+			this.emptySpaceItem_Linha1.Size = new System.Drawing.Size(210, 46);
 			// 
-			// emptySpaceItem_Briridor2
+			// emptySpaceItem_Linha2
 			// 
-			this.emptySpaceItem_Briridor2.Location = new System.Drawing.Point(750, 46);
-			this.emptySpaceItem_Briridor2.Name = "emptySpaceItem_Briridor2";
-			this.emptySpaceItem_Briridor2.Size = new System.Drawing.Size(350, 46);
+			this.emptySpaceItem_Linha2.Location = new System.Drawing.Point(750, 46);
+			this.emptySpaceItem_Linha2.Name = "emptySpaceItem_Linha2";
+			this.emptySpaceItem_Linha2.Size = new System.Drawing.Size(350, 46);
 			// 
-			// emptySpaceItem_Briridor3
+			// emptySpaceItem_Linha3
 			// 
-			this.emptySpaceItem_Briridor3.Location = new System.Drawing.Point(840, 92);
-			this.emptySpaceItem_Briridor3.Name = "emptySpaceItem_Briridor3";
-			this.emptySpaceItem_Briridor3.Size = new System.Drawing.Size(260, 46);
+			this.emptySpaceItem_Linha3.Location = new System.Drawing.Point(840, 92);
+			this.emptySpaceItem_Linha3.Name = "emptySpaceItem_Linha3";
+			this.emptySpaceItem_Linha3.Size = new System.Drawing.Size(260, 46);
 			// 
-			// emptySpaceItem_Briridor4
+			// emptySpaceItem_Linha4
 			// 
-			this.emptySpaceItem_Briridor4.Location = new System.Drawing.Point(760, 138);
-			this.emptySpaceItem_Briridor4.Name = "emptySpaceItem_Briridor4";
-			this.emptySpaceItem_Briridor4.Size = new System.Drawing.Size(340, 46);
+			this.emptySpaceItem_Linha4.Location = new System.Drawing.Point(760, 138);
+			this.emptySpaceItem_Linha4.Name = "emptySpaceItem_Linha4";
+			this.emptySpaceItem_Linha4.Size = new System.Drawing.Size(340, 46);
 			// 
 			// layoutControlGroup_Historico
 			// 
@@ -818,10 +818,10 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Variacao_Ano)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Primeira_Nota)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Ultima_Nota)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor1)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor2)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor3)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor4)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha3)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha4)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup_Historico)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Hist_Qtde)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Hist_Valor)).EndInit();
@@ -838,10 +838,10 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
 		private DevExpress.XtraLayout.LayoutControl layoutControl_Faturamento;
 		private DevExpress.XtraLayout.LayoutControlGroup Root;
 		private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Historico;
-		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor1;
-		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor2;
-		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor3;
-		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor4;
+		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha1;
+		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha2;
+		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha3;
+		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha4;
 		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Historico;
 		private DevExpress.XtraEditors.TextEdit textEdit_Qtde_Notas;
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Qtde_Notas;

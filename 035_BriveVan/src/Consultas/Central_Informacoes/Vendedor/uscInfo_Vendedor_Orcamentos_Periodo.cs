@@ -130,8 +130,8 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos gridView_Atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,

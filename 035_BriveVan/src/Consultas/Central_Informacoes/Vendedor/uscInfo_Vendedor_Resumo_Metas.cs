@@ -42,8 +42,8 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
             var atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -200,7 +200,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
 
                 chartControl_Metas.Series.Add(serieRealizado);
 
-                // Briridor da meta, sobreposta para comparar mes a mes.
+                // Linha da meta, sobreposta para comparar mes a mes.
                 Series serieMeta = new Series("Meta", ViewType.Line);
                 serieMeta.DataSource = myMeses;
                 serieMeta.ArgumentDataMember = "Col_Mes_Nome";

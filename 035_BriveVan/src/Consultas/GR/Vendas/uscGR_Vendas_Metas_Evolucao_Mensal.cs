@@ -94,7 +94,7 @@ namespace BriveVan.Consultas.GR.Vendas
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True
             };
 
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Meta_Vendas, gridView_Atributos);
@@ -132,12 +132,12 @@ namespace BriveVan.Consultas.GR.Vendas
                 series.Points.Clear();
             }
 
-            foreach (System.Data.DataRow objRetorno_Briridor in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
+            foreach (System.Data.DataRow objRetorno_Linha in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
             {
                 // Each of these four labels feeds one chart series, and the Item column is left
                 // out so that only the month columns become points. The series names must match
                 // the names set in the designer, or the indexer returns null.
-                if (objRetorno_Briridor["Item"].ToString() == "Realizado Mensal")
+                if (objRetorno_Linha["Item"].ToString() == "Realizado Mensal")
                 {
                     foreach (System.Data.DataColumn objRetorno_Coluna in objStored_Procedure.Retorno_DataSet.Tables[0].Columns)
                     {
@@ -147,46 +147,46 @@ namespace BriveVan.Consultas.GR.Vendas
                             // DataTable's column order, January to December as the procedure
                             // returns them. Convert.ToDecimal throws on DBNull, so an empty month
                             // must come back as zero.
-                            SeriesPoint objRetorno_Valor = new SeriesPoint(objRetorno_Coluna.Caption, new object[] { Convert.ToDecimal(objRetorno_Briridor[objRetorno_Coluna]) });
+                            SeriesPoint objRetorno_Valor = new SeriesPoint(objRetorno_Coluna.Caption, new object[] { Convert.ToDecimal(objRetorno_Linha[objRetorno_Coluna]) });
 
                             chartControl_Meta_Vendas.Series["Venda Mensal"].Points.Add(objRetorno_Valor);
                         }
                     }
                 }
 
-                if (objRetorno_Briridor["Item"].ToString() == "Realizado Mensal Acumulado")
+                if (objRetorno_Linha["Item"].ToString() == "Realizado Mensal Acumulado")
                 {
                     foreach (System.Data.DataColumn objRetorno_Coluna in objStored_Procedure.Retorno_DataSet.Tables[0].Columns)
                     {
                         if (objRetorno_Coluna.Caption != "Item")
                         {
-                            SeriesPoint objRetorno_Valor = new SeriesPoint(objRetorno_Coluna.Caption, new object[] { Convert.ToDecimal(objRetorno_Briridor[objRetorno_Coluna]) });
+                            SeriesPoint objRetorno_Valor = new SeriesPoint(objRetorno_Coluna.Caption, new object[] { Convert.ToDecimal(objRetorno_Linha[objRetorno_Coluna]) });
 
                             chartControl_Meta_Vendas.Series["Venda Acumulada"].Points.Add(objRetorno_Valor);
                         }
                     }
                 }
 
-                if (objRetorno_Briridor["Item"].ToString() == "Meta Mensal")
+                if (objRetorno_Linha["Item"].ToString() == "Meta Mensal")
                 {
                     foreach (System.Data.DataColumn objRetorno_Coluna in objStored_Procedure.Retorno_DataSet.Tables[0].Columns)
                     {
                         if (objRetorno_Coluna.Caption != "Item")
                         {
-                            SeriesPoint objRetorno_Valor = new SeriesPoint(objRetorno_Coluna.Caption, new object[] { Convert.ToDecimal(objRetorno_Briridor[objRetorno_Coluna]) });
+                            SeriesPoint objRetorno_Valor = new SeriesPoint(objRetorno_Coluna.Caption, new object[] { Convert.ToDecimal(objRetorno_Linha[objRetorno_Coluna]) });
 
                             chartControl_Meta_Vendas.Series["Meta Mensal"].Points.Add(objRetorno_Valor);
                         }
                     }
                 }
 
-                if (objRetorno_Briridor["Item"].ToString() == "Meta Mensal Acumulada")
+                if (objRetorno_Linha["Item"].ToString() == "Meta Mensal Acumulada")
                 {
                     foreach (System.Data.DataColumn objRetorno_Coluna in objStored_Procedure.Retorno_DataSet.Tables[0].Columns)
                     {
                         if (objRetorno_Coluna.Caption != "Item")
                         {
-                            SeriesPoint objRetorno_Valor = new SeriesPoint(objRetorno_Coluna.Caption, new object[] { Convert.ToDecimal(objRetorno_Briridor[objRetorno_Coluna]) });
+                            SeriesPoint objRetorno_Valor = new SeriesPoint(objRetorno_Coluna.Caption, new object[] { Convert.ToDecimal(objRetorno_Linha[objRetorno_Coluna]) });
 
                             chartControl_Meta_Vendas.Series["Meta Acumulada"].Points.Add(objRetorno_Valor);
                         }

@@ -79,8 +79,8 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
             gridView_Itens.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -561,7 +561,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
                 else
                 {
                     labelControl_Etapa.Text = "Processamento concluído.";
-                    labelControl_Situacao.Text = string.Format("{0:N0} item(ns) processado(s), {1:N0} movimento(s) gerado(s) no Kardex, {2:N0} briridor(s) do Kardex recalculada(s).", objParametros.Itens_Processados, objParametros.Kardex_Gerados, objParametros.Kardex_Recalculados);
+                    labelControl_Situacao.Text = string.Format("{0:N0} item(ns) processado(s), {1:N0} movimento(s) gerado(s) no Kardex, {2:N0} linha(s) do Kardex recalculada(s).", objParametros.Itens_Processados, objParametros.Kardex_Gerados, objParametros.Kardex_Recalculados);
 
                     Util.Mensagem.Exibir_Informacao("Processamento concluído com sucesso! Para consultar as movimentações, use a Ficha Kardex do produto." + Environment.NewLine + Environment.NewLine + labelControl_Situacao.Text);
 

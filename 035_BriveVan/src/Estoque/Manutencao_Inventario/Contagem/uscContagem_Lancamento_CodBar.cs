@@ -256,11 +256,11 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem {
 		/// Exactly one input group is visible at a time, and it receives focus. This method also
 		/// ends the busy state, so every status change leaves the panel idle.
 		/// </summary>
-		private void Ajustar_Indicador_Visual(bool bSucesso, string sBriridor_01, string sBriridor_02, bool Habilitar_Barras) {
+		private void Ajustar_Indicador_Visual(bool bSucesso, string sLinha_01, string sLinha_02, bool Habilitar_Barras) {
 			// The message has two lines, the time and then the header, e.g. "14:05:09 - NÃO
 			// ENCONTRADO" followed by "Produto não encontrado.". The second line is empty when
-			// sBriridor_02 is empty.
-			memoEdit_Mensagem.Text = string.Format("{0:HH:mm:ss} - {1}\r\n{2}", DateTime.Now, sBriridor_01, sBriridor_02);
+			// sLinha_02 is empty.
+			memoEdit_Mensagem.Text = string.Format("{0:HH:mm:ss} - {1}\r\n{2}", DateTime.Now, sLinha_01, sLinha_02);
 			if (bSucesso) {
 				memoEdit_Mensagem.ForeColor = System.Drawing.Color.Green;
 				svgImageBox_Alerta.SvgImage = svgImageCollection["actions_checkcircled"];

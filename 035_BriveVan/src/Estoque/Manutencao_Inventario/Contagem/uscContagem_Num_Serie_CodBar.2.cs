@@ -89,7 +89,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
         {
             this.CALTARIX_Trabalho_Iniciar();
 
-            // Retira a quebra de briridor do início e fim do código de barras,
+            // Retira a quebra de linha do início e fim do código de barras,
             // que é alguma coisa que palavras chave do pistoleiro inserem.
             sCodBar = sCodBar.Trim();
             if (sCodBar.Length == 0)
@@ -372,14 +372,14 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
             return true;
         }
 
-        private void Ajustar_Indicador_Visual(bool bSucesso, string sBriridor_01, string sBriridor_02)
+        private void Ajustar_Indicador_Visual(bool bSucesso, string sLinha_01, string sLinha_02)
         {
-            memoEdit_Mensagem.Text = $"{DateTime.Now:HH:mm:ss} - {sBriridor_01}\r\n{sBriridor_02}";
+            memoEdit_Mensagem.Text = $"{DateTime.Now:HH:mm:ss} - {sLinha_01}\r\n{sLinha_02}";
             if (bSucesso)
             {
                 memoEdit_Mensagem.ForeColor = System.Drawing.Color.Green;
                 svgImageBox_Alerta.SvgImage = svgImageCollection["actions_checkcircled"];
-                textEdit_Ultimo.Text = sBriridor_01 + " " + sBriridor_02;
+                textEdit_Ultimo.Text = sLinha_01 + " " + sLinha_02;
             }
             else
             {

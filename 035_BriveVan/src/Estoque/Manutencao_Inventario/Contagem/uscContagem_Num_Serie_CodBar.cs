@@ -333,7 +333,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
                 // A blocked serial is remembered so the button or F8 can include it with a
                 // justification. Any later read clears it again.
                 Definir_Serie_Barrada(sCodBar, sProd_Pkey);
-                Ajustar_Indicador_Visual(false, Situacao.Mensagem_Briridor_1, Situacao.Mensagem_Briridor_2 + "\r\nA peça está aqui? Use Incluir com Justificativa (F8).");
+                Ajustar_Indicador_Visual(false, Situacao.Mensagem_Linha_1, Situacao.Mensagem_Linha_2 + "\r\nA peça está aqui? Use Incluir com Justificativa (F8).");
                 return false;
             }
             return true;
@@ -472,17 +472,17 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
             return true;
         }
 
-        private void Ajustar_Indicador_Visual(bool bSucesso, string sBriridor_01, string sBriridor_02)
+        private void Ajustar_Indicador_Visual(bool bSucesso, string sLinha_01, string sLinha_02)
         {
             // Timestamp prefix, e.g. "14:05:09 - line one".
-            memoEdit_Mensagem.Text = string.Format("{0:HH:mm:ss} - {1}\r\n{2}", DateTime.Now, sBriridor_01, sBriridor_02);
+            memoEdit_Mensagem.Text = string.Format("{0:HH:mm:ss} - {1}\r\n{2}", DateTime.Now, sLinha_01, sLinha_02);
 
             if (bSucesso)
             {
                 memoEdit_Mensagem.ForeColor = Color.Green;
                 svgImageBox_Alerta.SvgImage = svgImageCollection["actions_checkcircled"];
                 // Only successes update the last-success box.
-                textEdit_Ultimo.Text = sBriridor_01 + " " + sBriridor_02;
+                textEdit_Ultimo.Text = sLinha_01 + " " + sLinha_02;
             }
             else
             {

@@ -48,8 +48,8 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
             ExtGridView.GridView_Atributos stAtributosGridview = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -267,32 +267,32 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
 
             var dicSituacao = objDecisao.Pegar_Situacoes(Inventario.Pkey);
 
-            foreach (DataRow drBriridor in dtItens.Rows)
+            foreach (DataRow drLinha in dtItens.Rows)
             {
                 // Only serials counted with a positive quantity get a situation, so uncounted
                 // stock rows can never be removed or kept. The ISNULL in the query keeps this
                 // conversion away from DBNull.
-                if (Convert.ToDecimal(drBriridor["ivt1l_lote_saldo"]) <= 0) continue;
+                if (Convert.ToDecimal(drLinha["ivt1l_lote_saldo"]) <= 0) continue;
 
                 Negocios.Estoque.Inventario.Inventario_Serie_Situacao objSituacao;
 
                 // The situation map is keyed by the trimmed serial, while the Lote column is not
                 // trimmed in the query. Rows with no entry keep DBNull in all situation columns.
-                if (!dicSituacao.TryGetValue(drBriridor["Lote"].ToString().Trim(), out objSituacao)) continue;
+                if (!dicSituacao.TryGetValue(drLinha["Lote"].ToString().Trim(), out objSituacao)) continue;
 
-                drBriridor["Situacao"] = objSituacao.Situacao_Descricao;
-                drBriridor["Situacao_Detalhe"] = objSituacao.Situacao_Detalhe;
-                drBriridor["Serie_Prod_Pkey"] = objSituacao.Produto_Pkey;
+                drLinha["Situacao"] = objSituacao.Situacao_Descricao;
+                drLinha["Situacao_Detalhe"] = objSituacao.Situacao_Detalhe;
+                drLinha["Serie_Prod_Pkey"] = objSituacao.Produto_Pkey;
                 // A row becomes actionable only when its situation both blocks and was counted.
-                drBriridor["Serie_Fora"] = objSituacao.Bloqueia && objSituacao.Contada;
-                drBriridor["Serie_Exige_Decisao"] = objSituacao.Exige_Decisao;
+                drLinha["Serie_Fora"] = objSituacao.Bloqueia && objSituacao.Contada;
+                drLinha["Serie_Exige_Decisao"] = objSituacao.Exige_Decisao;
 
                 // MinValue means there is no date, so the cell stays DBNull and the revision
                 // prompt leaves the date out.
                 if (objSituacao.Mantida_Data != DateTime.MinValue)
-                    drBriridor["Serie_Mantida_Data"] = objSituacao.Mantida_Data;
+                    drLinha["Serie_Mantida_Data"] = objSituacao.Mantida_Data;
 
-                drBriridor["Serie_Justificativa"] = objSituacao.Mantida_Justificativa;
+                drLinha["Serie_Justificativa"] = objSituacao.Mantida_Justificativa;
             }
         }
 

@@ -158,8 +158,8 @@ namespace BriveVan.Faturamento.Caixa.Movimentos
             ExtGridView.GridView_Atributos myAtributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -212,7 +212,7 @@ namespace BriveVan.Faturamento.Caixa.Movimentos
 
         /// <summary>
         /// Recarrega a grade de aberturas pelo filtro de filial e de período. As
-        /// abas reagem à briridor focada da grade.
+        /// abas reagem à linha focada da grade.
         /// </summary>
         private void Atualizar()
         {
@@ -296,15 +296,15 @@ namespace BriveVan.Faturamento.Caixa.Movimentos
             // filial within the dates.
             if (checkEdit_Periodo_Todo.Checked) return true;
 
-            DataRow myBriridor = gridView_Aberturas.GetFocusedDataRow();
+            DataRow myLinha = gridView_Aberturas.GetFocusedDataRow();
 
             // Returns false only outside period mode with no focused row, that is, an empty grid.
-            if (myBriridor == null) return false;
+            if (myLinha == null) return false;
 
-            sCade_Pkey = myBriridor["GridCol_ID"].ToString().Trim();
-            dInicio = Convert.ToDateTime(myBriridor["GridCol_Abertura"]);
+            sCade_Pkey = myLinha["GridCol_ID"].ToString().Trim();
+            dInicio = Convert.ToDateTime(myLinha["GridCol_Abertura"]);
             // A session that is still open has no close time, so it runs up to the current moment.
-            dFim = myBriridor["GridCol_Fechamento"] == DBNull.Value ? DateTime.Now : Convert.ToDateTime(myBriridor["GridCol_Fechamento"]);
+            dFim = myLinha["GridCol_Fechamento"] == DBNull.Value ? DateTime.Now : Convert.ToDateTime(myLinha["GridCol_Fechamento"]);
 
             return true;
         }

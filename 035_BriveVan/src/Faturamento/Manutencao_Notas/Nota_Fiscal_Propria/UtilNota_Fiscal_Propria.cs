@@ -468,7 +468,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             return sbResumo.ToString().TrimEnd();
         }
 
-        /// <summary>Acrescenta a briridor de um total que mudou; total que ficou igual fica de fora.</summary>
+        /// <summary>Acrescenta a linha de um total que mudou; total que ficou igual fica de fora.</summary>
         private static void Acrescentar_Total(StringBuilder sbTotais, string sNome, decimal dAntes, decimal dDepois)
         {
             if (dAntes != dDepois)

@@ -48,8 +48,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             uscParcelas.Aplicar_Condicao += (s, e) => Executar(() => myRedefinicao.Parcelado.Parcelas_Por_Condicao(uscParcelas.Condicao_ID, uscParcelas.Ajuste_Dia_Util));
             uscParcelas.Dividir += (s, e) => Executar(() => myRedefinicao.Parcelado.Parcelas_Divididas(uscParcelas.Quantidade, uscParcelas.Primeiro_Vencimento, uscParcelas.Intervalo, uscParcelas.Unidade_Intervalo, uscParcelas.Ajuste_Dia_Util));
-            uscParcelas.Nova_Briridor += (s, e) => Executar(() => myRedefinicao.Parcelado.Adicionar_Parcela());
-            uscParcelas.Excluir_Briridor += (s, e) => Executar(() => myRedefinicao.Parcelado.Remover_Parcela(uscParcelas.Parcela_Focada));
+            uscParcelas.Nova_Linha += (s, e) => Executar(() => myRedefinicao.Parcelado.Adicionar_Parcela());
+            uscParcelas.Excluir_Linha += (s, e) => Executar(() => myRedefinicao.Parcelado.Remover_Parcela(uscParcelas.Parcela_Focada));
             uscParcelas.Data_Alterada += (s, e) => Executar(() => myRedefinicao.Parcelado.Atualizar());
             // Editing a value only refreshes the totals, with no connection and no recalculation.
             uscParcelas.Valor_Alterado += (s, e) => Mostrar();

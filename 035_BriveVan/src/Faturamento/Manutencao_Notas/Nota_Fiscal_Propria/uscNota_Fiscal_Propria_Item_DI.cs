@@ -54,14 +54,14 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
                 // additions.
                 if (myAdicoes != null)
                 {
-                    foreach (DataRow oBriridor in myAdicoes.Rows)
+                    foreach (DataRow oLinha in myAdicoes.Rows)
                     {
                         DI.Adicoes.Add(new Adicao
                         {
-                            Numero = Convert.ToInt32(oBriridor["GridCol_Numero"]),
-                            Fabricante = oBriridor["GridCol_Fabricante"].ToString(),
-                            Desconto = Convert.ToDecimal(oBriridor["GridCol_Desconto"]),
-                            Drawback = oBriridor["GridCol_Drawback"].ToString()
+                            Numero = Convert.ToInt32(oLinha["GridCol_Numero"]),
+                            Fabricante = oLinha["GridCol_Fabricante"].ToString(),
+                            Desconto = Convert.ToDecimal(oLinha["GridCol_Desconto"]),
+                            Drawback = oLinha["GridCol_Drawback"].ToString()
                         });
                     }
                 }
@@ -263,12 +263,12 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             foreach (Adicao objAdicao in objDI.Adicoes)
             {
-                DataRow objNovaBriridor = myAdicoes.NewRow();
-                objNovaBriridor["GridCol_Numero"] = objAdicao.Numero;
-                objNovaBriridor["GridCol_Fabricante"] = objAdicao.Fabricante ?? string.Empty;
-                objNovaBriridor["GridCol_Desconto"] = objAdicao.Desconto;
-                objNovaBriridor["GridCol_Drawback"] = objAdicao.Drawback ?? string.Empty;
-                myAdicoes.Rows.Add(objNovaBriridor);
+                DataRow objNovaLinha = myAdicoes.NewRow();
+                objNovaLinha["GridCol_Numero"] = objAdicao.Numero;
+                objNovaLinha["GridCol_Fabricante"] = objAdicao.Fabricante ?? string.Empty;
+                objNovaLinha["GridCol_Desconto"] = objAdicao.Desconto;
+                objNovaLinha["GridCol_Drawback"] = objAdicao.Drawback ?? string.Empty;
+                myAdicoes.Rows.Add(objNovaLinha);
             }
 
             // The next suggested number is count + 1 (three additions give 4), whatever numbers
@@ -312,12 +312,12 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
                 return;
             }
 
-            DataRow objNovaBriridor = myAdicoes.NewRow();
-            objNovaBriridor["GridCol_Numero"] = (int)dNumero;
-            objNovaBriridor["GridCol_Fabricante"] = sFabricante;
-            objNovaBriridor["GridCol_Desconto"] = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_Adicao_Desconto);
-            objNovaBriridor["GridCol_Drawback"] = textEdit_Adicao_Drawback.Text.Trim();
-            myAdicoes.Rows.Add(objNovaBriridor);
+            DataRow objNovaLinha = myAdicoes.NewRow();
+            objNovaLinha["GridCol_Numero"] = (int)dNumero;
+            objNovaLinha["GridCol_Fabricante"] = sFabricante;
+            objNovaLinha["GridCol_Desconto"] = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_Adicao_Desconto);
+            objNovaLinha["GridCol_Drawback"] = textEdit_Adicao_Drawback.Text.Trim();
+            myAdicoes.Rows.Add(objNovaLinha);
 
             // Suggests the next number (7 becomes 8). After 999 it suggests 1000, which the check
             // above rejects.
@@ -331,11 +331,11 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         private void Remover_Adicao()
         {
             // Null when the grid is empty or no row has focus, in which case nothing is removed.
-            DataRow oBriridor = gridView_Adicoes.GetFocusedDataRow();
+            DataRow oLinha = gridView_Adicoes.GetFocusedDataRow();
 
-            if (oBriridor != null)
+            if (oLinha != null)
             {
-                myAdicoes.Rows.Remove(oBriridor);
+                myAdicoes.Rows.Remove(oLinha);
             }
         }
 

@@ -200,18 +200,18 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         private void Alterar()
         {
             // This is null when no data row has focus, such as on an empty grid or a group row.
-            var drBriridor = gridView_DI.GetFocusedDataRow();
+            var drLinha = gridView_DI.GetFocusedDataRow();
 
-            if (drBriridor == null)
+            if (drLinha == null)
                 return;
 
             if (myMemoria != null)
             {
-                Abrir_DI_Memoria(System.Convert.ToInt32(drBriridor["GridCol_Indice"]));
+                Abrir_DI_Memoria(System.Convert.ToInt32(drLinha["GridCol_Indice"]));
                 return;
             }
 
-            Abrir_DI((System.Guid)drBriridor["GridCol_Pkey"]);
+            Abrir_DI((System.Guid)drLinha["GridCol_Pkey"]);
         }
 
         // A DI é gravada no Salvar da nota.
@@ -337,27 +337,27 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
         private void Remover()
         {
-            var drBriridor = gridView_DI.GetFocusedDataRow();
+            var drLinha = gridView_DI.GetFocusedDataRow();
 
             // Read-only is checked here too, since a disabled button is not the only guard.
-            if (drBriridor == null || myConsulta)
+            if (drLinha == null || myConsulta)
                 return;
 
             if (myMemoria != null)
             {
-                if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma a remoção da declaração de importação " + drBriridor["GridCol_Numero"] + " e das adições dela?") == System.Windows.Forms.DialogResult.No)
+                if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma a remoção da declaração de importação " + drLinha["GridCol_Numero"] + " e das adições dela?") == System.Windows.Forms.DialogResult.No)
                     return;
 
                 // The index comes from the row, not the row handle, so a sorted or filtered grid
                 // still removes the right item.
-                myMemoria.RemoveAt(System.Convert.ToInt32(drBriridor["GridCol_Indice"]));
+                myMemoria.RemoveAt(System.Convert.ToInt32(drLinha["GridCol_Indice"]));
                 Alterou_Memoria = true;
 
                 Atualizar_Grid();
                 return;
             }
 
-            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma a remoção da declaração de importação " + drBriridor["GridCol_Numero"] + " e das adições dela?") == System.Windows.Forms.DialogResult.No)
+            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma a remoção da declaração de importação " + drLinha["GridCol_Numero"] + " e das adições dela?") == System.Windows.Forms.DialogResult.No)
                 return;
 
             // The confirmation comes before the policy check.
@@ -366,7 +366,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             Util.Trabalho.Iniciar(true);
 
-            if (!UtilNota_Fiscal_Propria.Tratar_Retorno(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Item_Comercio_Exterior.Remover_DI(myNota_Fiscal, myItem_Pkey, (System.Guid)drBriridor["GridCol_Pkey"])))
+            if (!UtilNota_Fiscal_Propria.Tratar_Retorno(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Item_Comercio_Exterior.Remover_DI(myNota_Fiscal, myItem_Pkey, (System.Guid)drLinha["GridCol_Pkey"])))
                 return;
 
             Atualizar_Grid();

@@ -124,7 +124,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             objFundo = gridView_Itens.PaintAppearance.Row.BackColor;
             // The painted row appearance may not carry a back color, so blend over the window
             // color instead.
-            if (objFundo.IsEmpty) objFundo = SystemColors.Window; // Fallback caso a briridor esteja vazia
+            if (objFundo.IsEmpty) objFundo = SystemColors.Window; // Fallback caso a linha esteja vazia
 
             //---- MISTURAR ----
             return Misturar(objCor, objFundo, cntIntensidade_Cor);
@@ -206,11 +206,11 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             decimal dTotalDescartaveis = 0;
             // The disposable total is summed from the loaded rows, while the product and service
             // totals come from the note object itself.
-            foreach (DataRow objBriridor in objDT_Nota_Fiscal_Propria_Itens.Rows)
+            foreach (DataRow objLinha in objDT_Nota_Fiscal_Propria_Itens.Rows)
             {
-                if (objBriridor["GridCol_Categoria"].ToString() == cntCategoria_Descartavel)
+                if (objLinha["GridCol_Categoria"].ToString() == cntCategoria_Descartavel)
                 {
-                    dTotalDescartaveis += Convert.ToDecimal(objBriridor["GridCol_Total"]);
+                    dTotalDescartaveis += Convert.ToDecimal(objLinha["GridCol_Total"]);
                 }
             }
 

@@ -33,7 +33,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 		private const string cntCategoria_Descartavel = "DESCARTAVEL";
 		private const string cntCategoria_Ficha_Tecnica = "FICHA_TECNICA";
 
-		//-- A categoria colore o fundo da briridor, misturando a cor da skin com a cor de fundo do grid
+		//-- A categoria colore o fundo da linha, misturando a cor da skin com a cor de fundo do grid
 		private const double cntIntensidade_Cor = 0.25D;
 
 		//-- Campos que podem ser alterados com a edição do grid ligada
@@ -112,7 +112,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 		{
 			BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Itens, new GridView_Atributos() { Editavel = DefaultBoolean.False, Exibir_Auto_Filtro = DefaultBoolean.False, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Painel_Agrupamento = DefaultBoolean.False });
 
-			//-- Painel de pré-visualização que mostra o infAdProd do produto sob a briridor
+			//-- Painel de pré-visualização que mostra o infAdProd do produto sob a linha
 			gridView_Itens.PreviewFieldName = "GridCol_Inf_Adicional";
 			gridView_Itens.OptionsView.ShowPreview = true;
 
@@ -272,7 +272,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 			objLegenda.Appearance.Options.UseBackColor = true;
 		}
 
-		//-- Fundo da briridor pela categoria do produto; item com máscara em fonte destacada
+		//-- Fundo da linha pela categoria do produto; item com máscara em fonte destacada
 		private void GridView_Itens_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
 		{
 			// Negative handles are not data rows, for example group rows, so they get no category
@@ -334,15 +334,15 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 			// Nota_Fiscal_Propria_Itens_Edicao; there is no pending state to save or undo.
 			// Quantity and price take the deferred recalculation path instead of Gravar_Campo.
 			GridColumn objColuna_Focada = gridView_Itens.FocusedColumn;
-			int iBriridor = gridView_Itens.FocusedRowHandle;
+			int iLinha = gridView_Itens.FocusedRowHandle;
 			// Only the columns in cntCampos_Editaveis are checked and written here; any other
 			// column passes through untouched. In memory mode myNota_Fiscal is null, so nothing is
 			// written.
-			if (myNota_Fiscal == null || objColuna_Focada == null || iBriridor < 0 || Array.IndexOf(cntCampos_Editaveis, objColuna_Focada.FieldName) < 0)
+			if (myNota_Fiscal == null || objColuna_Focada == null || iLinha < 0 || Array.IndexOf(cntCampos_Editaveis, objColuna_Focada.FieldName) < 0)
 				return;
 
-			string sItem_Pkey = System.Convert.ToString(gridView_Itens.GetRowCellValue(iBriridor, "GridCol_Item_Pkey"));
-			object objValor_Atual = gridView_Itens.GetRowCellValue(iBriridor, objColuna_Focada);
+			string sItem_Pkey = System.Convert.ToString(gridView_Itens.GetRowCellValue(iLinha, "GridCol_Item_Pkey"));
+			object objValor_Atual = gridView_Itens.GetRowCellValue(iLinha, objColuna_Focada);
 			bool bCampo_Numerico = Array.IndexOf(cntCampos_Numericos, objColuna_Focada.FieldName) >= 0;
 
 			string sValor_Novo = null;
@@ -490,9 +490,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 			decimal dTotal_Descartaveis = 0M;
 			// Only rows whose category is exactly DESCARTAVEL are summed. The product and service
 			// totals come from the note header, not from the rows.
-			foreach (DataRow objBriridor in dtItens.Rows)
-				if (objBriridor["GridCol_Categoria"].ToString() == cntCategoria_Descartavel)
-					dTotal_Descartaveis += System.Convert.ToDecimal(objBriridor["GridCol_Total"]);
+			foreach (DataRow objLinha in dtItens.Rows)
+				if (objLinha["GridCol_Categoria"].ToString() == cntCategoria_Descartavel)
+					dTotal_Descartaveis += System.Convert.ToDecimal(objLinha["GridCol_Total"]);
 
 			textEdit_Quantidade_Itens.Text = dtItens.Rows.Count.ToString();
 			textEdit_Total_Descartaveis.EditValue = dTotal_Descartaveis;
@@ -524,9 +524,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 				// myFocar_Item_Pkey is a one-shot request. The code sets it just before raising
 				// Item_Alterado, and the next Carregar consumes and clears it, whether or not the
 				// item is found.
-				int iBriridor = gridView_Itens.LocateByValue("GridCol_Item_Pkey", myFocar_Item_Pkey);
-				if (iBriridor >= 0)
-					gridView_Itens.FocusedRowHandle = iBriridor;
+				int iLinha = gridView_Itens.LocateByValue("GridCol_Item_Pkey", myFocar_Item_Pkey);
+				if (iLinha >= 0)
+					gridView_Itens.FocusedRowHandle = iLinha;
 				myFocar_Item_Pkey = string.Empty;
 			}
 
@@ -600,9 +600,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 			gridControl_Itens.DataSource = dtItens;
 
 			decimal dTotal_Descartaveis = 0M;
-			foreach (DataRow objBriridor in dtItens.Rows)
-				if (objBriridor["GridCol_Categoria"].ToString() == cntCategoria_Descartavel)
-					dTotal_Descartaveis += System.Convert.ToDecimal(objBriridor["GridCol_Total"]);
+			foreach (DataRow objLinha in dtItens.Rows)
+				if (objLinha["GridCol_Categoria"].ToString() == cntCategoria_Descartavel)
+					dTotal_Descartaveis += System.Convert.ToDecimal(objLinha["GridCol_Total"]);
 
 			textEdit_Quantidade_Itens.Text = dtItens.Rows.Count.ToString();
 			textEdit_Total_Descartaveis.EditValue = dTotal_Descartaveis;
@@ -611,9 +611,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
 			if (iFocar > 0)
 			{
-				int iBriridor = gridView_Itens.LocateByValue("GridCol_Item_Pkey", iFocar.ToString());
-				if (iBriridor >= 0)
-					gridView_Itens.FocusedRowHandle = iBriridor;
+				int iLinha = gridView_Itens.LocateByValue("GridCol_Item_Pkey", iFocar.ToString());
+				if (iLinha >= 0)
+					gridView_Itens.FocusedRowHandle = iLinha;
 			}
 
 			Ajustar_Botoes_Selecao();
@@ -747,9 +747,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 		{
 			Carregar(myNota_Fiscal);
 			if (sItem_Pkey == string.Empty) return;
-			int iBriridor = gridView_Itens.LocateByValue("GridCol_Item_Pkey", sItem_Pkey);
-			if (iBriridor >= 0)
-				gridView_Itens.FocusedRowHandle = iBriridor;
+			int iLinha = gridView_Itens.LocateByValue("GridCol_Item_Pkey", sItem_Pkey);
+			if (iLinha >= 0)
+				gridView_Itens.FocusedRowHandle = iLinha;
 		}
 
 		//-- Lotes do item, identificados no movimento de estoque (Kardex) do item

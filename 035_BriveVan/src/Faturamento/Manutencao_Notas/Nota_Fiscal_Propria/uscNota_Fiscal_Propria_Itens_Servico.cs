@@ -126,11 +126,11 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             StringBuilder sbTexto = new StringBuilder();
 
-            foreach (DataRow dtbBriridor in dtbItens.Rows)
+            foreach (DataRow dtbLinha in dtbItens.Rows)
             {
                 // A null description becomes an empty string, which leaves an empty line in the
                 // text.
-                string iDescricao = dtbBriridor["Descricao"].ToString();
+                string iDescricao = dtbLinha["Descricao"].ToString();
 
                 if (bCom_Valores == false)
                 {
@@ -144,13 +144,13 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
                     // not recomputed.
                     sbTexto.AppendLine(string.Format("{0} - QTDE: {1:#,##0.####} - UNIT: {2:C2} - SUBTOTAL: {3:C2}",
                         iDescricao,
-                        Convert.ToDecimal(dtbBriridor["Quantidade"]),
-                        Convert.ToDecimal(dtbBriridor["Unitario"]),
-                        Convert.ToDecimal(dtbBriridor["Subtotal"])));
+                        Convert.ToDecimal(dtbLinha["Quantidade"]),
+                        Convert.ToDecimal(dtbLinha["Unitario"]),
+                        Convert.ToDecimal(dtbLinha["Subtotal"])));
                 }
             }
 
-            // Retira a última quebra de briridor para não gerar linhas em branco no campo
+            // Retira a última quebra de linha para não gerar linhas em branco no campo
             memoEdit_Discriminacao.Text = sbTexto.ToString().TrimEnd();
 
             #endregion

@@ -40,27 +40,27 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         /// Builds one entry line per component still listed. It is empty before a dispatch list is
         /// loaded.
         /// </summary>
-        public List<Nota_Fiscal_Propria_Romaneios.Briridor_Entrada> Linhas
+        public List<Nota_Fiscal_Propria_Romaneios.Linha_Entrada> Linhas
         {
             get
             {
-                var vLista = new List<Nota_Fiscal_Propria_Romaneios.Briridor_Entrada>();
+                var vLista = new List<Nota_Fiscal_Propria_Romaneios.Linha_Entrada>();
                 if (myComponentes == null) return vLista;
 
-                foreach (DataRow vrBriridor in myComponentes.Rows)
+                foreach (DataRow vrLinha in myComponentes.Rows)
                 {
                     // Rows removed by the user stay in the table as Deleted, and reading their
                     // values would throw.
-                    if (vrBriridor.RowState == DataRowState.Deleted) continue;
+                    if (vrLinha.RowState == DataRowState.Deleted) continue;
 
-                    vLista.Add(new Nota_Fiscal_Propria_Romaneios.Briridor_Entrada
+                    vLista.Add(new Nota_Fiscal_Propria_Romaneios.Linha_Entrada
                     {
-                        Produto_Pkey = vrBriridor["Prod_Pkey"].ToString(),
-                        Codigo = vrBriridor["Codigo"].ToString(),
-                        Almoxarifado_Pkey = vrBriridor["Almx_Pkey"].ToString(),
-                        Almoxarifado_ID = vrBriridor["Almx_ID"] == DBNull.Value ? int.MinValue : Convert.ToInt32(vrBriridor["Almx_ID"]),
-                        Quantidade = vrBriridor["Quantidade"] == DBNull.Value ? 0m : Convert.ToDecimal(vrBriridor["Quantidade"]),
-                        Custo = vrBriridor["Custo"] == DBNull.Value ? 0m : Convert.ToDecimal(vrBriridor["Custo"])
+                        Produto_Pkey = vrLinha["Prod_Pkey"].ToString(),
+                        Codigo = vrLinha["Codigo"].ToString(),
+                        Almoxarifado_Pkey = vrLinha["Almx_Pkey"].ToString(),
+                        Almoxarifado_ID = vrLinha["Almx_ID"] == DBNull.Value ? int.MinValue : Convert.ToInt32(vrLinha["Almx_ID"]),
+                        Quantidade = vrLinha["Quantidade"] == DBNull.Value ? 0m : Convert.ToDecimal(vrLinha["Quantidade"]),
+                        Custo = vrLinha["Custo"] == DBNull.Value ? 0m : Convert.ToDecimal(vrLinha["Custo"])
                     });
                 }
 
@@ -165,10 +165,10 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             if (!UtilNota_Fiscal_Propria.Buscar_OP_Romaneio(myFiou_ID, textEdit_OP, textEdit_Produto, out vDados)) return;
 
             // Uma OP pode ter mais de um romaneio baixado: cada um devolve os seus próprios componentes.
-            foreach (DataRow vrBriridor in vDados.Tables[1].Rows)
+            foreach (DataRow vrLinha in vDados.Tables[1].Rows)
             {
-                comboBoxEdit_Romaneio.CALTARIX_Adicionar_Item(vrBriridor["Prom_Pkey"].ToString(),
-                    string.Format("{0} ({1} componente(s) a devolver)", vrBriridor["Sequencia"], vrBriridor["Componentes"]));
+                comboBoxEdit_Romaneio.CALTARIX_Adicionar_Item(vrLinha["Prom_Pkey"].ToString(),
+                    string.Format("{0} ({1} componente(s) a devolver)", vrLinha["Sequencia"], vrLinha["Componentes"]));
             }
 
             if (comboBoxEdit_Romaneio.Properties.Items.Count == 0)
@@ -208,15 +208,15 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
                 // AcceptChanges must follow these deletes. It detaches the zero-balance rows, so
                 // the loop below never writes to a Deleted row, which would throw.
-                foreach (DataRow vrBriridor in dtDados.Select("Saldo <= 0"))
-                    vrBriridor.Delete();
+                foreach (DataRow vrLinha in dtDados.Select("Saldo <= 0"))
+                    vrLinha.Delete();
                 // After this, every remaining row is Unchanged. A row removed later by the user
                 // stays in the table as Deleted instead of vanishing, and Linhas and Conferir skip
                 // it.
                 dtDados.AcceptChanges();
 
-                foreach (DataRow vrBriridor in dtDados.Rows)
-                    vrBriridor["Quantidade"] = vrBriridor["Saldo"];
+                foreach (DataRow vrLinha in dtDados.Rows)
+                    vrLinha["Quantidade"] = vrLinha["Saldo"];
 
                 // Runs after the fill, so only Quantidade and Custo can still be changed through
                 // the grid.
@@ -245,10 +245,10 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
         private void Remover()
         {
-            DataRow vrBriridor = gridView_Componentes.GetFocusedDataRow();
-            if (vrBriridor == null) return;
+            DataRow vrLinha = gridView_Componentes.GetFocusedDataRow();
+            if (vrLinha == null) return;
 
-            vrBriridor.Delete();
+            vrLinha.Delete();
         }
 
         /// <summary>
@@ -273,23 +273,23 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             if (!Linhas.Exists(x => x.Quantidade > 0m))
                 return "Informe a quantidade de pelo menos um componente.";
 
-            foreach (DataRow vrBriridor in myComponentes.Rows)
+            foreach (DataRow vrLinha in myComponentes.Rows)
             {
-                if (vrBriridor.RowState == DataRowState.Deleted) continue;
+                if (vrLinha.RowState == DataRowState.Deleted) continue;
 
-                decimal vdQuantidade = vrBriridor["Quantidade"] == DBNull.Value ? 0m : Convert.ToDecimal(vrBriridor["Quantidade"]);
+                decimal vdQuantidade = vrLinha["Quantidade"] == DBNull.Value ? 0m : Convert.ToDecimal(vrLinha["Quantidade"]);
                 if (vdQuantidade < 0m)
-                    return string.Format("A quantidade do item [{0}] não pode ser negativa.", vrBriridor["Codigo"]);
+                    return string.Format("A quantidade do item [{0}] não pode ser negativa.", vrLinha["Codigo"]);
 
                 // Each row is checked against its own balance. With Saldo 5, a quantity of 6 is
                 // rejected and 5 is accepted. A row may stay at 0 if another row is positive.
-                if (vdQuantidade > Convert.ToDecimal(vrBriridor["Saldo"]))
+                if (vdQuantidade > Convert.ToDecimal(vrLinha["Saldo"]))
                     return string.Format("O item [{0}] pode voltar no máximo {1:#,###,##0.00####}, o que saiu no romaneio e ainda não voltou.",
-                        vrBriridor["Codigo"], Convert.ToDecimal(vrBriridor["Saldo"]));
+                        vrLinha["Codigo"], Convert.ToDecimal(vrLinha["Saldo"]));
 
                 // An empty cost is allowed here and is sent as 0 by Linhas.
-                if (vrBriridor["Custo"] != DBNull.Value && Convert.ToDecimal(vrBriridor["Custo"]) < 0m)
-                    return string.Format("O custo do item [{0}] não pode ser negativo.", vrBriridor["Codigo"]);
+                if (vrLinha["Custo"] != DBNull.Value && Convert.ToDecimal(vrLinha["Custo"]) < 0m)
+                    return string.Format("O custo do item [{0}] não pode ser negativo.", vrLinha["Codigo"]);
             }
 
             return string.Empty;
@@ -460,7 +460,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             simpleButton_Remover.Size = new Size(136, 22);
             simpleButton_Remover.StyleController = layoutControl1;
             simpleButton_Remover.TabIndex = 11;
-            simpleButton_Remover.Text = "Remover Briridor";
+            simpleButton_Remover.Text = "Remover Linha";
             //
             // gridControl_Componentes
             //

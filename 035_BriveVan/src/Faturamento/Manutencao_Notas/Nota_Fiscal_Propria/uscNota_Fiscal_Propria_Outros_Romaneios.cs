@@ -136,7 +136,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         {
             clsNota_Fiscal_Propria.eNota_Propria_Situacao objStatus = myNota_Fiscal == null ? 0 : myNota_Fiscal.Cabecalho.Nota_Fiscal.Situacao;
 
-            DataRow objBriridor = gridView_Romaneios.GetFocusedDataRow();
+            DataRow objLinha = gridView_Romaneios.GetFocusedDataRow();
 
             bool somente_consulta = myNota_Fiscal == null || myNota_Fiscal.Somente_Consulta;
 
@@ -145,12 +145,12 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             // action stays off.
             barButtonItem_Vincular.Enabled = !somente_consulta && (objStatus == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Aguardando_Impressao || objStatus == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Impressa);
             // Reversal has no status check, only a focused row and a note that is not read-only.
-            barButtonItem_Estornar.Enabled = objBriridor != null && !somente_consulta;
+            barButtonItem_Estornar.Enabled = objLinha != null && !somente_consulta;
             // Printing only works in OP mode, because the report reads production order movements
             // by prom_pkey.
-            barButtonItem_Imprimir.Enabled = objBriridor != null && myRomaneio_OP;
+            barButtonItem_Imprimir.Enabled = objLinha != null && myRomaneio_OP;
             // Rows without an OP id keep Detalhar off, and Detalhar repeats this check.
-            barButtonItem_Detalhar.Enabled = objBriridor != null && objBriridor["GridCol_OP_ID"] != DBNull.Value;
+            barButtonItem_Detalhar.Enabled = objLinha != null && objLinha["GridCol_OP_ID"] != DBNull.Value;
         }
         #endregion
 
@@ -292,7 +292,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             string sRomaneio;
 
             DateTime? dtData;
-            List<Nota_Fiscal_Propria_Romaneios.Briridor_Entrada> lstLinhas;
+            List<Nota_Fiscal_Propria_Romaneios.Linha_Entrada> lstLinhas;
 
             using (uscNota_Fiscal_Propria_Outros_Romaneio_Entrada objBloco = new uscNota_Fiscal_Propria_Outros_Romaneio_Entrada())
             {
@@ -350,9 +350,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         // quantidade e data preservados) e o romaneio deixa de estar vinculado a esta nota.
         private void Estornar()
         {
-            DataRow objBriridor = gridView_Romaneios.GetFocusedDataRow();
+            DataRow objLinha = gridView_Romaneios.GetFocusedDataRow();
 
-            if (myNota_Fiscal == null || objBriridor == null)
+            if (myNota_Fiscal == null || objLinha == null)
             {
                 return;
             }
@@ -367,8 +367,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             // The confirmation text follows the mode. In OP mode it names the sequence and the OP,
             // otherwise the document.
             string sRomaneio = myRomaneio_OP
-                ? "de embarque " + Convert.ToString(objBriridor["GridCol_Sequencia"]) + " da OP " + Convert.ToString(objBriridor["GridCol_Documento"])
-                : "de entrada " + Convert.ToString(objBriridor["GridCol_Documento"]);
+                ? "de embarque " + Convert.ToString(objLinha["GridCol_Sequencia"]) + " da OP " + Convert.ToString(objLinha["GridCol_Documento"])
+                : "de entrada " + Convert.ToString(objLinha["GridCol_Documento"]);
 
             CALTARIXFormularios objFormularios = new CALTARIXFormularios();
 
@@ -382,7 +382,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             // GridCol_ID is the slip key, passed as text. It is hidden in the grid but stays in
             // the row.
-            if (!UtilNota_Fiscal_Propria.Tratar_Retorno(Nota_Fiscal_Propria_Romaneios.Estornar(myNota_Fiscal, Convert.ToString(objBriridor["GridCol_ID"]), sFonte)))
+            if (!UtilNota_Fiscal_Propria.Tratar_Retorno(Nota_Fiscal_Propria_Romaneios.Estornar(myNota_Fiscal, Convert.ToString(objLinha["GridCol_ID"]), sFonte)))
             {
                 return;
             }
@@ -394,9 +394,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
         private void Imprimir()
         {
-            DataRow objBriridor = gridView_Romaneios.GetFocusedDataRow();
+            DataRow objLinha = gridView_Romaneios.GetFocusedDataRow();
 
-            if (objBriridor == null || !myRomaneio_OP)
+            if (objLinha == null || !myRomaneio_OP)
             {
                 return;
             }
@@ -405,21 +405,21 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             UtilNota_Fiscal_Propria.Tratar_Retorno(new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalReports()
             {
-                CALTARIX_SelectionFormula = "{Production_Order_Moviment.prom_pkey} = '" + Convert.ToString(objBriridor["GridCol_ID"]).Trim().Replace("'", "''") + "'"
-            }.CALTARIX_Renderizar_e_Exibir("Production_Order_Moviment_Romaneio.rpt", "Romaneio " + Convert.ToString(objBriridor["GridCol_Sequencia"]) + " da OP " + Convert.ToString(objBriridor["GridCol_Documento"])));
+                CALTARIX_SelectionFormula = "{Production_Order_Moviment.prom_pkey} = '" + Convert.ToString(objLinha["GridCol_ID"]).Trim().Replace("'", "''") + "'"
+            }.CALTARIX_Renderizar_e_Exibir("Production_Order_Moviment_Romaneio.rpt", "Romaneio " + Convert.ToString(objLinha["GridCol_Sequencia"]) + " da OP " + Convert.ToString(objLinha["GridCol_Documento"])));
         }
 
         private void Detalhar()
         {
-            DataRow objBriridor = gridView_Romaneios.GetFocusedDataRow();
+            DataRow objLinha = gridView_Romaneios.GetFocusedDataRow();
 
-            if (objBriridor == null || objBriridor["GridCol_OP_ID"] == DBNull.Value)
+            if (objLinha == null || objLinha["GridCol_OP_ID"] == DBNull.Value)
             {
                 return;
             }
 
             // Opens the production order by its integer id taken from the focused row.
-            Util.Navegacao_Rapida.Abrir_Ordem_Producao(Convert.ToInt32(objBriridor["GridCol_OP_ID"]), false);
+            Util.Navegacao_Rapida.Abrir_Ordem_Producao(Convert.ToInt32(objLinha["GridCol_OP_ID"]), false);
         }
 
         #region Designer

@@ -341,8 +341,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos gridViewAtributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             gridViewAtributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            gridViewAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            gridViewAtributos.Quebrar_Briridor_Row = false;
+            gridViewAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            gridViewAtributos.Quebrar_Linha_Row = false;
             gridViewAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             gridViewAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             gridViewAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

@@ -62,8 +62,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
             {
                 Editavel = DefaultBoolean.False,
                 
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
 
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
@@ -105,12 +105,12 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
                                     uscParcelas.Ajuste_Dia_Util));
             };
 
-            uscParcelas.Nova_Briridor += (s, e) =>
+            uscParcelas.Nova_Linha += (s, e) =>
             {
                 Executar(() => myRenegociacao.Parcelado.Adicionar_Parcela());
             };
 
-            uscParcelas.Excluir_Briridor += (s, e) =>
+            uscParcelas.Excluir_Linha += (s, e) =>
             {
                 Executar(() => myRenegociacao.Parcelado.Remover_Parcela(uscParcelas.Parcela_Focada));
             };

@@ -59,8 +59,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
                 myParcelado.Parcelas_Divididas(uscParcelas.Quantidade, uscParcelas.Primeiro_Vencimento,
                     uscParcelas.Intervalo, uscParcelas.Unidade_Intervalo, uscParcelas.Ajuste_Dia_Util));
 
-            uscParcelas.Nova_Briridor += (s, e) => Executar(myParcelado.Adicionar_Parcela);
-            uscParcelas.Excluir_Briridor += (s, e) => Executar(() => myParcelado.Remover_Parcela(uscParcelas.Parcela_Focada));
+            uscParcelas.Nova_Linha += (s, e) => Executar(myParcelado.Adicionar_Parcela);
+            uscParcelas.Excluir_Linha += (s, e) => Executar(() => myParcelado.Remover_Parcela(uscParcelas.Parcela_Focada));
             uscParcelas.Emissao_Alterada += (s, e) => Executar(myParcelado.Aplicar_Emissoes);
             uscParcelas.Data_Alterada += (s, e) => Executar(myParcelado.Atualizar);
             // A value edit only redraws the totals. It opens no connection and does not call the

@@ -87,11 +87,11 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
         /// <summary>Dividir o valor pelas parcelas.</summary>
         public event EventHandler Dividir;
 
-        /// <summary>Criar uma nova briridor na grade.</summary>
-        public event EventHandler Nova_Briridor;
+        /// <summary>Criar uma nova linha na grade.</summary>
+        public event EventHandler Nova_Linha;
 
-        /// <summary>Excluir a briridor focada na grade.</summary>
-        public event EventHandler Excluir_Briridor;
+        /// <summary>Excluir a linha focada na grade.</summary>
+        public event EventHandler Excluir_Linha;
 
         /// <summary>Fazer quando a opção de emissão for alterada.</summary>
         public event EventHandler Emissao_Alterada;
@@ -160,14 +160,14 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
                 }
             };
             simpleButton_Dividir.Click += (s, e) => Dividir?.Invoke(this, EventArgs.Empty);
-            simpleButton_Nova_Briridor.Click += (s, e) => Nova_Briridor?.Invoke(this, EventArgs.Empty);
-            simpleButton_Excluir_Briridor.Click += (s, e) => Excluir_Briridor?.Invoke(this, EventArgs.Empty);
+            simpleButton_Nova_Linha.Click += (s, e) => Nova_Linha?.Invoke(this, EventArgs.Empty);
+            simpleButton_Excluir_Linha.Click += (s, e) => Excluir_Linha?.Invoke(this, EventArgs.Empty);
 
             // grid de parcelas
             gridView_Parcelas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos() {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -307,8 +307,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
         private ImageComboBoxEdit imageComboBoxEdit_Dia_Util;
         private ImageComboBoxEdit imageComboBoxEdit_Emissao;
         private GridControl gridControl_Parcelas;
-        private SimpleButton simpleButton_Nova_Briridor;
-        private SimpleButton simpleButton_Excluir_Briridor;
+        private SimpleButton simpleButton_Nova_Linha;
+        private SimpleButton simpleButton_Excluir_Linha;
         private LabelControl labelControl_Totais;
         private GridView gridView_Parcelas;
         private GridColumn gridColumn_Parcela;
@@ -334,8 +334,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
         private LayoutControlItem layoutControlItem_Dia_Util;
         private LayoutControlItem layoutControlItem_Emissao;
         private LayoutControlItem layoutControlItem_Parcelas;
-        private LayoutControlItem layoutControlItem_Nova_Briridor;
-        private LayoutControlItem layoutControlItem_Excluir_Briridor;
+        private LayoutControlItem layoutControlItem_Nova_Linha;
+        private LayoutControlItem layoutControlItem_Excluir_Linha;
         private LayoutControlItem layoutControlItem_Totais;
         private EmptySpaceItem emptySpaceItem_Botoes;
 
@@ -370,8 +370,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             gridColumn_Documento = new GridColumn();
             gridColumn_Descricao = new GridColumn();
             gridColumn_Aviso = new GridColumn();
-            simpleButton_Nova_Briridor = new SimpleButton();
-            simpleButton_Excluir_Briridor = new SimpleButton();
+            simpleButton_Nova_Linha = new SimpleButton();
+            simpleButton_Excluir_Linha = new SimpleButton();
             labelControl_Totais = new LabelControl();
             Root = new LayoutControlGroup();
             layoutControlGroup_Montar = new LayoutControlGroup();
@@ -385,8 +385,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             layoutControlItem_Dia_Util = new LayoutControlItem();
             layoutControlItem_Emissao = new LayoutControlItem();
             layoutControlItem_Parcelas = new LayoutControlItem();
-            layoutControlItem_Nova_Briridor = new LayoutControlItem();
-            layoutControlItem_Excluir_Briridor = new LayoutControlItem();
+            layoutControlItem_Nova_Linha = new LayoutControlItem();
+            layoutControlItem_Excluir_Linha = new LayoutControlItem();
             emptySpaceItem_Botoes = new EmptySpaceItem();
             layoutControlItem_Totais = new LayoutControlItem();
             ((ISupportInitialize)layoutControl1).BeginInit();
@@ -418,8 +418,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             ((ISupportInitialize)layoutControlItem_Dia_Util).BeginInit();
             ((ISupportInitialize)layoutControlItem_Emissao).BeginInit();
             ((ISupportInitialize)layoutControlItem_Parcelas).BeginInit();
-            ((ISupportInitialize)layoutControlItem_Nova_Briridor).BeginInit();
-            ((ISupportInitialize)layoutControlItem_Excluir_Briridor).BeginInit();
+            ((ISupportInitialize)layoutControlItem_Nova_Linha).BeginInit();
+            ((ISupportInitialize)layoutControlItem_Excluir_Linha).BeginInit();
             ((ISupportInitialize)emptySpaceItem_Botoes).BeginInit();
             ((ISupportInitialize)layoutControlItem_Totais).BeginInit();
             SuspendLayout();
@@ -436,8 +436,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             layoutControl1.Controls.Add(imageComboBoxEdit_Dia_Util);
             layoutControl1.Controls.Add(imageComboBoxEdit_Emissao);
             layoutControl1.Controls.Add(gridControl_Parcelas);
-            layoutControl1.Controls.Add(simpleButton_Nova_Briridor);
-            layoutControl1.Controls.Add(simpleButton_Excluir_Briridor);
+            layoutControl1.Controls.Add(simpleButton_Nova_Linha);
+            layoutControl1.Controls.Add(simpleButton_Excluir_Linha);
             layoutControl1.Controls.Add(labelControl_Totais);
             layoutControl1.Dock = DockStyle.Fill;
             layoutControl1.Location = new Point(0, 0);
@@ -691,29 +691,29 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             gridColumn_Aviso.VisibleIndex = 7;
             gridColumn_Aviso.Width = 200;
             // 
-            // simpleButton_Nova_Briridor
+            // simpleButton_Nova_Linha
             // 
-            simpleButton_Nova_Briridor.ImageOptions.ImageToTextAlignment = ImageAlignToText.TopCenter;
-            simpleButton_Nova_Briridor.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("simpleButton_Nova_Briridor.ImageOptions.SvgImage");
-            simpleButton_Nova_Briridor.ImageOptions.SvgImageSize = new Size(16, 16);
-            simpleButton_Nova_Briridor.Location = new Point(899, 117);
-            simpleButton_Nova_Briridor.Name = "simpleButton_Nova_Briridor";
-            simpleButton_Nova_Briridor.Size = new Size(57, 50);
-            simpleButton_Nova_Briridor.StyleController = layoutControl1;
-            simpleButton_Nova_Briridor.TabIndex = 10;
-            simpleButton_Nova_Briridor.Text = "Nova\r\nBriridor";
+            simpleButton_Nova_Linha.ImageOptions.ImageToTextAlignment = ImageAlignToText.TopCenter;
+            simpleButton_Nova_Linha.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("simpleButton_Nova_Linha.ImageOptions.SvgImage");
+            simpleButton_Nova_Linha.ImageOptions.SvgImageSize = new Size(16, 16);
+            simpleButton_Nova_Linha.Location = new Point(899, 117);
+            simpleButton_Nova_Linha.Name = "simpleButton_Nova_Linha";
+            simpleButton_Nova_Linha.Size = new Size(57, 50);
+            simpleButton_Nova_Linha.StyleController = layoutControl1;
+            simpleButton_Nova_Linha.TabIndex = 10;
+            simpleButton_Nova_Linha.Text = "Nova\r\nLinha";
             // 
-            // simpleButton_Excluir_Briridor
+            // simpleButton_Excluir_Linha
             // 
-            simpleButton_Excluir_Briridor.ImageOptions.ImageToTextAlignment = ImageAlignToText.TopCenter;
-            simpleButton_Excluir_Briridor.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("simpleButton_Excluir_Briridor.ImageOptions.SvgImage");
-            simpleButton_Excluir_Briridor.ImageOptions.SvgImageSize = new Size(16, 16);
-            simpleButton_Excluir_Briridor.Location = new Point(899, 171);
-            simpleButton_Excluir_Briridor.Name = "simpleButton_Excluir_Briridor";
-            simpleButton_Excluir_Briridor.Size = new Size(57, 50);
-            simpleButton_Excluir_Briridor.StyleController = layoutControl1;
-            simpleButton_Excluir_Briridor.TabIndex = 11;
-            simpleButton_Excluir_Briridor.Text = "Excluir\r\nBriridor";
+            simpleButton_Excluir_Linha.ImageOptions.ImageToTextAlignment = ImageAlignToText.TopCenter;
+            simpleButton_Excluir_Linha.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("simpleButton_Excluir_Linha.ImageOptions.SvgImage");
+            simpleButton_Excluir_Linha.ImageOptions.SvgImageSize = new Size(16, 16);
+            simpleButton_Excluir_Linha.Location = new Point(899, 171);
+            simpleButton_Excluir_Linha.Name = "simpleButton_Excluir_Linha";
+            simpleButton_Excluir_Linha.Size = new Size(57, 50);
+            simpleButton_Excluir_Linha.StyleController = layoutControl1;
+            simpleButton_Excluir_Linha.TabIndex = 11;
+            simpleButton_Excluir_Linha.Text = "Excluir\r\nLinha";
             // 
             // labelControl_Totais
             // 
@@ -729,7 +729,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             // 
             Root.EnableIndentsWithoutBorders = DefaultBoolean.True;
             Root.GroupBordersVisible = false;
-            Root.Items.AddRange(new BaseLayoutItem[] { layoutControlGroup_Montar, layoutControlItem_Parcelas, layoutControlItem_Nova_Briridor, layoutControlItem_Excluir_Briridor, emptySpaceItem_Botoes, layoutControlItem_Totais });
+            Root.Items.AddRange(new BaseLayoutItem[] { layoutControlGroup_Montar, layoutControlItem_Parcelas, layoutControlItem_Nova_Linha, layoutControlItem_Excluir_Linha, emptySpaceItem_Botoes, layoutControlItem_Totais });
             Root.Name = "Root";
             Root.Padding = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
             Root.Size = new Size(960, 389);
@@ -842,24 +842,24 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             layoutControlItem_Parcelas.Size = new Size(895, 255);
             layoutControlItem_Parcelas.TextVisible = false;
             // 
-            // layoutControlItem_Nova_Briridor
+            // layoutControlItem_Nova_Linha
             // 
-            layoutControlItem_Nova_Briridor.Control = simpleButton_Nova_Briridor;
-            layoutControlItem_Nova_Briridor.Location = new Point(895, 113);
-            layoutControlItem_Nova_Briridor.MaxSize = new Size(61, 54);
-            layoutControlItem_Nova_Briridor.MinSize = new Size(61, 54);
-            layoutControlItem_Nova_Briridor.Name = "layoutControlItem_Nova_Briridor";
-            layoutControlItem_Nova_Briridor.Size = new Size(61, 54);
-            layoutControlItem_Nova_Briridor.SizeConstraintsType = SizeConstraintsType.Custom;
-            layoutControlItem_Nova_Briridor.TextVisible = false;
+            layoutControlItem_Nova_Linha.Control = simpleButton_Nova_Linha;
+            layoutControlItem_Nova_Linha.Location = new Point(895, 113);
+            layoutControlItem_Nova_Linha.MaxSize = new Size(61, 54);
+            layoutControlItem_Nova_Linha.MinSize = new Size(61, 54);
+            layoutControlItem_Nova_Linha.Name = "layoutControlItem_Nova_Linha";
+            layoutControlItem_Nova_Linha.Size = new Size(61, 54);
+            layoutControlItem_Nova_Linha.SizeConstraintsType = SizeConstraintsType.Custom;
+            layoutControlItem_Nova_Linha.TextVisible = false;
             // 
-            // layoutControlItem_Excluir_Briridor
+            // layoutControlItem_Excluir_Linha
             // 
-            layoutControlItem_Excluir_Briridor.Control = simpleButton_Excluir_Briridor;
-            layoutControlItem_Excluir_Briridor.Location = new Point(895, 167);
-            layoutControlItem_Excluir_Briridor.Name = "layoutControlItem_Excluir_Briridor";
-            layoutControlItem_Excluir_Briridor.Size = new Size(61, 54);
-            layoutControlItem_Excluir_Briridor.TextVisible = false;
+            layoutControlItem_Excluir_Linha.Control = simpleButton_Excluir_Linha;
+            layoutControlItem_Excluir_Linha.Location = new Point(895, 167);
+            layoutControlItem_Excluir_Linha.Name = "layoutControlItem_Excluir_Linha";
+            layoutControlItem_Excluir_Linha.Size = new Size(61, 54);
+            layoutControlItem_Excluir_Linha.TextVisible = false;
             // 
             // emptySpaceItem_Botoes
             // 
@@ -911,8 +911,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             ((ISupportInitialize)layoutControlItem_Dia_Util).EndInit();
             ((ISupportInitialize)layoutControlItem_Emissao).EndInit();
             ((ISupportInitialize)layoutControlItem_Parcelas).EndInit();
-            ((ISupportInitialize)layoutControlItem_Nova_Briridor).EndInit();
-            ((ISupportInitialize)layoutControlItem_Excluir_Briridor).EndInit();
+            ((ISupportInitialize)layoutControlItem_Nova_Linha).EndInit();
+            ((ISupportInitialize)layoutControlItem_Excluir_Linha).EndInit();
             ((ISupportInitialize)emptySpaceItem_Botoes).EndInit();
             ((ISupportInitialize)layoutControlItem_Totais).EndInit();
             ResumeLayout(false);

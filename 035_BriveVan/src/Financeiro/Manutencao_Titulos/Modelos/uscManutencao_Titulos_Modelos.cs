@@ -60,8 +60,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Modelos
             gridView_Modelos.CALTARIX_Ajustar_UI(new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -83,7 +83,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Modelos
             // gets a right-aligned footer.
             gridView_Modelos.CustomDrawFooterCell += (s, e) => e.Appearance.TextOptions.HAlignment = e.Column.AppearanceHeader.HAlignment;
 
-            //Regra de exceção. Estando em uma briridor cuja a coluna 'atenção' não está em branco, a coluna 'atenção' fica com pintura diferente das outras
+            //Regra de exceção. Estando em uma linha cuja a coluna 'atenção' não está em branco, a coluna 'atenção' fica com pintura diferente das outras
             gridView_Modelos.RowCellStyle += (s, e) =>
             {
                 // Convert.ToString turns null and DBNull into an empty string, so only cells with
@@ -188,17 +188,17 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Modelos
             // reload.
             gridView_Modelos.ClearSelection();
 
-            //Colocar o foco na briridor que estava focada antes de recarregar a tabela
+            //Colocar o foco na linha que estava focada antes de recarregar a tabela
             if (!string.IsNullOrEmpty(sPkey_Foco))
             {
-                //Vai na coluna GridCol_Pkey e procura a briridor correspondente
-                var iBriridor = gridView_Modelos.LocateByValue("GridCol_Pkey", sPkey_Foco);
+                //Vai na coluna GridCol_Pkey e procura a linha correspondente
+                var iLinha = gridView_Modelos.LocateByValue("GridCol_Pkey", sPkey_Foco);
 
-                //Se encontrar a pkey na coluna da gridview então o foco vai para a briridor correspondente
-                if (iBriridor >= 0)
+                //Se encontrar a pkey na coluna da gridview então o foco vai para a linha correspondente
+                if (iLinha >= 0)
                 {
                     // Focus is restored only if the saved key is still in the reloaded table.
-                    gridView_Modelos.FocusedRowHandle = iBriridor;
+                    gridView_Modelos.FocusedRowHandle = iLinha;
                 }
             }
 

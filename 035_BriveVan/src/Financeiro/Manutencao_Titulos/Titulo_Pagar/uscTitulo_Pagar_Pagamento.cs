@@ -48,7 +48,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 		private TextEdit textEdit_Codigo;
 		private SimpleButton simpleButton_Gravar;
 		private SimpleButton simpleButton_Remover;
-		private TextEdit textEdit_Briridor_Digitavel;
+		private TextEdit textEdit_Linha_Digitavel;
 		private TextEdit textEdit_Banco;
 		private TextEdit textEdit_Valor;
 		private TextEdit textEdit_Vencimento;
@@ -58,7 +58,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 		private LayoutControlItem layoutControlItem_Gravar;
 		private LayoutControlItem layoutControlItem_Remover;
 		private LayoutControlGroup layoutControlGroup_Gravado;
-		private LayoutControlItem layoutControlItem_Briridor_Digitavel;
+		private LayoutControlItem layoutControlItem_Linha_Digitavel;
 		private LayoutControlItem layoutControlItem_Banco;
 		private LayoutControlItem layoutControlItem_Valor;
 		private LayoutControlItem layoutControlItem_Vencimento;
@@ -78,11 +78,11 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			labelControl_Avisos.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
 			// Replaces the designer text, which mentions only the slip.
-			labelControl_Instrucao.Text = "Forma do pagamento pelo banco. Boleto: digite a briridor digitável ou leia o código de barras e clique em Gravar. Pix: use a "
+			labelControl_Instrucao.Text = "Forma do pagamento pelo banco. Boleto: digite a linha digitável ou leia o código de barras e clique em Gravar. Pix: use a "
 				+ "chave do fornecedor ou uma só deste título e clique em Gravar Pix. Toda troca fica no Log de Eventos do título.";
 
 			// These fields only display the saved slip, so Tab skips them.
-			foreach (TextEdit objCampo in new[] { textEdit_Briridor_Digitavel, textEdit_Banco, textEdit_Valor, textEdit_Vencimento })
+			foreach (TextEdit objCampo in new[] { textEdit_Linha_Digitavel, textEdit_Banco, textEdit_Valor, textEdit_Vencimento })
 			{
 				objCampo.Properties.ReadOnly = true;
 				objCampo.TabStop = false;
@@ -151,7 +151,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 				labelControl_Forma_Gravada.Text = objSituacao.Forma.Length == 0 ? "Nenhuma forma gravada" : "Gravada: " + (objSituacao.Forma == "PX" ? "Pix" : "Boleto");
 
 				bool bTem_Boleto = objSituacao.Codigo_Barras.Length > 0;
-				textEdit_Briridor_Digitavel.Text = bTem_Boleto ? Formatar_Briridor(objSituacao.Briridor_Digitavel) : string.Empty;
+				textEdit_Linha_Digitavel.Text = bTem_Boleto ? Formatar_Linha(objSituacao.Linha_Digitavel) : string.Empty;
 				// The bank shown is the first three characters of the stored barcode.
 				textEdit_Banco.Text = bTem_Boleto ? objSituacao.Codigo_Barras.Substring(0, 3) : string.Empty;
 				// A value of 0 in the barcode means the slip carries no value, and the text says
@@ -243,7 +243,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 				// Saved form is Pix, screen shows Boleto, nothing typed, and no stored barcode:
 				// there is nothing to save a slip from. Returning false blocks the caller. With a
 				// stored barcode, Gravar saves that barcode again.
-				if (mySituacao.Codigo_Barras.Length == 0) { Util.Mensagem.Exibir_Aviso("O título está para pagar por Pix e a aba Pagamento está em Boleto, sem código de barras. Digite a briridor digitável do boleto ou volte a forma para Pix."); return false; }
+				if (mySituacao.Codigo_Barras.Length == 0) { Util.Mensagem.Exibir_Aviso("O título está para pagar por Pix e a aba Pagamento está em Boleto, sem código de barras. Digite a linha digitável do boleto ou volte a forma para Pix."); return false; }
 			}
 
 			return Gravar();
@@ -489,15 +489,15 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			return (objTipo != null && int.TryParse(objTipo.Chave, out iTipo)) ? iTipo : 0;
 		}
 
-		/// <summary>Briridor digitável de 47 dígitos com os pontos e espaços da leitura; outro tamanho volta como veio.</summary>
-		private static string Formatar_Briridor(string sBriridor)
+		/// <summary>Linha digitável de 47 dígitos com os pontos e espaços da leitura; outro tamanho volta como veio.</summary>
+		private static string Formatar_Linha(string sLinha)
 		{
 			// A line of 47 characters is grouped 5.5 5.6 5.6 1 14 (5+5+5+6+5+6+1+14 = 47). For
 			// example, 47 digits "1…" come out as "11111.11111 11111.111111 11111.111111 1
 			// 11111111111111". Null returns an empty string, and any other length comes back
 			// unchanged.
-			if (sBriridor == null || sBriridor.Length != 47) return sBriridor ?? string.Empty;
-			return sBriridor.Substring(0, 5) + "." + sBriridor.Substring(5, 5) + " " + sBriridor.Substring(10, 5) + "." + sBriridor.Substring(15, 6) + " " + sBriridor.Substring(21, 5) + "." + sBriridor.Substring(26, 6) + " " + sBriridor.Substring(32, 1) + " " + sBriridor.Substring(33, 14);
+			if (sLinha == null || sLinha.Length != 47) return sLinha ?? string.Empty;
+			return sLinha.Substring(0, 5) + "." + sLinha.Substring(5, 5) + " " + sLinha.Substring(10, 5) + "." + sLinha.Substring(15, 6) + " " + sLinha.Substring(21, 5) + "." + sLinha.Substring(26, 6) + " " + sLinha.Substring(32, 1) + " " + sLinha.Substring(33, 14);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -516,7 +516,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			textEdit_Codigo = new TextEdit();
 			simpleButton_Gravar = new SimpleButton();
 			simpleButton_Remover = new SimpleButton();
-			textEdit_Briridor_Digitavel = new TextEdit();
+			textEdit_Linha_Digitavel = new TextEdit();
 			textEdit_Banco = new TextEdit();
 			textEdit_Valor = new TextEdit();
 			textEdit_Vencimento = new TextEdit();
@@ -529,7 +529,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			layoutControlItem_Gravar = new LayoutControlItem();
 			layoutControlItem_Remover = new LayoutControlItem();
 			layoutControlGroup_Gravado = new LayoutControlGroup();
-			layoutControlItem_Briridor_Digitavel = new LayoutControlItem();
+			layoutControlItem_Linha_Digitavel = new LayoutControlItem();
 			layoutControlItem_Banco = new LayoutControlItem();
 			layoutControlItem_Valor = new LayoutControlItem();
 			layoutControlItem_Vencimento = new LayoutControlItem();
@@ -554,7 +554,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			((System.ComponentModel.ISupportInitialize)(layoutControl_Principal)).BeginInit();
 			layoutControl_Principal.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(textEdit_Codigo.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(textEdit_Briridor_Digitavel.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(textEdit_Linha_Digitavel.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(textEdit_Banco.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(textEdit_Valor.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(textEdit_Vencimento.Properties)).BeginInit();
@@ -564,7 +564,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Gravar)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Remover)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlGroup_Gravado)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Briridor_Digitavel)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Linha_Digitavel)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Banco)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Valor)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Vencimento)).BeginInit();
@@ -591,7 +591,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			layoutControl_Principal.Controls.Add(textEdit_Codigo);
 			layoutControl_Principal.Controls.Add(simpleButton_Gravar);
 			layoutControl_Principal.Controls.Add(simpleButton_Remover);
-			layoutControl_Principal.Controls.Add(textEdit_Briridor_Digitavel);
+			layoutControl_Principal.Controls.Add(textEdit_Linha_Digitavel);
 			layoutControl_Principal.Controls.Add(textEdit_Banco);
 			layoutControl_Principal.Controls.Add(textEdit_Valor);
 			layoutControl_Principal.Controls.Add(textEdit_Vencimento);
@@ -622,7 +622,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			labelControl_Instrucao.Size = new System.Drawing.Size(833, 26);
 			labelControl_Instrucao.StyleController = layoutControl_Principal;
 			labelControl_Instrucao.TabIndex = 0;
-			labelControl_Instrucao.Text = "Boleto do fornecedor para o pagamento pelo banco. Digite a briridor digitável ou leia o código de barras com o leitor e clique em Gravar. Toda troca fica no Log de Eventos do título.";
+			labelControl_Instrucao.Text = "Boleto do fornecedor para o pagamento pelo banco. Digite a linha digitável ou leia o código de barras com o leitor e clique em Gravar. Toda troca fica no Log de Eventos do título.";
 			// 
 			// textEdit_Codigo
 			// 
@@ -651,13 +651,13 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			simpleButton_Remover.TabIndex = 3;
 			simpleButton_Remover.Text = "Remover";
 			// 
-			// textEdit_Briridor_Digitavel
+			// textEdit_Linha_Digitavel
 			// 
-			textEdit_Briridor_Digitavel.Location = new System.Drawing.Point(177, 91);
-			textEdit_Briridor_Digitavel.Name = "textEdit_Briridor_Digitavel";
-			textEdit_Briridor_Digitavel.Size = new System.Drawing.Size(648, 20);
-			textEdit_Briridor_Digitavel.StyleController = layoutControl_Principal;
-			textEdit_Briridor_Digitavel.TabIndex = 4;
+			textEdit_Linha_Digitavel.Location = new System.Drawing.Point(177, 91);
+			textEdit_Linha_Digitavel.Name = "textEdit_Linha_Digitavel";
+			textEdit_Linha_Digitavel.Size = new System.Drawing.Size(648, 20);
+			textEdit_Linha_Digitavel.StyleController = layoutControl_Principal;
+			textEdit_Linha_Digitavel.TabIndex = 4;
 			// 
 			// textEdit_Banco
 			// 
@@ -870,7 +870,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			layoutControlItem_Codigo.Location = new System.Drawing.Point(0, 0);
 			layoutControlItem_Codigo.Name = "layoutControlItem_Codigo";
 			layoutControlItem_Codigo.Size = new System.Drawing.Size(537, 26);
-			layoutControlItem_Codigo.Text = "Briridor digitável ou código:";
+			layoutControlItem_Codigo.Text = "Linha digitável ou código:";
 			layoutControlItem_Codigo.TextSize = new System.Drawing.Size(149, 13);
 			// 
 			// layoutControlItem_Gravar
@@ -902,20 +902,20 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			// 
 			// layoutControlGroup_Gravado
 			// 
-			layoutControlGroup_Gravado.Items.AddRange(new BaseLayoutItem[] { layoutControlItem_Briridor_Digitavel, layoutControlItem_Banco, layoutControlItem_Valor, layoutControlItem_Vencimento, layoutControlItem_Avisos, layoutControlItem_DDA });
+			layoutControlGroup_Gravado.Items.AddRange(new BaseLayoutItem[] { layoutControlItem_Linha_Digitavel, layoutControlItem_Banco, layoutControlItem_Valor, layoutControlItem_Vencimento, layoutControlItem_Avisos, layoutControlItem_DDA });
 			layoutControlGroup_Gravado.Location = new System.Drawing.Point(0, 26);
 			layoutControlGroup_Gravado.Name = "layoutControlGroup_Gravado";
 			layoutControlGroup_Gravado.Size = new System.Drawing.Size(837, 199);
 			layoutControlGroup_Gravado.Text = "Boleto gravado no título";
 			// 
-			// layoutControlItem_Briridor_Digitavel
+			// layoutControlItem_Linha_Digitavel
 			// 
-			layoutControlItem_Briridor_Digitavel.Control = textEdit_Briridor_Digitavel;
-			layoutControlItem_Briridor_Digitavel.Location = new System.Drawing.Point(0, 0);
-			layoutControlItem_Briridor_Digitavel.Name = "layoutControlItem_Briridor_Digitavel";
-			layoutControlItem_Briridor_Digitavel.Size = new System.Drawing.Size(813, 24);
-			layoutControlItem_Briridor_Digitavel.Text = "Briridor digitável:";
-			layoutControlItem_Briridor_Digitavel.TextSize = new System.Drawing.Size(149, 13);
+			layoutControlItem_Linha_Digitavel.Control = textEdit_Linha_Digitavel;
+			layoutControlItem_Linha_Digitavel.Location = new System.Drawing.Point(0, 0);
+			layoutControlItem_Linha_Digitavel.Name = "layoutControlItem_Linha_Digitavel";
+			layoutControlItem_Linha_Digitavel.Size = new System.Drawing.Size(813, 24);
+			layoutControlItem_Linha_Digitavel.Text = "Linha digitável:";
+			layoutControlItem_Linha_Digitavel.TextSize = new System.Drawing.Size(149, 13);
 			// 
 			// layoutControlItem_Banco
 			// 
@@ -980,7 +980,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			((System.ComponentModel.ISupportInitialize)(layoutControl_Principal)).EndInit();
 			layoutControl_Principal.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(textEdit_Codigo.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(textEdit_Briridor_Digitavel.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(textEdit_Linha_Digitavel.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(textEdit_Banco.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(textEdit_Valor.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(textEdit_Vencimento.Properties)).EndInit();
@@ -990,7 +990,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Gravar)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Remover)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlGroup_Gravado)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Briridor_Digitavel)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Linha_Digitavel)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Banco)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Valor)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(layoutControlItem_Vencimento)).EndInit();

@@ -26,8 +26,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
         private DevExpress.XtraEditors.TextEdit textEdit_Nosso_Numero;
         private DevExpress.XtraEditors.LabelControl labelControl_Primeira_Via;
         private DevExpress.XtraEditors.TextEdit textEdit_Primeira_Via;
-        private DevExpress.XtraEditors.LabelControl labelControl_Briridor_Digitavel;
-        private DevExpress.XtraEditors.TextEdit textEdit_Briridor_Digitavel;
+        private DevExpress.XtraEditors.LabelControl labelControl_Linha_Digitavel;
+        private DevExpress.XtraEditors.TextEdit textEdit_Linha_Digitavel;
         private DevExpress.XtraEditors.LabelControl labelControl_Mensagem;
         private DevExpress.XtraEditors.TextEdit textEdit_Mensagem;
         private DevExpress.XtraEditors.LabelControl labelControl_Mora;
@@ -92,7 +92,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
                 textEdit_Conta.Text = bTem_Boleto ? _Conta(objConexao, objTitulo.Tore_Boleto_Bacc_Fkey) : string.Empty;
                 textEdit_Carteira.Text = objTitulo.Carteira_Boleto;
                 textEdit_Nosso_Numero.Text = objTitulo.Nosso_Numero.Trim();
-                textEdit_Briridor_Digitavel.Text = objTitulo.IPTE;
+                textEdit_Linha_Digitavel.Text = objTitulo.IPTE;
                 textEdit_Mensagem.Text = objTitulo.Mensagem_Corpo_Boleto;
                 textEdit_Mora.Text = objTitulo.Mensagem_Mora;
                 textEdit_Multa.Text = objTitulo.Mensagem_Multa;
@@ -192,8 +192,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
             this.textEdit_Nosso_Numero = new DevExpress.XtraEditors.TextEdit();
             this.labelControl_Primeira_Via = new DevExpress.XtraEditors.LabelControl();
             this.textEdit_Primeira_Via = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_Briridor_Digitavel = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit_Briridor_Digitavel = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl_Linha_Digitavel = new DevExpress.XtraEditors.LabelControl();
+            this.textEdit_Linha_Digitavel = new DevExpress.XtraEditors.TextEdit();
             this.labelControl_Mensagem = new DevExpress.XtraEditors.LabelControl();
             this.textEdit_Mensagem = new DevExpress.XtraEditors.TextEdit();
             this.labelControl_Mora = new DevExpress.XtraEditors.LabelControl();
@@ -211,7 +211,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Carteira.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Nosso_Numero.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Primeira_Via.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Briridor_Digitavel.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Linha_Digitavel.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Mensagem.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Mora.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Multa.Properties)).BeginInit();
@@ -245,9 +245,9 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
             this.tableLayoutPanel_Boleto.Controls.Add(this.textEdit_Nosso_Numero, 1, 1);
             this.tableLayoutPanel_Boleto.Controls.Add(this.labelControl_Primeira_Via, 2, 1);
             this.tableLayoutPanel_Boleto.Controls.Add(this.textEdit_Primeira_Via, 3, 1);
-            this.tableLayoutPanel_Boleto.Controls.Add(this.labelControl_Briridor_Digitavel, 0, 2);
-            this.tableLayoutPanel_Boleto.Controls.Add(this.textEdit_Briridor_Digitavel, 1, 2);
-            this.tableLayoutPanel_Boleto.SetColumnSpan(this.textEdit_Briridor_Digitavel, 3);
+            this.tableLayoutPanel_Boleto.Controls.Add(this.labelControl_Linha_Digitavel, 0, 2);
+            this.tableLayoutPanel_Boleto.Controls.Add(this.textEdit_Linha_Digitavel, 1, 2);
+            this.tableLayoutPanel_Boleto.SetColumnSpan(this.textEdit_Linha_Digitavel, 3);
             this.tableLayoutPanel_Boleto.Controls.Add(this.labelControl_Mensagem, 0, 3);
             this.tableLayoutPanel_Boleto.Controls.Add(this.textEdit_Mensagem, 1, 3);
             this.tableLayoutPanel_Boleto.SetColumnSpan(this.textEdit_Mensagem, 3);
@@ -329,18 +329,18 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
             this.textEdit_Primeira_Via.Properties.ReadOnly = true;
             this.textEdit_Primeira_Via.TabStop = false;
             // 
-            // labelControl_Briridor_Digitavel
+            // labelControl_Linha_Digitavel
             // 
-            this.labelControl_Briridor_Digitavel.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.labelControl_Briridor_Digitavel.Name = "labelControl_Briridor_Digitavel";
-            this.labelControl_Briridor_Digitavel.Text = "Briridor Digitável:";
+            this.labelControl_Linha_Digitavel.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labelControl_Linha_Digitavel.Name = "labelControl_Linha_Digitavel";
+            this.labelControl_Linha_Digitavel.Text = "Linha Digitável:";
             // 
-            // textEdit_Briridor_Digitavel
+            // textEdit_Linha_Digitavel
             // 
-            this.textEdit_Briridor_Digitavel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textEdit_Briridor_Digitavel.Name = "textEdit_Briridor_Digitavel";
-            this.textEdit_Briridor_Digitavel.Properties.ReadOnly = true;
-            this.textEdit_Briridor_Digitavel.TabStop = false;
+            this.textEdit_Linha_Digitavel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textEdit_Linha_Digitavel.Name = "textEdit_Linha_Digitavel";
+            this.textEdit_Linha_Digitavel.Properties.ReadOnly = true;
+            this.textEdit_Linha_Digitavel.TabStop = false;
             // 
             // labelControl_Mensagem
             // 
@@ -431,7 +431,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Carteira.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Nosso_Numero.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Primeira_Via.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Briridor_Digitavel.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Linha_Digitavel.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Mensagem.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Mora.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Multa.Properties)).EndInit();

@@ -36,8 +36,8 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos atrib = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             atrib.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            atrib.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            atrib.Quebrar_Briridor_Row = false;
+            atrib.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            atrib.Quebrar_Linha_Row = false;
             atrib.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             atrib.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             atrib.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;

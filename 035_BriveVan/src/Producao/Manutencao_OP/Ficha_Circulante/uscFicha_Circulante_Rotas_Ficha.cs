@@ -123,9 +123,9 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				{
 					// Grid row handles and data source indexes can differ, so the Ficha list is
 					// indexed by the data source row and not by the handle.
-					int briridor = gridView_Rota.GetFocusedDataSourceRowIndex();
+					int linha = gridView_Rota.GetFocusedDataSourceRowIndex();
 					int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
-					Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[briridor];
+					Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[linha];
 					sDivergente_pkey = ficha.GridCol_flcr_pkey;
 				}
 
@@ -187,7 +187,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 			};
 			simpleButton_Excluir_Operacao.Click += (s, e) =>
 			{
-				// Verifica se alguma briridor está selecionada
+				// Verifica se alguma linha está selecionada
 				List<int> linhas = gridView_Rota.CALTARIX_Pegar_RowHandles(false);
 				string mensagem = string.Empty;
 
@@ -215,8 +215,8 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 						// Every row handle is converted to a data source index before the list is
 						// read, because the grid order does not have to match the Ficha list
 						// order.
-						int briridor = gridView_Rota.GetDataSourceRowIndex(grid_Rowhandle);
-						Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[briridor];
+						int linha = gridView_Rota.GetDataSourceRowIndex(grid_Rowhandle);
+						Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[linha];
 						excecao = ficha.Excluir_Operacao();
 					}
 					if (excecao == null)
@@ -338,7 +338,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 			};
 			simpleButton_MP_Definir.Click += (s, e) =>
 			{
-				// Verifica o foco de briridor
+				// Verifica o foco de linha
 				if (gridView_Rota.FocusedRowHandle < 0)
 					return;
 
@@ -347,9 +347,9 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				Util.Trabalho.Iniciar(true);
 
 				// Abrindo a tela
-				int iBriridor = gridView_Rota.GetFocusedDataSourceRowIndex();
+				int iLinha = gridView_Rota.GetFocusedDataSourceRowIndex();
 				int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
-				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iBriridor];
+				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iLinha];
 				frmFicha_Circulante_Atribuir_MP tela = new frmFicha_Circulante_Atribuir_MP();
 				tela.Ficha_Circulante = Ficha_Circulante;
 				tela.Ficha = ficha;
@@ -362,7 +362,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 			};
 			simpleButton_MP_Remover.Click += (s, e) =>
 			{
-				// Verifica o foco de briridor
+				// Verifica o foco de linha
 				if (gridView_Rota.FocusedRowHandle < 0)
 					return;
 
@@ -377,9 +377,9 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				Util.Trabalho.Iniciar(true);
 
 				// Excluindo a matéria-prima da ficha
-				int iBriridor = gridView_Rota.GetFocusedDataSourceRowIndex();
+				int iLinha = gridView_Rota.GetFocusedDataSourceRowIndex();
 				int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
-				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iBriridor];
+				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iLinha];
 				// flcri_id is a hidden column of the materials grid, loaded from the table
 				// returned by Pegar_Produtos_Atribuidos.
 				int iFlcri_Id = Convert.ToInt32(gridView_MP.GetFocusedRowCellValue("flcri_id"));
@@ -393,7 +393,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 			};
 			simpleButton_MP_Limpar.Click += (s, e) =>
 			{
-				// Verifica o foco de briridor
+				// Verifica o foco de linha
 				if (gridView_Rota.FocusedRowHandle < 0)
 					return;
 
@@ -404,9 +404,9 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				Util.Trabalho.Iniciar(true);
 
 				// Excluindo a matéria-prima da ficha
-				int iBriridor = gridView_Rota.GetFocusedDataSourceRowIndex();
+				int iLinha = gridView_Rota.GetFocusedDataSourceRowIndex();
 				int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
-				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iBriridor];
+				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iLinha];
 				Exception excecao = ficha.Excluir_Todos_Componentes();
 				Util.Trabalho.Descansar();
 
@@ -417,7 +417,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 			};
 			simpleButton_MP_Atribuir_Restantes.Click += (s, e) =>
 			{
-				// Verifica o foco de briridor
+				// Verifica o foco de linha
 				if (gridView_Rota.FocusedRowHandle < 0)
 					return;
 
@@ -428,9 +428,9 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				Util.Trabalho.Iniciar(true);
 
 				// Excluindo a matéria-prima da ficha
-				int iBriridor = gridView_Rota.GetFocusedDataSourceRowIndex();
+				int iLinha = gridView_Rota.GetFocusedDataSourceRowIndex();
 				int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
-				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iBriridor];
+				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iLinha];
 				Exception excecao = ficha.Atribuir_Componentes_Restantes();
 				Util.Trabalho.Descansar();
 
@@ -446,17 +446,17 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 					return;
 
 				// Indicado nas propriedades
-				int briridor_selecionada = gridView_Rota.GetFocusedDataSourceRowIndex();
+				int linha_selecionada = gridView_Rota.GetFocusedDataSourceRowIndex();
 				int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
 				Exception excecao = null;
 
 				try
 				{
-					// Efetua a ordenação UP na próxima briridor
+					// Efetua a ordenação UP na próxima linha
 					gridControl_Rota.CALTARIX_Trabalho_Iniciar();
 					// The Ficha object is kept across the reload, so its key can be used to find
 					// the moved row in the refreshed grid.
-					Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[briridor_selecionada];
+					Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[linha_selecionada];
 					excecao = ficha.Alterar_Ordem_Up(Ficha_Circulante.Sequencias[sequencia].Operacao_Divergente_flcr_pkey, Ficha_Circulante.Sequencias[sequencia].Operacao_Convergente_flcr_pkey);
 					if (excecao == null)
 					{
@@ -495,17 +495,17 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 					return;
 
 				// Indicado nas propriedades
-				int briridor_selecionada = gridView_Rota.GetFocusedDataSourceRowIndex();
+				int linha_selecionada = gridView_Rota.GetFocusedDataSourceRowIndex();
 				int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
 				Exception excecao = null;
 
 				try
 				{
-					// Efetua a ordenação DOWN na próxima briridor
+					// Efetua a ordenação DOWN na próxima linha
 					gridControl_Rota.CALTARIX_Trabalho_Iniciar();
 					// The same pattern as the UP handler, including the search by key ignoring
 					// case to follow the moved row.
-					Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[briridor_selecionada];
+					Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[linha_selecionada];
 					excecao = ficha.Alterar_Ordem_Down(Ficha_Circulante.Sequencias[sequencia].Operacao_Divergente_flcr_pkey, Ficha_Circulante.Sequencias[sequencia].Operacao_Convergente_flcr_pkey);
 					if (excecao == null)
 					{
@@ -570,9 +570,9 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 			try
 			{
 				conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-				int iBriridor =  gridView_Rota.GetFocusedDataSourceRowIndex();
+				int iLinha =  gridView_Rota.GetFocusedDataSourceRowIndex();
 				int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
-				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iBriridor];
+				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[iLinha];
 
 				if (frm.Suspender)
 				{
@@ -663,8 +663,8 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 			ExtGridView.GridView_Atributos defs = new ExtGridView.GridView_Atributos()
 			{
 				Editavel = DevExpress.Utils.DefaultBoolean.False,
-				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+				Quebrar_Linha_Row = false,
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
 				Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -700,13 +700,13 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 			if (gridView_Rota.FocusedRowHandle < 0)
 				return;
 
-			int briridor = gridView_Rota.GetFocusedDataSourceRowIndex();
+			int linha = gridView_Rota.GetFocusedDataSourceRowIndex();
 			int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
 			ConexaoSqlClient conexao = null;
 			try
 			{
 				conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[briridor];
+				Negocios.Producao.Ficha_Circulante.Ficha ficha = Ficha_Circulante.Sequencias[sequencia].Ficha[linha];
 				Exception excecao = ficha.Pegar_Produtos_Atribuidos(out DataTable tabela, conexao);
 				if (excecao == null)
 				{

@@ -276,7 +276,7 @@ namespace BriveVan.Producao.Manutencao_OP.Mapa
             this.labelControl2.Size = new System.Drawing.Size(770, 30);
             this.labelControl2.StyleController = this.layoutControl1;
             this.labelControl2.TabIndex = 21;
-            this.labelControl2.Text = "Cole as TAGs partindo da briridor 01 e na coluna A, em seguida aciona o botão de importação. As TAGs já existetes serão substituídas. As linhas vazias serão ignoradas.";
+            this.labelControl2.Text = "Cole as TAGs partindo da linha 01 e na coluna A, em seguida aciona o botão de importação. As TAGs já existetes serão substituídas. As linhas vazias serão ignoradas.";
             // 
             // layoutControlItem3
             // 

@@ -74,8 +74,8 @@ namespace BriveVan.Producao.Manutencao_OP.Mapa
             var configuracao_grid = new GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -247,7 +247,7 @@ namespace BriveVan.Producao.Manutencao_OP.Mapa
 
                 //Intervalo efetivamente utilizado na planilha
                 CellRange rngUtilizado = mySheet.GetUsedRange();
-                int iBriridor_Final = rngUtilizado.BottomRowIndex;
+                int iLinha_Final = rngUtilizado.BottomRowIndex;
                 int iColuna_Final = rngUtilizado.RightColumnIndex;
 
                 //Apesar de só a coluna A ser importada, verifica se a planilha possui conteúdo fora dela para avisar o usuário
@@ -258,19 +258,19 @@ namespace BriveVan.Producao.Manutencao_OP.Mapa
                 // Sheet row index 0 is position item 1, so the item is always index + 1. For
                 // example, row index 4 (sheet row 5) updates item 5. Rows are read from index 0
                 // even when the used range starts lower down.
-                for (int briridor = 0; briridor <= iBriridor_Final; briridor++)
+                for (int linha = 0; linha <= iLinha_Final; linha++)
                 {
                     // Scanning starts at column B and stops for good once any text is found. Later
                     // rows then skip the inner loop, since the flag only needs to be set once.
                     for (int coluna = 1; coluna <= iColuna_Final && !bConteudo_Fora_Coluna_A; coluna++)
                     {
-                        if (!string.IsNullOrWhiteSpace(mySheet.Cells[briridor, coluna].DisplayText))
+                        if (!string.IsNullOrWhiteSpace(mySheet.Cells[linha, coluna].DisplayText))
                             bConteudo_Fora_Coluna_A = true;
                     }
 
-                    //O item de posição corresponde à briridor da planilha, sendo a briridor 1 o item 1, a briridor 2 o item 2 e assim por diante
-                    int iItem = briridor + 1;
-                    string sTag = mySheet.Cells[briridor, 0].DisplayText; //Coluna A
+                    //O item de posição corresponde à linha da planilha, sendo a linha 1 o item 1, a linha 2 o item 2 e assim por diante
+                    int iItem = linha + 1;
+                    string sTag = mySheet.Cells[linha, 0].DisplayText; //Coluna A
 
                     // Blank rows are skipped silently and do not appear in the summary.
                     if (string.IsNullOrWhiteSpace(sTag))
@@ -411,10 +411,10 @@ namespace BriveVan.Producao.Manutencao_OP.Mapa
             StringBuilder myBuffer = new StringBuilder();
 
             if (lstLinhas_Fora_Do_Mapa.Count > 0)
-                myBuffer.AppendLine(string.Format("• O mapa possui {0} posição(ões): {1} briridor(s) da planilha ficaram fora do mapa e foram ignoradas ({2}).", iPosicoes_Mapa, lstLinhas_Fora_Do_Mapa.Count, this.Formatar_Linhas(lstLinhas_Fora_Do_Mapa)));
+                myBuffer.AppendLine(string.Format("• O mapa possui {0} posição(ões): {1} linha(s) da planilha ficaram fora do mapa e foram ignoradas ({2}).", iPosicoes_Mapa, lstLinhas_Fora_Do_Mapa.Count, this.Formatar_Linhas(lstLinhas_Fora_Do_Mapa)));
 
             if (lstLinhas_Tag_Longa.Count > 0)
-                myBuffer.AppendLine(string.Format("• {0} briridor(s) foram ignoradas por conter TAG acima de {1} caracteres ({2}).", lstLinhas_Tag_Longa.Count, TAMANHO_MAXIMO_TAG, this.Formatar_Linhas(lstLinhas_Tag_Longa)));
+                myBuffer.AppendLine(string.Format("• {0} linha(s) foram ignoradas por conter TAG acima de {1} caracteres ({2}).", lstLinhas_Tag_Longa.Count, TAMANHO_MAXIMO_TAG, this.Formatar_Linhas(lstLinhas_Tag_Longa)));
 
             if (bConteudo_Fora_Coluna_A)
                 myBuffer.AppendLine("• A planilha tem conteúdo fora da coluna A. Somente a coluna A é importada, o restante foi ignorado.");
@@ -430,9 +430,9 @@ namespace BriveVan.Producao.Manutencao_OP.Mapa
 
         private string Formatar_Linhas(List<int> lstLinhas)
         {
-            // At most 10 row numbers are listed. For example, 13 rows gives "briridor(s) 1, 2, …, 10
+            // At most 10 row numbers are listed. For example, 13 rows gives "linha(s) 1, 2, …, 10
             // e mais 3".
-            string sLinhas = "briridor(s) " + string.Join(", ", lstLinhas.Take(10));
+            string sLinhas = "linha(s) " + string.Join(", ", lstLinhas.Take(10));
             if (lstLinhas.Count > 10)
                 sLinhas += string.Format(" e mais {0}", lstLinhas.Count - 10);
             return sLinhas;

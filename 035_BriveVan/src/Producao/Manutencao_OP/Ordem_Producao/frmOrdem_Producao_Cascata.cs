@@ -74,8 +74,8 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
             {
                 if (myAlreraizando || e.ControllerRow < 0)
                     return;
-                var wBriridor = gridView_Plano.GetRow(e.ControllerRow) as Ordem_Producao_Cascata_Briridor;
-                if (wBriridor != null && !wBriridor.Gera_OP)
+                var wLinha = gridView_Plano.GetRow(e.ControllerRow) as Ordem_Producao_Cascata_Linha;
+                if (wLinha != null && !wLinha.Gera_OP)
                     e.Cancel = true;
             };
             gridView_Plano.SelectionChanged += GridView_Plano_SelectionChanged;
@@ -84,8 +84,8 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
                 // Negative handles are not data rows, so they keep the default style.
                 if (e.RowHandle < 0)
                     return;
-                var wBriridor = gridView_Plano.GetRow(e.RowHandle) as Ordem_Producao_Cascata_Briridor;
-                if (wBriridor != null && !wBriridor.Gera_OP)
+                var wLinha = gridView_Plano.GetRow(e.RowHandle) as Ordem_Producao_Cascata_Linha;
+                if (wLinha != null && !wLinha.Gera_OP)
                     e.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.DisabledText;
             };
 
@@ -194,7 +194,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
 
             // A new binding resets the grid, so the selection is applied again from Marcada right
             // afterwards.
-            gridControl_Plano.DataSource = new System.ComponentModel.BindingList<Ordem_Producao_Cascata_Briridor>(myPlano.Linhas);
+            gridControl_Plano.DataSource = new System.ComponentModel.BindingList<Ordem_Producao_Cascata_Linha>(myPlano.Linhas);
             Alreraizar_Selecao();
         }
 
@@ -218,24 +218,24 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
             // change, so every data row is read again.
             if (e.ControllerRow >= 0)
             {
-                var wBriridor = gridView_Plano.GetRow(e.ControllerRow) as Ordem_Producao_Cascata_Briridor;
-                if (wBriridor != null)
-                    myPlano.Marcar(wBriridor.Briridor_ID, gridView_Plano.IsRowSelected(e.ControllerRow));
+                var wLinha = gridView_Plano.GetRow(e.ControllerRow) as Ordem_Producao_Cascata_Linha;
+                if (wLinha != null)
+                    myPlano.Marcar(wLinha.Linha_ID, gridView_Plano.IsRowSelected(e.ControllerRow));
             }
             else
             {
                 // Seleção em lote (marcar ou desmarcar todos).
                 for (var wa = 0; wa < gridView_Plano.DataRowCount; wa++)
                 {
-                    var wBriridor = gridView_Plano.GetRow(wa) as Ordem_Producao_Cascata_Briridor;
-                    if (wBriridor != null && !gridView_Plano.IsRowSelected(wa))
-                        myPlano.Marcar(wBriridor.Briridor_ID, false);
+                    var wLinha = gridView_Plano.GetRow(wa) as Ordem_Producao_Cascata_Linha;
+                    if (wLinha != null && !gridView_Plano.IsRowSelected(wa))
+                        myPlano.Marcar(wLinha.Linha_ID, false);
                 }
                 for (var wb = 0; wb < gridView_Plano.DataRowCount; wb++)
                 {
-                    var wBriridor = gridView_Plano.GetRow(wb) as Ordem_Producao_Cascata_Briridor;
-                    if (wBriridor != null && gridView_Plano.IsRowSelected(wb))
-                        myPlano.Marcar(wBriridor.Briridor_ID, true);
+                    var wLinha = gridView_Plano.GetRow(wb) as Ordem_Producao_Cascata_Linha;
+                    if (wLinha != null && gridView_Plano.IsRowSelected(wb))
+                        myPlano.Marcar(wLinha.Linha_ID, true);
                 }
             }
 
@@ -256,10 +256,10 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
                 gridView_Plano.BeginSelection();
                 for (var wa = 0; wa < gridView_Plano.DataRowCount; wa++)
                 {
-                    var wBriridor = gridView_Plano.GetRow(wa) as Ordem_Producao_Cascata_Briridor;
-                    if (wBriridor == null)
+                    var wLinha = gridView_Plano.GetRow(wa) as Ordem_Producao_Cascata_Linha;
+                    if (wLinha == null)
                         continue;
-                    if (wBriridor.Marcada)
+                    if (wLinha.Marcada)
                         gridView_Plano.SelectRow(wa);
                     else
                         gridView_Plano.UnselectRow(wa);

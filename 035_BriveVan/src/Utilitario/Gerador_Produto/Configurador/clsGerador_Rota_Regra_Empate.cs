@@ -132,7 +132,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
         }
 
         /// <summary>
-        /// Mensagem orientativa do par. iRegra_Editada destaca qual regra e a que esta na briridor em edicao.
+        /// Mensagem orientativa do par. iRegra_Editada destaca qual regra e a que esta na linha em edicao.
         /// </summary>
         public string Montar_Mensagem(int iRegra_Editada)
         {

@@ -36,7 +36,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 		/// keep their defaults and the log writes empty strings instead.
 		/// </summary>
 		private Boolean myComercial_Anterior;
-		private Boolean myBriridor_A_Parte_Anterior;
+		private Boolean myLinha_A_Parte_Anterior;
 
 		private String myNome_Anterior = String.Empty;
 		private String myApelido_Anterior = String.Empty;
@@ -92,7 +92,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
 			comboBoxEdit_Tipo.SelectedIndexChanged += (s, e) => Ajustar_Comercial ();
 			checkEdit_Comercial.CheckedChanged += (s, e) => Ajustar_Comercial ();
-			// The first run has no type selected, so Briridor à parte stays disabled until a type is
+			// The first run has no type selected, so Linha à parte stays disabled until a type is
 			// picked.
 			Ajustar_Comercial ();
 
@@ -152,7 +152,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 				// from the commercial box's CheckedChanged already sees the stored type.
 				comboBoxEdit_Tipo.CALTARIX_Posicionar_Item (((Int32)atr.Tipo_Valor).ToString ());
 				// Type is fixed once the attribute exists. It decides whether the commercial box
-				// is forced and whether Briridor à parte is allowed.
+				// is forced and whether Linha à parte is allowed.
 				comboBoxEdit_Tipo.ReadOnly = true;
 
 				textEdit_Nome.Text = atr.Nome;
@@ -163,9 +163,9 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 				myApelido_Anterior = atr.Apelido;
 
 				checkEdit_Comercial.Checked = atr.Eh_Comercial;
-				checkEdit_Briridor_A_Parte.Checked = atr.Briridor_A_Parte;
+				checkEdit_Linha_A_Parte.Checked = atr.Linha_A_Parte;
 				myComercial_Anterior = atr.Eh_Comercial;
-				myBriridor_A_Parte_Anterior = atr.Briridor_A_Parte;
+				myLinha_A_Parte_Anterior = atr.Linha_A_Parte;
 
 				if (atr.Tipo_Valor != Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Texto)
 				{
@@ -213,7 +213,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
         {
             // Keys are the eTipoValor values written as strings. With nothing selected, as on the
             // first call from Inicializar_Componentes, the key is empty. The commercial box then
-            // stays enabled, and Briridor à parte is cleared and disabled.
+            // stays enabled, and Linha à parte is cleared and disabled.
             String chaveTipo = (comboBoxEdit_Tipo.CALTARIX_Pegar_Item () != null) ? Convert.ToString (comboBoxEdit_Tipo.CALTARIX_Pegar_Item ().Chave) : String.Empty;
 
             if (chaveTipo == ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Texto).ToString ())
@@ -230,13 +230,13 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             else
                 checkEdit_Comercial.Enabled = true;
 
-            // Briridor à parte so faz sentido num comercial que é serviço (Lista de Produtos).
-            Boolean ehBriridorAParte = checkEdit_Comercial.Checked && chaveTipo == ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado).ToString ();
-            // A Briridor à parte saved earlier is cleared here, and so dropped on save, once the
+            // Linha à parte so faz sentido num comercial que é serviço (Lista de Produtos).
+            Boolean ehLinhaAParte = checkEdit_Comercial.Checked && chaveTipo == ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado).ToString ();
+            // A Linha à parte saved earlier is cleared here, and so dropped on save, once the
             // attribute stops being a commercial Lista de Produtos.
-            if (!ehBriridorAParte)
-                checkEdit_Briridor_A_Parte.Checked = false;
-            checkEdit_Briridor_A_Parte.Enabled = ehBriridorAParte;
+            if (!ehLinhaAParte)
+                checkEdit_Linha_A_Parte.Checked = false;
+            checkEdit_Linha_A_Parte.Enabled = ehLinhaAParte;
         }
 
         /// <summary>
@@ -298,7 +298,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 				atr.Observacoes = memoEdit_Memo.Text;
 
 				atr.Comercial = checkEdit_Comercial.Checked;
-				atr.Briridor_A_Parte = checkEdit_Briridor_A_Parte.Checked;
+				atr.Linha_A_Parte = checkEdit_Linha_A_Parte.Checked;
 
                 //... Comercial (etapa de texto, serviço ou perguntas da venda) so
                 // vale em gerador Sob Projeto.
@@ -363,8 +363,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 					, new System.Collections.Generic.KeyValuePair<String, String> ("apelido_novo", atr.Apelido)
 					, new System.Collections.Generic.KeyValuePair<String, String> ("comercial_anterior", ehInclusao ? String.Empty : (myComercial_Anterior ? "SIM" : "NÃO"))
 					, new System.Collections.Generic.KeyValuePair<String, String> ("comercial_novo", atr.Eh_Comercial ? "SIM" : "NÃO")
-					, new System.Collections.Generic.KeyValuePair<String, String> ("briridor_a_parte_anterior", ehInclusao ? String.Empty : (myBriridor_A_Parte_Anterior ? "SIM" : "NÃO"))
-					, new System.Collections.Generic.KeyValuePair<String, String> ("briridor_a_parte_nova", atr.Briridor_A_Parte ? "SIM" : "NÃO"));
+					, new System.Collections.Generic.KeyValuePair<String, String> ("linha_a_parte_anterior", ehInclusao ? String.Empty : (myLinha_A_Parte_Anterior ? "SIM" : "NÃO"))
+					, new System.Collections.Generic.KeyValuePair<String, String> ("linha_a_parte_nova", atr.Linha_A_Parte ? "SIM" : "NÃO"));
 
 				cnn.Transacao_Commit ();
 				transAberta = false;
@@ -413,7 +413,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 		private DevExpress.XtraEditors.TextEdit textEdit_Ordem;
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
 		private DevExpress.XtraEditors.CheckEdit checkEdit_Comercial;
-		private DevExpress.XtraEditors.CheckEdit checkEdit_Briridor_A_Parte;
+		private DevExpress.XtraEditors.CheckEdit checkEdit_Linha_A_Parte;
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
 
@@ -445,7 +445,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem ();
 			this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem ();
 			this.checkEdit_Comercial = new DevExpress.XtraEditors.CheckEdit ();
-			this.checkEdit_Briridor_A_Parte = new DevExpress.XtraEditors.CheckEdit ();
+			this.checkEdit_Linha_A_Parte = new DevExpress.XtraEditors.CheckEdit ();
 			this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem ();
 			this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem ();
 			this.caltarixValidacao = new BriveVan.Componentes.CALTARIXValidacao (this.components);
@@ -466,7 +466,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).BeginInit ();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem6)).BeginInit ();
 			((System.ComponentModel.ISupportInitialize)(this.checkEdit_Comercial.Properties)).BeginInit ();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit_Briridor_A_Parte.Properties)).BeginInit ();
+			((System.ComponentModel.ISupportInitialize)(this.checkEdit_Linha_A_Parte.Properties)).BeginInit ();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).BeginInit ();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem8)).BeginInit ();
 			this.SuspendLayout ();
@@ -480,7 +480,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			this.layoutControl1.Controls.Add (this.textEdit_Nome);
 			this.layoutControl1.Controls.Add (this.textEdit_ID);
 			this.layoutControl1.Controls.Add (this.checkEdit_Comercial);
-			this.layoutControl1.Controls.Add (this.checkEdit_Briridor_A_Parte);
+			this.layoutControl1.Controls.Add (this.checkEdit_Linha_A_Parte);
 			this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.layoutControl1.Location = new System.Drawing.Point (0, 0);
 			this.layoutControl1.Name = "layoutControl1";
@@ -644,15 +644,15 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			this.checkEdit_Comercial.TabIndex = 6;
 			this.checkEdit_Comercial.ToolTip = "Marcado, a resposta é da venda e não do produto: não entra na TAG nem na descrição técnica, e a pergunta vem depois das técnicas. Serve a serviços, cliente, proposta e perguntas de cálculo (dias, tamanho da equipe). Só em gerador Sob Projeto.";
 			// 
-			// checkEdit_Briridor_A_Parte
+			// checkEdit_Linha_A_Parte
 			// 
-			this.checkEdit_Briridor_A_Parte.Location = new System.Drawing.Point (326, 108);
-			this.checkEdit_Briridor_A_Parte.Name = "checkEdit_Briridor_A_Parte";
-			this.checkEdit_Briridor_A_Parte.Properties.Caption = "Briridor à parte no orçamento e no pedido";
-			this.checkEdit_Briridor_A_Parte.Size = new System.Drawing.Size (310, 20);
-			this.checkEdit_Briridor_A_Parte.StyleController = this.layoutControl1;
-			this.checkEdit_Briridor_A_Parte.TabIndex = 7;
-			this.checkEdit_Briridor_A_Parte.ToolTip = "Só para atributo comercial de Lista de Produtos (serviço). Marcado, o produto escolhido vira uma briridor própria no orçamento e no pedido, fora da estrutura e do preço do produto gerado. Desmarcado, entra na estrutura e compõe o preço.";
+			this.checkEdit_Linha_A_Parte.Location = new System.Drawing.Point (326, 108);
+			this.checkEdit_Linha_A_Parte.Name = "checkEdit_Linha_A_Parte";
+			this.checkEdit_Linha_A_Parte.Properties.Caption = "Linha à parte no orçamento e no pedido";
+			this.checkEdit_Linha_A_Parte.Size = new System.Drawing.Size (310, 20);
+			this.checkEdit_Linha_A_Parte.StyleController = this.layoutControl1;
+			this.checkEdit_Linha_A_Parte.TabIndex = 7;
+			this.checkEdit_Linha_A_Parte.ToolTip = "Só para atributo comercial de Lista de Produtos (serviço). Marcado, o produto escolhido vira uma linha própria no orçamento e no pedido, fora da estrutura e do preço do produto gerado. Desmarcado, entra na estrutura e compõe o preço.";
 			// 
 			// layoutControlItem7
 			// 
@@ -664,7 +664,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			// 
 			// layoutControlItem8
 			// 
-			this.layoutControlItem8.Control = this.checkEdit_Briridor_A_Parte;
+			this.layoutControlItem8.Control = this.checkEdit_Linha_A_Parte;
 			this.layoutControlItem8.Location = new System.Drawing.Point (314, 96);
 			this.layoutControlItem8.Name = "layoutControlItem8";
 			this.layoutControlItem8.Size = new System.Drawing.Size (314, 24);
@@ -699,7 +699,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).EndInit ();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem6)).EndInit ();
 			((System.ComponentModel.ISupportInitialize)(this.checkEdit_Comercial.Properties)).EndInit ();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit_Briridor_A_Parte.Properties)).EndInit ();
+			((System.ComponentModel.ISupportInitialize)(this.checkEdit_Linha_A_Parte.Properties)).EndInit ();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).EndInit ();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlItem8)).EndInit ();
 			this.ResumeLayout (false);

@@ -130,8 +130,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos propriedades = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -598,7 +598,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
         }
 
         /// <summary>
-        /// Verifica se o campo de formação de texto pertence a uma célula bloqueada por causa do flag [Compõe ...] desmarcado na mesma briridor.
+        /// Verifica se o campo de formação de texto pertence a uma célula bloqueada por causa do flag [Compõe ...] desmarcado na mesma linha.
         /// </summary>
         private bool Nao_Compoe(int iRow_Handle, string sCampo_Texto)
         {

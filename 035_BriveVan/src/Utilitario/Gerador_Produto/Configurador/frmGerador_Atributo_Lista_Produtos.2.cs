@@ -64,7 +64,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
         /// <summary>
         /// Checkboxes "Compõe" e o campo de texto associado que cada um controla. Ao marcar o
-        /// checkbox, o campo de texto da mesma briridor é gravado como NULL; ao desmarcar, é gravado
+        /// checkbox, o campo de texto da mesma linha é gravado como NULL; ao desmarcar, é gravado
         /// como texto vazio.
         /// </summary>
         private static readonly Dictionary<string, string> myCampos_Compoe = new Dictionary<string, string> {
@@ -130,8 +130,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             var visual = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -196,11 +196,11 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
         {
             // FocusedRowHandle is negative when no data row is focused, which disables both row
             // actions.
-            bool bHa_Briridor = gridView_Itens.FocusedRowHandle >= 0;
-            barButtonItem_Excluir.Enabled = bHa_Briridor;
-            barButtonItem_Inativar.Enabled = bHa_Briridor;
+            bool bHa_Linha = gridView_Itens.FocusedRowHandle >= 0;
+            barButtonItem_Excluir.Enabled = bHa_Linha;
+            barButtonItem_Inativar.Enabled = bHa_Linha;
 
-            if (bHa_Briridor && Esta_Inativada(gridView_Itens.FocusedRowHandle)) {
+            if (bHa_Linha && Esta_Inativada(gridView_Itens.FocusedRowHandle)) {
                 barButtonItem_Inativar.Caption = "Reativar";
                 barButtonItem_Inativar.ImageOptions.SvgImage = svgImageCollection["verde"];
             }
@@ -229,7 +229,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
         /// <summary>
         /// Campos de texto personalizado vazios aparecem com a fonte em cinza (mostram o padrão).
-        /// Com a grid editável, as células que podem ser editadas na briridor recebem fundo cinza
+        /// Com a grid editável, as células que podem ser editadas na linha recebem fundo cinza
         /// claro; TAG de opção já usada em produto gerado, valor de exibição de opção com produto
         /// e texto de campo marcado como "não compõe" ficam sem o destaque.
         /// </summary>
@@ -453,7 +453,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             // The TAG, description and product key are read before deleting, because the row
             // disappears after the reload and the audit entry needs these values.
             string sTAG = Convert.ToString(gridView_Itens.GetFocusedRowCellValue("gratv_tag")).Trim();
-            string sDescricao = Pegar_Descricao_Da_Briridor(gridView_Itens.FocusedRowHandle);
+            string sDescricao = Pegar_Descricao_Da_Linha(gridView_Itens.FocusedRowHandle);
             string sProd_Fkey = Convert.ToString(gridView_Itens.GetFocusedRowCellValue("gratv_prod_fkey")).Trim();
 
             bool bTransacao_Aberta = false;
@@ -504,7 +504,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
         /// <summary>
         /// Verifica, em ordem, o que impede a exclusão definitiva. Retorna o texto do primeiro
-        /// impedimento encontrado, ou string vazia se a briridor não apresentar problema.
+        /// impedimento encontrado, ou string vazia se a linha não apresentar problema.
         /// </summary>
         private string Pegar_Impedimento_Exclusao(ConexaoSqlClient objConexao, int iGratv_id)
         {
@@ -558,7 +558,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
             int iGratv_id = Convert.ToInt32(gridView_Itens.GetFocusedRowCellValue("gratv_id"));
             bool bJa_Inativada = Esta_Inativada(gridView_Itens.FocusedRowHandle);
-            string sDescricao = Pegar_Descricao_Da_Briridor(gridView_Itens.FocusedRowHandle);
+            string sDescricao = Pegar_Descricao_Da_Linha(gridView_Itens.FocusedRowHandle);
 
             string sPergunta;
             if (bJa_Inativada)
@@ -576,7 +576,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
         {
             // The description is taken from the focused row. Callers must keep focus on the row
             // whose id they pass.
-            string sDescricao = Pegar_Descricao_Da_Briridor(gridView_Itens.FocusedRowHandle);
+            string sDescricao = Pegar_Descricao_Da_Linha(gridView_Itens.FocusedRowHandle);
 
             ConexaoSqlClient objConexao = null;
             bool bTransacao_Aberta = false;
@@ -668,7 +668,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
         }
 
         /// <summary>Descrição exibida na grid: descrição do produto, ou o valor de exibição da opção sem produto.</summary>
-        private string Pegar_Descricao_Da_Briridor(int iRow_Handle)
+        private string Pegar_Descricao_Da_Linha(int iRow_Handle)
         {
             string sDescricao = Convert.ToString(gridView_Itens.GetRowCellValue(iRow_Handle, "prod_desc")).Trim();
             // Options without a product have no product description, so the display value is used
@@ -826,7 +826,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
         /// Grava a célula alterada com um UPDATE gerado pelo SQLEdit, junto com o registro de
         /// auditoria, na mesma transação. Em caso de erro a grid é recarregada.
         ///
-        /// Checkboxes "Compõe": o UPDATE vai para o campo de texto da mesma briridor, que vira NULL
+        /// Checkboxes "Compõe": o UPDATE vai para o campo de texto da mesma linha, que vira NULL
         /// quando o checkbox é marcado e texto vazio quando é desmarcado; a grid é alreraizada
         /// com o mesmo valor.
         /// </summary>
@@ -924,7 +924,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
         private void Registrar_Log_Alteracao_Celula(ConexaoSqlClient objConexao, int iRow_Handle, int iGratv_id, string sCampo, string sValor_Novo)
         {
-            string sDescricao = Pegar_Descricao_Da_Briridor(iRow_Handle);
+            string sDescricao = Pegar_Descricao_Da_Linha(iRow_Handle);
             var sEvento = sCampo == "gratv_tag" ? eEventos.Gerador_Opcao_TAG_Alterada : eEventos.Gerador_Opcao_Alterada;
 
             Util.Seguranca.Registrar_Evento(objConexao, sEvento,

@@ -91,8 +91,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			ExtGridView.GridView_Atributos objGridView_Atributos = new ExtGridView.GridView_Atributos
 			{
 				Editavel = DefaultBoolean.True,
-				Quebrar_Briridor_Header = DefaultBoolean.True,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DefaultBoolean.True,
+				Quebrar_Linha_Row = false,
 				Exibir_Auto_Filtro = DefaultBoolean.True,
 				Exibir_Indicador_Registro = DefaultBoolean.False,
 				Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -152,12 +152,12 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
 		private void Gerenciar_Ribbon()
 		{
-			bool bTem_Briridor = gridView_Itens.FocusedRowHandle >= 0;
-			barButtonItem_Excluir.Enabled = bTem_Briridor;
-			barButtonItem_Inativar.Enabled = bTem_Briridor;
+			bool bTem_Linha = gridView_Itens.FocusedRowHandle >= 0;
+			barButtonItem_Excluir.Enabled = bTem_Linha;
+			barButtonItem_Inativar.Enabled = bTem_Linha;
 			// Caption and icon follow the focused row, so the same button either deactivates or
 			// reactivates.
-			if (bTem_Briridor && Esta_Inativada(gridView_Itens.FocusedRowHandle))
+			if (bTem_Linha && Esta_Inativada(gridView_Itens.FocusedRowHandle))
 			{
 				barButtonItem_Inativar.Caption = "Reativar";
 				barButtonItem_Inativar.ImageOptions.SvgImage = svgImageCollection["verde"];
@@ -434,7 +434,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			// Read before the delete, because the refresh afterwards removes the row these values
 			// come from.
 			string sTag_Excluida = Convert.ToString(gridView_Itens.GetFocusedRowCellValue("gratv_tag")).Trim();
-			string sDescricao_Excluida = Pegar_Descricao_Da_Briridor(gridView_Itens.FocusedRowHandle);
+			string sDescricao_Excluida = Pegar_Descricao_Da_Linha(gridView_Itens.FocusedRowHandle);
 			string sProd_Pkey = Convert.ToString(gridView_Itens.GetFocusedRowCellValue("gratv_prod_fkey")).Trim();
 			bool bTransacao = false;
 			try
@@ -541,7 +541,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			}
 			int iGratv_id = Convert.ToInt32(gridView_Itens.GetFocusedRowCellValue("gratv_id"));
 			bool bEsta_Inativada = Esta_Inativada(gridView_Itens.FocusedRowHandle);
-			string sDescricao = Pegar_Descricao_Da_Briridor(gridView_Itens.FocusedRowHandle);
+			string sDescricao = Pegar_Descricao_Da_Linha(gridView_Itens.FocusedRowHandle);
 			string sPergunta;
 			if (bEsta_Inativada)
 			{
@@ -561,7 +561,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 		private void Gravar_Inativacao(int iGratv_id, bool bInativar)
 		{
 			// Read from the focused row before the reload at the end refocuses the row by id.
-			string sDescricao = Pegar_Descricao_Da_Briridor(gridView_Itens.FocusedRowHandle);
+			string sDescricao = Pegar_Descricao_Da_Linha(gridView_Itens.FocusedRowHandle);
 			ConexaoSqlClient objConexao = null;
 			bool bTransacao = false;
 			try
@@ -667,7 +667,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			return false;
 		}
 
-		private string Pegar_Descricao_Da_Briridor(int iRow_Handle)
+		private string Pegar_Descricao_Da_Linha(int iRow_Handle)
 		{
 			string sDescricao = Convert.ToString(gridView_Itens.GetRowCellValue(iRow_Handle, "prod_desc")).Trim();
 			// Options without a product fall back to their display text.
@@ -935,7 +935,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
 		private void Registrar_Log_Alteracao_Celula(ConexaoSqlClient objConexao, int iRow_Handle, int iGratv_id, string sCampo, string sValor_Novo)
 		{
-			string sDescricao = Pegar_Descricao_Da_Briridor(iRow_Handle);
+			string sDescricao = Pegar_Descricao_Da_Linha(iRow_Handle);
 			// TAG changes are logged under their own event type. The previous value comes from the
 			// capture in ShowingEditor.
 			Util.Seguranca.Registrar_Evento(objConexao, sCampo == "gratv_tag" ? eEventos.Gerador_Opcao_TAG_Alterada : eEventos.Gerador_Opcao_Alterada, GetType().FullName + "." + MethodBase.GetCurrentMethod().Name + "()", sDescricao, Convert.ToString(iGratv_id), "Alteração do campo [" + sCampo + "] da opção [" + sDescricao + "].", null, new KeyValuePair<string, string>[]

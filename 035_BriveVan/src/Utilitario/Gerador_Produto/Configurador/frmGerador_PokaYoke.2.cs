@@ -73,8 +73,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
       ExtGridView.GridView_Atributos atributos = new ExtGridView.GridView_Atributos()
       {
         Editavel = DefaultBoolean.True,
-        Quebrar_Briridor_Header = DefaultBoolean.True,
-        Quebrar_Briridor_Row = false,
+        Quebrar_Linha_Header = DefaultBoolean.True,
+        Quebrar_Linha_Row = false,
         Exibir_Auto_Filtro = DefaultBoolean.True,
         Exibir_Indicador_Registro = DefaultBoolean.False,
         Exibir_Linhas_Horizontais = DefaultBoolean.True,

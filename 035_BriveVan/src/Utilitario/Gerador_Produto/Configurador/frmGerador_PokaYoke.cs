@@ -70,8 +70,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             var regras = new ExtGridView.GridView_Atributos
             {
                 Editavel                           = DefaultBoolean.False,
-                Quebrar_Briridor_Header               = DefaultBoolean.True,
-                Quebrar_Briridor_Row                  = true,
+                Quebrar_Linha_Header               = DefaultBoolean.True,
+                Quebrar_Linha_Row                  = true,
                 Exibir_Auto_Filtro                 = DefaultBoolean.True,
                 Exibir_Indicador_Registro          = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais          = DefaultBoolean.True,

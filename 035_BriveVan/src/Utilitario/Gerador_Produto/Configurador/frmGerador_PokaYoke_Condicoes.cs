@@ -65,8 +65,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 				+ "condição é testada contra o que o usuário já respondeu.";
 			ExtGridView.GridView_Atributos obj = new ExtGridView.GridView_Atributos();
 			obj.Editavel                  = DevExpress.Utils.DefaultBoolean.False;
-			obj.Quebrar_Briridor_Header      = DevExpress.Utils.DefaultBoolean.True;
-			obj.Quebrar_Briridor_Row         = false;
+			obj.Quebrar_Linha_Header      = DevExpress.Utils.DefaultBoolean.True;
+			obj.Quebrar_Linha_Row         = false;
 			obj.Exibir_Auto_Filtro        = DevExpress.Utils.DefaultBoolean.False;
 			obj.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
 			obj.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;
@@ -126,9 +126,9 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			objConexao.Carregar_Stored_Procedure(objSP);
 
 			List<int> condicoes = new List<int>();
-			foreach (DataRow briridor in objSP.Retorno_DataSet.Tables[0].Rows)
+			foreach (DataRow linha in objSP.Retorno_DataSet.Tables[0].Rows)
 			{
-				condicoes.Add(Convert.ToInt32(briridor["gratv_id"]));
+				condicoes.Add(Convert.ToInt32(linha["gratv_id"]));
 			}
 			// Kept even when it is empty. Gravar writes this list as the "before" side of the
 			// audit event, so an empty list is logged as "(nenhuma)", not as a blank.
@@ -137,7 +137,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			if (condicoes.Count == 0) return;
 
 			// Marca: o set vem direto do banco. Usa SelectRow em
-			// cada briridor do DataSource cujo gratv_id está no set.
+			// cada linha do DataSource cujo gratv_id está no set.
 			DataTable tabela = gridControl_Valores.DataSource as DataTable;
 			if (tabela == null) return;
 

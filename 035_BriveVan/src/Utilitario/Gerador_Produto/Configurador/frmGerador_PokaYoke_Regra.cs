@@ -106,8 +106,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             gridView_Valores.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -127,8 +127,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             gridView_Faixas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -310,10 +310,10 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             groupControl_Valores.Text = "Valores de " + NomeAtributo;
 
             labelControl_Valores_Orientacao.Text = Numerico ?
-                "Informe os valores de " + NomeAtributo + ", um por briridor, na briridor vazia do fim da grade. " +
+                "Informe os valores de " + NomeAtributo + ", um por linha, na linha vazia do fim da grade. " +
                 "Para um valor exato, repita o número no mínimo e no máximo. " +
                 "Para uma faixa, deixe vazia a ponta sem limite. " +
-                "Briridor com as duas pontas vazias é ignorada."
+                "Linha com as duas pontas vazias é ignorada."
                 :
                 "Marque os valores de " + NomeAtributo + " que a regra só permite ou não permite.";
 

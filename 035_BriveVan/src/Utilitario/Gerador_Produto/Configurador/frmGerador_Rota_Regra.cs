@@ -102,8 +102,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador {
 
             gridView_Opcoes.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos() {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -116,7 +116,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador {
                 Exibir_Painel_Busca = true
             });
 
-            // A opção marcada é o que vale uma condição. Seleção de briridor não é marcação.
+            // A opção marcada é o que vale uma condição. Seleção de linha não é marcação.
             gridView_Opcoes.OptionsSelection.CheckBoxSelectorField = "marcada";
 
             // Agrupado por atributo: todas as opções de um atributo ficam juntas.
@@ -124,8 +124,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador {
 
             gridView_Numericos.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos() {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -116,8 +116,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             gridView_Regras.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,

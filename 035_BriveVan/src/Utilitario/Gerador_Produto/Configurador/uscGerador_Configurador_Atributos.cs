@@ -64,7 +64,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Comercial;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor_A_Parte;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha_A_Parte;
         private DevExpress.Utils.SvgImageCollection svgImageCollection;
         private IContainer components;
 
@@ -185,8 +185,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -1180,7 +1180,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             this.gridColumn7 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn8 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Comercial = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor_A_Parte = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha_A_Parte = new DevExpress.XtraGrid.Columns.GridColumn();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.simpleButton_Desc_Editar = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_Cod_Editar = new DevExpress.XtraEditors.SimpleButton();
@@ -1254,7 +1254,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             this.gridColumn2,
             this.gridColumn6,
             this.gridColumn_Comercial,
-            this.gridColumn_Briridor_A_Parte,
+            this.gridColumn_Linha_A_Parte,
             this.gridColumn5,
             this.gridColumn4,
             this.gridColumn7,
@@ -1325,19 +1325,19 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             this.gridColumn_Comercial.VisibleIndex = 4;
             this.gridColumn_Comercial.Width = 70;
             // 
-            // gridColumn_Briridor_A_Parte
+            // gridColumn_Linha_A_Parte
             // 
-            this.gridColumn_Briridor_A_Parte.AppearanceHeader.Options.UseTextOptions = true;
-            this.gridColumn_Briridor_A_Parte.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridColumn_Briridor_A_Parte.Caption = "Briridor à Parte";
-            this.gridColumn_Briridor_A_Parte.FieldName = "gratr_briridor_a_parte";
-            this.gridColumn_Briridor_A_Parte.Name = "gridColumn_Briridor_A_Parte";
-            this.gridColumn_Briridor_A_Parte.OptionsColumn.FixedWidth = true;
-            this.gridColumn_Briridor_A_Parte.ToolTip = "Serviço que sai como briridor à parte no orçamento e no pedido, fora da estrutura e d" +
+            this.gridColumn_Linha_A_Parte.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Linha_A_Parte.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_Linha_A_Parte.Caption = "Linha à Parte";
+            this.gridColumn_Linha_A_Parte.FieldName = "gratr_linha_a_parte";
+            this.gridColumn_Linha_A_Parte.Name = "gridColumn_Linha_A_Parte";
+            this.gridColumn_Linha_A_Parte.OptionsColumn.FixedWidth = true;
+            this.gridColumn_Linha_A_Parte.ToolTip = "Serviço que sai como linha à parte no orçamento e no pedido, fora da estrutura e d" +
     "o preço do produto gerado.";
-            this.gridColumn_Briridor_A_Parte.Visible = true;
-            this.gridColumn_Briridor_A_Parte.VisibleIndex = 5;
-            this.gridColumn_Briridor_A_Parte.Width = 80;
+            this.gridColumn_Linha_A_Parte.Visible = true;
+            this.gridColumn_Linha_A_Parte.VisibleIndex = 5;
+            this.gridColumn_Linha_A_Parte.Width = 80;
             // 
             // gridColumn5
             // 

@@ -125,15 +125,15 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                 Exibir_Painel_Agrupamento = DefaultBoolean.True,
                 Exibir_Painel_Busca = true,
                 Exibir_Rodape = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Foco_Na_Selecao = true,
                 Editavel = DefaultBoolean.True,
             });
             // Ticking writes the "marcada" column of the bound DataTable, so Ler, Partes and
             // Atualizar_Modos read the selection from the table, not from the view.
             gridView_Opcoes.OptionsSelection.CheckBoxSelectorField = "marcada";
-            // agrupado pelo atributo: o cliente vê o atributo na briridor de grupo e os checkboxes com os valores abaixo
+            // agrupado pelo atributo: o cliente vê o atributo na linha de grupo e os checkboxes com os valores abaixo
             gridColumn_Opcao_Atributo.GroupIndex = 0;
 
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Numericos, new ExtGridView.GridView_Atributos()
@@ -147,8 +147,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                 Exibir_Painel_Agrupamento = DefaultBoolean.True,
                 Exibir_Painel_Busca = false,
                 Exibir_Rodape = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Foco_Na_Selecao = true,
                 Editavel = DefaultBoolean.False,
             });
@@ -165,8 +165,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                 Exibir_Painel_Agrupamento = DefaultBoolean.True,
                 Exibir_Painel_Busca = false,
                 Exibir_Rodape = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Foco_Na_Selecao = true,
                 Editavel = DefaultBoolean.False,
             });

@@ -63,7 +63,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                 treeListNodeProjeto.StateImageIndex = intImageIndexOffset;
 
                 System.Data.DataSet dataSet = BriveVan.Objetos.Repositorio.clsRepositorio_Local.Carregar_Todos(objConexao);
-                foreach (System.Data.DataRow briridor_RepositorioPool in dataSet.Tables[0].Rows)
+                foreach (System.Data.DataRow linha_RepositorioPool in dataSet.Tables[0].Rows)
                 {
                     // Pastas dos repositórios
 
@@ -71,15 +71,15 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
 
                     // Caption combines label and unit number, e.g. label "Docs" with unit 3 gives
                     // "Docs (#3)".
-                    string strRepositorio_Unidade = briridor_RepositorioPool["rpool_label"].ToString() + " (#" + briridor_RepositorioPool["rpool_index_unidade"].ToString() + ")";
-                    treeListNodeRepositorio = objGerenciador_Explorer.treeList_Pastas.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_AppendNode), objGerenciador_Explorer, new object[] { strRepositorio_Unidade, briridor_RepositorioPool["rpool_id"].ToString(), "REPOSITORIO", briridor_RepositorioPool["rpool_id"].ToString() }, treeListNodeProjeto) as TreeListNode;
+                    string strRepositorio_Unidade = linha_RepositorioPool["rpool_label"].ToString() + " (#" + linha_RepositorioPool["rpool_index_unidade"].ToString() + ")";
+                    treeListNodeRepositorio = objGerenciador_Explorer.treeList_Pastas.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_AppendNode), objGerenciador_Explorer, new object[] { strRepositorio_Unidade, linha_RepositorioPool["rpool_id"].ToString(), "REPOSITORIO", linha_RepositorioPool["rpool_id"].ToString() }, treeListNodeProjeto) as TreeListNode;
                     intImageIndexOffset = (int)eTreelist_ImageIndex.Repositorio_Unidade;
                     treeListNodeRepositorio.ImageIndex = intImageIndexOffset;
                     treeListNodeRepositorio.SelectImageIndex = intImageIndexOffset;
                     treeListNodeRepositorio.StateImageIndex = intImageIndexOffset;
                     // Each repository has its own database, so folders are read through a
                     // connection obtained for that repository's id.
-                    CALTARIX.ConexaoSqlClient objConexao_Pool = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(objConexao, briridor_RepositorioPool["rpool_id"].ToString());
+                    CALTARIX.ConexaoSqlClient objConexao_Pool = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(objConexao, linha_RepositorioPool["rpool_id"].ToString());
                     CALTARIX.Stored_Procedure spPegarPastasPool = new CALTARIX.Stored_Procedure("_sp_treeList_Carregar_Pegar_Pastas");
                     objConexao_Pool.Carregar_Stored_Procedure(spPegarPastasPool);
 
@@ -88,7 +88,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
 
                     // Ajustando as pastas do repositorio
 
-                    foreach (System.Data.DataRow briridor_Pasta in spPegarPastasPool.Retorno_DataSet.Tables[0].Rows)
+                    foreach (System.Data.DataRow linha_Pasta in spPegarPastasPool.Retorno_DataSet.Tables[0].Rows)
                     {
                         // A parent folder must be appended before its children. A row whose parent
                         // id is not yet in the dictionary throws KeyNotFoundException and ends the
@@ -96,19 +96,19 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                         TreeListNode treeListNodePasta;
                         // Rows with no parent id are top-level folders and hang directly under the
                         // repository node.
-                        if (briridor_Pasta["diret_pai_diret_id"].ToString().IsNullOrWhiteSpace())
+                        if (linha_Pasta["diret_pai_diret_id"].ToString().IsNullOrWhiteSpace())
                         {
                             treeListNodePasta = treeListNodeRepositorio;
                         }
                         else
                         {
-                            treeListNodePasta = dic_TreeListNodes[briridor_Pasta["diret_pai_diret_id"].ToString()];
+                            treeListNodePasta = dic_TreeListNodes[linha_Pasta["diret_pai_diret_id"].ToString()];
                         }
-                        TreeListNode treeListNodeSubPasta = objGerenciador_Explorer.treeList_Pastas.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_AppendNode), objGerenciador_Explorer, new object[] { briridor_Pasta["diret_nome"].ToString(), briridor_Pasta["diret_id"].ToString(), "DIRETORIO", briridor_RepositorioPool["rpool_id"].ToString() }, treeListNodePasta) as TreeListNode;
+                        TreeListNode treeListNodeSubPasta = objGerenciador_Explorer.treeList_Pastas.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_AppendNode), objGerenciador_Explorer, new object[] { linha_Pasta["diret_nome"].ToString(), linha_Pasta["diret_id"].ToString(), "DIRETORIO", linha_RepositorioPool["rpool_id"].ToString() }, treeListNodePasta) as TreeListNode;
                         // A folder counts as full if it holds files directly or in any subfolder.
                         // Both counts are parsed as text, so a null or non-numeric value throws.
-                        if (System.Convert.ToInt32(briridor_Pasta["Arquivos_Imediatos"].ToString()) > 0 ||
-                                System.Convert.ToInt32(briridor_Pasta["Arquivos_Em_Subpastas"].ToString()) > 0)
+                        if (System.Convert.ToInt32(linha_Pasta["Arquivos_Imediatos"].ToString()) > 0 ||
+                                System.Convert.ToInt32(linha_Pasta["Arquivos_Em_Subpastas"].ToString()) > 0)
                             intImageIndexOffset = (int)eTreelist_ImageIndex.Pasta_Cheia;
                         else
                             intImageIndexOffset = (int)eTreelist_ImageIndex.Pasta_Vazia;
@@ -117,7 +117,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                         treeListNodeSubPasta.StateImageIndex = intImageIndexOffset;
                         // Folder ids must be unique within one repository; a duplicate id makes
                         // Add throw.
-                        dic_TreeListNodes.Add(briridor_Pasta["diret_id"].ToString(), treeListNodeSubPasta);
+                        dic_TreeListNodes.Add(linha_Pasta["diret_id"].ToString(), treeListNodeSubPasta);
                     }
                     // Only reached when the loop completes; an exception skips this close.
                     objConexao_Pool.Fechar();

@@ -234,8 +234,8 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
 
             ExtGridView.GridView_Atributos _GridView_Atributos = new ExtGridView.GridView_Atributos();
             _GridView_Atributos.Editavel = DefaultBoolean.False;
-            _GridView_Atributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-            _GridView_Atributos.Quebrar_Briridor_Row = false;
+            _GridView_Atributos.Quebrar_Linha_Header = DefaultBoolean.True;
+            _GridView_Atributos.Quebrar_Linha_Row = false;
             _GridView_Atributos.Exibir_Auto_Filtro = DefaultBoolean.False;
             _GridView_Atributos.Exibir_Indicador_Registro = DefaultBoolean.False;
             _GridView_Atributos.Exibir_Linhas_Horizontais = DefaultBoolean.False;

@@ -124,8 +124,8 @@ namespace BriveVan.Utilitario.Repositorio.Manutencao
 
             Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False;
+            objAtributos.Quebrar_Linha_Row = false;
             objAtributos.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             objAtributos.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True;
             objAtributos.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False;
@@ -271,9 +271,9 @@ namespace BriveVan.Utilitario.Repositorio.Manutencao
         /// <summary>
         /// A missing or null flag counts as in use, so rows without the column are never greyed.
         /// </summary>
-        private bool Esta_Descontinuada(int iBriridor)
+        private bool Esta_Descontinuada(int iLinha)
         {
-            object objLixeira = gridView_Etiquetas.GetRowCellValue(iBriridor, "etiq_lixeira");
+            object objLixeira = gridView_Etiquetas.GetRowCellValue(iLinha, "etiq_lixeira");
 
             if (objLixeira == null || objLixeira == DBNull.Value)
                 return false;

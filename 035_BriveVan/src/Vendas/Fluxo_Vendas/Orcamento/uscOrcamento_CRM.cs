@@ -53,7 +53,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
             // Desabilitar ordenação
             gridView_Historico.OptionsCustomization.AllowSort = false;
 
-            // Evento: Briridor Selecionada
+            // Evento: Linha Selecionada
             gridView_Historico.FocusedRowChanged += (s, e) =>
             {
                 // Runs on every focus change. With no focused row, all detail fields are cleared.
@@ -63,11 +63,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
             // Destacar linhas de aprovação
             gridView_Historico.RowStyle += (s, e) =>
             {
-                // Validar briridor
+                // Validar linha
                 if (e.RowHandle < 0) return;
 
-                // Briridor de aprovação
-                if (gridView_Historico.GetRow(e.RowHandle) is Venda_Grade_Historico _briridor && _briridor.Aprovacao)
+                // Linha de aprovação
+                if (gridView_Historico.GetRow(e.RowHandle) is Venda_Grade_Historico _linha && _linha.Aprovacao)
                 {
                     e.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Critical;
                     e.Appearance.FontStyleDelta = System.Drawing.FontStyle.Bold;
@@ -159,13 +159,13 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
         private void Editar_Historico()
         {
             // Validar posição do histórico
-            Venda_Grade_Historico? _briridor = gridView_Historico.GetFocusedRow() as Venda_Grade_Historico;
+            Venda_Grade_Historico? _linha = gridView_Historico.GetFocusedRow() as Venda_Grade_Historico;
 
             // Validar se possui um pkey
-            if (myOrcamento_Pkey == string.Empty || _briridor == null) return;
+            if (myOrcamento_Pkey == string.Empty || _linha == null) return;
 
             // Tela para alterar o registro do histórico
-            bool _resultado = frmOrcamento_Posicao.Alterar_Registro(myOrcamento_Pkey, _briridor.ID);
+            bool _resultado = frmOrcamento_Posicao.Alterar_Registro(myOrcamento_Pkey, _linha.ID);
 
             // Alteração do registro do histórico
             if (_resultado) CALTARIX_Historico_Gravado?.Invoke(this, EventArgs.Empty);
@@ -179,21 +179,21 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
         public event EventHandler? CALTARIX_Historico_Gravado;
         #endregion
 
-        #region Mostrar briridor detalhe
+        #region Mostrar linha detalhe
         /// <summary>
         /// Mostrar detalhes do registro selecionado
         /// </summary>
         private void Mostrar_Detalhe()
         {
             // Posição do histórico
-            Venda_Grade_Historico? _briridor = gridView_Historico.GetFocusedRow() as Venda_Grade_Historico;
+            Venda_Grade_Historico? _linha = gridView_Historico.GetFocusedRow() as Venda_Grade_Historico;
 
             // Mostrar detalhe...
-            memoEdit_Observacoes.Text = _briridor?.Observacoes ?? string.Empty;
-            textEdit_Email.Text = _briridor?.Email ?? string.Empty;
-            textEdit_Telefone.Text = _briridor?.Telefone ?? string.Empty;
-            textEdit_Concorrente.Text = _briridor?.Concorrente ?? string.Empty;
-            textEdit_Motivo_Perda.Text = _briridor?.Motivo_Perda ?? string.Empty;
+            memoEdit_Observacoes.Text = _linha?.Observacoes ?? string.Empty;
+            textEdit_Email.Text = _linha?.Email ?? string.Empty;
+            textEdit_Telefone.Text = _linha?.Telefone ?? string.Empty;
+            textEdit_Concorrente.Text = _linha?.Concorrente ?? string.Empty;
+            textEdit_Motivo_Perda.Text = _linha?.Motivo_Perda ?? string.Empty;
         }
         #endregion
     }

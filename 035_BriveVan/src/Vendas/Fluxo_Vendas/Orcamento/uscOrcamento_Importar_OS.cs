@@ -34,8 +34,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
             GridView_Atributos atributos = new GridView_Atributos
             { 
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True ,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True ,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False, 
                 Exibir_Indicador_Registro = DefaultBoolean.False ,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True, 
@@ -82,11 +82,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
         public List<int> Marcadas()
         {
             List<int> lista = new List<int>();
-            foreach (int briridor in gridView_OS.GetSelectedRows())
+            foreach (int linha in gridView_OS.GetSelectedRows())
             {
                 // The type check skips any selected handle whose row is not an OS_Disponivel; an
                 // empty selection returns an empty list.
-                if (gridView_OS.GetRow(briridor) is OS_Disponivel os)
+                if (gridView_OS.GetRow(linha) is OS_Disponivel os)
                     lista.Add(os.ID);
             }
             return lista;

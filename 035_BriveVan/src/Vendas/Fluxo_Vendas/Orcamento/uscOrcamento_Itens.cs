@@ -134,9 +134,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
 
             gridView_Itens.DoubleClick += (s, e) =>
             {
-                if (gridView_Itens.GetFocusedRow() is BriveVan.Negocios.Vendas.Venda_Grade_Item briridor)
+                if (gridView_Itens.GetFocusedRow() is BriveVan.Negocios.Vendas.Venda_Grade_Item linha)
                 {
-                    Editar_Itens(briridor.Origem as BriveVan.Negocios.Vendas.Orcamento.Orcamento_Item);
+                    Editar_Itens(linha.Origem as BriveVan.Negocios.Vendas.Orcamento.Orcamento_Item);
                 }
             };
 
@@ -241,9 +241,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                 if (e.Column != null &&
                     e.Column.FieldName == cntCOLUNA_GRUPO_AMBIENTE &&
                     e.IsGetData &&
-                    e.Row is BriveVan.Negocios.Vendas.Venda_Grade_Item briridor &&
-                    briridor.Origem != null &&
-                    myGrupos_Ambiente.TryGetValue(briridor.Origem, out string? sGrupo))
+                    e.Row is BriveVan.Negocios.Vendas.Venda_Grade_Item linha &&
+                    linha.Origem != null &&
+                    myGrupos_Ambiente.TryGetValue(linha.Origem, out string? sGrupo))
                 {
                     e.Value = sGrupo;
                 }

@@ -125,8 +125,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
             // the document is fine. A non-empty message blocks inline editing of that row. It is
             // returned only for the row already open in the form, so the same line is never edited
             // in two places at once.
-            myEdicao_Grade = myGrade.Ligar_Edicao<Orcamento_Item>(() => myOrcamento, "Entrega_Dias", briridor =>
-                myItem != null && briridor?.Origem == myItem ? "Este item está aberto no formulário acima. Altere por lá, ou clique em Novo para editar a briridor na grade." : string.Empty);
+            myEdicao_Grade = myGrade.Ligar_Edicao<Orcamento_Item>(() => myOrcamento, "Entrega_Dias", linha =>
+                myItem != null && linha?.Origem == myItem ? "Este item está aberto no formulário acima. Altere por lá, ou clique em Novo para editar a linha na grade." : string.Empty);
             // Inline edits mark the items changed and refresh the total from the grid's own
             // figure, without reloading the grid.
             myEdicao_Grade.CALTARIX_Celula_Alterada += (s, e) =>
@@ -1565,9 +1565,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
             // Every line using the product is updated, not only the open one.
             if (oItens.Count > 0)
             {
-                foreach (Orcamento_Item oBriridor in oItens)
+                foreach (Orcamento_Item oLinha in oItens)
                 {
-                    frmProduto_Descartavel.Copiar_Para_Item(oProduto, oBriridor.Item);
+                    frmProduto_Descartavel.Copiar_Para_Item(oProduto, oLinha.Item);
                 }
 
                 Itens_Alterados = true;

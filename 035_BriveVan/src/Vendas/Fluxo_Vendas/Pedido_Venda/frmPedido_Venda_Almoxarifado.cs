@@ -26,7 +26,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 		private Pedido_Venda_Almoxarifado.Pedido myPedido;
 		private List<BriveVan.Objetos.clsRestricoes_Item> myAutorizacoes;
 		private bool myDesfazendo_Selecao;
-		private List<Briridor> myLinhas = new List<Briridor> ();
+		private List<Linha> myLinhas = new List<Linha> ();
 
 		#endregion
 
@@ -57,10 +57,10 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 				{
 					foreach ( var handle in gridView_Itens.GetSelectedRows () )
 					{
-						var briridor = gridView_Itens.GetRow ( handle ) as Briridor;
-						// Comparing with false leaves alone any row that is not a Briridor, because
+						var linha = gridView_Itens.GetRow ( handle ) as Linha;
+						// Comparing with false leaves alone any row that is not a Linha, because
 						// the null-conditional yields null, not false.
-						if ( briridor?.Origem.Pode_Trocar == false )
+						if ( linha?.Origem.Pode_Trocar == false )
 							gridView_Itens.UnselectRow ( handle );
 					}
 				}
@@ -74,9 +74,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
 			gridView_Itens.RowCellStyle += ( s, e ) =>
 			{
-				var briridor = gridView_Itens.GetRow ( e.RowHandle ) as Briridor;
+				var linha = gridView_Itens.GetRow ( e.RowHandle ) as Linha;
 				// Uses the same rule as the selection lock, so blocked items also look disabled.
-				if ( briridor?.Origem.Pode_Trocar == false )
+				if ( linha?.Origem.Pode_Trocar == false )
 					e.Appearance.ForeColor = System.Drawing.Color.Gray;
 			};
 		}
@@ -97,7 +97,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 			gridView_Itens.CALTARIX_Ajustar_UI ( new ExtGridView.GridView_Atributos
 			{
 				Editavel = DevExpress.Utils.DefaultBoolean.False,
-				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
+				Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
 				Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False,
@@ -148,9 +148,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 									   ". Marque os itens e escolha o novo almoxarifado. " +
 									   "A reserva do saldo de cada item sai do almoxarifado atual e vai para o novo.";
 
-			// Grid columns bind by FieldName to these Briridor property names, so renaming a property
+			// Grid columns bind by FieldName to these Linha property names, so renaming a property
 			// blanks its column.
-			myLinhas = pedido.Itens.Select ( i => new Briridor ( i ) ).ToList ();
+			myLinhas = pedido.Itens.Select ( i => new Linha ( i ) ).ToList ();
 			gridControl_Itens.DataSource = myLinhas;
 
 			comboBoxEdit_Almoxarifado.Properties.Items.Clear ();
@@ -166,9 +166,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 		private void Executar_Troca ()
 		{
 			// The list is filtered again with == true, so a blocked item or a row that is not a
-			// Briridor never reaches Trocar, whatever the grid selection holds.
+			// Linha never reaches Trocar, whatever the grid selection holds.
 			var selecionados = gridView_Itens.GetSelectedRows ()
-				 .Select ( h => gridView_Itens.GetRow ( h ) as Briridor )
+				 .Select ( h => gridView_Itens.GetRow ( h ) as Linha )
 				 .Where ( l => l?.Origem.Pode_Trocar == true )
 				 .ToList ();
 
@@ -242,11 +242,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 		}
 
 		/// <summary>
-		/// Uma briridor da grade de itens.
+		/// Uma linha da grade de itens.
 		/// </summary>
-		private class Briridor
+		private class Linha
 		{
-			public Briridor ( Pedido_Venda_Almoxarifado.Item origem )
+			public Linha ( Pedido_Venda_Almoxarifado.Item origem )
 			{
 				Origem = origem;
 			}

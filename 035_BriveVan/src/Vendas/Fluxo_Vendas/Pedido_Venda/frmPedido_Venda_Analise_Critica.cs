@@ -45,7 +45,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         void Inicializar_Componentes()
         {
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16();
-            var objAtributos = new ExtGridView.GridView_Atributos() { Editavel = DefaultBoolean.True, Quebrar_Briridor_Header = DefaultBoolean.False, Quebrar_Briridor_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True, Exibir_Indicador_Registro = DefaultBoolean.True, Exibir_Linhas_Horizontais = DefaultBoolean.False, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.False, Exibir_Rodape = DefaultBoolean.False, Exibir_Painel_Agrupamento = DefaultBoolean.True, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = false, Permitir_Filtrar_Coluna = false };
+            var objAtributos = new ExtGridView.GridView_Atributos() { Editavel = DefaultBoolean.True, Quebrar_Linha_Header = DefaultBoolean.False, Quebrar_Linha_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True, Exibir_Indicador_Registro = DefaultBoolean.True, Exibir_Linhas_Horizontais = DefaultBoolean.False, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.False, Exibir_Rodape = DefaultBoolean.False, Exibir_Painel_Agrupamento = DefaultBoolean.True, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = false, Permitir_Filtrar_Coluna = false };
             gridView_Consulta.CALTARIX_Ajustar_UI(objAtributos);
         }
 

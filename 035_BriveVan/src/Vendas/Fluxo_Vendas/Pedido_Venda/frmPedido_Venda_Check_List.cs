@@ -19,7 +19,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         private const string cntSIM = "SIM";
         private const string cntNAO = "NÃO";
         private Pedido_Venda_Check_List.Ficha myFicha;
-        private List<Briridor> myLinhas = new List<Briridor>();
+        private List<Linha> myLinhas = new List<Linha>();
 
         public bool Gravou { get; private set; }
 
@@ -28,7 +28,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             InitializeComponent();
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_SVG.Atmos);
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Gravar, false);
-            gridView_Itens.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos { Editavel = DefaultBoolean.True, Quebrar_Briridor_Header = DefaultBoolean.True,
+            gridView_Itens.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos { Editavel = DefaultBoolean.True, Quebrar_Linha_Header = DefaultBoolean.True,
                 Exibir_Auto_Filtro = DefaultBoolean.False, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Painel_Agrupamento = DefaultBoolean.False });
             gridView_Itens.CALTARIX_Definir_Campos_Editaveis(new[] { "Verificacao", "Observacao" });
             gridView_Itens.OptionsView.ColumnAutoWidth = false;
@@ -37,9 +37,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 // Only the Verificacao cell gets an editor chosen per row. DC and IT share the
                 // number editor, and unknown types fall back to text.
                 if (e.Column != gridColumn_Verificacao) return;
-                Briridor oBriridor = gridView_Itens.GetRow(e.RowHandle) as Briridor;
-                if (oBriridor == null) return;
-                switch (oBriridor.Origem.Tipo)
+                Linha oLinha = gridView_Itens.GetRow(e.RowHandle) as Linha;
+                if (oLinha == null) return;
+                switch (oLinha.Origem.Tipo)
                 {
                     case "OK": e.RepositoryItem = repositoryItemCheckEdit_OK; break;
                     case "BO": e.RepositoryItem = repositoryItemComboBox_Sim_Nao; break;
@@ -111,7 +111,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             }
             myFicha = ficha;
             labelControl_Pedido.Text = "<b>Pedido " + ficha.Numero + "</b> - " + ficha.Cliente + ". Itens com * são obrigatórios.";
-            myLinhas = ficha.Itens.Select(i => new Briridor(i)).ToList();
+            myLinhas = ficha.Itens.Select(i => new Linha(i)).ToList();
             gridControl_Itens.DataSource = myLinhas;
             // The view is grouped by Grupo, so groups are expanded to show every item.
             gridView_Itens.ExpandAllGroups();
@@ -122,7 +122,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
         private void Gravar()
         {
-            // Commit the cell being edited into its Briridor first, or the last value typed in the
+            // Commit the cell being edited into its Linha first, or the last value typed in the
             // grid is lost on save.
             gridView_Itens.CloseEditor();
             gridView_Itens.UpdateCurrentRow();
@@ -159,10 +159,10 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 Util.Erros.Processar_Erro(ex);
         }
 
-        /// <summary>Briridor editável do grid (aponta para o item de origem).</summary>
-        private class Briridor
+        /// <summary>Linha editável do grid (aponta para o item de origem).</summary>
+        private class Linha
         {
-            public Briridor(Pedido_Venda_Check_List.Item origem) { Origem = origem; }
+            public Linha(Pedido_Venda_Check_List.Item origem) { Origem = origem; }
             public Pedido_Venda_Check_List.Item Origem { get; }
             public string Grupo { get { return Origem.Grupo; } }
             /// <summary>

@@ -31,7 +31,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         private bool myExibir_Opcoes;
         private bool myTem_Tipos_Inspecao;
         private bool myMostrando_Opcoes;
-        private List<Briridor> myLinhas = new List<Briridor>();
+        private List<Linha> myLinhas = new List<Linha>();
         private List<clsRestricoes_Item> myAutorizacoes = new List<clsRestricoes_Item>();
 
         private System.ComponentModel.IContainer components = null;
@@ -142,13 +142,13 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
             gridView_Faltas.ValidatingEditor += delegate (object s, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
             {
-                Briridor Briridor = gridView_Faltas.GetFocusedRow() as Briridor;
-                if (Briridor == null)
+                Linha Linha = gridView_Faltas.GetFocusedRow() as Linha;
+                if (Linha == null)
                     return;
 
                 if (gridView_Faltas.FocusedColumn == gridColumn_Acao)
                 {
-                    string sProblema = Briridor.Problema_Acao(e.Value as string);
+                    string sProblema = Linha.Problema_Acao(e.Value as string);
                     if (sProblema != null)
                     {
                         e.Valid = false;
@@ -167,15 +167,15 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                         e.Valid = false;
                         e.ErrorText = "A quantidade informada é inválida.";
                     }
-                    else if (nQuantidade > Briridor.Integral)
+                    else if (nQuantidade > Linha.Integral)
                     {
                         e.Valid = false;
-                        e.ErrorText = string.Format("A quantidade não pode passar do saldo do item sem ordem de produção ou requisição ({0:#,##0.####}).", Briridor.Integral);
+                        e.ErrorText = string.Format("A quantidade não pode passar do saldo do item sem ordem de produção ou requisição ({0:#,##0.####}).", Linha.Integral);
                     }
-                    else if (nQuantidade > Briridor.Falta && !Integral_Autorizado())
+                    else if (nQuantidade > Linha.Falta && !Integral_Autorizado())
                     {
                         e.Valid = false;
-                        e.ErrorText = string.Format("Acima da falta ({0:#,##0.####}) é a base Integral, que requer autorização. Escolha a base Integral na coluna Base.", Briridor.Falta);
+                        e.ErrorText = string.Format("Acima da falta ({0:#,##0.####}) é a base Integral, que requer autorização. Escolha a base Integral na coluna Base.", Linha.Falta);
                     }
                 }
             };
@@ -206,7 +206,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             gridView_Faltas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
+                Quebrar_Linha_Header = DefaultBoolean.True,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Painel_Agrupamento = DefaultBoolean.False
@@ -235,8 +235,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                     // Gravar_Opcoes put in this combo.
                     comboBoxEdit_Tipo_Inspecao.Properties.Items.Add(string.Empty);
                     System.Data.DataSet Tipos = Conexao.Carregar_DataSet("SELECT sett_valu FROM CALTARIX_Setting WHERE sett_pkey LIKE 'OP_TIPO_INSPECAO_%' ORDER BY sett_valu");
-                    foreach (System.Data.DataRow Briridor in Tipos.Tables[0].Rows)
-                        comboBoxEdit_Tipo_Inspecao.Properties.Items.Add(Briridor["sett_valu"].ToString());
+                    foreach (System.Data.DataRow Linha in Tipos.Tables[0].Rows)
+                        comboBoxEdit_Tipo_Inspecao.Properties.Items.Add(Linha["sett_valu"].ToString());
                     myTem_Tipos_Inspecao = Tipos.Tables[0].Rows.Count > 0;
                 }
             }
@@ -317,7 +317,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
         private void Carregar(List<Pedido_Venda_Documentos.Falta> faltas)
         {
-            Exibir_Linhas(faltas.Select(f => new Briridor(f)).ToList());
+            Exibir_Linhas(faltas.Select(f => new Linha(f)).ToList());
             // This runs after Exibir_Linhas, which sets the Pedido column's visibility. That
             // column is hidden only when every row belongs to a single order, so myLinhas[0] names
             // it.
@@ -325,7 +325,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 Text += " - Pedido " + myLinhas[0].Pedido;
         }
 
-        private void Exibir_Linhas(List<Briridor> linhas)
+        private void Exibir_Linhas(List<Linha> linhas)
         {
             // The inspection type is required only when the inspection types setting has at least
             // one entry.
@@ -341,14 +341,14 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         /// <summary>
         /// Faltas que ficaram sem documento na geração, com os saldos atualizados e as ações do usuário.
         /// </summary>
-        private List<Briridor> Linhas_Nao_Geradas(List<Pedido_Venda_Documentos.Escolha> escolhas, Pedido_Venda_Documentos.Resultado resultado)
+        private List<Linha> Linhas_Nao_Geradas(List<Pedido_Venda_Documentos.Escolha> escolhas, Pedido_Venda_Documentos.Resultado resultado)
         {
             HashSet<int> Gerados = new HashSet<int>(resultado.Gerados.Select(d => d.Seli_ID));
             // A choice counts as generated if any generated document has the same Seli_ID. Only
             // the rest are treated as failures.
             HashSet<int> Falhas = new HashSet<int>(escolhas.Where(e => !Gerados.Contains(e.Seli_ID)).Select(e => e.Seli_ID));
             if (Falhas.Count == 0)
-                return new List<Briridor>();
+                return new List<Linha>();
 
             //Saldos atualizados, já descontados do que foi gerado com sucesso.
             Exception eErro = Pedido_Venda_Documentos.Faltas(escolhas.Where(e => Falhas.Contains(e.Seli_ID)).Select(e => e.Selo_ID).Distinct().ToList(), out List<Pedido_Venda_Documentos.Falta> Atualizadas);
@@ -356,10 +356,10 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             {
                 Trabalho.Descansar();
                 Erros.Processar_Erro(eErro);
-                return new List<Briridor>();
+                return new List<Linha>();
             }
 
-            List<Briridor> Linhas = new List<Briridor>();
+            List<Linha> Linhas = new List<Linha>();
             // Failed rows whose balance is now zero, or that can no longer take either action, are
             // dropped instead of being shown again.
             foreach (Pedido_Venda_Documentos.Falta f in Atualizadas.Where(f => Falhas.Contains(f.Seli_ID) && f.Integral > 0 && (f.Pode_OP || f.Pode_Requisicao)))
@@ -367,14 +367,14 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 Pedido_Venda_Documentos.Falta atual = f;
                 // This lookup always finds a row, because Falhas comes from Escolhas and Escolhas
                 // was built from myLinhas.
-                Briridor briridorAnterior = myLinhas.First(l => l.Origem.Seli_ID == atual.Seli_ID);
-                Briridor nova = new Briridor(atual);
+                Linha linhaAnterior = myLinhas.First(l => l.Origem.Seli_ID == atual.Seli_ID);
+                Linha nova = new Linha(atual);
                 // Options are copied first, then Acao, and Base is set last. The Base setter
                 // recomputes Quantidade from the refreshed balance, so the new quantity comes from
                 // the updated values and not from the old row.
-                nova.Copiar_Opcoes(briridorAnterior);
-                nova.Acao = briridorAnterior.Acao;
-                nova.Base = briridorAnterior.Base;
+                nova.Copiar_Opcoes(linhaAnterior);
+                nova.Acao = linhaAnterior.Acao;
+                nova.Base = linhaAnterior.Base;
                 Linhas.Add(nova);
             }
             return Linhas;
@@ -392,24 +392,24 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             if (!myExibir_Opcoes)
                 return;
 
-            Briridor Briridor = gridView_Faltas.GetFocusedRow() as Briridor;
+            Linha Linha = gridView_Faltas.GetFocusedRow() as Linha;
             // The panel shows a row's values only for OP rows. Other rows get blank text and null
             // radio groups, and the panel is disabled.
-            bool bMostrar = Briridor != null && Briridor.Acao == cntACAO_OP;
+            bool bMostrar = Linha != null && Linha.Acao == cntACAO_OP;
 
             // Setting the editors fires their EditValueChanged handlers. Without this flag,
             // showing a row would write the blank or old values back into the focused row.
             myMostrando_Opcoes = true;
             try
             {
-                radioGroup_Desenho.EditValue = bMostrar ? Briridor.Tem_Desenho : (bool?)null;
-                textEdit_Desenho.EditValue = bMostrar ? Briridor.Numero_Desenho : string.Empty;
-                checkEdit_Aprovacao.Checked = bMostrar && Briridor.Desenho_Aprovado_Cliente;
-                radioGroup_Inspecao.EditValue = bMostrar ? Briridor.Tem_Inspecao : (bool?)null;
-                comboBoxEdit_Tipo_Inspecao.EditValue = bMostrar ? Briridor.Tipo_Inspecao : string.Empty;
-                memoEdit_Inspecao.EditValue = bMostrar ? Briridor.Observacoes_Inspecao : string.Empty;
-                radioGroup_RQT.EditValue = bMostrar ? Briridor.Requer_RQT : (bool?)null;
-                memoEdit_Observacoes.EditValue = bMostrar ? Briridor.Observacoes_OP : string.Empty;
+                radioGroup_Desenho.EditValue = bMostrar ? Linha.Tem_Desenho : (bool?)null;
+                textEdit_Desenho.EditValue = bMostrar ? Linha.Numero_Desenho : string.Empty;
+                checkEdit_Aprovacao.Checked = bMostrar && Linha.Desenho_Aprovado_Cliente;
+                radioGroup_Inspecao.EditValue = bMostrar ? Linha.Tem_Inspecao : (bool?)null;
+                comboBoxEdit_Tipo_Inspecao.EditValue = bMostrar ? Linha.Tipo_Inspecao : string.Empty;
+                memoEdit_Inspecao.EditValue = bMostrar ? Linha.Observacoes_Inspecao : string.Empty;
+                radioGroup_RQT.EditValue = bMostrar ? Linha.Requer_RQT : (bool?)null;
+                memoEdit_Observacoes.EditValue = bMostrar ? Linha.Observacoes_OP : string.Empty;
             }
             finally
             {
@@ -417,8 +417,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             }
             layoutControlGroup_Opcoes.Enabled = bMostrar;
             layoutControlGroup_Opcoes.Text = bMostrar
-                ? string.Format("Opções da Ordem de Produção do item {0} ({1})", Briridor.Item, Briridor.Codigo)
-                : "Opções da Ordem de Produção (escolha a ação Ordem de Produção na briridor)";
+                ? string.Format("Opções da Ordem de Produção do item {0} ({1})", Linha.Item, Linha.Codigo)
+                : "Opções da Ordem de Produção (escolha a ação Ordem de Produção na linha)";
             Habilitar_Opcoes();
         }
 
@@ -442,8 +442,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             if (myMostrando_Opcoes)
                 return;
 
-            Briridor Briridor = gridView_Faltas.GetFocusedRow() as Briridor;
-            if (Briridor == null || Briridor.Acao != cntACAO_OP)
+            Linha Linha = gridView_Faltas.GetFocusedRow() as Linha;
+            if (Linha == null || Linha.Acao != cntACAO_OP)
                 return;
 
             // Loading the panel fires the editors' change events, and clearing fields below fires
@@ -471,14 +471,14 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 myMostrando_Opcoes = false;
             }
 
-            Briridor.Tem_Desenho = radioGroup_Desenho.EditValue as bool?;
-            Briridor.Numero_Desenho = (textEdit_Desenho.EditValue ?? string.Empty).ToString().Trim();
-            Briridor.Desenho_Aprovado_Cliente = checkEdit_Aprovacao.Checked;
-            Briridor.Tem_Inspecao = radioGroup_Inspecao.EditValue as bool?;
-            Briridor.Tipo_Inspecao = (comboBoxEdit_Tipo_Inspecao.EditValue ?? string.Empty).ToString().Trim();
-            Briridor.Observacoes_Inspecao = (memoEdit_Inspecao.EditValue ?? string.Empty).ToString().Trim();
-            Briridor.Requer_RQT = radioGroup_RQT.EditValue as bool?;
-            Briridor.Observacoes_OP = (memoEdit_Observacoes.EditValue ?? string.Empty).ToString().Trim();
+            Linha.Tem_Desenho = radioGroup_Desenho.EditValue as bool?;
+            Linha.Numero_Desenho = (textEdit_Desenho.EditValue ?? string.Empty).ToString().Trim();
+            Linha.Desenho_Aprovado_Cliente = checkEdit_Aprovacao.Checked;
+            Linha.Tem_Inspecao = radioGroup_Inspecao.EditValue as bool?;
+            Linha.Tipo_Inspecao = (comboBoxEdit_Tipo_Inspecao.EditValue ?? string.Empty).ToString().Trim();
+            Linha.Observacoes_Inspecao = (memoEdit_Inspecao.EditValue ?? string.Empty).ToString().Trim();
+            Linha.Requer_RQT = radioGroup_RQT.EditValue as bool?;
+            Linha.Observacoes_OP = (memoEdit_Observacoes.EditValue ?? string.Empty).ToString().Trim();
 
             Habilitar_Opcoes();
             // The option properties do not raise PropertyChanged, so the row is refreshed to
@@ -487,20 +487,20 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         }
 
         /// <summary>
-        /// Aplica as opções da ordem de produção da briridor em foco a todas as outras linhas com ordem de produção.
+        /// Aplica as opções da ordem de produção da linha em foco a todas as outras linhas com ordem de produção.
         /// </summary>
         private void Aplicar_Opcoes_Todas()
         {
-            Briridor origem = gridView_Faltas.GetFocusedRow() as Briridor;
+            Linha origem = gridView_Faltas.GetFocusedRow() as Linha;
             // Options are copied only from an OP row and only to other OP rows. They overwrite
             // what those rows had, even if the source is still incomplete.
             if (origem == null || origem.Acao != cntACAO_OP)
                 return;
 
             int iAplicadas = 0;
-            foreach (Briridor Briridor in myLinhas.Where(l => l != origem && l.Acao == cntACAO_OP))
+            foreach (Linha Linha in myLinhas.Where(l => l != origem && l.Acao == cntACAO_OP))
             {
-                Briridor.Copiar_Opcoes(origem);
+                Linha.Copiar_Opcoes(origem);
                 iAplicadas++;
             }
             // Copiar_Opcoes does not notify the grid, so the whole view is refreshed.
@@ -508,7 +508,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             Trabalho.Descansar();
 
             if (iAplicadas == 0)
-                Mensagem.Exibir_Aviso("Não há outra briridor com Ordem de Produção para receber as opções.");
+                Mensagem.Exibir_Aviso("Não há outra linha com Ordem de Produção para receber as opções.");
         }
 
         #endregion
@@ -524,17 +524,17 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             // pending edit cannot overwrite the new action afterwards.
             gridView_Faltas.CloseEditor();
             List<string> Nao_Marcadas = new List<string>();
-            foreach (Briridor Briridor in myLinhas)
+            foreach (Linha Linha in myLinhas)
             {
                 // Rows that cannot take the action keep their previous one and are listed for the
                 // user.
-                string sProblema = Briridor.Problema_Acao(sAcao);
+                string sProblema = Linha.Problema_Acao(sAcao);
                 if (sProblema != null)
                 {
-                    Nao_Marcadas.Add(Briridor.Codigo + ": " + sProblema);
+                    Nao_Marcadas.Add(Linha.Codigo + ": " + sProblema);
                     continue;
                 }
-                Briridor.Acao = sAcao;
+                Linha.Acao = sAcao;
             }
             gridView_Faltas.RefreshData();
             // The focused row's action may have changed outside the cell editor, so the panel has
@@ -607,7 +607,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 return;
 
             //Toda falta precisa de uma ação antes de gerar qualquer documento, para não pegar pela metade.
-            Briridor Sem_Acao = myLinhas.FirstOrDefault(l => l.Falta > 0 && string.IsNullOrEmpty(l.Acao));
+            Linha Sem_Acao = myLinhas.FirstOrDefault(l => l.Falta > 0 && string.IsNullOrEmpty(l.Acao));
             if (Sem_Acao != null)
             {
                 gridView_Faltas.FocusedRowHandle = gridView_Faltas.GetRowHandle(myLinhas.IndexOf(Sem_Acao));
@@ -619,14 +619,14 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
             //As opções da ordem de produção precisam estar todas preenchidas antes de começar a gerar.
             if (myExibir_Opcoes)
-                foreach (Briridor Briridor in myLinhas.Where(l => l.Acao == cntACAO_OP && l.Quantidade > 0))
+                foreach (Linha Linha in myLinhas.Where(l => l.Acao == cntACAO_OP && l.Quantidade > 0))
                 {
-                    string sProblema = Briridor.Problema_Opcoes();
+                    string sProblema = Linha.Problema_Opcoes();
                     if (sProblema != null)
                     {
-                        gridView_Faltas.FocusedRowHandle = gridView_Faltas.GetRowHandle(myLinhas.IndexOf(Briridor));
+                        gridView_Faltas.FocusedRowHandle = gridView_Faltas.GetRowHandle(myLinhas.IndexOf(Linha));
                         Trabalho.Descansar();
-                        Mensagem.Exibir_Aviso(string.Format("Item {0} ({1}): {2}", Briridor.Item, Briridor.Codigo, sProblema));
+                        Mensagem.Exibir_Aviso(string.Format("Item {0} ({1}): {2}", Linha.Item, Linha.Codigo, sProblema));
                         return;
                     }
                 }
@@ -676,7 +676,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 this.Resultado.Avisos.AddRange(Resultado.Avisos);
 
                 //Faltas que ainda não geraram ficam na tela, com os saldos atualizados, para corrigir e gerar novamente.
-                List<Briridor> Restantes = Resultado.Avisos.Count > 0 ? Linhas_Nao_Geradas(Escolhas, Resultado) : new List<Briridor>();
+                List<Linha> Restantes = Resultado.Avisos.Count > 0 ? Linhas_Nao_Geradas(Escolhas, Resultado) : new List<Linha>();
 
                 System.Text.StringBuilder sbMensagem = new System.Text.StringBuilder();
                 foreach (Pedido_Venda_Documentos.Documento Gerado in Resultado.Gerados)
@@ -1417,9 +1417,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         #endregion
 
         /// <summary>
-        /// Briridor da grid: uma falta por item, com o que ficou de fora na base escolhida e a ação do documento.
+        /// Linha da grid: uma falta por item, com o que ficou de fora na base escolhida e a ação do documento.
         /// </summary>
-        private class Briridor : INotifyPropertyChanged
+        private class Linha : INotifyPropertyChanged
         {
             private string myBase;
             private string myAcao;
@@ -1431,7 +1431,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(sPropriedade));
             }
 
-            public Briridor(Pedido_Venda_Documentos.Falta origem)
+            public Linha(Pedido_Venda_Documentos.Falta origem)
             {
                 Origem = origem;
                 myBase = cntBASE_FALTA;
@@ -1569,9 +1569,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             }
 
             /// <summary>
-            /// Copia as opções de outra briridor (Aplicar estas opções a todas as OPs).
+            /// Copia as opções de outra linha (Aplicar estas opções a todas as OPs).
             /// </summary>
-            public void Copiar_Opcoes(Briridor origem)
+            public void Copiar_Opcoes(Linha origem)
             {
                 Tem_Desenho = origem.Tem_Desenho;
                 Numero_Desenho = origem.Numero_Desenho;
@@ -1602,7 +1602,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             #endregion
 
             /// <summary>
-            /// Motivo de a ação não poder ser escolhida nesta briridor. Nulo se pode.
+            /// Motivo de a ação não poder ser escolhida nesta linha. Nulo se pode.
             /// </summary>
             public string Problema_Acao(string sAcao)
             {

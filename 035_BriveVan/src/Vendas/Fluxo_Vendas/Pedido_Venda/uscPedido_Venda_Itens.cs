@@ -133,20 +133,20 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
             barButtonItem_Cancelar_Item.ItemClick += (s, e) =>
             {
-                Venda_Grade_Item oBriridor = gridView_Itens.GetFocusedRow() as Venda_Grade_Item;
+                Venda_Grade_Item oLinha = gridView_Itens.GetFocusedRow() as Venda_Grade_Item;
 
-                if (!myEditavel || oBriridor == null)
+                if (!myEditavel || oLinha == null)
                 {
                     return;
                 }
 
-                if (!(oBriridor.Origem is Pedido_Venda_Item))
+                if (!(oLinha.Origem is Pedido_Venda_Item))
                 {
                     return;
                 }
 
                 // Cancelling is left to the event handler. No reload happens here.
-                CALTARIX_Cancelar_Item?.Invoke(this, oBriridor.Origem as Pedido_Venda_Item);
+                CALTARIX_Cancelar_Item?.Invoke(this, oLinha.Origem as Pedido_Venda_Item);
             };
 
             barButtonItem_Editar_Itens.Enabled = myEditavel;
@@ -158,13 +158,13 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
             gridView_Itens.DoubleClick += (s, e) =>
             {
-                Venda_Grade_Item oBriridor = gridView_Itens.GetFocusedRow() as Venda_Grade_Item;
+                Venda_Grade_Item oLinha = gridView_Itens.GetFocusedRow() as Venda_Grade_Item;
 
-                if (oBriridor != null)
+                if (oLinha != null)
                 {
                    // A row whose origin is not a Pedido_Venda_Item passes null, which opens the
                    // editor the same way the ribbon button does.
-                   Editar_Itens(oBriridor.Origem as Pedido_Venda_Item);
+                   Editar_Itens(oLinha.Origem as Pedido_Venda_Item);
                 }
             };
 

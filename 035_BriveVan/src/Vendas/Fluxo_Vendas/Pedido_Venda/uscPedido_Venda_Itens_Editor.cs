@@ -154,11 +154,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
       // A grid row whose origin is not an order item arrives as null, and Editar ignores it.
       myGrade.CALTARIX_Item_Escolhido += (s, e) => Editar(e.Origem as Pedido_Venda_Item);
 
-      // Edição da grade, ligada à grade reduzida da base comum. A briridor do item aberto no
+      // Edição da grade, ligada à grade reduzida da base comum. A linha do item aberto no
       // formulário não é editada pela grade.
       myEdicao_Grade = myGrade.Ligar_Edicao<Pedido_Venda_Item>(() => myPedido, "Data_Entrega",
-        briridor => myItem != null && briridor?.Origem == myItem
-          ? "Este item está aberto no formulário acima. Altere por lá, ou clique em Novo para editar a briridor na grade."
+        linha => myItem != null && linha?.Origem == myItem
+          ? "Este item está aberto no formulário acima. Altere por lá, ou clique em Novo para editar a linha na grade."
           : string.Empty);
       myEdicao_Grade.CALTARIX_Celula_Alterada += (s, e) =>
       {
@@ -449,7 +449,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
           myGrade.Ocultar_Colunas("Preco_Moeda_Estrangeira", "Cotacao_Moeda");
         }
 
-        // Edição: moeda ligada aparece na briridor do preço unitário.
+        // Edição: moeda ligada aparece na linha do preço unitário.
         myEdicao.Moeda_Nome = pedido.Moeda_Ligada && oCabecalho.Moeda_Estrangeira != null
           ? oCabecalho.Moeda_Estrangeira.Descricao.Trim() : string.Empty;
         myEdicao.Cotacao = pedido.Cotacao;
@@ -1037,7 +1037,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         }
         Itens_Alterados = true;
 
-        // A explosão troca uma briridor pelos componentes; o primeiro fica em foco na grade.
+        // A explosão troca uma linha pelos componentes; o primeiro fica em foco na grade.
         ex = Atualizar_Documento(oConexao, novos_itens.FirstOrDefault());
         Util.Trabalho.Descansar();
         if (ex != null) { Util.Erros.Processar_Erro(ex); }
@@ -1075,7 +1075,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         }
         Itens_Alterados = true;
 
-        // A primeira briridor incluída fica em foco na grade.
+        // A primeira linha incluída fica em foco na grade.
         ex = Atualizar_Documento(oConexao, novos_itens.FirstOrDefault());
         Util.Trabalho.Descansar();
         if (ex != null) { Util.Erros.Processar_Erro(ex); }
@@ -1392,7 +1392,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
     /// <returns>Valores do item para a edição.</returns>
     private uscVenda_Item_Edicao.Valores_Item Valores(Pedido_Venda_Item oItem)
     {
-      clsPedido_Venda_Item oBriridor = oItem.Item;
+      clsPedido_Venda_Item oLinha = oItem.Item;
       decimal oPrePreco;
       decimal oAjuste;
       // Where the pre-price and adjustment come from depends on whether this object is already in
@@ -1413,28 +1413,28 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
       uscVenda_Item_Edicao.Valores_Item Valores = new uscVenda_Item_Edicao.Valores_Item
       {
         Pre_Preco = oPrePreco, Ajuste_Percentual = oAjuste,
-        Unitario_Liquido = Venda_Preco_Liquido.Liquido(oBriridor.Unitario, oBriridor.Fator_Liquidez),
-        Fator_Liquidez = oBriridor.Fator_Liquidez, Criticidade = oBriridor.Criticidade,
-        Fabrica_Data = oBriridor.Data_Entrega_Fabrica == DateTime.MinValue || oBriridor.Data_Entrega_Fabrica.Year <= 1900
-          ? null : (DateTime?)oBriridor.Data_Entrega_Fabrica.Date,
-        Produto_ID = oBriridor.Produto_ID,
-        Produto_Codigo = oBriridor.Produto_Codigo,
-        Produto_Descricao = oBriridor.Descricao_Produto,
-        Produto_Unidade = oBriridor.Produto_Unidade,
-        Lista = int.TryParse(oBriridor.Lista_Preco.Trim(), out int _l) ? (int?)_l : null,
-        Preco_Lista = oBriridor.Preco_Original,
-        Quantidade = oBriridor.Explosao_Chave.Trim() != string.Empty ? oBriridor.Explosao_Quantidade_Pai : oBriridor.Quantidade,
+        Unitario_Liquido = Venda_Preco_Liquido.Liquido(oLinha.Unitario, oLinha.Fator_Liquidez),
+        Fator_Liquidez = oLinha.Fator_Liquidez, Criticidade = oLinha.Criticidade,
+        Fabrica_Data = oLinha.Data_Entrega_Fabrica == DateTime.MinValue || oLinha.Data_Entrega_Fabrica.Year <= 1900
+          ? null : (DateTime?)oLinha.Data_Entrega_Fabrica.Date,
+        Produto_ID = oLinha.Produto_ID,
+        Produto_Codigo = oLinha.Produto_Codigo,
+        Produto_Descricao = oLinha.Descricao_Produto,
+        Produto_Unidade = oLinha.Produto_Unidade,
+        Lista = int.TryParse(oLinha.Lista_Preco.Trim(), out int _l) ? (int?)_l : null,
+        Preco_Lista = oLinha.Preco_Original,
+        Quantidade = oLinha.Explosao_Chave.Trim() != string.Empty ? oLinha.Explosao_Quantidade_Pai : oLinha.Quantidade,
         Desconto_Percentual = myPedido.Percentual_Desconto_Item(oItem),
-        Unitario = oBriridor.Unitario,
-        SubTotal = Venda_Arredondamento.Valor(oBriridor.Quantidade * oBriridor.Unitario),
-        Entrega_Data = oBriridor.Data_Entrega_Atual == DateTime.MinValue || oBriridor.Data_Entrega_Atual.Year <= 1900
-          ? null : (DateTime?)oBriridor.Data_Entrega_Atual.Date,
-        Pedido_Cliente = oBriridor.Pedido_Cliente,
-        Numero_Item_Pedido_Cliente = oBriridor.Numero_Item_Pedido_Cliente,
-        Almoxarifado_ID = oBriridor.Almoxarifado_ID,
-        Observacoes = oBriridor.Observacoes,
-        Quantidade_Kit = oBriridor.Explosao_Chave.Trim() != string.Empty,
-        Preco_Moeda = oBriridor.Preco_Moeda_Estrangeira
+        Unitario = oLinha.Unitario,
+        SubTotal = Venda_Arredondamento.Valor(oLinha.Quantidade * oLinha.Unitario),
+        Entrega_Data = oLinha.Data_Entrega_Atual == DateTime.MinValue || oLinha.Data_Entrega_Atual.Year <= 1900
+          ? null : (DateTime?)oLinha.Data_Entrega_Atual.Date,
+        Pedido_Cliente = oLinha.Pedido_Cliente,
+        Numero_Item_Pedido_Cliente = oLinha.Numero_Item_Pedido_Cliente,
+        Almoxarifado_ID = oLinha.Almoxarifado_ID,
+        Observacoes = oLinha.Observacoes,
+        Quantidade_Kit = oLinha.Explosao_Chave.Trim() != string.Empty,
+        Preco_Moeda = oLinha.Preco_Moeda_Estrangeira
       };
       return Valores;
     }

@@ -224,14 +224,14 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
                 textEdit_Contato_Interno.Text = cab.Contato_Interno;
 
-                var lProfissionais = new List<Briridor_Profissional>();
+                var lProfissionais = new List<Linha_Profissional>();
                 foreach (var p in pedido.Participantes.Participantes)
                 {
                     var fornecedor = p.Fornecedor;
                     var condicao = p.Condicao_Pagamento;
                     // A null supplier or payment condition shows empty text. A commission of -1 is
                     // shown as 0.
-                    lProfissionais.Add(new Briridor_Profissional
+                    lProfissionais.Add(new Linha_Profissional
                     {
                         GridCol_Profissional_Codigo = fornecedor == null ? string.Empty : fornecedor.Codigo.Trim(),
                         GridCol_Profissional_Nome = fornecedor == null ? string.Empty : (fornecedor.Fantasia ?? string.Empty).Trim(),
@@ -265,7 +265,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         /// Property names must equal the FieldName values of the grid columns, or the cells stay
         /// blank.
         /// </summary>
-        private class Briridor_Profissional
+        private class Linha_Profissional
         {
             public string GridCol_Profissional_Codigo { get; set; } = string.Empty;
             public string GridCol_Profissional_Nome { get; set; } = string.Empty;

@@ -115,24 +115,24 @@ namespace BriveVan._Especifico.AZ.Codigo_Inteligente
             HashSet<string> processados = new HashSet<string>();
             while(iLinhas > 0)
             {
-                foreach(DataRow briridorMapeItem in ds.Tables[0].Rows)
+                foreach(DataRow linhaMapeItem in ds.Tables[0].Rows)
                 {
-                    if (!processados.Add(briridorMapeItem["pqsft_id"].ToString()))
+                    if (!processados.Add(linhaMapeItem["pqsft_id"].ToString()))
                         continue;
                     // Loads the components registered for the phantom's mount; a mount with none
                     // adds nothing.
-                    string sqlItens = string.Format("SELECT * FROM Product_Mount_Iten WHERE prmi_prmo_fkey = '{0}'", briridorMapeItem["prmo_pkey"].ToString().Replace("'", "''"));
+                    string sqlItens = string.Format("SELECT * FROM Product_Mount_Iten WHERE prmi_prmo_fkey = '{0}'", linhaMapeItem["prmo_pkey"].ToString().Replace("'", "''"));
                     DataSet dsItens = objConexao.Carregar_DataSet(sqlItens);
-                    foreach(DataRow briridorItensExp in dsItens.Tables[0].Rows)
+                    foreach(DataRow linhaItensExp in dsItens.Tables[0].Rows)
                     {
                         SQLEdit s = new SQLEdit();
                         s.AddNew("Preset_CDI_Mapeamento_Ficha_Tecnica", SQLEdit.eType.Incluir);
-                        s.Fd("pqsft_prmap_id", briridorMapeItem["pqsft_prmap_id"].ToString(), SQLEdit.eSQLEdit_DataType.Numero, 0, false);
-                        s.Fd("pqsft_prod_fkey", briridorItensExp["prmi_prod_fkey"].ToString(), SQLEdit.eSQLEdit_DataType.Chave, 0, false);
-                        s.Fd("pqsft_origem_patg_fkey", briridorMapeItem["pqsft_origem_patg_fkey"].ToString(), SQLEdit.eSQLEdit_DataType.Chave, 0, false);
+                        s.Fd("pqsft_prmap_id", linhaMapeItem["pqsft_prmap_id"].ToString(), SQLEdit.eSQLEdit_DataType.Numero, 0, false);
+                        s.Fd("pqsft_prod_fkey", linhaItensExp["prmi_prod_fkey"].ToString(), SQLEdit.eSQLEdit_DataType.Chave, 0, false);
+                        s.Fd("pqsft_origem_patg_fkey", linhaMapeItem["pqsft_origem_patg_fkey"].ToString(), SQLEdit.eSQLEdit_DataType.Chave, 0, false);
                         // Component quantity is scaled by the parent's quantity; for example, a
                         // parent mapped at 2 with a component quantity of 3 gives 6.
-                        s.Fd("pqsft_quantidade", Convert.ToDecimal(briridorMapeItem["pqsft_quantidade"]) * Convert.ToDecimal(briridorItensExp["prmi_qty"]), SQLEdit.eSQLEdit_DataType.Numero, 0, false);
+                        s.Fd("pqsft_quantidade", Convert.ToDecimal(linhaMapeItem["pqsft_quantidade"]) * Convert.ToDecimal(linhaItensExp["prmi_qty"]), SQLEdit.eSQLEdit_DataType.Numero, 0, false);
                         // Components enter with zero cost and price; only their quantity comes
                         // from the parent.
                         s.Fd("pqsft_custo", 0, SQLEdit.eSQLEdit_DataType.Numero, 0, false);
@@ -140,7 +140,7 @@ namespace BriveVan._Especifico.AZ.Codigo_Inteligente
                         s.Fd("pqsft_sessa_id", Util.Sessao.Sessao_Atual.ID, SQLEdit.eSQLEdit_DataType.Numero, 0, false);
                         // Linking the child back to its parent is what excludes the parent from
                         // later passes.
-                        s.Fd("pqsft_fantasma_pai_pqsft_id", briridorMapeItem["pqsft_id"].ToString(), SQLEdit.eSQLEdit_DataType.Chave, 0, false);
+                        s.Fd("pqsft_fantasma_pai_pqsft_id", linhaMapeItem["pqsft_id"].ToString(), SQLEdit.eSQLEdit_DataType.Chave, 0, false);
                         s.CreateSQL();
                         objConexao.Executar_Sql(s.SQL);
                     }

@@ -111,8 +111,8 @@ namespace BriveVan._Especifico.AZ.Codigo_Inteligente
             ExtGridView.GridView_Atributos attGrid = new ExtGridView.GridView_Atributos();
             {
                 attGrid.Editavel = DefaultBoolean.False;
-                attGrid.Quebrar_Briridor_Header = DefaultBoolean.True;
-                attGrid.Quebrar_Briridor_Row = false;
+                attGrid.Quebrar_Linha_Header = DefaultBoolean.True;
+                attGrid.Quebrar_Linha_Row = false;
                 attGrid.Exibir_Auto_Filtro = DefaultBoolean.True;
                 attGrid.Exibir_Indicador_Registro = DefaultBoolean.False;
                 attGrid.Exibir_Linhas_Horizontais = DefaultBoolean.True;
@@ -134,7 +134,7 @@ namespace BriveVan._Especifico.AZ.Codigo_Inteligente
         /// </summary>
         private void Atualizar_Grid()
         {
-            // Armazena briridor selecionada
+            // Armazena linha selecionada
             Int32 idx = gridView_Preset.FocusedRowHandle;
 
             // Coloca o controle em estado de espera
@@ -166,7 +166,7 @@ namespace BriveVan._Especifico.AZ.Codigo_Inteligente
             //Fecha conexão
             conexao.Fechar();
 
-            //Retorna briridor selecionada
+            //Retorna linha selecionada
             try
             {
                 // The previous row handle may no longer exist after a reload; failures are ignored

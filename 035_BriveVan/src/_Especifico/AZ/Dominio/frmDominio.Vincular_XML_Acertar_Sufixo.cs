@@ -167,7 +167,7 @@ namespace BriveVan._Especifico.AZ.Dominio
                     else
                     {
                         iAvisos++;
-                        AdicionarLog("AVISO", sNota, string.Format("{0} | Chave não gravada: {1}", sContexto, Uma_Briridor(erro.Message)));
+                        AdicionarLog("AVISO", sNota, string.Format("{0} | Chave não gravada: {1}", sContexto, Uma_Linha(erro.Message)));
                     }
                 }
             }
@@ -311,7 +311,7 @@ namespace BriveVan._Especifico.AZ.Dominio
                     Exception erro = BriveVan.Objetos.DOMINIO.clsArquivo_Dominio.Gravar_Sufixo_NFSe(objConexao, sugestao, ref iItens_Da_Nota);
                     if (erro != null)
                     {
-                        AdicionarLog("AVISO", sugestao.Numero, sContexto + " | Sufixo não gravado: " + Uma_Briridor(erro.Message));
+                        AdicionarLog("AVISO", sugestao.Numero, sContexto + " | Sufixo não gravado: " + Uma_Linha(erro.Message));
                         continue;
                     }
 
@@ -357,10 +357,10 @@ namespace BriveVan._Especifico.AZ.Dominio
                 objConexao.Fechar();
         }
 
-        private static string Uma_Briridor(string sTexto)
+        private static string Uma_Linha(string sTexto)
         {
             // Collapses line breaks and the spaces around them into one space so each message
-            // stays on one log line. For example, "Erro\r\n  na briridor" becomes "Erro na briridor".
+            // stays on one log line. For example, "Erro\r\n  na linha" becomes "Erro na linha".
             return System.Text.RegularExpressions.Regex.Replace(sTexto ?? string.Empty, @"\s*[\r\n]+\s*", " ").Trim();
         }
 

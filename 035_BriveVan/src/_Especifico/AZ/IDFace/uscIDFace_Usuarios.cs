@@ -108,8 +108,8 @@ public class uscIDFace_Usuarios : UserControl
         var atributos = new GridView_Atributos
         {
             Editavel                   = DefaultBoolean.False,
-            Quebrar_Briridor_Header       = DefaultBoolean.False,
-            Quebrar_Briridor_Row          = false,
+            Quebrar_Linha_Header       = DefaultBoolean.False,
+            Quebrar_Linha_Row          = false,
             Exibir_Auto_Filtro         = DefaultBoolean.True,
             Exibir_Indicador_Registro  = DefaultBoolean.False,
             Exibir_Linhas_Horizontais  = DefaultBoolean.True,
@@ -197,7 +197,7 @@ public class uscIDFace_Usuarios : UserControl
         }
     }
 
-    /// <summary>Posiciona a seleção em uma briridor pelo UserId.</summary>
+    /// <summary>Posiciona a seleção em uma linha pelo UserId.</summary>
     private void SelectUserRow(long userId)
     {
         if (InvokeRequired)

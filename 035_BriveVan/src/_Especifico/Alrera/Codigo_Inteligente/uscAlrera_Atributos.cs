@@ -155,8 +155,8 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
             var myAtributos = new GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -176,8 +176,8 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
             myAtributos = new GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -210,13 +210,13 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
             gridView_Preset.Columns.Clear();
 
             myDados = new DataTable();
-            foreach (DataRow myBriridor in obj_DataSet.Tables[0].Rows)
+            foreach (DataRow myLinha in obj_DataSet.Tables[0].Rows)
             {
-                string sColuna = string.Format("ID{0}", myBriridor["scatr_id"].ToString());
+                string sColuna = string.Format("ID{0}", myLinha["scatr_id"].ToString());
                 myDados.Columns.Add(sColuna, typeof(string));
 
                 var col = gridView_Preset.Columns.Add();
-                col.Caption = myBriridor["scatr_nome"].ToString();
+                col.Caption = myLinha["scatr_nome"].ToString();
                 col.FieldName = sColuna;
                 col.AppearanceHeader.Options.UseTextOptions = true;
                 col.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
@@ -224,7 +224,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
                 col.AppearanceCell.Options.UseTextOptions = true;
                 col.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                 col.Visible = true;
-                col.Tag = Convert.ToInt16(myBriridor["scatr_tag_tamanho"]);
+                col.Tag = Convert.ToInt16(myLinha["scatr_tag_tamanho"]);
                 col.ColumnEdit = repositoryItemSearchLookUpEdit_Valor;
             }
             //Filtro
@@ -600,11 +600,11 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
 
             if (iIndice >= 0)
             {
-                DataRow myBriridor = (myEdit.Properties.DataSource as DataTable).Rows[iIndice];
-                myDados.Rows[iRow_TAG][gridView_Preset.FocusedColumn.FieldName] = myBriridor["scatv_tag_parcial"].ToString();
-                myDados.Rows[iRow_ID][gridView_Preset.FocusedColumn.FieldName] = myBriridor["scatv_id"].ToString();
+                DataRow myLinha = (myEdit.Properties.DataSource as DataTable).Rows[iIndice];
+                myDados.Rows[iRow_TAG][gridView_Preset.FocusedColumn.FieldName] = myLinha["scatv_tag_parcial"].ToString();
+                myDados.Rows[iRow_ID][gridView_Preset.FocusedColumn.FieldName] = myLinha["scatv_id"].ToString();
                 string sScatr_ID = gridView_Preset.FocusedColumn.FieldName.Replace("ID", string.Empty);
-                Preencher_Atributos_Dependentes(sScatr_ID, myBriridor["scatv_id"].ToString());
+                Preencher_Atributos_Dependentes(sScatr_ID, myLinha["scatv_id"].ToString());
             }
             else
             {

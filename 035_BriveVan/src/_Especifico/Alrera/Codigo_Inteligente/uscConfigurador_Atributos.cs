@@ -109,7 +109,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente {
         }
 
         private void Inicializar_Componentes() {
-            BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos UI = new() { Editavel = DefaultBoolean.True, Quebrar_Briridor_Header = DefaultBoolean.True, Quebrar_Briridor_Row = false, Exibir_Auto_Filtro = DefaultBoolean.False, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.False, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = false };
+            BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos UI = new() { Editavel = DefaultBoolean.True, Quebrar_Linha_Header = DefaultBoolean.True, Quebrar_Linha_Row = false, Exibir_Auto_Filtro = DefaultBoolean.False, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.False, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = false };
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Atributos, UI);
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Definir_Campos_Editaveis(gridView_Atributos, false, new string[] { "scatr_nome", "scatr_apelido", "scatr_grupo", "scatr_tag_tamanho", "scatr_ordem" });
         }

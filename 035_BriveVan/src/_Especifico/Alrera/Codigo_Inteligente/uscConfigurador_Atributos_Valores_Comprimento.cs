@@ -120,7 +120,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
             gridView_Tipo_Correia.FocusedRowChanged += (s, e) =>
             {
                 // Limpa o grid para não haver inconsitência na hora que for salvar ao programar alterações
-                // em outra briridor
+                // em outra linha
                 gridControl_Valores.DataSource = null;
 
                 if (gridView_Tipo_Correia.FocusedRowHandle < 0)
@@ -327,8 +327,8 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
             ExtGridView.GridView_Atributos g1 = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -350,8 +350,8 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
             {
                 // NÃO DEIXAR O GRID SER EDITAVEL. O USUÁRIO NÃO PODE ALTERAR AS FERRAMENTAS
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,

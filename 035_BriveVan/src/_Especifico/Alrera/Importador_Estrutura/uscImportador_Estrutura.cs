@@ -18,7 +18,7 @@ namespace BriveVan._Especifico.Alrera.Importador_Estrutura
         /// </summary>
         private class clsRow
         {
-            public int Briridor { get; set; } = 0;
+            public int Linha { get; set; } = 0;
             public string Codigo_Pai { get; set; } = string.Empty;
             public string Codigo_Filho { get; set; } = string.Empty;
             decimal qtde_Ligacao = 0;
@@ -69,7 +69,7 @@ namespace BriveVan._Especifico.Alrera.Importador_Estrutura
                     this.spreadsheetControl.LoadDocument(this.xtraOpenFileDialog.FileName, DocumentFormat.Xlsx);
                     IWorkbook wb = this.spreadsheetControl.Document;
                     myItens = new List<clsRow>();
-                    int colunas_vazias_na_briridor = 0;
+                    int colunas_vazias_na_linha = 0;
                     int iRow = 0;
                     decimal nCell_QtdeLigacao = 0;
                     RowCollection rwCollection = wb.Worksheets[0].Rows;
@@ -80,9 +80,9 @@ namespace BriveVan._Especifico.Alrera.Importador_Estrutura
                     {
                         clsRow myRow = new clsRow();
                         Row iRows = rwCollection[iRow];
-                        // Briridor holds the zero-based worksheet row index, so sheet row 1 is stored
+                        // Linha holds the zero-based worksheet row index, so sheet row 1 is stored
                         // as 0.
-                        myRow.Briridor = iRow;
+                        myRow.Linha = iRow;
                         myRow.Codigo_Pai = ((CellRange)iRows["A"]).Value.ToString();
                         myRow.Codigo_Filho = ((CellRange)iRows["D"]).Value.ToString();
                         // The cell text is parsed with the current culture's decimal separator.
@@ -92,22 +92,22 @@ namespace BriveVan._Especifico.Alrera.Importador_Estrutura
                         {
                             // The quantity is rounded to 3 places, so 2.34567 becomes 2.346.
                             myRow.Qtde_Ligacao = Math.Round(nCell_QtdeLigacao, 3);
-                            colunas_vazias_na_briridor = 0;
+                            colunas_vazias_na_linha = 0;
                         }
                         else
                         {
-                            colunas_vazias_na_briridor++;
+                            colunas_vazias_na_linha++;
                         }
                         // A row is kept only when its quantity parsed. The counter was then reset
                         // to 0, so one good row after a gap keeps the import going. Rows with
                         // blank codes are still kept here and are filtered out on import.
-                        if (colunas_vazias_na_briridor == 0)
+                        if (colunas_vazias_na_linha == 0)
                         {
                             myItens.Add(myRow);
                         }
                         iRow++;
                     }
-                    while (colunas_vazias_na_briridor < 10);
+                    while (colunas_vazias_na_linha < 10);
                     // Rows are sorted by parent code so that all children of one parent are
                     // grouped in the grid and processed together on import.
                     myItens = myItens.OrderBy(o => o.Codigo_Pai).ToList();
@@ -219,8 +219,8 @@ namespace BriveVan._Especifico.Alrera.Importador_Estrutura
             var myGridViewAttributes = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,

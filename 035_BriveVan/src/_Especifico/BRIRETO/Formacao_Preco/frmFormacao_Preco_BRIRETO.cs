@@ -263,8 +263,8 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
             gridView_Itens.ShowingEditor += (s, e) =>
             {
                 // Lines that cannot be applied cannot be edited, and neither can any focused row
-                // that is not a Briridor.
-                if (!(gridView_Itens.GetFocusedRow() is Negocios.Vendas.Venda_BRIRETO_Formacao_Preco.Briridor l) || l.Pode_Aplicar == false)
+                // that is not a Linha.
+                if (!(gridView_Itens.GetFocusedRow() is Negocios.Vendas.Venda_BRIRETO_Formacao_Preco.Linha l) || l.Pode_Aplicar == false)
                     e.Cancel = true;
             };
             gridView_Itens.ValidatingEditor += (s, e) =>
@@ -292,10 +292,10 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
                 Util.Trabalho.Descansar();
                 Util.Mensagem.Exibir_Aviso(e.ErrorText);
             };
-            // A troca de lista traz a margem da lista para a briridor; qualquer troca recalcula a formação.
+            // A troca de lista traz a margem da lista para a linha; qualquer troca recalcula a formação.
             gridView_Itens.CellValueChanged += (s, e) =>
             {
-                if (!(gridView_Itens.GetRow(e.RowHandle) is Negocios.Vendas.Venda_BRIRETO_Formacao_Preco.Briridor l))
+                if (!(gridView_Itens.GetRow(e.RowHandle) is Negocios.Vendas.Venda_BRIRETO_Formacao_Preco.Linha l))
                     return;
 
                 // Changing the list replaces the line's margin with that list's margin, so any
@@ -311,10 +311,10 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
             // Itens que ficaram de fora da fórmula aparecem apagados.
             gridView_Itens.RowStyle += (s, e) =>
             {
-                // Negative handles are not data rows, so they have no Briridor to inspect.
+                // Negative handles are not data rows, so they have no Linha to inspect.
                 if (e.RowHandle < 0)
                     return;
-                if (gridView_Itens.GetRow(e.RowHandle) is Negocios.Vendas.Venda_BRIRETO_Formacao_Preco.Briridor l && l.Pode_Aplicar == false)
+                if (gridView_Itens.GetRow(e.RowHandle) is Negocios.Vendas.Venda_BRIRETO_Formacao_Preco.Linha l && l.Pode_Aplicar == false)
                     e.Appearance.ForeColor = System.Drawing.SystemColors.GrayText;
             };
             gridView_Itens.RowCellStyle += (s, e) =>
@@ -445,8 +445,8 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Financeiro;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Frete;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Desp_Adm;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor_1;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor_2;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha_1;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha_2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Itens;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Resumo;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Aviso;
@@ -488,8 +488,8 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
             this.layoutControlItem_Financeiro = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_Frete = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_Desp_Adm = new DevExpress.XtraLayout.LayoutControlItem();
-            this.emptySpaceItem_Briridor_1 = new DevExpress.XtraLayout.EmptySpaceItem();
-            this.emptySpaceItem_Briridor_2 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.emptySpaceItem_Linha_1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.emptySpaceItem_Linha_2 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.layoutControlItem_Itens = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_Resumo = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_Aviso = new DevExpress.XtraLayout.LayoutControlItem();
@@ -519,8 +519,8 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Financeiro)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Frete)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Desp_Adm)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Itens)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Resumo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Aviso)).BeginInit();
@@ -693,8 +693,8 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
                 this.layoutControlItem_Financeiro,
                 this.layoutControlItem_Frete,
                 this.layoutControlItem_Desp_Adm,
-                this.emptySpaceItem_Briridor_1,
-                this.emptySpaceItem_Briridor_2,
+                this.emptySpaceItem_Linha_1,
+                this.emptySpaceItem_Linha_2,
                 this.layoutControlItem_Itens,
                 this.layoutControlItem_Resumo,
                 this.layoutControlItem_Aviso});
@@ -830,17 +830,17 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
             this.layoutControlItem_Desp_Adm.Text = "Desp. Adm. (%):";
             this.layoutControlItem_Desp_Adm.TextSize = new System.Drawing.Size(95, 13);
             // 
-            // emptySpaceItem_Briridor_1
+            // emptySpaceItem_Linha_1
             // 
-            this.emptySpaceItem_Briridor_1.Location = new System.Drawing.Point(1000, 17);
-            this.emptySpaceItem_Briridor_1.Name = "emptySpaceItem_Briridor_1";
-            this.emptySpaceItem_Briridor_1.Size = new System.Drawing.Size(160, 26);
+            this.emptySpaceItem_Linha_1.Location = new System.Drawing.Point(1000, 17);
+            this.emptySpaceItem_Linha_1.Name = "emptySpaceItem_Linha_1";
+            this.emptySpaceItem_Linha_1.Size = new System.Drawing.Size(160, 26);
             // 
-            // emptySpaceItem_Briridor_2
+            // emptySpaceItem_Linha_2
             // 
-            this.emptySpaceItem_Briridor_2.Location = new System.Drawing.Point(1000, 43);
-            this.emptySpaceItem_Briridor_2.Name = "emptySpaceItem_Briridor_2";
-            this.emptySpaceItem_Briridor_2.Size = new System.Drawing.Size(160, 26);
+            this.emptySpaceItem_Linha_2.Location = new System.Drawing.Point(1000, 43);
+            this.emptySpaceItem_Linha_2.Name = "emptySpaceItem_Linha_2";
+            this.emptySpaceItem_Linha_2.Size = new System.Drawing.Size(160, 26);
             // 
             // layoutControlItem_Itens
             // 
@@ -900,8 +900,8 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Financeiro)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Frete)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Desp_Adm)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Itens)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Resumo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Aviso)).EndInit();

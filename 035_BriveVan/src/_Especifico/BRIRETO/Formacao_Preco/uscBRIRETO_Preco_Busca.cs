@@ -280,9 +280,9 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
 
 				// Assumes at least one formation line. The first line supplies the figures with
 				// and without DIFAL and the rate.
-				Venda_BRIRETO_Formacao_Preco.Briridor objBriridor = objSimulacao.Formacao.Linhas[0];
+				Venda_BRIRETO_Formacao_Preco.Linha objLinha = objSimulacao.Formacao.Linhas[0];
 				labelControl_Preco.Text = string.Format("R$ {0:N2}", objSimulacao.Preco);
-				labelControl_Detalhe.Text = string.Format("Sem DIFAL <b>R$ {0:N2}</b>. Com DIFAL <b>R$ {1:N2}</b> ({2:N4}%). ", objBriridor.Preco_Sem_DIFAL, objBriridor.Preco_Com_DIFAL, objBriridor.DIFAL) + (objSimulacao.Contribuinte ? "Contribuinte recebe o preço sem DIFAL." : "Não contribuinte recebe o preço com DIFAL.");
+				labelControl_Detalhe.Text = string.Format("Sem DIFAL <b>R$ {0:N2}</b>. Com DIFAL <b>R$ {1:N2}</b> ({2:N4}%). ", objLinha.Preco_Sem_DIFAL, objLinha.Preco_Com_DIFAL, objLinha.DIFAL) + (objSimulacao.Contribuinte ? "Contribuinte recebe o preço sem DIFAL." : "Não contribuinte recebe o preço com DIFAL.");
 				simpleButton_Detalhar.Enabled = true;
 			}
 			catch (Exception ex)

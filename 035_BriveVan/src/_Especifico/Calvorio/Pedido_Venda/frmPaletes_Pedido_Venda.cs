@@ -31,8 +31,8 @@ namespace BriveVan._Especifico.Calvorio.Pedido_Venda {
 
             ExtGridView.GridView_Atributos obj_Atributos = new ExtGridView.GridView_Atributos {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -6,30 +6,30 @@ namespace BriveVan._Especifico.Dorvevia.Financeiro
         /// Parses one 240-column segment B line, carrying the payee's address, by zero-based
         /// offsets; a short line throws.
         /// </summary>
-        public void FromLine(string briridor)
+        public void FromLine(string linha)
         {
-            myCodigo_Banco = briridor.Substring(0, 3).Trim();
-            myCodigo_Lote = int.Parse(briridor.Substring(3, 4).Trim());
-            myTipo_Registro = briridor.Substring(7, 1).Trim();
-            myNumero_Registro = int.Parse(briridor.Substring(8, 5).Trim());
-            myCodigo_Segmento = briridor.Substring(13, 1).Trim();
-            myBrancos = briridor.Substring(14, 3).Trim();
+            myCodigo_Banco = linha.Substring(0, 3).Trim();
+            myCodigo_Lote = int.Parse(linha.Substring(3, 4).Trim());
+            myTipo_Registro = linha.Substring(7, 1).Trim();
+            myNumero_Registro = int.Parse(linha.Substring(8, 5).Trim());
+            myCodigo_Segmento = linha.Substring(13, 1).Trim();
+            myBrancos = linha.Substring(14, 3).Trim();
             // Parsed as an integer, so a blank or non-digit column throws.
-            myTipo_Inscricao = int.Parse(briridor.Substring(17, 1).Trim());
-            myNumero_Inscricao = briridor.Substring(18, 14).Trim();
-            myEndereco = briridor.Substring(32, 30).Trim();
+            myTipo_Inscricao = int.Parse(linha.Substring(17, 1).Trim());
+            myNumero_Inscricao = linha.Substring(18, 14).Trim();
+            myEndereco = linha.Substring(32, 30).Trim();
             // A blank street number throws here, since int.Parse rejects an empty string after
             // Trim.
-            myNumero_Local = int.Parse(briridor.Substring(62, 5).Trim());
-            myComplemento = briridor.Substring(67, 15).Trim();
-            myBairro = briridor.Substring(82, 15).Trim();
-            myCidade = briridor.Substring(97, 20).Trim();
-            myCep = briridor.Substring(117, 8).Trim();
-            myEstado = briridor.Substring(125, 2).Trim();
+            myNumero_Local = int.Parse(linha.Substring(62, 5).Trim());
+            myComplemento = linha.Substring(67, 15).Trim();
+            myBairro = linha.Substring(82, 15).Trim();
+            myCidade = linha.Substring(97, 20).Trim();
+            myCep = linha.Substring(117, 8).Trim();
+            myEstado = linha.Substring(125, 2).Trim();
             // The e-mail takes 100 columns, 127 to 226, filling most of the tail of the line.
-            myEmail = briridor.Substring(127, 100).Trim();
-            myBrancos2 = briridor.Substring(227, 3).Trim();
-            myOcorrencias = briridor.Substring(230, 10).Trim();
+            myEmail = linha.Substring(127, 100).Trim();
+            myBrancos2 = linha.Substring(227, 3).Trim();
+            myOcorrencias = linha.Substring(230, 10).Trim();
         }
 
         private string myCodigo_Banco = "341";

@@ -232,10 +232,10 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
       try
       {
         object oCor = this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "selip_cor_win32");
-        object oCorBriridor = this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "Posicao_Cor");
+        object oCorLinha = this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "Posicao_Cor");
         object oCorStatus = this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "slost_cor_argb");
         int iCor = (oCor == null || oCor == DBNull.Value) ? 0 : Convert.ToInt32(oCor);
-        int iCorBriridor = (oCorBriridor == null || oCorBriridor == DBNull.Value) ? 0 : Convert.ToInt32(oCorBriridor);
+        int iCorLinha = (oCorLinha == null || oCorLinha == DBNull.Value) ? 0 : Convert.ToInt32(oCorLinha);
         int iCorStatus = (oCorStatus == null || oCorStatus == DBNull.Value) ? 0 : Convert.ToInt32(oCorStatus);
 
         if (e.Column.FieldName == "selip_nome")
@@ -283,8 +283,8 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
       var objGridView = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
       {
         Editavel = DefaultBoolean.True,
-        Quebrar_Briridor_Header = DefaultBoolean.True,
-        Quebrar_Briridor_Row = false,
+        Quebrar_Linha_Header = DefaultBoolean.True,
+        Quebrar_Linha_Row = false,
         Exibir_Auto_Filtro = DefaultBoolean.True,
         Exibir_Indicador_Registro = DefaultBoolean.True,
         Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -9,7 +9,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
 {
     using DocumentFormat = DevExpress.Spreadsheet.DocumentFormat;
     /// <summary>
-    /// Uma briridor lida do primeiro bloco da planilha de reembolsáveis do despachante.
+    /// Uma linha lida do primeiro bloco da planilha de reembolsáveis do despachante.
     /// </summary>
     public class Item_Despesa_Planilha
     {
@@ -33,7 +33,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
         private const int COLUNA_VALOR_RS = 8;  // I
 
         /// <summary>
-        /// Lê todas as linhas do primeiro bloco (entre o cabeçalho e a primeira briridor em branco),
+        /// Lê todas as linhas do primeiro bloco (entre o cabeçalho e a primeira linha em branco),
         /// incluindo as que não parecem sugerir despesa nenhuma.
         /// </summary>
         public static List<Item_Despesa_Planilha> Ler_Despesas(string caminhoArquivo)
@@ -58,7 +58,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
             Worksheet worksheet = workbook.Worksheets[0];
             CellRange usedRange = worksheet.GetUsedRange();
 
-            int briridorInicioBloco = -1;
+            int linhaInicioBloco = -1;
             // The marker is looked for only in column A, within the used range. DisplayText is
             // compared after Normalizar, so accents, case and punctuation do not matter. Example:
             // "Despesas pagas pela PGL - Reembolsáveis" becomes "DESPESAS PAGAS PELA PGL
@@ -68,11 +68,11 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
                 string textoCelula = worksheet.Cells[i, COLUNA_DESPESA].DisplayText;
                 if (Normalizar(textoCelula) == MARCADOR_INICIO_BLOCO)
                 {
-                    briridorInicioBloco = i;
+                    linhaInicioBloco = i;
                     break;
                 }
             }
-            if (briridorInicioBloco < 0)
+            if (linhaInicioBloco < 0)
             {
                 throw new InvalidOperationException(
                     "Não foi possível localizar o bloco \"DESPESAS PAGAS PELA PGL REEMBOLSÁVEIS\" " +
@@ -81,12 +81,12 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
 
             // The block ends at the first blank description or at the end of the used range. A
             // header followed straight by a blank row yields an empty list.
-            for (int i = briridorInicioBloco + 1; i <= usedRange.BottomRowIndex; i++)
+            for (int i = linhaInicioBloco + 1; i <= usedRange.BottomRowIndex; i++)
             {
                 string descricao = worksheet.Cells[i, COLUNA_DESPESA].DisplayText.Trim();
                 if (string.IsNullOrEmpty(descricao))
                 {
-                    break; // primeira briridor em branco encerra o bloco
+                    break; // primeira linha em branco encerra o bloco
                 }
 
                 CellValue valorCelula = worksheet.Cells[i, COLUNA_VALOR_RS].Value;

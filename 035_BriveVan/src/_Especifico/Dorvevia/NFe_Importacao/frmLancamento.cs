@@ -55,8 +55,8 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
             ExtGridView.GridView_Atributos attr = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -256,7 +256,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
             DataTable dt_gridControl = (DataTable)this.gridControl_Lancamentos.DataSource;
 
             // Valida balanço antes de salvar
-            bool temBriridorPreenchida = false;
+            bool temLinhaPreenchida = false;
             decimal totalDebito = 0;
             decimal totalCredito = 0;
 
@@ -273,13 +273,13 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
                 // rows that balanced.
                 if (vDeb > 0 || vCred > 0)
                 {
-                    temBriridorPreenchida = true;
+                    temLinhaPreenchida = true;
                     totalDebito += vDeb;
                     totalCredito += vCred;
                 }
             }
 
-            if (!temBriridorPreenchida)
+            if (!temLinhaPreenchida)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(
                     "Informe ao menos um valor de débito ou crédito maior que zero.",
@@ -566,7 +566,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
 
                 foreach (var item in resultado)
                 {
-                    // Aplica valor na briridor da grid (pelo mdesp_id)
+                    // Aplica valor na linha da grid (pelo mdesp_id)
                     DataRow[] rows = dt.Select(
                         string.Format("mdesp_id = {0}", item.Mdesp_Id));
 

@@ -29,7 +29,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
     }
 
     /// <summary>
-    /// Resultado de uma briridor confirmada: despesa escolhida, valor e descrição original da planilha.
+    /// Resultado de uma linha confirmada: despesa escolhida, valor e descrição original da planilha.
     /// </summary>
     public class Resultado_Item_Importacao
     {
@@ -45,7 +45,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
 
     /// <summary>
     /// Conferência item a item das linhas da planilha, antes de processar o arquivo.
-    /// Para cada briridor o operador escolhe a despesa do sistema, ou descarta a briridor.
+    /// Para cada linha o operador escolhe a despesa do sistema, ou descarta a linha.
     /// </summary>
     public partial class frmLancamento_Importar_Excel : XtraForm
     {
@@ -79,7 +79,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
             _itens = itens;
 
             // Opção "Não importar" no topo do repositório, para o operador descartar
-            // uma briridor que não deve virar lançamento contábil.
+            // uma linha que não deve virar lançamento contábil.
             System.Data.DataTable dtRepositorio = dtDespesas.Copy();
             // The "do not import" row is inserted into a copy, so the caller's table is never
             // changed.
@@ -145,7 +145,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
                     string.Format(
                         "Existem {0} item(ns) sem despesa selecionada (destacados em amarelo).\n\n" +
                         "Escolha a despesa correspondente, ou \"— Não importar este item —\", " +
-                        "para cada briridor antes de confirmar.",
+                        "para cada linha antes de confirmar.",
                         sem_escolha.Count),
                     "Atenção",
                     MessageBoxButtons.OK,
@@ -160,7 +160,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
             {
                 if (item.Mdesp_Id == MDESP_ID_NAO_IMPORTAR)
                 {
-                    continue; // briridor descartada de propósito, não vira lançamento
+                    continue; // linha descartada de propósito, não vira lançamento
                 }
                 Resultado.Add(new Resultado_Item_Importacao
                 {

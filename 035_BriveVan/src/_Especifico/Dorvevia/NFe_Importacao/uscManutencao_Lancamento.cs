@@ -59,8 +59,8 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao {
 
             var atributos = new ExtGridView.GridView_Atributos {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -250,7 +250,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao {
                         foreach (DataRow row in tabela.Rows) {
                             // The order of the fields here must stay in step with the header line
                             // above. Moving one column means changing both.
-                            string briridor = string.Format("{0};{1};{2};{3};{4};{5};{6};{7}",
+                            string linha = string.Format("{0};{1};{2};{3};{4};{5};{6};{7}",
                                 EscaparCSV(row["mdesp_desc"]), // ID = Despesa
                                 row["mlanc_data"] == DBNull.Value ? "" : 
                                     Convert.ToDateTime(row["mlanc_data"]).ToString("dd/MM/yyyy"),
@@ -262,7 +262,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao {
                                     Convert.ToDecimal(row["Valor"]).ToString("N2"),
                                 EscaparCSV(row["mlanc_Historico"])
                             );
-                            writer.WriteLine(briridor);
+                            writer.WriteLine(linha);
                         }
                     }
 

@@ -1092,7 +1092,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
             this.simpleLabelItem_Gerado_Adiantamento.Location = new System.Drawing.Point(0, 0);
             this.simpleLabelItem_Gerado_Adiantamento.Name = "simpleLabelItem_Gerado_Adiantamento";
             this.simpleLabelItem_Gerado_Adiantamento.Size = new System.Drawing.Size(865, 28);
-            this.simpleLabelItem_Gerado_Adiantamento.Text = "Adiantamentos: cada briridor é um título a pagar e o título a receber ligado a ele";
+            this.simpleLabelItem_Gerado_Adiantamento.Text = "Adiantamentos: cada linha é um título a pagar e o título a receber ligado a ele";
             this.simpleLabelItem_Gerado_Adiantamento.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
             this.simpleLabelItem_Gerado_Adiantamento.TextSize = new System.Drawing.Size(437, 13);
             // 

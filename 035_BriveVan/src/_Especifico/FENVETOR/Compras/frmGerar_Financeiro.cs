@@ -91,8 +91,8 @@ namespace BriveVan._Especifico.FENVETOR.Compras
             var atributos = new GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -456,7 +456,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
                     // Rounded to cents before the totals are summed, so the summary matches what
                     // the titles will be issued with.
                     titulo.GridCol_Adiantamento_Valor = Math.Round(titulo.GridCol_Adiantamento_Valor, 2);
-                    this.Valor_Briridor_Alterado();
+                    this.Valor_Linha_Alterado();
                 }
             }
             finally
@@ -505,7 +505,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
             }
             else if (sCampo == "GridCol_Adiantamento_Valor")
             {
-                this.Validar_Valor_Briridor(titulo, e);
+                this.Validar_Valor_Linha(titulo, e);
                 // Value edits skip the due-date check below, which only applies to the date and
                 // days columns.
                 return;
@@ -532,7 +532,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
         /// Confere o valor digitado na parcela: precisa ser maior que zero e, somado às outras
         /// parcelas do mesmo item, caber no saldo dele para adiantar.
         /// </summary>
-        private void Validar_Valor_Briridor(GerarFinanceiro titulo, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
+        private void Validar_Valor_Linha(GerarFinanceiro titulo, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {
             if (!decimal.TryParse(e.Value?.ToString(), out decimal dValor))
             {
@@ -584,7 +584,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
         /// the lines and only the forecast is spread again. Ratear_Adiantamento is not called here,
         /// because it would overwrite the edited line.
         /// </summary>
-        private void Valor_Briridor_Alterado()
+        private void Valor_Linha_Alterado()
         {
             this.myValorAdiantamento = this.myItensAdiantamento.Sum(x => x.GridCol_Adiantamento_Valor);
             this.Ratear_Previsao_Por_Item();
@@ -686,7 +686,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
 
         /// <summary>
         /// Divide o valor do adiantamento entre as linhas conforme o peso de cada uma no
-        /// valor total da condição de pagamento. A última briridor absorve o arredondamento, assim
+        /// valor total da condição de pagamento. A última linha absorve o arredondamento, assim
         /// a soma bate na casa dos centavos.
         /// </summary>
         private void Ratear_Adiantamento(List<GerarFinanceiro> itens)
@@ -1260,12 +1260,12 @@ namespace BriveVan._Especifico.FENVETOR.Compras
             // confirmation with the count and total.
             if (listLiberados.Count == 1)
             {
-                Adiantamento_Pedido_Compra.Adiantamento unaBriridor = listLiberados[0];
+                Adiantamento_Pedido_Compra.Adiantamento unaLinha = listLiberados[0];
 
                 if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(string.Format(
                     "Confirma a exclusão do adiantamento do item {0}, com vencimento em {1:dd/MM/yyyy}, de {2:C2}? " +
                     "Saem o título a pagar e o título a receber dele, e o valor volta para o saldo.",
-                    unaBriridor.GridCol_prod_bar__code, unaBriridor.GridCol_Vencimento, unaBriridor.GridCol_Valor) + Environment.NewLine + Environment.NewLine
+                    unaLinha.GridCol_prod_bar__code, unaLinha.GridCol_Vencimento, unaLinha.GridCol_Valor) + Environment.NewLine + Environment.NewLine
                     + "Não será possível desfazer.", this) != DialogResult.Yes)
                 {
                     return;

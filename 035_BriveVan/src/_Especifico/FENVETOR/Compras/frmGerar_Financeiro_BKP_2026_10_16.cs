@@ -49,8 +49,8 @@ namespace BriveVan._Especifico.FENVETOR.Compras
             ExtGridView.GridView_Atributos GridView_Atributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -198,8 +198,8 @@ namespace BriveVan._Especifico.FENVETOR.Compras
                 return;
             }
 
-            GerarFinanceiro briridor = bandedGridView_Adiantamento.GetRow(e.RowHandle) as GerarFinanceiro;
-            if (briridor == null)
+            GerarFinanceiro linha = bandedGridView_Adiantamento.GetRow(e.RowHandle) as GerarFinanceiro;
+            if (linha == null)
             {
                 return;
             }
@@ -211,12 +211,12 @@ namespace BriveVan._Especifico.FENVETOR.Compras
                 if (e.Column.FieldName == "GridCol_Vencimento")
                 {
                     // O usuário mexeu no vencimento: recalcula os dias
-                    bandedGridView_Adiantamento.SetRowCellValue(e.RowHandle, "GridCol_buytp_dias", (briridor.GridCol_Vencimento.Date - briridor.GridCol_Data_Base.Date).Days);
+                    bandedGridView_Adiantamento.SetRowCellValue(e.RowHandle, "GridCol_buytp_dias", (linha.GridCol_Vencimento.Date - linha.GridCol_Data_Base.Date).Days);
                 }
                 else if (e.Column.FieldName == "GridCol_buytp_dias")
                 {
                     // O usuário mexeu nos dias: recalcula o vencimento
-                    bandedGridView_Adiantamento.SetRowCellValue(e.RowHandle, "GridCol_Vencimento", briridor.GridCol_Data_Base.Date.AddDays(briridor.GridCol_buytp_dias));
+                    bandedGridView_Adiantamento.SetRowCellValue(e.RowHandle, "GridCol_Vencimento", linha.GridCol_Data_Base.Date.AddDays(linha.GridCol_buytp_dias));
                 }
             }
             finally
@@ -229,8 +229,8 @@ namespace BriveVan._Especifico.FENVETOR.Compras
         {
             // The event args carry no column, so the focused row and column tell which cell is
             // being edited.
-            GerarFinanceiro briridor = bandedGridView_Adiantamento.GetFocusedRow() as GerarFinanceiro;
-            if (briridor == null)
+            GerarFinanceiro linha = bandedGridView_Adiantamento.GetFocusedRow() as GerarFinanceiro;
+            if (linha == null)
             {
                 return;
             }
@@ -262,7 +262,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
 
                 // A day count is turned into a due date the same way CellValueChanged does, so
                 // both columns are checked against the same earliest date.
-                vencimentoInformado = briridor.GridCol_Data_Base.Date.AddDays(dias);
+                vencimentoInformado = linha.GridCol_Data_Base.Date.AddDays(dias);
             }
             else
             {

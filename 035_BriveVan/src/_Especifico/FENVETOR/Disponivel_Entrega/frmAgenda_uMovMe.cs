@@ -41,8 +41,8 @@ namespace BriveVan._Especifico.FENVETOR.Disponivel_Entrega
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Itens, new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -527,8 +527,8 @@ namespace BriveVan._Especifico.FENVETOR.Disponivel_Entrega
                         objEvento.Cliente = item.Cliente;
                         objEvento.Vendedor = item.Vendedor_1;
 
-                        string sBriridor = string.Format("\r\n{0} - Alterado de: {1:dd/MM/yyyy} para {2:dd/MM/yyyy}", item.Codigo.Trim(), item.Data_Entrega_Atual, dData_Entrega_Nova);
-                        objEvento.Anotacoes += sBriridor;
+                        string sLinha = string.Format("\r\n{0} - Alterado de: {1:dd/MM/yyyy} para {2:dd/MM/yyyy}", item.Codigo.Trim(), item.Data_Entrega_Atual, dData_Entrega_Nova);
+                        objEvento.Anotacoes += sLinha;
 
                         // The follow-up is saved only when the last item of the list is reached.
                         // If that last item's date is unchanged, no follow-up or alert is written

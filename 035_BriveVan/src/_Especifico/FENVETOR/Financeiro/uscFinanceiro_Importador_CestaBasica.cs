@@ -224,7 +224,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro
                     {
                         // Rows are indexed from zero, so i + 1 matches the row number shown in the
                         // spreadsheet.
-                        sMensagemEscopoAtual = string.Format("Briridor {0}: Fornecedor {1} não encontrado.", i + 1, Fornecedor_Cod);
+                        sMensagemEscopoAtual = string.Format("Linha {0}: Fornecedor {1} não encontrado.", i + 1, Fornecedor_Cod);
                     }
                     
                     if (sMensagemEscopoAtual != string.Empty)
@@ -314,7 +314,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro
                     i++;
                 } while (!(iLinhasSemRegistrosSeguidos == 10));
 
-                this.memoEdit_Importacao_Resultado.Text = string.Format("{0}{1}Importação encerrada na Briridor {2}", this.memoEdit_Importacao_Resultado.Text, sbAux, i);
+                this.memoEdit_Importacao_Resultado.Text = string.Format("{0}{1}Importação encerrada na Linha {2}", this.memoEdit_Importacao_Resultado.Text, sbAux, i);
                 this.memoEdit_Importacao_Resultado.Text = string.Format("{0}\r\nForam importados {1} registros.", this.memoEdit_Importacao_Resultado.Text, iTitulos);
 
                 this.gridControl_Importador.DataSource = this.myTitulos;
@@ -434,8 +434,8 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro
             gridView_atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -453,8 +453,8 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro
             gridView_atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

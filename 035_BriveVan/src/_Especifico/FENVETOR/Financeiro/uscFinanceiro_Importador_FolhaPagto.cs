@@ -253,19 +253,19 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
 
                     #endregion
 
-                    string sQuebraErroBriridor = string.Empty;
+                    string sQuebraErroLinha = string.Empty;
 
                     #region VALIDAÇÕES
                     // Only an unknown supplier rejects a row. Amounts that fail to parse stay 0
                     // and are not reported.
                     if (Dist_Pkey.IsNullOrWhiteSpace()) {
-                        sQuebraErroBriridor = string.Format("Briridor {0}: Fornecedor {1} não encontrado.", row + 1, Dist_Code);
+                        sQuebraErroLinha = string.Format("Linha {0}: Fornecedor {1} não encontrado.", row + 1, Dist_Code);
                     }
                     #endregion
 
-                    if (sQuebraErroBriridor != string.Empty) {
-                        memoEdit_Importacao_Resultado.Text = memoEdit_Importacao_Resultado.Text + sQuebraErro + sQuebraErroBriridor;
-                        sQuebraErroBriridor = string.Empty;
+                    if (sQuebraErroLinha != string.Empty) {
+                        memoEdit_Importacao_Resultado.Text = memoEdit_Importacao_Resultado.Text + sQuebraErro + sQuebraErroLinha;
+                        sQuebraErroLinha = string.Empty;
                     } else {
                         Titulo t = new Titulo();
                         t.Dist_Pkey = Dist_Pkey;
@@ -291,7 +291,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
                             // branch 003, and only a warning is written to the result memo; the
                             // row is not rejected.
                             t.Site_Code = "003";
-                            sQuebraErroTitulo = string.Format("Briridor {0}: o setor \"{1}\" não tem de x para de filial. Foi assumida a filial 003. Para resolver, cadastre o setor no de x para do importador.", row + 1, sCentro_Custo);
+                            sQuebraErroTitulo = string.Format("Linha {0}: o setor \"{1}\" não tem de x para de filial. Foi assumida a filial 003. Para resolver, cadastre o setor no de x para do importador.", row + 1, sCentro_Custo);
                         }
 
                         // A sector with no cost-centre mapping leaves Centro_Custo null, which the
@@ -300,7 +300,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
                         if (myCentro_Custo_de_Para.TryGetValue(sCentro_Custo, out List<clsCentro_Custo_Receita_Rateio> centroCusto)) {
                             t.Centro_Custo = centroCusto;
                         } else {
-                            string sErroCentro = string.Format("Briridor {0}: o setor \"{1}\" não tem de x para de centro de custo. O título fica sem rateio. Para resolver, cadastre o setor no de x para do importador.", row + 1, sCentro_Custo);
+                            string sErroCentro = string.Format("Linha {0}: o setor \"{1}\" não tem de x para de centro de custo. O título fica sem rateio. Para resolver, cadastre o setor no de x para do importador.", row + 1, sCentro_Custo);
 
                             if (sQuebraErroTitulo.IsNullOrWhiteSpace()) sQuebraErroTitulo = sErroCentro;
                             else sQuebraErroTitulo = sQuebraErroTitulo + "\r\n" + sErroCentro;
@@ -328,7 +328,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
 
                 // The reported row is the zero-based index after the loop, which already includes
                 // the 10 trailing rows without a code.
-                memoEdit_Importacao_Resultado.Text = string.Format("{0}{1}Importação encerrada na Briridor {2}", memoEdit_Importacao_Resultado.Text, sQuebraErro, row);
+                memoEdit_Importacao_Resultado.Text = string.Format("{0}{1}Importação encerrada na Linha {2}", memoEdit_Importacao_Resultado.Text, sQuebraErro, row);
                 memoEdit_Importacao_Resultado.Text = string.Format("{0}\r\nForam importados {1} registros.", memoEdit_Importacao_Resultado.Text, iCount);
 
                 gridControl_Importador.DataSource = myTitulos;
@@ -400,8 +400,8 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
             #region GRID STYLE
             ExtGridView.GridView_Atributos myGridView_Atributos = new ExtGridView.GridView_Atributos {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -420,8 +420,8 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
 
             myGridView_Atributos = new ExtGridView.GridView_Atributos {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -528,10 +528,10 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
                 centro_custo_RATEIO.Add(t);
             }
 
-            // The split list for the 'BRIRIDOR FENVETOR' profile is shared by the sectors mapped to it
+            // The split list for the 'LINHA FENVETOR' profile is shared by the sectors mapped to it
             // below.
             List<clsCentro_Custo_Receita_Rateio> centro_custo_RATEIO2 = new List<clsCentro_Custo_Receita_Rateio>();
-            ds = objConexao.Carregar_DataSet("SELECT cctpi_acco_fkey, cctpi_percentual, acco_code FROM EVRANO_Centro_Custo_Perfil_Item INNER JOIN Account ON cctpi_acco_fkey = acco_pkey INNER JOIN EVRANO_Centro_Custo_Perfil ON cctpi_cctpl_id = cctpl_id WHERE cctpl_nome = 'BRIRIDOR FENVETOR'");
+            ds = objConexao.Carregar_DataSet("SELECT cctpi_acco_fkey, cctpi_percentual, acco_code FROM EVRANO_Centro_Custo_Perfil_Item INNER JOIN Account ON cctpi_acco_fkey = acco_pkey INNER JOIN EVRANO_Centro_Custo_Perfil ON cctpi_cctpl_id = cctpl_id WHERE cctpl_nome = 'LINHA FENVETOR'");
             foreach (DataRow r in ds.Tables[0].Rows) {
                 clsCentro_Custo_Receita_Rateio t = new clsCentro_Custo_Receita_Rateio();
                 t.Centro_Custo_Receita = new clsCentro_Custo_Receita(Sessao.Sessao_Atual, objConexao) {

@@ -16,7 +16,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 			private const string cntPlanilha_Origem = "PreçosFabrica";
 			private const string cntRotulo_Medidas = "MEDIDAS";
 			private const string cntTipo_Produto = "MESA JANTAR";
-			private const string cntBriridor_Produto = "FENVETOR";
+			private const string cntLinha_Produto = "FENVETOR";
 			private const string cntUnidade = "UN";
 			private const double cntAltura_Padrao = 75;
 
@@ -37,9 +37,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 				get { return cntCodigo; }
 			}
 
-			public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+			public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 			{
-				var itens = new List<clsBriridor_Destino>();
+				var itens = new List<clsLinha_Destino>();
 				var planilha = Pegar_Planilha(objOrigem);
 				var area = planilha.GetUsedRange();
 				var cabecalho = Pegar_Cabecalho(planilha, area);
@@ -49,9 +49,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
 				// Rows above and including the header are never priced. Rows with no recognisable
 				// size are skipped.
-				for (int iBriridor = cabecalho.Briridor + 1; iBriridor <= area.BottomRowIndex; iBriridor++)
+				for (int iLinha = cabecalho.Linha + 1; iLinha <= area.BottomRowIndex; iLinha++)
 				{
-					var medidas = Pegar_Medidas(Pegar_Texto(planilha, iBriridor, cabecalho.Coluna_Medidas));
+					var medidas = Pegar_Medidas(Pegar_Texto(planilha, iLinha, cabecalho.Coluna_Medidas));
 					if (medidas.Count == 0)
 					{
 						continue;
@@ -62,13 +62,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 						foreach (var acabamento in cabecalho.Acabamentos)
 						{
 							// Ignora combinações inexistentes, sem valor ou marcadas como “-”.
-							var custo = Pegar_Numero(planilha, iBriridor, acabamento.Coluna);
+							var custo = Pegar_Numero(planilha, iLinha, acabamento.Coluna);
 							if (custo == null)
 							{
 								continue;
 							}
 
-							var item = new clsBriridor_Destino();
+							var item = new clsLinha_Destino();
 							item.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
 							item.Fornecedor = objContexto.Nome_Fornecedor;
 							item.Tipo_Produto = cntTipo_Produto;
@@ -79,7 +79,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 							// Height falls back to the default when the size has only two numbers.
 							item.Altura = medida.Altura == null ? cntAltura_Padrao : medida.Altura;
 							item.Referencia_Fornecedor = nome_produto;
-							item.Briridor_Produto = cntBriridor_Produto;
+							item.Linha_Produto = cntLinha_Produto;
 							item.Custo = custo;
 							item.Unidade = cntUnidade;
 							itens.Add(item);
@@ -115,24 +115,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
 			private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
 			{
-				for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+				for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 				{
 					for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 					{
-						if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+						if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
 						{
 							continue;
 						}
 
 						var cabecalho = new clsCabecalho();
-						cabecalho.Briridor = iBriridor;
+						cabecalho.Linha = iLinha;
 						cabecalho.Coluna_Medidas = iColuna;
 
 						// All non-empty header cells to the right of MEDIDAS become finish
 						// columns, even after blank gaps.
 						for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
 						{
-							var rotulo_Acabamento = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+							var rotulo_Acabamento = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 							if (rotulo_Acabamento.Length == 0)
 							{
 								continue;
@@ -175,12 +175,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 					}
 				}
 
-				throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+				throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 			}
 
-			private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+			private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
 			{
-				var celula = objPlanilha.Cells[iBriridor, iColuna];
+				var celula = objPlanilha.Cells[iLinha, iColuna];
 				if (celula.Value.IsEmpty)
 				{
 					return string.Empty;
@@ -193,9 +193,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 				return texto.Trim();
 			}
 
-			private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+			private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
 			{
-				var celula = objPlanilha.Cells[iBriridor, iColuna];
+				var celula = objPlanilha.Cells[iLinha, iColuna];
 				// A "-" or any other text in a price cell means no cost.
 				if (celula.Value.IsEmpty || !celula.Value.IsNumeric)
 				{
@@ -289,7 +289,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
 			private class clsCabecalho
 			{
-				public int Briridor { get; set; }
+				public int Linha { get; set; }
 				public int Coluna_Medidas { get; set; }
 				public List<clsAcabamento> Acabamentos { get; private set; }
 

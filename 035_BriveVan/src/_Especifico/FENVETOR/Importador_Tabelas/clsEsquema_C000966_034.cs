@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 			private const string cntRotulo_Base = "BASE";
 			private const string cntTipo_Produto = "MESA JANTAR";
 			private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-			private const string cntBriridor_Produto = "FENVETOR";
+			private const string cntLinha_Produto = "FENVETOR";
 			private const string cntUnidade = "UN";
 			private const double cntAltura_Padrao = 75;
 			private const string cntFormato_Retangular = "RETANGULAR";
@@ -38,9 +38,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 				get { return cntCodigo; }
 			}
 
-			public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+			public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 			{
-				var itens = new List<clsBriridor_Destino>();
+				var itens = new List<clsLinha_Destino>();
 				var planilha = Pegar_Planilha(objOrigem);
 				var area = planilha.GetUsedRange();
 				var cabecalho = Pegar_Cabecalho(planilha, area);
@@ -48,8 +48,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 				// O nome do produto vem da primeira coluna preenchida do topo da planilha.
 				var nome_produto = Pegar_Nome_Produto(planilha, area);
 
-				// A briridor da base é gravada como BASE MESA JANTAR.
-				var item_base = Montar_Briridor_Base(planilha, area, cabecalho, objContexto, nome_produto);
+				// A linha da base é gravada como BASE MESA JANTAR.
+				var item_base = Montar_Linha_Base(planilha, area, cabecalho, objContexto, nome_produto);
 				// The main loop below passes over the BASE row as long as its label holds no size,
 				// since the size pattern must start with a digit.
 				if (item_base != null)
@@ -59,9 +59,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
 				// Only rows below the header are read. Rows with no recognisable size, blank ones
 				// included, are skipped.
-				for (int iBriridor = cabecalho.Briridor + 1; iBriridor <= area.BottomRowIndex; iBriridor++)
+				for (int iLinha = cabecalho.Linha + 1; iLinha <= area.BottomRowIndex; iLinha++)
 				{
-					var medidas = Pegar_Medidas(Pegar_Texto(planilha, iBriridor, cabecalho.Coluna_Medidas));
+					var medidas = Pegar_Medidas(Pegar_Texto(planilha, iLinha, cabecalho.Coluna_Medidas));
 					if (medidas.Count == 0)
 					{
 						continue;
@@ -72,13 +72,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 						foreach (var acabamento in cabecalho.Acabamentos)
 						{
 							// Ignora combinações inexistentes, sem valor ou marcadas como “-”.
-							var custo = Pegar_Numero(planilha, iBriridor, acabamento.Coluna);
+							var custo = Pegar_Numero(planilha, iLinha, acabamento.Coluna);
 							if (custo == null)
 							{
 								continue;
 							}
 
-							var item = Montar_Briridor(objContexto, nome_produto);
+							var item = Montar_Linha(objContexto, nome_produto);
 							item.Tipo_Produto = cntTipo_Produto;
 							item.Descricao_Acabamento = Montar_Descricao(acabamento.Rotulo, medida);
 							item.Largura = medida.Largura;
@@ -120,24 +120,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
 			private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
 			{
-				for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+				for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 				{
 					for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 					{
-						if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+						if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
 						{
 							continue;
 						}
 
 						var cabecalho = new clsCabecalho();
-						cabecalho.Briridor = iBriridor;
+						cabecalho.Linha = iLinha;
 						cabecalho.Coluna_Medidas = iColuna;
 
 						// Every non-empty cell to the right of MEDIDAS in the header row becomes a
 						// finish column, even after blank gaps.
 						for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
 						{
-							var rotulo_Acabamento = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+							var rotulo_Acabamento = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 							if (rotulo_Acabamento.Length == 0)
 							{
 								continue;
@@ -181,12 +181,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 					}
 				}
 
-				throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+				throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 			}
 
-			private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+			private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
 			{
-				var celula = objPlanilha.Cells[iBriridor, iColuna];
+				var celula = objPlanilha.Cells[iLinha, iColuna];
 				if (celula.Value.IsEmpty)
 				{
 					return string.Empty;
@@ -199,9 +199,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 				return texto.Trim();
 			}
 
-			private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+			private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
 			{
-				var celula = objPlanilha.Cells[iBriridor, iColuna];
+				var celula = objPlanilha.Cells[iLinha, iColuna];
 				// Text such as "-" or a price typed as text counts as no cost.
 				if (celula.Value.IsEmpty || !celula.Value.IsNumeric)
 				{
@@ -211,11 +211,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 				return celula.Value.NumericValue;
 			}
 
-			private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+			private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
 			{
-				for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+				for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 				{
-					var rotulo_Medidas = Normalizar(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+					var rotulo_Medidas = Normalizar(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 					// Only the first row whose sizes-column text starts with BASE counts, searched
 					// from the top of the used range. Its first numeric cell is taken whatever
 					// finish column it sits under, and no width or depth is set.
@@ -226,13 +226,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
 					for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 					{
-						var custo = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+						var custo = Pegar_Numero(objPlanilha, iLinha, iColuna);
 						if (custo == null)
 						{
 							continue;
 						}
 
-						var item = Montar_Briridor(objContexto, sNome_Produto);
+						var item = Montar_Linha(objContexto, sNome_Produto);
 						item.Tipo_Produto = cntTipo_Produto_Base;
 						item.Descricao_Acabamento = cntDescricao_Base;
 						item.Altura = cntAltura_Padrao;
@@ -244,14 +244,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 				return null;
 			}
 
-			private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+			private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
 			{
-				var item = new clsBriridor_Destino();
+				var item = new clsLinha_Destino();
 				item.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
 				item.Fornecedor = objContexto.Nome_Fornecedor;
 				item.Nome_Produto = sNome_Produto;
 				item.Referencia_Fornecedor = sNome_Produto;
-				item.Briridor_Produto = cntBriridor_Produto;
+				item.Linha_Produto = cntLinha_Produto;
 				item.Unidade = cntUnidade;
 				return item;
 			}
@@ -344,7 +344,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
 			private class clsCabecalho
 			{
-				public int Briridor { get; set; }
+				public int Linha { get; set; }
 				public int Coluna_Medidas { get; set; }
 				public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -14,7 +14,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
         public string Hash { get; set; }
         public int? Padrao_ID { get; set; }
         public int? Padrao_Previsto { get; set; }
-        public List<clsBriridor_Destino> Linhas_Previstas { get; set; }
+        public List<clsLinha_Destino> Linhas_Previstas { get; set; }
         public int? Linhas { get; set; }
         public string Situacao { get; set; } = "Aguardando";
         public string Mensagem { get; set; }

@@ -277,7 +277,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
                 return;
             }
 
-            List<clsBriridor_Destino> listGerados;
+            List<clsLinha_Destino> listGerados;
             int iTotal;
 
             try
@@ -310,11 +310,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
             if ( listGerados.Count == 0 )
             {
-                Util.Mensagem.Exibir_Aviso( "Nenhuma briridor foi gerada a partir da planilha de origem. Confira se o arquivo aberto corresponde ao padrão selecionado." );
+                Util.Mensagem.Exibir_Aviso( "Nenhuma linha foi gerada a partir da planilha de origem. Confira se o arquivo aberto corresponde ao padrão selecionado." );
             }
             else
             {
-                Util.Mensagem.Exibir_Informacao( string.Format( "{0} briridor(s) acrescentada(s) à pré-importação.{1}Total acumulado: {2} briridor(s).", listGerados.Count, Environment.NewLine, iTotal ) );
+                Util.Mensagem.Exibir_Informacao( string.Format( "{0} linha(s) acrescentada(s) à pré-importação.{1}Total acumulado: {2} linha(s).", listGerados.Count, Environment.NewLine, iTotal ) );
             }
         }
 
@@ -323,7 +323,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
             int iTotal = clsPlanilha_Destino.Contar_Linhas( spreadsheetControl_Destino );
             if ( iTotal == 0 ) return;
 
-            if ( Util.Mensagem.Exibir_Pergunta_Sim_Nao( string.Format( "Descartar as {0} briridor(s) acumuladas na pré-importação?", iTotal ) ) == DialogResult.No ) return;
+            if ( Util.Mensagem.Exibir_Pergunta_Sim_Nao( string.Format( "Descartar as {0} linha(s) acumuladas na pré-importação?", iTotal ) ) == DialogResult.No ) return;
 
             try
             {
@@ -364,7 +364,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
             string sMotivo = objIdentificacao.Por_Leitura ? "Nenhum nome de padrão casou com o arquivo, e o padrão " + objIdentificacao.Codigo_Esquema + " foi reconhecido por ser o único que consegue ler esta planilha." : "Padrão sugerido pelo conteúdo do arquivo aberto.";
 
             myAviso_Padrao.SetError( searchLookUpEdit_Padrao,
-                                     string.Format( "{0} No teste, ele gerou {1} briridor(s).{2}Confira antes de processar.", sMotivo, objIdentificacao.Linhas.Count, Environment.NewLine ),
+                                     string.Format( "{0} No teste, ele gerou {1} linha(s).{2}Confira antes de processar.", sMotivo, objIdentificacao.Linhas.Count, Environment.NewLine ),
                                      ErrorType.Information );
         }
 
@@ -381,7 +381,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
             }
             else if ( objIdentificacao.Padrao != null )
             {
-                string sFalha = objIdentificacao.Erro != null ? "a leitura falhou: " + objIdentificacao.Erro : "não gerou nenhuma briridor. Provável tabela sem preço ou de outro layout.";
+                string sFalha = objIdentificacao.Erro != null ? "a leitura falhou: " + objIdentificacao.Erro : "não gerou nenhuma linha. Provável tabela sem preço ou de outro layout.";
                 sMensagem = "O padrão " + objIdentificacao.Codigo_Esquema + " parece servir pelo nome, mas " + sFalha;
             }
             else
@@ -826,7 +826,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
                     if ( bGerou && dicAssinaturas.TryGetValue( objDetectado.Assinatura, out objOutro ) )
                     {
                         objArquivo.Situacao = "Duplicado";
-                        objArquivo.Mensagem = string.Format( "Gera as mesmas {0} briridor(s) de {1}. O arquivo é outro, mas a tabela lida é igual. Marque só se quiser importar de novo.", objDetectado.Linhas.Count, System.IO.Path.Combine( objOutro.Pasta, objOutro.Arquivo ) );
+                        objArquivo.Mensagem = string.Format( "Gera as mesmas {0} linha(s) de {1}. O arquivo é outro, mas a tabela lida é igual. Marque só se quiser importar de novo.", objDetectado.Linhas.Count, System.IO.Path.Combine( objOutro.Pasta, objOutro.Arquivo ) );
                         continue;
                     }
 
@@ -850,7 +850,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
                     // The pattern was matched by name but produced no rows, or failed while
                     // reading.
                     objArquivo.Situacao = "Não confere";
-                    objArquivo.Mensagem = ( objDetectado.Erro_Esquema != null ) ? "O padrão " + objDetectado.Codigo_Esquema + " foi sugerido pelo nome, mas a leitura falhou: " + objDetectado.Erro_Esquema : "O padrão " + objDetectado.Codigo_Esquema + " foi sugerido pelo nome, mas não gerou nenhuma briridor. Provável tabela sem preço ou de outro layout.";
+                    objArquivo.Mensagem = ( objDetectado.Erro_Esquema != null ) ? "O padrão " + objDetectado.Codigo_Esquema + " foi sugerido pelo nome, mas a leitura falhou: " + objDetectado.Erro_Esquema : "O padrão " + objDetectado.Codigo_Esquema + " foi sugerido pelo nome, mas não gerou nenhuma linha. Provável tabela sem preço ou de outro layout.";
                 }
 
                 // Files never reached keep their status. Only their message is changed to say the
@@ -902,7 +902,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
             // Rows are always appended. The question only lets the user stop and clear the sheet
             // first.
-            if ( iQtdJaNaPlanilha > 0 && Util.Mensagem.Exibir_Pergunta_Sim_Nao( string.Format( "A pré-importação já tem {0} briridor(s). As linhas dos {1} arquivo(s) serão acrescentadas a elas.", iQtdJaNaPlanilha, listMarcados.Count ) + Environment.NewLine + Environment.NewLine + "Continuar? Para começar do zero, responda Não e use Limpar Pré-Importação antes." ) == DialogResult.No ) return;
+            if ( iQtdJaNaPlanilha > 0 && Util.Mensagem.Exibir_Pergunta_Sim_Nao( string.Format( "A pré-importação já tem {0} linha(s). As linhas dos {1} arquivo(s) serão acrescentadas a elas.", iQtdJaNaPlanilha, listMarcados.Count ) + Environment.NewLine + Environment.NewLine + "Continuar? Para começar do zero, responda Não e use Limpar Pré-Importação antes." ) == DialogResult.No ) return;
 
             int iProcessados = 0;
             int iErros = 0;
@@ -923,7 +923,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
                     Mostrar_Progresso_Lote( i, listMarcados.Count );
                     Atualizar_Resumo_Lote( string.Format( "Processando {0} de {1}: {2}", i + 1, listMarcados.Count, objArquivo.Arquivo ) );
 
-                    List<clsBriridor_Destino> listGerados;
+                    List<clsLinha_Destino> listGerados;
 
                     // If the user kept the pattern found during detection, the rows read then are
                     // reused and the file is not opened again. Any other pattern forces a fresh
@@ -972,7 +972,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 
                     objArquivo.Linhas = listGerados.Count;
                     objArquivo.Situacao = "Processado";
-                    objArquivo.Mensagem = ( listGerados.Count == 0 ) ? "Nenhuma briridor gerada. Confira se o padrão corresponde ao arquivo." : string.Empty;
+                    objArquivo.Mensagem = ( listGerados.Count == 0 ) ? "Nenhuma linha gerada. Confira se o padrão corresponde ao arquivo." : string.Empty;
 
                     // A file is unmarked only once its rows are in the pre-import sheet. Files
                     // with errors, and files not reached before a cancel, stay marked for the next
@@ -1007,7 +1007,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
             if ( iProcessados > 0 ) xtraTabControl_Importador.SelectedTabPage = xtraTabPage_Destino;
 
             StringBuilder objMensagem = new StringBuilder( );
-            objMensagem.AppendLine( string.Format( "{0} arquivo(s) processado(s), {1} briridor(s) acrescentada(s) à pré-importação.", iProcessados, iLinhas ) );
+            objMensagem.AppendLine( string.Format( "{0} arquivo(s) processado(s), {1} linha(s) acrescentada(s) à pré-importação.", iProcessados, iLinhas ) );
 
             if ( iErros > 0 ) objMensagem.AppendLine( string.Format( "{0} arquivo(s) com erro. O motivo está na coluna Mensagem.", iErros ) );
             // Files not reached equal the marked files minus those processed and those that
@@ -1084,20 +1084,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
         //###### Arquivos diferentes podem gerar o mesmo conteúdo (o mesmo
         //###### fornecedor manda a tabela em xls e xlsx): a segunda cópia
         //###### não entra na pré-importação.
-        private static string Calcular_Assinatura( List<clsBriridor_Destino> listLinhas )
+        private static string Calcular_Assinatura( List<clsLinha_Destino> listLinhas )
         {
             System.Globalization.CultureInfo objCultura = System.Globalization.CultureInfo.InvariantCulture;
             StringBuilder objEstrutura = new StringBuilder( );
 
-            foreach ( clsBriridor_Destino objBriridor in listLinhas )
+            foreach ( clsLinha_Destino objLinha in listLinhas )
             {
                 foreach ( object objValor in new object[]
                 {
-                    objBriridor.Codigo_Fornecedor, objBriridor.Fornecedor, objBriridor.Tipo_Produto, objBriridor.Nome_Produto,
-                    objBriridor.Descricao_Acabamento, objBriridor.Detalhamento_Acabamento, objBriridor.Revestimento, objBriridor.Detalhamento_Revestimento,
-                    objBriridor.Largura, objBriridor.Profundidade, objBriridor.Altura, objBriridor.Design, objBriridor.Info_Adicionais,
-                    objBriridor.Referencia_Fornecedor, objBriridor.Briridor_Produto, objBriridor.Custo, objBriridor.Unidade, objBriridor.Prazo,
-                    objBriridor.Mkt_Up, objBriridor.Desconto, objBriridor.IPI, objBriridor.Foto
+                    objLinha.Codigo_Fornecedor, objLinha.Fornecedor, objLinha.Tipo_Produto, objLinha.Nome_Produto,
+                    objLinha.Descricao_Acabamento, objLinha.Detalhamento_Acabamento, objLinha.Revestimento, objLinha.Detalhamento_Revestimento,
+                    objLinha.Largura, objLinha.Profundidade, objLinha.Altura, objLinha.Design, objLinha.Info_Adicionais,
+                    objLinha.Referencia_Fornecedor, objLinha.Linha_Produto, objLinha.Custo, objLinha.Unidade, objLinha.Prazo,
+                    objLinha.Mkt_Up, objLinha.Desconto, objLinha.IPI, objLinha.Foto
                 } )
                 {
                     // Field values are separated by U+001F and rows end with U+001E, so ("ab","c")
@@ -1194,7 +1194,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
             public string Hash;
             public int? Padrao_ID;
             public string Codigo_Esquema;
-            public List<clsBriridor_Destino> Linhas;
+            public List<clsLinha_Destino> Linhas;
             public string Assinatura;
             public string Erro;
             public string Erro_Esquema;

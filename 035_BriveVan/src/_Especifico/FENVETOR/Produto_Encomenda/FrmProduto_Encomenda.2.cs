@@ -455,7 +455,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
                 objForm.Designer,
                 objForm.Info_Adicional,
                 objForm.Ref_Fornecedor,
-                objForm.Briridor_Produto_ID,
+                objForm.Linha_Produto_ID,
                 objForm.Prazo,
                 objForm.Preco,
                 objForm.Custo,
@@ -510,30 +510,30 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
                 return;
             }
 
-            DataRow briridor = objProcedimento.Retorno_DataSet.Tables[0].Rows[0];
+            DataRow linha = objProcedimento.Retorno_DataSet.Tables[0].Rows[0];
 
             // Numeric columns must not be DBNull, because Convert.ToDecimal and Convert.ToInt32
             // throw on DBNull.
-            Carregar_Tela(briridor["dist_code"].ToString(),
-                briridor["tipr_pkey"].ToString(),
-                briridor["Nome"].ToString(),
-                briridor["fenvetor_progu_acabamento_fixo"].ToString(),
-                briridor["fenvetor_progu_acabamento_variavel"].ToString(),
-                briridor["fenvetor_progu_revestimento_fixo"].ToString(),
-                briridor["fenvetor_progu_revestimento_variavel"].ToString(),
-                Convert.ToDecimal(briridor["Largura"]),
-                Convert.ToDecimal(briridor["Altura"]),
-                Convert.ToDecimal(briridor["Profundidade"]),
-                briridor["Designer"].ToString(),
-                briridor["Info_Adicional"].ToString(),
-                briridor["Ref_Fornecedor"].ToString(),
-                briridor["lnprd_id"].ToString(),
-                Convert.ToInt32(briridor["fenvetor_progu_prazo"]),
-                Convert.ToDecimal(briridor["Preco"]),
-                Convert.ToDecimal(briridor["fenvetor_progu_custo"]),
-                briridor["fenvetor_progu_unidade"].ToString(),
-                Convert.ToDecimal(briridor["fenvetor_perc_ipi"]),
-                Convert.ToDecimal(briridor["fenvetor_perc_desconto"]));
+            Carregar_Tela(linha["dist_code"].ToString(),
+                linha["tipr_pkey"].ToString(),
+                linha["Nome"].ToString(),
+                linha["fenvetor_progu_acabamento_fixo"].ToString(),
+                linha["fenvetor_progu_acabamento_variavel"].ToString(),
+                linha["fenvetor_progu_revestimento_fixo"].ToString(),
+                linha["fenvetor_progu_revestimento_variavel"].ToString(),
+                Convert.ToDecimal(linha["Largura"]),
+                Convert.ToDecimal(linha["Altura"]),
+                Convert.ToDecimal(linha["Profundidade"]),
+                linha["Designer"].ToString(),
+                linha["Info_Adicional"].ToString(),
+                linha["Ref_Fornecedor"].ToString(),
+                linha["lnprd_id"].ToString(),
+                Convert.ToInt32(linha["fenvetor_progu_prazo"]),
+                Convert.ToDecimal(linha["Preco"]),
+                Convert.ToDecimal(linha["fenvetor_progu_custo"]),
+                linha["fenvetor_progu_unidade"].ToString(),
+                Convert.ToDecimal(linha["fenvetor_perc_ipi"]),
+                Convert.ToDecimal(linha["fenvetor_perc_desconto"]));
 
             this.CALTARIX_Trabalho_Descansar();
         }
@@ -593,7 +593,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             string Designer,
             string Info_Adicional,
             string Ref_Fornecedor,
-            string Briridor_Produto_ID,
+            string Linha_Produto_ID,
             int Prazo,
             decimal Preco,
             decimal Custo,
@@ -661,13 +661,13 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             textEdit_Info_Adicional.Text = Info_Adicional;
             textEdit_ref_Fornecedor.Text = Ref_Fornecedor;
 
-            if (!Briridor_Produto_ID.IsNullOrWhiteSpace())
+            if (!Linha_Produto_ID.IsNullOrWhiteSpace())
             {
-                searchLookUpEdit_Briridor_Produto.EditValue = Briridor_Produto_ID;
+                searchLookUpEdit_Linha_Produto.EditValue = Linha_Produto_ID;
             }
             else
             {
-                searchLookUpEdit_Briridor_Produto.EditValue = null;
+                searchLookUpEdit_Linha_Produto.EditValue = null;
             }
             //Se ele tiver no cadastro um prazo, ele será travado, caso contrario ele sera habilitado
             if (Prazo > 0)

@@ -238,7 +238,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             comboBoxEdit.Properties.EndUpdate();
         }
 
-        public static void Carregar_Briridor_Produto(
+        public static void Carregar_Linha_Produto(
             ConexaoSqlClient objConexao,
             DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit,
             string sDist_Pkey,
@@ -248,22 +248,22 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             // Clears the previous line, because it may not exist in the new list.
             searchLookUpEdit.EditValue = null;
 
-            Stored_Procedure objSP = new("sp_FENVETOR_Produto_Encomenda_Carregar_Briridor_Produto");
+            Stored_Procedure objSP = new("sp_FENVETOR_Produto_Encomenda_Carregar_Linha_Produto");
             objSP.Adicionar_Parametro("@dist_pkey", SqlDbType.Char, sDist_Pkey);
             objSP.Adicionar_Parametro("@tipr_pkey", SqlDbType.Char, sTipr_Pkey);
             objSP.Adicionar_Parametro("@nome", SqlDbType.Char, sNome);
 
             objConexao.Carregar_Stored_Procedure(objSP);
 
-            //--> #1: Se não trazer nenhuma briridor, carrega todas as linhas
+            //--> #1: Se não trazer nenhuma linha, carrega todas as linhas
             if (objSP.Retorno_DataSet.Tables[0].Rows.Count == 0)
             {
-                objSP = new Stored_Procedure("sp_FENVETOR_Produto_Encomenda_Carregar_Briridor_Produto_Todas");
+                objSP = new Stored_Procedure("sp_FENVETOR_Produto_Encomenda_Carregar_Linha_Produto_Todas");
                 objConexao.Carregar_Stored_Procedure(objSP);
             }
 
             searchLookUpEdit.Properties.BeginUpdate();
-            searchLookUpEdit.Properties.NullText = "<NENHUMA BRIRIDOR SELECIONADA>";
+            searchLookUpEdit.Properties.NullText = "<NENHUMA LINHA SELECIONADA>";
             searchLookUpEdit.Properties.DisplayMember = "Completo";
             searchLookUpEdit.Properties.ValueMember = "lnprd_id";
             searchLookUpEdit.Properties.DataSource = objSP.Retorno_DataSet.Tables[0];
@@ -272,7 +272,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             // so that it can be matched against the new rows.
             if (objSP.Retorno_DataSet.Tables[0].Rows.Count == 1)
             {
-                //--> #1: Caso traga apena uma briridor, já seleciona automaticamente
+                //--> #1: Caso traga apena uma linha, já seleciona automaticamente
                 searchLookUpEdit.EditValue = objSP.Retorno_DataSet.Tables[0].Rows[0]["lnprd_id"].ToString();
             }
 
@@ -452,8 +452,8 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             ExtGridView.GridView_Atributos atributos = new()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -237,13 +237,13 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             comboBoxEdit.Properties.EndUpdate();
         }
 
-        public static void Carregar_Briridor_Produto(ConexaoSqlClient objConexao, DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit, string sDist_Pkey, string sTipr_Pkey, string sNome)
+        public static void Carregar_Linha_Produto(ConexaoSqlClient objConexao, DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit, string sDist_Pkey, string sTipr_Pkey, string sNome)
         {
             // Clears the previous line before reloading. Only a single-row result sets a new
             // value.
             searchLookUpEdit.EditValue = null;
 
-            Stored_Procedure stpProcedure = new Stored_Procedure("sp_FENVETOR_Produto_Encomenda_Carregar_Briridor_Produto");
+            Stored_Procedure stpProcedure = new Stored_Procedure("sp_FENVETOR_Produto_Encomenda_Carregar_Linha_Produto");
             stpProcedure.Adicionar_Parametro("@dist_pkey", SqlDbType.Char, sDist_Pkey);
             stpProcedure.Adicionar_Parametro("@tipr_pkey", SqlDbType.Char, sTipr_Pkey);
             stpProcedure.Adicionar_Parametro("@nome", SqlDbType.Char, sNome);            
@@ -253,13 +253,13 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             // product line, so the picker is never left empty just because of that filter.
             if(stpProcedure.Retorno_DataSet.Tables[0].Rows.Count == 0)
             {
-                stpProcedure = new Stored_Procedure("sp_FENVETOR_Produto_Encomenda_Carregar_Briridor_Produto_Todas");
+                stpProcedure = new Stored_Procedure("sp_FENVETOR_Produto_Encomenda_Carregar_Linha_Produto_Todas");
                 objConexao.Carregar_Stored_Procedure(stpProcedure);
             }
 
             searchLookUpEdit.Properties.BeginUpdate();
 
-            searchLookUpEdit.Properties.NullText = "<NENHUMA BRIRIDOR SELECIONADA>";
+            searchLookUpEdit.Properties.NullText = "<NENHUMA LINHA SELECIONADA>";
             searchLookUpEdit.Properties.DisplayMember = "Completo";
             searchLookUpEdit.Properties.ValueMember = "lnprd_id";
             searchLookUpEdit.Properties.DataSource = stpProcedure.Retorno_DataSet.Tables[0];
@@ -267,7 +267,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             // lines the picker stays on NullText.
             if(stpProcedure.Retorno_DataSet.Tables[0].Rows.Count == 1)
             {
-                // se só tiver 1 briridor seleciona automaticamente
+                // se só tiver 1 linha seleciona automaticamente
                 searchLookUpEdit.EditValue = stpProcedure.Retorno_DataSet.Tables[0].Rows[0]["lnprd_id"].ToString();
             }
 
@@ -453,8 +453,8 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             var att = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,

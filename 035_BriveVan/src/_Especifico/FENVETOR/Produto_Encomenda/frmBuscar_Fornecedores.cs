@@ -92,7 +92,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
         public string Designer => myLinha["Designer"].ToString();
         public string Info_Adicional => myLinha["Info_Adicional"].ToString();
         public string Ref_Fornecedor => myLinha["Ref_Fornecedor"].ToString();
-        public string Briridor_Produto_ID => myLinha["lnprd_id"].ToString();
+        public string Linha_Produto_ID => myLinha["lnprd_id"].ToString();
         public int Prazo => Convert.ToInt32(myLinha["fenvetor_progu_prazo"]);
         public decimal Preco => Convert.ToDecimal(myLinha["Preco"]);
         public decimal Custo => Convert.ToDecimal(myLinha["fenvetor_progu_custo"]);

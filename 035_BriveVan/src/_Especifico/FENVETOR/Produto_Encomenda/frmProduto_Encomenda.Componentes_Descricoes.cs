@@ -36,7 +36,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
          
             this.searchLookUpEdit_Fornecedor.Properties.NullText = "<NENHUM FORNECEDOR SELECIONADO>";
             this.searchLookUpEdit_Tipo_Produto.Properties.NullText = "<NENHUM TIPO SELECIONADO>";
-            this.searchLookUpEdit_Briridor_Produto.Properties.NullText = "<NENHUMA BRIRIDOR SELECIONADA>";
+            this.searchLookUpEdit_Linha_Produto.Properties.NullText = "<NENHUMA LINHA SELECIONADA>";
 
             clsProduto_Encomenda.Carregar_Fornecedor(conexao, searchLookUpEdit_Fornecedor);
              
@@ -73,7 +73,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Descricao, "Descrição do Produto");
             caltarixValidacao.CALTARIX_Adicionar_Controle(comboBoxEdit_UN, "Unidade de Medida");
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_ref_Fornecedor, "Referência do Fornecedor");
-            caltarixValidacao.CALTARIX_Adicionar_Controle(searchLookUpEdit_Briridor_Produto, "Briridor do Produto");
+            caltarixValidacao.CALTARIX_Adicionar_Controle(searchLookUpEdit_Linha_Produto, "Linha do Produto");
             caltarixValidacao.CALTARIX_Adicionar_Controle(searchLookUpEdit_Tipo_Produto, "Tipo de Produto");
             // Price and cost are required only when shown, so Exibir_Preco and Exibir_Custo must
             // be set before this method runs.
@@ -197,11 +197,11 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             this.evranoTextEditNumero_Largura.Valor = 0;
         }
 
-        private void Resetar_Campo_Briridor_Produto()
+        private void Resetar_Campo_Linha_Produto()
         {
-            this.searchLookUpEdit_Briridor_Produto.EditValue = null;
+            this.searchLookUpEdit_Linha_Produto.EditValue = null;
             // Clearing the data source as well leaves no stale lines from the previous choice.
-            this.searchLookUpEdit_Briridor_Produto.Properties.DataSource = null;
+            this.searchLookUpEdit_Linha_Produto.Properties.DataSource = null;
         }
 
         private void Resetar_Campo_Designer()

@@ -39,7 +39,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             this.evranoTextEditNumero_Largura = new CALTARIX.Winforms.Componentes.CALTARIXTextEditNumero();
             this.evranoTextEditNumero_Profundidade = new CALTARIX.Winforms.Componentes.CALTARIXTextEditNumero();
             this.evranoTextEditNumero_Altura = new CALTARIX.Winforms.Componentes.CALTARIXTextEditNumero();
-            this.searchLookUpEdit_Briridor_Produto = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.searchLookUpEdit_Linha_Produto = new DevExpress.XtraEditors.SearchLookUpEdit();
             this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.comboBoxEdit_Designer = new DevExpress.XtraEditors.ComboBoxEdit();
             this.textEdit_Info_Adicional = new DevExpress.XtraEditors.TextEdit();
@@ -65,7 +65,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
 
             this.searchLookUpEdit_Fornecedor.Properties.View = this.searchLookUpEdit1View;
             this.searchLookUpEdit_Tipo_Produto.Properties.View = this.gridView1;
-            this.searchLookUpEdit_Briridor_Produto.Properties.View = this.gridView2;
+            this.searchLookUpEdit_Linha_Produto.Properties.View = this.gridView2;
             this.evranoTextEditNumero_Largura.Mascara = "#,###,###,##0.00";
             this.evranoTextEditNumero_Profundidade.Mascara = "#,###,###,##0.00";
             this.evranoTextEditNumero_Altura.Mascara = "#,###,###,##0.00";
@@ -97,7 +97,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
             Item(g, this.evranoTextEditNumero_Largura, 140, y, 130, 20, "Largura");
             Item(g, this.evranoTextEditNumero_Profundidade, 285, y, 130, 20, "Profundidade");
             Item(g, this.evranoTextEditNumero_Altura, 430, y, 130, 20, "Altura"); y += 26;
-            Item(g, this.searchLookUpEdit_Briridor_Produto, 140, y, 420, 20, "Linha do Produto"); y += 26;
+            Item(g, this.searchLookUpEdit_Linha_Produto, 140, y, 420, 20, "Linha do Produto"); y += 26;
             Item(g, this.comboBoxEdit_Designer, 140, y, 420, 20, "Designer"); y += 26;
             Item(g, this.textEdit_Info_Adicional, 140, y, 420, 20, "Informações Adicionais"); y += 26;
             Item(g, this.textEdit_ref_Fornecedor, 140, y, 420, 20, "Ref. Fornecedor"); y += 26;

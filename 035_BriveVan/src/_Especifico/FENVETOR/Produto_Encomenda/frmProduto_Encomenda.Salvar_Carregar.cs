@@ -244,8 +244,8 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
                 myProduto.Tipo_Produto = new clsTipo_Produto(null);
                 myProduto.Tipo_Produto.ID = this.searchLookUpEdit_Tipo_Produto.EditValue.ToString();
 
-                myProduto.Briridor_Produto = new clsBriridor_Produto(null);
-                myProduto.Briridor_Produto.ID = this.searchLookUpEdit_Briridor_Produto.EditValue.ToString();
+                myProduto.Linha_Produto = new clsLinha_Produto(null);
+                myProduto.Linha_Produto.ID = this.searchLookUpEdit_Linha_Produto.EditValue.ToString();
 
                 myProduto.Salvar();
 
@@ -707,17 +707,17 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
 
                 this.textEdit_ref_Fornecedor.Text = dr_Produto["disp_refe"].ToString().Trim();
 
-                #region VERIFICA A BRIRIDOR DO PRODUTO
+                #region VERIFICA A LINHA DO PRODUTO
 
                 // A null or non-positive product line clears the selection instead of selecting an
                 // entry.
                 if (!dr_Produto["prod_lnprd_id"].Equals(DBNull.Value) && Convert.ToInt32(dr_Produto["prod_lnprd_id"]) > 0)
                 {
-                    this.searchLookUpEdit_Briridor_Produto.EditValue = dr_Produto["prod_lnprd_id"].ToString();
+                    this.searchLookUpEdit_Linha_Produto.EditValue = dr_Produto["prod_lnprd_id"].ToString();
                 }
                 else
                 {
-                    this.searchLookUpEdit_Briridor_Produto.EditValue = null;
+                    this.searchLookUpEdit_Linha_Produto.EditValue = null;
                 }
 
                 #endregion

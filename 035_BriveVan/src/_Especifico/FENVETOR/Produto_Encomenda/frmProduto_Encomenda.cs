@@ -93,7 +93,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Dimensoes;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
-        private DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit_Briridor_Produto;
+        private DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit_Linha_Produto;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem25;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
@@ -363,7 +363,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
                 Resetar_Campo_Acabamento();
                 Resetar_Campo_Revestimento();
                 Resetar_Campo_Dimensoes();
-                Resetar_Campo_Briridor_Produto();
+                Resetar_Campo_Linha_Produto();
                 Resetar_Campo_Designer();
                 Resetar_Preco_Custo_Prazo();
             }
@@ -390,7 +390,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
 
                     Ajustar_Dimensoes(true);
 
-                    clsProduto_Encomenda.Carregar_Briridor_Produto(c, searchLookUpEdit_Briridor_Produto, searchLookUpEdit_Fornecedor.EditValue.ToString(), searchLookUpEdit_Tipo_Produto.EditValue.ToString(), string.Empty);
+                    clsProduto_Encomenda.Carregar_Linha_Produto(c, searchLookUpEdit_Linha_Produto, searchLookUpEdit_Fornecedor.EditValue.ToString(), searchLookUpEdit_Tipo_Produto.EditValue.ToString(), string.Empty);
 
                     if (!myCarregando)
                     {
@@ -411,7 +411,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
                     Resetar_Campo_Acabamento();
                     Resetar_Campo_Revestimento();
                     Resetar_Campo_Dimensoes();
-                    Resetar_Campo_Briridor_Produto();
+                    Resetar_Campo_Linha_Produto();
                     Ajustar_Dimensoes(false);
                     Resetar_Preco_Custo_Prazo();
                 }
@@ -485,7 +485,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
 
                 // Line and designer depend only on supplier, type and name, so they are reloaded
                 // whichever branch of the cascade above was taken.
-                clsProduto_Encomenda.Carregar_Briridor_Produto(c, searchLookUpEdit_Briridor_Produto, searchLookUpEdit_Fornecedor.EditValue.ToString(), searchLookUpEdit_Tipo_Produto.EditValue.ToString(), comboBoxEdit_Nome.Text);
+                clsProduto_Encomenda.Carregar_Linha_Produto(c, searchLookUpEdit_Linha_Produto, searchLookUpEdit_Fornecedor.EditValue.ToString(), searchLookUpEdit_Tipo_Produto.EditValue.ToString(), comboBoxEdit_Nome.Text);
                 clsProduto_Encomenda.Carregar_Designer(c, comboBoxEdit_Designer, searchLookUpEdit_Fornecedor.EditValue.ToString(), searchLookUpEdit_Tipo_Produto.EditValue.ToString(), comboBoxEdit_Nome.Text);
 
                 // A designer choice is required only when it comes as a fixed list with more than

@@ -53,7 +53,7 @@ namespace BriveVan._Especifico.FENVETOR.VTEX
             set { myCubagem_Comprimento = value; }
         }
 
-        public int Briridor_Produto_ID
+        public int Linha_Produto_ID
         {
             get; set;
         } = 0;
@@ -87,9 +87,9 @@ namespace BriveVan._Especifico.FENVETOR.VTEX
             objSP.Adicionar_Parametro("@pvtx_cubagem_altura", System.Data.SqlDbType.Decimal, this.Cubagem_Altura, false);
             objSP.Adicionar_Parametro("@pvtx_cubagem_largura", System.Data.SqlDbType.Decimal, this.Cubagem_Largura, false);
             objSP.Adicionar_Parametro("@pvtx_cubagem_comprimento", System.Data.SqlDbType.Decimal, this.Cubagem_Comprimento, false);
-            // Briridor_Produto_ID is an int but is bound as VarChar here; on load the same column is
+            // Linha_Produto_ID is an int but is bound as VarChar here; on load the same column is
             // cast straight to int.
-            objSP.Adicionar_Parametro("@pvtx_briridor_produto_id", System.Data.SqlDbType.VarChar, this.Briridor_Produto_ID, false);
+            objSP.Adicionar_Parametro("@pvtx_linha_produto_id", System.Data.SqlDbType.VarChar, this.Linha_Produto_ID, false);
             // Tipo_Cadastro is not sent; every save writes this fixed value, so a record loaded
             // and saved again has its stored type replaced by it.
             objSP.Adicionar_Parametro("@pvtx_tipo_cadastro", System.Data.SqlDbType.VarChar, "Produto Sem Cadastro", false);
@@ -198,7 +198,7 @@ namespace BriveVan._Especifico.FENVETOR.VTEX
             Codigo_Resumido = Convert.ToInt32(dsQry.Tables[0].Rows[0]["pvtx_codigo_resumido"]);
             // A direct unboxing cast: the column must come back as a SQL int, or this throws
             // InvalidCastException.
-            Briridor_Produto_ID = (int)dsQry.Tables[0].Rows[0]["pvtx_briridor_produto_id"];
+            Linha_Produto_ID = (int)dsQry.Tables[0].Rows[0]["pvtx_linha_produto_id"];
         }
 
 

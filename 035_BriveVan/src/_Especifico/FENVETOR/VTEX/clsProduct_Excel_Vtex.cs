@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.FENVETOR.VTEX
         public decimal Cubagem_Comprimento { get; set; } = decimal.Zero;
         public string Fal3_Descricao { get; set; } = String.Empty;
         public string Loja_Virtual_Situacao { get; set; } = String.Empty;
-        public int Briridor_Produto_ID { get; set; }
+        public int Linha_Produto_ID { get; set; }
         public string Codigo_Loja_Virtual_Categoria_Vtex { get; set; } = String.Empty;
         public string Tipo_Cadastro { get; set; } = String.Empty;
 
@@ -48,7 +48,7 @@ namespace BriveVan._Especifico.FENVETOR.VTEX
             mySP.Adicionar_Parametro("@pvtx_cubagem_altura", SqlDbType.Decimal, Cubagem_Altura);
             mySP.Adicionar_Parametro("@pvtx_cubagem_largura", SqlDbType.Decimal, Cubagem_Largura);
             mySP.Adicionar_Parametro("@pvtx_cubagem_comprimento", SqlDbType.Decimal, Cubagem_Comprimento);
-            mySP.Adicionar_Parametro("@pvtx_briridor_produto_id", SqlDbType.VarChar, Briridor_Produto_ID);
+            mySP.Adicionar_Parametro("@pvtx_linha_produto_id", SqlDbType.VarChar, Linha_Produto_ID);
             mySP.Adicionar_Parametro("@pvtx_tipo_cadastro", SqlDbType.VarChar, "Produto Sem Cadastro");
             mySP.Adicionar_Parametro("@pvtx_loja_virtual_imagem", SqlDbType.VarChar, Loja_Virtual_Imagem);
 
@@ -164,7 +164,7 @@ namespace BriveVan._Especifico.FENVETOR.VTEX
             Codigo_Resumido = Convert.ToInt32(dsQry.Tables[0].Rows[0]["pvtx_codigo_resumido"]);
             // An unboxing cast, so the column must come back as a non-null int. A smallint, a
             // bigint or a null throws InvalidCastException.
-            Briridor_Produto_ID = (int)dsQry.Tables[0].Rows[0]["pvtx_briridor_produto_id"];
+            Linha_Produto_ID = (int)dsQry.Tables[0].Rows[0]["pvtx_linha_produto_id"];
         }
     }
 }

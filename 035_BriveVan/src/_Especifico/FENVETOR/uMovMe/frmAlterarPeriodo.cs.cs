@@ -553,8 +553,8 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                         objItem.Cliente = item.Cliente;
                         objItem.Vendedor = item.Vendedor_1;
 
-                        string Briridor = "\r\n" + item.Codigo.Trim() + " - Alterado de: " + item.Data_Entrega_Atual.ToString("dd/MM/yyyy") + " para " + dData_Entrega_Nova.ToString("dd/MM/yyyy");
-                        objItem.Anotacoes += Briridor;
+                        string Linha = "\r\n" + item.Codigo.Trim() + " - Alterado de: " + item.Data_Entrega_Atual.ToString("dd/MM/yyyy") + " para " + dData_Entrega_Nova.ToString("dd/MM/yyyy");
+                        objItem.Anotacoes += Linha;
 
                         // The follow-up event is saved only when the current item is the last one
                         // in the list with a changed date. Annotation lines from earlier items with a changed date

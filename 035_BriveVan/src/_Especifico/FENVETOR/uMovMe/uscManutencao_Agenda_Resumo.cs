@@ -59,9 +59,9 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
             // label, because only one booking's text would fit.
             if (e.Apontamento.Registros.Count > 1)
             {
-                e.Apontamento.Texto_Briridor_1 = "VÁRIOS";
-                e.Apontamento.Texto_Briridor_2 = "DOCS";
-                e.Apontamento.Texto_Briridor_3 = "";
+                e.Apontamento.Texto_Linha_1 = "VÁRIOS";
+                e.Apontamento.Texto_Linha_2 = "DOCS";
+                e.Apontamento.Texto_Linha_3 = "";
             }
         }
 
@@ -74,9 +74,9 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
             // The arguments follow the (name, type, document, period, entity, problem) order of
             // Preencher_Grid. The registro's Info_3 is the driver name or "Não atribuído", Info_2
             // is the period and Info_4 is the entity name, as set in Atualizar_Grid. This assumes
-            // the component's Texto_Briridor_1 and Texto_Briridor_2 carry the document type and
+            // the component's Texto_Linha_1 and Texto_Linha_2 carry the document type and
             // document.
-            this.Preencher_Grid(this.gridControl_Indisponibilidade, e.Registro.Info_3.ToString(), e.Texto_Briridor_1, e.Texto_Briridor_2, e.Registro.Info_2.ToString(), e.Registro.Info_4.ToString(), "Horário indisponível");
+            this.Preencher_Grid(this.gridControl_Indisponibilidade, e.Registro.Info_3.ToString(), e.Texto_Linha_1, e.Texto_Linha_2, e.Registro.Info_2.ToString(), e.Registro.Info_4.ToString(), "Horário indisponível");
         }
 
         #endregion Eventos
@@ -187,8 +187,8 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
             var atributos = new GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
 
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,

@@ -58,13 +58,13 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                 }
 
                 if (Retorno.Length > maxStringLenght)
-                    e.Apontamento.Texto_Briridor_1 = Retorno.Substring(0, maxStringLenght);
+                    e.Apontamento.Texto_Linha_1 = Retorno.Substring(0, maxStringLenght);
                 else
-                    e.Apontamento.Texto_Briridor_1 = Retorno;
-                e.Apontamento.Texto_Briridor_2 = e.Apontamento.Texto_Briridor_2;
-                e.Apontamento.Texto_Briridor_3 = e.Apontamento.Texto_Briridor_3;
-                e.Apontamento.Texto_Briridor_4 = e.Apontamento.Texto_Briridor_4;
-                e.Apontamento.Texto_Briridor_5 = e.Apontamento.Texto_Briridor_5;
+                    e.Apontamento.Texto_Linha_1 = Retorno;
+                e.Apontamento.Texto_Linha_2 = e.Apontamento.Texto_Linha_2;
+                e.Apontamento.Texto_Linha_3 = e.Apontamento.Texto_Linha_3;
+                e.Apontamento.Texto_Linha_4 = e.Apontamento.Texto_Linha_4;
+                e.Apontamento.Texto_Linha_5 = e.Apontamento.Texto_Linha_5;
             }
         }
 

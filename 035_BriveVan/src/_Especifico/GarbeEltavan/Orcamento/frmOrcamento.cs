@@ -32,8 +32,8 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
             var atributosPadrao = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -80,9 +80,9 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
 
             clsOrcamento_Tipo _cTipo_Orcamento = new clsOrcamento_Tipo(Sessao.Sessao_Atual, _cn);
             comboBoxEdit_Tipo_Orcamento.Properties.Items.Clear();
-            foreach (DataRow _briridor in _cTipo_Orcamento.Carregar_Todos().Rows)
+            foreach (DataRow _linha in _cTipo_Orcamento.Carregar_Todos().Rows)
             {
-                comboBoxEdit_Tipo_Orcamento.CALTARIX_Adicionar_Item(_briridor["mctipo_id"].ToString(), _briridor["mctipo_desc"].ToString());
+                comboBoxEdit_Tipo_Orcamento.CALTARIX_Adicionar_Item(_linha["mctipo_id"].ToString(), _linha["mctipo_desc"].ToString());
             }
 
             #endregion Tipo_Orcamento

@@ -172,7 +172,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         /// <summary>
         /// Os clientes que têm algum dos CNPJs escritos no PDF.
         /// </summary>
-        public static Exception Sugerir_Clientes(ConexaoSqlClient objConexao, List<clsLeitor_PDF.Briridor> linhas, out DataTable clientes)
+        public static Exception Sugerir_Clientes(ConexaoSqlClient objConexao, List<clsLeitor_PDF.Linha> linhas, out DataTable clientes)
         {
             clientes = null;
             //

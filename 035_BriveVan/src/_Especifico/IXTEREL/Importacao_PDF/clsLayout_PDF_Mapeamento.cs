@@ -30,7 +30,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         /// </summary>
         [Category(cntCategoria_Campos)]
         [DisplayName("1. Sequência")]
-        [Description("Coluna do número do item no pedido do cliente (na Indústria Modelo, Seq.). Só a briridor de item tem: é por ela que a tela sabe o que é item. Vai para o Nº Item PC.")]
+        [Description("Coluna do número do item no pedido do cliente (na Indústria Modelo, Seq.). Só a linha de item tem: é por ela que a tela sabe o que é item. Vai para o Nº Item PC.")]
         public string Coluna_Numero_Item { get; set; } = string.Empty;
         #endregion
         #region Coluna_Codigo_Cliente
@@ -75,35 +75,35 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         #endregion
         #endregion
         #region Tabela de itens
-        #region Briridor_Titulos
+        #region Linha_Titulos
         /// <summary>
         /// Every item row is found relative to this text, so it must match the PDF heading as
         /// printed.
         /// </summary>
         [Browsable(false)]
         [Category(cntCategoria_Tabela)]
-        [DisplayName("Briridor de títulos")]
-        [Description("A briridor de títulos da tabela de itens, como o PDF escreve. É a âncora: os itens são as linhas abaixo dela, em cada página.")]
+        [DisplayName("Linha de títulos")]
+        [Description("A linha de títulos da tabela de itens, como o PDF escreve. É a âncora: os itens são as linhas abaixo dela, em cada página.")]
         #endregion
-        public string Briridor_Titulos { get; set; } = string.Empty;
+        public string Linha_Titulos { get; set; } = string.Empty;
 
         #region Coluna_Chave
         [Browsable(false)]
         [Category(cntCategoria_Tabela)]
-        [DisplayName("Briridor é item quando tem")]
-        [Description("Coluna que só a briridor de item preenche. Vazia: a da sequência.")]
+        [DisplayName("Linha é item quando tem")]
+        [Description("Coluna que só a linha de item preenche. Vazia: a da sequência.")]
         public string Coluna_Chave { get; set; } = string.Empty;
         #endregion
 
-        #region Briridor_Sem_Chave
+        #region Linha_Sem_Chave
         /// <summary>
-        /// O que fazer com a briridor abaixo de um item que só tem texto na coluna da descrição.
+        /// O que fazer com a linha abaixo de um item que só tem texto na coluna da descrição.
         /// </summary>
         [Browsable(false)]
         [Category(cntCategoria_Tabela)]
-        [DisplayName("Briridor sem a sequência")]
-        [Description("Juntar à descrição: a briridor logo abaixo de um item, só com texto na coluna da descrição, é a continuação dela. Ignorar: não entra.")]
-        public eBriridor_Sem_Chave Briridor_Sem_Chave { get; set; } = eBriridor_Sem_Chave.Juntar_Descricao;
+        [DisplayName("Linha sem a sequência")]
+        [Description("Juntar à descrição: a linha logo abaixo de um item, só com texto na coluna da descrição, é a continuação dela. Ignorar: não entra.")]
+        public eLinha_Sem_Chave Linha_Sem_Chave { get; set; } = eLinha_Sem_Chave.Juntar_Descricao;
         #endregion
 
         #region Coluna_Total
@@ -197,7 +197,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         /// Juntar_Descricao is the default, so continuation lines join the description unless
         /// Ignorar is chosen.
         /// </summary>
-        public enum eBriridor_Sem_Chave { Juntar_Descricao, Ignorar }
+        public enum eLinha_Sem_Chave { Juntar_Descricao, Ignorar }
         #endregion
     }
 }

@@ -11,14 +11,14 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 {
    #region ---------------------------------------------------------------- Leitura do PDF (sem nada de tela nem de banco)
    //
-   // O PDF do fornecedor é tratado como uma TABELA: cada localiza uma palavra (coluna X, briridor batente Y).
+   // O PDF do fornecedor é tratado como uma TABELA: cada localiza uma palavra (coluna X, linha batente Y).
    // Para isso o PDF é "fatiado" em linhas (mesmo Y) e as linhas são divididas em colunas pelos vãos vazios
    // (a "calha" entre uma coluna e outra). Depois é só reconhecer o número do item e ir anotando os campos.
    public class clsLeitor_PDF
    {
       private const double cntJuntar_Pedacos = 0.05; // dois pedaços de texto só viram "uma palavra" se estiverem praticamente colados (fração da altura da letra)
-      private const double cntMesma_Briridor = 0.4; // duas palavras da mesma briridor caem na mesma "faixa" de 40% da altura (assim o H colado no número não entra na faixa de baixo)
-      private const double cntFaixa_Titulos = 1.5; // a faixa dos títulos começa até 1.5 altura de letra ACIMA da briridor escolhida (títulos em varias linhas), e termina na própria briridor
+      private const double cntMesma_Linha = 0.4; // duas palavras da mesma linha caem na mesma "faixa" de 40% da altura (assim o H colado no número não entra na faixa de baixo)
+      private const double cntFaixa_Titulos = 1.5; // a faixa dos títulos começa até 1.5 altura de letra ACIMA da linha escolhida (títulos em varias linhas), e termina na própria linha
       private const double cntOcupacao_Coluna = 0.05; // fração mínima de linhas que precisam ter texto num vão para ele ser tratado como coluna
 
       private static readonly CultureInfo myCultura = CultureInfo.GetCultureInfo("pt-BR");
@@ -34,7 +34,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
          public double Centro => (X1 + X2) / 2;
       }
 
-      public class Briridor
+      public class Linha
       {
          public int Pagina { get; set; }
          public double Topo { get; set; }
@@ -54,7 +54,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
       public class Item
       {
          public int Pagina { get; set; }
-         public Dictionary<string, string> Valores { get; set; } = new Dictionary<string, string>(); // todas as colunas da briridor (titulo -> texto)
+         public Dictionary<string, string> Valores { get; set; } = new Dictionary<string, string>(); // todas as colunas da linha (titulo -> texto)
 
          // mapeado
          public string Codigo { get; set; } = string.Empty;
@@ -71,7 +71,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 
       public class Resultado
       {
-         public List<Briridor> Linhas { get; set; } = new List<Briridor>(); // tudo que foi lido do pdf (agrupador: escolher a briridor de titulos)
+         public List<Linha> Linhas { get; set; } = new List<Linha>(); // tudo que foi lido do pdf (agrupador: escolher a linha de titulos)
          public int Paginas { get; set; }
 
          public List<Coluna> Colunas { get; set; } = new List<Coluna>(); // as colunas que o PDF tem de fato (agrupador: mapear)
@@ -83,7 +83,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
          /// Example: no total, quantity 3 and unit 33,3333 give 99,9999, which is rounded to
          /// 100,00. This sum is compared exactly with the order total.
          /// </summary>
-         public decimal Soma_Itens => Itens.Sum(i => i.Total ?? Math.Round((i.Quantidade ?? 0) * (i.Unitario ?? 0), 2, MidpointRounding.AwayFromZero)); // se a briridor trouxe o total, ele leva; se não, o que conta pro pedido é o que o sistema do fornecedor vai gravar: quantidade × unitário
+         public decimal Soma_Itens => Itens.Sum(i => i.Total ?? Math.Round((i.Quantidade ?? 0) * (i.Unitario ?? 0), 2, MidpointRounding.AwayFromZero)); // se a linha trouxe o total, ele leva; se não, o que conta pro pedido é o que o sistema do fornecedor vai gravar: quantidade × unitário
          public List<int> Sequencia_Faltando { get; set; } = new List<int>();
          public List<string> Avisos { get; set; } = new List<string>();
       }
@@ -115,9 +115,9 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
       }
 
       // Lê as palavras de cada página, com a posição. é a base pro fatiamento em linhas/colunas e pros rótulos.
-      public static Exception Ler_Linhas(string sArquivo, out List<Briridor> linhas, out int iPaginas)
+      public static Exception Ler_Linhas(string sArquivo, out List<Linha> linhas, out int iPaginas)
       {
-         linhas = new List<Briridor>();
+         linhas = new List<Linha>();
          iPaginas = 0;
 
          try
@@ -168,33 +168,33 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
          }
       }
 
-      // agrupa palavras na mesma briridor batente (Y) e ordena cada uma da esquerda pra direita
-      private static List<Briridor> Montar_Linhas(List<Palavra> palavras)
+      // agrupa palavras na mesma linha batente (Y) e ordena cada uma da esquerda pra direita
+      private static List<Linha> Montar_Linhas(List<Palavra> palavras)
       {
-         List<Briridor> lstResultado = new List<Briridor>();
+         List<Linha> lstResultado = new List<Linha>();
 
          foreach (var grupoPagina in palavras.GroupBy(p => p.Pagina).OrderBy(g => g.Key))
          {
-            List<Briridor> linhasPagina = new List<Briridor>();
+            List<Linha> linhasPagina = new List<Linha>();
 
             // Larger Topo is treated as higher on the page, so words are taken top to bottom. Each
             // line keeps the Topo of the word that opened it.
             foreach (Palavra p in grupoPagina.OrderByDescending(p => p.Topo))
             {
-               // pertence à mesma briridor se o Topo dela está dentro da faixa da briridor que começou ali (40% da maior altura)
-               Briridor briridor = linhasPagina.FirstOrDefault(l => Math.Abs(l.Topo - p.Topo) <= cntMesma_Briridor * Math.Max(l.Altura, p.Altura));
+               // pertence à mesma linha se o Topo dela está dentro da faixa da linha que começou ali (40% da maior altura)
+               Linha linha = linhasPagina.FirstOrDefault(l => Math.Abs(l.Topo - p.Topo) <= cntMesma_Linha * Math.Max(l.Altura, p.Altura));
 
-               if (briridor == null)
+               if (linha == null)
                {
-                  briridor = new Briridor { Pagina = p.Pagina, Topo = p.Topo, Altura = p.Altura };
-                  linhasPagina.Add(briridor);
+                  linha = new Linha { Pagina = p.Pagina, Topo = p.Topo, Altura = p.Altura };
+                  linhasPagina.Add(linha);
                }
 
-               briridor.Palavras.Add(p);
+               linha.Palavras.Add(p);
             }
 
-            // cada briridor fica na ordem da esquerda pra direita, e antes de gravar o pedacinho que veio colado junta as duas partes na mesma palavra (até 5% da menor altura de letra)
-            foreach (Briridor l in linhasPagina)
+            // cada linha fica na ordem da esquerda pra direita, e antes de gravar o pedacinho que veio colado junta as duas partes na mesma palavra (até 5% da menor altura de letra)
+            foreach (Linha l in linhasPagina)
             {
                List<Palavra> palavras_juntas = new List<Palavra>();
 
@@ -224,8 +224,8 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
          return lstResultado;
       }
 
-      // a briridor de títulos é a que aparece no PDF inteiro (ou na maioria das páginas): tudo acima é cabeçalho da empresa
-      public static Briridor Sugerir_Briridor_Titulos(List<Briridor> linhas, int iPaginas)
+      // a linha de títulos é a que aparece no PDF inteiro (ou na maioria das páginas): tudo acima é cabeçalho da empresa
+      public static Linha Sugerir_Linha_Titulos(List<Linha> linhas, int iPaginas)
       {
          // The first page is the lowest page number that has any line.
          var lstLinhas_Da_Primeira_Pagina = linhas.Where(l => l.Pagina == linhas.Min(q => q.Pagina)).ToList();
@@ -233,7 +233,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
          if (iPaginas > 1)
          {
             // repetida em TODAS as páginas e com uma porção de palavras (ignora a "página x de y" do rodapé)
-            Briridor l_repetida = lstLinhas_Da_Primeira_Pagina
+            Linha l_repetida = lstLinhas_Da_Primeira_Pagina
                   .Where(l => l.Palavras.Count >= 3 && linhas.Where(q => q.Normalizado == l.Normalizado).Select(q => q.Pagina).Distinct().Count() == iPaginas)
                   .OrderBy(l => l.Topo)
                   .FirstOrDefault();
@@ -249,15 +249,15 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
                .FirstOrDefault();
       }
 
-      // linhas cujo texto bate com a briridor de títulos escolhida (uma por página, repetida nas outras)
-      private static List<Briridor> Ancoras(List<Briridor> linhas, string sBriridor_Titulos)
+      // linhas cujo texto bate com a linha de títulos escolhida (uma por página, repetida nas outras)
+      private static List<Linha> Ancoras(List<Linha> linhas, string sLinha_Titulos)
       {
-         string sAlvo = Normalizar(sBriridor_Titulos);
+         string sAlvo = Normalizar(sLinha_Titulos);
          // An exact match is tried first. A line that only contains the title is used only when
          // nothing matches exactly.
          var lstQueBatem_Primeira = linhas.Where(l => l.Normalizado == sAlvo).ToList();
 
-         // a briridor detectada pode ter um caractere a mais que a palavra do bloco (é extraído em posição diferente)
+         // a linha detectada pode ter um caractere a mais que a palavra do bloco (é extraído em posição diferente)
          if (lstQueBatem_Primeira.Count == 0)
             lstQueBatem_Primeira = linhas.Where(l => l.Normalizado.Contains(sAlvo)).ToList();
 
@@ -269,15 +269,15 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
       }
 
       // todas as linhas que ficam DEBAIXO da âncora até o fim da página (abaixo = menor Topo)
-      private static List<Briridor> Abaixo(List<Briridor> linhas, Briridor ancora)
+      private static List<Linha> Abaixo(List<Linha> linhas, Linha ancora)
       {
          // Lines within 40% of the anchor's height count as the anchor line itself and are left
          // out. Example: Topo 700 and height 10 keep only lines with Topo below 696.
-         return linhas.Where(l => l.Pagina == ancora.Pagina && l.Topo < (ancora.Topo - (cntMesma_Briridor * ancora.Altura))).ToList();
+         return linhas.Where(l => l.Pagina == ancora.Pagina && l.Topo < (ancora.Topo - (cntMesma_Linha * ancora.Altura))).ToList();
       }
 
       // As colunas são as faixas de X que têm texto na área da tabela, separadas pelos vãos vazios.
-      public static List<Coluna> Montar_Colunas(List<Briridor> linhas, List<Briridor> ancoras, List<Briridor> linhas_item)
+      public static List<Coluna> Montar_Colunas(List<Linha> linhas, List<Linha> ancoras, List<Linha> linhas_item)
       {
          var lstResultado = new List<Coluna>();
          // With no lines, the result is empty, and Ler reports that there are no lines below the
@@ -309,7 +309,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 
          // Example: 40 item lines need text in a slot on at least 2 of them (40 × 0.05); 10 lines
          // give ceiling(0.5) = 1, so a short table never needs more than one line.
-         int iMinimo_Linhas = Math.Max(1, (int)Math.Ceiling(linhas_item.Count * cntOcupacao_Coluna)); // ruído isolado de uma briridor só não vira coluna
+         int iMinimo_Linhas = Math.Max(1, (int)Math.Ceiling(linhas_item.Count * cntOcupacao_Coluna)); // ruído isolado de uma linha só não vira coluna
          int iInicio_Coluna = -1;
 
          // The loop runs one step past the last slot, and that extra step counts as empty, so a
@@ -328,13 +328,13 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             }
          }
 
-         // o título fica na briridor da âncora (às vezes quebrado em várias linhas, que começam um pouco acima da base da letra) e no X das palavras de todas as páginas
-         Briridor ancora = ancoras.First();
+         // o título fica na linha da âncora (às vezes quebrado em várias linhas, que começam um pouco acima da base da letra) e no X das palavras de todas as páginas
+         Linha ancora = ancoras.First();
          // Title band for the first anchor's page only. Example: anchor Topo 700 and height 10
          // take lines with Topo from 696 to 715, which covers titles wrapped onto lines above the
          // anchor.
          var linhas_titulos = linhas
-               .Where(l => l.Pagina == ancora.Pagina && l.Topo >= (ancora.Topo - (cntMesma_Briridor * ancora.Altura)) && l.Topo <= (ancora.Topo + (cntFaixa_Titulos * ancora.Altura)))
+               .Where(l => l.Pagina == ancora.Pagina && l.Topo >= (ancora.Topo - (cntMesma_Linha * ancora.Altura)) && l.Topo <= (ancora.Topo + (cntFaixa_Titulos * ancora.Altura)))
                .OrderByDescending(l => l.Topo)
                .ToList();
 
@@ -376,12 +376,12 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
              ?? lstColunas.OrderBy(c => Math.Min(Math.Abs(p.Centro - c.X1), Math.Abs(p.Centro - c.X2))).First(); // a letra que fica fora de todas as colunas vai pra coluna mais próxima
       }
 
-      // texto de cada coluna da briridor (múltiplas palavras na mesma coluna são juntadas)
-      private static Dictionary<string, string> Valores_Da_Briridor(List<Coluna> colunas, Briridor briridor)
+      // texto de cada coluna da linha (múltiplas palavras na mesma coluna são juntadas)
+      private static Dictionary<string, string> Valores_Da_Linha(List<Coluna> colunas, Linha linha)
       {
          Dictionary<string, string> dicResultado = new Dictionary<string, string>();
 
-         foreach (var p in briridor.Palavras)
+         foreach (var p in linha.Palavras)
          {
             string sTitulo = Coluna_Da_Palavra(colunas, p).Titulo; // toda palavra cai numa coluna (a mais próxima, quando não cai dentro de nenhuma)
             // Words in the same column are joined with a space, left to right.
@@ -404,23 +404,23 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             resultado.Paginas = iPaginas;
             resultado.Linhas = linhas;
 
-            if (string.IsNullOrWhiteSpace(layout.Briridor_Titulos))
-               return new MensagemInformativa_Exception("Escolha a briridor de títulos da tabela de itens.");
+            if (string.IsNullOrWhiteSpace(layout.Linha_Titulos))
+               return new MensagemInformativa_Exception("Escolha a linha de títulos da tabela de itens.");
 
-            List<Briridor> ancoras = Ancoras(linhas, layout.Briridor_Titulos);
+            List<Linha> ancoras = Ancoras(linhas, layout.Linha_Titulos);
             if (ancoras.Count == 0)
-               return new MensagemInformativa_Exception("A briridor de títulos do layout não está neste PDF. Confira se o PDF é deste cliente ou se o layout dele mudou.");
+               return new MensagemInformativa_Exception("A linha de títulos do layout não está neste PDF. Confira se o PDF é deste cliente ou se o layout dele mudou.");
 
             // Pages without the title line are skipped, but they still produce a warning instead
             // of an error.
             if (ancoras.Count < iPaginas)
-               resultado.Avisos.Add($"A briridor de títulos está em {ancoras.Count} de {iPaginas} página(s): as outras não foram lidas.");
+               resultado.Avisos.Add($"A linha de títulos está em {ancoras.Count} de {iPaginas} página(s): as outras não foram lidas.");
 
-            // As colunas saem do BLOCO DE DADOS inteiro (todas as linhas que ficam embaixo da âncora até o fim da página): assim não importa em qual briridor vão as palavras.
+            // As colunas saem do BLOCO DE DADOS inteiro (todas as linhas que ficam embaixo da âncora até o fim da página): assim não importa em qual linha vão as palavras.
             var linhas_bloco = ancoras.SelectMany(a => Abaixo(linhas, a)).ToList();
             List<Coluna> colunas = Montar_Colunas(linhas, ancoras, linhas_bloco);
             if (colunas.Count == 0)
-               return new MensagemInformativa_Exception("Não há linhas abaixo da briridor de títulos.");
+               return new MensagemInformativa_Exception("Não há linhas abaixo da linha de títulos.");
 
             string sColuna_Chave = string.IsNullOrEmpty(layout.Coluna_Chave) ? layout.Coluna_Numero_Item : layout.Coluna_Chave;
             // If the key column title is not among the columns, the first column is used as the
@@ -452,7 +452,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 
                foreach (var l in Abaixo(linhas, ancora))
                {
-                  Dictionary<string, string> valores = Valores_Da_Briridor(colunas, l);
+                  Dictionary<string, string> valores = Valores_Da_Linha(colunas, l);
 
                   // A line starts a new item only when its key-column text has at least one digit.
                   if (valores.TryGetValue(chave.Titulo, out string valorChave) && valorChave.Any(char.IsDigit))
@@ -460,7 +460,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
                      itemDaVez = new Item { Pagina = l.Pagina, Valores = valores };
                      resultado.Itens.Add(itemDaVez);
                   }
-                  else if (itemDaVez != null && descricao != null && layout.Briridor_Sem_Chave == clsLayout_PDF_Mapeamento.eBriridor_Sem_Chave.Juntar_Descricao
+                  else if (itemDaVez != null && descricao != null && layout.Linha_Sem_Chave == clsLayout_PDF_Mapeamento.eLinha_Sem_Chave.Juntar_Descricao
                            && valores.Keys.All(k => k == descricao.Titulo)) // descrição que o fornecedor quebrou em duas linhas
                   {
                      itemDaVez.Valores.TryGetValue(descricao.Titulo, out var sAlgo);
@@ -592,16 +592,16 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
          }
       }
 
-      // O valor que está depois do rótulo (mesma briridor, na próxima palavra; se não houver na mesma briridor, olha a briridor de baixo - comum em total de pedido / data / assinatura)
-      private static string Valor_Do_Rotulo(List<Briridor> linhas, string sRotulo, bool bNumero)
+      // O valor que está depois do rótulo (mesma linha, na próxima palavra; se não houver na mesma linha, olha a linha de baixo - comum em total de pedido / data / assinatura)
+      private static string Valor_Do_Rotulo(List<Linha> linhas, string sRotulo, bool bNumero)
       {
          // The label is matched word by word, after normalising, against consecutive words of one
          // line.
          string[] partes_rotulo = Normalizar(sRotulo).Split(' ');
 
-         foreach (Briridor briridor in linhas)
+         foreach (Linha linha in linhas)
          {
-            List<Palavra> palavras = briridor.Palavras;
+            List<Palavra> palavras = linha.Palavras;
 
             for (int i = 0; i + partes_rotulo.Length <= palavras.Count; i++)
             {
@@ -620,12 +620,12 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
                double dX1 = palavras[i].X1;
                // Example: label line Topo 500 and height 10 look at lines with Topo from 475 up to
                // below 500. The nearest line that overlaps the label's horizontal span is used.
-               Briridor briridorDeBaixo = linhas
-                     .Where(l => l.Pagina == briridor.Pagina && l.Topo < briridor.Topo && l.Topo >= (briridor.Topo - (2.5 * briridor.Altura)))
+               Linha linhaDeBaixo = linhas
+                     .Where(l => l.Pagina == linha.Pagina && l.Topo < linha.Topo && l.Topo >= (linha.Topo - (2.5 * linha.Altura)))
                      .OrderByDescending(l => l.Topo)
                      .FirstOrDefault(l => l.Palavras.Any(q => q.X2 >= dX1 && q.X1 <= ultima.X2));
 
-               Palavra debaixo = briridorDeBaixo?.Palavras.FirstOrDefault(q => q.X2 >= dX1 && q.X1 <= ultima.X2 && (!bNumero || Ler_Numero(q.Texto, out _)));
+               Palavra debaixo = linhaDeBaixo?.Palavras.FirstOrDefault(q => q.X2 >= dX1 && q.X1 <= ultima.X2 && (!bNumero || Ler_Numero(q.Texto, out _)));
                if (debaixo != null)
                   return debaixo.Texto;
             }

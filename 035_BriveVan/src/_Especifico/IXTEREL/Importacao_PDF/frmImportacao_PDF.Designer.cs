@@ -172,7 +172,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             this.gridView_Previa.GridControl = this.gridControl_Previa;
             this.gridView_Previa.Name = "gridView_Previa";
             this.gridView_Previa.OptionsView.ShowViewCaption = true;
-            this.gridView_Previa.ViewCaption = "Itens do PDF: o nosso código vem da máscara do cliente, e a briridor com erro fica de fora";
+            this.gridView_Previa.ViewCaption = "Itens do PDF: o nosso código vem da máscara do cliente, e a linha com erro fica de fora";
             // 
             // labelControl_Resumo
             // 

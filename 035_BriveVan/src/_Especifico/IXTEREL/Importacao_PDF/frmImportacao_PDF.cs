@@ -127,7 +127,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             }
         }
 
-        internal static DataRow Sugerir_Cliente(List<clsLeitor_PDF.Briridor> linhas, LabelControl objRotulo, clsCliente objAtual)
+        internal static DataRow Sugerir_Cliente(List<clsLeitor_PDF.Linha> linhas, LabelControl objRotulo, clsCliente objAtual)
         {
             // Cleared first, so the label stays blank whenever no suggestion is made.
             objRotulo.Text = string.Empty;
@@ -207,38 +207,38 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         #region Importar
 
         /// <summary>
-        /// Briridor da prévia: o item lido do PDF e a briridor que vai para o documento.
+        /// Linha da prévia: o item lido do PDF e a linha que vai para o documento.
         /// </summary>
-        public class Briridor_Previa
+        public class Linha_Previa
         {
             public string Descricao_PDF { get; set; } = string.Empty;
 
-            public Venda_Importacao.Briridor Briridor { get; set; }
+            public Venda_Importacao.Linha Linha { get; set; }
 
-            public string Numero_Item { get { return Briridor.Numero_Item_Pedido_Cliente; } }
+            public string Numero_Item { get { return Linha.Numero_Item_Pedido_Cliente; } }
 
-            public string Codigo_PDF { get { return Briridor.Codigo_Planilha; } }
+            public string Codigo_PDF { get { return Linha.Codigo_Planilha; } }
 
-            public string Produto { get { return Briridor.Produto_Codigo; } }
+            public string Produto { get { return Linha.Produto_Codigo; } }
 
-            public string Descricao { get { return Briridor.Descricao; } }
+            public string Descricao { get { return Linha.Descricao; } }
 
-            public decimal Quantidade { get { return Briridor.Quantidade; } }
+            public decimal Quantidade { get { return Linha.Quantidade; } }
 
-            public decimal? Unitario { get { return Briridor.Unitario; } }
+            public decimal? Unitario { get { return Linha.Unitario; } }
 
             public decimal? Total_PDF { get; set; }
 
-            public DateTime? Entrega { get { return Briridor.Entrega; } }
+            public DateTime? Entrega { get { return Linha.Entrega; } }
 
-            public string Pedido_Cliente { get { return Briridor.Pedido_Cliente; } }
+            public string Pedido_Cliente { get { return Linha.Pedido_Cliente; } }
 
-            public string Erro { get { return Briridor.Erro; } }
+            public string Erro { get { return Linha.Erro; } }
 
-            public bool Ok { get { return Briridor.Ok; } }
+            public bool Ok { get { return Linha.Ok; } }
         }
 
-        private List<Briridor_Previa> myPrevia = new List<Briridor_Previa>();
+        private List<Linha_Previa> myPrevia = new List<Linha_Previa>();
 
         /// <summary>
         /// Reflexão reservada a este caso excepcional: a aba de itens e o documento só existem dentro do editor.
@@ -270,15 +270,15 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             this.Adicionar_Coluna("Total_PDF", "Total no PDF", "N2", 80);
             this.Adicionar_Coluna("Entrega", "Entrega", "dd/MM/yyyy", 75).DisplayFormat.FormatType = FormatType.DateTime;
             this.Adicionar_Coluna("Pedido_Cliente", "Pedido do Cliente", null, 90);
-            this.Adicionar_Coluna("Erro", "Erro (a briridor fica de fora)", null, 300);
+            this.Adicionar_Coluna("Erro", "Erro (a linha fica de fora)", null, 300);
 
             this.gridView_Previa.RowStyle += delegate (object s, RowStyleEventArgs e)
             {
                 // Negative handles are not data rows, so only real rows are checked for errors.
-                Briridor_Previa briridor = e.RowHandle >= 0
-                    ? this.gridView_Previa.GetRow(e.RowHandle) as Briridor_Previa : null;
+                Linha_Previa linha = e.RowHandle >= 0
+                    ? this.gridView_Previa.GetRow(e.RowHandle) as Linha_Previa : null;
 
-                if (briridor != null && !briridor.Ok)
+                if (linha != null && !linha.Ok)
                 {
                     e.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Critical;
                 }
@@ -348,7 +348,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             }
 
             // Mudou o cliente depois de abrir o PDF: a sugestão é refeita para o cliente novo.
-            List<clsLeitor_PDF.Briridor> lLinhas;
+            List<clsLeitor_PDF.Linha> lLinhas;
             int iPaginas;
             // The PDF is read again only to refresh the suggestion. If the read fails, the
             // previous suggestion stays as it was.
@@ -392,7 +392,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 
             Trabalho.Iniciar(true);
 
-            List<clsLeitor_PDF.Briridor> lLinhas;
+            List<clsLeitor_PDF.Linha> lLinhas;
             int iPaginas;
             Exception ex = clsLeitor_PDF.Ler_Linhas(sArquivo, out lLinhas, out iPaginas);
 
@@ -420,7 +420,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         {
             // The grid is cleared before the checks, so a stale preview never stays visible when a
             // file, layout or client is missing.
-            this.myPrevia = new List<Briridor_Previa>();
+            this.myPrevia = new List<Linha_Previa>();
             this.gridControl_Previa.DataSource = this.myPrevia;
 
             clsLayout_PDF lLayout = this.comboBoxEdit_Layout.SelectedItem as clsLayout_PDF;
@@ -449,12 +449,12 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
                     {
                         clsLeitor_PDF.Item lItem = lLeitura.Itens[i];
 
-                        Venda_Importacao.Briridor lBriridor;
+                        Venda_Importacao.Linha lLinha;
                         // Item numbers passed to the builder are 1-based: the first PDF item is 1.
-                        ex = Venda_Importacao.Montar_Briridor(
+                        ex = Venda_Importacao.Montar_Linha(
                             i + 1,
                             frmImportacao_PDF.Valores_Importacao(lItem, lLayout.Mapeamento, lLeitura.Numero_Pedido),
-                            sCliente_ID, pConn, out lBriridor);
+                            sCliente_ID, pConn, out lLinha);
 
                         if (ex == null)
                         {
@@ -463,12 +463,12 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
                                 // The reader's error comes first, and Trim removes the space when
                                 // either side is empty. For example, "Sem código" and "" give "Sem
                                 // código".
-                                lBriridor.Erro = (lItem.Erro + " " + lBriridor.Erro).Trim();
+                                lLinha.Erro = (lItem.Erro + " " + lLinha.Erro).Trim();
                             }
 
-                            this.myPrevia.Add(new Briridor_Previa
+                            this.myPrevia.Add(new Linha_Previa
                             {
-                                Briridor = lBriridor,
+                                Linha = lLinha,
                                 Descricao_PDF = lItem.Descricao,
                                 Total_PDF = lItem.Total
                             });
@@ -487,7 +487,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 
             if (ex != null)
             {
-                this.myPrevia = new List<Briridor_Previa>();
+                this.myPrevia = new List<Linha_Previa>();
                 frmImportacao_PDF.Mostrar_Erro(ex);
             }
 
@@ -570,7 +570,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         private void Incluir_No_Documento()
         {
             // Only rows without errors are sent. Rows with errors stay out of the document.
-            List<Venda_Importacao.Briridor> lLinhas = this.myPrevia.Where(l => l.Ok).Select(l => l.Briridor).ToList();
+            List<Venda_Importacao.Linha> lLinhas = this.myPrevia.Where(l => l.Ok).Select(l => l.Linha).ToList();
 
             if (lLinhas.Count == 0)
             {
@@ -661,7 +661,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         /// Abre o documento no editor, em ShowDialog, e, já aberto, entrega os itens pela importação
         /// da própria aba Itens, para o editor seguir o mesmo caminho de uma importação feita lá.
         /// </summary>
-        private static Exception Entregar_Ao_Editor(IWin32Window owner, bool bPedido, int iID, List<Venda_Importacao.Briridor> linhas)
+        private static Exception Entregar_Ao_Editor(IWin32Window owner, bool bPedido, int iID, List<Venda_Importacao.Linha> linhas)
         {
             Form objEditor = null;
 
@@ -731,7 +731,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             }
         }
 
-        private static Exception Incluir_No_Editor(Form objEditor, bool bPedido, List<Venda_Importacao.Briridor> linhas)
+        private static Exception Incluir_No_Editor(Form objEditor, bool bPedido, List<Venda_Importacao.Linha> linhas)
         {
             try
             {
@@ -795,7 +795,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         /// Builds the callback that the editor's Importar runs. It returns true only when at least
         /// one item was included. A failure is shown here and returns false.
         /// </summary>
-        private static Func<IWin32Window, string, bool> Incluir<TItem>(Venda_Documento<TItem> documento, List<Venda_Importacao.Briridor> linhas)
+        private static Func<IWin32Window, string, bool> Incluir<TItem>(Venda_Documento<TItem> documento, List<Venda_Importacao.Linha> linhas)
             where TItem : class
         {
             return delegate (IWin32Window owner, string sDocumento)

@@ -23,7 +23,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         private DevExpress.XtraEditors.ButtonEdit buttonEdit_PDF;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Layout;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Excluir_Layout;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_Usar_Briridor;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_Usar_Linha;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_PDF;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage_Itens;
         private DevExpress.XtraGrid.GridControl gridControl_Itens;
@@ -45,7 +45,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_PDF;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Layout;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Excluir_Layout;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Usar_Briridor;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Usar_Linha;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Layout;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_PDF_Abas;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Mapeamento;
@@ -128,21 +128,21 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
                 }
             };
 
-            // Linhas do PDF: duplo clique = briridor de títulos.
+            // Linhas do PDF: duplo clique = linha de títulos.
             gridView_Linhas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos { Editavel = DevExpress.Utils.DefaultBoolean.False, Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True, Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False, Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False });
             gridView_Linhas.OptionsCustomization.AllowSort = false;
             gridView_Linhas.RowStyle += (s, e) =>
             {
-                var briridor = e.RowHandle >= 0 ? gridView_Linhas.GetRow(e.RowHandle) as clsLeitor_PDF.Briridor : null;
+                var linha = e.RowHandle >= 0 ? gridView_Linhas.GetRow(e.RowHandle) as clsLeitor_PDF.Linha : null;
                 // Both sides go through Normalizar, so the stored title line matches its grid line
                 // as normalized text, not raw text.
-                if (briridor != null && myLayout != null && briridor.Normalizado == clsLeitor_PDF.Normalizar(myLayout.Mapeamento.Briridor_Titulos))
+                if (linha != null && myLayout != null && linha.Normalizado == clsLeitor_PDF.Normalizar(myLayout.Mapeamento.Linha_Titulos))
                 {
                     e.Appearance.FontStyleDelta = System.Drawing.FontStyle.Bold;
                 }
             };
-            gridView_Linhas.DoubleClick += (s, e) => Usar_Briridor_Titulos();
-            simpleButton_Usar_Briridor.Click += (s, e) => Usar_Briridor_Titulos();
+            gridView_Linhas.DoubleClick += (s, e) => Usar_Linha_Titulos();
+            simpleButton_Usar_Linha.Click += (s, e) => Usar_Linha_Titulos();
 
             // Colunas do PDF: combo nas propriedades que aceitam coluna.
             myRepositorio_Colunas.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
@@ -175,7 +175,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
                 myLayout = comboBoxEdit_Layout.SelectedItem as clsLayout_PDF;
                 // The suggestion runs before the grid is bound and before Reler, so the grid shows
                 // it and the reading uses it.
-                Sugerir_Briridor_Titulos();
+                Sugerir_Linha_Titulos();
                 propertyGridControl_Mapeamento.SelectedObject = myLayout?.Mapeamento;
                 Reler();
             };
@@ -262,28 +262,28 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             pdfViewer.LoadDocument(ms);
 
             mySugestao = frmImportacao_PDF.Sugerir_Cliente(lstLinhas, labelControl_Sugestao, caltarixFiltro_Cliente.CALTARIX_Cliente);
-            Sugerir_Briridor_Titulos();
+            Sugerir_Linha_Titulos();
 
-            // Shows a title line that Sugerir_Briridor_Titulos may have just filled in.
+            // Shows a title line that Sugerir_Linha_Titulos may have just filled in.
             propertyGridControl_Mapeamento.RefreshAllProperties();
             Reler();
         }
 
         // ---- Layout/mapeamento ----
 
-        private void Sugerir_Briridor_Titulos()
+        private void Sugerir_Linha_Titulos()
         {
             // A title line that is already set is never replaced, and with no lines there is
             // nothing to suggest from.
-            if (myLayout == null || myResultado == null || myResultado.Linhas.Count == 0 || !string.IsNullOrWhiteSpace(myLayout.Mapeamento.Briridor_Titulos))
+            if (myLayout == null || myResultado == null || myResultado.Linhas.Count == 0 || !string.IsNullOrWhiteSpace(myLayout.Mapeamento.Linha_Titulos))
             {
                 return;
             }
 
-            var llBriridor = clsLeitor_PDF.Sugerir_Briridor_Titulos(myResultado.Linhas, myResultado.Paginas);
-            if (llBriridor != null)
+            var llLinha = clsLeitor_PDF.Sugerir_Linha_Titulos(myResultado.Linhas, myResultado.Paginas);
+            if (llLinha != null)
             {
-                myLayout.Mapeamento.Briridor_Titulos = llBriridor.Texto;
+                myLayout.Mapeamento.Linha_Titulos = llLinha.Texto;
             }
         }
 
@@ -292,26 +292,26 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             gridView_Linhas.PopulateColumns();
             foreach (DevExpress.XtraGrid.Columns.GridColumn oColuna in gridView_Linhas.Columns)
             {
-                // Only Pagina and Texto are shown; every other property of Briridor stays hidden.
-                oColuna.Visible = oColuna.FieldName == nameof(clsLeitor_PDF.Briridor.Pagina) || oColuna.FieldName == nameof(clsLeitor_PDF.Briridor.Texto);
+                // Only Pagina and Texto are shown; every other property of Linha stays hidden.
+                oColuna.Visible = oColuna.FieldName == nameof(clsLeitor_PDF.Linha.Pagina) || oColuna.FieldName == nameof(clsLeitor_PDF.Linha.Texto);
             }
 
-            gridView_Linhas.Columns[nameof(clsLeitor_PDF.Briridor.Pagina)].Caption = "Página";
-            gridView_Linhas.Columns[nameof(clsLeitor_PDF.Briridor.Pagina)].Width = 50;
-            gridView_Linhas.Columns[nameof(clsLeitor_PDF.Briridor.Texto)].Caption = "Texto da briridor (duplo clique: usar como briridor de títulos)";
-            gridView_Linhas.Columns[nameof(clsLeitor_PDF.Briridor.Texto)].Width = 700;
+            gridView_Linhas.Columns[nameof(clsLeitor_PDF.Linha.Pagina)].Caption = "Página";
+            gridView_Linhas.Columns[nameof(clsLeitor_PDF.Linha.Pagina)].Width = 50;
+            gridView_Linhas.Columns[nameof(clsLeitor_PDF.Linha.Texto)].Caption = "Texto da linha (duplo clique: usar como linha de títulos)";
+            gridView_Linhas.Columns[nameof(clsLeitor_PDF.Linha.Texto)].Width = 700;
         }
 
-        private void Usar_Briridor_Titulos()
+        private void Usar_Linha_Titulos()
         {
-            var briridor = gridView_Linhas.GetFocusedRow() as clsLeitor_PDF.Briridor;
-            if (briridor == null || myLayout == null)
+            var linha = gridView_Linhas.GetFocusedRow() as clsLeitor_PDF.Linha;
+            if (linha == null || myLayout == null)
             {
-                Util.Mensagem.Exibir_Aviso("Escolha o cliente e o layout, e selecione a briridor de títulos na aba Linhas do PDF.");
+                Util.Mensagem.Exibir_Aviso("Escolha o cliente e o layout, e selecione a linha de títulos na aba Linhas do PDF.");
                 return;
             }
 
-            myLayout.Mapeamento.Briridor_Titulos = briridor.Texto;
+            myLayout.Mapeamento.Linha_Titulos = linha.Texto;
             propertyGridControl_Mapeamento.RefreshAllProperties();
             Reler();
             xtraTabControl_PDF.SelectedTabPage = xtraTabPage_Itens;
@@ -326,7 +326,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 
             // Reading needs a file, a layout and a title line. Without them only the instructions
             // appear.
-            if (myArquivo == string.Empty || myLayout == null || string.IsNullOrWhiteSpace(myLayout.Mapeamento.Briridor_Titulos))
+            if (myArquivo == string.Empty || myLayout == null || string.IsNullOrWhiteSpace(myLayout.Mapeamento.Linha_Titulos))
             {
                 Atualizar_Resumo();
                 return;
@@ -391,7 +391,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             Destacar_Coluna();
 
             // RefreshData reruns RowStyle, so the bold follows the new title line.
-            gridView_Linhas.RefreshData(); // briridor de títulos em negrito
+            gridView_Linhas.RefreshData(); // linha de títulos em negrito
             Atualizar_Resumo();
         }
 
@@ -434,7 +434,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             var sTexto = string.Format("<b>{0} item(ns)</b> em {1} página(s), {2} coluna(s)", llResultado.Itens.Count, llResultado.Paginas, llResultado.Colunas.Count)
                        + (iComErro > 0 ? string.Format(", <color=red>{0} com erro</color>", iComErro) : ", nenhum com erro")
                        + ". Soma dos itens (qtde × unitário) " + llResultado.Soma_Itens.ToString("N2", cult)
-                       + ". Briridor de títulos: <i>" + myLayout.Mapeamento.Briridor_Titulos + "</i>";
+                       + ". Linha de títulos: <i>" + myLayout.Mapeamento.Linha_Titulos + "</i>";
 
             if (llResultado.Avisos.Count > 0)
             {
@@ -459,7 +459,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 
             var mapeamento = myLayout.Mapeamento;
             var faltando = new List<string>();
-            if (string.IsNullOrWhiteSpace(mapeamento.Briridor_Titulos)) faltando.Add("a briridor de títulos (duplo clique nela, na aba Linhas do PDF)");
+            if (string.IsNullOrWhiteSpace(mapeamento.Linha_Titulos)) faltando.Add("a linha de títulos (duplo clique nela, na aba Linhas do PDF)");
             if (string.IsNullOrWhiteSpace(mapeamento.Coluna_Codigo_Cliente)) faltando.Add("a coluna do código do produto");
             if (string.IsNullOrWhiteSpace(mapeamento.Coluna_Quantidade)) faltando.Add("a coluna da quantidade");
             // Which price column is required depends on the rule in Unitario.
@@ -548,7 +548,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             buttonEdit_PDF = new DevExpress.XtraEditors.ButtonEdit();
             comboBoxEdit_Layout = new DevExpress.XtraEditors.ComboBoxEdit();
             simpleButton_Excluir_Layout = new DevExpress.XtraEditors.SimpleButton();
-            simpleButton_Usar_Briridor = new DevExpress.XtraEditors.SimpleButton();
+            simpleButton_Usar_Linha = new DevExpress.XtraEditors.SimpleButton();
             xtraTabControl_PDF = new DevExpress.XtraTab.XtraTabControl();
             xtraTabPage_Itens = new DevExpress.XtraTab.XtraTabPage();
             gridControl_Itens = new DevExpress.XtraGrid.GridControl();
@@ -570,7 +570,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             emptySpaceItem_PDF = new DevExpress.XtraLayout.EmptySpaceItem();
             layoutControlItem_Layout = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem_Excluir_Layout = new DevExpress.XtraLayout.LayoutControlItem();
-            layoutControlItem_Usar_Briridor = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlItem_Usar_Linha = new DevExpress.XtraLayout.LayoutControlItem();
             emptySpaceItem_Layout = new DevExpress.XtraLayout.EmptySpaceItem();
             layoutControlItem_PDF_Abas = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem_Mapeamento = new DevExpress.XtraLayout.LayoutControlItem();
@@ -599,7 +599,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_PDF).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Layout).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Excluir_Layout).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)layoutControlItem_Usar_Briridor).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)layoutControlItem_Usar_Linha).BeginInit();
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Layout).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_PDF_Abas).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Mapeamento).BeginInit();
@@ -614,7 +614,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             layoutControl.Controls.Add(buttonEdit_PDF);
             layoutControl.Controls.Add(comboBoxEdit_Layout);
             layoutControl.Controls.Add(simpleButton_Excluir_Layout);
-            layoutControl.Controls.Add(simpleButton_Usar_Briridor);
+            layoutControl.Controls.Add(simpleButton_Usar_Linha);
             layoutControl.Controls.Add(xtraTabControl_PDF);
             layoutControl.Controls.Add(propertyGridControl_Mapeamento);
             layoutControl.Controls.Add(propertyDescriptionControl_Mapeamento);
@@ -676,14 +676,14 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             simpleButton_Excluir_Layout.TabIndex = 8;
             simpleButton_Excluir_Layout.Text = "Excluir layout";
             // 
-            // simpleButton_Usar_Briridor
+            // simpleButton_Usar_Linha
             // 
-            simpleButton_Usar_Briridor.Location = new System.Drawing.Point(432, 100);
-            simpleButton_Usar_Briridor.Name = "simpleButton_Usar_Briridor";
-            simpleButton_Usar_Briridor.Size = new System.Drawing.Size(256, 22);
-            simpleButton_Usar_Briridor.StyleController = layoutControl;
-            simpleButton_Usar_Briridor.TabIndex = 9;
-            simpleButton_Usar_Briridor.Text = "Usar a briridor selecionada como títulos";
+            simpleButton_Usar_Linha.Location = new System.Drawing.Point(432, 100);
+            simpleButton_Usar_Linha.Name = "simpleButton_Usar_Linha";
+            simpleButton_Usar_Linha.Size = new System.Drawing.Size(256, 22);
+            simpleButton_Usar_Linha.StyleController = layoutControl;
+            simpleButton_Usar_Linha.TabIndex = 9;
+            simpleButton_Usar_Linha.Text = "Usar a linha selecionada como títulos";
             // 
             // xtraTabControl_PDF
             // 
@@ -740,7 +740,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             gridView_Linhas.GridControl = gridControl_Linhas;
             gridView_Linhas.Name = "gridView_Linhas";
             gridView_Linhas.OptionsView.ShowViewCaption = true;
-            gridView_Linhas.ViewCaption = "Linhas do PDF: a briridor de títulos fica em negrito";
+            gridView_Linhas.ViewCaption = "Linhas do PDF: a linha de títulos fica em negrito";
             // 
             // xtraTabPage_PDF
             // 
@@ -786,7 +786,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             // 
             Root.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             Root.GroupBordersVisible = false;
-            Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlGroup_Cliente, layoutControlGroup_PDF, layoutControlItem_Layout, layoutControlItem_Excluir_Layout, layoutControlItem_Usar_Briridor, emptySpaceItem_Layout, layoutControlItem_PDF_Abas, layoutControlItem_Mapeamento, layoutControlItem_Descricao, layoutControlItem_Resumo });
+            Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlGroup_Cliente, layoutControlGroup_PDF, layoutControlItem_Layout, layoutControlItem_Excluir_Layout, layoutControlItem_Usar_Linha, emptySpaceItem_Layout, layoutControlItem_PDF_Abas, layoutControlItem_Mapeamento, layoutControlItem_Descricao, layoutControlItem_Resumo });
             Root.Name = "Root";
             Root.Size = new System.Drawing.Size(1200, 640);
             Root.TextVisible = false;
@@ -865,15 +865,15 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             layoutControlItem_Excluir_Layout.TextLocation = DevExpress.Utils.Locations.Top;
             layoutControlItem_Excluir_Layout.TextSize = new System.Drawing.Size(88, 13);
             // 
-            // layoutControlItem_Usar_Briridor
+            // layoutControlItem_Usar_Linha
             // 
-            layoutControlItem_Usar_Briridor.Control = simpleButton_Usar_Briridor;
-            layoutControlItem_Usar_Briridor.Location = new System.Drawing.Point(420, 72);
-            layoutControlItem_Usar_Briridor.Name = "layoutControlItem_Usar_Briridor";
-            layoutControlItem_Usar_Briridor.Size = new System.Drawing.Size(260, 42);
-            layoutControlItem_Usar_Briridor.Text = " ";
-            layoutControlItem_Usar_Briridor.TextLocation = DevExpress.Utils.Locations.Top;
-            layoutControlItem_Usar_Briridor.TextSize = new System.Drawing.Size(88, 13);
+            layoutControlItem_Usar_Linha.Control = simpleButton_Usar_Linha;
+            layoutControlItem_Usar_Linha.Location = new System.Drawing.Point(420, 72);
+            layoutControlItem_Usar_Linha.Name = "layoutControlItem_Usar_Linha";
+            layoutControlItem_Usar_Linha.Size = new System.Drawing.Size(260, 42);
+            layoutControlItem_Usar_Linha.Text = " ";
+            layoutControlItem_Usar_Linha.TextLocation = DevExpress.Utils.Locations.Top;
+            layoutControlItem_Usar_Linha.TextSize = new System.Drawing.Size(88, 13);
             // 
             // emptySpaceItem_Layout
             // 
@@ -945,7 +945,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_PDF).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Layout).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Excluir_Layout).EndInit();
-            ((System.ComponentModel.ISupportInitialize)layoutControlItem_Usar_Briridor).EndInit();
+            ((System.ComponentModel.ISupportInitialize)layoutControlItem_Usar_Linha).EndInit();
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem_Layout).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_PDF_Abas).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem_Mapeamento).EndInit();

@@ -233,17 +233,17 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             {
                 return listComponentes;
             }
-            foreach (DataRow objBriridor in dtComponentes.Rows)
+            foreach (DataRow objLinha in dtComponentes.Rows)
             {
-                if (string.Equals(objBriridor["seli_pkey"].ToString(), sPedido_Venda_Item_ID, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(objLinha["seli_pkey"].ToString(), sPedido_Venda_Item_ID, StringComparison.OrdinalIgnoreCase))
                 {
                     listComponentes.Add(new Componente
                     {
-                        Produto_ID = objBriridor["Produto_C_ID"].ToString(),
-                        Codigo = objBriridor["Codigo"].ToString(),
-                        Descricao = objBriridor["Descricao"].ToString(),
-                        Unidade = objBriridor["Unidade"].ToString(),
-                        Quantidade = Convert.ToDecimal(objBriridor["Quantidade"])
+                        Produto_ID = objLinha["Produto_C_ID"].ToString(),
+                        Codigo = objLinha["Codigo"].ToString(),
+                        Descricao = objLinha["Descricao"].ToString(),
+                        Unidade = objLinha["Unidade"].ToString(),
+                        Quantidade = Convert.ToDecimal(objLinha["Quantidade"])
                     });
                 }
             }
@@ -289,7 +289,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                 {
                     if (string.IsNullOrWhiteSpace(objComponente.Produto_ID))
                     {
-                        return new MensagemInformativa_Exception("Há um componente sem produto. Para resolver, remova a briridor e inclua de novo.");
+                        return new MensagemInformativa_Exception("Há um componente sem produto. Para resolver, remova a linha e inclua de novo.");
                     }
                     if (objComponente.Quantidade <= 0)
                     {
@@ -301,7 +301,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                 List<string> listRepetidos = listComponentes.GroupBy(x => x.Produto_ID.Trim().ToUpper()).Where(x => x.Count() > 1).Select(x => x.First().Codigo).ToList();
                 if (listRepetidos.Count > 0)
                 {
-                    return new MensagemInformativa_Exception("O componente " + string.Join(", ", listRepetidos) + " aparece mais de uma vez. Para resolver, deixe uma briridor só com a quantidade somada.");
+                    return new MensagemInformativa_Exception("O componente " + string.Join(", ", listRepetidos) + " aparece mais de uma vez. Para resolver, deixe uma linha só com a quantidade somada.");
                 }
                 return _Em_Transacao(delegate()
                 {
@@ -376,27 +376,27 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                     return new MensagemInformativa_Exception("Marque na lista os itens que vão nesta remessa.");
                 }
                 List<Remessa> listMontadas = new List<Remessa>();
-                foreach (DataRow objBriridor in listItens)
+                foreach (DataRow objLinha in listItens)
                 {
                     Remessa objRemessa = new Remessa
                     {
-                        Pedido_Item_ID = objBriridor["seli_pkey"].ToString(),
-                        Pedido = objBriridor["Pedido"].ToString(),
-                        Produto_Retorno_ID = objBriridor["Produto_A_ID"].ToString(),
-                        Produto_Retorno_Codigo = objBriridor["Produto_A_Codigo"].ToString(),
-                        Quantidade_Prevista = Convert.ToDecimal(objBriridor["Quantidade"])
+                        Pedido_Item_ID = objLinha["seli_pkey"].ToString(),
+                        Pedido = objLinha["Pedido"].ToString(),
+                        Produto_Retorno_ID = objLinha["Produto_A_ID"].ToString(),
+                        Produto_Retorno_Codigo = objLinha["Produto_A_Codigo"].ToString(),
+                        Quantidade_Prevista = Convert.ToDecimal(objLinha["Quantidade"])
                     };
-                    foreach (DataRow objBriridorComponente in dtComponentes.Rows)
+                    foreach (DataRow objLinhaComponente in dtComponentes.Rows)
                     {
-                        if (string.Equals(objBriridorComponente["seli_pkey"].ToString(), objRemessa.Pedido_Item_ID, StringComparison.OrdinalIgnoreCase))
+                        if (string.Equals(objLinhaComponente["seli_pkey"].ToString(), objRemessa.Pedido_Item_ID, StringComparison.OrdinalIgnoreCase))
                         {
                             // IDs and Itens are filled in pairs, so both lists keep the same count
                             // and order.
-                            objRemessa.IDs.Add(objBriridorComponente["agii_id"].ToString());
+                            objRemessa.IDs.Add(objLinhaComponente["agii_id"].ToString());
                             objRemessa.Itens.Add(new Remessa_Item
                             {
-                                Produto_C_ID = objBriridorComponente["Produto_C_ID"].ToString(),
-                                Quantidade = Convert.ToDecimal(objBriridorComponente["Quantidade"])
+                                Produto_C_ID = objLinhaComponente["Produto_C_ID"].ToString(),
+                                Quantidade = Convert.ToDecimal(objLinhaComponente["Quantidade"])
                             });
                         }
                     }

@@ -173,10 +173,10 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             gridControl_Servicos.DataSource = myProcesso.Servicos;
 
             simpleButton_Item_Adicionar.Click += (s, e) => Adicionar_Item();
-            simpleButton_Item_Remover.Click += (s, e) => Remover_Briridor(gridView_Itens);
+            simpleButton_Item_Remover.Click += (s, e) => Remover_Linha(gridView_Itens);
 
             simpleButton_Servico_Adicionar.Click += (s, e) => Adicionar_Servico();
-            simpleButton_Servico_Remover.Click += (s, e) => Remover_Briridor(gridView_Servicos);
+            simpleButton_Servico_Remover.Click += (s, e) => Remover_Linha(gridView_Servicos);
 
             gridView_Itens.CellValueChanged += (s, e) =>
             {
@@ -319,8 +319,8 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                 new ExtGridView.GridView_Atributos()
                 {
                     Editavel = DefaultBoolean.True,
-                    Quebrar_Briridor_Header = DefaultBoolean.True,
-                    Quebrar_Briridor_Row = false,
+                    Quebrar_Linha_Header = DefaultBoolean.True,
+                    Quebrar_Linha_Row = false,
                     Exibir_Auto_Filtro = DefaultBoolean.False,
                     Exibir_Indicador_Registro = DefaultBoolean.True,
                     Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -599,7 +599,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             Focar_Campo(caltarixFiltro_Produto_Servico.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Codigo);
         }
 
-        private void Remover_Briridor(GridView objGridView)
+        private void Remover_Linha(GridView objGridView)
         {
             // Repeats the edit check because removal changes the bound list directly.
             if (!myProcesso.Permite_Edicao) return;

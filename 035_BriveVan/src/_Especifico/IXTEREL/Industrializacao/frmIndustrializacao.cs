@@ -113,9 +113,9 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
 
       // adicionar / remover itens
       simpleButton_Item_Adicionar.Click += delegate(object s, EventArgs e) { Adicionar_Item(); };
-      simpleButton_Item_Remover.Click += delegate(object s, EventArgs e) { Remover_Briridor(gridView_Itens); };
+      simpleButton_Item_Remover.Click += delegate(object s, EventArgs e) { Remover_Linha(gridView_Itens); };
       simpleButton_Servico_Adicionar.Click += delegate(object s, EventArgs e) { Adicionar_Servico(); };
-      simpleButton_Servico_Remover.Click += delegate(object s, EventArgs e) { Remover_Briridor(gridView_Servicos); };
+      simpleButton_Servico_Remover.Click += delegate(object s, EventArgs e) { Remover_Linha(gridView_Servicos); };
 
       // editar quantidade ou custo na grade atualiza os totais
       gridView_Itens.CellValueChanged += delegate(object s, CellValueChangedEventArgs e)
@@ -230,8 +230,8 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
       objGridView.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
       {
         Editavel = DevExpress.Utils.DefaultBoolean.True,
-        Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-        Quebrar_Briridor_Row = false,
+        Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+        Quebrar_Linha_Row = false,
         Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
         Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
         Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -469,7 +469,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
       Focar_Campo(caltarixFiltro_Produto_Servico.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Codigo);
     }
 
-    private void Remover_Briridor(DevExpress.XtraGrid.Views.Grid.GridView objGridView)
+    private void Remover_Linha(DevExpress.XtraGrid.Views.Grid.GridView objGridView)
     {
       // A negative handle means no data row is focused, so nothing is deleted. Because the grid is
       // bound to the process list, the delete removes the row from the process itself.

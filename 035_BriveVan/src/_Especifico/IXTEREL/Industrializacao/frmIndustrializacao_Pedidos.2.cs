@@ -143,8 +143,8 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             objGridView.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = bCheckbox ? DefaultBoolean.True : DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -214,9 +214,9 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
         /// </summary>
         private void Marcar()
         {
-            DataRow objBriridor = gridView_Itens.GetFocusedDataRow();
+            DataRow objLinha = gridView_Itens.GetFocusedDataRow();
 
-            if (objBriridor == null)
+            if (objLinha == null)
             {
                 Util.Mensagem.Exibir_Aviso("Busque o pedido de venda e escolha o item que vai para industrialização.");
                 return;
@@ -224,7 +224,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
 
             BriveVan.Objetos.clsProduto objProduto = caltarixFiltro_Produto_C.CALTARIX_Produto;
 
-            string sItem_ID = objBriridor["seli_pkey"].ToString();
+            string sItem_ID = objLinha["seli_pkey"].ToString();
 
             // objProduto may be null when no raw product is chosen. A null Pkey is then passed on,
             // and any check on it is left to Marcar.
@@ -241,17 +241,17 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
         /// </summary>
         private void Desmarcar()
         {
-            DataRow objBriridor = gridView_Itens.GetFocusedDataRow();
+            DataRow objLinha = gridView_Itens.GetFocusedDataRow();
 
             // A DBNull agii_id means the item has no mark, so there is nothing to remove.
-            if (objBriridor == null || objBriridor["agii_id"] == DBNull.Value)
+            if (objLinha == null || objLinha["agii_id"] == DBNull.Value)
             {
                 Util.Mensagem.Exibir_Aviso("Escolha um item marcado para desmarcar.");
                 return;
             }
 
-            string sItem_ID = objBriridor["seli_pkey"].ToString();
-            string sID = objBriridor["agii_id"].ToString();
+            string sItem_ID = objLinha["seli_pkey"].ToString();
+            string sID = objLinha["agii_id"].ToString();
 
             if (!_Executar(() => myMarcacao.Desmarcar(sID))) return;
 
@@ -305,12 +305,12 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
         {
             List<DataRow> lstSelecionados = new List<DataRow>();
 
-            foreach (int nBriridor in gridView_Aguardando.GetSelectedRows())
+            foreach (int nLinha in gridView_Aguardando.GetSelectedRows())
             {
                 // Negative handles are not data rows, such as group rows, and have no DataRow
                 // behind them.
-                if (nBriridor < 0) continue;
-                lstSelecionados.Add(gridView_Aguardando.GetDataRow(nBriridor));
+                if (nLinha < 0) continue;
+                lstSelecionados.Add(gridView_Aguardando.GetDataRow(nLinha));
             }
 
             // This call is not wrapped in _Executar, so it runs with no connection attached to

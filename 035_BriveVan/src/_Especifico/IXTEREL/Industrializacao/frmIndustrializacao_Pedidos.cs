@@ -143,8 +143,8 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             objGridView.CALTARIX_Ajustar_UI(new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = bEditavel ? DefaultBoolean.True : DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = bCheckbox ? DefaultBoolean.True : DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -224,13 +224,13 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
         //--------------------------------------------------------------------
         private void Carregar_Componentes_Do_Item()
         {
-            DataRow drBriridor = gridView_Itens.GetFocusedDataRow();
+            DataRow drLinha = gridView_Itens.GetFocusedDataRow();
 
             // The list is rebuilt from the order data, so any unsaved edits are dropped here.
             myComponentes.Clear();
             myAlterado = false;
 
-            if (drBriridor == null)
+            if (drLinha == null)
             {
                 myItem_ID = string.Empty;
                 groupControl_Componentes.Text = "Componentes Remetidos ao Fornecedor (busque o pedido e escolha o item)";
@@ -239,19 +239,19 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             }
 
             // seli_pkey identifies the item in all marking calls.
-            myItem_ID = drBriridor["seli_pkey"].ToString();
+            myItem_ID = drLinha["seli_pkey"].ToString();
 
             foreach (clsIndustrializacao_Pedido_Item.Componente objComponente
                      in clsIndustrializacao_Pedido_Item.Componentes_Do_Item(myItens_Componentes, myItem_ID))
                 myComponentes.Add(objComponente);
 
             // Items that have already gone out in a shipment are shown read-only.
-            bool bLivre = Convert.ToBoolean(drBriridor["Livre"]);
+            bool bLivre = Convert.ToBoolean(drLinha["Livre"]);
 
             groupControl_Componentes.Text =
                 string.Format("Componentes Remetidos do Item {0} - {1} ({2:N3} {3}): quantidade total da remessa",
-                              drBriridor["Codigo"], drBriridor["Descricao"],
-                              Convert.ToDecimal(drBriridor["Quantidade"]), drBriridor["Unidade"]) +
+                              drLinha["Codigo"], drLinha["Descricao"],
+                              Convert.ToDecimal(drLinha["Quantidade"]), drLinha["Unidade"]) +
                 (bLivre ? string.Empty : "   [já saiu em remessa: só consulta]");
 
             Habilitar_Edicao(bLivre);
@@ -275,8 +275,8 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
         {
             if (!myAlterado) return true;
 
-            DataRow drBriridor = gridView_Itens.GetFocusedDataRow();
-            string sItem = drBriridor == null ? string.Empty : string.Format(" do item {0}", drBriridor["Codigo"]);
+            DataRow drLinha = gridView_Itens.GetFocusedDataRow();
+            string sItem = drLinha == null ? string.Empty : string.Format(" do item {0}", drLinha["Codigo"]);
 
             // Returns true only when nothing is pending or the user answers Yes. The assignment
             // inside the expression runs only after a Yes, because && short-circuits. It clears
@@ -360,9 +360,9 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
 
         private void Copiar_Anterior()
         {
-            DataRow drBriridor = gridView_Itens.GetFocusedDataRow();
+            DataRow drLinha = gridView_Itens.GetFocusedDataRow();
 
-            if (drBriridor == null)
+            if (drLinha == null)
             {
                 Util.Mensagem.Exibir_Aviso("Busque o pedido de venda e escolha na grade o item que vai para industrialização.");
                 return;
@@ -414,7 +414,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                 return;
 
             // Mesma quantidade: cola igual. Diferente: escala proporcional para o consultor conferir.
-            decimal nQuantidade_Item_Atual = Convert.ToDecimal(drBriridor["Quantidade"]);
+            decimal nQuantidade_Item_Atual = Convert.ToDecimal(drLinha["Quantidade"]);
             // Scale factor from the item being copied to the focused item. For example, origin 10
             // and current 25 give 2.5. An origin quantity of zero or less falls back to 1, which
             // avoids a division by zero.
@@ -444,9 +444,9 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             gridView_Componentes.CloseEditor();
             gridView_Componentes.UpdateCurrentRow();
 
-            DataRow drBriridor = gridView_Itens.GetFocusedDataRow();
+            DataRow drLinha = gridView_Itens.GetFocusedDataRow();
 
-            if (drBriridor == null || string.IsNullOrWhiteSpace(myItem_ID))
+            if (drLinha == null || string.IsNullOrWhiteSpace(myItem_ID))
             {
                 Util.Mensagem.Exibir_Aviso("Busque o pedido de venda e escolha na grade o item que vai para industrialização.");
                 return;
@@ -464,8 +464,8 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             myUltimo_Componentes = listComponentes.Select(x => x.Copiar(1)).ToList();
             // Kept with the components as the origin quantity for the ratio used by
             // Copiar_Anterior on the next item.
-            myUltimo_Quantidade = Convert.ToDecimal(drBriridor["Quantidade"]);
-            myUltimo_Codigo = drBriridor["Codigo"].ToString();
+            myUltimo_Quantidade = Convert.ToDecimal(drLinha["Quantidade"]);
+            myUltimo_Codigo = drLinha["Codigo"].ToString();
             // Cleared before Recarregar, so the Pode_Descartar check inside Buscar_Pedido does not
             // prompt.
             myAlterado = false;
@@ -484,10 +484,10 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
 
         private void Desmarcar()
         {
-            DataRow drBriridor = gridView_Itens.GetFocusedDataRow();
+            DataRow drLinha = gridView_Itens.GetFocusedDataRow();
 
             // A count of zero in Componentes means the item is not marked.
-            if (drBriridor == null || Convert.ToInt32(drBriridor["Componentes"]) == 0)
+            if (drLinha == null || Convert.ToInt32(drLinha["Componentes"]) == 0)
             {
                 Util.Mensagem.Exibir_Aviso("Escolha um item marcado para desmarcar.");
                 return;

@@ -131,8 +131,8 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             gridView_Processos.CALTARIX_Ajustar_UI(new Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -253,7 +253,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
         }
 
         // =========================================================================================================================
-        // Obtém o ID e o status da briridor focada no grid
+        // Obtém o ID e o status da linha focada no grid
         // =========================================================================================================================
         private string ID_Focado
         {

@@ -106,8 +106,8 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             this.gridView_Processos.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -219,7 +219,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                 this.gridControl_Processos.DataSource = SP.Retorno_DataSet.Tables[0];
                 this.gridView_Processos.BestFitColumns();
 
-                //- Recoloca o foco na briridor lembrada, apos regravar ou reprocessar
+                //- Recoloca o foco na linha lembrada, apos regravar ou reprocessar
                 if (!String.IsNullOrWhiteSpace(sID_Selecionar))
                 {
                     // Walks row handles 0 to RowCount - 1 and focuses the first row whose

@@ -54,8 +54,8 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
             gridView_Sintetico.CALTARIX_Ajustar_UI(new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -160,9 +160,9 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
             {
                 for (var i = 0; i < gridView_Sintetico.RowCount; i++)
                 {
-                    var sID_Briridor_Atual = gridView_Sintetico.GetRowCellValue(i, "ID").ToString();
+                    var sID_Linha_Atual = gridView_Sintetico.GetRowCellValue(i, "ID").ToString();
                     // The comparison ignores case, so "a1" matches "A1".
-                    if (sID_Briridor_Atual.ToUpper() == sID_Item_Selecionado.ToUpper())
+                    if (sID_Linha_Atual.ToUpper() == sID_Item_Selecionado.ToUpper())
                     {
                         gridView_Sintetico.FocusedRowHandle = i;
                         break;

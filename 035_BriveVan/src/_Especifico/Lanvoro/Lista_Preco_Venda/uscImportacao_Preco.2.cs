@@ -84,8 +84,8 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
 
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -115,7 +115,7 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
         {
             string sProduto = string.Empty;
             decimal cust_mes = 0;
-            string sBriridor = "";
+            string sLinha = "";
             string[] arquivo = null;
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma Importação?") == System.Windows.Forms.DialogResult.No)
                 return;
@@ -140,12 +140,12 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
             int icont = 0;
             objStreamReader = new StreamReader(sCaminho_Arquivo, Encoding.UTF8, true);
             CALTARIX.ConexaoSqlClient Connection = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-            while ((sBriridor = objStreamReader.ReadLine()) != null)
+            while ((sLinha = objStreamReader.ReadLine()) != null)
             {
                 // Fields are separated by ';'. Column 0 is the manufacturer code and column 1 is
                 // the dollar cost. A line without a ';' throws at arquivo[1] outside the try
                 // block.
-                arquivo = sBriridor.Split(';');
+                arquivo = sLinha.Split(';');
                 sProduto = arquivo[0].ToString().Trim();
                 try
                 {

@@ -60,8 +60,8 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
             ExtGridView.GridView_Atributos gvAttributes = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -95,7 +95,7 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
             string sCodigoFabricante = String.Empty;
             decimal impostosImportacao;
             impostosImportacao = 0;
-            string briridor = "";
+            string linha = "";
             string[] dados;
 
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma Importação?") == DialogResult.No)
@@ -124,9 +124,9 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
 
             stream = new System.IO.StreamReader(sCaminho_Arquivo, System.Text.Encoding.UTF8, true);
             var cnn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-            while ((briridor = stream.ReadLine()) != null)
+            while ((linha = stream.ReadLine()) != null)
             {
-                dados = briridor.Split(';');
+                dados = linha.Split(';');
                 sCodigoFabricante = dados[0].ToString().Trim();
 
                 try

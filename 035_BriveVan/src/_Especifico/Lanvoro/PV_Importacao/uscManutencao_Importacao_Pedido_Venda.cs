@@ -150,8 +150,8 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
             ExtGridView.GridView_Atributos objGridAtributos = new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -388,7 +388,7 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                 // Tracks the order number of the previous line. The export lists one line per
                 // item, and only the first line of an order carries its header fields.
                 string linh0ant = String.Empty;
-                string[] briridorPriori = new string[1];
+                string[] linhaPriori = new string[1];
                 string line;
                 while ((line = sr.ReadLine()) != null)
                 {                  
@@ -398,7 +398,7 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                         continue;
 
                     // A change of order number marks the first line of a new order. Its fields are
-                    // copied into briridorPriori so the following item lines of the same order can
+                    // copied into linhaPriori so the following item lines of the same order can
                     // reuse them. This relies on all lines of an order being consecutive; an order
                     // split by another order starts a new header from whatever its next line
                     // holds.
@@ -406,7 +406,7 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                     {
                         // Clone keeps the header values even after Campos is replaced by the next
                         // line's array.
-                        briridorPriori = (string[])Campos.Clone();
+                        linhaPriori = (string[])Campos.Clone();
                         linh0ant = Campos[0].ToString().Trim();
                         
                         SQLEdit objSql = new SQLEdit();
@@ -500,20 +500,20 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                     else 
                     { 
                         // Item line of an order already started. Order-level fields, including
-                        // email, come from briridorPriori (the order's first line), while money
+                        // email, come from linhaPriori (the order's first line), while money
                         // fields and product fields come from the current line, since later lines
                         // may leave the order columns blank.
                         SQLEdit objSqlPri = new SQLEdit();
                         objSqlPri.AddNew("Lanvoro_NuvemShop_Pedidos_Venda", SQLEdit.eType.SqlServer_Insert);
                         objSqlPri.Fd("numero_do_pedido", Campos[0].ToString().Trim(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("email", briridorPriori[1].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("email", linhaPriori[1].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                         // The date is always taken from the first line of the order, so every item
                         // line of an order carries the same issue date.
-                        objSqlPri.Fd("data", Convert.ToDateTime(briridorPriori[2].ToString()), SQLEdit.eSQLEdit_DataType.SQLEdit_DateTime);
-                        objSqlPri.Fd("status_do_pedido", briridorPriori[3].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("status_do_pagamento", briridorPriori[4].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("status_do_envio", briridorPriori[5].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("moeda", briridorPriori[6].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("data", Convert.ToDateTime(linhaPriori[2].ToString()), SQLEdit.eSQLEdit_DataType.SQLEdit_DateTime);
+                        objSqlPri.Fd("status_do_pedido", linhaPriori[3].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("status_do_pagamento", linhaPriori[4].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("status_do_envio", linhaPriori[5].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("moeda", linhaPriori[6].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
 
                         decimal variavel1 = 0.00M;
                         decimal.TryParse(Campos[7].ToString().Replace(".", ","), NumberStyles.Any, new CultureInfo("pt-BR"), out variavel1);
@@ -531,26 +531,26 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                         decimal.TryParse(Campos[10].ToString().Replace(".", ","), NumberStyles.Any, new CultureInfo("pt-BR"), out variavel4);
                         objSqlPri.Fd("total", variavel4, SQLEdit.eSQLEdit_DataType.SQLEdit_Currency);
                         
-                        objSqlPri.Fd("nome_do_comprador", briridorPriori[11].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("CPF_CNPJ", briridorPriori[12].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("telefone", briridorPriori[13].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("nome_para_a_entrega", briridorPriori[14].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("telefone_para_a_entrega", briridorPriori[15].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("endereco", briridorPriori[16].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("numero", briridorPriori[17].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("complemento", briridorPriori[18].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("bairro", briridorPriori[19].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("cidade", briridorPriori[20].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("codigo_postal", briridorPriori[21].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("estado", briridorPriori[22].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("pais", briridorPriori[23].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("forma_de_entrega", briridorPriori[24].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("forma_de_Pagamento", briridorPriori[25].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("cupom_de_desconto", briridorPriori[26].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("anotacoes_do_comprador", briridorPriori[27].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("anotacoes_do_vendedor", briridorPriori[28].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("data_de_pagamento", briridorPriori[29].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_DateTime);
-                        objSqlPri.Fd("data_de_envio", briridorPriori[30].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_DateTime);
+                        objSqlPri.Fd("nome_do_comprador", linhaPriori[11].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("CPF_CNPJ", linhaPriori[12].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("telefone", linhaPriori[13].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("nome_para_a_entrega", linhaPriori[14].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("telefone_para_a_entrega", linhaPriori[15].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("endereco", linhaPriori[16].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("numero", linhaPriori[17].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("complemento", linhaPriori[18].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("bairro", linhaPriori[19].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("cidade", linhaPriori[20].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("codigo_postal", linhaPriori[21].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("estado", linhaPriori[22].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("pais", linhaPriori[23].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("forma_de_entrega", linhaPriori[24].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("forma_de_Pagamento", linhaPriori[25].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("cupom_de_desconto", linhaPriori[26].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("anotacoes_do_comprador", linhaPriori[27].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("anotacoes_do_vendedor", linhaPriori[28].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("data_de_pagamento", linhaPriori[29].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_DateTime);
+                        objSqlPri.Fd("data_de_envio", linhaPriori[30].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_DateTime);
                         objSqlPri.Fd("nome_do_produto", Campos[31].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
 
                         decimal variavel5 = 0.00M;
@@ -563,10 +563,10 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                         
                         objSqlPri.Fd("SKU", Campos[34].ToString().Trim(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
 
-                        objSqlPri.Fd("canal", briridorPriori[35].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("codigo_de_rastreio_do_envio", briridorPriori[36].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("identificador_da_transação_no_meio_de_pagamento", briridorPriori[37].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("identificador_do_Pedido", briridorPriori[38].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("canal", linhaPriori[35].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("codigo_de_rastreio_do_envio", linhaPriori[36].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("identificador_da_transação_no_meio_de_pagamento", linhaPriori[37].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("identificador_do_Pedido", linhaPriori[38].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                         objSqlPri.Fd("produto_fisico", Campos[39].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                         objSqlPri.Fd("caltarix_site", Filial_ID, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
 

@@ -52,7 +52,7 @@ namespace BriveVan._Especifico.Nornevo.Contabilidade {
             // layouts.
             this.caltarixOpcoesGridView_Principal.CALTARIX_Carregar_Layouts(Guid.Parse(myGrid_Layout_ID), Util.Logon.Usuario_Logado);
 
-            ExtGridView.GridView_Atributos attrs = new ExtGridView.GridView_Atributos() { Editavel = DefaultBoolean.False, Quebrar_Briridor_Header = DefaultBoolean.True, Quebrar_Briridor_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.True, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = true};
+            ExtGridView.GridView_Atributos attrs = new ExtGridView.GridView_Atributos() { Editavel = DefaultBoolean.False, Quebrar_Linha_Header = DefaultBoolean.True, Quebrar_Linha_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.True, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = false, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = true};
             ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Sintetico, attrs);
             this.Gerenciar_Ribbon();
             // Filters are set after the grid options so the period is in place before any refresh.
@@ -150,44 +150,44 @@ namespace BriveVan._Especifico.Nornevo.Contabilidade {
                 // any refresh the table is empty and the file has no lines.
                 foreach (DataRow row in dataTable.Rows)
                 {
-                    String briridor = "";
+                    String linha = "";
                     // Field values are written as they come, so a semicolon inside a name or
                     // address splits that field in the file.
-                    briridor = briridor + row["CPF/CNPJ"].ToString() + ";";
-                    briridor = briridor + row["Razão Social"].ToString() + ";";
-                    briridor = briridor + row["UF"].ToString() + ";";
-                    briridor = briridor + row["Município"].ToString() + ";";
-                    briridor = briridor + row["Endereço"].ToString() + ";";
-                    briridor = briridor + row["Número Documento"].ToString() + ";";
-                    briridor = briridor + row["Série"].ToString() + ";";
+                    linha = linha + row["CPF/CNPJ"].ToString() + ";";
+                    linha = linha + row["Razão Social"].ToString() + ";";
+                    linha = linha + row["UF"].ToString() + ";";
+                    linha = linha + row["Município"].ToString() + ";";
+                    linha = linha + row["Endereço"].ToString() + ";";
+                    linha = linha + row["Número Documento"].ToString() + ";";
+                    linha = linha + row["Série"].ToString() + ";";
                     // The date goes through ToString and back, so parsing depends on the current
                     // culture; the output is always day/month/year with four-digit year.
-                    briridor = briridor + Convert.ToDateTime(row["Data"].ToString()).ToString("dd/MM/yyyy") + ";";
+                    linha = linha + Convert.ToDateTime(row["Data"].ToString()).ToString("dd/MM/yyyy") + ";";
                     // Two fixed fields are written between the date and CFOP for every row; the
                     // receiving layout expects them in this position.
-                    briridor = briridor + "0;";
-                    briridor = briridor + "1;";
-                    briridor = briridor + row["CFOP"].ToString() + ";";
-                    briridor = briridor + row["Valor Serviços"].ToString() + ";";
-                    briridor = briridor + row["Valor Descontos"].ToString() + ";";
-                    briridor = briridor + row["Valor Contábil"].ToString() + ";";
-                    briridor = briridor + row["Base de Calculo"].ToString() + ";";
-                    briridor = briridor + row["Alíquota ISS"].ToString() + ";";
-                    briridor = briridor + row["Valor ISS Normal"].ToString() + ";";
-                    briridor = briridor + row["Valor ISS Retido"].ToString() + ";";
-                    briridor = briridor + row["Valor IRRF"].ToString() + ";";
-                    briridor = briridor + row["Valor PIS"].ToString() + ";";
-                    briridor = briridor + row["Valor COFINS"].ToString() + ";";
-                    briridor = briridor + row["Valor CSLL"].ToString() + ";";
-                    briridor = briridor + row["Valo CRF"].ToString() + ";";
-                    briridor = briridor + row["Valor INSS"].ToString() + ";";
-                    briridor = briridor + row["Código do Item"].ToString() + ";";
-                    briridor = briridor + row["Quantidade"].ToString() + ";";
+                    linha = linha + "0;";
+                    linha = linha + "1;";
+                    linha = linha + row["CFOP"].ToString() + ";";
+                    linha = linha + row["Valor Serviços"].ToString() + ";";
+                    linha = linha + row["Valor Descontos"].ToString() + ";";
+                    linha = linha + row["Valor Contábil"].ToString() + ";";
+                    linha = linha + row["Base de Calculo"].ToString() + ";";
+                    linha = linha + row["Alíquota ISS"].ToString() + ";";
+                    linha = linha + row["Valor ISS Normal"].ToString() + ";";
+                    linha = linha + row["Valor ISS Retido"].ToString() + ";";
+                    linha = linha + row["Valor IRRF"].ToString() + ";";
+                    linha = linha + row["Valor PIS"].ToString() + ";";
+                    linha = linha + row["Valor COFINS"].ToString() + ";";
+                    linha = linha + row["Valor CSLL"].ToString() + ";";
+                    linha = linha + row["Valo CRF"].ToString() + ";";
+                    linha = linha + row["Valor INSS"].ToString() + ";";
+                    linha = linha + row["Código do Item"].ToString() + ";";
+                    linha = linha + row["Quantidade"].ToString() + ";";
                     // The last field has no trailing separator, so each line carries 26 semicolons
                     // and 27 fields; adding or removing a column shifts every later field in the
                     // import.
-                    briridor = briridor + row["Valor Unitário"].ToString();
-                    out2.WriteLine(briridor);
+                    linha = linha + row["Valor Unitário"].ToString();
+                    out2.WriteLine(linha);
                 }
 
                 out2.Flush();

@@ -482,7 +482,7 @@ namespace BriveVan._Especifico.Power.Importador
             this.chkUsarCustoPlanilha.Properties.Caption = "Usar custo da planilha";
             this.chkUsarCustoPlanilha.Size = new System.Drawing.Size(250, 20);
             this.chkUsarCustoPlanilha.TabIndex = 1;
-            this.chkUsarCustoPlanilha.ToolTip = "Usa o custo da planilha nas entradas de saldo. Briridor com custo zero ou vazio tem o" +
+            this.chkUsarCustoPlanilha.ToolTip = "Usa o custo da planilha nas entradas de saldo. Linha com custo zero ou vazio tem o" +
     " produto gravado, mas o saldo não é lançado. Desmarcado, usa o custo médio do pr" +
     "oduto, se existir.";
             this.chkUsarCustoPlanilha.CheckedChanged += new System.EventHandler(this.ChkUsarCustoPlanilha_CheckedChanged);

@@ -40,7 +40,7 @@ namespace BriveVan._Especifico.Power.Importador
     /// <summary>
     /// Importador de produtos da Power a partir da planilha padrão da Power.
     ///
-    /// Colunas lidas do cabeçalho (briridor 1) da aba:
+    /// Colunas lidas do cabeçalho (linha 1) da aba:
     ///   - obrigatórias: "Nome do produto" e "Código do produto (SKU)" — o SKU vai para o produto novo como código;
     ///   - opcionais: "Quantidade em estoque", "Custo médio", "Preço de venda 1",
     ///                "Código de barras (GTIN)", "Unidade de medida", "NCM",
@@ -140,7 +140,7 @@ namespace BriveVan._Especifico.Power.Importador
         #region Atributos de dados
 
         /// <summary>
-        /// Fonte do grid. Uma briridor por briridor da planilha; as colunas "Atual" são o que está
+        /// Fonte do grid. Uma linha por linha da planilha; as colunas "Atual" são o que está
         /// gravado agora e as "Novo" é o que será gravado. Produto encontrado pelo SKU.
         /// </summary>
         private DataTable dtPreview;
@@ -177,7 +177,7 @@ namespace BriveVan._Especifico.Power.Importador
         private DevExpress.XtraGrid.GridControl gridControl_Sintetico;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView_Sintetico;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Selecionado;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Briridor;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Linha;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Codigo;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Status;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_DescricaoAtual;
@@ -250,8 +250,8 @@ namespace BriveVan._Especifico.Power.Importador
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -303,7 +303,7 @@ namespace BriveVan._Especifico.Power.Importador
         {
             dtPreview = new DataTable();
             dtPreview.Columns.Add("Sel", typeof(Boolean));
-            dtPreview.Columns.Add("Briridor", typeof(Int32));
+            dtPreview.Columns.Add("Linha", typeof(Int32));
             dtPreview.Columns.Add("Codigo", typeof(String));          /// prod_bar__code
             dtPreview.Columns.Add("Status", typeof(String));
             dtPreview.Columns.Add("DescricaoAtual", typeof(String));  /// prod_desc
@@ -329,9 +329,9 @@ namespace BriveVan._Especifico.Power.Importador
             dtPreview.Columns.Add("Fabricante", typeof(String));
             dtPreview.Columns.Add("TipoProduto", typeof(String));
             dtPreview.Columns.Add("prod_pkey", typeof(String));
-            dtPreview.Columns.Add("ErroLeitura", typeof(String));     /// briridor com problema na planilha
+            dtPreview.Columns.Add("ErroLeitura", typeof(String));     /// linha com problema na planilha
             dtPreview.Columns.Add("ErroVinculo", typeof(String));     /// SKU que não bate com o cadastro
-            dtPreview.Columns.Add("Pendente", typeof(Boolean));       /// tem algo a gravar nesta briridor
+            dtPreview.Columns.Add("Pendente", typeof(Boolean));       /// tem algo a gravar nesta linha
             dtPreview.Columns.Add("Ean", typeof(String));             /// auxiliar p/ criar
             dtPreview.Columns.Add("EstoqueMax", typeof(Decimal));     /// auxiliar p/ criar
             dtPreview.Columns.Add("EstoqueMin", typeof(Decimal));     /// auxiliar p/ criar
@@ -492,7 +492,7 @@ namespace BriveVan._Especifico.Power.Importador
                     if (!Mapear_Colunas(objAba)) return false;
 
                     // Rows past the used range are never read.
-                    Int32 iUltimaBriridor = objAba.GetUsedRange().BottomRowIndex;
+                    Int32 iUltimaLinha = objAba.GetUsedRange().BottomRowIndex;
 
                     /// Códigos já lidos, para apontar duplicado na planilha.
                     Dictionary<String, Int32> dicCodigosLidos = new Dictionary<String, Int32>(StringComparer.OrdinalIgnoreCase);
@@ -500,22 +500,22 @@ namespace BriveVan._Especifico.Power.Importador
                     Int32 iNumeroInvalido = 0;
 
                     // Index 0 is the header row, so data starts at index 1.
-                    for (Int32 iBriridor = 1; iBriridor <= iUltimaBriridor; iBriridor++) /// 0 é o cabeçalho.
+                    for (Int32 iLinha = 1; iLinha <= iUltimaLinha; iLinha++) /// 0 é o cabeçalho.
                     {
                         // Index 1 is sheet row 2; this number is what Status, log and events show.
-                        Int32 iBriridorUsuario = iBriridor + 1;
+                        Int32 iLinhaUsuario = iLinha + 1;
 
-                        String sNome = Ler_Texto(Celula(objAba, iBriridor, COL_NOME));
-                        String sSku = Ler_Texto(Celula(objAba, iBriridor, COL_SKU));
-                        String sNcm = Ler_Texto(Celula(objAba, iBriridor, COL_NCM));
+                        String sNome = Ler_Texto(Celula(objAba, iLinha, COL_NOME));
+                        String sSku = Ler_Texto(Celula(objAba, iLinha, COL_SKU));
+                        String sNcm = Ler_Texto(Celula(objAba, iLinha, COL_NCM));
 
                         Nullable<Decimal> iQtde, dCusto, dPreco, dBruto, dLiquido;
                         // Values that fail to parse are null from here on.
-                        Boolean bQuantidadeOk = Ler_Decimal(Celula(objAba, iBriridor, COL_QUANTIDADE), out iQtde);
-                        Boolean bCustoOk = Ler_Decimal(Celula(objAba, iBriridor, COL_CUSTO), out dCusto);
-                        Boolean bPrecoOk = Ler_Decimal(Celula(objAba, iBriridor, COL_PRECO), out dPreco);
-                        Boolean bBrutoOk = Ler_Decimal(Celula(objAba, iBriridor, COL_PESO_BRUTO), out dBruto);
-                        Boolean bLiquidoOk = Ler_Decimal(Celula(objAba, iBriridor, COL_PESO_LIQUIDO), out dLiquido);
+                        Boolean bQuantidadeOk = Ler_Decimal(Celula(objAba, iLinha, COL_QUANTIDADE), out iQtde);
+                        Boolean bCustoOk = Ler_Decimal(Celula(objAba, iLinha, COL_CUSTO), out dCusto);
+                        Boolean bPrecoOk = Ler_Decimal(Celula(objAba, iLinha, COL_PRECO), out dPreco);
+                        Boolean bBrutoOk = Ler_Decimal(Celula(objAba, iLinha, COL_PESO_BRUTO), out dBruto);
+                        Boolean bLiquidoOk = Ler_Decimal(Celula(objAba, iLinha, COL_PESO_LIQUIDO), out dLiquido);
 
                         // Cost, unit, origin, EAN and the auxiliary columns are not checked. A row
                         // holding only those, or only an unparseable number, is skipped without a
@@ -523,100 +523,100 @@ namespace BriveVan._Especifico.Power.Importador
                         if (sSku == String.Empty && sNome == String.Empty && sNcm == String.Empty
                             && iQtde == null && dBruto == null && dLiquido == null && dPreco == null)
                         {
-                            continue; /// briridor vazia
+                            continue; /// linha vazia
                         }
 
                         if (!bQuantidadeOk)
                         {
-                            Adicionar_Log(string.Format("Briridor {0}: quantidade '{1}' inválida, ignorada.",
-                                                        iBriridorUsuario,
-                                                        Ler_Texto(Celula(objAba, iBriridor, COL_QUANTIDADE))));
+                            Adicionar_Log(string.Format("Linha {0}: quantidade '{1}' inválida, ignorada.",
+                                                        iLinhaUsuario,
+                                                        Ler_Texto(Celula(objAba, iLinha, COL_QUANTIDADE))));
                             iNumeroInvalido++;
                         }
                         if (!bCustoOk)
                         {
-                            Adicionar_Log(string.Format("Briridor {0}: custo '{1}' inválido, ignorado.",
-                                                        iBriridorUsuario,
-                                                        Ler_Texto(Celula(objAba, iBriridor, COL_CUSTO))));
+                            Adicionar_Log(string.Format("Linha {0}: custo '{1}' inválido, ignorado.",
+                                                        iLinhaUsuario,
+                                                        Ler_Texto(Celula(objAba, iLinha, COL_CUSTO))));
                             iNumeroInvalido++;
                         }
                         if (!bPrecoOk)
                         {
-                            Adicionar_Log(string.Format("Briridor {0}: preço de venda '{1}' inválido, ignorado.",
-                                                        iBriridorUsuario,
-                                                        Ler_Texto(Celula(objAba, iBriridor, COL_PRECO))));
+                            Adicionar_Log(string.Format("Linha {0}: preço de venda '{1}' inválido, ignorado.",
+                                                        iLinhaUsuario,
+                                                        Ler_Texto(Celula(objAba, iLinha, COL_PRECO))));
                             iNumeroInvalido++;
                         }
                         if (!bBrutoOk)
                         {
-                            Adicionar_Log(string.Format("Briridor {0}: peso bruto '{1}' inválido, ignorado.",
-                                                        iBriridorUsuario,
-                                                        Ler_Texto(Celula(objAba, iBriridor, COL_PESO_BRUTO))));
+                            Adicionar_Log(string.Format("Linha {0}: peso bruto '{1}' inválido, ignorado.",
+                                                        iLinhaUsuario,
+                                                        Ler_Texto(Celula(objAba, iLinha, COL_PESO_BRUTO))));
                             iNumeroInvalido++;
                         }
                         if (!bLiquidoOk)
                         {
-                            Adicionar_Log(string.Format("Briridor {0}: peso líquido '{1}' inválido, ignorado.",
-                                                        iBriridorUsuario,
-                                                        Ler_Texto(Celula(objAba, iBriridor, COL_PESO_LIQUIDO))));
+                            Adicionar_Log(string.Format("Linha {0}: peso líquido '{1}' inválido, ignorado.",
+                                                        iLinhaUsuario,
+                                                        Ler_Texto(Celula(objAba, iLinha, COL_PESO_LIQUIDO))));
                             iNumeroInvalido++;
                         }
 
-                        DataRow objBriridor = dtPreview.NewRow();
-                        objBriridor["Sel"] = true;
-                        objBriridor["Briridor"] = iBriridorUsuario;
-                        objBriridor["Codigo"] = sSku;
+                        DataRow objLinha = dtPreview.NewRow();
+                        objLinha["Sel"] = true;
+                        objLinha["Linha"] = iLinhaUsuario;
+                        objLinha["Codigo"] = sSku;
                         // Descriptions are upper-cased at read, the same form they are written in.
-                        objBriridor["DescricaoNova"] = sNome != String.Empty ? sNome.ToUpper() : (Object)DBNull.Value;
-                        objBriridor["NcmNovo"] = sNcm != String.Empty ? sNcm : (Object)DBNull.Value;
-                        objBriridor["PesoBrutoNovo"] = dBruto ?? (Object)DBNull.Value;
-                        objBriridor["PesoLiquidoNovo"] = dLiquido ?? (Object)DBNull.Value;
-                        objBriridor["Quantidade"] = iQtde ?? (Object)DBNull.Value;
-                        objBriridor["Custo"] = dCusto ?? (Object)DBNull.Value;
-                        objBriridor["PrecoNovo"] = dPreco ?? (Object)DBNull.Value;
-                        objBriridor["Pendente"] = false;
+                        objLinha["DescricaoNova"] = sNome != String.Empty ? sNome.ToUpper() : (Object)DBNull.Value;
+                        objLinha["NcmNovo"] = sNcm != String.Empty ? sNcm : (Object)DBNull.Value;
+                        objLinha["PesoBrutoNovo"] = dBruto ?? (Object)DBNull.Value;
+                        objLinha["PesoLiquidoNovo"] = dLiquido ?? (Object)DBNull.Value;
+                        objLinha["Quantidade"] = iQtde ?? (Object)DBNull.Value;
+                        objLinha["Custo"] = dCusto ?? (Object)DBNull.Value;
+                        objLinha["PrecoNovo"] = dPreco ?? (Object)DBNull.Value;
+                        objLinha["Pendente"] = false;
 
                         // The unit is upper-cased at read; origin and NCM keep the text as typed.
-                        String sUnidade = Ler_Texto(Celula(objAba, iBriridor, COL_UNIDADE)).ToUpper();
-                        objBriridor["UnidadeNova"] = sUnidade != String.Empty ? sUnidade : (Object)DBNull.Value;
+                        String sUnidade = Ler_Texto(Celula(objAba, iLinha, COL_UNIDADE)).ToUpper();
+                        objLinha["UnidadeNova"] = sUnidade != String.Empty ? sUnidade : (Object)DBNull.Value;
 
-                        String sOrigem = Ler_Texto(Celula(objAba, iBriridor, COL_ORIGEM));
-                        objBriridor["OrigemNova"] = sOrigem != String.Empty ? sOrigem : (Object)DBNull.Value;
+                        String sOrigem = Ler_Texto(Celula(objAba, iLinha, COL_ORIGEM));
+                        objLinha["OrigemNova"] = sOrigem != String.Empty ? sOrigem : (Object)DBNull.Value;
 
                         Nullable<Decimal> dEstoqueMax, dEstoqueMin;
-                        Ler_Decimal(Celula(objAba, iBriridor, COL_ESTOQUE_MAX), out dEstoqueMax);
-                        Ler_Decimal(Celula(objAba, iBriridor, COL_ESTOQUE_MIN), out dEstoqueMin);
+                        Ler_Decimal(Celula(objAba, iLinha, COL_ESTOQUE_MAX), out dEstoqueMax);
+                        Ler_Decimal(Celula(objAba, iLinha, COL_ESTOQUE_MIN), out dEstoqueMin);
 
                         // Auxiliary fields used only for creation keep empty strings instead of
                         // DBNull.
-                        objBriridor["Ean"] = Ler_Texto(Celula(objAba, iBriridor, COL_EAN));
-                        objBriridor["EstoqueMax"] = dEstoqueMax ?? (Object)DBNull.Value;
-                        objBriridor["EstoqueMin"] = dEstoqueMin ?? (Object)DBNull.Value;
-                        objBriridor["Cest"] = Ler_Texto(Celula(objAba, iBriridor, COL_CEST));
-                        objBriridor["Familia"] = Ler_Texto(Celula(objAba, iBriridor, COL_FAMILIA));
-                        objBriridor["Fabricante"] = Ler_Texto(Celula(objAba, iBriridor, COL_FABRICANTE));
-                        objBriridor["TipoProduto"] = Ler_Texto(Celula(objAba, iBriridor, COL_TIPO_PRODUTO));
+                        objLinha["Ean"] = Ler_Texto(Celula(objAba, iLinha, COL_EAN));
+                        objLinha["EstoqueMax"] = dEstoqueMax ?? (Object)DBNull.Value;
+                        objLinha["EstoqueMin"] = dEstoqueMin ?? (Object)DBNull.Value;
+                        objLinha["Cest"] = Ler_Texto(Celula(objAba, iLinha, COL_CEST));
+                        objLinha["Familia"] = Ler_Texto(Celula(objAba, iLinha, COL_FAMILIA));
+                        objLinha["Fabricante"] = Ler_Texto(Celula(objAba, iLinha, COL_FABRICANTE));
+                        objLinha["TipoProduto"] = Ler_Texto(Celula(objAba, iLinha, COL_TIPO_PRODUTO));
 
                         if (sSku == String.Empty)
                         {
-                            objBriridor["ErroLeitura"] = "Código (SKU) vazio na planilha";
+                            objLinha["ErroLeitura"] = "Código (SKU) vazio na planilha";
                         }
                         else if (dicCodigosLidos.ContainsKey(sSku))
                         {
-                            objBriridor["ErroLeitura"] = string.Format("Código repetido na planilha (já aparece na briridor {0})",
+                            objLinha["ErroLeitura"] = string.Format("Código repetido na planilha (já aparece na linha {0})",
                                                                     dicCodigosLidos[sSku]);
                         }
                         else
                         {
                             // The first row with a SKU is kept clean and later ones get the read
                             // error. The comparison ignores case, so "ab1" repeats "AB1".
-                            dicCodigosLidos.Add(sSku, iBriridorUsuario);
+                            dicCodigosLidos.Add(sSku, iLinhaUsuario);
                         }
 
-                        dtPreview.Rows.Add(objBriridor);
+                        dtPreview.Rows.Add(objLinha);
                     }
 
-                    Adicionar_Log(string.Format("{0} briridor(s) lida(s) da aba \"{1}\".",
+                    Adicionar_Log(string.Format("{0} linha(s) lida(s) da aba \"{1}\".",
                                                 dtPreview.Rows.Count,
                                                 objAba.Name) + (iNumeroInvalido > 0 ? string.Format(" {0} valor(es) inválido(s) ignorado(s).", iNumeroInvalido) : string.Empty));
                 }
@@ -652,7 +652,7 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Acha as colunas pelos nomes do cabeçalho (briridor 1). SKU e Nome são obrigatórios.
+        /// Acha as colunas pelos nomes do cabeçalho (linha 1). SKU e Nome são obrigatórios.
         /// </summary>
         private Boolean Mapear_Colunas(DevExpress.Spreadsheet.Worksheet aba)
         {
@@ -698,7 +698,7 @@ namespace BriveVan._Especifico.Power.Importador
                 // taken.
                 if (Atribuir(ref COL_TIPO_PRODUTO, iColuna, sNome.StartsWith("tipo de produto") || sNome == "tipo")) continue;
 
-                lstIgnoradas.Add(Primeira_Briridor(sCabecalho));
+                lstIgnoradas.Add(Primeira_Linha(sCabecalho));
             }
 
             // Without name and SKU columns no row can be identified, so nothing is read.
@@ -706,7 +706,7 @@ namespace BriveVan._Especifico.Power.Importador
             {
                 Util.Trabalho.Descansar();
                 Util.Mensagem.Exibir_Aviso("A aba \"" + aba.Name + "\" não está no layout da planilha modelo.\n\n" +
-                                           "Não encontrei no cabeçalho (briridor 1) as colunas obrigatórias " +
+                                           "Não encontrei no cabeçalho (linha 1) as colunas obrigatórias " +
                                            "\"Nome do produto\" e \"Código do produto (SKU)\".");
                 return false;
             }
@@ -762,9 +762,9 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Primeira briridor do cabeçalho, para o log mostrar um nome só.
+        /// Primeira linha do cabeçalho, para o log mostrar um nome só.
         /// </summary>
-        private static String Primeira_Briridor(String sTexto)
+        private static String Primeira_Linha(String sTexto)
         {
             // "Peso bruto\r\n(kg)" gives "Peso bruto"; null gives an empty string.
             return (sTexto ?? String.Empty).Replace("\r", String.Empty).Split('\n')[0].Trim();
@@ -777,7 +777,7 @@ namespace BriveVan._Especifico.Power.Importador
         {
             // Keeps the first line, drops '*', lower-cases, then splits accents off (FormD).
             // "Preço de Venda 1*" becomes "preco de venda 1".
-            String sNormalizar = Primeira_Briridor(sTexto)
+            String sNormalizar = Primeira_Linha(sTexto)
                                    .Replace("*", String.Empty)
                                    .Trim()
                                    .ToLowerInvariant()
@@ -799,11 +799,11 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Célula da briridor, ou null se a coluna não existe na planilha.
+        /// Célula da linha, ou null se a coluna não existe na planilha.
         /// </summary>
-        private static DevExpress.Spreadsheet.Cell Celula(DevExpress.Spreadsheet.Worksheet aba, Int32 iBriridor, Int32 iColuna)
+        private static DevExpress.Spreadsheet.Cell Celula(DevExpress.Spreadsheet.Worksheet aba, Int32 iLinha, Int32 iColuna)
         {
-            return iColuna >= 0 ? aba.Cells[iBriridor, iColuna] : null;
+            return iColuna >= 0 ? aba.Cells[iLinha, iColuna] : null;
         }
 
         /// <summary>
@@ -829,7 +829,7 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Número da célula. Se o texto não for número, devolve false e a briridor fica com o valor vazio.
+        /// Número da célula. Se o texto não for número, devolve false e a linha fica com o valor vazio.
         /// </summary>
         private static Boolean Ler_Decimal(DevExpress.Spreadsheet.Cell celula, out Nullable<Decimal> valor)
         {
@@ -996,7 +996,7 @@ namespace BriveVan._Especifico.Power.Importador
                 objConexao.CommandTimeout = 240;
                 objConexao.Carregar_Stored_Procedure(objSP);
 
-                /// Cadastros para validar na tela antes de atualizar, para apontar o erro na briridor
+                /// Cadastros para validar na tela antes de atualizar, para apontar o erro na linha
                 /// e não na execução. Sem eles a gravação continua validando no banco.
                 try
                 {
@@ -1063,7 +1063,7 @@ namespace BriveVan._Especifico.Power.Importador
                 if (dicPorCodigo.ContainsKey(sCodigo))
                 {
                     /// Código repetido no banco é erro na base de origem e não pode virar um
-                    /// produto casado ao acaso: a briridor recebe erro de vínculo.
+                    /// produto casado ao acaso: a linha recebe erro de vínculo.
                     CodigosDuplicadosBanco.Add(sCodigo);
                 }
                 else
@@ -1175,7 +1175,7 @@ namespace BriveVan._Especifico.Power.Importador
 
         #endregion
 
-        #region Alterações por briridor
+        #region Alterações por linha
 
         private Boolean Altera_Descricao(DataRow row)
         {
@@ -1340,7 +1340,7 @@ namespace BriveVan._Especifico.Power.Importador
             return Vai_Criar(row) ? (Numero(row, "Quantidade") ?? 0) > 0 : Saldo_Diferente(row);
         }
 
-        /// <summary>Produto novo: briridor sem código no cadastro vinda da coluna Codigo (SKU).</summary>
+        /// <summary>Produto novo: linha sem código no cadastro vinda da coluna Codigo (SKU).</summary>
         private Boolean Vai_Criar(DataRow row)
         {
             // Read errors (empty or repeated SKU) stop creation even when the option is on.
@@ -1388,7 +1388,7 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Nomes do que a briridor altera.
+        /// Nomes do que a linha altera.
         /// </summary>
         private List<String> Lista_Alteracoes(DataRow row)
         {
@@ -1414,8 +1414,8 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Motivos do que pode impedir a gravação de uma briridor da planilha.
-        /// Vazio = a briridor pode ser gravada.
+        /// Motivos do que pode impedir a gravação de uma linha da planilha.
+        /// Vazio = a linha pode ser gravada.
         /// </summary>
         private List<String> Validar(DataRow row)
         {
@@ -1572,7 +1572,7 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Em branco ou não resolvido vira erro na briridor: é obrigatório para criar.
+        /// Em branco ou não resolvido vira erro na linha: é obrigatório para criar.
         /// </summary>
         private static void Validar_Cadastro_Auxiliar(List<String> lst, String sNome, String sInformado, Cadastro_Auxiliar cadastro)
         {
@@ -1592,7 +1592,7 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Monta o texto da coluna Status para a briridor.
+        /// Monta o texto da coluna Status para a linha.
         /// </summary>
         private void Recalcular_Status(DataRow row)
         {
@@ -1635,7 +1635,7 @@ namespace BriveVan._Especifico.Power.Importador
                 }
             }
 
-            /// Só briridor sem erro e com alteração conta como pendente pro botão Atualizar.
+            /// Só linha sem erro e com alteração conta como pendente pro botão Atualizar.
             row["Pendente"] = lstErros.Count == 0 && lstAlteracoes.Count > 0;
 
             Nullable<Decimal> dSaldoFinal = Saldo_Final(row);
@@ -1783,7 +1783,7 @@ namespace BriveVan._Especifico.Power.Importador
 
             if (lstPendentes.Count == 0)
             {
-                Util.Mensagem.Exibir_Aviso("Nenhuma briridor marcada com alteração pendente.");
+                Util.Mensagem.Exibir_Aviso("Nenhuma linha marcada com alteração pendente.");
                 return;
             }
 
@@ -1926,7 +1926,7 @@ namespace BriveVan._Especifico.Power.Importador
                         }
 
                         row["Status"] = "❌ Não atualizado: " + sMotivo;
-                        Adicionar_Log(string.Format("Briridor {0} ({1}): {2}", row["Briridor"], row["Codigo"], sMotivo));
+                        Adicionar_Log(string.Format("Linha {0} ({1}): {2}", row["Linha"], row["Codigo"], sMotivo));
                         iComErro++;
                     }
                 }
@@ -2153,9 +2153,9 @@ namespace BriveVan._Especifico.Power.Importador
                             this.GetType().FullName + "." + MethodBase.GetCurrentMethod().Name + "()",
                             objProduto.Codigo,
                             objProduto.Pkey,
-                            string.Format("Produto criado pela importação de planilha ({0}, briridor {1}, SKU {2})",
+                            string.Format("Produto criado pela importação de planilha ({0}, linha {1}, SKU {2})",
                                           Path.GetFileName(myParametros.Arquivo),
-                                          row["Briridor"],
+                                          row["Linha"],
                                           sCodigo));
                         objConexao.Transacao_Commit();
 
@@ -2289,7 +2289,7 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Descreve para o registro de evento o que a briridor altera.
+        /// Descreve para o registro de evento o que a linha altera.
         /// </summary>
         private String Descrever_Alteracao_Cadastro(DataRow row,
                                                     Boolean bDescricao,
@@ -2300,9 +2300,9 @@ namespace BriveVan._Especifico.Power.Importador
                                                     Boolean bPreco)
         {
             List<String> lst = new List<String>();
-            lst.Add(string.Format("Importação de produtos via planilha ({0}, briridor {1})",
+            lst.Add(string.Format("Importação de produtos via planilha ({0}, linha {1})",
                                   Path.GetFileName(myParametros.Arquivo),
-                                  row["Briridor"]));
+                                  row["Linha"]));
 
             if (bDescricao) lst.Add("Descrição: '" + Texto(row, "DescricaoAtual") + "' -> '" + Texto(row, "DescricaoNova").ToUpper() + "'");
             if (bNcm) lst.Add("NCM: '" + Texto(row, "NcmAtual") + "' -> '" + Somente_Digitos(Texto(row, "NcmNovo")) + "'");
@@ -2395,7 +2395,7 @@ namespace BriveVan._Especifico.Power.Importador
                         objItem.Lote_Numero = String.Empty;
                         objItem.Lote_Validade = DateTime.MinValue;
                         objItem.Documento = "IMPORTACAO PLANILHA";
-                        objItem.Observacoes = string.Format("Planilha briridor {0}: {1}", row["Briridor"], Descrever_Saldo(row));
+                        objItem.Observacoes = string.Format("Planilha linha {0}: {1}", row["Linha"], Descrever_Saldo(row));
                         objItem.Inserir(true);
                     }
                     catch (Exception objErro)
@@ -2573,8 +2573,8 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Abre o cadastro do produto da briridor focada.
-        /// Vem do duplo clique na briridor ou do botão "Cadastro do Produto" no ribbon.
+        /// Abre o cadastro do produto da linha focada.
+        /// Vem do duplo clique na linha ou do botão "Cadastro do Produto" no ribbon.
         /// </summary>
         private void Abrir_Cadastro_Produto()
         {
@@ -2639,7 +2639,7 @@ namespace BriveVan._Especifico.Power.Importador
         }
 
         /// <summary>
-        /// Valor corrigido no grid: refaz a briridor e a contagem do ribbon na hora.
+        /// Valor corrigido no grid: refaz a linha e a contagem do ribbon na hora.
         /// </summary>
         private void GridView_Sintetico_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
@@ -2709,7 +2709,7 @@ namespace BriveVan._Especifico.Power.Importador
 
             Boolean bDeErro;
 
-            /// Produto a criar: tudo o que vem da briridor é cor de "novo".
+            /// Produto a criar: tudo o que vem da linha é cor de "novo".
             if (Vai_Criar(row))
             {
                 // Every value that will go into the new product is highlighted, including family,
@@ -2818,7 +2818,7 @@ namespace BriveVan._Especifico.Power.Importador
             this.gridControl_Sintetico = new DevExpress.XtraGrid.GridControl();
             this.gridView_Sintetico = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn_Selecionado = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn_Briridor = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Linha = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Codigo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_Status = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_DescricaoAtual = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -2887,7 +2887,7 @@ namespace BriveVan._Especifico.Power.Importador
             this.lblComo_Funciona.Name = "lblComo_Funciona";
             this.lblComo_Funciona.Size = new System.Drawing.Size(790, 65);
             this.lblComo_Funciona.TabIndex = 0;
-            this.lblComo_Funciona.Text = "<b>Importação de produtos por planilha</b><br>1. <b>Importar Planilha</b> (ribbon): escolha o arquivo, o almoxarifado e o que atualizar. A planilha é lida e simulada aqui no grid, sem gravar nada.<br>2. Confira o Status de cada briridor. Dá para corrigir os valores novos e desmarcar linhas no próprio grid. <b>Cadastro do Produto</b> abre o produto da briridor.<br>3. <b>Atualizar</b> grava só as linhas marcadas. O produto é achado pelo SKU idêntico ao código do cadastro. O saldo é ajustado por Transação de Estoque (gera kardex).";
+            this.lblComo_Funciona.Text = "<b>Importação de produtos por planilha</b><br>1. <b>Importar Planilha</b> (ribbon): escolha o arquivo, o almoxarifado e o que atualizar. A planilha é lida e simulada aqui no grid, sem gravar nada.<br>2. Confira o Status de cada linha. Dá para corrigir os valores novos e desmarcar linhas no próprio grid. <b>Cadastro do Produto</b> abre o produto da linha.<br>3. <b>Atualizar</b> grava só as linhas marcadas. O produto é achado pelo SKU idêntico ao código do cadastro. O saldo é ajustado por Transação de Estoque (gera kardex).";
             //
             // lblParametros
             //
@@ -2962,7 +2962,7 @@ namespace BriveVan._Especifico.Power.Importador
             this.gridView_Sintetico.Appearance.FooterPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
             this.gridView_Sintetico.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gridColumn_Selecionado,
-            this.gridColumn_Briridor,
+            this.gridColumn_Linha,
             this.gridColumn_Codigo,
             this.gridColumn_Status,
             this.gridColumn_DescricaoAtual,
@@ -3005,14 +3005,14 @@ namespace BriveVan._Especifico.Power.Importador
             this.gridColumn_Selecionado.VisibleIndex = 0;
             this.gridColumn_Selecionado.Width = 65;
             //
-            // gridColumn_Briridor
+            // gridColumn_Linha
             //
-            this.gridColumn_Briridor.Caption = "Briridor";
-            this.gridColumn_Briridor.FieldName = "Briridor";
-            this.gridColumn_Briridor.Name = "gridColumn_Briridor";
-            this.gridColumn_Briridor.Visible = true;
-            this.gridColumn_Briridor.VisibleIndex = 1;
-            this.gridColumn_Briridor.Width = 45;
+            this.gridColumn_Linha.Caption = "Linha";
+            this.gridColumn_Linha.FieldName = "Linha";
+            this.gridColumn_Linha.Name = "gridColumn_Linha";
+            this.gridColumn_Linha.Visible = true;
+            this.gridColumn_Linha.VisibleIndex = 1;
+            this.gridColumn_Linha.Width = 45;
             //
             // gridColumn_Codigo
             //
@@ -3020,7 +3020,7 @@ namespace BriveVan._Especifico.Power.Importador
             this.gridColumn_Codigo.FieldName = "Codigo";
             this.gridColumn_Codigo.Name = "gridColumn_Codigo";
             this.gridColumn_Codigo.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "Codigo", "{0} briridor(s)")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "Codigo", "{0} linha(s)")});
             this.gridColumn_Codigo.Visible = true;
             this.gridColumn_Codigo.VisibleIndex = 2;
             this.gridColumn_Codigo.Width = 140;
@@ -3030,7 +3030,7 @@ namespace BriveVan._Especifico.Power.Importador
             this.gridColumn_Status.Caption = "Status";
             this.gridColumn_Status.FieldName = "Status";
             this.gridColumn_Status.Name = "gridColumn_Status";
-            this.gridColumn_Status.ToolTip = "O que a briridor vai fazer ao Atualizar (ou por que não vai).";
+            this.gridColumn_Status.ToolTip = "O que a linha vai fazer ao Atualizar (ou por que não vai).";
             this.gridColumn_Status.Visible = true;
             this.gridColumn_Status.VisibleIndex = 3;
             this.gridColumn_Status.Width = 320;

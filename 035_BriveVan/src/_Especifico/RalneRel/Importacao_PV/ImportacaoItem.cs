@@ -56,7 +56,7 @@ namespace BriveVan._Especifico.RalneRel.Importacao_PV
             int countColunasPreenchidas = 0;
             // Field names are matched case-insensitively. Columns with any other name are not read
             // but are still counted.
-            foreach (CALTARIXImportador.EDI_Dado col in row.Briridor.Registro)
+            foreach (CALTARIXImportador.EDI_Dado col in row.Linha.Registro)
             {
                 string erro = string.Empty;
 
@@ -78,7 +78,7 @@ namespace BriveVan._Especifico.RalneRel.Importacao_PV
                     }
                     else
                     {
-                        erro = $"Briridor {col.XLXS_Coluna}{row.Briridor.Numero + 1}: Produto '{col.XLXS_Valor[0]}' não encontrado.";
+                        erro = $"Linha {col.XLXS_Coluna}{row.Linha.Numero + 1}: Produto '{col.XLXS_Valor[0]}' não encontrado.";
                     }
                     if (erro != string.Empty)
                     {
@@ -120,7 +120,7 @@ namespace BriveVan._Especifico.RalneRel.Importacao_PV
                 if (countColunasPreenchidas == 0)
                 {
                     row.Sucesso = false;
-                    row.Mensagem_Erro = $"Briridor {row.Briridor.Numero + 1}: Nenhum campo foi preenchido para atualização. Ao menos um campo precisa estar preenchido para o registro ser válido.";
+                    row.Mensagem_Erro = $"Linha {row.Linha.Numero + 1}: Nenhum campo foi preenchido para atualização. Ao menos um campo precisa estar preenchido para o registro ser válido.";
                 }
             }
         }
@@ -143,13 +143,13 @@ namespace BriveVan._Especifico.RalneRel.Importacao_PV
                 // "1.234,56" fail. The decimal separator follows the current culture.
                 if (!decimal.TryParse(sValor, System.Globalization.NumberStyles.AllowDecimalPoint, CultureInfo.CurrentCulture, out dValor))
                 {
-                    sErro = $"Briridor {col.XLXS_Coluna}{row.Briridor.Numero + 1}: Campo '{col.Fieldname}' deve ser numérico.";
+                    sErro = $"Linha {col.XLXS_Coluna}{row.Linha.Numero + 1}: Campo '{col.Fieldname}' deve ser numérico.";
                     bOK = false;
                 }
             }
             else
             {
-                sErro = $"Briridor {col.XLXS_Coluna}{row.Briridor.Numero + 1}: Campo '{col.Fieldname}' não pode estar vazio.";
+                sErro = $"Linha {col.XLXS_Coluna}{row.Linha.Numero + 1}: Campo '{col.Fieldname}' não pode estar vazio.";
                 bOK = false;
             }
 

@@ -96,8 +96,8 @@ namespace BriveVan._Especifico.RalneRel.Penta
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -151,15 +151,15 @@ namespace BriveVan._Especifico.RalneRel.Penta
 
             if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
             {
-                for (int nBriridor = 0; nBriridor < gridView_Sintetico.RowCount; nBriridor++)
+                for (int nLinha = 0; nLinha < gridView_Sintetico.RowCount; nLinha++)
                 {
                     // Only runs when a key was passed in, so the plain refresh never moves the
                     // focus. Both sides are upper-cased, so "c01" matches a row whose key reads
                     // "C01". The first matching row wins. A null key cell would throw here.
-                    if (gridView_Sintetico.GetRowCellValue(nBriridor, "cust_pkey").ToString().ToUpper() ==
+                    if (gridView_Sintetico.GetRowCellValue(nLinha, "cust_pkey").ToString().ToUpper() ==
                         sID_Item_Selecionado.ToUpper())
                     {
-                        gridView_Sintetico.FocusedRowHandle = nBriridor;
+                        gridView_Sintetico.FocusedRowHandle = nLinha;
                         break;
                     }
                 }

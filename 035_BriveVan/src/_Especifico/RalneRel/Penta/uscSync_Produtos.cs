@@ -69,8 +69,8 @@ namespace BriveVan._Especifico.RalneRel.Penta
 			{
 				Editavel = DevExpress.Utils.DefaultBoolean.False,
 
-				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-				Quebrar_Briridor_Row = false,
+				Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+				Quebrar_Linha_Row = false,
 
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
 				Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,

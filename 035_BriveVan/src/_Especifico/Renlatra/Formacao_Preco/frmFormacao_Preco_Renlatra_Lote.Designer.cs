@@ -45,7 +45,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             this.layoutControlItem_txt_Fator = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_chk_Markup = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_txt_Markup = new DevExpress.XtraLayout.LayoutControlItem();
-            this.emptySpaceItem_Briridor_1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.emptySpaceItem_Linha_1 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.layoutControlItem_chk_Negociacao = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_txt_Negociacao = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_chk_Comissao_1 = new DevExpress.XtraLayout.LayoutControlItem();
@@ -53,10 +53,10 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             this.layoutControlItem_chk_Comissao_2 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_txt_Comissao_2 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_chk_Custo_Cadastro = new DevExpress.XtraLayout.LayoutControlItem();
-            this.emptySpaceItem_Briridor_2 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.emptySpaceItem_Linha_2 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.layoutControlItem_btn_Marcar = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_btn_Desmarcar = new DevExpress.XtraLayout.LayoutControlItem();
-            this.emptySpaceItem_Briridor_3 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.emptySpaceItem_Linha_3 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.layoutControlItem_Itens = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_Resumo = new DevExpress.XtraLayout.LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
@@ -85,7 +85,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_txt_Fator)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Markup)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_txt_Markup)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Negociacao)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_txt_Negociacao)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Comissao_1)).BeginInit();
@@ -93,10 +93,10 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Comissao_2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_txt_Comissao_2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Custo_Cadastro)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_btn_Marcar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_btn_Desmarcar)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Itens)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Resumo)).BeginInit();
             this.SuspendLayout();
@@ -318,7 +318,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             this.layoutControlItem_txt_Fator,
             this.layoutControlItem_chk_Markup,
             this.layoutControlItem_txt_Markup,
-            this.emptySpaceItem_Briridor_1,
+            this.emptySpaceItem_Linha_1,
             this.layoutControlItem_chk_Negociacao,
             this.layoutControlItem_txt_Negociacao,
             this.layoutControlItem_chk_Comissao_1,
@@ -326,10 +326,10 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             this.layoutControlItem_chk_Comissao_2,
             this.layoutControlItem_txt_Comissao_2,
             this.layoutControlItem_chk_Custo_Cadastro,
-            this.emptySpaceItem_Briridor_2,
+            this.emptySpaceItem_Linha_2,
             this.layoutControlItem_btn_Marcar,
             this.layoutControlItem_btn_Desmarcar,
-            this.emptySpaceItem_Briridor_3,
+            this.emptySpaceItem_Linha_3,
             this.layoutControlItem_Itens,
             this.layoutControlItem_Resumo});
             this.Root.Name = "Root";
@@ -421,11 +421,11 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             this.layoutControlItem_txt_Markup.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem_txt_Markup.TextVisible = false;
             // 
-            // emptySpaceItem_Briridor_1
+            // emptySpaceItem_Linha_1
             // 
-            this.emptySpaceItem_Briridor_1.Location = new System.Drawing.Point(760, 17);
-            this.emptySpaceItem_Briridor_1.Name = "emptySpaceItem_Briridor_1";
-            this.emptySpaceItem_Briridor_1.Size = new System.Drawing.Size(400, 26);
+            this.emptySpaceItem_Linha_1.Location = new System.Drawing.Point(760, 17);
+            this.emptySpaceItem_Linha_1.Name = "emptySpaceItem_Linha_1";
+            this.emptySpaceItem_Linha_1.Size = new System.Drawing.Size(400, 26);
             // 
             // layoutControlItem_chk_Negociacao
             // 
@@ -504,11 +504,11 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             this.layoutControlItem_chk_Custo_Cadastro.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem_chk_Custo_Cadastro.TextVisible = false;
             // 
-            // emptySpaceItem_Briridor_2
+            // emptySpaceItem_Linha_2
             // 
-            this.emptySpaceItem_Briridor_2.Location = new System.Drawing.Point(960, 43);
-            this.emptySpaceItem_Briridor_2.Name = "emptySpaceItem_Briridor_2";
-            this.emptySpaceItem_Briridor_2.Size = new System.Drawing.Size(200, 26);
+            this.emptySpaceItem_Linha_2.Location = new System.Drawing.Point(960, 43);
+            this.emptySpaceItem_Linha_2.Name = "emptySpaceItem_Linha_2";
+            this.emptySpaceItem_Linha_2.Size = new System.Drawing.Size(200, 26);
             // 
             // layoutControlItem_btn_Marcar
             // 
@@ -532,11 +532,11 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             this.layoutControlItem_btn_Desmarcar.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem_btn_Desmarcar.TextVisible = false;
             // 
-            // emptySpaceItem_Briridor_3
+            // emptySpaceItem_Linha_3
             // 
-            this.emptySpaceItem_Briridor_3.Location = new System.Drawing.Point(240, 69);
-            this.emptySpaceItem_Briridor_3.Name = "emptySpaceItem_Briridor_3";
-            this.emptySpaceItem_Briridor_3.Size = new System.Drawing.Size(920, 26);
+            this.emptySpaceItem_Linha_3.Location = new System.Drawing.Point(240, 69);
+            this.emptySpaceItem_Linha_3.Name = "emptySpaceItem_Linha_3";
+            this.emptySpaceItem_Linha_3.Size = new System.Drawing.Size(920, 26);
             // 
             // layoutControlItem_Itens
             // 
@@ -588,7 +588,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_txt_Fator)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Markup)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_txt_Markup)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Negociacao)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_txt_Negociacao)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Comissao_1)).EndInit();
@@ -596,10 +596,10 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Comissao_2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_txt_Comissao_2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_chk_Custo_Cadastro)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_btn_Marcar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_btn_Desmarcar)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Briridor_3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem_Linha_3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Itens)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_Resumo)).EndInit();
             this.ResumeLayout(false);
@@ -635,7 +635,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_txt_Fator;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_chk_Markup;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_txt_Markup;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor_1;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha_1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_chk_Negociacao;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_txt_Negociacao;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_chk_Comissao_1;
@@ -643,10 +643,10 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_chk_Comissao_2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_txt_Comissao_2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_chk_Custo_Cadastro;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor_2;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha_2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_btn_Marcar;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_btn_Desmarcar;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Briridor_3;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem_Linha_3;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Itens;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Resumo;
     }

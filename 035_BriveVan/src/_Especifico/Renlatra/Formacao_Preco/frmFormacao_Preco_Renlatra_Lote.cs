@@ -241,37 +241,37 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             gridControl_Itens.RepositoryItems.Add(objCaixa);
 
             Adicionar_Coluna(objBandaItem, "Aplicar", "Aplicar", null, 55).ColumnEdit = objCaixa;
-            Adicionar_Coluna(objBandaItem, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Codigo), "Código", null, 110);
-            Adicionar_Coluna(objBandaItem, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Descricao), "Descrição", null, 220);
-            Adicionar_Coluna(objBandaItem, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Quantidade), "Qtde", objRegrasArredondamento.Mascara_Quantidade, 70);
-            Adicionar_Coluna(objBandaItem, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Formado), "Formado", null, 60);
+            Adicionar_Coluna(objBandaItem, nameof(Venda_Renlatra_Formacao_Lote.Linha.Codigo), "Código", null, 110);
+            Adicionar_Coluna(objBandaItem, nameof(Venda_Renlatra_Formacao_Lote.Linha.Descricao), "Descrição", null, 220);
+            Adicionar_Coluna(objBandaItem, nameof(Venda_Renlatra_Formacao_Lote.Linha.Quantidade), "Qtde", objRegrasArredondamento.Mascara_Quantidade, 70);
+            Adicionar_Coluna(objBandaItem, nameof(Venda_Renlatra_Formacao_Lote.Linha.Formado), "Formado", null, 60);
 
-            Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Custo_NET), "Custo NET", "#,##0.00##", 85);
-
-            if (!bExport)
-            {
-                Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Fator_Importacao), "Fator (%)", "#,##0.00", 65);
-                Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Cotacao), "Cotação", "#,##0.0000", 70);
-            }
-
-            Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Markup), "Markup (%)", "#,##0.00", 70);
+            Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Linha.Custo_NET), "Custo NET", "#,##0.00##", 85);
 
             if (!bExport)
             {
-                Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Negociacao), "Negoc. (%)", "#,##0.00", 65);
+                Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Linha.Fator_Importacao), "Fator (%)", "#,##0.00", 65);
+                Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Linha.Cotacao), "Cotação", "#,##0.0000", 70);
             }
 
-            Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Comissao_1), "Com. 1 (%)", "#,##0.00", 65);
-            Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Comissao_2), "Com. 2 (%)", "#,##0.00", 65);
+            Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Linha.Markup), "Markup (%)", "#,##0.00", 70);
 
-            Adicionar_Coluna(objBandaPreco, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Preco_Antes), "Antes", objRegrasArredondamento.Mascara_Unitario, 85);
+            if (!bExport)
+            {
+                Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Linha.Negociacao), "Negoc. (%)", "#,##0.00", 65);
+            }
 
-            myColuna_Preco_Depois = Adicionar_Coluna(objBandaPreco, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Preco_Depois), "Depois", objRegrasArredondamento.Mascara_Unitario, 85);
+            Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Linha.Comissao_1), "Com. 1 (%)", "#,##0.00", 65);
+            Adicionar_Coluna(myBanda_Formacao, nameof(Venda_Renlatra_Formacao_Lote.Linha.Comissao_2), "Com. 2 (%)", "#,##0.00", 65);
 
-            Adicionar_Coluna(objBandaPreco, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Total_Antes), "Total Antes", "#,##0.00", 95).Summary.Add(DevExpress.Data.SummaryItemType.Sum, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Total_Antes), "{0:n2}");
-            Adicionar_Coluna(objBandaPreco, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Total_Depois), "Total Depois", "#,##0.00", 95).Summary.Add(DevExpress.Data.SummaryItemType.Sum, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Total_Depois), "{0:n2}");
+            Adicionar_Coluna(objBandaPreco, nameof(Venda_Renlatra_Formacao_Lote.Linha.Preco_Antes), "Antes", objRegrasArredondamento.Mascara_Unitario, 85);
 
-            Adicionar_Coluna(objBandaStatus, nameof(Venda_Renlatra_Formacao_Lote.Briridor.Motivo), "Fora do lote", null, 200);
+            myColuna_Preco_Depois = Adicionar_Coluna(objBandaPreco, nameof(Venda_Renlatra_Formacao_Lote.Linha.Preco_Depois), "Depois", objRegrasArredondamento.Mascara_Unitario, 85);
+
+            Adicionar_Coluna(objBandaPreco, nameof(Venda_Renlatra_Formacao_Lote.Linha.Total_Antes), "Total Antes", "#,##0.00", 95).Summary.Add(DevExpress.Data.SummaryItemType.Sum, nameof(Venda_Renlatra_Formacao_Lote.Linha.Total_Antes), "{0:n2}");
+            Adicionar_Coluna(objBandaPreco, nameof(Venda_Renlatra_Formacao_Lote.Linha.Total_Depois), "Total Depois", "#,##0.00", 95).Summary.Add(DevExpress.Data.SummaryItemType.Sum, nameof(Venda_Renlatra_Formacao_Lote.Linha.Total_Depois), "{0:n2}");
+
+            Adicionar_Coluna(objBandaStatus, nameof(Venda_Renlatra_Formacao_Lote.Linha.Motivo), "Fora do lote", null, 200);
 
             bandedGridView_Itens.CALTARIX_Definir_Campos_Editaveis("Aplicar");
 
@@ -280,7 +280,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             {
                 // Editors are blocked on any line that cannot apply, so such a line cannot be
                 // marked from the grid.
-                if (!(bandedGridView_Itens.GetFocusedRow() is Venda_Renlatra_Formacao_Lote.Briridor objBriridor) || !objBriridor.Pode_Aplicar)
+                if (!(bandedGridView_Itens.GetFocusedRow() is Venda_Renlatra_Formacao_Lote.Linha objLinha) || !objLinha.Pode_Aplicar)
                 {
                     e.Cancel = true;
                 }
@@ -288,7 +288,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
 
             bandedGridView_Itens.CellValueChanged += (s, e) =>
             {
-                if (e.Column.FieldName != nameof(Venda_Renlatra_Formacao_Lote.Briridor.Aplicar)) return;
+                if (e.Column.FieldName != nameof(Venda_Renlatra_Formacao_Lote.Linha.Aplicar)) return;
 
                 // The recompute is posted to run after the grid finishes its own CellValueChanged
                 // handling, so RefreshData and the summary are not rebuilt while the grid is still
@@ -301,7 +301,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
                 // Negative handles are not data rows.
                 if (e.RowHandle < 0) return;
 
-                if (bandedGridView_Itens.GetRow(e.RowHandle) is Venda_Renlatra_Formacao_Lote.Briridor objBriridor && !objBriridor.Aplicar)
+                if (bandedGridView_Itens.GetRow(e.RowHandle) is Venda_Renlatra_Formacao_Lote.Linha objLinha && !objLinha.Aplicar)
                 {
                     e.Appearance.ForeColor = SystemColors.GrayText;
                 }
@@ -309,13 +309,13 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
 
             bandedGridView_Itens.RowCellStyle += (s, e) =>
             {
-                if (!(bandedGridView_Itens.GetRow(e.RowHandle) is Venda_Renlatra_Formacao_Lote.Briridor objBriridor) || !objBriridor.Mudou) return;
+                if (!(bandedGridView_Itens.GetRow(e.RowHandle) is Venda_Renlatra_Formacao_Lote.Linha objLinha) || !objLinha.Mudou) return;
 
                 BandedGridColumn objColuna = e.Column as BandedGridColumn;
 
                 // The Depois price is bold on every changed line, because && binds tighter than
                 // ||. Formation columns are bold only when their own field changed.
-                if (objColuna == myColuna_Preco_Depois || objColuna?.OwnerBand == myBanda_Formacao && objBriridor.Campo_Mudou(e.Column.FieldName))
+                if (objColuna == myColuna_Preco_Depois || objColuna?.OwnerBand == myBanda_Formacao && objLinha.Campo_Mudou(e.Column.FieldName))
                 {
                     e.Appearance.FontStyleDelta = FontStyle.Bold;
                 }
@@ -363,17 +363,17 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
 
             // The suggestion comes from one item only: the first item marked to apply, or else the
             // first that can apply. Other items may hold different values.
-            Venda_Renlatra_Formacao_Lote.Briridor objBriridor = myLote.Linhas.FirstOrDefault(l => l.Pode_Aplicar && l.Aplicar) ?? myLote.Linhas.FirstOrDefault(l => l.Pode_Aplicar);
+            Venda_Renlatra_Formacao_Lote.Linha objLinha = myLote.Linhas.FirstOrDefault(l => l.Pode_Aplicar && l.Aplicar) ?? myLote.Linhas.FirstOrDefault(l => l.Pode_Aplicar);
 
-            if (objBriridor == null) return;
+            if (objLinha == null) return;
 
             decimal? oSugerido = null;
 
-            if (objCaixa == checkEdit_Fator) oSugerido = objBriridor.Fator_Importacao;
-            else if (objCaixa == checkEdit_Markup) oSugerido = objBriridor.Markup;
-            else if (objCaixa == checkEdit_Negociacao) oSugerido = objBriridor.Negociacao;
-            else if (objCaixa == checkEdit_Comissao_1) oSugerido = objBriridor.Comissao_1;
-            else if (objCaixa == checkEdit_Comissao_2) oSugerido = objBriridor.Comissao_2;
+            if (objCaixa == checkEdit_Fator) oSugerido = objLinha.Fator_Importacao;
+            else if (objCaixa == checkEdit_Markup) oSugerido = objLinha.Markup;
+            else if (objCaixa == checkEdit_Negociacao) oSugerido = objLinha.Negociacao;
+            else if (objCaixa == checkEdit_Comissao_1) oSugerido = objLinha.Comissao_1;
+            else if (objCaixa == checkEdit_Comissao_2) oSugerido = objLinha.Comissao_2;
 
             if (oSugerido.HasValue) objValor.EditValue = oSugerido.Value;
         }
@@ -405,9 +405,9 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             bandedGridView_Itens.CloseEditor();
 
             // Items that cannot apply are never marked, matching the editor block in the grid.
-            foreach (Venda_Renlatra_Formacao_Lote.Briridor objBriridor in myLote.Linhas.Where(l => l.Pode_Aplicar))
+            foreach (Venda_Renlatra_Formacao_Lote.Linha objLinha in myLote.Linhas.Where(l => l.Pode_Aplicar))
             {
-                objBriridor.Aplicar = bMarcar;
+                objLinha.Aplicar = bMarcar;
             }
 
             Simular();
@@ -425,7 +425,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
 
             bandedGridView_Itens.RefreshData();
 
-            List<Venda_Renlatra_Formacao_Lote.Briridor> listaMudam = myLote.Linhas_A_Aplicar();
+            List<Venda_Renlatra_Formacao_Lote.Linha> listaMudam = myLote.Linhas_A_Aplicar();
 
             // Both totals cover every line, not just the lines that change. Example: before
             // 1,000.00 and after 1,050.00 shows a difference of 50.00.
@@ -452,7 +452,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
 
             Simular();
 
-            List<Venda_Renlatra_Formacao_Lote.Briridor> listaMudam = myLote.Linhas_A_Aplicar();
+            List<Venda_Renlatra_Formacao_Lote.Linha> listaMudam = myLote.Linhas_A_Aplicar();
 
             if (listaMudam.Count == 0)
             {

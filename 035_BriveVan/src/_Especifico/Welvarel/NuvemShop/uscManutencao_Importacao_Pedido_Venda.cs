@@ -99,8 +99,8 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -329,11 +329,11 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
 
             using (var sr = new StreamReader(Caminho_Arquivo, encoding))
             {
-                // aux holds the order number of the previous line and Briridor holds that order's
+                // aux holds the order number of the previous line and Linha holds that order's
                 // first line. The file lists an order's items on consecutive lines, with the
                 // order-level data on the first of them.
                 string aux = string.Empty;
-                string[] Briridor = new string[1];
+                string[] Linha = new string[1];
 
                 string line;
                 while ((line = sr.ReadLine()) != null)
@@ -352,7 +352,7 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
                     {
                         // Cloned so that later lines of the same order read the header fields from
                         // this line, not from their own columns.
-                        Briridor = (string[])arrStringCampos.Clone();
+                        Linha = (string[])arrStringCampos.Clone();
                         aux = arrStringCampos[0].ToString().Trim();
 
                         SQLEdit objSQLEdit = new SQLEdit();
@@ -422,53 +422,53 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
                     {
                         // Continuation line of an order already seen. Monetary columns, product
                         // name, price, quantity, SKU and produto_fisico come from this line. Date,
-                        // statuses, buyer, address, payment and tracking data come from Briridor, the
+                        // statuses, buyer, address, payment and tracking data come from Linha, the
                         // order's first line.
                         SQLEdit objSQLEdit = new SQLEdit();
 
                         objSQLEdit.AddNew("Welvarel_NuvemShop_Pedidos_Venda");
 
                         objSQLEdit.Fd("numero_do_pedido", arrStringCampos[0].ToString().Trim(), SQLEdit.eSQLEdit_DataType.eString);
-                        objSQLEdit.Fd("email", Briridor[1].ToString());
-                        // Taken from Briridor because continuation lines may carry blank order-level
+                        objSQLEdit.Fd("email", Linha[1].ToString());
+                        // Taken from Linha because continuation lines may carry blank order-level
                         // columns.
-                        objSQLEdit.Fd("data", Convert.ToDateTime(Briridor[2].ToString()), SQLEdit.eSQLEdit_DataType.eDate);
-                        objSQLEdit.Fd("status_do_pedido", Briridor[3].ToString());
-                        objSQLEdit.Fd("status_do_pagamento", Briridor[4].ToString());
-                        objSQLEdit.Fd("status_do_envio", Briridor[5].ToString());
-                        objSQLEdit.Fd("moeda", Briridor[6].ToString());
+                        objSQLEdit.Fd("data", Convert.ToDateTime(Linha[2].ToString()), SQLEdit.eSQLEdit_DataType.eDate);
+                        objSQLEdit.Fd("status_do_pedido", Linha[3].ToString());
+                        objSQLEdit.Fd("status_do_pagamento", Linha[4].ToString());
+                        objSQLEdit.Fd("status_do_envio", Linha[5].ToString());
+                        objSQLEdit.Fd("moeda", Linha[6].ToString());
                         decimal.TryParse(arrStringCampos[7].ToString().Replace(".", ","), System.Globalization.NumberStyles.Any, new System.Globalization.CultureInfo("pt-BR"), out decimal subtotal); objSQLEdit.Fd("subtotal", subtotal, SQLEdit.eSQLEdit_DataType.eDecimal);
                         decimal.TryParse(arrStringCampos[8].ToString().Replace(".", ","), System.Globalization.NumberStyles.Any, new System.Globalization.CultureInfo("pt-BR"), out decimal desconto); objSQLEdit.Fd("desconto", desconto, SQLEdit.eSQLEdit_DataType.eDecimal);
                         decimal.TryParse(arrStringCampos[9].ToString().Replace(".", ","), System.Globalization.NumberStyles.Any, new System.Globalization.CultureInfo("pt-BR"), out decimal valor_do_Frete); objSQLEdit.Fd("valor_do_Frete", valor_do_Frete, SQLEdit.eSQLEdit_DataType.eDecimal);
                         decimal.TryParse(arrStringCampos[10].ToString().Replace(".", ","), System.Globalization.NumberStyles.Any, new System.Globalization.CultureInfo("pt-BR"), out decimal total); objSQLEdit.Fd("total", total, SQLEdit.eSQLEdit_DataType.eDecimal);
-                        objSQLEdit.Fd("nome_do_comprador", Briridor[11].ToString());
-                        objSQLEdit.Fd("CPF_CNPJ", Briridor[12].ToString());
-                        objSQLEdit.Fd("telefone", Briridor[13].ToString());
-                        objSQLEdit.Fd("nome_para_a_entrega", Briridor[14].ToString());
-                        objSQLEdit.Fd("telefone_para_a_entrega", Briridor[15].ToString());
-                        objSQLEdit.Fd("endereco", Briridor[16].ToString());
-                        objSQLEdit.Fd("numero", Briridor[17].ToString());
-                        objSQLEdit.Fd("complemento", Briridor[18].ToString());
-                        objSQLEdit.Fd("bairro", Briridor[19].ToString());
-                        objSQLEdit.Fd("cidade", Briridor[20].ToString());
-                        objSQLEdit.Fd("codigo_postal", Briridor[21].ToString());
-                        objSQLEdit.Fd("estado", Briridor[22].ToString());
-                        objSQLEdit.Fd("pais", Briridor[23].ToString());
-                        objSQLEdit.Fd("forma_de_entrega", Briridor[24].ToString());
-                        objSQLEdit.Fd("forma_de_Pagamento", Briridor[25].ToString());
-                        objSQLEdit.Fd("cupom_de_desconto", Briridor[26].ToString());
-                        objSQLEdit.Fd("anotacoes_do_comprador", Briridor[27].ToString());
-                        objSQLEdit.Fd("anotacoes_do_vendedor", Briridor[28].ToString());
-                        objSQLEdit.Fd("data_de_pagamento", Briridor[29].ToString(), SQLEdit.eSQLEdit_DataType.eDate);
-                        objSQLEdit.Fd("data_de_envio", Briridor[30].ToString(), SQLEdit.eSQLEdit_DataType.eDate);
+                        objSQLEdit.Fd("nome_do_comprador", Linha[11].ToString());
+                        objSQLEdit.Fd("CPF_CNPJ", Linha[12].ToString());
+                        objSQLEdit.Fd("telefone", Linha[13].ToString());
+                        objSQLEdit.Fd("nome_para_a_entrega", Linha[14].ToString());
+                        objSQLEdit.Fd("telefone_para_a_entrega", Linha[15].ToString());
+                        objSQLEdit.Fd("endereco", Linha[16].ToString());
+                        objSQLEdit.Fd("numero", Linha[17].ToString());
+                        objSQLEdit.Fd("complemento", Linha[18].ToString());
+                        objSQLEdit.Fd("bairro", Linha[19].ToString());
+                        objSQLEdit.Fd("cidade", Linha[20].ToString());
+                        objSQLEdit.Fd("codigo_postal", Linha[21].ToString());
+                        objSQLEdit.Fd("estado", Linha[22].ToString());
+                        objSQLEdit.Fd("pais", Linha[23].ToString());
+                        objSQLEdit.Fd("forma_de_entrega", Linha[24].ToString());
+                        objSQLEdit.Fd("forma_de_Pagamento", Linha[25].ToString());
+                        objSQLEdit.Fd("cupom_de_desconto", Linha[26].ToString());
+                        objSQLEdit.Fd("anotacoes_do_comprador", Linha[27].ToString());
+                        objSQLEdit.Fd("anotacoes_do_vendedor", Linha[28].ToString());
+                        objSQLEdit.Fd("data_de_pagamento", Linha[29].ToString(), SQLEdit.eSQLEdit_DataType.eDate);
+                        objSQLEdit.Fd("data_de_envio", Linha[30].ToString(), SQLEdit.eSQLEdit_DataType.eDate);
                         objSQLEdit.Fd("nome_do_produto", arrStringCampos[31].ToString());
                         decimal.TryParse(arrStringCampos[32].ToString().Replace(".", ","), System.Globalization.NumberStyles.Any, new System.Globalization.CultureInfo("pt-BR"), out decimal valor_do_produto); objSQLEdit.Fd("valor_do_produto", valor_do_produto, SQLEdit.eSQLEdit_DataType.eDecimal);
                         decimal.TryParse(arrStringCampos[33].ToString().Replace(".", ","), System.Globalization.NumberStyles.Any, new System.Globalization.CultureInfo("pt-BR"), out decimal quantidade_comprada); objSQLEdit.Fd("quantidade_comprada", quantidade_comprada, SQLEdit.eSQLEdit_DataType.eDecimal);
                         objSQLEdit.Fd("SKU", arrStringCampos[34].ToString().Trim());
-                        objSQLEdit.Fd("canal", Briridor[35].ToString());
-                        objSQLEdit.Fd("codigo_de_rastreio_do_envio", Briridor[36].ToString());
-                        objSQLEdit.Fd("identificador_da_transação_no_meio_de_pagamento", Briridor[37].ToString());
-                        objSQLEdit.Fd("identificador_do_Pedido", Briridor[38].ToString());
+                        objSQLEdit.Fd("canal", Linha[35].ToString());
+                        objSQLEdit.Fd("codigo_de_rastreio_do_envio", Linha[36].ToString());
+                        objSQLEdit.Fd("identificador_da_transação_no_meio_de_pagamento", Linha[37].ToString());
+                        objSQLEdit.Fd("identificador_do_Pedido", Linha[38].ToString());
                         objSQLEdit.Fd("produto_fisico", arrStringCampos[39].ToString());
                         objSQLEdit.Fd("caltarix_site", this.Filial_ID);
                         objSQLEdit.CreateSQL();

@@ -172,7 +172,7 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
             // Filters combine with AND, so a row has to pass every one. Each filter's field is
             // assumed to have been accepted by Conferir, because an unknown name here would give a
             // null column.
-            List<DataRow> lstSelecionadas = lstLinhas.Where(delegate (DataRow drBriridor) { return Filtros.All(delegate (Filtro objFiltro) { return Passa(drBriridor, dtOrigem.Columns[objFiltro.Campo], objFiltro); }); }).ToList();
+            List<DataRow> lstSelecionadas = lstLinhas.Where(delegate (DataRow drLinha) { return Filtros.All(delegate (Filtro objFiltro) { return Passa(drLinha, dtOrigem.Columns[objFiltro.Campo], objFiltro); }); }).ToList();
             iLinhas_Usadas = lstSelecionadas.Count;
 
             DataTable dtResultado;
@@ -181,8 +181,8 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
                 // Clone copies the source schema without its rows. The empty map gives the listing
                 // no group columns for the default sort.
                 DataTable dtLinhas = dtOrigem.Clone();
-                foreach (DataRow drBriridor in lstSelecionadas)
-                    dtLinhas.ImportRow(drBriridor);
+                foreach (DataRow drLinha in lstSelecionadas)
+                    dtLinhas.ImportRow(drLinha);
 
                 dtResultado = Terminar(dtLinhas, new Mapa_Resultado());
             }
@@ -196,9 +196,9 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
                 // first and last columns are the ones a variation without De or Para compares.
                 SortedSet<string> lstCruzadas = new SortedSet<string>(StringComparer.OrdinalIgnoreCase);
 
-                foreach (DataRow drBriridor in lstSelecionadas)
+                foreach (DataRow drLinha in lstSelecionadas)
                 {
-                    string[] arrGrupo = Agrupar.Select(delegate (Dimensao d) { return Rotulo(drBriridor[d.Campo], d.Periodo); }).ToArray();
+                    string[] arrGrupo = Agrupar.Select(delegate (Dimensao d) { return Rotulo(drLinha[d.Campo], d.Periodo); }).ToArray();
                     // The group labels are joined with \x1F, a character that does not show up in
                     // the labels. This keeps "A|B" + "C" from colliding with "A" + "B|C". The key
                     // comparison ignores case, like the dictionary.
@@ -214,7 +214,7 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
 
                     if (objCruzada != null)
                     {
-                        string sValor = Rotulo(drBriridor[objCruzada.Campo], objCruzada.Periodo);
+                        string sValor = Rotulo(drLinha[objCruzada.Campo], objCruzada.Periodo);
                         if (sValor.Length == 0)
                             sValor = "(vazio)";
                         lstCruzadas.Add(sValor);
@@ -223,7 +223,7 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
 
                     for (int iValor = 0; iValor < Valores.Count; iValor++)
                     {
-                        object objValor = Valor_Da_Briridor(drBriridor, Valores[iValor]);
+                        object objValor = Valor_Da_Linha(drLinha, Valores[iValor]);
 
                         foreach (string sDestino in lstDestinos)
                         {
@@ -320,13 +320,13 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
 
         /* "contagem" sem campo conta o que foi agrupado, e por isso nunca entra nulo como não
          * preenchido. "dias_ate_hoje" troca a data pela quantidade de dias entre hoje e ela. */
-        private object Valor_Da_Briridor(DataRow drBriridor, Valor objValor)
+        private object Valor_Da_Linha(DataRow drLinha, Valor objValor)
         {
             // Returning 1 means every row counts and none is seen as empty.
             if (objValor.Campo.Length == 0)
                 return 1;
 
-            object objCampo = drBriridor[objValor.Campo];
+            object objCampo = drLinha[objValor.Campo];
 
             if (objValor.Transformacao == "dias_ate_hoje")
                 return objCampo is DateTime dtData ? (object)(decimal)(Hoje - dtData.Date).Days : DBNull.Value;
@@ -708,9 +708,9 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
         /* Nulo e texto vazio contam como vazio. O operador casa a forma que o modelo recebe
          * do dicionário: intervalo inclusivo, igualdade e diferente, e comparação por data
          * quando a coluna é data. */
-        private static bool Passa(DataRow drBriridor, DataColumn objColuna, Filtro objFiltro)
+        private static bool Passa(DataRow drLinha, DataColumn objColuna, Filtro objFiltro)
         {
-            object objValor = drBriridor[objColuna];
+            object objValor = drLinha[objColuna];
             // Text made only of spaces also counts as empty.
             bool bVazio = objValor == null || objValor == DBNull.Value || objValor.ToString().Trim().Length == 0;
 

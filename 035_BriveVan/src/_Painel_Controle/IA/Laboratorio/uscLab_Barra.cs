@@ -19,7 +19,7 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
 {
     public partial class uscLab_Barra : DevExpress.XtraEditors.XtraUserControl
     {
-        // Os registros do laboratório são gravados nesta pasta, um arquivo por dia, no formato AAAA-MM-DD.jsonl, com uma briridor por chamada ou evento.
+        // Os registros do laboratório são gravados nesta pasta, um arquivo por dia, no formato AAAA-MM-DD.jsonl, com uma linha por chamada ou evento.
         private const string cntPasta_Registros = @"D:\OneDrive\_Temp\CLAUDE\Lab_IA\Registros";
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
         private const string cntOrigem = "Laboratório IA - Grid analista";
 
         private const string cntInstrucao_Padrao =
-            "Você é um analista financeiro. A mensagem do usuário traz, entre as marcas <dados> e </dados>, as linhas de um grid de títulos a receber do ERP, em texto tabulado (TSV). Saldo é o que falta receber, e Situação diz se o título está vencido, a vencer ou liquidado. A primeira briridor é o cabeçalho, as datas estão no formato aaaa-mm-dd e os números usam ponto decimal, sem separador de milhar. Depois vem a pergunta. Responda em português e somente com base nesses dados. Se a pergunta não puder ser respondida com eles, diga isso. Quando montar tabelas, use Markdown. No fim, informe a quantidade de linhas e as somas que você usou, para conferência."
+            "Você é um analista financeiro. A mensagem do usuário traz, entre as marcas <dados> e </dados>, as linhas de um grid de títulos a receber do ERP, em texto tabulado (TSV). Saldo é o que falta receber, e Situação diz se o título está vencido, a vencer ou liquidado. A primeira linha é o cabeçalho, as datas estão no formato aaaa-mm-dd e os números usam ponto decimal, sem separador de milhar. Depois vem a pergunta. Responda em português e somente com base nesses dados. Se a pergunta não puder ser respondida com eles, diga isso. Quando montar tabelas, use Markdown. No fim, informe a quantidade de linhas e as somas que você usou, para conferência."
             ;
 
         public uscLab_Grid_Analista()
@@ -125,13 +125,13 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
 
             // DataRowCount counts only the rows left after the grid filter, so the text, the row
             // count and the sums all follow what the user sees.
-            for (int iBriridor = 0; iBriridor < gridView_Titulos.DataRowCount; iBriridor++)
+            for (int iLinha = 0; iLinha < gridView_Titulos.DataRowCount; iLinha++)
             {
                 lstCelulas.Clear();
 
                 foreach (DevExpress.XtraGrid.Columns.GridColumn objColuna in lstColunas)
                 {
-                    object objValor = gridView_Titulos.GetRowCellValue(iBriridor, objColuna);
+                    object objValor = gridView_Titulos.GetRowCellValue(iLinha, objColuna);
 
                     lstCelulas.Add(Formatar(objValor));
 

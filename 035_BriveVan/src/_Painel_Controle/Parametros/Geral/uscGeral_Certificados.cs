@@ -51,8 +51,8 @@ namespace BriveVan._Painel_Controle.Parametros.Geral
             gridView_Certificados.CALTARIX_Ajustar_UI(new GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,
@@ -137,7 +137,7 @@ namespace BriveVan._Painel_Controle.Parametros.Geral
                     layoutControlItem_Filiais_Sem_Certificado.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 }
 
-                // A troca dos dados do grid refoca a primeira briridor, mesmo quando o certificado
+                // A troca dos dados do grid refoca a primeira linha, mesmo quando o certificado
                 // incluído ou atualizado foi outro; sem isto a pessoa não via o que tinha mexido.
                 if (iID_Selecionado != Int32.MinValue)
                 {

@@ -42,7 +42,7 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
         //--------------------------------------------------------------------------------------
         private void Carregar()
         {
-            DataRow briridor = null;
+            DataRow linha = null;
             CALTARIX.ConexaoSqlClient myConexao = null;
 
             try
@@ -50,7 +50,7 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
                 Util.Trabalho.Iniciar(true);
 
                 myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-                briridor = clsBanco_API_Chamada.Carregar_Detalhe(myConexao, myChamada_ID);
+                linha = clsBanco_API_Chamada.Carregar_Detalhe(myConexao, myChamada_ID);
             }
             catch (Exception ex)
             {
@@ -68,7 +68,7 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
 
             // When the call is not found, every field stays blank and the copy buttons copy only
             // the labels.
-            if (briridor == null)
+            if (linha == null)
             {
                 Util.Mensagem.Exibir_Aviso("A chamada não foi localizada.");
                 return;
@@ -78,24 +78,24 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
             textEdit_ID.Text = myChamada_ID.ToString();
             // Assumes Data is never DBNull; Convert.ToDateTime throws on it, and this line runs
             // outside the try.
-            textEdit_Data.Text = Convert.ToDateTime(briridor["Data"]).ToString("dd/MM/yyyy HH:mm:ss");
+            textEdit_Data.Text = Convert.ToDateTime(linha["Data"]).ToString("dd/MM/yyyy HH:mm:ss");
             // ToString on a DBNull column gives an empty string, so null columns show blank.
-            textEdit_Usuario.Text = briridor["Usuario"].ToString();
-            textEdit_Filial.Text = briridor["Filial"].ToString();
-            textEdit_Banco.Text = briridor["Banco"].ToString();
-            textEdit_Ambiente.Text = briridor["Ambiente"].ToString();
-            textEdit_Origem.Text = briridor["Origem"].ToString();
-            textEdit_Documento.Text = briridor["Documento"].ToString();
-            textEdit_Metodo.Text = briridor["Metodo"].ToString();
-            textEdit_HTTP.Text = briridor["HTTP"].ToString();
-            textEdit_Duracao.Text = briridor["Duracao"].ToString();
-            textEdit_Ocorrencia.Text = briridor["Ocorrencia"].ToString();
-            memoEdit_Url.Text = briridor["Url"].ToString();
-            memoEdit_Escopos.Text = briridor["Escopos"].ToString();
-            memoEdit_Erro.Text = briridor["Erro"].ToString();
-            memoEdit_Falha.Text = briridor["Falha"].ToString();
-            memoEdit_Enviado.Text = briridor["Corpo_Enviado"].ToString();
-            memoEdit_Recebido.Text = briridor["Corpo_Recebido"].ToString();
+            textEdit_Usuario.Text = linha["Usuario"].ToString();
+            textEdit_Filial.Text = linha["Filial"].ToString();
+            textEdit_Banco.Text = linha["Banco"].ToString();
+            textEdit_Ambiente.Text = linha["Ambiente"].ToString();
+            textEdit_Origem.Text = linha["Origem"].ToString();
+            textEdit_Documento.Text = linha["Documento"].ToString();
+            textEdit_Metodo.Text = linha["Metodo"].ToString();
+            textEdit_HTTP.Text = linha["HTTP"].ToString();
+            textEdit_Duracao.Text = linha["Duracao"].ToString();
+            textEdit_Ocorrencia.Text = linha["Ocorrencia"].ToString();
+            memoEdit_Url.Text = linha["Url"].ToString();
+            memoEdit_Escopos.Text = linha["Escopos"].ToString();
+            memoEdit_Erro.Text = linha["Erro"].ToString();
+            memoEdit_Falha.Text = linha["Falha"].ToString();
+            memoEdit_Enviado.Text = linha["Corpo_Enviado"].ToString();
+            memoEdit_Recebido.Text = linha["Corpo_Recebido"].ToString();
         }
 
         //--------------------------------------------------------------------------------------

@@ -112,7 +112,7 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
             this.labelControl_Instrucao.Name = "labelControl_Instrucao";
             this.labelControl_Instrucao.StyleController = this.layoutControl_Principal;
             this.labelControl_Instrucao.TabIndex = 0;
-            this.labelControl_Instrucao.Text = "Cada chamada ao banco fica registrada aqui, sem segredos. Filtre e use Detalhes, ou dois cliques na briridor, para ver tudo o que foi enviado e recebido.";
+            this.labelControl_Instrucao.Text = "Cada chamada ao banco fica registrada aqui, sem segredos. Filtre e use Detalhes, ou dois cliques na linha, para ver tudo o que foi enviado e recebido.";
 
             this.dateEdit_Inicio.EditValue = null;
             this.dateEdit_Inicio.Name = "dateEdit_Inicio";

@@ -51,8 +51,8 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
             gridView_Contas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
                                             {
                                                 Editavel = DefaultBoolean.True,
-                                                Quebrar_Briridor_Header = DefaultBoolean.True,
-                                                Quebrar_Briridor_Row = false,
+                                                Quebrar_Linha_Header = DefaultBoolean.True,
+                                                Quebrar_Linha_Row = false,
                                                 Exibir_Auto_Filtro = DefaultBoolean.False,
                                                 Exibir_Indicador_Registro = DefaultBoolean.False,
                                                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -58,8 +58,8 @@ namespace BriveVan._Painel_Controle.Parametros.Recebimento
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Criticas, new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = true,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = true,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -111,16 +111,16 @@ namespace BriveVan._Painel_Controle.Parametros.Recebimento
                 dt.Columns.Add("GridCol_Trava", typeof(string));
                 // Select() returns a snapshot array, so rows can be removed while looping.
                 // Removing while enumerating dt.Rows directly would throw.
-                foreach (System.Data.DataRow Briridor in dt.Select())
+                foreach (System.Data.DataRow Linha in dt.Select())
                 {
-                    int iID_Critica = Convert.ToInt32(Briridor["GridCol_ID"]);
+                    int iID_Critica = Convert.ToInt32(Linha["GridCol_ID"]);
                     if (!BriveVan.Negocios.DFe.Pre_DFe.Pre_DFe_NFe_Validador_Severidade.Em_Uso(iID_Critica))
                     {
-                        dt.Rows.Remove(Briridor);
+                        dt.Rows.Remove(Linha);
                         continue;
                     }
 
-                    Briridor["GridCol_Trava"] = BriveVan.Negocios.DFe.Pre_DFe.Pre_DFe_NFe_Validador_Severidade.Motivo(iID_Critica);
+                    Linha["GridCol_Trava"] = BriveVan.Negocios.DFe.Pre_DFe.Pre_DFe_NFe_Validador_Severidade.Motivo(iID_Critica);
                 }
 
                 this.gridControl_Criticas.DataSource = dt;

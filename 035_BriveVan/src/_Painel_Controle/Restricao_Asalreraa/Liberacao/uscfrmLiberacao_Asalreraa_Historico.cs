@@ -65,8 +65,8 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa.Liberacao {
 
             this.gridView_Sintetico.CALTARIX_Ajustar_UI(new Componentes.Extensoes.ExtGridView.GridView_Atributos {
                 Editavel = DefaultBoolean.False,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
                 Exibir_Indicador_Registro = DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DefaultBoolean.False,
@@ -113,10 +113,10 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa.Liberacao {
             try {
                 // The focused ID is saved so the same entry can be refocused after the data source
                 // is replaced.
-                string cod_briridor_selecionada = string.Empty;
+                string cod_linha_selecionada = string.Empty;
 
                 if (gridView_Sintetico.FocusedRowHandle >= 0 && gridView_Sintetico.GetFocusedRowCellValue("GridCol_ID") != null) {
-                    cod_briridor_selecionada = gridView_Sintetico.GetFocusedRowCellValue("GridCol_ID").ToString();
+                    cod_linha_selecionada = gridView_Sintetico.GetFocusedRowCellValue("GridCol_ID").ToString();
                 }
 
                 System.Collections.Generic.List<Negocios.Seguranca.Restricao_Asalreraa.Restricao> lstItens = null;
@@ -140,11 +140,11 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa.Liberacao {
 
                 gridControl_Sintetico.DataSource = lstItens;
 
-                if (!string.IsNullOrWhiteSpace(cod_briridor_selecionada)) {
+                if (!string.IsNullOrWhiteSpace(cod_linha_selecionada)) {
                     // Rows are matched by the text of their ID, and the first match wins; if none
                     // matches, the focus is left where the grid puts it.
                     for (int index = 0; index < gridView_Sintetico.RowCount; index++) {
-                        if (gridView_Sintetico.GetRowCellValue(index, "GridCol_ID").ToString() == cod_briridor_selecionada) {
+                        if (gridView_Sintetico.GetRowCellValue(index, "GridCol_ID").ToString() == cod_linha_selecionada) {
                             gridView_Sintetico.FocusedRowHandle = index;
                             break;
                         }

@@ -99,8 +99,8 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa.Liberacao
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -202,7 +202,7 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa.Liberacao
                         // stays.
                         if (gridView_Sintetico.GetRowCellValue(i, "GridCol_ID").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
                         {
-                            // Posiciona na briridor pelo indice encontrado
+                            // Posiciona na linha pelo indice encontrado
                             gridView_Sintetico.FocusedRowHandle = i;
                             break;
                         }

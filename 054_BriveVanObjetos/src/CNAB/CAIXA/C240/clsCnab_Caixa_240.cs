@@ -347,7 +347,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 objRegistroDetalheSegS.Controle_Registro = "3";
                 objRegistroDetalheSegS.Controle_Lote = 1;
                 objRegistroDetalheSegS.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Tipo_1;
-                objRegistroDetalheSegS.Numero_Briridor_Impressa = "";
+                objRegistroDetalheSegS.Numero_Linha_Impressa = "";
                 objRegistroDetalheSegS.Mensagem = "";
                 objRegistroDetalheSegS.Tipo_Fonte = "";
                 objRegistroDetalheSegS.Tipo_Impressao_Corpo = "";
@@ -433,44 +433,44 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 int i = 1;
                 while (str.Peek() >= 0)
                 {
-                    string sBriridor = str.ReadLine();
+                    string sLinha = str.ReadLine();
 
-                    if (sBriridor.Substring(7, 1) == "0")
+                    if (sLinha.Substring(7, 1) == "0")
                     {
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sBriridor);
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sLinha);
                     }
 
-                    if (sBriridor.Substring(7, 1) == "1")
+                    if (sLinha.Substring(7, 1) == "1")
                     {
-                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sBriridor);
+                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sLinha);
                     }
 
                     // Only segment T starts a detail entry. Other type-3 lines are skipped.
-                    if (sBriridor.Substring(7, 1) == "3")
+                    if (sLinha.Substring(7, 1) == "3")
                     {
-                        if (sBriridor.Substring(13, 1) == "T")
+                        if (sLinha.Substring(13, 1) == "T")
                         {
                             // A T line is always paired with the very next line as its U segment.
                             // The file must keep that order, or the wrong line is parsed as U; if
                             // there is no next line, null reaches Substring and throws.
                             objSeguimentos = new clsSeguimentos();
-                            objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sBriridor, ref i);                            
-                            sBriridor = str.ReadLine();
-                            objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sBriridor, ref i);
-                            // After the U line is read, sBriridor holds it. Its type is "3", so the
+                            objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sLinha, ref i);                            
+                            sLinha = str.ReadLine();
+                            objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sLinha, ref i);
+                            // After the U line is read, sLinha holds it. Its type is "3", so the
                             // "5" and "9" tests below do not match it again.
                             objRetorno_Cnab.Seguimentos.Add(objSeguimentos);
                         }
                     }
 
-                    if (sBriridor.Substring(7, 1) == "5")
+                    if (sLinha.Substring(7, 1) == "5")
                     {
-                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sBriridor);
+                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sLinha);
                     }
 
-                    if (sBriridor.Substring(7, 1) == "9")
+                    if (sLinha.Substring(7, 1) == "9")
                     {
-                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sBriridor);
+                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sLinha);
                     }
                 }
             }
@@ -480,7 +480,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// Only the company registration number and the generation date are read from the line.
         /// Every other field is a fixed value or the current time.
         /// </summary>
-        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             clsServico objClsServico = new clsServico();
 
@@ -489,7 +489,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             ObjRetorno_Header_Arquivo.Controle_Lote = 0;
             ObjRetorno_Header_Arquivo.Controle_Registro = "0";
             ObjRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ_Empresa;
-            ObjRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            ObjRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
             ObjRetorno_Header_Arquivo.Empresa_Convenio = "";
             ObjRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             ObjRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -503,8 +503,8 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             // part, and "0000" there means no date, which leaves the field unset. The built
             // "dd/MM/yyyy" text is parsed with the current culture, so it reads correctly only
             // where day comes before month.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
-                ObjRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
+                ObjRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
             ObjRetorno_Header_Arquivo.Arquivo_Hora_Geracao = DateTime.Now;
             ObjRetorno_Header_Arquivo.Arquivo_Sequencia = 1;
             ObjRetorno_Header_Arquivo.Arquivo_Layout = "087";
@@ -519,7 +519,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// Nothing is read from the line; the lot header is filled with fixed values and the
         /// current time.
         /// </summary>
-        private clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             clsRetorno_Header_Lote ObjRetorno_Header_Lote = new clsRetorno_Header_Lote();
 
@@ -546,14 +546,14 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// Sequencial is shared with the U reader through ref, so a T/U pair takes two consecutive
         /// numbers.
         /// </summary>
-        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             clsServico objClsServico = new clsServico();
             objClsServico.Sequencia_Registro = Sequencial++;
             objClsServico.Segmento = "T";
             // The two-digit movement code at index 15 is cast straight to the enum. A code that
             // has no named member is still accepted as a number.
-            objClsServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objClsServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             clsRegistro_Detalhe_Seg_T ObjRegistro_Detalhe_Seg_T = new clsRegistro_Detalhe_Seg_T(objClsServico);
 
@@ -563,18 +563,18 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             ObjRegistro_Detalhe_Seg_T.CC_Conta_Numero = "";
             ObjRegistro_Detalhe_Seg_T.CC_Conta_DV = "";
             ObjRegistro_Detalhe_Seg_T.CC_DV = "";
-            ObjRegistro_Detalhe_Seg_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
-            ObjRegistro_Detalhe_Seg_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            ObjRegistro_Detalhe_Seg_T.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
+            ObjRegistro_Detalhe_Seg_T.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             ObjRegistro_Detalhe_Seg_T.Vencimento = DateTime.MinValue;
             // The amount is 13 integer digits plus 2 decimals, joined with a comma. For example,
             // "0000000001234" and "56" give "0000000001234,56", which is 1234.56. Parsing depends
             // on the current culture using a comma as the decimal separator, as it does for the U
             // amounts.
-            ObjRegistro_Detalhe_Seg_T.Valor_Titulo = Convert.ToDouble(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+            ObjRegistro_Detalhe_Seg_T.Valor_Titulo = Convert.ToDouble(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
             ObjRegistro_Detalhe_Seg_T.Banco_Cobrador_Recebedor = 0;
             ObjRegistro_Detalhe_Seg_T.Agencia_Cobradora = 0;
             ObjRegistro_Detalhe_Seg_T.DV = 0;
-            ObjRegistro_Detalhe_Seg_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+            ObjRegistro_Detalhe_Seg_T.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
             ObjRegistro_Detalhe_Seg_T.Codigo_Moeda = 0;
             ObjRegistro_Detalhe_Seg_T.Dados_Pagador_Inscricao_Tipo = 0;
             ObjRegistro_Detalhe_Seg_T.Dados_Pagador_Inscricao_Numero = 0;
@@ -587,30 +587,30 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             return ObjRegistro_Detalhe_Seg_T;
         }
 
-        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
             clsServico objClsServico = new clsServico();
             objClsServico.Sequencia_Registro = Sequencial++;
             objClsServico.Segmento = "U";
-            objClsServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objClsServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             clsRegistro_Detalhe_Seg_U ObjRegistro_Detalhe_Seg_U = new clsRegistro_Detalhe_Seg_U(objClsServico);
 
             ObjRegistro_Detalhe_Seg_U.Controle_Registro = "3";
-            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Acrescimo = Convert.ToDouble(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Desconto = Convert.ToDouble(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Abatimento = Convert.ToDouble(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_IOF = Convert.ToDouble(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Pago = Convert.ToDouble(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Liquido = Convert.ToDouble(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-            ObjRegistro_Detalhe_Seg_U.Outras_Despesas = Convert.ToDouble(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-            ObjRegistro_Detalhe_Seg_U.Outros_Creditos = Convert.ToDouble(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Acrescimo = Convert.ToDouble(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Desconto = Convert.ToDouble(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Abatimento = Convert.ToDouble(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_IOF = Convert.ToDouble(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Pago = Convert.ToDouble(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+            ObjRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Liquido = Convert.ToDouble(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+            ObjRegistro_Detalhe_Seg_U.Outras_Despesas = Convert.ToDouble(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+            ObjRegistro_Detalhe_Seg_U.Outros_Creditos = Convert.ToDouble(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
             // Here the zero test looks at the year part (index 141) of the DDMMYYYY date that
             // starts at 137; the credit date below does the same at 149.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
-                ObjRegistro_Detalhe_Seg_U.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
-                ObjRegistro_Detalhe_Seg_U.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
+                ObjRegistro_Detalhe_Seg_U.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
+                ObjRegistro_Detalhe_Seg_U.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
             ObjRegistro_Detalhe_Seg_U.Ocorrencia_Pagador_Codigo = "";
             ObjRegistro_Detalhe_Seg_U.Ocorrencia_Pagador_Data_Ocorrencia = "";
             ObjRegistro_Detalhe_Seg_U.Ocorrencia_Pagador_Valor_Ocorrencia = 0;
@@ -626,7 +626,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// Only the record type is kept; the counts and totals are not read from the line and stay
         /// zero.
         /// </summary>
-        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Lote ObjRetorno_Trailler_Lote = new clsRetorno_Trailler_Lote();
 
@@ -641,7 +641,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// <summary>
         /// The trailer fields are fixed values; the record count is not read and stays 0.
         /// </summary>
-        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Arquivo ObjRetorno_Trailler_Arquivo = new clsRetorno_Trailler_Arquivo();
 

@@ -102,52 +102,52 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
         /// </summary>
         public void Montar_Classe_Retorno(String sPath, List<clsRegistro_Retorno> objDetalhes)
         {
-            String sBriridorRetorno;
+            String sLinhaRetorno;
             using (StreamReader objLeitura = new StreamReader(sPath))
             {
                 // Header and trailer lines are recognised but ignored; only lines starting with
                 // "1" become records.
                 while (objLeitura.Peek() >= 0)
                 {
-                    sBriridorRetorno = objLeitura.ReadLine();
-                    if (sBriridorRetorno.Substring(0, 1) == "0") { }
+                    sLinhaRetorno = objLeitura.ReadLine();
+                    if (sLinhaRetorno.Substring(0, 1) == "0") { }
 
-                    if (sBriridorRetorno.Substring(0, 1) == "1")
+                    if (sLinhaRetorno.Substring(0, 1) == "1")
                     {
-                        objDetalhes.Add(_Montar_Detalhe(sBriridorRetorno));
+                        objDetalhes.Add(_Montar_Detalhe(sLinhaRetorno));
 
                     }
 
                     // Position 7 is tested, not 0, and the branch is empty, so this check has no
                     // effect.
-                    if (sBriridorRetorno.Substring(7, 1) == "9") { }
+                    if (sLinhaRetorno.Substring(7, 1) == "9") { }
                 }
             }
         }
 
-        private clsRegistro_Retorno _Montar_Detalhe(String sBriridor_Retorno)
+        private clsRegistro_Retorno _Montar_Detalhe(String sLinha_Retorno)
         {
             clsRegistro_Retorno objRegistroRetorno = new clsRegistro_Retorno();
             // The credit date is day/month/year in two-digit parts at 110-115, read whatever the
             // current culture; a blank or zero date leaves the field unset.
             DateTime dtCredito;
-            if (DateTime.TryParseExact(sBriridor_Retorno.Substring(110, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
+            if (DateTime.TryParseExact(sLinha_Retorno.Substring(110, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
                 objRegistroRetorno.Data_Credito = dtCredito;
-            objRegistroRetorno.Documento = sBriridor_Retorno.Substring(116, 10).Trim();
-            objRegistroRetorno.ID_Titulo = sBriridor_Retorno.Substring(37, 25).Trim();
+            objRegistroRetorno.Documento = sLinha_Retorno.Substring(116, 10).Trim();
+            objRegistroRetorno.ID_Titulo = sLinha_Retorno.Substring(37, 25).Trim();
             // Amounts are 11 integer digits plus 2 decimals joined with a comma. "00000012345" +
             // "," + "67" gives 12345.67.
-            objRegistroRetorno.Valor_Titulo = (sBriridor_Retorno.Substring(152, 11) + "," + sBriridor_Retorno.Substring(163, 2)).CALTARIX_ToDouble();
+            objRegistroRetorno.Valor_Titulo = (sLinha_Retorno.Substring(152, 11) + "," + sLinha_Retorno.Substring(163, 2)).CALTARIX_ToDouble();
             // Banco_Retorno and Ocorrencia both hold the two-character occurrence code from
             // position 108.
-            objRegistroRetorno.Banco_Retorno = sBriridor_Retorno.Substring(108, 2).Trim();  // código ocorrência
-            objRegistroRetorno.Ocorrencia = sBriridor_Retorno.Substring(108, 2).Trim();
-            objRegistroRetorno.Valor_Pago = (sBriridor_Retorno.Substring(253, 11) + "," + sBriridor_Retorno.Substring(264, 2)).CALTARIX_ToDouble();
-            objRegistroRetorno.Valor_Acrescimo = (sBriridor_Retorno.Substring(266, 11) + "," + sBriridor_Retorno.Substring(277, 2)).CALTARIX_ToDouble();
+            objRegistroRetorno.Banco_Retorno = sLinha_Retorno.Substring(108, 2).Trim();  // código ocorrência
+            objRegistroRetorno.Ocorrencia = sLinha_Retorno.Substring(108, 2).Trim();
+            objRegistroRetorno.Valor_Pago = (sLinha_Retorno.Substring(253, 11) + "," + sLinha_Retorno.Substring(264, 2)).CALTARIX_ToDouble();
+            objRegistroRetorno.Valor_Acrescimo = (sLinha_Retorno.Substring(266, 11) + "," + sLinha_Retorno.Substring(277, 2)).CALTARIX_ToDouble();
             objRegistroRetorno.Valor_Abatimento = 0;
-            objRegistroRetorno.Valor_Desconto = (sBriridor_Retorno.Substring(240, 11) + "," + sBriridor_Retorno.Substring(251, 2)).CALTARIX_ToDouble();
+            objRegistroRetorno.Valor_Desconto = (sLinha_Retorno.Substring(240, 11) + "," + sLinha_Retorno.Substring(251, 2)).CALTARIX_ToDouble();
             objRegistroRetorno.Valor_Outras_Despesas = 0;
-            objRegistroRetorno.Nosso_Numero = sBriridor_Retorno.Substring(62, 8).Trim();
+            objRegistroRetorno.Nosso_Numero = sLinha_Retorno.Substring(62, 8).Trim();
 
             return objRegistroRetorno;
         }

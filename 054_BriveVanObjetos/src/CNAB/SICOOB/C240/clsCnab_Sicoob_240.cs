@@ -417,7 +417,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 clsRegistro_Detalhe_Seg_S objRegistro_Detalhe_Seg_S = new clsRegistro_Detalhe_Seg_S(objServico);
                 objRegistro_Detalhe_Seg_S.Controle_Registro = "3";
                 objRegistro_Detalhe_Seg_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Corpo_Ficha_Livro_Frente;
-                objRegistro_Detalhe_Seg_S.Numero_Briridor_Impressa = "";
+                objRegistro_Detalhe_Seg_S.Numero_Linha_Impressa = "";
                 objRegistro_Detalhe_Seg_S.Mensagem = "";
                 objRegistro_Detalhe_Seg_S.Tipo_Fonte = "";
                 objRegistro_Detalhe_Seg_S.Tipo_Impressao_Corpo = "";
@@ -546,47 +546,47 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 int iSequencial = 1;
                 while (objStreamReader.Peek() >= 0)
                 {
-                    string sBriridor_Retorno = objStreamReader.ReadLine();
+                    string sLinha_Retorno = objStreamReader.ReadLine();
                     // The character at index 7 is the record type: 0 file header, 1 lot header, 3
                     // detail, 5 lot trailer, 9 file trailer. A line shorter than 8 characters
                     // throws.
-                    if (sBriridor_Retorno.Substring(7, 1) == "0")
+                    if (sLinha_Retorno.Substring(7, 1) == "0")
                     {
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sBriridor_Retorno);
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sLinha_Retorno);
                     }
 
-                    if (sBriridor_Retorno.Substring(7, 1) == "1")
+                    if (sLinha_Retorno.Substring(7, 1) == "1")
                     {
-                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sBriridor_Retorno);
+                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sLinha_Retorno);
                     }
 
-                    if (sBriridor_Retorno.Substring(7, 1) == "3")
+                    if (sLinha_Retorno.Substring(7, 1) == "3")
                     {
                         // Index 13 holds the segment letter. A T is always taken to be followed at
                         // once by its U line, which is read here and moves the reader on. A U line
                         // with no T before it is ignored.
-                        if (sBriridor_Retorno.Substring(13, 1) == "T")
+                        if (sLinha_Retorno.Substring(13, 1) == "T")
                         {
                             // Each T/U pair gets its own container, so pairs from different titles
                             // never share an object.
                             objSeguimentos = new clsSeguimentos();
-                            objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sBriridor_Retorno, ref iSequencial);
-                            // After this read, sBriridor_Retorno holds the U line, and the type
+                            objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sLinha_Retorno, ref iSequencial);
+                            // After this read, sLinha_Retorno holds the U line, and the type
                             // checks below are run against it.
-                            sBriridor_Retorno = objStreamReader.ReadLine();
-                            objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sBriridor_Retorno, ref iSequencial);
+                            sLinha_Retorno = objStreamReader.ReadLine();
+                            objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sLinha_Retorno, ref iSequencial);
                             objRetorno_Cnab.Seguimentos.Add(objSeguimentos);
                         }
                     }
 
-                    if (sBriridor_Retorno.Substring(7, 1) == "5")
+                    if (sLinha_Retorno.Substring(7, 1) == "5")
                     {
-                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sBriridor_Retorno);
+                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sLinha_Retorno);
                     }
 
-                    if (sBriridor_Retorno.Substring(7, 1) == "9")
+                    if (sLinha_Retorno.Substring(7, 1) == "9")
                     {
-                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sBriridor_Retorno);
+                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sLinha_Retorno);
 
                     }
                 }
@@ -597,7 +597,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// Only the company inscription and the generation date are read from the line. Every other
         /// field is filled with fixed values.
         /// </summary>
-        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             clsServico objServico = new clsServico();
 
@@ -605,7 +605,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objRetorno_Header_Arquivo.Controle_Lote = 0;
             objRetorno_Header_Arquivo.Controle_Registro = "0";
             objRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
             objRetorno_Header_Arquivo.Empresa_Convenio = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -617,8 +617,8 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objRetorno_Header_Arquivo.Arquivo_Codigo = 1;
             // A year of "0000" means no date, so the field keeps its default instead of failing to
             // parse. The text is built as dd/MM/yyyy and parsed with the current culture.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
-                objRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
+                objRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
             objRetorno_Header_Arquivo.Arquivo_Hora_Geracao = DateTime.Now;
             objRetorno_Header_Arquivo.Arquivo_Sequencia = 1;
             objRetorno_Header_Arquivo.Arquivo_Layout = "087";
@@ -633,7 +633,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// Nothing is read from the line. The lot header is filled with fixed values and the
         /// current time.
         /// </summary>
-        private clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             clsRetorno_Header_Lote objRetorno_Header_Lote = new clsRetorno_Header_Lote();
             objRetorno_Header_Lote.Controle_Registro = "1";
@@ -659,12 +659,12 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// Reads the movement code, Nosso_Numero, carteira, document number, face value and
         /// company-use identification. It also advances the shared sequence.
         /// </summary>
-        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             clsServico objServico = new clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "T";
-            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             clsRegistro_Detalhe_Seg_T objRegistro_Detalhe_Seg_T = new clsRegistro_Detalhe_Seg_T(objServico);
             objRegistro_Detalhe_Seg_T.Controle_Registro = "3";
@@ -673,27 +673,27 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objRegistro_Detalhe_Seg_T.CC_Conta_Numero = "";
             objRegistro_Detalhe_Seg_T.CC_Conta_DV = "";
             objRegistro_Detalhe_Seg_T.CC_DV = "";
-            objRegistro_Detalhe_Seg_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
+            objRegistro_Detalhe_Seg_T.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
             // An "N" at this position is not numeric and would make Convert.ToInt32 throw, so
             // carteira is left unset.
-            if (sBriridor_Retorno.Substring(57, 1) == "N")
+            if (sLinha_Retorno.Substring(57, 1) == "N")
             { }
             else
             {
-                objRegistro_Detalhe_Seg_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
+                objRegistro_Detalhe_Seg_T.Carteira = Convert.ToInt32(sLinha_Retorno.Substring(57, 1));
             }
-            objRegistro_Detalhe_Seg_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            objRegistro_Detalhe_Seg_T.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             objRegistro_Detalhe_Seg_T.Vencimento = DateTime.MinValue;
             // The amount is 13 integer digits and 2 decimals, joined with a comma. Parsing relies
             // on the current culture taking a comma as the decimal separator. "000000000150000"
             // gives 1500.00.
-            objRegistro_Detalhe_Seg_T.Valor_Titulo = Convert.ToDouble(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+            objRegistro_Detalhe_Seg_T.Valor_Titulo = Convert.ToDouble(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
             objRegistro_Detalhe_Seg_T.Banco_Cobrador_Recebedor = 0;
             objRegistro_Detalhe_Seg_T.Agencia_Cobradora = 0;
             objRegistro_Detalhe_Seg_T.DV = 0;
             // This is the company-use field that carried the title ID in the remittance, and it
             // serves to match the record back to its title.
-            objRegistro_Detalhe_Seg_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+            objRegistro_Detalhe_Seg_T.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
             objRegistro_Detalhe_Seg_T.Codigo_Moeda = default(clsTipos_Enum.eCodigo_Moeda);
             objRegistro_Detalhe_Seg_T.Dados_Pagador_Inscricao_Tipo = 0;
             objRegistro_Detalhe_Seg_T.Dados_Pagador_Inscricao_Numero = 0;
@@ -710,29 +710,29 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// Reads the money fields and the occurrence and credit dates of segment U. Each money
         /// field uses the same 13+2 digit layout and comma parsing as segment T.
         /// </summary>
-        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
             clsServico objServico = new clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "U";
-            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             clsRegistro_Detalhe_Seg_U objRegistro_Detalhe_Seg_U = new clsRegistro_Detalhe_Seg_U(objServico);
             objRegistro_Detalhe_Seg_U.Controle_Registro = "3";
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Acrescimo = Convert.ToDouble(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Desconto = Convert.ToDouble(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Abatimento = Convert.ToDouble(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_IOF = Convert.ToDouble(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Pago = Convert.ToDouble(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Liquido = Convert.ToDouble(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-            objRegistro_Detalhe_Seg_U.Outras_Despesas = Convert.ToDouble(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-            objRegistro_Detalhe_Seg_U.Outros_Creditos = Convert.ToDouble(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Acrescimo = Convert.ToDouble(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Desconto = Convert.ToDouble(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Abatimento = Convert.ToDouble(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_IOF = Convert.ToDouble(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Pago = Convert.ToDouble(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Liquido = Convert.ToDouble(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+            objRegistro_Detalhe_Seg_U.Outras_Despesas = Convert.ToDouble(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+            objRegistro_Detalhe_Seg_U.Outros_Creditos = Convert.ToDouble(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
             // A date is parsed only when its year is not "0000". Otherwise it keeps its default
             // value.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
-                objRegistro_Detalhe_Seg_U.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
-                objRegistro_Detalhe_Seg_U.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
+                objRegistro_Detalhe_Seg_U.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
+                objRegistro_Detalhe_Seg_U.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
             objRegistro_Detalhe_Seg_U.Ocorrencia_Pagador_Codigo = "";
             objRegistro_Detalhe_Seg_U.Ocorrencia_Pagador_Data_Ocorrencia = "";
             objRegistro_Detalhe_Seg_U.Ocorrencia_Pagador_Valor_Ocorrencia = 0;
@@ -747,7 +747,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// <summary>
         /// The counts and totals in the return lot trailer are not read. They are always zero.
         /// </summary>
-        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Lote objRetorno_Trailler_Lote = new clsRetorno_Trailler_Lote();
             objRetorno_Trailler_Lote.Controle_Registro = "5";
@@ -761,7 +761,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// <summary>
         /// The return file trailer is filled with fixed values and a record count of zero.
         /// </summary>
-        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Arquivo objRetorno_Trailler_Arquivo = new clsRetorno_Trailler_Arquivo();
             objRetorno_Trailler_Arquivo.Controle_Lote = 9999;

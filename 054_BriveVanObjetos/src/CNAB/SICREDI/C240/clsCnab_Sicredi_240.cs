@@ -335,7 +335,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 
                 objL3_RegistroSegmentoS.Controle_Registro = "3";
                 objL3_RegistroSegmentoS.Tipo_Impressao = CALTARIX.Bancario.CNAB.SICREDI.C240.clsTipos_Enum.eIdentificacao_Impressao.Corpo_do_Boleto;
-                objL3_RegistroSegmentoS.Numero_Briridor_Impressa = "03";
+                objL3_RegistroSegmentoS.Numero_Linha_Impressa = "03";
                 objL3_RegistroSegmentoS.Mensagem = "";
                 objL3_RegistroSegmentoS.Tipo_Fonte = "";
                 objL3_RegistroSegmentoS.Tipo_Impressao_Corpo = "";
@@ -404,40 +404,40 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 
                 while (!sr.EndOfStream)
                 {
-                    var sBriridor = sr.ReadLine();
+                    var sLinha = sr.ReadLine();
 
-                    if (sBriridor.Substring(7, 1) == "0")
+                    if (sLinha.Substring(7, 1) == "0")
                     {
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sBriridor);
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sLinha);
                     }
-                    if (sBriridor.Substring(7, 1) == "1")
+                    if (sLinha.Substring(7, 1) == "1")
                     {
-                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sBriridor);
+                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sLinha);
                     }
-                    if (sBriridor.Substring(7, 1) == "3")
+                    if (sLinha.Substring(7, 1) == "3")
                     {
                         // Only T segments start a pair. A detail line of any other segment is
                         // ignored unless it was consumed as the U after a T.
-                        if (sBriridor.Substring(13, 1) == "T")
+                        if (sLinha.Substring(13, 1) == "T")
                         {
                             obj = new CALTARIX.Bancario.CNAB.SICREDI.C240.clsSeguimentos();
-                            obj.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sBriridor, ref iSequencial);
+                            obj.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sLinha, ref iSequencial);
 
-                            // sBriridor now holds the U line, so the type-5 and type-9 checks below
+                            // sLinha now holds the U line, so the type-5 and type-9 checks below
                             // test the U line, which is type 3 and matches neither.
-                            sBriridor = sr.ReadLine();
-                            obj.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sBriridor, ref iSequencial);
+                            sLinha = sr.ReadLine();
+                            obj.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sLinha, ref iSequencial);
 
                             objRetorno_Cnab.Seguimentos.Add(obj);
                         }
                     }
-                    if (sBriridor.Substring(7, 1) == "5")
+                    if (sLinha.Substring(7, 1) == "5")
                     {
-                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sBriridor);
+                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sLinha);
                     }
-                    if (sBriridor.Substring(7, 1) == "9")
+                    if (sLinha.Substring(7, 1) == "9")
                     {
-                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sBriridor);
+                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sLinha);
                     }
                 }
             }
@@ -447,14 +447,14 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
         /// Only the CNPJ (index 17, 15 characters) and the generation date are read from the line.
         /// Every other field is fixed.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Header_Arquivo objRetorno_Header_Arquivo = new CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Header_Arquivo();
 
             objRetorno_Header_Arquivo.Controle_Lote = 0;
             objRetorno_Header_Arquivo.Controle_Registro = "0";
             objRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = CALTARIX.Bancario.CNAB.SICREDI.C240.clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
             objRetorno_Header_Arquivo.Empresa_Convenio = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -468,8 +468,8 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             // The date is read as day/month/year from index 143 and parsed with the current
             // culture. It is skipped when day and month are "0000", which leaves the property at
             // its default.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
-                objRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
+                objRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
 
             objRetorno_Header_Arquivo.Arquivo_Hora_Geracao = DateTime.Now;
             objRetorno_Header_Arquivo.Arquivo_Sequencia = 1;
@@ -483,7 +483,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
         /// <summary>
         /// Nothing is read from the line. All fields are fixed values or the current time.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Header_Lote objLoteRemessa = new CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Header_Lote();
 
@@ -506,7 +506,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             return objLoteRemessa;
         }
 
-        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             CALTARIX.Bancario.CNAB.SICREDI.C240.clsServico objL1_Servico = new CALTARIX.Bancario.CNAB.SICREDI.C240.clsServico();
 
@@ -514,7 +514,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             objL1_Servico.Segmento = "T";
             // The two digits at index 15 are cast straight to the enum, so a code with no matching
             // member still yields an enum value.
-            objL1_Servico.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.SICREDI.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objL1_Servico.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.SICREDI.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             CALTARIX.Bancario.CNAB.SICREDI.C240.clsRegistro_Detalhe_Seg_T objRetorno_Segmento_T = new CALTARIX.Bancario.CNAB.SICREDI.C240.clsRegistro_Detalhe_Seg_T(objL1_Servico);
 
@@ -524,15 +524,15 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             objRetorno_Segmento_T.CC_Conta_Numero = "";
             objRetorno_Segmento_T.CC_Conta_DV = "";
             objRetorno_Segmento_T.CC_DV = "";
-            objRetorno_Segmento_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
-            objRetorno_Segmento_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
-            objRetorno_Segmento_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            objRetorno_Segmento_T.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
+            objRetorno_Segmento_T.Carteira = Convert.ToInt32(sLinha_Retorno.Substring(57, 1));
+            objRetorno_Segmento_T.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             objRetorno_Segmento_T.Vencimento = DateTime.MinValue;
-            objRetorno_Segmento_T.Valor_Titulo = Convert.ToDouble(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+            objRetorno_Segmento_T.Valor_Titulo = Convert.ToDouble(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
             objRetorno_Segmento_T.Banco_Cobrador_Recebedor = 0;
             objRetorno_Segmento_T.Agencia_Cobradora = 0;
             objRetorno_Segmento_T.DV = 0;
-            objRetorno_Segmento_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+            objRetorno_Segmento_T.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
             objRetorno_Segmento_T.Codigo_Moeda = CALTARIX.Bancario.CNAB.SICREDI.C240.clsTipos_Enum.eCodigo_Moeda.Indefinido;
             objRetorno_Segmento_T.Dados_Pagador_Inscricao_Tipo = 0;
             objRetorno_Segmento_T.Dados_Pagador_Inscricao_Numero = 0;
@@ -544,40 +544,40 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 
             return objRetorno_Segmento_T;
         }
-        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
             CALTARIX.Bancario.CNAB.SICREDI.C240.clsServico objL1_Servico = new CALTARIX.Bancario.CNAB.SICREDI.C240.clsServico();
 
             objL1_Servico.Sequencia_Registro = Sequencial++;
             objL1_Servico.Segmento = "U";
-            objL1_Servico.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.SICREDI.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objL1_Servico.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.SICREDI.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             CALTARIX.Bancario.CNAB.SICREDI.C240.clsRegistro_Detalhe_Seg_U objRetorno_Segmento_U = new CALTARIX.Bancario.CNAB.SICREDI.C240.clsRegistro_Detalhe_Seg_U(objL1_Servico);
 
             objRetorno_Segmento_U.Controle_Registro = "3";
             // Each amount is 13 integer digits plus 2 decimals, joined with a comma as in the T
             // segment.
-            objRetorno_Segmento_U.Dados_Titulo_Acrescimo = Convert.ToDouble(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-            objRetorno_Segmento_U.Dados_Titulo_Desconto = Convert.ToDouble(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-            objRetorno_Segmento_U.Dados_Titulo_Abatimento = Convert.ToDouble(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-            objRetorno_Segmento_U.Dados_Titulo_IOF = Convert.ToDouble(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-            objRetorno_Segmento_U.Dados_Titulo_Valor_Pago = Convert.ToDouble(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-            objRetorno_Segmento_U.Dados_Titulo_Valor_Liquido = Convert.ToDouble(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-            objRetorno_Segmento_U.Outras_Despesas = Convert.ToDouble(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-            objRetorno_Segmento_U.Outros_Creditos = Convert.ToDouble(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+            objRetorno_Segmento_U.Dados_Titulo_Acrescimo = Convert.ToDouble(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+            objRetorno_Segmento_U.Dados_Titulo_Desconto = Convert.ToDouble(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+            objRetorno_Segmento_U.Dados_Titulo_Abatimento = Convert.ToDouble(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+            objRetorno_Segmento_U.Dados_Titulo_IOF = Convert.ToDouble(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+            objRetorno_Segmento_U.Dados_Titulo_Valor_Pago = Convert.ToDouble(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+            objRetorno_Segmento_U.Dados_Titulo_Valor_Liquido = Convert.ToDouble(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+            objRetorno_Segmento_U.Outras_Despesas = Convert.ToDouble(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+            objRetorno_Segmento_U.Outros_Creditos = Convert.ToDouble(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
 
             // The occurrence date is skipped when its year part (index 141) is "0000". A non-zero
             // but invalid date throws and stops the whole read.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
-                objRetorno_Segmento_U.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
+                objRetorno_Segmento_U.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
 
             // Unlike the occurrence date, a credit date that fails to parse becomes
             // DateTime.MinValue instead of aborting.
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
             {
                 try
                 {
-                    objRetorno_Segmento_U.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+                    objRetorno_Segmento_U.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
 
                 }
                 catch
@@ -600,7 +600,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
         /// <summary>
         /// Nothing is read from the line. The counts and totals are always zero.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Trailler_Lote objRetorno_Trailler_Lote = new CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Trailler_Lote();
 
@@ -615,7 +615,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
         /// Nothing is read from the line. It returns the fixed file-trailer values, with a zero
         /// record count.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Trailler_Arquivo objRetorno_Trailler_Arquivo = new CALTARIX.Bancario.CNAB.SICREDI.C240.clsRetorno_Trailler_Arquivo();
 

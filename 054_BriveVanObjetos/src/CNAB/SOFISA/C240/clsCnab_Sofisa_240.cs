@@ -360,7 +360,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 objServico_S.Controle_Registro = "3";
 
                 objServico_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao._01_CorpoCarne;
-                objServico_S.Numero_Briridor_Impressa = "03";
+                objServico_S.Numero_Linha_Impressa = "03";
                 objServico_S.Mensagem = "";
                 objServico_S.Tipo_Fonte = "01";
                 objServico_S.Tipo_Impressao_Corpo = "";
@@ -468,7 +468,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             }
         }
 
-        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             clsServico objServico = new clsServico();
             clsRetorno_Header_Arquivo objremessa_header_arquivo = new clsRetorno_Header_Arquivo();
@@ -478,7 +478,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objremessa_header_arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa._2_CNPJ;
             // Only the inscription number and generation date are taken from the line. The other
             // header fields get fixed values.
-            objremessa_header_arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            objremessa_header_arquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
 
             objremessa_header_arquivo.Empresa_Convenio = string.Empty;
 
@@ -494,8 +494,8 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objremessa_header_arquivo.Arquivo_Codigo = 1;
             // The date is rebuilt as dd/MM/yyyy and parsed by Convert.ToDateTime with the current
             // culture. An all-zero day and month leave the date unset.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
-                objremessa_header_arquivo.Arquivo_Data_Geracao = Convert.ToDateTime((sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4)));
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
+                objremessa_header_arquivo.Arquivo_Data_Geracao = Convert.ToDateTime((sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4)));
             objremessa_header_arquivo.Arquivo_Hora_Geracao = DateTime.Now;
 
             objremessa_header_arquivo.Arquivo_Sequencia = 1;
@@ -507,7 +507,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             return objremessa_header_arquivo;
         }
 
-        private clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             clsRetorno_Header_Lote objremessa_header_arquivo = new clsRetorno_Header_Lote();
 
@@ -533,14 +533,14 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             return objremessa_header_arquivo;
         }
 
-        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             clsServico objServico = new clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "T";
             // The movement code is the two digits at index 15, cast straight to the enum. A
             // non-numeric value throws.
-            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)(Convert.ToInt32(sBriridor_Retorno.Substring(15, 2)));
+            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)(Convert.ToInt32(sLinha_Retorno.Substring(15, 2)));
             clsRegistro_Detalhe_Seg_T objServico_T = new clsRegistro_Detalhe_Seg_T(objServico);
             objServico_T.Controle_Registro = "3";
 
@@ -550,22 +550,22 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objServico_T.CC_Conta_DV = string.Empty;
             objServico_T.CC_DV = string.Empty;
             string sNossoNumero = string.Empty;
-            sNossoNumero = sBriridor_Retorno.Substring(37, 20);
+            sNossoNumero = sLinha_Retorno.Substring(37, 20);
             objServico_T.Nosso_Numero = sNossoNumero;
             // Carteira reads index 57, the single column just before the document number, which
             // starts at index 58.
-            objServico_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
-            objServico_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            objServico_T.Carteira = Convert.ToInt32(sLinha_Retorno.Substring(57, 1));
+            objServico_T.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             objServico_T.Vencimento = DateTime.MinValue;
             // The amount has 13 integer digits and 2 decimals, joined with a comma. Example:
             // "0000000012345" and "67" give 12345,67. Parsing depends on the current culture using
             // a comma as the decimal separator.
-            objServico_T.Valor_Titulo = Convert.ToDouble(sBriridor_Retorno.Substring(81, 13) + (",") + sBriridor_Retorno.Substring(94, 2));
+            objServico_T.Valor_Titulo = Convert.ToDouble(sLinha_Retorno.Substring(81, 13) + (",") + sLinha_Retorno.Substring(94, 2));
             objServico_T.Banco_Cobrador_Recebedor = 0;
             objServico_T.Agencia_Cobradora = 0;
             objServico_T.DV = 0;
             // This field returns the title ID sent in segment P of the remittance.
-            objServico_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25); //controle que foi enviado no arquivo de remessa
+            objServico_T.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25); //controle que foi enviado no arquivo de remessa
             objServico_T.Codigo_Moeda = clsTipos_Enum.eCodigo_Moeda._00_Real;
             objServico_T.Dados_Pagador_Inscricao_Tipo = 0;
             objServico_T.Dados_Pagador_Inscricao_Numero = 0;
@@ -578,37 +578,37 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             return objServico_T;
         }
 
-        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
             clsServico objServico = new clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "U";
-            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)(Convert.ToInt32(sBriridor_Retorno.Substring(15, 2)));
+            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)(Convert.ToInt32(sLinha_Retorno.Substring(15, 2)));
 
             clsRegistro_Detalhe_Seg_U objServico_U = new clsRegistro_Detalhe_Seg_U(objServico);
             objServico_U.Controle_Registro = "3";
             // Each money field uses the same 13+2 digit split and the same culture-dependent parse
             // as in segment T.
-            objServico_U.Dados_Titulo_Acrescimo = Convert.ToDouble(sBriridor_Retorno.Substring(17, 13) + (",") + sBriridor_Retorno.Substring(30, 2));
-            objServico_U.Dados_Titulo_Desconto = Convert.ToDouble(sBriridor_Retorno.Substring(32, 13) + (",") + sBriridor_Retorno.Substring(45, 2));
-            objServico_U.Dados_Titulo_Abatimento = Convert.ToDouble(sBriridor_Retorno.Substring(47, 13) + (",") + sBriridor_Retorno.Substring(60, 2));
-            objServico_U.Dados_Titulo_IOF = Convert.ToDouble(sBriridor_Retorno.Substring(62, 13) + (",") + sBriridor_Retorno.Substring(75, 2));
-            objServico_U.Dados_Titulo_Valor_Pago = Convert.ToDouble(sBriridor_Retorno.Substring(77, 13) + (",") + sBriridor_Retorno.Substring(90, 2));
-            objServico_U.Dados_Titulo_Valor_Liquido = Convert.ToDouble(sBriridor_Retorno.Substring(92, 13) + (",") + sBriridor_Retorno.Substring(105, 2));
-            objServico_U.Outras_Despesas = Convert.ToDouble(sBriridor_Retorno.Substring(107, 13) + (",") + sBriridor_Retorno.Substring(120, 2));
-            objServico_U.Outros_Creditos = Convert.ToDouble(sBriridor_Retorno.Substring(122, 13) + (",") + sBriridor_Retorno.Substring(135, 2));
+            objServico_U.Dados_Titulo_Acrescimo = Convert.ToDouble(sLinha_Retorno.Substring(17, 13) + (",") + sLinha_Retorno.Substring(30, 2));
+            objServico_U.Dados_Titulo_Desconto = Convert.ToDouble(sLinha_Retorno.Substring(32, 13) + (",") + sLinha_Retorno.Substring(45, 2));
+            objServico_U.Dados_Titulo_Abatimento = Convert.ToDouble(sLinha_Retorno.Substring(47, 13) + (",") + sLinha_Retorno.Substring(60, 2));
+            objServico_U.Dados_Titulo_IOF = Convert.ToDouble(sLinha_Retorno.Substring(62, 13) + (",") + sLinha_Retorno.Substring(75, 2));
+            objServico_U.Dados_Titulo_Valor_Pago = Convert.ToDouble(sLinha_Retorno.Substring(77, 13) + (",") + sLinha_Retorno.Substring(90, 2));
+            objServico_U.Dados_Titulo_Valor_Liquido = Convert.ToDouble(sLinha_Retorno.Substring(92, 13) + (",") + sLinha_Retorno.Substring(105, 2));
+            objServico_U.Outras_Despesas = Convert.ToDouble(sLinha_Retorno.Substring(107, 13) + (",") + sLinha_Retorno.Substring(120, 2));
+            objServico_U.Outros_Creditos = Convert.ToDouble(sLinha_Retorno.Substring(122, 13) + (",") + sLinha_Retorno.Substring(135, 2));
             // The zero check looks at the year, index 141. A non-zero but invalid date throws
             // here.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
-                objServico_U.Data_Ocorrencia = Convert.ToDateTime((sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4)));
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
+                objServico_U.Data_Ocorrencia = Convert.ToDateTime((sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4)));
 
             // Unlike the occurrence date, a bad credit date is caught and stored as
             // DateTime.MinValue instead of aborting the read.
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
             {
                 try
                 {
-                    objServico_U.Data_Credito = Convert.ToDateTime((sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4)));
+                    objServico_U.Data_Credito = Convert.ToDateTime((sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4)));
                 }
                 catch
                 {
@@ -629,7 +629,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
         /// <summary>
         /// Nothing is read from the line. The batch trailer always comes back with zero totals.
         /// </summary>
-        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Lote objremessa_trailler_lote = new clsRetorno_Trailler_Lote();
 
@@ -644,7 +644,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
         /// <summary>
         /// The file trailer is also built from constants only. Its record count is always 0.
         /// </summary>
-        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Arquivo objremessa_trailler_arquivo = new clsRetorno_Trailler_Arquivo();
             objremessa_trailler_arquivo.Controle_Lote = 9999;

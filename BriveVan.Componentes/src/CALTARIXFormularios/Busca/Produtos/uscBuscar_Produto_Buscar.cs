@@ -222,7 +222,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Busca.Produtos
         /// </summary>
         private void Inicializar_Componentes()
         {
-            gridView_Buscar.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos { Editavel = DefaultBoolean.False, Quebrar_Briridor_Header = DefaultBoolean.True, Quebrar_Briridor_Row = true, Exibir_Auto_Filtro = DefaultBoolean.False, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.True, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = CALTARIX_Habilitar_Multi_Selecao, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = false});
+            gridView_Buscar.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos { Editavel = DefaultBoolean.False, Quebrar_Linha_Header = DefaultBoolean.True, Quebrar_Linha_Row = true, Exibir_Auto_Filtro = DefaultBoolean.False, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.True, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = CALTARIX_Habilitar_Multi_Selecao, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = false});
             gridView_Buscar.Appearance.FooterPanel.TextOptions.HAlignment = HorzAlignment.Near;
             gridView_Buscar.Appearance.FooterPanel.Options.UseTextOptions = true;
 

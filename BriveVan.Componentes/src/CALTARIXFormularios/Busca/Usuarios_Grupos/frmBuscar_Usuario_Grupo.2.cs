@@ -38,7 +38,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos
         public List<clsUsrGrpSelecionado_EventArgs> CALTARIX_Usuarios_Grupos { get; private set; } = null;
 
         /// <summary>
-        /// Método que é chamado pelo evento de duplo clique em uma briridor do grid.
+        /// Método que é chamado pelo evento de duplo clique em uma linha do grid.
         /// </summary>
         private void MyUscManutencao_Usuarios_Grupos_Grid_CALTARIX_Duplo_Clique(object sender, clsUsrGrpSelecionado_EventArgs e)
         {
@@ -82,7 +82,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos
 
         /// <summary>
         /// Método que encapsula o funcionamento do clique no botão Selecionar na caixa superior
-        /// ou do duplo clique em uma briridor de informação do grid, monta a lista de selecionados
+        /// ou do duplo clique em uma linha de informação do grid, monta a lista de selecionados
         /// para o formulário chamador.
         /// </summary>
         private void Salvar()

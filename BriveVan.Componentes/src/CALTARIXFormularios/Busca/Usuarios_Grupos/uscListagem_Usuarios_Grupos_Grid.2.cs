@@ -196,8 +196,8 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos {
         private void Ajustar_UI_Grid(bool bExibir_CheckBox_Selecao) {
             Extensoes.ExtGridView.GridView_Atributos oAttr = new Extensoes.ExtGridView.GridView_Atributos();
             oAttr.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            oAttr.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            oAttr.Quebrar_Briridor_Row = false;
+            oAttr.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            oAttr.Quebrar_Linha_Row = false;
 
             oAttr.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True;
             oAttr.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;

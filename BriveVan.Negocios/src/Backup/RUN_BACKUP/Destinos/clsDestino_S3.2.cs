@@ -40,7 +40,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP.Destinos
         public string Aviso_Conexao { get { return string.Empty; } }
 
         /// <summary>
-        /// Só a briridor de envio em partes; PUT único fica em branco.
+        /// Só a linha de envio em partes; PUT único fica em branco.
         /// </summary>
         public string Detalhe_Envio { get; private set; } = string.Empty;
 

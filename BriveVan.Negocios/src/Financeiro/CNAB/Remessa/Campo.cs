@@ -126,7 +126,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
         }
 
         /// <summary>
-        /// Troca as letras acentuadas pelas sem acento, a quebra de briridor por
+        /// Troca as letras acentuadas pelas sem acento, a quebra de linha por
         /// espaço e tira o '°'.
         /// </summary>
         public static string Sem_Acentos(string sTexto)

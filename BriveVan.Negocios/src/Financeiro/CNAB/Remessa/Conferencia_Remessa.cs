@@ -13,7 +13,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
 {
     /// <summary>
     /// Confere o arquivo gravado de uma remessa contra o que o gerador monta hoje, pros mesmos titulos,
-    /// briridor a briridor. A montagem roda como Conferencia.
+    /// linha a linha. A montagem roda como Conferencia.
     /// </summary>
     public class Conferencia_Remessa : ClasseBaseConexao
     {
@@ -36,7 +36,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
             get
             {
                 return string.Format("Remessa de {0:dd/MM/yyyy HH:mm}, {1} título(s), gerador {2}: ", Data_Remessa, this.Titulos, this.Gerador) +
-                       string.Format("{0} briridor(s) no arquivo gravado, {1} no gerado agora, ", Linhas_Original, this.Linhas_Nova) +
+                       string.Format("{0} linha(s) no arquivo gravado, {1} no gerado agora, ", Linhas_Original, this.Linhas_Nova) +
                        string.Format("{0} iguais e {1} diferente(s).", this.Linhas_Iguais, this.Diferencas.Count);
             }
         }
@@ -192,10 +192,10 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
                 // compared as empty, so extra lines on either side show up as differences.
                 for (int iPosicao = 0; iPosicao < Math.Max(listOriginal.Count, listNova.Count); iPosicao++)
                 {
-                    string sBriridor_Original = iPosicao < listOriginal.Count ? listOriginal[iPosicao] : string.Empty;
-                    string sBriridor_Nova = iPosicao < listNova.Count ? listNova[iPosicao] : string.Empty;
+                    string sLinha_Original = iPosicao < listOriginal.Count ? listOriginal[iPosicao] : string.Empty;
+                    string sLinha_Nova = iPosicao < listNova.Count ? listNova[iPosicao] : string.Empty;
 
-                    if (sBriridor_Original == sBriridor_Nova)
+                    if (sLinha_Original == sLinha_Nova)
                     {
                         this.Linhas_Iguais++;
                         continue;
@@ -203,10 +203,10 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
 
                     Diferencas.Add(new Diferenca
                     {
-                        GridCol_Briridor = iPosicao + 1,
-                        GridCol_Posicoes = _Posicoes(sBriridor_Original, sBriridor_Nova),
-                        GridCol_Original = sBriridor_Original,
-                        GridCol_Nova = sBriridor_Nova
+                        GridCol_Linha = iPosicao + 1,
+                        GridCol_Posicoes = _Posicoes(sLinha_Original, sLinha_Nova),
+                        GridCol_Original = sLinha_Original,
+                        GridCol_Nova = sLinha_Nova
                     });
                 }
 
@@ -282,7 +282,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
         /// </summary>
         public class Diferenca
         {
-            public int GridCol_Briridor { get; internal set; }
+            public int GridCol_Linha { get; internal set; }
 
             public string GridCol_Posicoes { get; internal set; } = string.Empty;
 

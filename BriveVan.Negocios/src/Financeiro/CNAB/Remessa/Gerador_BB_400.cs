@@ -142,78 +142,78 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
             // line follows, so numbering stays continuous across both kinds.
             foreach (var titu in listTitulos)
             {
-                // Primeira briridor de registro
-                StringBuilder briridor = new StringBuilder();
+                // Primeira linha de registro
+                StringBuilder linha = new StringBuilder();
                 // The detail record type is 7, the Banco do Brasil detail code, and the header
                 // above starts its own count at 000001.
-                briridor.Append("7");
-                briridor.Append("02");
+                linha.Append("7");
+                linha.Append("02");
                 // Company CNPJ, padded with zeros to 14 digits, identifies the payee on every
                 // detail line.
-                briridor.Append(Campo.Num(objEmpresa.CNPJ, 14));
-                briridor.Append(Campo.Num(objEmpresa.Agencia, 4) + Campo.Alfa(objEmpresa.Agencia_DV, 1));
-                briridor.Append(Campo.Num(objEmpresa.Conta, 8) + Campo.Alfa(objEmpresa.Conta_DV, 1)); // Conta do Banco do Brasil
-                briridor.Append(Campo.Num(codigoTransmissao, 7)); // Código de transmissão
-                briridor.Append(Campo.Alfa(titu.Pkey, 25));
+                linha.Append(Campo.Num(objEmpresa.CNPJ, 14));
+                linha.Append(Campo.Num(objEmpresa.Agencia, 4) + Campo.Alfa(objEmpresa.Agencia_DV, 1));
+                linha.Append(Campo.Num(objEmpresa.Conta, 8) + Campo.Alfa(objEmpresa.Conta_DV, 1)); // Conta do Banco do Brasil
+                linha.Append(Campo.Num(codigoTransmissao, 7)); // Código de transmissão
+                linha.Append(Campo.Alfa(titu.Pkey, 25));
                 // Our number is sent only when local printing is on and the wallet is not 11, 31
                 // or 51; otherwise 17 zeros are sent.
                 if ((carteiraDisplay != "11" && carteiraDisplay != "31" && carteiraDisplay != "51") && imprimirBoletoFinanceira)
-                    briridor.Append(Campo.Alfa(titu.Nosso_Numero, 17));
+                    linha.Append(Campo.Alfa(titu.Nosso_Numero, 17));
                 else
-                    briridor.Append(Campo.Num("0", 17));
-                briridor.Append("0000");
+                    linha.Append(Campo.Num("0", 17));
+                linha.Append("0000");
                 // Seven blank positions written as three spaces, one space and three spaces.
-                briridor.Append(Campo.Alfa(string.Empty, 3) + " " + Campo.Alfa(string.Empty, 3));
-                briridor.Append(Campo.Num(Parametro(objContexto, "bb_400_VariacaoCarteira"), 3));
-                briridor.Append("0");
-                briridor.Append(Campo.Num(Parametro(objContexto, "bb_400_NumBordero"), 6));
-                briridor.Append(Campo.Alfa(Parametro(objContexto, "bb_400_TipoCobranca"), 5));
-                briridor.Append(Campo.Num(carteiraDisplay, 2));
-                briridor.Append(Campo.Num(Parametro(objContexto, "bb_400_DisplayComando"), 2));
+                linha.Append(Campo.Alfa(string.Empty, 3) + " " + Campo.Alfa(string.Empty, 3));
+                linha.Append(Campo.Num(Parametro(objContexto, "bb_400_VariacaoCarteira"), 3));
+                linha.Append("0");
+                linha.Append(Campo.Num(Parametro(objContexto, "bb_400_NumBordero"), 6));
+                linha.Append(Campo.Alfa(Parametro(objContexto, "bb_400_TipoCobranca"), 5));
+                linha.Append(Campo.Num(carteiraDisplay, 2));
+                linha.Append(Campo.Num(Parametro(objContexto, "bb_400_DisplayComando"), 2));
                 // The document number is cut to its last 10 characters with the Itaú generator's
                 // helper before padding, so longer numbers keep their rightmost part.
-                briridor.Append(Campo.Alfa(Gerador_Itau_400.Direita(titu.Documento, 10), 10));
-                briridor.Append(Campo.Num(titu.Vencimento, 6));
+                linha.Append(Campo.Alfa(Gerador_Itau_400.Direita(titu.Documento, 10), 10));
+                linha.Append(Campo.Num(titu.Vencimento, 6));
                 // The amount goes out in cents; for example 123.45 becomes 12345 padded to
                 // 0000000012345.
-                briridor.Append(Campo.Num(Campo.Centavos(titu.Valor), 13));
+                linha.Append(Campo.Num(Campo.Centavos(titu.Valor), 13));
                 // Fixed literal filler of seven digits and a space placed between the amount and
                 // the slip type.
-                briridor.Append("0010000 ");
-                briridor.Append(Campo.Num(Parametro(objContexto, "bb_400_DisplayEspTitulo"), 2));
-                briridor.Append(Campo.Alfa(Parametro(objContexto, "bb_400_aceite"), 1));
-                briridor.Append(Campo.Num(titu.Emissao, 6));
-                briridor.Append(Campo.Num(Parametro(objContexto, "bb_400_DisplayPriInstCod"), 2));
-                briridor.Append(Campo.Num(Parametro(objContexto, "bb_400_DisplaySegInstCod"), 2));
+                linha.Append("0010000 ");
+                linha.Append(Campo.Num(Parametro(objContexto, "bb_400_DisplayEspTitulo"), 2));
+                linha.Append(Campo.Alfa(Parametro(objContexto, "bb_400_aceite"), 1));
+                linha.Append(Campo.Num(titu.Emissao, 6));
+                linha.Append(Campo.Num(Parametro(objContexto, "bb_400_DisplayPriInstCod"), 2));
+                linha.Append(Campo.Num(Parametro(objContexto, "bb_400_DisplaySegInstCod"), 2));
                 // Daily interest is the slip value times the percentage over 100, rounded and then
                 // sent in cents; for example 1000.00 at 0.033 gives 0.33, written as 33.
-                briridor.Append(Campo.Num(Campo.Centavos(Campo.Arredondar(titu.Valor * percentualJuros / 100)), 13));
-                briridor.Append(Campo.Num("0", 6) +
+                linha.Append(Campo.Num(Campo.Centavos(Campo.Arredondar(titu.Valor * percentualJuros / 100)), 13));
+                linha.Append(Campo.Num("0", 6) +
                     Campo.Num("0", 13) +
                     Campo.Num("0", 13) +
                     Campo.Num("0", 13));
                 // A registration type of "1" is sent as 01; any other value, including empty, is
                 // sent as 02.
-                briridor.Append(titu.Tipo_Inscricao == "1" ? "01" : "02");
-                briridor.Append(Campo.Num(titu.Inscricao, 14));
+                linha.Append(titu.Tipo_Inscricao == "1" ? "01" : "02");
+                linha.Append(Campo.Num(titu.Inscricao, 14));
                 // The payer name field is 37 wide here, followed by three blanks.
-                briridor.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Nome), 37));
-                briridor.Append(Campo.Alfa(string.Empty, 3));
-                briridor.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Endereco), 40));
-                briridor.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Bairro), 12));
-                briridor.Append(Campo.Num(titu.CEP, 8));
-                briridor.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Cidade), 15));
-                briridor.Append(Campo.Alfa(titu.UF, 2));
-                briridor.Append(Campo.Alfa(Campo.Sem_Acentos(Parametro(objContexto, "bb_400_Obs")), 40));
+                linha.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Nome), 37));
+                linha.Append(Campo.Alfa(string.Empty, 3));
+                linha.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Endereco), 40));
+                linha.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Bairro), 12));
+                linha.Append(Campo.Num(titu.CEP, 8));
+                linha.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Cidade), 15));
+                linha.Append(Campo.Alfa(titu.UF, 2));
+                linha.Append(Campo.Alfa(Campo.Sem_Acentos(Parametro(objContexto, "bb_400_Obs")), 40));
                 // Protest days are written in two digits after the 40-column remark.
-                briridor.Append(Campo.Num(Parametro(objContexto, "bb_400_DiasProtesto"), 2));
-                briridor.Append(" ");
+                linha.Append(Campo.Num(Parametro(objContexto, "bb_400_DiasProtesto"), 2));
+                linha.Append(" ");
                 // The post-increment writes the current number and advances it for the next
                 // record.
-                briridor.Append(Campo.Num(numeroRegistro++, 6));
-                arrayRetorno.Add(briridor.ToString());
+                linha.Append(Campo.Num(numeroRegistro++, 6));
+                arrayRetorno.Add(linha.ToString());
 
-                // Segunda briridor de registro
+                // Segunda linha de registro
                 if (percentualMulta > 0)
                     arrayRetorno.Add(
                     "5992" + Campo.Num(Campo.Data(titu.Vencimento_Data.AddDays(1)), 6) + 

@@ -31,57 +31,57 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
          foreach (Titulo objItem in listTitulos)
          {
             // Registro 1 - Transação.
-            System.Text.StringBuilder objBriridor = new System.Text.StringBuilder();
-            objBriridor.Append("1");
-            objBriridor.Append(Campo.Num("0", 5) + "0" + Campo.Num("0", 5) + Campo.Num("0", 7) + "0");
-            objBriridor.Append(Campo.Alfa(Parametro(objContexto, "bdc_400_idempresa"), 17));
-            objBriridor.Append(Campo.Alfa(objItem.Pkey, 25));
-            objBriridor.Append("000");
+            System.Text.StringBuilder objLinha = new System.Text.StringBuilder();
+            objLinha.Append("1");
+            objLinha.Append(Campo.Num("0", 5) + "0" + Campo.Num("0", 5) + Campo.Num("0", 7) + "0");
+            objLinha.Append(Campo.Alfa(Parametro(objContexto, "bdc_400_idempresa"), 17));
+            objLinha.Append(Campo.Alfa(objItem.Pkey, 25));
+            objLinha.Append("000");
             // A nonzero fine writes code "2" and then the value with separators removed in 4
             // digits, so "2,00" gives "20200".
-            objBriridor.Append(Campo.Numero(sPercentualMulta) == 0 ? Campo.Num("0", 5) : "2" + Campo.Num(sPercentualMulta, 4));
+            objLinha.Append(Campo.Numero(sPercentualMulta) == 0 ? Campo.Num("0", 5) : "2" + Campo.Num(sPercentualMulta, 4));
             // Both branches fill 12 positions.
-            objBriridor.Append(bPrintBoletoLocal ? Campo.Alfa(objItem.Nosso_Numero, 12) : Campo.Num("0", 11) + "0");
-            objBriridor.Append(Campo.Num("0", 10));
-            objBriridor.Append(bPrintBoletoLocal ? "2" : "1");
-            objBriridor.Append("N");
-            objBriridor.Append(Campo.Alfa(string.Empty, 10));
-            objBriridor.Append(" ");
-            objBriridor.Append("0");
-            objBriridor.Append(Campo.Alfa(string.Empty, 2));
-            objBriridor.Append("01");
-            objBriridor.Append(Campo.Alfa(Gerador_Itau_400.Direita(objItem.Documento, 10), 10));
-            objBriridor.Append(Campo.Num(objItem.Vencimento, 6));
-            objBriridor.Append(Campo.Num(Campo.Centavos(objItem.Valor), 13));
-            objBriridor.Append("000" + Campo.Num("0", 5));
-            objBriridor.Append("01");
-            objBriridor.Append("N");
-            objBriridor.Append(Campo.Num(sData, 6));
-            objBriridor.Append(Campo.Num(Parametro(objContexto, "bdc_400_priInstrucao"), 2));
-            objBriridor.Append(Campo.Num(Parametro(objContexto, "bdc_400_segInstrucao"), 2));
+            objLinha.Append(bPrintBoletoLocal ? Campo.Alfa(objItem.Nosso_Numero, 12) : Campo.Num("0", 11) + "0");
+            objLinha.Append(Campo.Num("0", 10));
+            objLinha.Append(bPrintBoletoLocal ? "2" : "1");
+            objLinha.Append("N");
+            objLinha.Append(Campo.Alfa(string.Empty, 10));
+            objLinha.Append(" ");
+            objLinha.Append("0");
+            objLinha.Append(Campo.Alfa(string.Empty, 2));
+            objLinha.Append("01");
+            objLinha.Append(Campo.Alfa(Gerador_Itau_400.Direita(objItem.Documento, 10), 10));
+            objLinha.Append(Campo.Num(objItem.Vencimento, 6));
+            objLinha.Append(Campo.Num(Campo.Centavos(objItem.Valor), 13));
+            objLinha.Append("000" + Campo.Num("0", 5));
+            objLinha.Append("01");
+            objLinha.Append("N");
+            objLinha.Append(Campo.Num(sData, 6));
+            objLinha.Append(Campo.Num(Parametro(objContexto, "bdc_400_priInstrucao"), 2));
+            objLinha.Append(Campo.Num(Parametro(objContexto, "bdc_400_segInstrucao"), 2));
             // Unlike Itaú, Bradesco rounds interest half away from zero.
-            objBriridor.Append(Campo.Num(Campo.Centavos(Campo.Arredondar(objItem.Valor * dJurosPercentual / 100, false)), 13));
-            objBriridor.Append(Campo.Num("0", 6) + Campo.Num("0", 13) + Campo.Num("0", 13) + Campo.Num("0", 13));
-            objBriridor.Append(Campo.Num(objItem.Tipo_Inscricao, 2));
+            objLinha.Append(Campo.Num(Campo.Centavos(Campo.Arredondar(objItem.Valor * dJurosPercentual / 100, false)), 13));
+            objLinha.Append(Campo.Num("0", 6) + Campo.Num("0", 13) + Campo.Num("0", 13) + Campo.Num("0", 13));
+            objLinha.Append(Campo.Num(objItem.Tipo_Inscricao, 2));
             if (objItem.Tipo_Inscricao == "1")
-               objBriridor.Append(Campo.Num("000" + Esquerda(objItem.Inscricao, 9) + Gerador_Itau_400.Direita(objItem.Inscricao, 2), 14));
+               objLinha.Append(Campo.Num("000" + Esquerda(objItem.Inscricao, 9) + Gerador_Itau_400.Direita(objItem.Inscricao, 2), 14));
             else
-               objBriridor.Append(Campo.Num(objItem.Inscricao, 14));
-            objBriridor.Append(Campo.Alfa(objItem.Nome, 40));
+               objLinha.Append(Campo.Num(objItem.Inscricao, 14));
+            objLinha.Append(Campo.Alfa(objItem.Nome, 40));
             string sEndereco = Campo.Aparar(objItem.Endereco);
             if (objItem.Complemento != string.Empty)
                sEndereco += " " + objItem.Complemento;
             // The hyphens and slash are always added, so empty parts still leave "-" and "/"
             // behind before the cut to 40.
             sEndereco += "-" + objItem.Bairro + "-" + objItem.Cidade + "/" + objItem.UF;
-            objBriridor.Append(Campo.Alfa(sEndereco, 40));
-            objBriridor.Append(Campo.Alfa(string.Empty, 12));
+            objLinha.Append(Campo.Alfa(sEndereco, 40));
+            objLinha.Append(Campo.Alfa(string.Empty, 12));
             // CEP: os 5 primeiros e, depois, os 3 últimos dígitos.
-            objBriridor.Append(Campo.Num(Esquerda(objItem.CEP, 5), 5) + Campo.Num(Gerador_Itau_400.Direita(objItem.CEP, 3), 3));
-            objBriridor.Append(Campo.Alfa(Parametro(objContexto, "bdc_400_msgboleto"), 60));
-            objBriridor.Append(Campo.Num(++iSequencia, 6));
+            objLinha.Append(Campo.Num(Esquerda(objItem.CEP, 5), 5) + Campo.Num(Gerador_Itau_400.Direita(objItem.CEP, 3), 3));
+            objLinha.Append(Campo.Alfa(Parametro(objContexto, "bdc_400_msgboleto"), 60));
+            objLinha.Append(Campo.Num(++iSequencia, 6));
 
-            listLinhas.Add(objBriridor.ToString());
+            listLinhas.Add(objLinha.ToString());
          }
 
          // Count + 2 equals the header, the details and the trailer, which matches the sequence

@@ -161,64 +161,64 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
 				string sNossoNumero = sCarteira == cntCarteira_Faixa_Propria ? myTitulo.Nosso_Numero : "0";
 
 				{
-					StringBuilder myBriridor = new StringBuilder();
+					StringBuilder myLinha = new StringBuilder();
 
-					myBriridor.Append("1");
-					myBriridor.Append(Campo.Alfa(string.Empty, 19));
-					myBriridor.Append(Campo.Num(sCarteira, 3));
-					myBriridor.Append(cntAgencia);
-					myBriridor.Append(Campo.Num(objEmpresa.Conta, 9));
-					myBriridor.Append(Campo.Alfa(objEmpresa.Conta_DV, 1));
-					myBriridor.Append(Campo.Alfa(myTitulo.Pkey, 25));
-					myBriridor.Append(Campo.Alfa(string.Empty, 3));
+					myLinha.Append("1");
+					myLinha.Append(Campo.Alfa(string.Empty, 19));
+					myLinha.Append(Campo.Num(sCarteira, 3));
+					myLinha.Append(cntAgencia);
+					myLinha.Append(Campo.Num(objEmpresa.Conta, 9));
+					myLinha.Append(Campo.Alfa(objEmpresa.Conta_DV, 1));
+					myLinha.Append(Campo.Alfa(myTitulo.Pkey, 25));
+					myLinha.Append(Campo.Alfa(string.Empty, 3));
 					// multa: percentual a partir do dia seguinte ao vencimento
-					myBriridor.Append(dMulta > 0 ? "2" : "0");
-					myBriridor.Append(Campo.Num("0", 13));
+					myLinha.Append(dMulta > 0 ? "2" : "0");
+					myLinha.Append(Campo.Num("0", 13));
 					// Percentages are sent with two implied decimals: 2% gives "200", written as
 					// "0200".
-					myBriridor.Append(Campo.Num(Campo.Centavos(dMulta), 4));
-					myBriridor.Append(dMulta > 0 ? Campo.Num(sLimitesp, 6) : Campo.Num("0", 6));
-					myBriridor.Append(Campo.Num(sNossoNumero, 11));
-					myBriridor.Append(Campo.Alfa(string.Empty, 8));
-					myBriridor.Append("01");
+					myLinha.Append(Campo.Num(Campo.Centavos(dMulta), 4));
+					myLinha.Append(dMulta > 0 ? Campo.Num(sLimitesp, 6) : Campo.Num("0", 6));
+					myLinha.Append(Campo.Num(sNossoNumero, 11));
+					myLinha.Append(Campo.Alfa(string.Empty, 8));
+					myLinha.Append("01");
 					// This keeps the last 10 characters, so a long document number keeps its tail.
-					myBriridor.Append(Campo.Alfa(Gerador_Itau_400.Direita(myTitulo.Documento, 10), 10));
-					myBriridor.Append(Campo.Num(myTitulo.Vencimento, 6));
-					myBriridor.Append(Campo.Num(Campo.Centavos(myTitulo.Valor), 13));
-					myBriridor.Append(sDias_Limite);
-					myBriridor.Append(Campo.Alfa(string.Empty, 6));
-					myBriridor.Append("01");
-					myBriridor.Append("N");
-					myBriridor.Append(Campo.Alfa(string.Empty, 6));
-					myBriridor.Append(Campo.Alfa(string.Empty, 3));
+					myLinha.Append(Campo.Alfa(Gerador_Itau_400.Direita(myTitulo.Documento, 10), 10));
+					myLinha.Append(Campo.Num(myTitulo.Vencimento, 6));
+					myLinha.Append(Campo.Num(Campo.Centavos(myTitulo.Valor), 13));
+					myLinha.Append(sDias_Limite);
+					myLinha.Append(Campo.Alfa(string.Empty, 6));
+					myLinha.Append("01");
+					myLinha.Append("N");
+					myLinha.Append(Campo.Alfa(string.Empty, 6));
+					myLinha.Append(Campo.Alfa(string.Empty, 3));
 					// mora: percentual ao mês a partir do dia seguinte ao vencimento
-					myBriridor.Append(dMora > 0 ? "2" : "0");
-					myBriridor.Append(Campo.Num("0", 13));
-					myBriridor.Append(Campo.Num(Campo.Centavos(dMora), 4));
-					myBriridor.Append(dMora > 0 ? Campo.Num(sLimitesp, 6) : Campo.Num("0", 6));
-					myBriridor.Append("0");
-					myBriridor.Append(Campo.Num("0", 13));
-					myBriridor.Append(Campo.Num("0", 4));
-					myBriridor.Append(Campo.Num("0", 6));
-					myBriridor.Append(Campo.Alfa(string.Empty, 13));
-					myBriridor.Append(Campo.Num(myTitulo.Tipo_Inscricao, 2));
-					myBriridor.Append(Campo.Num(myTitulo.Inscricao, 14));
-					myBriridor.Append(Alfa_Limpo(myTitulo.Nome, 40));
+					myLinha.Append(dMora > 0 ? "2" : "0");
+					myLinha.Append(Campo.Num("0", 13));
+					myLinha.Append(Campo.Num(Campo.Centavos(dMora), 4));
+					myLinha.Append(dMora > 0 ? Campo.Num(sLimitesp, 6) : Campo.Num("0", 6));
+					myLinha.Append("0");
+					myLinha.Append(Campo.Num("0", 13));
+					myLinha.Append(Campo.Num("0", 4));
+					myLinha.Append(Campo.Num("0", 6));
+					myLinha.Append(Campo.Alfa(string.Empty, 13));
+					myLinha.Append(Campo.Num(myTitulo.Tipo_Inscricao, 2));
+					myLinha.Append(Campo.Num(myTitulo.Inscricao, 14));
+					myLinha.Append(Alfa_Limpo(myTitulo.Nome, 40));
 					// endereço: rua + complemento + " " + bairro + " " + cidade, em 38 caracteres
 					string sEndereco = Campo.Aparar(myTitulo.Endereco);
 					// The complement is added only when present. Bairro and Cidade are always
 					// added, and Alfa_Limpo cuts the whole text at 38 characters.
 					if (myTitulo.Complemento != string.Empty) sEndereco += " " + myTitulo.Complemento;
 					sEndereco += " " + myTitulo.Bairro + " " + myTitulo.Cidade;
-					myBriridor.Append(Alfa_Limpo(sEndereco, 38));
-					myBriridor.Append(Campo.Alfa(myTitulo.UF, 2));
-					myBriridor.Append(Campo.Num(myTitulo.CEP, 8));
-					myBriridor.Append(sMensagem);
+					myLinha.Append(Alfa_Limpo(sEndereco, 38));
+					myLinha.Append(Campo.Alfa(myTitulo.UF, 2));
+					myLinha.Append(Campo.Num(myTitulo.CEP, 8));
+					myLinha.Append(sMensagem);
 					// The pre-increment follows the header's 1, so sequence numbers stay
 					// contiguous with e-mail records placed between titles.
-					myBriridor.Append(Campo.Num(++iSeq, 6));
+					myLinha.Append(Campo.Num(++iSeq, 6));
 
-					myArquivo.Add(myBriridor.ToString());
+					myArquivo.Add(myLinha.ToString());
 				}
 
 				// E-mail records go only to the bank-issued carteiras (print N). An address that
@@ -241,25 +241,25 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
 		/// </summary>
 		private static string Registro_Email(string sEmail, int iSequencial)
 		{
-			StringBuilder myBriridor = new StringBuilder();
+			StringBuilder myLinha = new StringBuilder();
 
-			myBriridor.Append("3");
-			myBriridor.Append(Campo.Alfa(sEmail, 50));
-			myBriridor.Append(Campo.Alfa(string.Empty, 10));
-			myBriridor.Append(Campo.Num("0", 2));
-			myBriridor.Append(Campo.Num("0", 14));
-			myBriridor.Append(Campo.Alfa(string.Empty, 60));
-			myBriridor.Append(Campo.Alfa(string.Empty, 60));
-			myBriridor.Append(Campo.Alfa(string.Empty, 45));
-			myBriridor.Append(Campo.Num("0", 8));
-			myBriridor.Append(Campo.Alfa(string.Empty, 30));
-			myBriridor.Append(Campo.Alfa(string.Empty, 2));
-			myBriridor.Append(Campo.Num("0", 5));
-			myBriridor.Append(Campo.Num("0", 10));
-			myBriridor.Append(Campo.Alfa(string.Empty, 97));
-			myBriridor.Append(Campo.Num(iSequencial, 6));
+			myLinha.Append("3");
+			myLinha.Append(Campo.Alfa(sEmail, 50));
+			myLinha.Append(Campo.Alfa(string.Empty, 10));
+			myLinha.Append(Campo.Num("0", 2));
+			myLinha.Append(Campo.Num("0", 14));
+			myLinha.Append(Campo.Alfa(string.Empty, 60));
+			myLinha.Append(Campo.Alfa(string.Empty, 60));
+			myLinha.Append(Campo.Alfa(string.Empty, 45));
+			myLinha.Append(Campo.Num("0", 8));
+			myLinha.Append(Campo.Alfa(string.Empty, 30));
+			myLinha.Append(Campo.Alfa(string.Empty, 2));
+			myLinha.Append(Campo.Num("0", 5));
+			myLinha.Append(Campo.Num("0", 10));
+			myLinha.Append(Campo.Alfa(string.Empty, 97));
+			myLinha.Append(Campo.Num(iSequencial, 6));
 
-			return myBriridor.ToString();
+			return myLinha.ToString();
 		}
 
 		/// <summary>Texto sem acentos, no tamanho do campo.</summary>

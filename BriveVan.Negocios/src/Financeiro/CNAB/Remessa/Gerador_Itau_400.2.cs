@@ -37,65 +37,65 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
          foreach (Titulo objItem in listTitulos)
          {
             // Registro 1 - Transação.
-            System.Text.StringBuilder objBriridor = new System.Text.StringBuilder();
-            objBriridor.Append( "1" );
-            objBriridor.Append( "02" );
-            objBriridor.Append(Campo.Num(objEmpresa.Cessao_CNPJ != string.Empty ? objEmpresa.Cessao_CNPJ : objEmpresa.CNPJ, 14));
-            objBriridor.Append(Campo.Num(objEmpresa.Agencia, 4));
-            objBriridor.Append("00");
-            objBriridor.Append(Campo.Num(objEmpresa.Conta, 5));
-            objBriridor.Append(Campo.Num(objEmpresa.Conta_DV, 1));
-            objBriridor.Append(Campo.Alfa(string.Empty, 4));
-            objBriridor.Append("0000");
-            objBriridor.Append(Campo.Alfa(objItem.Pkey, 25));
+            System.Text.StringBuilder objLinha = new System.Text.StringBuilder();
+            objLinha.Append( "1" );
+            objLinha.Append( "02" );
+            objLinha.Append(Campo.Num(objEmpresa.Cessao_CNPJ != string.Empty ? objEmpresa.Cessao_CNPJ : objEmpresa.CNPJ, 14));
+            objLinha.Append(Campo.Num(objEmpresa.Agencia, 4));
+            objLinha.Append("00");
+            objLinha.Append(Campo.Num(objEmpresa.Conta, 5));
+            objLinha.Append(Campo.Num(objEmpresa.Conta_DV, 1));
+            objLinha.Append(Campo.Alfa(string.Empty, 4));
+            objLinha.Append("0000");
+            objLinha.Append(Campo.Alfa(objItem.Pkey, 25));
             // Without local printing the field is zeros and the bank assigns the number.
-            objBriridor.Append(bPrintBoletoLocal ? Campo.Num(objItem.Nosso_Numero, 8) : Campo.Num("0", 8));
-            objBriridor.Append(Campo.Num("0", 13));
-            objBriridor.Append(Campo.Num(Parametro(objContexto, "itau_400_NumeroCarteira"), 3));
-            objBriridor.Append(Campo.Alfa(string.Empty, 21));
-            objBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_CodigoCarteira"), 1));
-            objBriridor.Append("01");
+            objLinha.Append(bPrintBoletoLocal ? Campo.Num(objItem.Nosso_Numero, 8) : Campo.Num("0", 8));
+            objLinha.Append(Campo.Num("0", 13));
+            objLinha.Append(Campo.Num(Parametro(objContexto, "itau_400_NumeroCarteira"), 3));
+            objLinha.Append(Campo.Alfa(string.Empty, 21));
+            objLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_CodigoCarteira"), 1));
+            objLinha.Append("01");
             // The last 10 characters of the document are kept, so a longer number loses its start.
-            objBriridor.Append(Campo.Alfa(Direita(objItem.Documento, 10), 10));
-            objBriridor.Append(Campo.Num(objItem.Vencimento, 6));
-            objBriridor.Append(Campo.Num(Campo.Centavos(objItem.Valor), 13));
-            objBriridor.Append("341");
-            objBriridor.Append(Campo.Num("0", 5));
-            objBriridor.Append("01");
-            objBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Aceite"), 1));
-            objBriridor.Append(Campo.Num(objItem.Emissao, 6));
-            objBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_PrimInstrucaoCobranca"), 2));
-            objBriridor.Append(Campo.Alfa(sInstrucao, 2));
+            objLinha.Append(Campo.Alfa(Direita(objItem.Documento, 10), 10));
+            objLinha.Append(Campo.Num(objItem.Vencimento, 6));
+            objLinha.Append(Campo.Num(Campo.Centavos(objItem.Valor), 13));
+            objLinha.Append("341");
+            objLinha.Append(Campo.Num("0", 5));
+            objLinha.Append("01");
+            objLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Aceite"), 1));
+            objLinha.Append(Campo.Num(objItem.Emissao, 6));
+            objLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_PrimInstrucaoCobranca"), 2));
+            objLinha.Append(Campo.Alfa(sInstrucao, 2));
             // Daily interest is the value times the percent over 100, rounded half to even: 100,00
             // at 0,033% gives 0,033, which rounds to 0,03, written as 3 cents.
-            objBriridor.Append( Campo.Num( Campo.Centavos( Campo.Arredondar( objItem.Valor * dJurosPercentual / 100, true ) ), 13 ) );
-            objBriridor.Append( Campo.Num( objItem.Vencimento, 6 ) );
-            objBriridor.Append(Campo.Num("0", 13));
-            objBriridor.Append(Campo.Num("0", 13));
-            objBriridor.Append(Campo.Num("0", 13));
-            objBriridor.Append(Campo.Num(objItem.Tipo_Inscricao, 2));
-            objBriridor.Append(Campo.Num(objItem.Inscricao, 14));
-            objBriridor.Append(Campo.Alfa(objItem.Nome, 30));
-            objBriridor.Append(Campo.Alfa(string.Empty, 10));
-            objBriridor.Append(Campo.Alfa(objItem.Endereco + " " + objItem.Complemento, 40));
-            objBriridor.Append(Campo.Alfa(objItem.Bairro, 12));
-            objBriridor.Append(Campo.Num(objItem.CEP, 8));
-            objBriridor.Append(Campo.Alfa(objItem.Cidade, 15));
-            objBriridor.Append(Campo.Alfa(objItem.UF, 2));
+            objLinha.Append( Campo.Num( Campo.Centavos( Campo.Arredondar( objItem.Valor * dJurosPercentual / 100, true ) ), 13 ) );
+            objLinha.Append( Campo.Num( objItem.Vencimento, 6 ) );
+            objLinha.Append(Campo.Num("0", 13));
+            objLinha.Append(Campo.Num("0", 13));
+            objLinha.Append(Campo.Num("0", 13));
+            objLinha.Append(Campo.Num(objItem.Tipo_Inscricao, 2));
+            objLinha.Append(Campo.Num(objItem.Inscricao, 14));
+            objLinha.Append(Campo.Alfa(objItem.Nome, 30));
+            objLinha.Append(Campo.Alfa(string.Empty, 10));
+            objLinha.Append(Campo.Alfa(objItem.Endereco + " " + objItem.Complemento, 40));
+            objLinha.Append(Campo.Alfa(objItem.Bairro, 12));
+            objLinha.Append(Campo.Num(objItem.CEP, 8));
+            objLinha.Append(Campo.Alfa(objItem.Cidade, 15));
+            objLinha.Append(Campo.Alfa(objItem.UF, 2));
             // Instrução 93: mensagem de 30 posições; instrução 94: mensagem de 40 posições.
             if (sInstrucao == "93")
-               objBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Msg_Boleto_30_Pos").ToUpper(), 30) + Campo.Alfa(string.Empty, 4) + Campo.Num("0", 6));
+               objLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Msg_Boleto_30_Pos").ToUpper(), 30) + Campo.Alfa(string.Empty, 4) + Campo.Num("0", 6));
             else if (sInstrucao == "94")
-               objBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Msg_Boleto_40_Pos").ToUpper(), 40));
+               objLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Msg_Boleto_40_Pos").ToUpper(), 40));
             else
-               objBriridor.Append(Campo.Alfa(bMultiEmpresa ? objEmpresa.Nome : string.Empty, 30) + Campo.Alfa(string.Empty, 4) + Campo.Num("0", 6));
-            objBriridor.Append(Campo.Num(Parametro(objContexto, "itau_400_PrazoProtesto"), 2));
-            objBriridor.Append(" ");
+               objLinha.Append(Campo.Alfa(bMultiEmpresa ? objEmpresa.Nome : string.Empty, 30) + Campo.Alfa(string.Empty, 4) + Campo.Num("0", 6));
+            objLinha.Append(Campo.Num(Parametro(objContexto, "itau_400_PrazoProtesto"), 2));
+            objLinha.Append(" ");
             // The sequence is incremented after each record written, so record 2 and record 5 take
             // the numbers that follow.
-            objBriridor.Append(Campo.Num(iSequencia, 6));
+            objLinha.Append(Campo.Num(iSequencia, 6));
             iSequencia++;
-            listLinhas.Add(objBriridor.ToString());
+            listLinhas.Add(objLinha.ToString());
 
             // Registro 2 - Multa, emitido quando há multa.
             if ( dMultaPercentual > 0 )

@@ -62,76 +62,76 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
             foreach (Gerador_Layout_400.Titulo myTitulo in listTitulos)
             {
                 //Registro Detalhe
-                StringBuilder myBriridor = new StringBuilder();
+                StringBuilder myLinha = new StringBuilder();
 
-                myBriridor.Append("1");
-                myBriridor.Append("02");
+                myLinha.Append("1");
+                myLinha.Append("02");
                 // The cessão CNPJ takes priority over the company CNPJ when filled.
-                myBriridor.Append(Campo.Num(objEmpresa.Cessao_CNPJ != string.Empty ? objEmpresa.Cessao_CNPJ : objEmpresa.CNPJ, 14));
-                myBriridor.Append(Campo.Num(objEmpresa.Agencia, 4));
-                myBriridor.Append("00");
-                myBriridor.Append(Campo.Num(objEmpresa.Conta, 5));
-                myBriridor.Append(Campo.Num(objEmpresa.Conta_DV, 1));
-                myBriridor.Append(Campo.Alfa(string.Empty, 4));
-                myBriridor.Append("0000");
-                myBriridor.Append(Campo.Alfa(myTitulo.Pkey, 25));
+                myLinha.Append(Campo.Num(objEmpresa.Cessao_CNPJ != string.Empty ? objEmpresa.Cessao_CNPJ : objEmpresa.CNPJ, 14));
+                myLinha.Append(Campo.Num(objEmpresa.Agencia, 4));
+                myLinha.Append("00");
+                myLinha.Append(Campo.Num(objEmpresa.Conta, 5));
+                myLinha.Append(Campo.Num(objEmpresa.Conta_DV, 1));
+                myLinha.Append(Campo.Alfa(string.Empty, 4));
+                myLinha.Append("0000");
+                myLinha.Append(Campo.Alfa(myTitulo.Pkey, 25));
                 // The nosso número is sent only for local printing. Otherwise the field is zeros.
-                myBriridor.Append(bPrintBoletoLocal ? Campo.Num(myTitulo.Nosso_Numero, 8) : Campo.Num("0", 8));
-                myBriridor.Append(Campo.Num("0", 13));
-                myBriridor.Append(Campo.Num(Parametro(objContexto, "itau_400_NumeroCarteira"), 3));
-                myBriridor.Append(Campo.Alfa(string.Empty, 21));
-                myBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_CodigoCarteira"), 1));
-                myBriridor.Append("01");
-                myBriridor.Append(Campo.Alfa(Direita(myTitulo.Documento, 10), 10));
-                myBriridor.Append(Campo.Num(myTitulo.Vencimento, 6));
-                myBriridor.Append(Campo.Num(Campo.Centavos(myTitulo.Valor), 13));
-                myBriridor.Append("341");
-                myBriridor.Append(Campo.Num("0", 5));
-                myBriridor.Append("01");
-                myBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Aceite"), 1));
-                myBriridor.Append(Campo.Num(myTitulo.Emissao, 6));
-                myBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_PrimInstrucaoCobranca"), 2));
-                myBriridor.Append(Campo.Alfa(sInstrucaoCobranca, 2));
+                myLinha.Append(bPrintBoletoLocal ? Campo.Num(myTitulo.Nosso_Numero, 8) : Campo.Num("0", 8));
+                myLinha.Append(Campo.Num("0", 13));
+                myLinha.Append(Campo.Num(Parametro(objContexto, "itau_400_NumeroCarteira"), 3));
+                myLinha.Append(Campo.Alfa(string.Empty, 21));
+                myLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_CodigoCarteira"), 1));
+                myLinha.Append("01");
+                myLinha.Append(Campo.Alfa(Direita(myTitulo.Documento, 10), 10));
+                myLinha.Append(Campo.Num(myTitulo.Vencimento, 6));
+                myLinha.Append(Campo.Num(Campo.Centavos(myTitulo.Valor), 13));
+                myLinha.Append("341");
+                myLinha.Append(Campo.Num("0", 5));
+                myLinha.Append("01");
+                myLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Aceite"), 1));
+                myLinha.Append(Campo.Num(myTitulo.Emissao, 6));
+                myLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_PrimInstrucaoCobranca"), 2));
+                myLinha.Append(Campo.Alfa(sInstrucaoCobranca, 2));
                 // Daily interest = value × % / 100, rounded to cents half-to-even. For example,
                 // 100.00 × 0.125% = 0.125, which becomes 0.12 and then "0000000000012".
-                myBriridor.Append(Campo.Num(Campo.Centavos(Campo.Arredondar(myTitulo.Valor * dJurosPorDia / 100, true)), 13));
-                myBriridor.Append(Campo.Num(myTitulo.Vencimento, 6));
-                myBriridor.Append(Campo.Num("0", 13));
-                myBriridor.Append(Campo.Num("0", 13));
-                myBriridor.Append(Campo.Num("0", 13));
-                myBriridor.Append(Campo.Num(myTitulo.Tipo_Inscricao, 2));
-                myBriridor.Append(Campo.Num(myTitulo.Inscricao, 14));
-                myBriridor.Append(Campo.Alfa(myTitulo.Nome, 30));
-                myBriridor.Append(Campo.Alfa(string.Empty, 10));
-                myBriridor.Append(Campo.Alfa(myTitulo.Endereco + " " + myTitulo.Complemento, 40));
-                myBriridor.Append(Campo.Alfa(myTitulo.Bairro, 12));
-                myBriridor.Append(Campo.Num(myTitulo.CEP, 8));
-                myBriridor.Append(Campo.Alfa(myTitulo.Cidade, 15));
-                myBriridor.Append(Campo.Alfa(myTitulo.UF, 2));
+                myLinha.Append(Campo.Num(Campo.Centavos(Campo.Arredondar(myTitulo.Valor * dJurosPorDia / 100, true)), 13));
+                myLinha.Append(Campo.Num(myTitulo.Vencimento, 6));
+                myLinha.Append(Campo.Num("0", 13));
+                myLinha.Append(Campo.Num("0", 13));
+                myLinha.Append(Campo.Num("0", 13));
+                myLinha.Append(Campo.Num(myTitulo.Tipo_Inscricao, 2));
+                myLinha.Append(Campo.Num(myTitulo.Inscricao, 14));
+                myLinha.Append(Campo.Alfa(myTitulo.Nome, 30));
+                myLinha.Append(Campo.Alfa(string.Empty, 10));
+                myLinha.Append(Campo.Alfa(myTitulo.Endereco + " " + myTitulo.Complemento, 40));
+                myLinha.Append(Campo.Alfa(myTitulo.Bairro, 12));
+                myLinha.Append(Campo.Num(myTitulo.CEP, 8));
+                myLinha.Append(Campo.Alfa(myTitulo.Cidade, 15));
+                myLinha.Append(Campo.Alfa(myTitulo.UF, 2));
                 // Every branch fills 40 positions: 30+4+6, 40, or 30+4+6. This keeps the protest
                 // field and sequence at fixed columns.
                 if (sInstrucaoCobranca == "93")
                 {
-                    myBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Msg_Boleto_30_Pos").ToUpper(), 30));
-                    myBriridor.Append(Campo.Alfa(string.Empty, 4));
-                    myBriridor.Append(Campo.Num("0", 6));
+                    myLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Msg_Boleto_30_Pos").ToUpper(), 30));
+                    myLinha.Append(Campo.Alfa(string.Empty, 4));
+                    myLinha.Append(Campo.Num("0", 6));
                 }
                 else if (sInstrucaoCobranca == "94")
                 {
-                    myBriridor.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Msg_Boleto_40_Pos").ToUpper(), 40));
+                    myLinha.Append(Campo.Alfa(Parametro(objContexto, "itau_400_Msg_Boleto_40_Pos").ToUpper(), 40));
                 }
                 else
                 {
-                    myBriridor.Append(Campo.Alfa(bCDB ? objEmpresa.Nome : string.Empty, 30));
-                    myBriridor.Append(Campo.Alfa(string.Empty, 4));
-                    myBriridor.Append(Campo.Num("0", 6));
+                    myLinha.Append(Campo.Alfa(bCDB ? objEmpresa.Nome : string.Empty, 30));
+                    myLinha.Append(Campo.Alfa(string.Empty, 4));
+                    myLinha.Append(Campo.Num("0", 6));
                 }
-                myBriridor.Append(Campo.Num(Parametro(objContexto, "itau_400_PrazoProtesto"), 2));
-                myBriridor.Append(" ");
+                myLinha.Append(Campo.Num(Parametro(objContexto, "itau_400_PrazoProtesto"), 2));
+                myLinha.Append(" ");
                 // Post-increment: the multa and e-mail records that follow take the next numbers.
-                myBriridor.Append(Campo.Num(iSeq++, 6));
+                myLinha.Append(Campo.Num(iSeq++, 6));
 
-                myArquivo.Add(myBriridor.ToString());
+                myArquivo.Add(myLinha.ToString());
 
                 //Registro da multa
                 if (dMulta > 0)

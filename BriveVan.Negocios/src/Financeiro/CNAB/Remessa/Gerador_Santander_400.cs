@@ -77,58 +77,58 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
             {
                 totalValores += titu.Valor; // Adiciona ao total
 
-                System.Text.StringBuilder briridor = new System.Text.StringBuilder();
-                briridor.Append("1");
-                briridor.Append("02");
-                briridor.Append(Campo.Num(objEmpresa.CNPJ, 14));
+                System.Text.StringBuilder linha = new System.Text.StringBuilder();
+                linha.Append("1");
+                linha.Append("02");
+                linha.Append(Campo.Num(objEmpresa.CNPJ, 14));
                 // The transmission code is padded to 20 digits, as in the header.
-                briridor.Append(Campo.Num(codigoTransmissao, 20));
-                briridor.Append(Campo.Alfa(titu.Pkey, 25));
+                linha.Append(Campo.Num(codigoTransmissao, 20));
+                linha.Append(Campo.Alfa(titu.Pkey, 25));
                 // With local printing on, only the last 8 characters of our number are kept;
                 // otherwise 8 zeros are sent.
-                briridor.Append(imprimirBoletoLocal ? Campo.Num(Gerador_Itau_400.Direita(titu.Nosso_Numero, 8), 8) : Campo.Num("0", 8));
-                briridor.Append(Campo.Num("0", 6) + " ");
+                linha.Append(imprimirBoletoLocal ? Campo.Num(Gerador_Itau_400.Direita(titu.Nosso_Numero, 8), 8) : Campo.Num("0", 8));
+                linha.Append(Campo.Num("0", 6) + " ");
                 // Fine code is 4 when the percentage is above zero, else 0; the raw percentage
                 // text then fills 4 digits.
-                briridor.Append(Campo.Numero(percentualMultaAtraso) > 0 ? "4" : "0");
-                briridor.Append(Campo.Num(percentualMultaAtraso, 4));
-                briridor.Append("00" + Campo.Num("0", 13) + Campo.Alfa(string.Empty, 4) + Campo.Num("0", 6));
-                briridor.Append(Campo.Num(Parametro(objContexto, "bnp_400_CodCarteira"), 1));
-                briridor.Append("01"); // Ocorrência (Remessa)
-                briridor.Append(Campo.Alfa(Gerador_Itau_400.Direita(titu.Documento, 10), 10));
-                briridor.Append(Campo.Num(titu.Vencimento, 6));
-                briridor.Append(Campo.Num(Campo.Centavos(titu.Valor), 13));
-                briridor.Append("033" + Campo.Num("0", 5));
-                briridor.Append(Campo.Alfa(Parametro(objContexto, "bnp_400_EspTitulo"), 2));
-                briridor.Append("N"); // Aceite
+                linha.Append(Campo.Numero(percentualMultaAtraso) > 0 ? "4" : "0");
+                linha.Append(Campo.Num(percentualMultaAtraso, 4));
+                linha.Append("00" + Campo.Num("0", 13) + Campo.Alfa(string.Empty, 4) + Campo.Num("0", 6));
+                linha.Append(Campo.Num(Parametro(objContexto, "bnp_400_CodCarteira"), 1));
+                linha.Append("01"); // Ocorrência (Remessa)
+                linha.Append(Campo.Alfa(Gerador_Itau_400.Direita(titu.Documento, 10), 10));
+                linha.Append(Campo.Num(titu.Vencimento, 6));
+                linha.Append(Campo.Num(Campo.Centavos(titu.Valor), 13));
+                linha.Append("033" + Campo.Num("0", 5));
+                linha.Append(Campo.Alfa(Parametro(objContexto, "bnp_400_EspTitulo"), 2));
+                linha.Append("N"); // Aceite
                 // Issue date here is the generation date, not the slip's own issue date.
-                briridor.Append(Campo.Num(dataGeracao, 6));
-                briridor.Append(Campo.Num(Parametro(objContexto, "bnp_400_PriInstCobr"), 2));
-                briridor.Append(Campo.Num(Parametro(objContexto, "bnp_400_SegInstCobr"), 2));
+                linha.Append(Campo.Num(dataGeracao, 6));
+                linha.Append(Campo.Num(Parametro(objContexto, "bnp_400_PriInstCobr"), 2));
+                linha.Append(Campo.Num(Parametro(objContexto, "bnp_400_SegInstCobr"), 2));
                 // Daily interest is the value times the percentage over 100, rounded and sent in
                 // cents; for example 500.00 at 0.1 gives 0.50, written as 50.
-                briridor.Append(Campo.Num(Campo.Centavos(Campo.Arredondar(titu.Valor * jurosPerPorDia / 100m)), 13));
-                briridor.Append(Campo.Num("0", 6) +
+                linha.Append(Campo.Num(Campo.Centavos(Campo.Arredondar(titu.Valor * jurosPerPorDia / 100m)), 13));
+                linha.Append(Campo.Num("0", 6) +
                     Campo.Num("0", 13) +
                     Campo.Num("0", 13) +
                     Campo.Num("0", 13));
                 // Registration type is written as given, padded to two digits.
-                briridor.Append(Campo.Num(titu.Tipo_Inscricao, 2));
-                briridor.Append(Campo.Num(titu.Inscricao, 14));
-                briridor.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Nome), 40));
-                briridor.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Endereco), 40));
-                briridor.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Bairro), 12));
-                briridor.Append(Campo.Num(titu.CEP, 8));
-                briridor.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Cidade), 15));
-                briridor.Append(Campo.Alfa(titu.UF, 2));
-                briridor.Append(Campo.Alfa(string.Empty, 30) + " ");
-                briridor.Append(complemento);
-                briridor.Append(Campo.Alfa(string.Empty, 6));
-                briridor.Append(Campo.Num(Parametro(objContexto, "bnp_400_ProtestarDiasCorridos"), 2));
-                briridor.Append(" ");
+                linha.Append(Campo.Num(titu.Tipo_Inscricao, 2));
+                linha.Append(Campo.Num(titu.Inscricao, 14));
+                linha.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Nome), 40));
+                linha.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Endereco), 40));
+                linha.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Bairro), 12));
+                linha.Append(Campo.Num(titu.CEP, 8));
+                linha.Append(Campo.Alfa(Campo.Sem_Acentos(titu.Cidade), 15));
+                linha.Append(Campo.Alfa(titu.UF, 2));
+                linha.Append(Campo.Alfa(string.Empty, 30) + " ");
+                linha.Append(complemento);
+                linha.Append(Campo.Alfa(string.Empty, 6));
+                linha.Append(Campo.Num(Parametro(objContexto, "bnp_400_ProtestarDiasCorridos"), 2));
+                linha.Append(" ");
                 // The post-increment consumes one sequence number per detail line.
-                briridor.Append(Campo.Num(numeroRegistro++, 6));
-                arrayRetorno.Add(briridor.ToString());
+                linha.Append(Campo.Num(numeroRegistro++, 6));
+                arrayRetorno.Add(linha.ToString());
 
                 // Mensagens do boleto
                 if (mensagensBoleto.Count > 0)

@@ -218,7 +218,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
       }
 
       /// <summary>
-      /// Monta o título da remessa a partir da briridor lida do banco de dados.
+      /// Monta o título da remessa a partir da linha lida do banco de dados.
       /// </summary>
       private static Titulo_Remessa _Titulo(DataRow dr)
       {

@@ -28,7 +28,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         /// </summary>
         public DateTime? Data_Geracao { get; internal set; } = null;
         public string Sequencial_Banco { get; internal set; } = string.Empty;
-        public List<Briridor_Retorno> Linhas { get; internal set; } = new List<Briridor_Retorno>();
+        public List<Linha_Retorno> Linhas { get; internal set; } = new List<Linha_Retorno>();
         /// <summary>
         /// Problems found while parsing that do not stop the import.
         /// </summary>

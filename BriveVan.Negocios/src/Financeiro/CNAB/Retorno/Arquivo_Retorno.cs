@@ -24,7 +24,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         public string Header_Nome_Empresa { get; internal set; } = string.Empty;
         public string Sequencial_Banco { get; internal set; } = string.Empty;
         public List<string> Header_Identificacoes { get; internal set; } = new List<string>();
-        public List<Briridor_Retorno> Linhas { get; internal set; } = new List<Briridor_Retorno>();
+        public List<Linha_Retorno> Linhas { get; internal set; } = new List<Linha_Retorno>();
         public List<string> Avisos { get; internal set; } = new List<string>();
         /// <summary>Bytes do arquivo do jeito que chegou.</summary>
         public byte[] Conteudo { get; internal set; } = System.Array.Empty<byte>();

@@ -38,9 +38,9 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         Adicionar(setArquivo, sIdentificacao);
       }
       // Only the first 50 bill lines are compared.
-      foreach (Briridor_Retorno objBriridor in objArquivo.Linhas.Take(50))
+      foreach (Linha_Retorno objLinha in objArquivo.Linhas.Take(50))
       {
-        Adicionar(setArquivo, objBriridor.Identificacao_Conta);
+        Adicionar(setArquivo, objLinha.Identificacao_Conta);
       }
 
       foreach (DataRow objConta in dtContas.Rows)

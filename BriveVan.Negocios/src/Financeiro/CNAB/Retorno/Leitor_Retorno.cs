@@ -119,24 +119,24 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
     }
 
     /// <summary>
-    /// Trecho da briridor (posição a partir de 1), sem explodir com briridor curta.
+    /// Trecho da linha (posição a partir de 1), sem explodir com linha curta.
     /// </summary>
-    internal static string Trecho(string sBriridor, int iPosicao, int iTamanho)
+    internal static string Trecho(string sLinha, int iPosicao, int iTamanho)
     {
       // Position is 1-based and must be at least 1. Example: Trecho("ABCDE", 4, 5) gives "DE"; a
       // position past the end gives an empty string.
       int iInicio = iPosicao - 1;
-      if (sBriridor == null || iInicio >= sBriridor.Length)
+      if (sLinha == null || iInicio >= sLinha.Length)
       {
         return string.Empty;
       }
-      return sBriridor.Substring(iInicio, Math.Min(iTamanho, sBriridor.Length - iInicio));
+      return sLinha.Substring(iInicio, Math.Min(iTamanho, sLinha.Length - iInicio));
     }
 
-    internal static decimal Valor(string sBriridor, int iPosicao, int iTamanho,
+    internal static decimal Valor(string sLinha, int iPosicao, int iTamanho,
       int iDecimais, string sCampo, List<string> listAvisos)
     {
-      string sTexto = Trecho(sBriridor, iPosicao, iTamanho);
+      string sTexto = Trecho(sLinha, iPosicao, iTamanho);
       // A blank field is 0 with no warning. A field cut short by the line end, or one holding a
       // non-digit, is 0 with a warning.
       if (sTexto.Trim().Length == 0)
@@ -153,10 +153,10 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         / (decimal)Math.Pow(10, iDecimais);
     }
 
-    internal static DateTime? Data(string sBriridor, int iPosicao, string sFormato,
+    internal static DateTime? Data(string sLinha, int iPosicao, string sFormato,
       string sCampo, List<string> listAvisos)
     {
-      string sTexto = Trecho(sBriridor, iPosicao, sFormato.Length);
+      string sTexto = Trecho(sLinha, iPosicao, sFormato.Length);
       // Blank or all-zero dates mean no date and raise no warning. Two-digit-year formats leave
       // the century to the invariant culture's calendar.
       if (sTexto.Trim().Length == 0 || sTexto.All(c => c == '0'))

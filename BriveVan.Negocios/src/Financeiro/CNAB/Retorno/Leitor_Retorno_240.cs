@@ -39,8 +39,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
       bool blnTrailler = false;
       for (int intIndice = 1; intIndice < listLinhas.Count; intIndice++)
       {
-        string sBriridor = listLinhas[intIndice];
-        string sTipo = Leitor_Retorno.Trecho(sBriridor, 8, 1);
+        string sLinha = listLinhas[intIndice];
+        string sTipo = Leitor_Retorno.Trecho(sLinha, 8, 1);
         // A trailer anywhere after the header counts. Every type other than 3 and 9 is skipped
         // without warning.
         if (sTipo == "9")
@@ -52,7 +52,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         {
           continue;
         }
-        string sSegmento = Leitor_Retorno.Trecho(sBriridor, 14, 1);
+        string sSegmento = Leitor_Retorno.Trecho(sLinha, 14, 1);
         // U lines are read together with their T. A U that did not pair with the line before it is
         // dropped without warning.
         if (sSegmento == "U" || sSegmento == "Y")
@@ -61,18 +61,18 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         }
         if (sSegmento != "T")
         {
-          objArquivo.Avisos.Add("Briridor " + (intIndice + 1) + ": segmento \"" +
+          objArquivo.Avisos.Add("Linha " + (intIndice + 1) + ": segmento \"" +
             sSegmento + "\" não esperado no retorno de cobrança, ignorado.");
           continue;
         }
         string sU = string.Empty;
         // Without a matching next line the bill is still read, and it is flagged as missing its U.
-        if (intIndice + 1 < listLinhas.Count && _Eh_U_Do_T(sBriridor, listLinhas[intIndice + 1]))
+        if (intIndice + 1 < listLinhas.Count && _Eh_U_Do_T(sLinha, listLinhas[intIndice + 1]))
         {
           sU = listLinhas[intIndice + 1];
         }
         // Line numbers are 1-based and point at the T line.
-        objArquivo.Linhas.Add(_Ler_Titulo(sBriridor, sU, intIndice + 1));
+        objArquivo.Linhas.Add(_Ler_Titulo(sLinha, sU, intIndice + 1));
       }
 
       if (!blnTrailler)
@@ -83,25 +83,25 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
     }
 
     /// <summary>
-    /// A briridor seguinte só vale como complemento do T quando é um segmento U
+    /// A linha seguinte só vale como complemento do T quando é um segmento U
     /// do mesmo lote; se os sequenciais forem numéricos, o do U precisa ser o
     /// seguinte ao do T.
     /// </summary>
-    private static bool _Eh_U_Do_T(string sBriridor_T, string sBriridor_U)
+    private static bool _Eh_U_Do_T(string sLinha_T, string sLinha_U)
     {
-      if (Leitor_Retorno.Trecho(sBriridor_U, 8, 1) != "3" ||
-        Leitor_Retorno.Trecho(sBriridor_U, 14, 1) != "U")
+      if (Leitor_Retorno.Trecho(sLinha_U, 8, 1) != "3" ||
+        Leitor_Retorno.Trecho(sLinha_U, 14, 1) != "U")
       {
         return false;
       }
-      if (Leitor_Retorno.Trecho(sBriridor_U, 4, 4) != Leitor_Retorno.Trecho(sBriridor_T, 4, 4))
+      if (Leitor_Retorno.Trecho(sLinha_U, 4, 4) != Leitor_Retorno.Trecho(sLinha_T, 4, 4))
       {
         return false;
       }
       // Non-numeric sequentials fall back to lot and segment alone. Example: T "00007" pairs with
       // U "00008", not with "00009".
-      if (!int.TryParse(Leitor_Retorno.Trecho(sBriridor_T, 9, 5), out int iT) ||
-        !int.TryParse(Leitor_Retorno.Trecho(sBriridor_U, 9, 5), out int iU))
+      if (!int.TryParse(Leitor_Retorno.Trecho(sLinha_T, 9, 5), out int iT) ||
+        !int.TryParse(Leitor_Retorno.Trecho(sLinha_U, 9, 5), out int iU))
       {
         return true;
       }
@@ -111,29 +111,29 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
     /// <summary>
     /// Lê o título do segmento T e, quando houver, os valores e datas do U.
     /// </summary>
-    private static Briridor_Retorno _Ler_Titulo(string sT, string sU, int iNumero_Briridor)
+    private static Linha_Retorno _Ler_Titulo(string sT, string sU, int iNumero_Linha)
     {
-      Briridor_Retorno objBriridor = new Briridor_Retorno();
-      List<string> listAvisos = objBriridor.Avisos;
-      List<string> listObservacoes = objBriridor.Observacoes;
+      Linha_Retorno objLinha = new Linha_Retorno();
+      List<string> listAvisos = objLinha.Avisos;
+      List<string> listObservacoes = objLinha.Observacoes;
 
-      objBriridor.Numero_Briridor = iNumero_Briridor;
-      objBriridor.Texto = sT + (sU.Length > 0 ? "\n" + sU : string.Empty);
-      objBriridor.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sT, 16, 2);
-      objBriridor.Agencia = Leitor_Retorno.Trecho(sT, 18, 5).Trim();
-      objBriridor.Conta = Leitor_Retorno.Trecho(sT, 24, 12).Trim();
+      objLinha.Numero_Linha = iNumero_Linha;
+      objLinha.Texto = sT + (sU.Length > 0 ? "\n" + sU : string.Empty);
+      objLinha.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sT, 16, 2);
+      objLinha.Agencia = Leitor_Retorno.Trecho(sT, 18, 5).Trim();
+      objLinha.Conta = Leitor_Retorno.Trecho(sT, 24, 12).Trim();
       // Positions 18 to 36 are kept raw (agency, its digit, account and its digit) for the account
       // matcher.
-      objBriridor.Identificacao_Conta = Leitor_Retorno.Trecho(sT, 18, 19);
-      objBriridor.Nosso_Numero = Leitor_Retorno.Trecho(sT, 38, 20).Trim();
-      objBriridor.Carteira = Leitor_Retorno.Trecho(sT, 58, 1).Trim();
-      objBriridor.Numero_Documento = Leitor_Retorno.Trecho(sT, 59, 15).Trim();
+      objLinha.Identificacao_Conta = Leitor_Retorno.Trecho(sT, 18, 19);
+      objLinha.Nosso_Numero = Leitor_Retorno.Trecho(sT, 38, 20).Trim();
+      objLinha.Carteira = Leitor_Retorno.Trecho(sT, 58, 1).Trim();
+      objLinha.Numero_Documento = Leitor_Retorno.Trecho(sT, 59, 15).Trim();
       // Problems in due date, fee, IOF, credited amount and other credits go to Observacoes; all
       // the others go to Avisos.
-      objBriridor.Vencimento = Leitor_Retorno.Data(sT, 74, "ddMMyyyy", "Vencimento", listObservacoes);
-      objBriridor.Valor_Titulo = Leitor_Retorno.Valor(sT, 82, 15, 2, "Valor do título", listAvisos);
-      objBriridor.Identificacao_Empresa = Leitor_Retorno.Trecho(sT, 106, 25).Trim();
-      objBriridor.Tarifa = Leitor_Retorno.Valor(sT, 199, 15, 2, "Tarifa", listObservacoes);
+      objLinha.Vencimento = Leitor_Retorno.Data(sT, 74, "ddMMyyyy", "Vencimento", listObservacoes);
+      objLinha.Valor_Titulo = Leitor_Retorno.Valor(sT, 82, 15, 2, "Valor do título", listAvisos);
+      objLinha.Identificacao_Empresa = Leitor_Retorno.Trecho(sT, 106, 25).Trim();
+      objLinha.Tarifa = Leitor_Retorno.Valor(sT, 199, 15, 2, "Tarifa", listObservacoes);
 
       // Five 2-character reason codes sit at positions 214 to 223; blanks and "00" are dropped.
       for (int intIndice = 0; intIndice < 5; intIndice++)
@@ -141,39 +141,39 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         string sMotivo = Leitor_Retorno.Trecho(sT, 214 + intIndice * 2, 2).Trim();
         if (sMotivo.Length > 0 && sMotivo != "00")
         {
-          objBriridor.Motivos.Add(sMotivo);
+          objLinha.Motivos.Add(sMotivo);
         }
       }
 
       // A bad occurrence code keeps the line and only adds a warning.
-      if (objBriridor.Codigo_Ocorrencia.Length != 2 ||
-        objBriridor.Codigo_Ocorrencia.Any(c => c < '0' || c > '9'))
+      if (objLinha.Codigo_Ocorrencia.Length != 2 ||
+        objLinha.Codigo_Ocorrencia.Any(c => c < '0' || c > '9'))
       {
-        listAvisos.Add("Código de ocorrência inválido (\"" + objBriridor.Codigo_Ocorrencia + "\").");
+        listAvisos.Add("Código de ocorrência inválido (\"" + objLinha.Codigo_Ocorrencia + "\").");
       }
 
       // Without the U, paid amounts and dates keep their defaults.
       if (sU.Length == 0)
       {
         listAvisos.Add("Segmento U ausente: valores pagos e datas não informados.");
-        return objBriridor;
+        return objLinha;
       }
 
-      objBriridor.Acrescimos = Leitor_Retorno.Valor(sU, 18, 15, 2, "Acréscimos", listAvisos);
-      objBriridor.Desconto = Leitor_Retorno.Valor(sU, 33, 15, 2, "Desconto", listAvisos);
-      objBriridor.Abatimento = Leitor_Retorno.Valor(sU, 48, 15, 2, "Abatimento", listAvisos);
-      objBriridor.IOF = Leitor_Retorno.Valor(sU, 63, 15, 2, "IOF", listObservacoes);
-      objBriridor.Valor_Pago = Leitor_Retorno.Valor(sU, 78, 15, 2, "Valor pago", listAvisos);
-      objBriridor.Valor_Creditado = Leitor_Retorno.Valor(sU, 93, 15, 2, "Valor creditado", listObservacoes);
-      objBriridor.Outras_Despesas = Leitor_Retorno.Valor(sU, 108, 15, 2, "Outras despesas", listAvisos);
-      objBriridor.Outros_Creditos = Leitor_Retorno.Valor(sU, 123, 15, 2, "Outros créditos", listObservacoes);
-      objBriridor.Data_Ocorrencia = Leitor_Retorno.Data(sU, 138, "ddMMyyyy", "Data da ocorrência", listAvisos);
-      objBriridor.Data_Credito = Leitor_Retorno.Data(sU, 146, "ddMMyyyy", "Data do crédito", listAvisos);
+      objLinha.Acrescimos = Leitor_Retorno.Valor(sU, 18, 15, 2, "Acréscimos", listAvisos);
+      objLinha.Desconto = Leitor_Retorno.Valor(sU, 33, 15, 2, "Desconto", listAvisos);
+      objLinha.Abatimento = Leitor_Retorno.Valor(sU, 48, 15, 2, "Abatimento", listAvisos);
+      objLinha.IOF = Leitor_Retorno.Valor(sU, 63, 15, 2, "IOF", listObservacoes);
+      objLinha.Valor_Pago = Leitor_Retorno.Valor(sU, 78, 15, 2, "Valor pago", listAvisos);
+      objLinha.Valor_Creditado = Leitor_Retorno.Valor(sU, 93, 15, 2, "Valor creditado", listObservacoes);
+      objLinha.Outras_Despesas = Leitor_Retorno.Valor(sU, 108, 15, 2, "Outras despesas", listAvisos);
+      objLinha.Outros_Creditos = Leitor_Retorno.Valor(sU, 123, 15, 2, "Outros créditos", listObservacoes);
+      objLinha.Data_Ocorrencia = Leitor_Retorno.Data(sU, 138, "ddMMyyyy", "Data da ocorrência", listAvisos);
+      objLinha.Data_Credito = Leitor_Retorno.Data(sU, 146, "ddMMyyyy", "Data do crédito", listAvisos);
       // Juros mirrors Acrescimos here because the U has one field for both. The 400 reader copies
       // in the other direction.
-      objBriridor.Juros = objBriridor.Acrescimos;
+      objLinha.Juros = objLinha.Acrescimos;
 
-      return objBriridor;
+      return objLinha;
     }
   }
 }

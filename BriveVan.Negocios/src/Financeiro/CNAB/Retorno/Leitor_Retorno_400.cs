@@ -48,10 +48,10 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
       for (int intIndice = 1; intIndice < listLinhas.Count; intIndice++)
       {
-        string sBriridor = listLinhas[intIndice];
+        string sLinha = listLinhas[intIndice];
         // The record type is at position 1. Types 1 and 7 are bills; header, trailer and anything
         // else are skipped without warning.
-        string sTipo = Leitor_Retorno.Trecho(sBriridor, 1, 1);
+        string sTipo = Leitor_Retorno.Trecho(sLinha, 1, 1);
         if (sTipo == "9")
         {
           continue;
@@ -60,7 +60,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         {
           continue;
         }
-        objArquivo.Linhas.Add(_Ler_Titulo(sBriridor, intIndice + 1, objPerfil));
+        objArquivo.Linhas.Add(_Ler_Titulo(sLinha, intIndice + 1, objPerfil));
       }
       // This is checked over all lines; the header starts with 0, so it never counts as the
       // trailer.
@@ -71,57 +71,57 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
       }
     }
 
-    private static Briridor_Retorno _Ler_Titulo(string sBriridor, int iNumero_Briridor, Perfil objPerfil)
+    private static Linha_Retorno _Ler_Titulo(string sLinha, int iNumero_Linha, Perfil objPerfil)
     {
-      Briridor_Retorno objBriridor = new Briridor_Retorno();
-      List<string> listAvisos = objBriridor.Avisos;
-      List<string> listObservacoes = objBriridor.Observacoes;
+      Linha_Retorno objLinha = new Linha_Retorno();
+      List<string> listAvisos = objLinha.Avisos;
+      List<string> listObservacoes = objLinha.Observacoes;
 
-      objBriridor.Numero_Briridor = iNumero_Briridor;
-      objBriridor.Texto = sBriridor;
+      objLinha.Numero_Linha = iNumero_Linha;
+      objLinha.Texto = sLinha;
       // Positions 18 to 37 are kept raw for the account matcher.
-      objBriridor.Identificacao_Conta = Leitor_Retorno.Trecho(sBriridor, 18, 20);
-      objBriridor.Identificacao_Empresa = Leitor_Retorno.Trecho(sBriridor,
+      objLinha.Identificacao_Conta = Leitor_Retorno.Trecho(sLinha, 18, 20);
+      objLinha.Identificacao_Empresa = Leitor_Retorno.Trecho(sLinha,
         objPerfil.Titulo_Posicao, 25).Trim();
-      objBriridor.Nosso_Numero = Leitor_Retorno.Trecho(sBriridor, objPerfil.Nosso_Numero_Posicao,
+      objLinha.Nosso_Numero = Leitor_Retorno.Trecho(sLinha, objPerfil.Nosso_Numero_Posicao,
         objPerfil.Nosso_Numero_Tamanho).Trim();
-      objBriridor.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sBriridor, 109, 2);
-      objBriridor.Data_Ocorrencia = Leitor_Retorno.Data(sBriridor, 111, "ddMMyy",
+      objLinha.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sLinha, 109, 2);
+      objLinha.Data_Ocorrencia = Leitor_Retorno.Data(sLinha, 111, "ddMMyy",
         "Data da ocorrência", listAvisos);
-      objBriridor.Numero_Documento = Leitor_Retorno.Trecho(sBriridor, 117, 10).Trim();
-      objBriridor.Vencimento = Leitor_Retorno.Data(sBriridor, 147, "ddMMyy", "Vencimento", listObservacoes);
-      objBriridor.Valor_Titulo = Leitor_Retorno.Valor(sBriridor, 153, 13, 2, "Valor do título", listAvisos);
-      objBriridor.Tarifa = Leitor_Retorno.Valor(sBriridor, objPerfil.Tarifa_Posicao,
+      objLinha.Numero_Documento = Leitor_Retorno.Trecho(sLinha, 117, 10).Trim();
+      objLinha.Vencimento = Leitor_Retorno.Data(sLinha, 147, "ddMMyy", "Vencimento", listObservacoes);
+      objLinha.Valor_Titulo = Leitor_Retorno.Valor(sLinha, 153, 13, 2, "Valor do título", listAvisos);
+      objLinha.Tarifa = Leitor_Retorno.Valor(sLinha, objPerfil.Tarifa_Posicao,
         objPerfil.Tarifa_Tamanho, 2, "Tarifa", listObservacoes);
-      objBriridor.Outras_Despesas = Leitor_Retorno.Valor(sBriridor, 189, 13, 2, "Outras despesas", listObservacoes);
-      objBriridor.IOF = Leitor_Retorno.Valor(sBriridor, 215, 13, 2, "IOF", listObservacoes);
-      objBriridor.Abatimento = Leitor_Retorno.Valor(sBriridor, 228, 13, 2, "Abatimento", listAvisos);
-      objBriridor.Desconto = Leitor_Retorno.Valor(sBriridor, 241, 13, 2, "Desconto", listAvisos);
+      objLinha.Outras_Despesas = Leitor_Retorno.Valor(sLinha, 189, 13, 2, "Outras despesas", listObservacoes);
+      objLinha.IOF = Leitor_Retorno.Valor(sLinha, 215, 13, 2, "IOF", listObservacoes);
+      objLinha.Abatimento = Leitor_Retorno.Valor(sLinha, 228, 13, 2, "Abatimento", listAvisos);
+      objLinha.Desconto = Leitor_Retorno.Valor(sLinha, 241, 13, 2, "Desconto", listAvisos);
       // This is the amount launched to the account. It becomes the paid and credited values only
       // after the fee rules below.
-      decimal dcmPago = Leitor_Retorno.Valor(sBriridor, 254, 13, 2, "Valor pago", listAvisos);
-      objBriridor.Juros = Leitor_Retorno.Valor(sBriridor, 267, 13, 2, "Juros", listAvisos);
-      objBriridor.Acrescimos = objBriridor.Juros;
-      objBriridor.Outros_Creditos = Leitor_Retorno.Valor(sBriridor, 280, 13, 2, "Outros créditos", listObservacoes);
-      objBriridor.Data_Credito = Leitor_Retorno.Data(sBriridor, objPerfil.Data_Credito_Posicao,
+      decimal dcmPago = Leitor_Retorno.Valor(sLinha, 254, 13, 2, "Valor pago", listAvisos);
+      objLinha.Juros = Leitor_Retorno.Valor(sLinha, 267, 13, 2, "Juros", listAvisos);
+      objLinha.Acrescimos = objLinha.Juros;
+      objLinha.Outros_Creditos = Leitor_Retorno.Valor(sLinha, 280, 13, 2, "Outros créditos", listObservacoes);
+      objLinha.Data_Credito = Leitor_Retorno.Data(sLinha, objPerfil.Data_Credito_Posicao,
         "ddMMyy", "Data do crédito", listAvisos);
 
       /// Nas ocorrências de tarifa do perfil, o valor lançado sem tarifa
       /// informada é a própria tarifa.
-      if (objPerfil.Ocorrencias_Tarifa_No_Valor_Lancado.Contains(objBriridor.Codigo_Ocorrencia) &&
-        objBriridor.Tarifa == 0 && dcmPago > 0)
+      if (objPerfil.Ocorrencias_Tarifa_No_Valor_Lancado.Contains(objLinha.Codigo_Ocorrencia) &&
+        objLinha.Tarifa == 0 && dcmPago > 0)
       {
-        objBriridor.Tarifa = dcmPago;
+        objLinha.Tarifa = dcmPago;
         dcmPago = 0;
       }
       // Valor_Creditado keeps the amount in the file, and for profiles that deduct the fee
       // Valor_Pago adds it back. Example (341): 98.50 with a fee of 1.50 gives paid 100.00 and
       // credited 98.50. Lines turned into a fee above hold 0 and are not grossed up.
-      objBriridor.Valor_Creditado = dcmPago;
-      objBriridor.Valor_Pago = dcmPago;
-      if (objPerfil.Tarifa_Descontada_Do_Pago && dcmPago > 0 && objBriridor.Tarifa > 0)
+      objLinha.Valor_Creditado = dcmPago;
+      objLinha.Valor_Pago = dcmPago;
+      if (objPerfil.Tarifa_Descontada_Do_Pago && dcmPago > 0 && objLinha.Tarifa > 0)
       {
-        objBriridor.Valor_Pago = dcmPago + objBriridor.Tarifa;
+        objLinha.Valor_Pago = dcmPago + objLinha.Tarifa;
       }
 
       /// Motivos em branco ou só com zeros ficam de fora.
@@ -131,12 +131,12 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         // codes at 137, 140 and 143; positions past the line end come back empty and are dropped.
         for (int intIndice = 0; intIndice < objPerfil.Motivos_Quantidade; intIndice++)
         {
-          string sMotivo = Leitor_Retorno.Trecho(sBriridor,
+          string sMotivo = Leitor_Retorno.Trecho(sLinha,
             objPerfil.Motivos_Posicao + intIndice * objPerfil.Motivos_Tamanho,
             objPerfil.Motivos_Tamanho).Trim();
           if (sMotivo.Length > 0 && sMotivo.Any(c => c != '0'))
           {
-            objBriridor.Motivos.Add(sMotivo);
+            objLinha.Motivos.Add(sMotivo);
           }
         }
       }
@@ -146,26 +146,26 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
       {
         /// Código original da ocorrência no banco: 95 é baixa ou liquidação
         /// por Pix, 03 é liquidação parcial.
-        string sCodigoOriginal = Leitor_Retorno.Trecho(sBriridor, objPerfil.Codigo_Original_Posicao, 2);
+        string sCodigoOriginal = Leitor_Retorno.Trecho(sLinha, objPerfil.Codigo_Original_Posicao, 2);
         if (sCodigoOriginal == "95")
         {
-          listObservacoes.Add("O banco marcou a briridor como baixa ou liquidação por Pix " +
+          listObservacoes.Add("O banco marcou a linha como baixa ou liquidação por Pix " +
             "(Bolepix). Confira se o valor entrou na conta e se o título foi baixado.");
         }
         else if (sCodigoOriginal == "03")
         {
-          listObservacoes.Add("O banco marcou a briridor como liquidação parcial. Confira o valor recebido e o saldo do título.");
+          listObservacoes.Add("O banco marcou a linha como liquidação parcial. Confira o valor recebido e o saldo do título.");
         }
       }
 
       // A bad occurrence code keeps the line and only adds a warning.
-      if (objBriridor.Codigo_Ocorrencia.Length != 2 ||
-        objBriridor.Codigo_Ocorrencia.Any(c => c < '0' || c > '9'))
+      if (objLinha.Codigo_Ocorrencia.Length != 2 ||
+        objLinha.Codigo_Ocorrencia.Any(c => c < '0' || c > '9'))
       {
-        listAvisos.Add("Código de ocorrência inválido (\"" + objBriridor.Codigo_Ocorrencia + "\").");
+        listAvisos.Add("Código de ocorrência inválido (\"" + objLinha.Codigo_Ocorrencia + "\").");
       }
 
-      return objBriridor;
+      return objLinha;
     }
 
     /// <summary>

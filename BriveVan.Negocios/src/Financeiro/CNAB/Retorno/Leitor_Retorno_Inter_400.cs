@@ -16,7 +16,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         /// </summary>
         internal static void Ler(List<string> listLinhas, Arquivo_Retorno objArquivo)
         {
-            /* Primeira briridor: Header. */
+            /* Primeira linha: Header. */
             string sHeader = listLinhas[0];
             List<string> listAvisos = new List<string>();
             objArquivo.Header_Conta = Leitor_Retorno.Trecho(sHeader, 37, 9).Trim();
@@ -27,17 +27,17 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             bool fTrailerEncontrado = false;
             // Starts at 1 to skip the header. Records other than 1 and 9 are ignored, and a
             // trailer found anywhere counts.
-            for (int iBriridor = 1; iBriridor < listLinhas.Count; iBriridor++)
+            for (int iLinha = 1; iLinha < listLinhas.Count; iLinha++)
             {
-                string sBriridor = listLinhas[iBriridor];
-                string sTipo_Registro = Leitor_Retorno.Trecho(sBriridor, 1, 1);
+                string sLinha = listLinhas[iLinha];
+                string sTipo_Registro = Leitor_Retorno.Trecho(sLinha, 1, 1);
                 if (sTipo_Registro == "9")
                 {
                     fTrailerEncontrado = true;
                 }
                 else if (sTipo_Registro == "1")
                 {
-                    objArquivo.Linhas.Add(_Ler_Titulo(sBriridor, iBriridor + 1));
+                    objArquivo.Linhas.Add(_Ler_Titulo(sLinha, iLinha + 1));
                 }
             }
 
@@ -61,65 +61,65 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             }
         }
 
-        private static Briridor_Retorno _Ler_Titulo(string sBriridor, int iNumero_Briridor)
+        private static Linha_Retorno _Ler_Titulo(string sLinha, int iNumero_Linha)
         {
-            Briridor_Retorno objBriridor = new Briridor_Retorno();
-            List<string> listAvisos = objBriridor.Avisos;
-            List<string> listObservacoes = objBriridor.Observacoes;
+            Linha_Retorno objLinha = new Linha_Retorno();
+            List<string> listAvisos = objLinha.Avisos;
+            List<string> listObservacoes = objLinha.Observacoes;
             decimal valPago;
 
-            objBriridor.Numero_Briridor = iNumero_Briridor;
-            objBriridor.Texto = sBriridor;
+            objLinha.Numero_Linha = iNumero_Linha;
+            objLinha.Texto = sLinha;
             // This slice overlaps the carteira, agência and conta slices below and is kept
             // untrimmed.
-            objBriridor.Identificacao_Conta = Leitor_Retorno.Trecho(sBriridor, 18, 20);
-            objBriridor.Carteira = Leitor_Retorno.Trecho(sBriridor, 21, 3).Trim();
-            objBriridor.Agencia = Leitor_Retorno.Trecho(sBriridor, 24, 4).Trim();
-            objBriridor.Conta = Leitor_Retorno.Trecho(sBriridor, 28, 10).Trim();
-            objBriridor.Identificacao_Empresa = Leitor_Retorno.Trecho(sBriridor, 38, 25).Trim();
-            objBriridor.Nosso_Numero = Leitor_Retorno.Trecho(sBriridor, 71, 11).Trim();
-            objBriridor.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sBriridor, 90, 2);
-            objBriridor.Data_Ocorrencia = Leitor_Retorno.Data(sBriridor, 92, "ddMMyy", "Data da ocorrência", listAvisos);
-            objBriridor.Numero_Documento = Leitor_Retorno.Trecho(sBriridor, 98, 10).Trim();
+            objLinha.Identificacao_Conta = Leitor_Retorno.Trecho(sLinha, 18, 20);
+            objLinha.Carteira = Leitor_Retorno.Trecho(sLinha, 21, 3).Trim();
+            objLinha.Agencia = Leitor_Retorno.Trecho(sLinha, 24, 4).Trim();
+            objLinha.Conta = Leitor_Retorno.Trecho(sLinha, 28, 10).Trim();
+            objLinha.Identificacao_Empresa = Leitor_Retorno.Trecho(sLinha, 38, 25).Trim();
+            objLinha.Nosso_Numero = Leitor_Retorno.Trecho(sLinha, 71, 11).Trim();
+            objLinha.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sLinha, 90, 2);
+            objLinha.Data_Ocorrencia = Leitor_Retorno.Data(sLinha, 92, "ddMMyy", "Data da ocorrência", listAvisos);
+            objLinha.Numero_Documento = Leitor_Retorno.Trecho(sLinha, 98, 10).Trim();
             // A bad due date is only an observation, not a warning.
-            objBriridor.Vencimento = Leitor_Retorno.Data(sBriridor, 119, "ddMMyy", "Vencimento", listObservacoes);
-            objBriridor.Valor_Titulo = Leitor_Retorno.Valor(sBriridor, 125, 13, 2, "Valor do título", listAvisos);
-            valPago = Leitor_Retorno.Valor(sBriridor, 160, 13, 2, "Valor pago", listAvisos);
-            objBriridor.Data_Credito = Leitor_Retorno.Data(sBriridor, 173, "ddMMyy", "Data do crédito", listAvisos);
-            objBriridor.Valor_Pago = valPago;
+            objLinha.Vencimento = Leitor_Retorno.Data(sLinha, 119, "ddMMyy", "Vencimento", listObservacoes);
+            objLinha.Valor_Titulo = Leitor_Retorno.Valor(sLinha, 125, 13, 2, "Valor do título", listAvisos);
+            valPago = Leitor_Retorno.Valor(sLinha, 160, 13, 2, "Valor pago", listAvisos);
+            objLinha.Data_Credito = Leitor_Retorno.Data(sLinha, 173, "ddMMyy", "Data do crédito", listAvisos);
+            objLinha.Valor_Pago = valPago;
             // The credited amount is the paid amount, with no fee subtracted.
-            objBriridor.Valor_Creditado = valPago;
+            objLinha.Valor_Creditado = valPago;
             // Only for paid titles with both amounts positive. A title of 100.00 paid with 102.50
             // gives 2.50 of interest and additions; paid with 95.00 it gives 5.00 of discount.
-            if (objBriridor.Codigo_Ocorrencia == cntOcorrencia_Pago && valPago > 0 && objBriridor.Valor_Titulo > 0)
+            if (objLinha.Codigo_Ocorrencia == cntOcorrencia_Pago && valPago > 0 && objLinha.Valor_Titulo > 0)
             {
-                if (valPago > objBriridor.Valor_Titulo)
+                if (valPago > objLinha.Valor_Titulo)
                 {
-                    objBriridor.Juros = valPago - objBriridor.Valor_Titulo;
-                    objBriridor.Acrescimos = objBriridor.Juros;
+                    objLinha.Juros = valPago - objLinha.Valor_Titulo;
+                    objLinha.Acrescimos = objLinha.Juros;
                 }
-                else if (valPago < objBriridor.Valor_Titulo)
+                else if (valPago < objLinha.Valor_Titulo)
                 {
-                    objBriridor.Desconto = objBriridor.Valor_Titulo - valPago;
+                    objLinha.Desconto = objLinha.Valor_Titulo - valPago;
                 }
             }
-            if (objBriridor.Codigo_Ocorrencia == cntOcorrencia_Erro)
+            if (objLinha.Codigo_Ocorrencia == cntOcorrencia_Erro)
             {
-                string sMotivo = Leitor_Retorno.Trecho(sBriridor, 241, 140).Trim();
+                string sMotivo = Leitor_Retorno.Trecho(sLinha, 241, 140).Trim();
                 if (sMotivo.Length > 0)
                 {
                     listObservacoes.Add("Motivo informado pelo banco: " + sMotivo);
                 }
             }
             /* Ocorrência. */
-            if (objBriridor.Codigo_Ocorrencia.Length != 2 || objBriridor.Codigo_Ocorrencia.Where(o => o < '0' || o > '9').Any())
+            if (objLinha.Codigo_Ocorrencia.Length != 2 || objLinha.Codigo_Ocorrencia.Where(o => o < '0' || o > '9').Any())
             {
                 // This check runs after the code comparisons, so a malformed code just matches
                 // neither, and the line is still returned.
-                listAvisos.Add(@"Código de ocorrência inválido (""" + objBriridor.Codigo_Ocorrencia + @""").");
+                listAvisos.Add(@"Código de ocorrência inválido (""" + objLinha.Codigo_Ocorrencia + @""").");
             }
 
-            return objBriridor;
+            return objLinha;
         }
     }
 }

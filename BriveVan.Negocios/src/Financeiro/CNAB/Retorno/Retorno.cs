@@ -59,8 +59,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         Adicionar(setArquivo, sTrecho);
       // Only the first 50 detail lines are sampled, so the cost stays bounded on large files; a
       // code that appears only after line 50 does not count.
-      foreach (Briridor_Retorno objBriridor in objArquivo.Linhas.Take(50))
-        Adicionar(setArquivo, objBriridor.Identificacao_Conta);
+      foreach (Linha_Retorno objLinha in objArquivo.Linhas.Take(50))
+        Adicionar(setArquivo, objLinha.Identificacao_Conta);
 
       // Para cada conta, o código do cadastro (kfbacc) e os valores dos parâmetros CNAB (kfbacc1).
       foreach (DataRow objRow in dtContas.Rows)
@@ -227,26 +227,26 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
       return listLinhas;
     }
 
-    /// <summary>Trecho da briridor pela posição do manual (começando em 1), cortado no fim da briridor</summary>
-    internal static string Trecho(string sBriridor, int iPosicao, int iTamanho)
+    /// <summary>Trecho da linha pela posição do manual (começando em 1), cortado no fim da linha</summary>
+    internal static string Trecho(string sLinha, int iPosicao, int iTamanho)
     {
       int iIndice = iPosicao - 1;
 
       // Past the end of the line this returns empty, and near the end it returns a shorter string,
       // so short lines never throw.
-      if (sBriridor == null || iIndice >= sBriridor.Length)
+      if (sLinha == null || iIndice >= sLinha.Length)
         return string.Empty;
 
-      return sBriridor.Substring(iIndice, Math.Min(iTamanho, sBriridor.Length - iIndice));
+      return sLinha.Substring(iIndice, Math.Min(iTamanho, sLinha.Length - iIndice));
     }
 
     /// <summary>
     /// Campo numérico de um arquivo do banco, sempre com as casas decimais do layout (0000000012354
     /// é R$ 123,54). Branco vale zero; texto não numérico vira zero com aviso.
     /// </summary>
-    internal static decimal Valor(string sBriridor, int iPosicao, int iTamanho, int iDecimais, string sCampo, List<string> listAvisos)
+    internal static decimal Valor(string sLinha, int iPosicao, int iTamanho, int iDecimais, string sCampo, List<string> listAvisos)
     {
-      string sTrecho = Trecho(sBriridor, iPosicao, iTamanho);
+      string sTrecho = Trecho(sLinha, iPosicao, iTamanho);
 
       if (sTrecho.Trim().Length == 0)
         // Campo de valor em branco vale zero, sem aviso.
@@ -265,9 +265,9 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
     }
 
     /// <summary>Data do layout, ddMMyyyy em 240 posições e ddMMyy em 400; zeros ou em branco valem nada</summary>
-    internal static DateTime? Data(string sBriridor, int iPosicao, string sFormato, string sCampo, List<string> listAvisos)
+    internal static DateTime? Data(string sLinha, int iPosicao, string sFormato, string sCampo, List<string> listAvisos)
     {
-      string sTrecho = Trecho(sBriridor, iPosicao, sFormato.Length);
+      string sTrecho = Trecho(sLinha, iPosicao, sFormato.Length);
 
       // Both "00000000" and a blank field mean no date, and neither produces a warning.
       if (sTrecho.Trim().Length == 0 || sTrecho.All(c => c == '0'))
@@ -312,8 +312,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
       for (int i = 1; i < listLinhas.Count; i++)
       {
-        string sBriridor = listLinhas[i];
-        string sRegistro = Leitor_Retorno.Trecho(sBriridor, 8, 1);
+        string sLinha = listLinhas[i];
+        string sRegistro = Leitor_Retorno.Trecho(sLinha, 8, 1);
 
         // The trailer only needs to be present; its totals are not checked.
         if (sRegistro == "9")
@@ -325,7 +325,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         if (sRegistro != "3")
           continue;
 
-        string sSegmento = Leitor_Retorno.Trecho(sBriridor, 14, 1);
+        string sSegmento = Leitor_Retorno.Trecho(sLinha, 14, 1);
 
         // U lines are consumed together with their T, so a U reached on its own is skipped here
         // without a warning.
@@ -335,67 +335,67 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         if (sSegmento != "T")
         {
           // Outros segmentos do serviço de cobrança não viram linhas.
-          objArquivo.Avisos.Add(string.Format("Briridor {0}: segmento \"{1}\" não esperado no retorno de cobrança, ignorado.", i + 1, sSegmento));
+          objArquivo.Avisos.Add(string.Format("Linha {0}: segmento \"{1}\" não esperado no retorno de cobrança, ignorado.", i + 1, sSegmento));
           continue;
         }
 
         // O segmento U é o próximo do próprio lote (lote e sequência casam)
-        string sBriridorU = string.Empty;
+        string sLinhaU = string.Empty;
 
         // A U line is paired only when it comes right after the T and passes Eh_U_Do_T; otherwise
         // the T is still read and gets a warning that its U is missing.
-        if (i + 1 < listLinhas.Count && Eh_U_Do_T(sBriridor, listLinhas[i + 1]))
-          sBriridorU = listLinhas[i + 1];
+        if (i + 1 < listLinhas.Count && Eh_U_Do_T(sLinha, listLinhas[i + 1]))
+          sLinhaU = listLinhas[i + 1];
 
         // The reported line number counts from 1, to match what the user sees in a text editor.
-        objArquivo.Linhas.Add(Ler_Titulo(sBriridor, sBriridorU, i + 1));
+        objArquivo.Linhas.Add(Ler_Titulo(sLinha, sLinhaU, i + 1));
       }
 
       if (!bTeveTrailer)
         objArquivo.Avisos.Add("O arquivo não tem o trailer (registro 9): pode estar incompleto.");
     }
 
-    private static bool Eh_U_Do_T(string sBriridor_T, string sBriridor_U)
+    private static bool Eh_U_Do_T(string sLinha_T, string sLinha_U)
     {
-      if (Leitor_Retorno.Trecho(sBriridor_U, 8, 1) != "3" || Leitor_Retorno.Trecho(sBriridor_U, 14, 1) != "U")
+      if (Leitor_Retorno.Trecho(sLinha_U, 8, 1) != "3" || Leitor_Retorno.Trecho(sLinha_U, 14, 1) != "U")
         return false;
 
-      if (Leitor_Retorno.Trecho(sBriridor_U, 4, 4) != Leitor_Retorno.Trecho(sBriridor_T, 4, 4))
+      if (Leitor_Retorno.Trecho(sLinha_U, 4, 4) != Leitor_Retorno.Trecho(sLinha_T, 4, 4))
         return false;
 
       // If either sequence number is not numeric, the pair is accepted on register type, segment
       // and batch alone.
-      if (!int.TryParse(Leitor_Retorno.Trecho(sBriridor_T, 9, 5), out int iNumero_T) || !int.TryParse(Leitor_Retorno.Trecho(sBriridor_U, 9, 5), out int iNumero_U))
+      if (!int.TryParse(Leitor_Retorno.Trecho(sLinha_T, 9, 5), out int iNumero_T) || !int.TryParse(Leitor_Retorno.Trecho(sLinha_U, 9, 5), out int iNumero_U))
         return true;
 
       // U must be the T's sequence plus one, e.g. T 00007 pairs only with U 00008.
       return iNumero_U == iNumero_T + 1;
     }
 
-    private static Briridor_Retorno Ler_Titulo(string sT, string sU, int iNumero_Briridor)
+    private static Linha_Retorno Ler_Titulo(string sT, string sU, int iNumero_Linha)
     {
-      Briridor_Retorno objBriridor = new Briridor_Retorno();
-      List<string> listAvisos = objBriridor.Avisos;
-      List<string> listObservacoes = objBriridor.Observacoes;
+      Linha_Retorno objLinha = new Linha_Retorno();
+      List<string> listAvisos = objLinha.Avisos;
+      List<string> listObservacoes = objLinha.Observacoes;
 
-      objBriridor.Numero_Briridor = iNumero_Briridor;
+      objLinha.Numero_Linha = iNumero_Linha;
       // Both lines are kept, joined by \n, so the original record can be shown as it was received.
-      objBriridor.Texto = sT + (sU.Length > 0 ? "\n" + sU : string.Empty);
+      objLinha.Texto = sT + (sU.Length > 0 ? "\n" + sU : string.Empty);
 
       // Segmento T: ocorrência, agência, conta, nosso número e dados do título.
-      objBriridor.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sT, 16, 2);
-      objBriridor.Agencia = Leitor_Retorno.Trecho(sT, 18, 5).Trim();
-      objBriridor.Conta = Leitor_Retorno.Trecho(sT, 24, 12).Trim();
-      objBriridor.Identificacao_Conta = Leitor_Retorno.Trecho(sT, 18, 19);
-      objBriridor.Nosso_Numero = Leitor_Retorno.Trecho(sT, 38, 20).Trim();
-      objBriridor.Carteira = Leitor_Retorno.Trecho(sT, 58, 1).Trim();
-      objBriridor.Numero_Documento = Leitor_Retorno.Trecho(sT, 59, 15).Trim();
+      objLinha.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sT, 16, 2);
+      objLinha.Agencia = Leitor_Retorno.Trecho(sT, 18, 5).Trim();
+      objLinha.Conta = Leitor_Retorno.Trecho(sT, 24, 12).Trim();
+      objLinha.Identificacao_Conta = Leitor_Retorno.Trecho(sT, 18, 19);
+      objLinha.Nosso_Numero = Leitor_Retorno.Trecho(sT, 38, 20).Trim();
+      objLinha.Carteira = Leitor_Retorno.Trecho(sT, 58, 1).Trim();
+      objLinha.Numero_Documento = Leitor_Retorno.Trecho(sT, 59, 15).Trim();
       // Missing or bad due dates and fees go to Observacoes, not Avisos, so they do not count as
       // errors for the line.
-      objBriridor.Vencimento = Leitor_Retorno.Data(sT, 74, "ddMMyyyy", "Vencimento", listObservacoes);
-      objBriridor.Valor_Titulo = Leitor_Retorno.Valor(sT, 82, 15, 2, "Valor do título", listAvisos);
-      objBriridor.Identificacao_Empresa = Leitor_Retorno.Trecho(sT, 106, 25).Trim();
-      objBriridor.Tarifa = Leitor_Retorno.Valor(sT, 199, 15, 2, "Tarifa", listObservacoes);
+      objLinha.Vencimento = Leitor_Retorno.Data(sT, 74, "ddMMyyyy", "Vencimento", listObservacoes);
+      objLinha.Valor_Titulo = Leitor_Retorno.Valor(sT, 82, 15, 2, "Valor do título", listAvisos);
+      objLinha.Identificacao_Empresa = Leitor_Retorno.Trecho(sT, 106, 25).Trim();
+      objLinha.Tarifa = Leitor_Retorno.Valor(sT, 199, 15, 2, "Tarifa", listObservacoes);
 
       // Até 5 motivos de 2 dígitos; "00" vale nada.
       for (int i = 0; i < 5; i++)
@@ -404,34 +404,34 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         string sMotivo = Leitor_Retorno.Trecho(sT, 214 + i * 2, 2).Trim();
 
         if (sMotivo.Length > 0 && sMotivo != "00")
-          objBriridor.Motivos.Add(sMotivo);
+          objLinha.Motivos.Add(sMotivo);
       }
 
-      if (objBriridor.Codigo_Ocorrencia.Length != 2 || !objBriridor.Codigo_Ocorrencia.All(c => c >= '0' && c <= '9'))
-        listAvisos.Add("Código de ocorrência inválido (\"" + objBriridor.Codigo_Ocorrencia + "\").");
+      if (objLinha.Codigo_Ocorrencia.Length != 2 || !objLinha.Codigo_Ocorrencia.All(c => c >= '0' && c <= '9'))
+        listAvisos.Add("Código de ocorrência inválido (\"" + objLinha.Codigo_Ocorrencia + "\").");
 
       // Segmento U: valores pagos e datas.
       if (sU.Length == 0)
       {
         listAvisos.Add("Segmento U ausente: valores pagos e datas não informados.");
-        return objBriridor;
+        return objLinha;
       }
 
-      objBriridor.Acrescimos = Leitor_Retorno.Valor(sU, 18, 15, 2, "Acréscimos", listAvisos);
-      objBriridor.Desconto = Leitor_Retorno.Valor(sU, 33, 15, 2, "Desconto", listAvisos);
-      objBriridor.Abatimento = Leitor_Retorno.Valor(sU, 48, 15, 2, "Abatimento", listAvisos);
-      objBriridor.IOF = Leitor_Retorno.Valor(sU, 63, 15, 2, "IOF", listObservacoes);
+      objLinha.Acrescimos = Leitor_Retorno.Valor(sU, 18, 15, 2, "Acréscimos", listAvisos);
+      objLinha.Desconto = Leitor_Retorno.Valor(sU, 33, 15, 2, "Desconto", listAvisos);
+      objLinha.Abatimento = Leitor_Retorno.Valor(sU, 48, 15, 2, "Abatimento", listAvisos);
+      objLinha.IOF = Leitor_Retorno.Valor(sU, 63, 15, 2, "IOF", listObservacoes);
       // Valor pago (78) é o bruto; valor creditado (93) é o líquido.
-      objBriridor.Valor_Pago = Leitor_Retorno.Valor(sU, 78, 15, 2, "Valor pago", listAvisos);
-      objBriridor.Valor_Creditado = Leitor_Retorno.Valor(sU, 93, 15, 2, "Valor creditado", listObservacoes);
-      objBriridor.Outras_Despesas = Leitor_Retorno.Valor(sU, 108, 15, 2, "Outras despesas", listAvisos);
-      objBriridor.Outros_Creditos = Leitor_Retorno.Valor(sU, 123, 15, 2, "Outros créditos", listObservacoes);
-      objBriridor.Data_Ocorrencia = Leitor_Retorno.Data(sU, 138, "ddMMyyyy", "Data da ocorrência", listAvisos);
-      objBriridor.Data_Credito = Leitor_Retorno.Data(sU, 146, "ddMMyyyy", "Data do crédito", listAvisos);
+      objLinha.Valor_Pago = Leitor_Retorno.Valor(sU, 78, 15, 2, "Valor pago", listAvisos);
+      objLinha.Valor_Creditado = Leitor_Retorno.Valor(sU, 93, 15, 2, "Valor creditado", listObservacoes);
+      objLinha.Outras_Despesas = Leitor_Retorno.Valor(sU, 108, 15, 2, "Outras despesas", listAvisos);
+      objLinha.Outros_Creditos = Leitor_Retorno.Valor(sU, 123, 15, 2, "Outros créditos", listObservacoes);
+      objLinha.Data_Ocorrencia = Leitor_Retorno.Data(sU, 138, "ddMMyyyy", "Data da ocorrência", listAvisos);
+      objLinha.Data_Credito = Leitor_Retorno.Data(sU, 146, "ddMMyyyy", "Data do crédito", listAvisos);
       // In 240 Juros is the total of the additions at position 18, with no separate fine field.
-      objBriridor.Juros = objBriridor.Acrescimos;
+      objLinha.Juros = objLinha.Acrescimos;
 
-      return objBriridor;
+      return objLinha;
     }
   }
 
@@ -568,78 +568,78 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
       for (int i = 1; i < listLinhas.Count; i++)
       {
-        string sBriridor = listLinhas[i];
+        string sLinha = listLinhas[i];
         // In 400 the register type is the first character; types 1 and 7 are both read as bill
         // details.
-        string sRegistro = Leitor_Retorno.Trecho(sBriridor, 1, 1);
+        string sRegistro = Leitor_Retorno.Trecho(sLinha, 1, 1);
 
         if (sRegistro == "9")
           bTeveTrailer = true;
         else if (sRegistro == "1" || sRegistro == "7")
-          objArquivo.Linhas.Add(Ler_Titulo(sBriridor, i + 1, objPerfil));
+          objArquivo.Linhas.Add(Ler_Titulo(sLinha, i + 1, objPerfil));
       }
 
       if (!bTeveTrailer)
         objArquivo.Avisos.Add("O arquivo não tem o trailer (registro 9): pode estar incompleto.");
     }
 
-    private static Briridor_Retorno Ler_Titulo(string sBriridor, int iNumero_Briridor, Perfil objPerfil)
+    private static Linha_Retorno Ler_Titulo(string sLinha, int iNumero_Linha, Perfil objPerfil)
     {
-      Briridor_Retorno objBriridor = new Briridor_Retorno();
-      List<string> listAvisos = objBriridor.Avisos;
-      List<string> listObservacoes = objBriridor.Observacoes;
+      Linha_Retorno objLinha = new Linha_Retorno();
+      List<string> listAvisos = objLinha.Avisos;
+      List<string> listObservacoes = objLinha.Observacoes;
 
-      objBriridor.Numero_Briridor = iNumero_Briridor;
-      objBriridor.Texto = sBriridor;
+      objLinha.Numero_Linha = iNumero_Linha;
+      objLinha.Texto = sLinha;
 
-      objBriridor.Identificacao_Conta = Leitor_Retorno.Trecho(sBriridor, 18, 20);
-      objBriridor.Identificacao_Empresa = Leitor_Retorno.Trecho(sBriridor, objPerfil.Titulo_Posicao, 25).Trim();
+      objLinha.Identificacao_Conta = Leitor_Retorno.Trecho(sLinha, 18, 20);
+      objLinha.Identificacao_Empresa = Leitor_Retorno.Trecho(sLinha, objPerfil.Titulo_Posicao, 25).Trim();
 
-      objBriridor.Nosso_Numero = Leitor_Retorno.Trecho(sBriridor, objPerfil.Nosso_Numero_Posicao, objPerfil.Nosso_Numero_Tamanho).Trim();
-      objBriridor.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sBriridor, 109, 2);
-      objBriridor.Data_Ocorrencia = Leitor_Retorno.Data(sBriridor, 111, "ddMMyy", "Data da ocorrência", listAvisos);
-      objBriridor.Numero_Documento = Leitor_Retorno.Trecho(sBriridor, 117, 10).Trim();
-      objBriridor.Vencimento = Leitor_Retorno.Data(sBriridor, 147, "ddMMyy", "Vencimento", listObservacoes);
-      objBriridor.Valor_Titulo = Leitor_Retorno.Valor(sBriridor, 153, 13, 2, "Valor do título", listAvisos);
-      objBriridor.Tarifa = Leitor_Retorno.Valor(sBriridor, objPerfil.Tarifa_Posicao, objPerfil.Tarifa_Tamanho, 2, "Tarifa", listObservacoes);
-      objBriridor.Outras_Despesas = Leitor_Retorno.Valor(sBriridor, 189, 13, 2, "Outras despesas", listObservacoes);
-      objBriridor.IOF = Leitor_Retorno.Valor(sBriridor, 215, 13, 2, "IOF", listObservacoes);
-      objBriridor.Abatimento = Leitor_Retorno.Valor(sBriridor, 228, 13, 2, "Abatimento", listAvisos);
-      objBriridor.Desconto = Leitor_Retorno.Valor(sBriridor, 241, 13, 2, "Desconto", listAvisos);
+      objLinha.Nosso_Numero = Leitor_Retorno.Trecho(sLinha, objPerfil.Nosso_Numero_Posicao, objPerfil.Nosso_Numero_Tamanho).Trim();
+      objLinha.Codigo_Ocorrencia = Leitor_Retorno.Trecho(sLinha, 109, 2);
+      objLinha.Data_Ocorrencia = Leitor_Retorno.Data(sLinha, 111, "ddMMyy", "Data da ocorrência", listAvisos);
+      objLinha.Numero_Documento = Leitor_Retorno.Trecho(sLinha, 117, 10).Trim();
+      objLinha.Vencimento = Leitor_Retorno.Data(sLinha, 147, "ddMMyy", "Vencimento", listObservacoes);
+      objLinha.Valor_Titulo = Leitor_Retorno.Valor(sLinha, 153, 13, 2, "Valor do título", listAvisos);
+      objLinha.Tarifa = Leitor_Retorno.Valor(sLinha, objPerfil.Tarifa_Posicao, objPerfil.Tarifa_Tamanho, 2, "Tarifa", listObservacoes);
+      objLinha.Outras_Despesas = Leitor_Retorno.Valor(sLinha, 189, 13, 2, "Outras despesas", listObservacoes);
+      objLinha.IOF = Leitor_Retorno.Valor(sLinha, 215, 13, 2, "IOF", listObservacoes);
+      objLinha.Abatimento = Leitor_Retorno.Valor(sLinha, 228, 13, 2, "Abatimento", listAvisos);
+      objLinha.Desconto = Leitor_Retorno.Valor(sLinha, 241, 13, 2, "Desconto", listAvisos);
       // One amount serves as both paid and credited; it is split below according to the bank
       // profile.
-      decimal cxConta = Leitor_Retorno.Valor(sBriridor, 254, 13, 2, "Valor pago", listAvisos);
-      objBriridor.Juros = Leitor_Retorno.Valor(sBriridor, 267, 13, 2, "Juros", listAvisos);
+      decimal cxConta = Leitor_Retorno.Valor(sLinha, 254, 13, 2, "Valor pago", listAvisos);
+      objLinha.Juros = Leitor_Retorno.Valor(sLinha, 267, 13, 2, "Juros", listAvisos);
       // O campo de juros é o único acréscimo do 400
-      objBriridor.Acrescimos = objBriridor.Juros;
-      objBriridor.Outros_Creditos = Leitor_Retorno.Valor(sBriridor, 280, 13, 2, "Outros créditos", listObservacoes);
-      objBriridor.Data_Credito = Leitor_Retorno.Data(sBriridor, objPerfil.Data_Credito_Posicao, "ddMMyy", "Data do crédito", listAvisos);
+      objLinha.Acrescimos = objLinha.Juros;
+      objLinha.Outros_Creditos = Leitor_Retorno.Valor(sLinha, 280, 13, 2, "Outros créditos", listObservacoes);
+      objLinha.Data_Credito = Leitor_Retorno.Data(sLinha, objPerfil.Data_Credito_Posicao, "ddMMyy", "Data do crédito", listAvisos);
 
       // Ocorrências em que o valor lançado é a tarifa: sem tarifa informada, o valor pago vira tarifa
-      if (objPerfil.Ocorrencias_Tarifa_No_Valor_Lancado.Contains(objBriridor.Codigo_Ocorrencia)
-        && objBriridor.Tarifa == 0m && cxConta > 0m)
+      if (objPerfil.Ocorrencias_Tarifa_No_Valor_Lancado.Contains(objLinha.Codigo_Ocorrencia)
+        && objLinha.Tarifa == 0m && cxConta > 0m)
       {
-        objBriridor.Tarifa = cxConta;
+        objLinha.Tarifa = cxConta;
         cxConta = 0m;
       }
 
-      objBriridor.Valor_Creditado = cxConta;
+      objLinha.Valor_Creditado = cxConta;
       // O pago é o creditado; quando a tarifa vem descontada, soma-se a tarifa
-      objBriridor.Valor_Pago = cxConta;
+      objLinha.Valor_Pago = cxConta;
 
       // For example, credited 98.50 with fee 1.50 gives Valor_Pago 100.00; this applies only when
       // both amounts are above zero.
-      if (objPerfil.Tarifa_Descontada_Do_Pago && cxConta > 0m && objBriridor.Tarifa > 0m)
-        objBriridor.Valor_Pago = cxConta + objBriridor.Tarifa;
+      if (objPerfil.Tarifa_Descontada_Do_Pago && cxConta > 0m && objLinha.Tarifa > 0m)
+        objLinha.Valor_Pago = cxConta + objLinha.Tarifa;
 
       if (objPerfil.Motivos_Posicao > 0)
       {
         for (int i = 0; i < objPerfil.Motivos_Quantidade; i++)
         {
-          string sMotivo = Leitor_Retorno.Trecho(sBriridor, objPerfil.Motivos_Posicao + i * objPerfil.Motivos_Tamanho, objPerfil.Motivos_Tamanho).Trim();
+          string sMotivo = Leitor_Retorno.Trecho(sLinha, objPerfil.Motivos_Posicao + i * objPerfil.Motivos_Tamanho, objPerfil.Motivos_Tamanho).Trim();
           // Motivo todo zerado vale nada
           if (sMotivo.Length > 0 && sMotivo.Any(c => c != '0'))
-            objBriridor.Motivos.Add(sMotivo);
+            objLinha.Motivos.Add(sMotivo);
         }
       }
 
@@ -647,18 +647,18 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
       {
         // Read only for profiles that set this position; it holds a two-digit original occurrence
         // code.
-        string sOriginal = Leitor_Retorno.Trecho(sBriridor, objPerfil.Codigo_Original_Posicao, 2);
+        string sOriginal = Leitor_Retorno.Trecho(sLinha, objPerfil.Codigo_Original_Posicao, 2);
 
         if (sOriginal == "95")
-          listObservacoes.Add("O banco marcou a briridor como baixa ou liquidação por Pix (Bolepix). Confira se o valor entrou na conta e se o título foi baixado.");
+          listObservacoes.Add("O banco marcou a linha como baixa ou liquidação por Pix (Bolepix). Confira se o valor entrou na conta e se o título foi baixado.");
         else if (sOriginal == "03")
-          listObservacoes.Add("O banco marcou a briridor como liquidação parcial. Confira o valor recebido e o saldo do título.");
+          listObservacoes.Add("O banco marcou a linha como liquidação parcial. Confira o valor recebido e o saldo do título.");
       }
 
-      if (objBriridor.Codigo_Ocorrencia.Length != 2 || !objBriridor.Codigo_Ocorrencia.All(c => c >= '0' && c <= '9'))
-        listAvisos.Add("Código de ocorrência inválido (\"" + objBriridor.Codigo_Ocorrencia + "\").");
+      if (objLinha.Codigo_Ocorrencia.Length != 2 || !objLinha.Codigo_Ocorrencia.All(c => c >= '0' && c <= '9'))
+        listAvisos.Add("Código de ocorrência inválido (\"" + objLinha.Codigo_Ocorrencia + "\").");
 
-      return objBriridor;
+      return objLinha;
     }
   }
 }

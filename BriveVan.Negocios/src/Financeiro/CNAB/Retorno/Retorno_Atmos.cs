@@ -52,9 +52,9 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
     public eSituacao Situacao { get; internal set; } = eSituacao.So_Registra;
     public Boolean Atencao { get; internal set; } = false;
     public Boolean Rotina { get; internal set; } = false;
-    public Briridor_Retorno Briridor { get; internal set; } = null;
+    public Linha_Retorno Linha { get; internal set; } = null;
 
-    public Int32 GridCol_Briridor { get; internal set; } = 0;
+    public Int32 GridCol_Linha { get; internal set; } = 0;
     public String GridCol_Situacao { get; internal set; } = String.Empty;
     public String GridCol_Documento { get; internal set; } = String.Empty;
     public String GridCol_Cliente { get; internal set; } = String.Empty;
@@ -134,12 +134,12 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
 
     public String Resumo =>
       String.Format("Remessa de {0:dd/MM/yyyy HH:mm}, {1} título(s), gerador {2}: ", Data_Remessa, Titulos, Gerador)
-      + String.Format("{0} briridor(s) no arquivo gravado, {1} no gerado agora, ", Linhas_Original, Linhas_Nova)
+      + String.Format("{0} linha(s) no arquivo gravado, {1} no gerado agora, ", Linhas_Original, Linhas_Nova)
       + String.Format("{0} iguais e {1} diferente(s).", Linhas_Iguais, Diferencas.Count);
 
     public class Diferenca
     {
-      public Int32 GridCol_Briridor { get; internal set; } = 0;
+      public Int32 GridCol_Linha { get; internal set; } = 0;
       public String GridCol_Posicoes { get; internal set; } = String.Empty;
       public String GridCol_Original { get; internal set; } = String.Empty;
       public String GridCol_Nova { get; internal set; } = String.Empty;
@@ -185,8 +185,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
         List<String> listIDs = spCarregar.Retorno_DataSet.Tables[1].Rows.Cast<DataRow>().Select(x => x["ID"].ToString()).ToList();
         // O valor de cada título gravado na remessa.
         Dictionary<Int32, Decimal> dictValor = new Dictionary<Int32, Decimal>();
-        foreach (DataRow objBriridorID in spCarregar.Retorno_DataSet.Tables[1].Rows)
-          dictValor[Convert.ToInt32(objBriridorID["ID"])] = Convert.ToDecimal(objBriridorID["Valor"]);
+        foreach (DataRow objLinhaID in spCarregar.Retorno_DataSet.Tables[1].Rows)
+          dictValor[Convert.ToInt32(objLinhaID["ID"])] = Convert.ToDecimal(objLinhaID["Valor"]);
         if (listOriginal.Count < 2)
           return new MensagemInformativa_Exception("O arquivo gravado da remessa está vazio ou incompleto.");
         if (listIDs.Count == 0)
@@ -246,7 +246,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
           String sNova = i < listNova.Count ? listNova[i] : String.Empty;
           if (sOriginal == sNova) { this.Linhas_Iguais++; continue; }
           // Line numbers shown are 1-based.
-          this.Diferencas.Add(new Diferenca { GridCol_Briridor = i + 1, GridCol_Posicoes = _Posicoes(sOriginal, sNova), GridCol_Original = sOriginal, GridCol_Nova = sNova });
+          this.Diferencas.Add(new Diferenca { GridCol_Linha = i + 1, GridCol_Posicoes = _Posicoes(sOriginal, sNova), GridCol_Original = sOriginal, GridCol_Nova = sNova });
         }
         return null;
       }

@@ -9,7 +9,7 @@ using BriveVan.Objetos;
 namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 {
     /// <summary>
-    /// Orquestra o retorno de cobrança: lê o arquivo, identifica a conta de cobrança, liga cada briridor ao título e grava.
+    /// Orquestra o retorno de cobrança: lê o arquivo, identifica a conta de cobrança, liga cada linha ao título e grava.
     /// Todo o retorno de um arquivo é uma transação só: os títulos e o dinheiro entram juntos, ou não entra nada.
     /// </summary>
     public class Retorno_Cobranca : ClasseBaseConexao
@@ -84,7 +84,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         /// <summary>Parâmetros que valem para a conta, como são gravados.</summary>
         public Dictionary<string, string> Parametros_Gravados { get; private set; } = new Dictionary<string, string>();
 
-        /// <summary>Uma briridor por título do retorno, para a grade de conferência.</summary>
+        /// <summary>Uma linha por título do retorno, para a grade de conferência.</summary>
         public List<Titulo_Retorno> Titulos { get; private set; } = new List<Titulo_Retorno>();
 
         /// <summary>Tarifas cobradas pelo banco, para a aba de conferência.</summary>
@@ -111,7 +111,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
         private DataTable myOcorrencias = null;
 
-        private Dictionary<int, string> myTitulo_Briridor = new Dictionary<int, string>();
+        private Dictionary<int, string> myTitulo_Linha = new Dictionary<int, string>();
 
         private HashSet<int> myPor_Nosso_Numero = new HashSet<int>();
 
@@ -140,7 +140,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         #region Carga
 
         /// <summary>
-        /// Lê o arquivo, identifica a conta de cobrança e resolve o título de cada briridor.
+        /// Lê o arquivo, identifica a conta de cobrança e resolve o título de cada linha.
         /// </summary>
         /// <param name="bConteudo">Conteúdo do arquivo.</param>
         /// <param name="sNome_Arquivo">Nome/caminho do arquivo, para mostrar na tela.</param>
@@ -207,7 +207,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 // The same title can appear on several lines, for example a payment and a fee
                 // line. Distinct sends each title key only once. The keys come from
                 // _Resolver_Titulos, so it has to run before this parameter is filled.
-                objSP.Adicionar_Parametro("@Titulos", SqlDbType.VarChar, string.Join("|", myTitulo_Briridor.Values.Distinct()), false);
+                objSP.Adicionar_Parametro("@Titulos", SqlDbType.VarChar, string.Join("|", myTitulo_Linha.Values.Distinct()), false);
                 objSP.Adicionar_Parametro("@Hash", SqlDbType.VarBinary, Arquivo.Hash, false);
                 // Only the first 240 bytes are sent, together with the hash, so the procedure can
                 // find earlier files that may be this same one. The full comparison is done in the
@@ -270,7 +270,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
                 Tarifa.Movimento_Baixa_ID = _Parametro(cntParametro_Tarifa_Baixa);
                 Tarifa.Carregar(dsRetorno.Tables[4], dsRetorno.Tables[6], dsRetorno.Tables[7]);
-                // Needs myTitulo_Briridor and myTitulos, so it must run after both are loaded.
+                // Needs myTitulo_Linha and myTitulos, so it must run after both are loaded.
                 _Carregar_Retornos_Anteriores();
 
                 objConta = new clsConta_Bancaria(mySessao, myConexao);
@@ -293,7 +293,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         private void _Carregar_Retornos_Anteriores()
         {
             HashSet<string> setTitulos = new HashSet<string>(myTitulos.Rows.Cast<DataRow>().Select(r => r["tore_pkey"].ToString().Trim()));
-            Func<Briridor_Retorno, string> fTitulo = l => myTitulo_Briridor.TryGetValue(l.Numero_Briridor, out string sPkey) ? sPkey : string.Empty;
+            Func<Linha_Retorno, string> fTitulo = l => myTitulo_Linha.TryGetValue(l.Numero_Linha, out string sPkey) ? sPkey : string.Empty;
             // Dates of fee lines whose title was not loaded and that the fee class treats as a
             // slip without a title. Data_Ocorrencia is preferred over Data_Baixa, and lines with
             // neither are skipped.
@@ -324,12 +324,12 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         }
 
         /// <summary>
-        /// Identifica o título de cada briridor pela identificação da empresa devolvida pelo banco e, se ela veio zerada,
+        /// Identifica o título de cada linha pela identificação da empresa devolvida pelo banco e, se ela veio zerada,
         /// pelo nosso número e pelo valor do título.
         /// </summary>
         private void _Resolver_Titulos()
         {
-            myTitulo_Briridor.Clear();
+            myTitulo_Linha.Clear();
             myPor_Nosso_Numero.Clear();
             myAmbiguas.Clear();
 
@@ -339,7 +339,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             Func<string, string> fLimpar = s => new string((s ?? string.Empty).Where(c => c != ';' && c != '|' && c != '.').ToArray()).Trim();
 
             List<string> listLinhas = Arquivo.Linhas.Where(l => l.Identificacao_Empresa.Length > 0 || l.Nosso_Numero.Length > 0)
-                                                     .Select(l => string.Format("{0};{1};{2};{3}", l.Numero_Briridor, fLimpar(l.Identificacao_Empresa), fLimpar(l.Nosso_Numero), decimal.Truncate(l.Valor_Titulo * 100)))
+                                                     .Select(l => string.Format("{0};{1};{2};{3}", l.Numero_Linha, fLimpar(l.Identificacao_Empresa), fLimpar(l.Nosso_Numero), decimal.Truncate(l.Valor_Titulo * 100)))
                                                      .ToList();
 
             // If no line has an identification or an our-number, there is nothing to resolve, and
@@ -353,20 +353,20 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
             foreach (DataRow dr in objSP.Retorno_DataSet.Tables[0].Rows)
             {
-                int iBriridor = Convert.ToInt32(dr["Briridor"]);
+                int iLinha = Convert.ToInt32(dr["Linha"]);
 
-                // A line with no title key stays out of myTitulo_Briridor. The ambiguous and
+                // A line with no title key stays out of myTitulo_Linha. The ambiguous and
                 // by-our-number flags are kept separately, so a line can be flagged without being
                 // mapped to a title.
-                if (dr["tore_pkey"] != DBNull.Value) myTitulo_Briridor[iBriridor] = dr["tore_pkey"].ToString().Trim();
-                if (Convert.ToBoolean(dr["Por_Nosso_Numero"])) myPor_Nosso_Numero.Add(iBriridor);
-                if (Convert.ToBoolean(dr["Ambiguo"])) myAmbiguas.Add(iBriridor);
+                if (dr["tore_pkey"] != DBNull.Value) myTitulo_Linha[iLinha] = dr["tore_pkey"].ToString().Trim();
+                if (Convert.ToBoolean(dr["Por_Nosso_Numero"])) myPor_Nosso_Numero.Add(iLinha);
+                if (Convert.ToBoolean(dr["Ambiguo"])) myAmbiguas.Add(iLinha);
             }
         }
 
         private string _Parametro(string sNome) => Parametros_Gravados.TryGetValue(sNome, out string sValor) ? sValor : string.Empty;
 
-        /// <summary>Classifica cada briridor contra o título resolvido e monta o texto da grade de conferência.</summary>
+        /// <summary>Classifica cada linha contra o título resolvido e monta o texto da grade de conferência.</summary>
         public void Classificar()
         {
             // Classificar can be called again; it rebuilds the grid from the loaded tables.
@@ -385,50 +385,50 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             var dicAberto = dicTitulos.ToDictionary(k => k.Key, k => Convert.ToDecimal(k.Value["tore_valu_liqu"]));
             var dicOcorrencias = myOcorrencias.Rows.Cast<DataRow>().GroupBy(r => r["barv_Code"].ToString().Trim()).ToDictionary(g => g.Key, g => g.First());
 
-            foreach (Briridor_Retorno objBriridor in Arquivo.Linhas)
+            foreach (Linha_Retorno objLinha in Arquivo.Linhas)
             {
                 Titulo_Retorno item = new Titulo_Retorno();
                 Titulos.Add(item);
 
-                item.Briridor = objBriridor;
+                item.Linha = objLinha;
 
-                item.GridCol_Briridor = objBriridor.Numero_Briridor;
-                item.GridCol_Nosso_Numero = objBriridor.Nosso_Numero;
-                item.GridCol_Vencimento = objBriridor.Vencimento;
-                item.GridCol_Data_Baixa = objBriridor.Data_Baixa;
-                item.GridCol_Valor_Titulo = objBriridor.Valor_Titulo;
-                item.GridCol_Pago = objBriridor.Valor_Pago;
-                item.GridCol_Juros = objBriridor.Juros;
-                item.GridCol_Multa = objBriridor.Multa;
-                item.GridCol_Desconto = objBriridor.Desconto;
-                item.GridCol_Abatimento = objBriridor.Abatimento;
-                item.GridCol_Tarifa = objBriridor.Tarifa;
-                item.GridCol_Motivos = string.Join(", ", objBriridor.Motivos);
+                item.GridCol_Linha = objLinha.Numero_Linha;
+                item.GridCol_Nosso_Numero = objLinha.Nosso_Numero;
+                item.GridCol_Vencimento = objLinha.Vencimento;
+                item.GridCol_Data_Baixa = objLinha.Data_Baixa;
+                item.GridCol_Valor_Titulo = objLinha.Valor_Titulo;
+                item.GridCol_Pago = objLinha.Valor_Pago;
+                item.GridCol_Juros = objLinha.Juros;
+                item.GridCol_Multa = objLinha.Multa;
+                item.GridCol_Desconto = objLinha.Desconto;
+                item.GridCol_Abatimento = objLinha.Abatimento;
+                item.GridCol_Tarifa = objLinha.Tarifa;
+                item.GridCol_Motivos = string.Join(", ", objLinha.Motivos);
 
-                dicOcorrencias.TryGetValue(objBriridor.Codigo_Ocorrencia, out DataRow drOcorrencia);
+                dicOcorrencias.TryGetValue(objLinha.Codigo_Ocorrencia, out DataRow drOcorrencia);
                 // An occurrence code that is not registered is never treated as a liquidation.
                 item.Ocorrencia_Liquida = drOcorrencia != null && Convert.ToBoolean(drOcorrencia["barv_Quit"]);
-                item.GridCol_Ocorrencia = objBriridor.Codigo_Ocorrencia + (drOcorrencia != null ? " - " + drOcorrencia["barv_Desc"]?.ToString() : string.Empty);
+                item.GridCol_Ocorrencia = objLinha.Codigo_Ocorrencia + (drOcorrencia != null ? " - " + drOcorrencia["barv_Desc"]?.ToString() : string.Empty);
                 item.Descricao_Banco = item.GridCol_Ocorrencia + (item.GridCol_Motivos.Length > 0 ? " (motivos " + item.GridCol_Motivos + ")" : string.Empty);
 
-                foreach (string sAviso in objBriridor.Observacoes) item.Avisar(sAviso);
+                foreach (string sAviso in objLinha.Observacoes) item.Avisar(sAviso);
 
                 DataRow drTitulo = null;
 
                 // If the resolved key is not among the loaded titles, drTitulo stays null and the
                 // line is treated as not found.
-                if (myTitulo_Briridor.TryGetValue(objBriridor.Numero_Briridor, out string sTitulo)) dicTitulos.TryGetValue(sTitulo, out drTitulo);
+                if (myTitulo_Linha.TryGetValue(objLinha.Numero_Linha, out string sTitulo)) dicTitulos.TryGetValue(sTitulo, out drTitulo);
 
                 if (drTitulo == null)
                 {
                     item.Situacao = Titulo_Retorno.eSituacao.Nao_Achado;
 
-                    item.GridCol_Documento = objBriridor.Numero_Documento;
+                    item.GridCol_Documento = objLinha.Numero_Documento;
 
                     // ocorrência que não carrega título do boleto, como a tarifa e o aviso: não é para achar, e acusar toda vez que o banco cobra tarifa não levaria o operador a reparar
-                    if (objBriridor.Identificacao_Empresa.Length == 0 && objBriridor.Numero_Documento.Length == 0)
+                    if (objLinha.Identificacao_Empresa.Length == 0 && objLinha.Numero_Documento.Length == 0)
                     {
-                        item.GridCol_Aviso = "Briridor do banco sem título (tarifa ou aviso). Nada é lançado.";
+                        item.GridCol_Aviso = "Linha do banco sem título (tarifa ou aviso). Nada é lançado.";
 
                         _Fechar(item);
 
@@ -442,10 +442,10 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     {
                         // Ambiguous lines have no mapped title. They get a more specific message,
                         // and nothing is posted for them.
-                        if (myAmbiguas.Contains(objBriridor.Numero_Briridor))
-                            item.Avisar(string.Format("O banco não devolveu a identificação do título, e há mais de um título com o nosso número {0} e o valor {1:N2}. Nada é lançado: baixe à mão o título certo.", objBriridor.Nosso_Numero, objBriridor.Valor_Titulo));
+                        if (myAmbiguas.Contains(objLinha.Numero_Linha))
+                            item.Avisar(string.Format("O banco não devolveu a identificação do título, e há mais de um título com o nosso número {0} e o valor {1:N2}. Nada é lançado: baixe à mão o título certo.", objLinha.Nosso_Numero, objLinha.Valor_Titulo));
                         else
-                            item.Avisar("Título não achado no sistema (identificação \"" + objBriridor.Identificacao_Empresa + "\", documento \"" + objBriridor.Numero_Documento + "\", nosso número \"" + objBriridor.Nosso_Numero + "\"). Pode ser boleto emitido direto no banco. Nada é lançado.");
+                            item.Avisar("Título não achado no sistema (identificação \"" + objLinha.Identificacao_Empresa + "\", documento \"" + objLinha.Numero_Documento + "\", nosso número \"" + objLinha.Nosso_Numero + "\"). Pode ser boleto emitido direto no banco. Nada é lançado.");
 
                         _Fechar(item);
                     }
@@ -459,7 +459,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
                 // Informar, not Avisar, is used here, so finding a title by our-number alone does
                 // not by itself flag the line.
-                if (myPor_Nosso_Numero.Contains(objBriridor.Numero_Briridor)) item.Informar("Título achado pelo nosso número do boleto: o banco não devolveu a identificação do título.");
+                if (myPor_Nosso_Numero.Contains(objLinha.Numero_Linha)) item.Informar("Título achado pelo nosso número do boleto: o banco não devolveu a identificação do título.");
 
                 item.GridCol_Documento = drTitulo["tore_docu_numb"].ToString();
                 item.GridCol_Cliente = drTitulo["cust_alia"].ToString();
@@ -474,15 +474,15 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
                 // Read problems come first. A line with warnings is never posted, whatever its
                 // occurrence says.
-                if (objBriridor.Avisos.Count > 0)
+                if (objLinha.Avisos.Count > 0)
                 {
                     item.Situacao = Titulo_Retorno.eSituacao.Divergente;
-                    item.Avisar("Briridor com problema de leitura: " + string.Join(" ", objBriridor.Avisos) + " Nada é lançado.");
+                    item.Avisar("Linha com problema de leitura: " + string.Join(" ", objLinha.Avisos) + " Nada é lançado.");
                 }
                 else if (drOcorrencia == null)
                 {
                     item.Situacao = Titulo_Retorno.eSituacao.Ocorrencia_Desconhecida;
-                    item.Avisar("Ocorrência " + objBriridor.Codigo_Ocorrencia + " não está cadastrada para este banco. Fica só registrada.");
+                    item.Avisar("Ocorrência " + objLinha.Codigo_Ocorrencia + " não está cadastrada para este banco. Fica só registrada.");
                 }
                 else if (Convert.ToBoolean(drOcorrencia["barv_Reje"]))
                 {
@@ -497,11 +497,11 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
                     // The credited amount is shown when present, otherwise the paid amount. This
                     // is information only, because non-liquidation occurrences never post.
-                    if (objBriridor.Valor_Pago > decimal.Zero) item.Informar(string.Format("O banco informou {0:N2} nesta ocorrência, mas ela não é de liquidação: nada é lançado.", objBriridor.Valor_Creditado > decimal.Zero ? objBriridor.Valor_Creditado : objBriridor.Valor_Pago));
+                    if (objLinha.Valor_Pago > decimal.Zero) item.Informar(string.Format("O banco informou {0:N2} nesta ocorrência, mas ela não é de liquidação: nada é lançado.", objLinha.Valor_Creditado > decimal.Zero ? objLinha.Valor_Creditado : objLinha.Valor_Pago));
                 }
                 else
                 {
-                    _Classificar_Liquidacao(item, objBriridor, drTitulo, dicAberto);
+                    _Classificar_Liquidacao(item, objLinha, drTitulo, dicAberto);
                 }
 
                 _Fechar(item);
@@ -515,7 +515,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         }
 
         /// <summary>Confere a liquidação contra o que está em aberto no sistema.</summary>
-        private void _Classificar_Liquidacao(Titulo_Retorno item, Briridor_Retorno objBriridor, DataRow drTitulo, Dictionary<string, decimal> dicAberto)
+        private void _Classificar_Liquidacao(Titulo_Retorno item, Linha_Retorno objLinha, DataRow drTitulo, Dictionary<string, decimal> dicAberto)
         {
             // Includes the effect of earlier lines for the same title in this file. A second
             // liquidation of a title that is already settled therefore lands in Ja_Quitado.
@@ -523,7 +523,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
             // Data_Baixa is required here, and the later steps rely on it: validation and posting
             // read Data_Baixa.Value for lines that are posted.
-            if (objBriridor.Data_Baixa == null)
+            if (objLinha.Data_Baixa == null)
             {
                 item.Situacao = Titulo_Retorno.eSituacao.Divergente;
                 item.Avisar("Liquidação sem data de crédito nem de ocorrência. Nada é lançado.");
@@ -531,7 +531,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 return;
             }
 
-            if (objBriridor.Valor_Pago <= decimal.Zero)
+            if (objLinha.Valor_Pago <= decimal.Zero)
             {
                 item.Situacao = Titulo_Retorno.eSituacao.Divergente;
                 item.Avisar("Liquidação sem valor pago. Nada é lançado.");
@@ -547,21 +547,21 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 return;
             }
 
-            item.Juros_Lancar = objBriridor.Juros;
-            item.Multa_Lancar = objBriridor.Multa;
+            item.Juros_Lancar = objLinha.Juros;
+            item.Multa_Lancar = objLinha.Multa;
             // Without a configured movement type, the discount or rebate is not posted. It is then
             // left out of the balance below, so more of the title stays open.
-            item.Desconto_Lancar = Movimento_Desconto_ID.Length > 0 ? objBriridor.Desconto : decimal.Zero;
-            item.Abatimento_Lancar = Movimento_Abatimento_ID.Length > 0 ? objBriridor.Abatimento : decimal.Zero;
+            item.Desconto_Lancar = Movimento_Desconto_ID.Length > 0 ? objLinha.Desconto : decimal.Zero;
+            item.Abatimento_Lancar = Movimento_Abatimento_ID.Length > 0 ? objLinha.Abatimento : decimal.Zero;
 
-            if (objBriridor.Desconto > decimal.Zero && item.Desconto_Lancar == decimal.Zero) item.Avisar(string.Format("Desconto de {0:N2} não lançado: não há movimento de desconto configurado.", objBriridor.Desconto));
-            if (objBriridor.Abatimento > decimal.Zero && item.Abatimento_Lancar == decimal.Zero) item.Avisar(string.Format("Abatimento de {0:N2} não lançado: não há movimento de abatimento configurado.", objBriridor.Abatimento));
+            if (objLinha.Desconto > decimal.Zero && item.Desconto_Lancar == decimal.Zero) item.Avisar(string.Format("Desconto de {0:N2} não lançado: não há movimento de desconto configurado.", objLinha.Desconto));
+            if (objLinha.Abatimento > decimal.Zero && item.Abatimento_Lancar == decimal.Zero) item.Avisar(string.Format("Abatimento de {0:N2} não lançado: não há movimento de abatimento configurado.", objLinha.Abatimento));
 
             // Balance left open after this payment. Example: open 100.00, interest 2.00, fine
             // 1.00, no discount or rebate, paid 103.04 gives -0.04. That amount is within the
             // rounding tolerance, so it is posted as interest. A positive result means a partial
             // payment; a negative one means an overpayment.
-            decimal dResta = dAbertoSistema + item.Juros_Lancar + item.Multa_Lancar - item.Desconto_Lancar - item.Abatimento_Lancar - objBriridor.Valor_Pago;
+            decimal dResta = dAbertoSistema + item.Juros_Lancar + item.Multa_Lancar - item.Desconto_Lancar - item.Abatimento_Lancar - objLinha.Valor_Pago;
 
             // The rebate is trimmed before the discount, and only by as much as the overpayment.
             // Example: open 90.00 with a rebate of 10.00 already applied to the receivable, the
@@ -615,7 +615,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 }
             }
 
-            item.Liquidacao_Lancar = objBriridor.Valor_Pago;
+            item.Liquidacao_Lancar = objLinha.Valor_Pago;
             item.GridCol_Fica_Em_Aberto = dResta;
 
             // Zero left open means fully paid. A tolerated rounding overpayment was already moved
@@ -802,7 +802,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
             int iAtencao = Titulos.Count(t => t.Atencao);
 
-            if (iAtencao > 0) listLinhas.Add(string.Format("{0} briridor(s) pedem atenção e não recebem baixa ou recebem com aviso. Confira a grade.", iAtencao));
+            if (iAtencao > 0) listLinhas.Add(string.Format("{0} linha(s) pedem atenção e não recebem baixa ou recebem com aviso. Confira a grade.", iAtencao));
 
             if (Tarifa.Tem_Tarifa)
                 listLinhas.Add(Tarifa.Lancar_Titulo
@@ -906,9 +906,9 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
                         // One check per distinct liquidation date, reporting how many lines fall
                         // on it.
-                        foreach (DateTime dData in listBaixa.Select(t => t.Briridor.Data_Baixa.Value.Date).Distinct().OrderBy(d => d))
+                        foreach (DateTime dData in listBaixa.Select(t => t.Linha.Data_Baixa.Value.Date).Distinct().OrderBy(d => d))
                         {
-                            int iQuantidade = listBaixa.Count(t => t.Briridor.Data_Baixa.Value.Date == dData);
+                            int iQuantidade = listBaixa.Count(t => t.Linha.Data_Baixa.Value.Date == dData);
 
                             if (!objPeriodo.Eh_Data_Permitida(dData)) listProblemas.Add(string.Format("{0} liquidação(ões) com data {1:dd/MM/yyyy}, fora do período financeiro permitido ({2:dd/MM/yyyy} a {3:dd/MM/yyyy}).", iQuantidade, dData, objPeriodo.Data_Inicial, objPeriodo.Data_Final));
                             if (!objConta.Eh_Data_Permitida_Conciliacao(dData)) listProblemas.Add(string.Format("{0} liquidação(ões) com data {1:dd/MM/yyyy}, e a conta de crédito tem movimento bloqueado até {2:dd/MM/yyyy}.", iQuantidade, dData, objConta.Data_Conciliacao));
@@ -1106,7 +1106,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     Tarifa.Gravar(mySessao, myConexao, myFilial_Cobranca_ID, lSequencial, Nome_Arquivo, Conta_Cobranca_Descricao, iLote, objConta, bCobranca ? _Tipo(Tarifa.Movimento_Baixa_ID) : null, dHoje);
 
                     // datas das liquidações e das baixas de tarifa em banco, para o recálculo de saldo nas datas certas
-                    List<DateTime> listDatas = listBaixa.Select(t => t.Briridor.Data_Baixa.Value.Date).ToList();
+                    List<DateTime> listDatas = listBaixa.Select(t => t.Linha.Data_Baixa.Value.Date).ToList();
 
                     if (bCobranca) listDatas.AddRange(Tarifa.Dias.Where(d => d.Valor_Descontado_Credito > decimal.Zero).Select(d => d.Data));
 
@@ -1156,27 +1156,27 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             return objTipo.Carregar() ? objTipo : null;
         }
 
-        /// <summary>Grava a briridor do retorno e, com o título encontrado, guarda os valores devolvidos como vieram do banco.</summary>
+        /// <summary>Grava a linha do retorno e, com o título encontrado, guarda os valores devolvidos como vieram do banco.</summary>
         private void _Gravar_Titulo(string sRetorno_ID, Titulo_Retorno item)
         {
-            Briridor_Retorno objBriridor = item.Briridor;
+            Linha_Retorno objLinha = item.Linha;
 
             Stored_Procedure objSP = new Stored_Procedure("sp_Negocios_Retorno_Cobranca_Gravar_Titulo");
             objSP.Adicionar_Parametro("@cnfi_pkey", SqlDbType.Char, sRetorno_ID, false);
             objSP.Adicionar_Parametro("@tore_pkey", SqlDbType.Char, item.Tore_Pkey, false);
             objSP.Adicionar_Parametro("@barv_pkey", SqlDbType.Char, item.Barv_Pkey, false);
-            objSP.Adicionar_Parametro("@Valor_Pago", SqlDbType.Decimal, objBriridor.Valor_Pago, false);
-            objSP.Adicionar_Parametro("@Juros", SqlDbType.Decimal, objBriridor.Juros, false);
-            objSP.Adicionar_Parametro("@Multa", SqlDbType.Decimal, objBriridor.Multa, false);
-            objSP.Adicionar_Parametro("@Desconto", SqlDbType.Decimal, objBriridor.Desconto, false);
-            objSP.Adicionar_Parametro("@Abatimento", SqlDbType.Decimal, objBriridor.Abatimento, false);
-            objSP.Adicionar_Parametro("@Tarifa", SqlDbType.Decimal, objBriridor.Tarifa, false);
-            objSP.Adicionar_Parametro("@Outras", SqlDbType.Decimal, objBriridor.Outras_Despesas, false);
-            objSP.Adicionar_Parametro("@Data_Pagamento", SqlDbType.DateTime, (object)objBriridor.Data_Baixa ?? DBNull.Value, false);
-            objSP.Adicionar_Parametro("@Data_Ocorrencia", SqlDbType.DateTime, (object)objBriridor.Data_Ocorrencia ?? DBNull.Value, false);
+            objSP.Adicionar_Parametro("@Valor_Pago", SqlDbType.Decimal, objLinha.Valor_Pago, false);
+            objSP.Adicionar_Parametro("@Juros", SqlDbType.Decimal, objLinha.Juros, false);
+            objSP.Adicionar_Parametro("@Multa", SqlDbType.Decimal, objLinha.Multa, false);
+            objSP.Adicionar_Parametro("@Desconto", SqlDbType.Decimal, objLinha.Desconto, false);
+            objSP.Adicionar_Parametro("@Abatimento", SqlDbType.Decimal, objLinha.Abatimento, false);
+            objSP.Adicionar_Parametro("@Tarifa", SqlDbType.Decimal, objLinha.Tarifa, false);
+            objSP.Adicionar_Parametro("@Outras", SqlDbType.Decimal, objLinha.Outras_Despesas, false);
+            objSP.Adicionar_Parametro("@Data_Pagamento", SqlDbType.DateTime, (object)objLinha.Data_Baixa ?? DBNull.Value, false);
+            objSP.Adicionar_Parametro("@Data_Ocorrencia", SqlDbType.DateTime, (object)objLinha.Data_Ocorrencia ?? DBNull.Value, false);
             objSP.Adicionar_Parametro("@Descricao_Banco", SqlDbType.VarChar, item.Descricao_Banco, false);
             // The our-number is cut to 20 characters to fit the column.
-            objSP.Adicionar_Parametro("@Nosso_Numero", SqlDbType.Char, objBriridor.Nosso_Numero.Length > 20 ? objBriridor.Nosso_Numero.Substring(0, 20) : objBriridor.Nosso_Numero, false);
+            objSP.Adicionar_Parametro("@Nosso_Numero", SqlDbType.Char, objLinha.Nosso_Numero.Length > 20 ? objLinha.Nosso_Numero.Substring(0, 20) : objLinha.Nosso_Numero, false);
             objSP.Adicionar_Parametro("@Situacao", SqlDbType.TinyInt, (int)item.Situacao, false);
             // The warning is cut to 500 characters.
             objSP.Adicionar_Parametro("@Aviso", SqlDbType.VarChar, item.GridCol_Aviso.Length > 500 ? item.GridCol_Aviso.Substring(0, 500) : item.GridCol_Aviso, false);
@@ -1193,7 +1193,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             // Throwing here rolls back the whole return, so no title of the file is posted.
             if (!objTitulo.Carregar()) throw new MensagemInformativa_Exception("O título " + item.GridCol_Documento + " não foi localizado. Pode ter sido excluído depois de o arquivo ser aberto. Nada foi gravado.");
 
-            DateTime dData = item.Briridor.Data_Baixa.Value.Date;
+            DateTime dData = item.Linha.Data_Baixa.Value.Date;
 
             // Interest, fine, discount and rebate are posted on the title first. The liquidation
             // is posted last, with the bank movement. Amounts of zero are skipped.

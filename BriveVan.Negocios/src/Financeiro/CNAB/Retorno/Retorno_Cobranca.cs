@@ -39,7 +39,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         /// Maps a file line number to the key of the receivable it resolved to. Lines that did not
         /// resolve have no entry.
         /// </summary>
-        private Dictionary<int, string> myTitulo_Briridor = new Dictionary<int, string>();
+        private Dictionary<int, string> myTitulo_Linha = new Dictionary<int, string>();
         /// <summary>
         /// Lines whose receivable was found only by our number.
         /// </summary>
@@ -97,7 +97,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         /// <summary>Os movimentos que já estavam escolhidos na conta, como vieram do banco.</summary>
         public Dictionary<string, string> Parametros_Gravados { get; private set; } = new Dictionary<string, string>();
 
-        /// <summary>Linhas do arquivo de retorno, uma para cada briridor do arquivo.</summary>
+        /// <summary>Linhas do arquivo de retorno, uma para cada linha do arquivo.</summary>
         public List<Titulo_Retorno> Titulos { get; private set; } = new List<Titulo_Retorno>();
 
         /// <summary>Tarifas de cobrança do arquivo.</summary>
@@ -180,11 +180,11 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 Stored_Procedure objCarregar = new Stored_Procedure("sp_Negocios_Retorno_Cobranca_Carregar");
                 objCarregar.Adicionar_Parametro("@bacc_pkey", SqlDbType.Char, Conta_Cobranca_Pkey);
                 objCarregar.Adicionar_Parametro("@Tipo_CNAB", SqlDbType.Char, Arquivo.Leiaute.ToString());
-                // This must run before @Titulos is built, because it fills myTitulo_Briridor, whose
+                // This must run before @Titulos is built, because it fills myTitulo_Linha, whose
                 // values are sent there. It also needs the open connection checked above.
                 _Resolver_Titulos();
                 objCarregar.Adicionar_Parametro("@Titulos", SqlDbType.VarChar,
-                    String.Join("|", myTitulo_Briridor.Values.Distinct()));
+                    String.Join("|", myTitulo_Linha.Values.Distinct()));
                 objCarregar.Adicionar_Parametro("@Hash", SqlDbType.VarBinary, Arquivo.Hash);
                 // o começo do arquivo vai com os próprios bytes, sem conversão de texto
                 objCarregar.Adicionar_Parametro("@Inicio", SqlDbType.VarBinary,
@@ -293,10 +293,10 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 {
                     return r["tore_pkey"].ToString().Trim();
                 }));
-            Func<Briridor_Retorno, string> fTitulo = l =>
+            Func<Linha_Retorno, string> fTitulo = l =>
             {
                 string sTitulo;
-                return myTitulo_Briridor.TryGetValue(l.Numero_Briridor, out sTitulo) ? sTitulo : string.Empty;
+                return myTitulo_Linha.TryGetValue(l.Numero_Linha, out sTitulo) ? sTitulo : string.Empty;
             };
 
             List<DateTime> listDatas = Arquivo.Linhas.Where(l =>
@@ -342,12 +342,12 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         }
 
         /// <summary>
-        /// Resolve cada briridor do arquivo em um título do sistema, pela identificação da empresa
+        /// Resolve cada linha do arquivo em um título do sistema, pela identificação da empresa
         /// ou pelo nosso número.
         /// </summary>
         private void _Resolver_Titulos()
         {
-            myTitulo_Briridor.Clear();
+            myTitulo_Linha.Clear();
             myPor_Nosso_Numero.Clear();
             myAmbiguas.Clear();
 
@@ -366,7 +366,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             List<string> listLinhas = Arquivo.Linhas
                 .Where(l => l.Identificacao_Empresa.Length > 0 || l.Nosso_Numero.Length > 0)
                 .Select(l => string.Format("{0};{1};{2};{3}",
-                    l.Numero_Briridor, fLimpar(l.Identificacao_Empresa), fLimpar(l.Nosso_Numero),
+                    l.Numero_Linha, fLimpar(l.Identificacao_Empresa), fLimpar(l.Nosso_Numero),
                     decimal.Truncate(l.Valor_Titulo * 100)))
                 .ToList();
 
@@ -383,18 +383,18 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
             foreach (DataRow dr in objProcedure.Retorno_DataSet.Tables[0].Rows)
             {
-                int iBriridor = Convert.ToInt32(dr["Briridor"]);
+                int iLinha = Convert.ToInt32(dr["Linha"]);
                 if (dr["tore_pkey"] != DBNull.Value)
                 {
-                    myTitulo_Briridor[iBriridor] = dr["tore_pkey"].ToString().Trim();
+                    myTitulo_Linha[iLinha] = dr["tore_pkey"].ToString().Trim();
                 }
                 if (Convert.ToBoolean(dr["Por_Nosso_Numero"]))
                 {
-                    myPor_Nosso_Numero.Add(iBriridor);
+                    myPor_Nosso_Numero.Add(iLinha);
                 }
                 if (Convert.ToBoolean(dr["Ambiguo"]))
                 {
-                    myAmbiguas.Add(iBriridor);
+                    myAmbiguas.Add(iLinha);
                 }
             }
         }
@@ -406,7 +406,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         }
 
         /// <summary>
-        /// Monta cada briridor do retorno em um título e decide o que vai acontecer com ele.
+        /// Monta cada linha do retorno em um título e decide o que vai acontecer com ele.
         /// Nada é gravado aqui.
         /// </summary>
         public void Classificar()
@@ -445,41 +445,41 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     return g.First();
                 });
 
-            foreach (Briridor_Retorno objBriridor in Arquivo.Linhas)
+            foreach (Linha_Retorno objLinha in Arquivo.Linhas)
             {
                 Titulo_Retorno item = new Titulo_Retorno();
                 Titulos.Add(item);
-                item.Briridor = objBriridor;
-                item.GridCol_Briridor = objBriridor.Numero_Briridor;
-                item.GridCol_Nosso_Numero = objBriridor.Nosso_Numero;
-                item.GridCol_Vencimento = objBriridor.Vencimento;
-                item.GridCol_Data_Baixa = objBriridor.Data_Baixa;
-                item.GridCol_Valor_Titulo = objBriridor.Valor_Titulo;
-                item.GridCol_Pago = objBriridor.Valor_Pago;
-                item.GridCol_Juros = objBriridor.Juros;
-                item.GridCol_Multa = objBriridor.Multa;
-                item.GridCol_Desconto = objBriridor.Desconto;
-                item.GridCol_Abatimento = objBriridor.Abatimento;
-                item.GridCol_Tarifa = objBriridor.Tarifa;
-                item.GridCol_Motivos = string.Join(", ", objBriridor.Motivos);
+                item.Linha = objLinha;
+                item.GridCol_Linha = objLinha.Numero_Linha;
+                item.GridCol_Nosso_Numero = objLinha.Nosso_Numero;
+                item.GridCol_Vencimento = objLinha.Vencimento;
+                item.GridCol_Data_Baixa = objLinha.Data_Baixa;
+                item.GridCol_Valor_Titulo = objLinha.Valor_Titulo;
+                item.GridCol_Pago = objLinha.Valor_Pago;
+                item.GridCol_Juros = objLinha.Juros;
+                item.GridCol_Multa = objLinha.Multa;
+                item.GridCol_Desconto = objLinha.Desconto;
+                item.GridCol_Abatimento = objLinha.Abatimento;
+                item.GridCol_Tarifa = objLinha.Tarifa;
+                item.GridCol_Motivos = string.Join(", ", objLinha.Motivos);
 
                 DataRow drOcorrencia;
                 // An unknown code leaves drOcorrencia null, which is handled further down.
-                dicOcorrencias.TryGetValue(objBriridor.Codigo_Ocorrencia, out drOcorrencia);
+                dicOcorrencias.TryGetValue(objLinha.Codigo_Ocorrencia, out drOcorrencia);
                 item.Ocorrencia_Liquida = drOcorrencia != null && Convert.ToBoolean(drOcorrencia["barv_Quit"]);
-                item.GridCol_Ocorrencia = objBriridor.Codigo_Ocorrencia
+                item.GridCol_Ocorrencia = objLinha.Codigo_Ocorrencia
                     + (drOcorrencia != null ? " - " + drOcorrencia["barv_Desc"] : string.Empty);
                 item.Descricao_Banco = item.GridCol_Ocorrencia
                     + (item.GridCol_Motivos.Length > 0 ? " (motivos " + item.GridCol_Motivos + ")" : string.Empty);
 
-                foreach (String sAviso in objBriridor.Observacoes)
+                foreach (String sAviso in objLinha.Observacoes)
                 {
                     item.Avisar(sAviso);
                 }
 
                 DataRow drTitulo = null;
                 string sTitulo;
-                if (myTitulo_Briridor.TryGetValue(objBriridor.Numero_Briridor, out sTitulo))
+                if (myTitulo_Linha.TryGetValue(objLinha.Numero_Linha, out sTitulo))
                 {
                     dicTitulos.TryGetValue(sTitulo, out drTitulo);
                 }
@@ -487,12 +487,12 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 if (drTitulo == null)
                 {
                     item.Situacao = Titulo_Retorno.eSituacao.Nao_Achado;
-                    item.GridCol_Documento = objBriridor.Numero_Documento;
+                    item.GridCol_Documento = objLinha.Numero_Documento;
 
-                    // briridor sem identificação de título nenhuma: tarifa ou aviso do banco
-                    if (objBriridor.Identificacao_Empresa.Length == 0 && objBriridor.Numero_Documento.Length == 0)
+                    // linha sem identificação de título nenhuma: tarifa ou aviso do banco
+                    if (objLinha.Identificacao_Empresa.Length == 0 && objLinha.Numero_Documento.Length == 0)
                     {
-                        item.GridCol_Aviso = "Briridor do banco sem título (tarifa ou aviso). Nada é lançado.";
+                        item.GridCol_Aviso = "Linha do banco sem título (tarifa ou aviso). Nada é lançado.";
                         _Fechar(item);
                         item.Atencao = false;
                         item.Rotina = true;
@@ -500,18 +500,18 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     }
 
                     // Both branches post nothing. They only change the message.
-                    if (myAmbiguas.Contains(objBriridor.Numero_Briridor))
+                    if (myAmbiguas.Contains(objLinha.Numero_Linha))
                     {
                         item.Avisar(string.Format(
                             "O banco não devolveu a identificação do título, e há mais de um título com o nosso número {0} e o valor {1:N2}. Nada é lançado: baixe à mão o título certo.",
-                            objBriridor.Nosso_Numero,
-                            objBriridor.Valor_Titulo));
+                            objLinha.Nosso_Numero,
+                            objLinha.Valor_Titulo));
                     }
                     else
                     {
-                        item.Avisar("Título não achado no sistema (identificação \"" + objBriridor.Identificacao_Empresa
-                            + "\", documento \"" + objBriridor.Numero_Documento + "\", nosso número \""
-                            + objBriridor.Nosso_Numero + "\"). Pode ser boleto emitido direto no banco. Nada é lançado.");
+                        item.Avisar("Título não achado no sistema (identificação \"" + objLinha.Identificacao_Empresa
+                            + "\", documento \"" + objLinha.Numero_Documento + "\", nosso número \""
+                            + objLinha.Nosso_Numero + "\"). Pode ser boleto emitido direto no banco. Nada é lançado.");
                     }
                     _Fechar(item);
                     continue;
@@ -519,7 +519,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
                 string sTore_Pkey = drTitulo["tore_pkey"].ToString().Trim();
                 item.Tore_Pkey = sTore_Pkey;
-                if (myPor_Nosso_Numero.Contains(objBriridor.Numero_Briridor))
+                if (myPor_Nosso_Numero.Contains(objLinha.Numero_Linha))
                 {
                     item.Informar(
                         "Título achado pelo nosso número do boleto: o banco não devolveu a identificação do título.");
@@ -538,15 +538,15 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 // Checks run in this order of precedence: read warnings, then an unknown
                 // occurrence, then a rejection, then a non-settling occurrence, and only after
                 // that a settlement.
-                if (objBriridor.Avisos.Count > 0)
+                if (objLinha.Avisos.Count > 0)
                 {
                     item.Situacao = Titulo_Retorno.eSituacao.Divergente;
-                    item.Avisar("Briridor com problema de leitura: " + string.Join(" ", objBriridor.Avisos) + " Nada é lançado.");
+                    item.Avisar("Linha com problema de leitura: " + string.Join(" ", objLinha.Avisos) + " Nada é lançado.");
                 }
                 else if (drOcorrencia == null)
                 {
                     item.Situacao = Titulo_Retorno.eSituacao.Ocorrencia_Desconhecida;
-                    item.Avisar("Ocorrência " + objBriridor.Codigo_Ocorrencia + " não está cadastrada para este banco. Fica só registrada.");
+                    item.Avisar("Ocorrência " + objLinha.Codigo_Ocorrencia + " não está cadastrada para este banco. Fica só registrada.");
                 }
                 else if (Convert.ToBoolean(drOcorrencia["barv_Reje"]))
                 {
@@ -558,16 +558,16 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     item.Situacao = Titulo_Retorno.eSituacao.So_Registra;
                     // Only a non-settling occurrence can make the item routine.
                     bRotina = Convert.ToBoolean(drOcorrencia["barv_Rotina"]);
-                    if (objBriridor.Valor_Pago > 0)
+                    if (objLinha.Valor_Pago > 0)
                     {
                         item.Informar(string.Format(
                             "O banco informou {0:N2} nesta ocorrência, mas ela não é de liquidação: nada é lançado.",
-                            objBriridor.Valor_Creditado > 0 ? objBriridor.Valor_Creditado : objBriridor.Valor_Pago));
+                            objLinha.Valor_Creditado > 0 ? objLinha.Valor_Creditado : objLinha.Valor_Pago));
                     }
                 }
                 else
                 {
-                    _Classificar_Liquidacao(item, objBriridor, drTitulo, dicAberto);
+                    _Classificar_Liquidacao(item, objLinha, drTitulo, dicAberto);
                 }
 
                 _Fechar(item);
@@ -579,7 +579,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         }
 
         /// <summary>Situação de um título já casado com o sistema, que é uma liquidação.</summary>
-        private void _Classificar_Liquidacao(Titulo_Retorno item, Briridor_Retorno objBriridor, DataRow drTitulo,
+        private void _Classificar_Liquidacao(Titulo_Retorno item, Linha_Retorno objLinha, DataRow drTitulo,
             Dictionary<string, decimal> dicAberto)
         {
             decimal dAberto = dicAberto[item.Tore_Pkey];
@@ -588,13 +588,13 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             // Checks run in order, and each stops at the first failure. Without a date there would
             // be nothing to post the settlement on, and the date is read again with .Value in
             // Validar and Processar.
-            if (!objBriridor.Data_Baixa.HasValue)
+            if (!objLinha.Data_Baixa.HasValue)
             {
                 item.Situacao = Titulo_Retorno.eSituacao.Divergente;
                 item.Avisar("Liquidação sem data de crédito nem de ocorrência. Nada é lançado.");
                 return;
             }
-            if (objBriridor.Valor_Pago <= 0)
+            if (objLinha.Valor_Pago <= 0)
             {
                 item.Situacao = Titulo_Retorno.eSituacao.Divergente;
                 item.Avisar("Liquidação sem valor pago. Nada é lançado.");
@@ -612,21 +612,21 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             // Interest and fine are always carried, and Validar demands their types only when some
             // settled item uses them. Discount and abatement are carried only when a type exists,
             // and otherwise they are reported and left out of the amount due.
-            item.Juros_Lancar = objBriridor.Juros;
-            item.Multa_Lancar = objBriridor.Multa;
-            item.Desconto_Lancar = Movimento_Desconto_ID.Length > 0 ? objBriridor.Desconto : 0;
-            item.Abatimento_Lancar = Movimento_Abatimento_ID.Length > 0 ? objBriridor.Abatimento : 0;
-            if (objBriridor.Desconto > 0 && item.Desconto_Lancar == 0)
+            item.Juros_Lancar = objLinha.Juros;
+            item.Multa_Lancar = objLinha.Multa;
+            item.Desconto_Lancar = Movimento_Desconto_ID.Length > 0 ? objLinha.Desconto : 0;
+            item.Abatimento_Lancar = Movimento_Abatimento_ID.Length > 0 ? objLinha.Abatimento : 0;
+            if (objLinha.Desconto > 0 && item.Desconto_Lancar == 0)
             {
                 item.Avisar(string.Format(
                     "Desconto de {0:N2} não lançado: não há movimento de desconto configurado.",
-                    objBriridor.Desconto));
+                    objLinha.Desconto));
             }
-            if (objBriridor.Abatimento > 0 && item.Abatimento_Lancar == 0)
+            if (objLinha.Abatimento > 0 && item.Abatimento_Lancar == 0)
             {
                 item.Avisar(string.Format(
                     "Abatimento de {0:N2} não lançado: não há movimento de abatimento configurado.",
-                    objBriridor.Abatimento));
+                    objLinha.Abatimento));
             }
 
             // Example: open 100.00, interest 2.00, fine 1.00, abatement 5.00, paid 98.00 gives 100
@@ -635,7 +635,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             decimal dDevido = dAberto
                 + item.Juros_Lancar + item.Multa_Lancar
                 - item.Desconto_Lancar - item.Abatimento_Lancar
-                - objBriridor.Valor_Pago;
+                - objLinha.Valor_Pago;
 
             // se o pago passa do que está no título e o título traz abatimento, o abatimento pode
             // já estar baixado no sistema: tira do cálculo e avisa
@@ -679,7 +679,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 }
             }
 
-            item.Liquidacao_Lancar = objBriridor.Valor_Pago;
+            item.Liquidacao_Lancar = objLinha.Valor_Pago;
             item.GridCol_Fica_Em_Aberto = dDevido;
             item.Situacao = dDevido > 0
                 ? Titulo_Retorno.eSituacao.Parcial
@@ -938,7 +938,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             });
             if (iAtencao > 0)
             {
-                listLinhas.Add(string.Format("{0} briridor(s) pedem atenção e não recebem baixa ou recebem com aviso. Confira a grade.", iAtencao));
+                listLinhas.Add(string.Format("{0} linha(s) pedem atenção e não recebem baixa ou recebem com aviso. Confira a grade.", iAtencao));
             }
             if (Tarifa.Tem_Tarifa)
             {
@@ -1081,7 +1081,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                         // on that day, and the allowed period is loaded once.
                         foreach (DateTime dData in listBaixa.Select(t =>
                         {
-                            return t.Briridor.Data_Baixa.Value.Date;
+                            return t.Linha.Data_Baixa.Value.Date;
                         }).Distinct().OrderBy(d =>
                         {
                             return d;
@@ -1089,7 +1089,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                         {
                             int iQuantidade = listBaixa.Count(t =>
                             {
-                                return t.Briridor.Data_Baixa.Value.Date == dData;
+                                return t.Linha.Data_Baixa.Value.Date == dData;
                             });
                             if (!objPeriodo.Eh_Data_Permitida(dData))
                             {
@@ -1284,7 +1284,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     myConexao.Executar_Stored_Procedure(objGravar);
                     string sRetorno_ID = objGravar.Retorno_Valor.ToString();
 
-                    // cada briridor com título é gravada dentro desta transação
+                    // cada linha com título é gravada dentro desta transação
                     foreach (Titulo_Retorno item in Titulos.Where(t =>
                     {
                         return t.Situacao != Titulo_Retorno.eSituacao.Nao_Achado;
@@ -1329,7 +1329,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     // tarifas já descontadas do crédito
                     List<DateTime> listDatas = listBaixa.Select(t =>
                     {
-                        return t.Briridor.Data_Baixa.Value.Date;
+                        return t.Linha.Data_Baixa.Value.Date;
                     }).ToList();
                     if (bTarifa_Descontada)
                     {
@@ -1400,7 +1400,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         /// <summary>Gravação do título dentro da transação já aberta.</summary>
         private void _Gravar_Titulo(string sRetorno_ID, Titulo_Retorno item)
         {
-            Briridor_Retorno objBriridor = item.Briridor;
+            Linha_Retorno objLinha = item.Linha;
 
             Stored_Procedure objProcedure = new Stored_Procedure("sp_Negocios_Retorno_Cobranca_Gravar_Titulo");
             objProcedure.Adicionar_Parametro("@cnfi_pkey", SqlDbType.Char, sRetorno_ID);
@@ -1409,19 +1409,19 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             // The amounts recorded for each line are the raw ones read from the file. Values
             // adjusted during classification, such as an abatement already taken or rounding
             // interest, are posted by _Baixar and are not stored here.
-            objProcedure.Adicionar_Parametro("@Valor_Pago", SqlDbType.Decimal, objBriridor.Valor_Pago);
-            objProcedure.Adicionar_Parametro("@Juros", SqlDbType.Decimal, objBriridor.Juros);
-            objProcedure.Adicionar_Parametro("@Multa", SqlDbType.Decimal, objBriridor.Multa);
-            objProcedure.Adicionar_Parametro("@Desconto", SqlDbType.Decimal, objBriridor.Desconto);
-            objProcedure.Adicionar_Parametro("@Abatimento", SqlDbType.Decimal, objBriridor.Abatimento);
-            objProcedure.Adicionar_Parametro("@Tarifa", SqlDbType.Decimal, objBriridor.Tarifa);
-            objProcedure.Adicionar_Parametro("@Outras", SqlDbType.Decimal, objBriridor.Outras_Despesas);
-            objProcedure.Adicionar_Parametro("@Data_Pagamento", SqlDbType.DateTime, (object)objBriridor.Data_Baixa ?? DBNull.Value);
-            objProcedure.Adicionar_Parametro("@Data_Ocorrencia", SqlDbType.DateTime, (object)objBriridor.Data_Ocorrencia ?? DBNull.Value);
+            objProcedure.Adicionar_Parametro("@Valor_Pago", SqlDbType.Decimal, objLinha.Valor_Pago);
+            objProcedure.Adicionar_Parametro("@Juros", SqlDbType.Decimal, objLinha.Juros);
+            objProcedure.Adicionar_Parametro("@Multa", SqlDbType.Decimal, objLinha.Multa);
+            objProcedure.Adicionar_Parametro("@Desconto", SqlDbType.Decimal, objLinha.Desconto);
+            objProcedure.Adicionar_Parametro("@Abatimento", SqlDbType.Decimal, objLinha.Abatimento);
+            objProcedure.Adicionar_Parametro("@Tarifa", SqlDbType.Decimal, objLinha.Tarifa);
+            objProcedure.Adicionar_Parametro("@Outras", SqlDbType.Decimal, objLinha.Outras_Despesas);
+            objProcedure.Adicionar_Parametro("@Data_Pagamento", SqlDbType.DateTime, (object)objLinha.Data_Baixa ?? DBNull.Value);
+            objProcedure.Adicionar_Parametro("@Data_Ocorrencia", SqlDbType.DateTime, (object)objLinha.Data_Ocorrencia ?? DBNull.Value);
             objProcedure.Adicionar_Parametro("@Descricao_Banco", SqlDbType.VarChar, item.Descricao_Banco);
             // Our number is cut to 20 characters and the warning to 500.
             objProcedure.Adicionar_Parametro("@Nosso_Numero", SqlDbType.Char,
-                objBriridor.Nosso_Numero.Length > 20 ? objBriridor.Nosso_Numero.Substring(0, 20) : objBriridor.Nosso_Numero);
+                objLinha.Nosso_Numero.Length > 20 ? objLinha.Nosso_Numero.Substring(0, 20) : objLinha.Nosso_Numero);
             objProcedure.Adicionar_Parametro("@Situacao", SqlDbType.TinyInt, (int)item.Situacao);
             objProcedure.Adicionar_Parametro("@Aviso", SqlDbType.VarChar,
                 item.GridCol_Aviso.Length > 500 ? item.GridCol_Aviso.Substring(0, 500) : item.GridCol_Aviso);
@@ -1446,7 +1446,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     "O título " + item.GridCol_Documento + " não foi localizado. Pode ter sido excluído depois de o arquivo ser aberto. Nada foi gravado.");
             }
 
-            DateTime dData = item.Briridor.Data_Baixa.Value.Date;
+            DateTime dData = item.Linha.Data_Baixa.Value.Date;
 
             // os movimentos extras do título vão com a mesma data e o mesmo lote da baixa
             _Movimentar_Sem_Banco(objTitulo, objJuros, dData, item.Juros_Lancar, sObservacoes, iLote);

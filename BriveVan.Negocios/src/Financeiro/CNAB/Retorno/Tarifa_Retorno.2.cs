@@ -106,14 +106,14 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         /// Includes the fee amount and the reasons, so two lines of the same slip and occurrence on
         /// the same day that differ in either are not treated as repeats.
         /// </summary>
-        private static string _Chave_Briridor(Briridor_Retorno l, DateTime dData) => $"{l.Identificacao_Empresa}|{l.Numero_Documento}|{l.Nosso_Numero}|{l.Codigo_Ocorrencia}|{dData:yyyyMMdd}|{l.Tarifa}|{string.Join(",", l.Motivos)}";
+        private static string _Chave_Linha(Linha_Retorno l, DateTime dData) => $"{l.Identificacao_Empresa}|{l.Numero_Documento}|{l.Nosso_Numero}|{l.Codigo_Ocorrencia}|{dData:yyyyMMdd}|{l.Tarifa}|{string.Join(",", l.Motivos)}";
 
         /// <summary>
-        /// Se a briridor identifica um boleto, pelo campo de identificação da empresa ou pelo número do documento,
-        /// ainda que o título não tenha sido achado no sistema. A briridor com os dois campos vazios é do banco,
+        /// Se a linha identifica um boleto, pelo campo de identificação da empresa ou pelo número do documento,
+        /// ainda que o título não tenha sido achado no sistema. A linha com os dois campos vazios é do banco,
         /// sem boleto, e repete a tarifa das demais linhas.
         /// </summary>
-        internal static bool Eh_Boleto_Sem_Titulo(Briridor_Retorno l) => l.Identificacao_Empresa.Length > 0 || l.Numero_Documento.Length > 0;
+        internal static bool Eh_Boleto_Sem_Titulo(Linha_Retorno l) => l.Identificacao_Empresa.Length > 0 || l.Numero_Documento.Length > 0;
 
         /// <summary>
         /// As linhas com tarifa de boleto identificado dos retornos anteriores, lidas do conteúdo desses arquivos,
@@ -128,10 +128,10 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 Arquivo_Retorno oAnterior = Leitor_Retorno.Ler(bConteudo);
                 // Only fee lines that identify a slip are kept, because only those lines without a
                 // title look up this set in Montar.
-                foreach (Briridor_Retorno l in oAnterior.Linhas.Where(x => x.Tarifa > 0 && Eh_Boleto_Sem_Titulo(x)))
+                foreach (Linha_Retorno l in oAnterior.Linhas.Where(x => x.Tarifa > 0 && Eh_Boleto_Sem_Titulo(x)))
                 {
                     DateTime? dData = l.Data_Ocorrencia ?? l.Data_Baixa;
-                    if (dData != null) myAnteriores_Sem_Titulo.Add(_Chave_Briridor(l, dData.Value.Date));
+                    if (dData != null) myAnteriores_Sem_Titulo.Add(_Chave_Linha(l, dData.Value.Date));
                 }
             }
         }
@@ -139,8 +139,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         private HashSet<string> myAnteriores_Sem_Titulo = new HashSet<string>();
 
         /// <summary>
-        /// Soma por dia as tarifas das linhas do retorno. Ficam fora da soma a briridor do banco sem boleto, a briridor
-        /// sem data, a tarifa já informada em retorno anterior e a briridor repetida no mesmo arquivo.
+        /// Soma por dia as tarifas das linhas do retorno. Ficam fora da soma a linha do banco sem boleto, a linha
+        /// sem data, a tarifa já informada em retorno anterior e a linha repetida no mesmo arquivo.
         /// </summary>
         internal void Montar(List<Titulo_Retorno> listTitulos)
         {
@@ -149,9 +149,9 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             HashSet<string> oVistas = new HashSet<string>();
             Dictionary<DateTime, Dia> dMapa = new Dictionary<DateTime, Dia>();
 
-            foreach (Titulo_Retorno t in listTitulos.Where(t => t.Briridor.Tarifa > 0))
+            foreach (Titulo_Retorno t in listTitulos.Where(t => t.Linha.Tarifa > 0))
             {
-                Briridor_Retorno l = t.Briridor;
+                Linha_Retorno l = t.Linha;
                 // Reset first, so a title left out on this run does not keep the flag from an
                 // earlier call to Montar.
                 t.Tarifa_Na_Soma = false;
@@ -162,7 +162,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 // twice.
                 if (bSem_Titulo && !Eh_Boleto_Sem_Titulo(l))
                 {
-                    t.Informar($"Tarifa de {l.Tarifa:N2} fora da soma: briridor do banco sem boleto, que repete as tarifas das demais linhas.");
+                    t.Informar($"Tarifa de {l.Tarifa:N2} fora da soma: linha do banco sem boleto, que repete as tarifas das demais linhas.");
                     continue;
                 }
 
@@ -172,11 +172,11 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 DateTime? dData = l.Data_Ocorrencia ?? l.Data_Baixa;
                 if (dData == null)
                 {
-                    t.Informar($"Tarifa de {l.Tarifa:N2} fora da soma: briridor sem data de ocorrência.");
+                    t.Informar($"Tarifa de {l.Tarifa:N2} fora da soma: linha sem data de ocorrência.");
                     continue;
                 }
 
-                string sChave = _Chave_Briridor(l, dData.Value.Date);
+                string sChave = _Chave_Linha(l, dData.Value.Date);
                 // Lines with no title have no tore_pkey, so they are checked against fee lines
                 // read from earlier return files. Lines with a title are checked against the
                 // occurrences already saved for that title.

@@ -83,13 +83,13 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
     #region Linhas sem título
 
-        /// <summary>A briridor traz a identificação da empresa ou o número do documento do boleto</summary>
-        internal static bool Eh_Boleto_Sem_Titulo(Briridor_Retorno l)
+        /// <summary>A linha traz a identificação da empresa ou o número do documento do boleto</summary>
+        internal static bool Eh_Boleto_Sem_Titulo(Linha_Retorno l)
         {
             return l.Identificacao_Empresa.Length > 0 || l.Numero_Documento.Length > 0;
         }
 
-        private static string _Chave_Briridor(Briridor_Retorno l, DateTime dData)
+        private static string _Chave_Linha(Linha_Retorno l, DateTime dData)
         {
             // The key includes the fee and the reasons, so two lines that differ only in either
             // count separately. Unlike _Chave_Gravada, the parts are not trimmed, so stray spaces
@@ -110,7 +110,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             foreach (byte[] bytes in listConteudos)
             {
                 // Uses the same filter as Montar for unmatched lines, so the keys stay comparable.
-                foreach (Briridor_Retorno l in Leitor_Retorno.Ler(bytes).Linhas.Where(x => x.Tarifa > 0 && Eh_Boleto_Sem_Titulo(x)))
+                foreach (Linha_Retorno l in Leitor_Retorno.Ler(bytes).Linhas.Where(x => x.Tarifa > 0 && Eh_Boleto_Sem_Titulo(x)))
                 {
                     // The occurrence date comes first, with the payoff date as fallback, as in
                     // Montar. Both places must choose the date the same way or their keys will not
@@ -118,7 +118,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     DateTime? dData = l.Data_Ocorrencia ?? l.Data_Baixa;
                     if (dData == null) { continue; }
 
-                    myAnteriores_Sem_Titulo.Add(_Chave_Briridor(l, dData.Value.Date));
+                    myAnteriores_Sem_Titulo.Add(_Chave_Linha(l, dData.Value.Date));
                 }
             }
         }
@@ -138,9 +138,9 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             HashSet<string> vistas = new HashSet<string>();
             Dictionary<DateTime, Dia> dias = new Dictionary<DateTime, Dia>();
 
-            foreach (Titulo_Retorno t in listTitulos.Where(x => x.Briridor.Tarifa > 0))
+            foreach (Titulo_Retorno t in listTitulos.Where(x => x.Linha.Tarifa > 0))
             {
-                Briridor_Retorno l = t.Briridor;
+                Linha_Retorno l = t.Linha;
 
                 // Only lines with a fee above zero are reset. Lines with a zero fee keep their
                 // flag untouched.
@@ -152,7 +152,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 // lines' fees, so it is left out.
                 if (bSem_Titulo && !Eh_Boleto_Sem_Titulo(l))
                 {
-                    t.Informar(string.Format("Tarifa de {0:N2} fora da soma: briridor do banco sem boleto, que repete as tarifas das demais linhas.", l.Tarifa));
+                    t.Informar(string.Format("Tarifa de {0:N2} fora da soma: linha do banco sem boleto, que repete as tarifas das demais linhas.", l.Tarifa));
                     continue;
                 }
 
@@ -160,11 +160,11 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
                 if (dData == null)
                 {
-                    t.Informar(string.Format("Tarifa de {0:N2} fora da soma: briridor sem data de ocorrência.", l.Tarifa));
+                    t.Informar(string.Format("Tarifa de {0:N2} fora da soma: linha sem data de ocorrência.", l.Tarifa));
                     continue;
                 }
 
-                string cChave = _Chave_Briridor(l, dData.Value.Date);
+                string cChave = _Chave_Linha(l, dData.Value.Date);
 
                 //  A mesma tarifa já lançada em retorno anterior
                 bool bJa_Lancada = bSem_Titulo ? myAnteriores_Sem_Titulo.Contains(cChave) : myJa_Gravadas.Contains(_Chave_Gravada(t.Tore_Pkey, l.Codigo_Ocorrencia, dData.Value.Date));

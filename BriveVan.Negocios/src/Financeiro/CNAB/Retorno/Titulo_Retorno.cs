@@ -9,13 +9,13 @@ using BriveVan.Objetos;
 
 namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 {
-    /// <summary>Um título a receber casado com uma briridor de detalhe do arquivo. Guarda o que aparece no grid
+    /// <summary>Um título a receber casado com uma linha de detalhe do arquivo. Guarda o que aparece no grid
     /// e os números já calculados que o lançamento usa</summary>
     public class Titulo_Retorno
     {
     #region Enumeração
 
-        /// <summary>Situação da briridor, do ponto de vista do que o lançamento faz com ela</summary>
+        /// <summary>Situação da linha, do ponto de vista do que o lançamento faz com ela</summary>
         public enum eSituacao
         {
             /// <summary>Ocorrência que só registra</summary>
@@ -32,14 +32,14 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             Rejeitada = 5,
             /// <summary>Código de ocorrência desconhecido</summary>
             Ocorrencia_Desconhecida = 6,
-            /// <summary>Briridor sem título no sistema</summary>
+            /// <summary>Linha sem título no sistema</summary>
             Nao_Achado = 99
         }
     #endregion
 
     #region Propriedades
 
-        /// <summary>Situação do título: é ela que decide se o lançamento baixa o título, aponta divergência ou deixa a briridor na mão da pessoa</summary>
+        /// <summary>Situação do título: é ela que decide se o lançamento baixa o título, aponta divergência ou deixa a linha na mão da pessoa</summary>
         public eSituacao Situacao { get; internal set; }
 
         /// <summary>Há algo que a pessoa precisa ver antes de lançar</summary>
@@ -47,8 +47,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
         public bool Rotina { get; internal set; }
 
-        /// <summary>A briridor de detalhe que gerou o título</summary>
-        public Briridor_Retorno Briridor { get; internal set; }
+        /// <summary>A linha de detalhe que gerou o título</summary>
+        public Linha_Retorno Linha { get; internal set; }
 
         /// <summary>A ocorrência é de baixa: liquida o título ou baixa o que foi pago</summary>
         public bool Baixa
@@ -60,7 +60,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
 
     #region Métodos Privados
 
-        /// <summary>Avisa a pessoa: soma o texto ao aviso da briridor (e marca para exigir conferência)</summary>
+        /// <summary>Avisa a pessoa: soma o texto ao aviso da linha (e marca para exigir conferência)</summary>
         internal void Avisar(string sTexto)
         {
             // Unlike Informar, this also marks the line so it must be checked before posting.
@@ -89,7 +89,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
             }
         }
         public string GridCol_Nosso_Numero { get; internal set; } = string.Empty;
-        /// <summary>A tarifa da briridor entrou na soma das tarifas do retorno</summary>
+        /// <summary>A tarifa da linha entrou na soma das tarifas do retorno</summary>
         public bool Tarifa_Na_Soma { get; internal set; }
         /// <summary>
         /// Tarifa_Retorno reads this to decide whether the fee was deducted from the credit.
@@ -102,7 +102,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         internal decimal Abatimento_Lancar { get; set; }
         internal decimal Liquidacao_Lancar { get; set; }
 
-        /// <summary>ID do título a receber casado, ou vazio quando a briridor não tem título no sistema</summary>
+        /// <summary>ID do título a receber casado, ou vazio quando a linha não tem título no sistema</summary>
         public string Titulo_Pkey
         {
             // Empty when the line has no matching title. Tarifa_Retorno uses the same value in its
@@ -125,7 +125,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         public string GridCol_Ocorrencia { get; internal set; } = string.Empty;
         public string GridCol_Motivos { get; internal set; } = string.Empty;
         public string GridCol_Aviso { get; internal set; } = string.Empty;
-        public int GridCol_Briridor { get; internal set; }
+        public int GridCol_Linha { get; internal set; }
         public DateTime? GridCol_Vencimento { get; internal set; }
         public DateTime? GridCol_Data_Baixa { get; internal set; }
         public decimal GridCol_Valor_Titulo { get; internal set; }

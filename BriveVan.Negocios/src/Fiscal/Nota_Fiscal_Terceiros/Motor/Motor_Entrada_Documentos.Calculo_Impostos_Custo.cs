@@ -648,12 +648,12 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
             objConexao.Carregar_Stored_Procedure(objSp);
 
             Dictionary<int, Tuple<bool, bool>> dicDecisoes = new Dictionary<int, Tuple<bool, bool>>();
-            foreach (DataRow objBriridor in objSp.Retorno_DataSet.Tables[0].Rows)
+            foreach (DataRow objLinha in objSp.Retorno_DataSet.Tables[0].Rows)
             {
                 // A repeated item id keeps the last row read.
-                dicDecisoes[Convert.ToInt32(objBriridor["pdnfe_det_cp_pdnfe_det_id"])] = Tuple.Create(
-                    Convert.ToBoolean(objBriridor["pdnfe_det_cp_atualizar_custo"]),
-                    Convert.ToBoolean(objBriridor["pdnfe_det_cp_atualizar_preco"]));
+                dicDecisoes[Convert.ToInt32(objLinha["pdnfe_det_cp_pdnfe_det_id"])] = Tuple.Create(
+                    Convert.ToBoolean(objLinha["pdnfe_det_cp_atualizar_custo"]),
+                    Convert.ToBoolean(objLinha["pdnfe_det_cp_atualizar_preco"]));
             }
             return dicDecisoes;
         }

@@ -412,9 +412,9 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
                     Total_Nota_XML = Convert.ToDecimal(drCab["vNF"])
                 };
 
-                // Origens múltiplas: uma briridor do XML pode carregar mais de um pedido. O índice
-                // por pdnfe_det_id casa cada grupo de pedidos com a briridor certa sem depender
-                // de ordem. Briridor sem entrada neste dicionário usa o pedido da própria briridor.
+                // Origens múltiplas: uma linha do XML pode carregar mais de um pedido. O índice
+                // por pdnfe_det_id casa cada grupo de pedidos com a linha certa sem depender
+                // de ordem. Linha sem entrada neste dicionário usa o pedido da própria linha.
                 Dictionary<int, List<Entrada_Documento_Item_Pedido>> dicPedidos_por_Item = objRetorno.Tables[6].Rows.Cast<DataRow>().GroupBy((DataRow r) => Convert.ToInt32(r["pdnfe_det_id"])).ToDictionary((IGrouping<int, DataRow> g) => g.Key, (IGrouping<int, DataRow> g) => g.Select((DataRow r) => new Entrada_Documento_Item_Pedido
                 {
                     Pedido_Item_Pkey = r["buoi_pkey"].ToString().Trim(),

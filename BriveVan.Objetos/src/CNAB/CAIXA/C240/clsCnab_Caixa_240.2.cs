@@ -253,7 +253,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 objRegistro_S.Controle_Registro = "3";
                 objRegistro_S.Controle_Lote = 1;
                 objRegistro_S.Tipo_Impressao = CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsTipos_Enum.eIdentificacao_Impressao.Campo_6;
-                objRegistro_S.Numero_Briridor_Impressa = "";
+                objRegistro_S.Numero_Linha_Impressa = "";
                 objRegistro_S.Mensagem = "";
                 objRegistro_S.Tipo_Fonte = "";
                 objRegistro_S.Tipo_Impressao_Corpo = "";
@@ -312,42 +312,42 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 int Segmento = 1;
                 while (leitor.Peek() >= 0)
                 {
-                    string sBriridor_Retorno = leitor.ReadLine();
+                    string sLinha_Retorno = leitor.ReadLine();
                     // Every line must be at least 14 characters long, or the index checks throw.
-                    if (sBriridor_Retorno.Substring(7, 1) == "0")
+                    if (sLinha_Retorno.Substring(7, 1) == "0")
                     {
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sBriridor_Retorno);
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sLinha_Retorno);
                     }
-                    if (sBriridor_Retorno.Substring(7, 1) == "1")
+                    if (sLinha_Retorno.Substring(7, 1) == "1")
                     {
-                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sBriridor_Retorno);
+                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sLinha_Retorno);
                     }
-                    if (sBriridor_Retorno.Substring(7, 1) == "3" && sBriridor_Retorno.Substring(13, 1) == "T")
+                    if (sLinha_Retorno.Substring(7, 1) == "3" && sLinha_Retorno.Substring(13, 1) == "T")
                     {
                         objSeguimento = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsSeguimentos();
-                        objSeguimento.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sBriridor_Retorno, ref Segmento);
+                        objSeguimento.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sLinha_Retorno, ref Segmento);
                         // A T record is assumed to be followed immediately by its U record. That
                         // line is consumed here, so the loop never routes it by itself.
-                        sBriridor_Retorno = leitor.ReadLine();
-                        objSeguimento.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sBriridor_Retorno, ref Segmento);
+                        sLinha_Retorno = leitor.ReadLine();
+                        objSeguimento.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sLinha_Retorno, ref Segmento);
                         objRetorno_Cnab.Seguimentos.Add(objSeguimento);
                     }
 
-                    if (sBriridor_Retorno.Substring(7, 1) == "5")
+                    if (sLinha_Retorno.Substring(7, 1) == "5")
                     {
-                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sBriridor_Retorno);
+                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sLinha_Retorno);
 
                     }
-                    if (sBriridor_Retorno.Substring(7, 1) == "9")
+                    if (sLinha_Retorno.Substring(7, 1) == "9")
                     {
-                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sBriridor_Retorno);
+                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sLinha_Retorno);
                     }
                 }
             }
         }
 
 
-        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsServico objServico = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsServico();
             CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Header_Arquivo objRetorno_Header_Arquivo = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Header_Arquivo();
@@ -357,7 +357,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             objRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
             // The registration number is read from positions 18 to 31. Most other header fields
             // are not read from the line and are filled with fixed values.
-            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14); ;
+            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14); ;
             objRetorno_Header_Arquivo.Empresa_Convenio = ""; ;
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = ""; ;
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -370,8 +370,8 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             // The generation date is read as ddMMyyyy from position 143. When the day and month
             // are "0000" the date is left unset. The parse relies on the current culture accepting
             // dd/MM/yyyy.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
-                objRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
+                objRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
             objRetorno_Header_Arquivo.Arquivo_Hora_Geracao = DateTime.Now;
             objRetorno_Header_Arquivo.Arquivo_Sequencia = 1;
             objRetorno_Header_Arquivo.Arquivo_Layout = "087";
@@ -386,7 +386,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// Nothing is read from the lot header line. Every field gets a fixed value or the current
         /// time.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Header_Lote objRetorno_Header_Lote = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Header_Lote();
 
@@ -409,14 +409,14 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             return objRetorno_Header_Lote;
         }
 
-        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsServico objServico = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "T";
             // The movement code in positions 15 and 16 is cast to the enum without checking that
             // it is a defined value.
-            objServico.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServico.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
             CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRegistro_Detalhe_Seg_T objRetorno_Seg_T = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRegistro_Detalhe_Seg_T(objServico);
 
             objRetorno_Seg_T.Controle_Registro = "3";
@@ -426,19 +426,19 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             objRetorno_Seg_T.CC_Conta_DV = "";
             objRetorno_Seg_T.CC_DV = "";
             // The nosso numero is read raw, 20 characters from position 37, padding included.
-            objRetorno_Seg_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
-            objRetorno_Seg_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            objRetorno_Seg_T.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
+            objRetorno_Seg_T.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             objRetorno_Seg_T.Vencimento = DateTime.MinValue;
             // The amount is 13 integer digits followed by 2 decimal digits, joined with a comma.
             // For example, "0000000012345" and "67" give 12345.67. This requires a culture whose
             // decimal separator is a comma.
-            objRetorno_Seg_T.Valor_Titulo = Convert.ToDecimal(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+            objRetorno_Seg_T.Valor_Titulo = Convert.ToDecimal(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
             objRetorno_Seg_T.Banco_Cobrador_Recebedor = 0;
             objRetorno_Seg_T.Agencia_Cobradora = 0;
             objRetorno_Seg_T.DV = 0;
             // The company's own identification field, 25 characters, returns the value sent as
             // Uso_Empresa_Beneficiario, which is the title key.
-            objRetorno_Seg_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+            objRetorno_Seg_T.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
             objRetorno_Seg_T.Codigo_Moeda = default(CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsTipos_Enum.eCodigo_Moeda);
             objRetorno_Seg_T.Dados_Pagador_Inscricao_Tipo = 0;
             objRetorno_Seg_T.Dados_Pagador_Inscricao_Numero = 0;
@@ -451,33 +451,33 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             return objRetorno_Seg_T;
         }
 
-        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
             CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsServico objServico = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "U";
-            objServico.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServico.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
             CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRegistro_Detalhe_Seg_U objRetorno_Seg_U = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRegistro_Detalhe_Seg_U(objServico);
 
             objRetorno_Seg_U.Controle_Registro = "3";
             // Every U amount uses the same 13+2 layout, as 15-character fields laid out back to
             // back from position 17.
-            objRetorno_Seg_U.Dados_Titulo_Acrescimo = Convert.ToDecimal(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-            objRetorno_Seg_U.Dados_Titulo_Desconto = Convert.ToDecimal(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-            objRetorno_Seg_U.Dados_Titulo_Abatimento = Convert.ToDecimal(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-            objRetorno_Seg_U.Dados_Titulo_IOF = Convert.ToDecimal(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-            objRetorno_Seg_U.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-            objRetorno_Seg_U.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-            objRetorno_Seg_U.Outras_Despesas = Convert.ToDecimal(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-            objRetorno_Seg_U.Outros_Creditos = Convert.ToDecimal(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+            objRetorno_Seg_U.Dados_Titulo_Acrescimo = Convert.ToDecimal(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+            objRetorno_Seg_U.Dados_Titulo_Desconto = Convert.ToDecimal(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+            objRetorno_Seg_U.Dados_Titulo_Abatimento = Convert.ToDecimal(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+            objRetorno_Seg_U.Dados_Titulo_IOF = Convert.ToDecimal(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+            objRetorno_Seg_U.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+            objRetorno_Seg_U.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+            objRetorno_Seg_U.Outras_Despesas = Convert.ToDecimal(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+            objRetorno_Seg_U.Outros_Creditos = Convert.ToDecimal(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
             // Here the check looks at the year part of the date. A year of "0000" leaves the
             // occurrence date unset.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
-                objRetorno_Seg_U.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
+                objRetorno_Seg_U.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
             // The credit date follows the same ddMMyyyy layout from position 145 and is skipped
             // when its year is "0000".
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
-                objRetorno_Seg_U.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
+                objRetorno_Seg_U.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
             objRetorno_Seg_U.Ocorrencia_Pagador_Codigo = "";
             objRetorno_Seg_U.Ocorrencia_Pagador_Data_Ocorrencia = "";
             objRetorno_Seg_U.Ocorrencia_Pagador_Valor_Ocorrencia = 0;
@@ -492,7 +492,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// <summary>
         /// Nothing is read from the lot trailer line. All totals are set to zero.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Trailler_Lote objRetorno_Trailler_Lote = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Trailler_Lote();
 
@@ -508,7 +508,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// Nothing is read from the file trailer line. The lot count is fixed at 1 and the record
         /// count at 0.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Trailler_Arquivo objRetorno_Trailler_Arquivo = new CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsRetorno_Trailler_Arquivo();
 

@@ -309,7 +309,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 objSegmento_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Corpo_Instrucao;
 
 
-                objSegmento_S.Numero_Briridor_Impressa = "";
+                objSegmento_S.Numero_Linha_Impressa = "";
                 objSegmento_S.Mensagem = "";
                 objSegmento_S.Tipo_Fonte = "";
                 objSegmento_S.Tipo_Impressao_Corpo = "";
@@ -384,22 +384,22 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
 
                 while (objSr.Peek() >= 0)
                 {
-                    string sBriridor_Retorno = objSr.ReadLine();
+                    string sLinha_Retorno = objSr.ReadLine();
 
                     #region HEADER DO ARQUIVO
                     // The record type is the character at index 7 and the segment letter is at
                     // index 13. Any line shorter than 14 characters that reaches the T test
                     // throws.
-                    if (sBriridor_Retorno.Substring(7, 1) == "0")
+                    if (sLinha_Retorno.Substring(7, 1) == "0")
                     {
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sBriridor_Retorno);
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sLinha_Retorno);
                     }
                     #endregion HEADER DO ARQUIVO
 
                     #region HEADER DO LOTE
-                    if (sBriridor_Retorno.Substring(7, 1) == "1")
+                    if (sLinha_Retorno.Substring(7, 1) == "1")
                     {
-                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sBriridor_Retorno);
+                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sLinha_Retorno);
                     }
                     #endregion HEADER DO LOTE
 
@@ -408,31 +408,31 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                     // pass. If the file ends right after a T, ReadLine returns null and the U
                     // parse throws. The ifs below then test the U line, whose type is "3", so none
                     // of them match.
-                    if (sBriridor_Retorno.Substring(7, 1) == "3" && sBriridor_Retorno.Substring(13, 1) == "T")
+                    if (sLinha_Retorno.Substring(7, 1) == "3" && sLinha_Retorno.Substring(13, 1) == "T")
                     {
                         // A new instance per pair keeps each list entry separate from the previous
                         // one.
                         objSeguimento = new clsSeguimentos();
-                        objSeguimento.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sBriridor_Retorno, ref Sequencial);
+                        objSeguimento.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sLinha_Retorno, ref Sequencial);
 
-                        sBriridor_Retorno = objSr.ReadLine();
-                        objSeguimento.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sBriridor_Retorno, ref Sequencial);
+                        sLinha_Retorno = objSr.ReadLine();
+                        objSeguimento.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sLinha_Retorno, ref Sequencial);
 
                         objRetorno_Cnab.Seguimentos.Add(objSeguimento);
                     }
                     #endregion SEGUIMENTOS (SEGUIMENTO T + SEGUIMENTO U)
 
                     #region TRAILLER DO LOTE
-                    if (sBriridor_Retorno.Substring(7, 1) == "5")
+                    if (sLinha_Retorno.Substring(7, 1) == "5")
                     {
-                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sBriridor_Retorno);
+                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sLinha_Retorno);
                     }
                     #endregion TRAILLER DO LOTE
 
                     #region TRAILLER DE ARQUIVO
-                    if (sBriridor_Retorno.Substring(7, 1) == "9")
+                    if (sLinha_Retorno.Substring(7, 1) == "9")
                     {
-                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sBriridor_Retorno);
+                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sLinha_Retorno);
                     }
                     #endregion TRAILLER DE ARQUIVO
                 }
@@ -443,7 +443,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// Only the company registration number and the generation date come from the line. Every
         /// other field is fixed.
         /// </summary>
-        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             clsServico objServico = new clsServico();
 
@@ -452,7 +452,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             objHeader_Arquivo.Controle_Lote = 0;
             objHeader_Arquivo.Controle_Registro = "0";
             objHeader_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objHeader_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            objHeader_Arquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
             objHeader_Arquivo.Empresa_Convenio = "";
             objHeader_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objHeader_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -465,11 +465,11 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             // The date is ddMMyyyy at index 143. "0000" in day and month means no date, and the
             // field is left at its default. Otherwise it is parsed with the current culture, which
             // must read day first.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
                 objHeader_Arquivo.Arquivo_Data_Geracao =
-                    Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" +
-                                       sBriridor_Retorno.Substring(145, 2) + "/" +
-                                       sBriridor_Retorno.Substring(147, 4));
+                    Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" +
+                                       sLinha_Retorno.Substring(145, 2) + "/" +
+                                       sLinha_Retorno.Substring(147, 4));
 
             objHeader_Arquivo.Arquivo_Hora_Geracao = DateTime.Now;
             objHeader_Arquivo.Arquivo_Sequencia = 1;
@@ -483,7 +483,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// <summary>
         /// Nothing is read from the line. All fields are fixed values.
         /// </summary>
-        private clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             /// header lote
             clsRetorno_Header_Lote objHeader_Lote = new clsRetorno_Header_Lote();
@@ -505,14 +505,14 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
 
             return objHeader_Lote;
         }
-        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             /// Segmento T
             clsRegistro_Detalhe_Seg_T objSegmento_T = new clsRegistro_Detalhe_Seg_T(new clsServico()
             {
                 Sequencia_Registro = Sequencial++,
                 Segmento = "T",
-                Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2))
+                Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2))
             });
 
             objSegmento_T.Controle_Registro = "3";
@@ -521,19 +521,19 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             objSegmento_T.CC_Conta_Numero = "";
             objSegmento_T.CC_Conta_DV = "";
             objSegmento_T.CC_DV = "";
-            objSegmento_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
-            objSegmento_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            objSegmento_T.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
+            objSegmento_T.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             objSegmento_T.Vencimento = DateTime.MinValue;
             // The amount has 13 integer digits and 2 decimal digits, joined with a comma.
             // Convert.ToDecimal uses the current culture, so this is only correct where the comma
             // is the decimal separator. There, "0000000012345" and "67" give 12345.67.
             objSegmento_T.Valor_Titulo =
-                Convert.ToDecimal(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+                Convert.ToDecimal(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
             objSegmento_T.Banco_Cobrador_Recebedor = 0;
             objSegmento_T.Agencia_Cobradora = 0;
             objSegmento_T.DV = 0;
             // 25 characters at index 105, kept exactly as they appear in the line.
-            objSegmento_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+            objSegmento_T.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
             objSegmento_T.Codigo_Moeda = clsTipos_Enum.eCodigo_Moeda.Real;
             objSegmento_T.Dados_Pagador_Inscricao_Tipo = 0;
             objSegmento_T.Dados_Pagador_Inscricao_Numero = 0;
@@ -545,39 +545,39 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
 
             return objSegmento_T;
         }
-        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
             /// Segmento U
             clsRegistro_Detalhe_Seg_U objSegmento_U = new clsRegistro_Detalhe_Seg_U(new clsServico()
             {
                 Sequencia_Registro = Sequencial++,
                 Segmento = "U",
-                Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2))
+                Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2))
             });
 
             objSegmento_U.Controle_Registro = "3";
             // Every U amount uses the same 13 + 2 digit layout and the same comma-separated parse
             // as the T value.
-            objSegmento_U.Dados_Titulo_Acrescimo = Convert.ToDecimal(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-            objSegmento_U.Dados_Titulo_Desconto = Convert.ToDecimal(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-            objSegmento_U.Dados_Titulo_Abatimento = Convert.ToDecimal(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-            objSegmento_U.Dados_Titulo_IOF = Convert.ToDecimal(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-            objSegmento_U.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-            objSegmento_U.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-            objSegmento_U.Outras_Despesas = Convert.ToDecimal(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-            objSegmento_U.Outros_Creditos = Convert.ToDecimal(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+            objSegmento_U.Dados_Titulo_Acrescimo = Convert.ToDecimal(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+            objSegmento_U.Dados_Titulo_Desconto = Convert.ToDecimal(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+            objSegmento_U.Dados_Titulo_Abatimento = Convert.ToDecimal(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+            objSegmento_U.Dados_Titulo_IOF = Convert.ToDecimal(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+            objSegmento_U.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+            objSegmento_U.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+            objSegmento_U.Outras_Despesas = Convert.ToDecimal(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+            objSegmento_U.Outros_Creditos = Convert.ToDecimal(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
             // Here only a zero year means no date. Occurrence and credit dates are ddMMyyyy at 137
             // and 145.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
                 objSegmento_U.Data_Ocorrencia =
-                    Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" +
-                                       sBriridor_Retorno.Substring(139, 2) + "/" +
-                                       sBriridor_Retorno.Substring(141, 4));
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
+                    Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" +
+                                       sLinha_Retorno.Substring(139, 2) + "/" +
+                                       sLinha_Retorno.Substring(141, 4));
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
                 objSegmento_U.Data_Credito =
-                    Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" +
-                                       sBriridor_Retorno.Substring(147, 2) + "/" +
-                                       sBriridor_Retorno.Substring(149, 4));
+                    Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" +
+                                       sLinha_Retorno.Substring(147, 2) + "/" +
+                                       sLinha_Retorno.Substring(149, 4));
             objSegmento_U.Ocorrencia_Pagador_Codigo = "";
             objSegmento_U.Ocorrencia_Pagador_Data_Ocorrencia = "";
             objSegmento_U.Ocorrencia_Pagador_Valor_Ocorrencia = 00;
@@ -592,7 +592,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// <summary>
         /// The line is not read, so all counts and totals come back as zero.
         /// </summary>
-        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             /// Trailler de Lote do segmento
             clsRetorno_Trailler_Lote objTrailler_Lote = new clsRetorno_Trailler_Lote();
@@ -606,7 +606,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
         /// <summary>
         /// The line is not read. Fixed values with a zero record count.
         /// </summary>
-        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             /// Trailler do arquivo do segmento
             clsRetorno_Trailler_Arquivo objTrailler_Arquivo = new clsRetorno_Trailler_Arquivo();

@@ -164,43 +164,43 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
                 // are skipped.
                 while (objLeitura.Peek() >= 0)
                 {
-                    var sBriridor_Retorno = objLeitura.ReadLine();
+                    var sLinha_Retorno = objLeitura.ReadLine();
 
                     // Detalhe
-                    if (sBriridor_Retorno.Substring(0, 1) == "1")
+                    if (sLinha_Retorno.Substring(0, 1) == "1")
                     {
-                        objDetalhes.Add(_Montar_Detalhe(sBriridor_Retorno));
+                        objDetalhes.Add(_Montar_Detalhe(sLinha_Retorno));
                     }
                 }
             }
         }
 
-        private RETORNO _Montar_Detalhe(string sBriridor_Retorno)
+        private RETORNO _Montar_Detalhe(string sLinha_Retorno)
         {
             RETORNO objDetalhe = new RETORNO();
 
             // Credit date is read from positions 385-390 as day, month and two-digit year, whatever
             // the current culture; a blank or invalid date leaves the field unset.
-            if (DateTime.TryParseExact(sBriridor_Retorno.Substring(385, 6), "ddMMyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtCredito))
+            if (DateTime.TryParseExact(sLinha_Retorno.Substring(385, 6), "ddMMyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtCredito))
                 objDetalhe.Data_Credito = dtCredito;
-            objDetalhe.Documento = sBriridor_Retorno.Substring(116, 10).Trim();
-            objDetalhe.ID_Titulo = sBriridor_Retorno.Substring(37, 25).Trim();
+            objDetalhe.Documento = sLinha_Retorno.Substring(116, 10).Trim();
+            objDetalhe.ID_Titulo = sLinha_Retorno.Substring(37, 25).Trim();
             // Amounts carry two implied decimals: 11 integer digits plus 2 decimals joined with a
             // comma, e.g. "00000012345"+"67" becomes "00000012345,67", that is 12345.67.
-            objDetalhe.Valor_Titulo = (sBriridor_Retorno.Substring(152, 11) + "," + sBriridor_Retorno.Substring(163, 2)).CALTARIX_ToDecimal();
+            objDetalhe.Valor_Titulo = (sLinha_Retorno.Substring(152, 11) + "," + sLinha_Retorno.Substring(163, 2)).CALTARIX_ToDecimal();
             // Bank and occurrence both read the same two characters at position 108.
-            objDetalhe.Banco_Retorno = sBriridor_Retorno.Substring(108, 2).Trim();
-            objDetalhe.Ocorrencia = sBriridor_Retorno.Substring(108, 2).Trim();
+            objDetalhe.Banco_Retorno = sLinha_Retorno.Substring(108, 2).Trim();
+            objDetalhe.Ocorrencia = sLinha_Retorno.Substring(108, 2).Trim();
 
             // Aqui não temos as informações desses valores na descrição do arquivo, então está meio kibado mesmo.
-            objDetalhe.Valor_Pago = (sBriridor_Retorno.Substring(253, 11) + "," + sBriridor_Retorno.Substring(264, 2)).CALTARIX_ToDecimal();
-            objDetalhe.Valor_Acrescimo = (sBriridor_Retorno.Substring(266, 11) + "," + sBriridor_Retorno.Substring(277, 2)).CALTARIX_ToDecimal();
+            objDetalhe.Valor_Pago = (sLinha_Retorno.Substring(253, 11) + "," + sLinha_Retorno.Substring(264, 2)).CALTARIX_ToDecimal();
+            objDetalhe.Valor_Acrescimo = (sLinha_Retorno.Substring(266, 11) + "," + sLinha_Retorno.Substring(277, 2)).CALTARIX_ToDecimal();
             objDetalhe.Valor_Abatimento = decimal.Zero;
-            objDetalhe.Valor_Desconto = (sBriridor_Retorno.Substring(240, 11) + "," + sBriridor_Retorno.Substring(251, 2)).CALTARIX_ToDecimal();
+            objDetalhe.Valor_Desconto = (sLinha_Retorno.Substring(240, 11) + "," + sLinha_Retorno.Substring(251, 2)).CALTARIX_ToDecimal();
             objDetalhe.Valor_Outras_Despesas = decimal.Zero;
 
             // Nosso Nº recebido no arquivo de retorno
-            objDetalhe.Nosso_Numero = sBriridor_Retorno.Substring(62, 8).Trim();
+            objDetalhe.Nosso_Numero = sLinha_Retorno.Substring(62, 8).Trim();
 
             return objDetalhe;
         }

@@ -171,12 +171,12 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
             {
                 while (objStreamReader.Peek() >= 0)
                 {
-                    string briridor = objStreamReader.ReadLine();
+                    string linha = objStreamReader.ReadLine();
 
                     // Every line must hold at least one character for this test.
-                    if (briridor.Substring(0, 1) == "1")
+                    if (linha.Substring(0, 1) == "1")
                     {
-                        objDetalhes.Add(_Montar_Detalhe(briridor));
+                        objDetalhes.Add(_Montar_Detalhe(linha));
                     }
                 }
             }
@@ -186,28 +186,28 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
         /// Substring offsets are zero-based, so Substring(116, 10) covers columns 117 to 126 of the
         /// 400-column line.
         /// </summary>
-        private clsRegistro_Retorno _Montar_Detalhe(string sBriridor_Retorno)
+        private clsRegistro_Retorno _Montar_Detalhe(string sLinha_Retorno)
         {
             clsRegistro_Retorno objRetorno = new clsRegistro_Retorno();
 
             // Six digits read as day, month and two-digit year, whatever the current culture. An
             // empty, blank or invalid date ("000000") leaves the property at its default.
             DateTime dtCredito;
-            if (DateTime.TryParseExact(sBriridor_Retorno.Substring(385, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
+            if (DateTime.TryParseExact(sLinha_Retorno.Substring(385, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
                 objRetorno.Data_Credito = dtCredito;
-            objRetorno.Documento = sBriridor_Retorno.Substring(116, 10).Trim();
-            objRetorno.ID_Titulo = sBriridor_Retorno.Substring(37, 25).Trim();
+            objRetorno.Documento = sLinha_Retorno.Substring(116, 10).Trim();
+            objRetorno.ID_Titulo = sLinha_Retorno.Substring(37, 25).Trim();
             // Thirteen digits whose last two are cents: "0000000012345" becomes "00000000123,45",
             // that is 123.45. 0M is passed as the fallback.
-            objRetorno.Valor_Titulo = (sBriridor_Retorno.Substring(152, 11) + "," + sBriridor_Retorno.Substring(163, 2)).CALTARIX_ToDecimal(0M);
-            objRetorno.Banco_Retorno = sBriridor_Retorno.Substring(108, 2).Trim();
-            objRetorno.Ocorrencia = sBriridor_Retorno.Substring(108, 2).Trim();
-            objRetorno.Valor_Pago = (sBriridor_Retorno.Substring(253, 11) + "," + sBriridor_Retorno.Substring(264, 2)).CALTARIX_ToDecimal(0M);
-            objRetorno.Valor_Acrescimo = (sBriridor_Retorno.Substring(266, 11) + "," + sBriridor_Retorno.Substring(277, 2)).CALTARIX_ToDecimal(0M);
+            objRetorno.Valor_Titulo = (sLinha_Retorno.Substring(152, 11) + "," + sLinha_Retorno.Substring(163, 2)).CALTARIX_ToDecimal(0M);
+            objRetorno.Banco_Retorno = sLinha_Retorno.Substring(108, 2).Trim();
+            objRetorno.Ocorrencia = sLinha_Retorno.Substring(108, 2).Trim();
+            objRetorno.Valor_Pago = (sLinha_Retorno.Substring(253, 11) + "," + sLinha_Retorno.Substring(264, 2)).CALTARIX_ToDecimal(0M);
+            objRetorno.Valor_Acrescimo = (sLinha_Retorno.Substring(266, 11) + "," + sLinha_Retorno.Substring(277, 2)).CALTARIX_ToDecimal(0M);
             objRetorno.Valor_Abatimento = 0;
-            objRetorno.Valor_Desconto = (sBriridor_Retorno.Substring(240, 11) + "," + sBriridor_Retorno.Substring(251, 2)).CALTARIX_ToDecimal(0M);
+            objRetorno.Valor_Desconto = (sLinha_Retorno.Substring(240, 11) + "," + sLinha_Retorno.Substring(251, 2)).CALTARIX_ToDecimal(0M);
             objRetorno.Valor_Outras_Despesas = 0;
-            objRetorno.Nosso_Numero = sBriridor_Retorno.Substring(62, 8).Trim();
+            objRetorno.Nosso_Numero = sLinha_Retorno.Substring(62, 8).Trim();
             return objRetorno;
         }
     }

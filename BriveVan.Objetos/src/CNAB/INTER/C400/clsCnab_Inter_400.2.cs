@@ -122,19 +122,19 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
 
                 while (_StreamReader.Peek() >= 0)
                 {
-                    string sBriridor_Retorno = _StreamReader.ReadLine();
+                    string sLinha_Retorno = _StreamReader.ReadLine();
 
-                    if (sBriridor_Retorno.Substring(0, 1) == "0")
+                    if (sLinha_Retorno.Substring(0, 1) == "0")
                     {
                     }
 
 
-                    if (sBriridor_Retorno.Substring(0, 1) == "1")
+                    if (sLinha_Retorno.Substring(0, 1) == "1")
                     {
-                        objDetalhes.Add(_Montar_Detalhe(sBriridor_Retorno));
+                        objDetalhes.Add(_Montar_Detalhe(sLinha_Retorno));
                     }
 
-                    if (sBriridor_Retorno.Substring(7, 1) == "9")
+                    if (sLinha_Retorno.Substring(7, 1) == "9")
                     {
                     }
 
@@ -147,26 +147,26 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
         /// Fields are taken by fixed zero-based offsets in a 400-column detail line. Money fields
         /// are 11 integer and 2 decimal digits joined by a comma before conversion.
         /// </summary>
-        private clsRegistro_Retorno _Montar_Detalhe(string sBriridor_Retorno)
+        private clsRegistro_Retorno _Montar_Detalhe(string sLinha_Retorno)
         {
             clsRegistro_Retorno objDetalhe = new clsRegistro_Retorno();
             // Reads offsets 110–115 as ddMMyy, whatever the current culture; a blank or zero date
             // leaves the field unset.
             System.DateTime dtCredito;
-            if (System.DateTime.TryParseExact(sBriridor_Retorno.Substring(110, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
+            if (System.DateTime.TryParseExact(sLinha_Retorno.Substring(110, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
                 objDetalhe.Data_Credito                      = dtCredito;
-            objDetalhe.Documento                             = (sBriridor_Retorno.Substring(116, 10)).Trim();
-            objDetalhe.ID_Titulo                             = (sBriridor_Retorno.Substring(37, 25)).Trim();
+            objDetalhe.Documento                             = (sLinha_Retorno.Substring(116, 10)).Trim();
+            objDetalhe.ID_Titulo                             = (sLinha_Retorno.Substring(37, 25)).Trim();
             // For example, "00000001234" plus "56" becomes "00000001234,56", which is 1234.56.
-            objDetalhe.Valor_Titulo                          = ((sBriridor_Retorno.Substring(152, 11) + "," + sBriridor_Retorno.Substring(163, 2)).CALTARIX_ToDecimal());
-            objDetalhe.Banco_Retorno                         = (sBriridor_Retorno.Substring(108, 2)).Trim();
-            objDetalhe.Ocorrencia                            = (sBriridor_Retorno.Substring(108, 2)).Trim();
-            objDetalhe.Valor_Pago                            = ((sBriridor_Retorno.Substring(253, 11) + "," + sBriridor_Retorno.Substring(264, 2)).CALTARIX_ToDecimal());
-            objDetalhe.Valor_Acrescimo                       = ((sBriridor_Retorno.Substring(266, 11) + "," + sBriridor_Retorno.Substring(277, 2)).CALTARIX_ToDecimal());
+            objDetalhe.Valor_Titulo                          = ((sLinha_Retorno.Substring(152, 11) + "," + sLinha_Retorno.Substring(163, 2)).CALTARIX_ToDecimal());
+            objDetalhe.Banco_Retorno                         = (sLinha_Retorno.Substring(108, 2)).Trim();
+            objDetalhe.Ocorrencia                            = (sLinha_Retorno.Substring(108, 2)).Trim();
+            objDetalhe.Valor_Pago                            = ((sLinha_Retorno.Substring(253, 11) + "," + sLinha_Retorno.Substring(264, 2)).CALTARIX_ToDecimal());
+            objDetalhe.Valor_Acrescimo                       = ((sLinha_Retorno.Substring(266, 11) + "," + sLinha_Retorno.Substring(277, 2)).CALTARIX_ToDecimal());
             objDetalhe.Valor_Abatimento                      = 0;
-            objDetalhe.Valor_Desconto                        = ((sBriridor_Retorno.Substring(240, 11) + "," + sBriridor_Retorno.Substring(251, 2)).CALTARIX_ToDecimal());
+            objDetalhe.Valor_Desconto                        = ((sLinha_Retorno.Substring(240, 11) + "," + sLinha_Retorno.Substring(251, 2)).CALTARIX_ToDecimal());
             objDetalhe.Valor_Outras_Despesas                 = 0;
-            objDetalhe.Nosso_Numero                          = (sBriridor_Retorno.Substring(62, 8)).Trim();
+            objDetalhe.Nosso_Numero                          = (sLinha_Retorno.Substring(62, 8)).Trim();
 
             return objDetalhe;
         }

@@ -128,11 +128,11 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
                 // are skipped.
                 while (objStreamReader.Peek() >= 0)
                 {
-                    string sBriridor = objStreamReader.ReadLine();
+                    string sLinha = objStreamReader.ReadLine();
 
-                    if (sBriridor.Substring(0, 1) == "1")
+                    if (sLinha.Substring(0, 1) == "1")
                     {
-                        objDetalhes.Add(_Montar_Detalhe(sBriridor));
+                        objDetalhes.Add(_Montar_Detalhe(sLinha));
                     }
                 }
             }
@@ -141,30 +141,30 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
         /// <summary>
         /// Função responsavel por montar o objeto do tipo detalhe
         /// </summary>
-        /// <param name="sBriridor_Retorno">Briridor do arquivo referente ao detalhe</param>
-        private CALTARIX.Bancario.CNAB.Std.INTER.C400.clsRegistro_Retorno _Montar_Detalhe(string sBriridor_Retorno)
+        /// <param name="sLinha_Retorno">Linha do arquivo referente ao detalhe</param>
+        private CALTARIX.Bancario.CNAB.Std.INTER.C400.clsRegistro_Retorno _Montar_Detalhe(string sLinha_Retorno)
         {
             var objRegistro_Retorno = new CALTARIX.Bancario.CNAB.Std.INTER.C400.clsRegistro_Retorno();
             // Offsets are zero-based. The credit date is read as DDMMYY; a blank or zero date
             // leaves the field unset.
             DateTime dtCredito;
-            if (DateTime.TryParseExact(sBriridor_Retorno.Substring(110, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
+            if (DateTime.TryParseExact(sLinha_Retorno.Substring(110, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
                 objRegistro_Retorno.Data_Credito = dtCredito;
 
-            objRegistro_Retorno.Documento = sBriridor_Retorno.Substring(116, 10).Trim();
-            objRegistro_Retorno.ID_Titulo = sBriridor_Retorno.Substring(37, 25).Trim();
+            objRegistro_Retorno.Documento = sLinha_Retorno.Substring(116, 10).Trim();
+            objRegistro_Retorno.ID_Titulo = sLinha_Retorno.Substring(37, 25).Trim();
 
             // Amounts are 11 integer digits plus 2 decimals joined with a comma.
-            objRegistro_Retorno.Valor_Titulo = CALTARIX.Extensions.ExtString.CALTARIX_ToDecimal(sBriridor_Retorno.Substring(152, 11) + "," + sBriridor_Retorno.Substring(163, 2), 0);
-            objRegistro_Retorno.Banco_Retorno = sBriridor_Retorno.Substring(108, 2).Trim();
-            objRegistro_Retorno.Ocorrencia = sBriridor_Retorno.Substring(108, 2).Trim();
-            objRegistro_Retorno.Valor_Pago = CALTARIX.Extensions.ExtString.CALTARIX_ToDecimal(sBriridor_Retorno.Substring(253, 11) + "," + sBriridor_Retorno.Substring(264, 2), 0);
-            objRegistro_Retorno.Valor_Acrescimo = CALTARIX.Extensions.ExtString.CALTARIX_ToDecimal(sBriridor_Retorno.Substring(266, 11) + "," + sBriridor_Retorno.Substring(277, 2), 0);
+            objRegistro_Retorno.Valor_Titulo = CALTARIX.Extensions.ExtString.CALTARIX_ToDecimal(sLinha_Retorno.Substring(152, 11) + "," + sLinha_Retorno.Substring(163, 2), 0);
+            objRegistro_Retorno.Banco_Retorno = sLinha_Retorno.Substring(108, 2).Trim();
+            objRegistro_Retorno.Ocorrencia = sLinha_Retorno.Substring(108, 2).Trim();
+            objRegistro_Retorno.Valor_Pago = CALTARIX.Extensions.ExtString.CALTARIX_ToDecimal(sLinha_Retorno.Substring(253, 11) + "," + sLinha_Retorno.Substring(264, 2), 0);
+            objRegistro_Retorno.Valor_Acrescimo = CALTARIX.Extensions.ExtString.CALTARIX_ToDecimal(sLinha_Retorno.Substring(266, 11) + "," + sLinha_Retorno.Substring(277, 2), 0);
             // Rebate and other expenses are not read from the line and are always zero.
             objRegistro_Retorno.Valor_Abatimento = 0;
-            objRegistro_Retorno.Valor_Desconto = CALTARIX.Extensions.ExtString.CALTARIX_ToDecimal(sBriridor_Retorno.Substring(240, 11) + "," + sBriridor_Retorno.Substring(251, 2), 0);
+            objRegistro_Retorno.Valor_Desconto = CALTARIX.Extensions.ExtString.CALTARIX_ToDecimal(sLinha_Retorno.Substring(240, 11) + "," + sLinha_Retorno.Substring(251, 2), 0);
             objRegistro_Retorno.Valor_Outras_Despesas = 0;
-            objRegistro_Retorno.Nosso_Numero = sBriridor_Retorno.Substring(62, 8).Trim();
+            objRegistro_Retorno.Nosso_Numero = sLinha_Retorno.Substring(62, 8).Trim();
 
             return objRegistro_Retorno;
         }

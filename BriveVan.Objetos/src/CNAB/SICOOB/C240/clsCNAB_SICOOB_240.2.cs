@@ -290,7 +290,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 clsRegistro_Detalhe_Seg_S objRegistro_Detalhe_Seg_S = new(objServico);
                 objRegistro_Detalhe_Seg_S.Controle_Registro = "3";
                 objRegistro_Detalhe_Seg_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Inclui_lancamento;
-                objRegistro_Detalhe_Seg_S.Numero_Briridor_Impressa = "";
+                objRegistro_Detalhe_Seg_S.Numero_Linha_Impressa = "";
                 objRegistro_Detalhe_Seg_S.Mensagem = "";
                 objRegistro_Detalhe_Seg_S.Tipo_Fonte = "";
                 objRegistro_Detalhe_Seg_S.Tipo_Impressao_Corpo = "";
@@ -370,45 +370,45 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
 
                 while (!(objSR.Peek() < 0))
                 {
-                    String Briridor_Retorno = objSR.ReadLine();
+                    String Linha_Retorno = objSR.ReadLine();
 
                     // Each line is checked against every type in turn. This lets a line read
                     // inside the T branch still fall through to the checks below.
-                    if (Briridor_Retorno.Substring(7, 1) == "0")
+                    if (Linha_Retorno.Substring(7, 1) == "0")
                     {
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(Briridor_Retorno);
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(Linha_Retorno);
                     }
 
-                    if (Briridor_Retorno.Substring(7, 1) == "1")
+                    if (Linha_Retorno.Substring(7, 1) == "1")
                     {
-                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(Briridor_Retorno);
+                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(Linha_Retorno);
                     }
 
-                    if (Briridor_Retorno.Substring(7, 1) == "3")
+                    if (Linha_Retorno.Substring(7, 1) == "3")
                     {
                         // Detail lines whose segment letter at index 13 is not T are ignored. The
                         // U segment is consumed only by the read-ahead below.
-                        if (Briridor_Retorno.Substring(13, 1) == "T")
+                        if (Linha_Retorno.Substring(13, 1) == "T")
                         {
                             objSeguimentos = new clsSeguimentos();
-                            objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(Briridor_Retorno, ref Sequencial);
+                            objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(Linha_Retorno, ref Sequencial);
                             // Assumes the U segment is the line right after T. The loop then
                             // continues with the line after U.
-                            Briridor_Retorno = objSR.ReadLine();
-                            objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(Briridor_Retorno, ref Sequencial);
+                            Linha_Retorno = objSR.ReadLine();
+                            objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(Linha_Retorno, ref Sequencial);
 
                             objRetorno_Cnab.Seguimentos.Add(objSeguimentos);
                         }
                     }
 
-                    if (Briridor_Retorno.Substring(7, 1) == "5")
+                    if (Linha_Retorno.Substring(7, 1) == "5")
                     {
-                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(Briridor_Retorno);
+                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(Linha_Retorno);
                     }
 
-                    if (Briridor_Retorno.Substring(7, 1) == "9")
+                    if (Linha_Retorno.Substring(7, 1) == "9")
                     {
-                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(Briridor_Retorno);
+                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(Linha_Retorno);
                     }
                 }
             }
@@ -418,7 +418,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// Only the registration number and the generation date are read from the line. Every other
         /// field is filled with a fixed value.
         /// </summary>
-        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             clsServico objServico = new clsServico();
 
@@ -426,7 +426,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objretorno_Header_Arquivo.Controle_Lote = 0;
             objretorno_Header_Arquivo.Controle_Registro = "0";
             objretorno_Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.Juridica;
-            objretorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            objretorno_Header_Arquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
             objretorno_Header_Arquivo.Empresa_Convenio = "";
             objretorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objretorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -438,8 +438,8 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objretorno_Header_Arquivo.Arquivo_Codigo = 1;
             // "0000" in the day and month positions means no date, and the property keeps its
             // default. The date is parsed as dd/MM/yyyy through the current culture.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
-                objretorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
+                objretorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
             objretorno_Header_Arquivo.Arquivo_Hora_Geracao = DateTime.Now;
             objretorno_Header_Arquivo.Arquivo_Sequencia = 1;
             objretorno_Header_Arquivo.Arquivo_Layout = "087";
@@ -454,7 +454,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// Nothing is read from the line. Every field is a fixed value, and the dates are the time
         /// of reading.
         /// </summary>
-        private clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             clsRetorno_Header_Lote objRetorno_Header_Lote = new();
             objRetorno_Header_Lote.Controle_Registro = "1";
@@ -481,14 +481,14 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// are not declared still produce an enum value. A non-numeric code makes Convert.ToInt32
         /// throw.
         /// </summary>
-        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             #region Classe Serviço
 
             clsServico objServico = new clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "T";
-            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             #endregion
 
@@ -500,28 +500,28 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objRegistro_Detalhe_Seg_T.CC_Conta_DV = "";
             objRegistro_Detalhe_Seg_T.CC_DV = "";
             // 20-character nosso número, the same width written in segment P of the remittance.
-            objRegistro_Detalhe_Seg_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
+            objRegistro_Detalhe_Seg_T.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
             // "N" at this position leaves the wallet at its default. Any other non-digit makes
             // Convert.ToInt32 throw.
-            if (sBriridor_Retorno.Substring(57, 1) == "N")
+            if (sLinha_Retorno.Substring(57, 1) == "N")
             {
             }
             else
             {
-                objRegistro_Detalhe_Seg_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
+                objRegistro_Detalhe_Seg_T.Carteira = Convert.ToInt32(sLinha_Retorno.Substring(57, 1));
             }
-            objRegistro_Detalhe_Seg_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            objRegistro_Detalhe_Seg_T.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             objRegistro_Detalhe_Seg_T.Vencimento = DateTime.MinValue;
             // 13 integer digits and 2 decimals joined by a comma. For example, "0000000001500"
             // with "25" becomes 1500.25. The parse depends on a current culture whose decimal
             // separator is a comma.
-            objRegistro_Detalhe_Seg_T.Valor_Titulo = Convert.ToDecimal(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+            objRegistro_Detalhe_Seg_T.Valor_Titulo = Convert.ToDecimal(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
             objRegistro_Detalhe_Seg_T.Banco_Cobrador_Recebedor = 0;
             objRegistro_Detalhe_Seg_T.Agencia_Cobradora = 0;
             objRegistro_Detalhe_Seg_T.DV = 0;
             // 25 characters starting at index 105. In the remittance, the company-use field
             // carries the title's key.
-            objRegistro_Detalhe_Seg_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+            objRegistro_Detalhe_Seg_T.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
             objRegistro_Detalhe_Seg_T.Codigo_Moeda = default;
             objRegistro_Detalhe_Seg_T.Dados_Pagador_Inscricao_Tipo = 0;
             objRegistro_Detalhe_Seg_T.Dados_Pagador_Inscricao_Numero = 0;
@@ -538,33 +538,33 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// Each amount is 13 integer digits plus 2 decimals. It is parsed with a comma, so the same
         /// culture dependence as in segment T applies.
         /// </summary>
-        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
             #region Classe Serviço
 
             clsServico objServico = new clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "U";
-            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             #endregion
 
             clsRegistro_Detalhe_Seg_U objRegistro_Detalhe_Seg_U = new(objServico);
             objRegistro_Detalhe_Seg_U.Controle_Registro = "3";
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Acrescimo = Convert.ToDecimal(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Desconto = Convert.ToDecimal(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Abatimento = Convert.ToDecimal(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_IOF = Convert.ToDecimal(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-            objRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-            objRegistro_Detalhe_Seg_U.Outras_Despesas = Convert.ToDecimal(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-            objRegistro_Detalhe_Seg_U.Outros_Creditos = Convert.ToDecimal(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Acrescimo = Convert.ToDecimal(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Desconto = Convert.ToDecimal(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Abatimento = Convert.ToDecimal(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_IOF = Convert.ToDecimal(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+            objRegistro_Detalhe_Seg_U.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+            objRegistro_Detalhe_Seg_U.Outras_Despesas = Convert.ToDecimal(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+            objRegistro_Detalhe_Seg_U.Outros_Creditos = Convert.ToDecimal(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
             // The year position is tested, not the day. An all-zero year means no date, and the
             // property keeps its default. Dates are parsed as dd/MM/yyyy.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
-                objRegistro_Detalhe_Seg_U.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
-                objRegistro_Detalhe_Seg_U.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
+                objRegistro_Detalhe_Seg_U.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
+                objRegistro_Detalhe_Seg_U.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
             objRegistro_Detalhe_Seg_U.Ocorrencia_Pagador_Codigo = "";
             objRegistro_Detalhe_Seg_U.Ocorrencia_Pagador_Data_Ocorrencia = "";
             objRegistro_Detalhe_Seg_U.Ocorrencia_Pagador_Valor_Ocorrencia = 0.00m;
@@ -581,7 +581,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// <summary>
         /// The line is not parsed. The totals are always returned as zero.
         /// </summary>
-        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Lote objRetorno_Trailler_Lote = new();
             objRetorno_Trailler_Lote.Controle_Registro = "5";
@@ -596,7 +596,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
         /// The line is not parsed. The trailer is rebuilt with the fixed batch code 9999 and a
         /// single batch.
         /// </summary>
-        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Arquivo objRetorno_Trailler_Arquivo = new();
             objRetorno_Trailler_Arquivo.Controle_Lote = 9999;

@@ -225,7 +225,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 clsRegistro_Detalhe_Seg_S Seguimento_S = new clsRegistro_Detalhe_Seg_S(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "S", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos });
                 Seguimento_S.Controle_Registro = "3";
                 Seguimento_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Corpo_Instrucao;
-                Seguimento_S.Numero_Briridor_Impressa = "";
+                Seguimento_S.Numero_Linha_Impressa = "";
                 Seguimento_S.Mensagem = "";
                 Seguimento_S.Tipo_Fonte = "";
                 Seguimento_S.Tipo_Impressao_Corpo = "";
@@ -290,47 +290,47 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 int Sequencial = 1;
                 while (arqRetorno.Peek() >= 0)
                 {
-                    string Briridor_Retorno = arqRetorno.ReadLine();
+                    string Linha_Retorno = arqRetorno.ReadLine();
 
                     // The record type sits at index 7 and the segment letter at index 13, so every
                     // line must have at least 14 characters; a shorter or empty line makes
                     // Substring throw. Lines of any other type are skipped.
-                    if (Briridor_Retorno.Substring(7, 1) == "0")
+                    if (Linha_Retorno.Substring(7, 1) == "0")
                     {
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(Briridor_Retorno);
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(Linha_Retorno);
                     }
-                    if (Briridor_Retorno.Substring(7, 1) == "1")
+                    if (Linha_Retorno.Substring(7, 1) == "1")
                     {
-                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(Briridor_Retorno);
+                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(Linha_Retorno);
                     }
-                    if (Briridor_Retorno.Substring(7, 1) == "3" &&
-                        Briridor_Retorno.Substring(13, 1) == "T")
+                    if (Linha_Retorno.Substring(7, 1) == "3" &&
+                        Linha_Retorno.Substring(13, 1) == "T")
                     {
                         objSeguimentos = new clsSeguimentos();
-                        objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(Briridor_Retorno, ref Sequencial);
+                        objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(Linha_Retorno, ref Sequencial);
 
                         // Precondition: each T detail is immediately followed by its U detail,
                         // because the next line is consumed as U without checking its segment
                         // letter. If the file ends right after a T, ReadLine returns null and the
                         // Substring calls on it throw.
-                        Briridor_Retorno = arqRetorno.ReadLine();
-                        objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(Briridor_Retorno, ref Sequencial);
+                        Linha_Retorno = arqRetorno.ReadLine();
+                        objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(Linha_Retorno, ref Sequencial);
 
                         objRetorno_Cnab.Seguimentos.Add(objSeguimentos);
                     }
-                    if (Briridor_Retorno.Substring(7, 1) == "5")
+                    if (Linha_Retorno.Substring(7, 1) == "5")
                     {
-                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(Briridor_Retorno);
+                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(Linha_Retorno);
                     }
-                    if (Briridor_Retorno.Substring(7, 1) == "9")
+                    if (Linha_Retorno.Substring(7, 1) == "9")
                     {
-                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(Briridor_Retorno);
+                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(Linha_Retorno);
                     }
                 }
             }
         }
 
-        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             clsServico objServico = new clsServico();
 
@@ -338,7 +338,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             Header_Arquivo.Controle_Lote = 0;
             Header_Arquivo.Controle_Registro = "0";
             Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            Header_Arquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
             Header_Arquivo.Empresa_Convenio = "";
             Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -351,9 +351,9 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             // Only day and month are tested for zeros. Day, month and year sit at 143, 145 and 147
             // as DDMMYYYY, and Convert.ToDateTime uses the current culture, so its day/month order
             // must match.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
             {
-                Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+                Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
             }
             Header_Arquivo.Arquivo_Hora_Geracao = DateTime.Now;
             Header_Arquivo.Arquivo_Sequencia = 1;
@@ -365,7 +365,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             return Header_Arquivo;
         }
 
-        private clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             clsRetorno_Header_Lote Header_Lote = new clsRetorno_Header_Lote();
             Header_Lote.Controle_Registro = "1";
@@ -387,33 +387,33 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             return Header_Lote;
         }
 
-        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             // The two digits at index 15 are cast to the enum without a range check, so unknown
             // codes pass through as plain numbers.
-            clsRegistro_Detalhe_Seg_T objSeguimento = new clsRegistro_Detalhe_Seg_T(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "T", Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2)) });
+            clsRegistro_Detalhe_Seg_T objSeguimento = new clsRegistro_Detalhe_Seg_T(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "T", Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2)) });
             objSeguimento.Controle_Registro = "3";
             objSeguimento.CC_Agencia_Codigo = "";
             objSeguimento.CC_Agencia_DV = "";
             objSeguimento.CC_Conta_Numero = "";
             objSeguimento.CC_Conta_DV = "";
             objSeguimento.CC_DV = "";
-            objSeguimento.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
+            objSeguimento.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
             // Index 57 holds the portfolio code, just before the document number; any value other
             // than a digit or "N" makes Convert.ToInt32 throw.
-            if (sBriridor_Retorno.Substring(57, 1) != "N")
+            if (sLinha_Retorno.Substring(57, 1) != "N")
             {
-                objSeguimento.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
+                objSeguimento.Carteira = Convert.ToInt32(sLinha_Retorno.Substring(57, 1));
             }
-            objSeguimento.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            objSeguimento.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             objSeguimento.Vencimento = DateTime.MinValue;
             // Thirteen integer digits and two decimals joined with a comma: "0000000000123" and
             // "45" give 123.45. This relies on a culture whose decimal separator is the comma.
-            objSeguimento.Valor_Titulo = Convert.ToDecimal(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+            objSeguimento.Valor_Titulo = Convert.ToDecimal(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
             objSeguimento.Banco_Cobrador_Recebedor = 0;
             objSeguimento.Agencia_Cobradora = 0;
             objSeguimento.DV = 0;
-            objSeguimento.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+            objSeguimento.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
             objSeguimento.Codigo_Moeda = default(clsTipos_Enum.eCodigo_Moeda);
             objSeguimento.Dados_Pagador_Inscricao_Tipo = 0;
             objSeguimento.Dados_Pagador_Inscricao_Numero = 0;
@@ -426,27 +426,27 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             return objSeguimento;
         }
 
-        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
-            clsRegistro_Detalhe_Seg_U objSeguimento = new clsRegistro_Detalhe_Seg_U(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "U", Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2)) });
+            clsRegistro_Detalhe_Seg_U objSeguimento = new clsRegistro_Detalhe_Seg_U(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "U", Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2)) });
             objSeguimento.Controle_Registro = "3";
             // Same 13+2 layout and comma rule as the title value in segment T.
-            objSeguimento.Dados_Titulo_Acrescimo = Convert.ToDecimal(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-            objSeguimento.Dados_Titulo_Desconto = Convert.ToDecimal(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-            objSeguimento.Dados_Titulo_Abatimento = Convert.ToDecimal(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-            objSeguimento.Dados_Titulo_IOF = Convert.ToDecimal(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-            objSeguimento.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-            objSeguimento.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-            objSeguimento.Outras_Despesas = Convert.ToDecimal(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-            objSeguimento.Outros_Creditos = Convert.ToDecimal(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+            objSeguimento.Dados_Titulo_Acrescimo = Convert.ToDecimal(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+            objSeguimento.Dados_Titulo_Desconto = Convert.ToDecimal(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+            objSeguimento.Dados_Titulo_Abatimento = Convert.ToDecimal(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+            objSeguimento.Dados_Titulo_IOF = Convert.ToDecimal(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+            objSeguimento.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+            objSeguimento.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+            objSeguimento.Outras_Despesas = Convert.ToDecimal(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+            objSeguimento.Outros_Creditos = Convert.ToDecimal(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
             // Only the year part is tested for zeros; with a "0000" year the date is left unset.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
             {
-                objSeguimento.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
+                objSeguimento.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
             }
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
             {
-                objSeguimento.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+                objSeguimento.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
             }
             objSeguimento.Ocorrencia_Pagador_Codigo = "";
             objSeguimento.Ocorrencia_Pagador_Data_Ocorrencia = "";
@@ -459,7 +459,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             return objSeguimento;
         }
 
-        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Lote objTrailler = new clsRetorno_Trailler_Lote();
             objTrailler.Controle_Registro = "5";
@@ -470,7 +470,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             return objTrailler;
         }
 
-        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Arquivo objTrailler_Arquivo = new clsRetorno_Trailler_Arquivo();
             objTrailler_Arquivo.Controle_Lote = 9999;

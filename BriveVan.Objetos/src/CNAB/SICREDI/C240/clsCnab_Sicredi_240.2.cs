@@ -314,7 +314,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 				CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_S _seguimentoS = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_S(item);
 				_seguimentoS.Controle_Registro = "3";
 				_seguimentoS.Tipo_Impressao = CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsTipos_Enum.eIdentificacao_Impressao.Corpo_Ficha_Compensacao;
-				_seguimentoS.Numero_Briridor_Impressa = "03";
+				_seguimentoS.Numero_Linha_Impressa = "03";
 				_seguimentoS.Mensagem = "";
 				_seguimentoS.Tipo_Fonte = "";
 				_seguimentoS.Tipo_Impressao_Corpo = "";
@@ -364,61 +364,61 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 			using (StreamReader objLeitorArquivoRetorno =  new StreamReader(sPath))
 			{
                 CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsSeguimentos objSeguimentos = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsSeguimentos();
-				string sBriridor;
+				string sLinha;
                 int Sequencial = 1;
 
 				while (objLeitorArquivoRetorno.Peek() >= 0)
 				{
-					sBriridor = objLeitorArquivoRetorno.ReadLine();
+					sLinha = objLeitorArquivoRetorno.ReadLine();
 
 					// Every line must have at least 8 characters, or Substring throws. Detail
 					// lines also need the segment letter at position 13.
-					if (sBriridor.Substring(7, 1) == "0")
+					if (sLinha.Substring(7, 1) == "0")
 					{
-						objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sBriridor);
+						objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sLinha);
 					}
-					if(sBriridor.Substring(7, 1) == "1")
+					if(sLinha.Substring(7, 1) == "1")
 					{
-						objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sBriridor);
+						objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sLinha);
 					}
-					if (sBriridor.Substring(7, 1) == "3")
+					if (sLinha.Substring(7, 1) == "3")
 					{
-						if (sBriridor.Substring(13, 1) == "T")
+						if (sLinha.Substring(13, 1) == "T")
 						{
                             objSeguimentos = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsSeguimentos();
 
-                            objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sBriridor, ref Sequencial);
+                            objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sLinha, ref Sequencial);
 
 							// The next line is consumed as the U segment without checking its
-							// segment letter. A missing U line leaves sBriridor null, and the type
+							// segment letter. A missing U line leaves sLinha null, and the type
 							// checks below then throw.
-							sBriridor = objLeitorArquivoRetorno.ReadLine();
+							sLinha = objLeitorArquivoRetorno.ReadLine();
 
-                            objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sBriridor, ref Sequencial);
+                            objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sLinha, ref Sequencial);
 
 							objRetorno_Cnab.Seguimentos.Add(objSeguimentos);
 						}
 					}
-					if (sBriridor.Substring(7, 1) == "5")
+					if (sLinha.Substring(7, 1) == "5")
 					{
-						objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sBriridor);
+						objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sLinha);
 					}
-					if (sBriridor.Substring(7, 1) == "9")
+					if (sLinha.Substring(7, 1) == "9")
 					{
-						objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sBriridor);
+						objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sLinha);
 					}
 				}
 			}
 		}
 
 		#region Massa métodos para montar a classe
-		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
 		{
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Arquivo _Header = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Arquivo();
 			_Header.Controle_Lote = decimal.Zero;
 			_Header.Controle_Registro = "0";
 			_Header.Empresa_Inscricao_Tipo = CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-			_Header.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+			_Header.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
 			_Header.Empresa_Convenio = "";
 			_Header.Empresa_CC_Agencia_Codigo = "";
 			_Header.Empresa_CC_Agencia_DV = "";
@@ -432,8 +432,8 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 
 			// The date is only parsed when the day and month positions are not zeroes. It is built
 			// as day/month/year and parsed with the current culture.
-			if (sBriridor_Retorno.Substring(143, 4) != "0000")
-				_Header.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+			if (sLinha_Retorno.Substring(143, 4) != "0000")
+				_Header.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
 			_Header.Arquivo_Hora_Geracao = DateTime.Now;
 			_Header.Arquivo_Sequencia = 1;
 			_Header.Arquivo_Layout = "087";
@@ -447,7 +447,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 		/// <summary>
 		/// Only fixed defaults are returned here; nothing is read from the line.
 		/// </summary>
-		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
 		{
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote _HeaderLote = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote();
 
@@ -470,14 +470,14 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 			return _HeaderLote;
 		}
 
-		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
 		{
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico _item = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico();
 			_item.Sequencia_Registro = Sequencial++;
 			_item.Segmento = "T";
 			// The movement code at positions 15 and 16 is cast straight to the enum, so unknown
 			// numbers are kept as raw values.
-			_item.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+			_item.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_T _SeguimentoT = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_T(_item);
 
@@ -487,19 +487,19 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             _SeguimentoT.CC_Conta_Numero = "";
             _SeguimentoT.CC_Conta_DV = "";
 			_SeguimentoT.CC_DV = "";
-			_SeguimentoT.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
+			_SeguimentoT.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
 			// The carteira is read from the single position between the bank number and the
 			// document number.
-			_SeguimentoT.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
-			_SeguimentoT.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+			_SeguimentoT.Carteira = Convert.ToInt32(sLinha_Retorno.Substring(57, 1));
+			_SeguimentoT.Numero_Documento = sLinha_Retorno.Substring(58, 15);
 			_SeguimentoT.Vencimento = DateTime.MinValue;
 			// Amounts are 13 integer digits plus 2 decimals, joined with a comma. The result
 			// therefore depends on a culture that uses the comma as decimal separator.
-			_SeguimentoT.Valor_Titulo = Convert.ToDecimal(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+			_SeguimentoT.Valor_Titulo = Convert.ToDecimal(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
 			_SeguimentoT.Banco_Cobrador_Recebedor = 0;
 			_SeguimentoT.Agencia_Cobradora = 0;
 			_SeguimentoT.DV = 0;
-			_SeguimentoT.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+			_SeguimentoT.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
 			_SeguimentoT.Codigo_Moeda = CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsTipos_Enum.eCodigo_Moeda.Nao_Tem;
 			_SeguimentoT.Dados_Pagador_Inscricao_Tipo = 0;
 			_SeguimentoT.Dados_Pagador_Inscricao_Numero = 0;
@@ -512,36 +512,36 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 			return _SeguimentoT;
 		}
 
-		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
 		{
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico _item = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico();
 			_item.Sequencia_Registro = Sequencial++;
 			_item.Segmento = "U";
-            _item.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            _item.Cod_Mov_Retorno = (CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_U _seguimentoU = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_U(_item);
 
 			_seguimentoU.Controle_Registro = "3";
-			_seguimentoU.Dados_Titulo_Acrescimo = Convert.ToDecimal(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-			_seguimentoU.Dados_Titulo_Desconto = Convert.ToDecimal(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-			_seguimentoU.Dados_Titulo_Abatimento = Convert.ToDecimal(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-			_seguimentoU.Dados_Titulo_IOF = Convert.ToDecimal(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-			_seguimentoU.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-			_seguimentoU.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-			_seguimentoU.Outras_Despesas = Convert.ToDecimal(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-			_seguimentoU.Outros_Creditos = Convert.ToDecimal(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+			_seguimentoU.Dados_Titulo_Acrescimo = Convert.ToDecimal(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+			_seguimentoU.Dados_Titulo_Desconto = Convert.ToDecimal(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+			_seguimentoU.Dados_Titulo_Abatimento = Convert.ToDecimal(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+			_seguimentoU.Dados_Titulo_IOF = Convert.ToDecimal(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+			_seguimentoU.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+			_seguimentoU.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+			_seguimentoU.Outras_Despesas = Convert.ToDecimal(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+			_seguimentoU.Outros_Creditos = Convert.ToDecimal(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
 			
 			// The occurrence date is parsed only when its year is not zeroes.
-			if (sBriridor_Retorno.Substring(141, 4) != "0000")
-				_seguimentoU.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
+			if (sLinha_Retorno.Substring(141, 4) != "0000")
+				_seguimentoU.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
 			
-			if (sBriridor_Retorno.Substring(149, 4) != "0000")
+			if (sLinha_Retorno.Substring(149, 4) != "0000")
 			{
 				// An unparseable credit date falls back to DateTime.MinValue instead of failing
 				// the read.
 				try
 				{
-					_seguimentoU.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+					_seguimentoU.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
 				}
 				catch
 				{
@@ -562,7 +562,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 		/// <summary>
 		/// The returned counts and totals are always zero; nothing is read from the line.
 		/// </summary>
-		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
 		{
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Lote _TraillerLote = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Lote();
 
@@ -574,7 +574,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 			return _TraillerLote;
 		}
 
-		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+		private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
 		{
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Arquivo _TraillerArquivo = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Arquivo();
 

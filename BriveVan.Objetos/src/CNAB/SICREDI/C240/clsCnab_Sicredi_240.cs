@@ -307,7 +307,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 clsRegistro_Detalhe_Seg_S seg3S = new clsRegistro_Detalhe_Seg_S(objSegmentoServico);
                 seg3S.Controle_Registro = "3";
                 seg3S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
-                seg3S.Numero_Briridor_Impressa = "03";
+                seg3S.Numero_Linha_Impressa = "03";
                 seg3S.Mensagem = "";
                 seg3S.Tipo_Fonte = "";
                 seg3S.Tipo_Impressao_Corpo = "";
@@ -418,7 +418,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
         /// Only the company registration number and the generation date come from the line. Every
         /// other field gets a fixed value.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico objServico = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico();
 
@@ -428,7 +428,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             objHeaderArquivo.Controle_Lote = 0;
             objHeaderArquivo.Controle_Registro = "0";
             objHeaderArquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objHeaderArquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            objHeaderArquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
             objHeaderArquivo.Empresa_Convenio = "";
             objHeaderArquivo.Empresa_CC_Agencia_Codigo = "";
             objHeaderArquivo.Empresa_CC_Agencia_DV = "";
@@ -441,9 +441,9 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             // The date is skipped when its day and month positions are "0000". Otherwise the text
             // is built as dd/MM/yyyy and parsed with the current culture, so it assumes a
             // day-first culture.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
             {
-                objHeaderArquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+                objHeaderArquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
             }
             // The generation time is not read from the line.
             objHeaderArquivo.Arquivo_Hora_Geracao = DateTime.Now;
@@ -458,7 +458,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
         /// <summary>
         /// Nothing is read from the line. The lot header is filled with fixed values.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote objHeaderLote = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote();
             objHeaderLote.Controle_Registro = "1";
@@ -479,7 +479,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             return objHeaderLote;
         }
 
-        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico objServicoT = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico();
 
@@ -487,7 +487,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             objServicoT.Segmento = "T";
             // The movement code is cast to the enum without a range check, so an unknown code
             // becomes an unnamed enum value instead of an error.
-            objServicoT.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServicoT.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_T objSeg_T = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_T(objServicoT);
 
             objSeg_T.Controle_Registro = "3";
@@ -496,18 +496,18 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             objSeg_T.CC_Conta_Numero = "";
             objSeg_T.CC_Conta_DV = "";
             objSeg_T.CC_DV = "";
-            objSeg_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
-            objSeg_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
-            objSeg_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            objSeg_T.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
+            objSeg_T.Carteira = Convert.ToInt32(sLinha_Retorno.Substring(57, 1));
+            objSeg_T.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             objSeg_T.Vencimento = DateTime.MinValue;
             // Amounts are 13 integer digits followed by 2 decimals, joined with a comma. For
             // example, "0000000001500" and "25" give 1500.25. The comma works as the decimal
             // separator only under a culture that uses one.
-            objSeg_T.Valor_Titulo = Convert.ToDecimal(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+            objSeg_T.Valor_Titulo = Convert.ToDecimal(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
             objSeg_T.Banco_Cobrador_Recebedor = 0;
             objSeg_T.Agencia_Cobradora = 0;
             objSeg_T.DV = 0;
-            objSeg_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+            objSeg_T.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
             objSeg_T.Codigo_Moeda = clsTipos_Enum.eCodigo_Moeda.Real;
             objSeg_T.Dados_Pagador_Inscricao_Tipo = 0;
             objSeg_T.Dados_Pagador_Inscricao_Numero = 0;
@@ -519,39 +519,39 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             return objSeg_T;
         }
 
-        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico objServicoU = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico();
 
             objServicoU.Sequencia_Registro = Sequencial++;
             objServicoU.Segmento = "U";
-            objServicoU.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServicoU.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_U objSeg_U = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRegistro_Detalhe_Seg_U(objServicoU);
 
             objSeg_U.Controle_Registro = "3";
             // Each U amount uses the same 13 + 2 digit layout and comma joining as the title value
             // in segment T.
-            objSeg_U.Dados_Titulo_Acrescimo = Convert.ToDecimal(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-            objSeg_U.Dados_Titulo_Desconto = Convert.ToDecimal(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-            objSeg_U.Dados_Titulo_Abatimento = Convert.ToDecimal(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-            objSeg_U.Dados_Titulo_IOF = Convert.ToDecimal(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-            objSeg_U.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-            objSeg_U.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-            objSeg_U.Outras_Despesas = Convert.ToDecimal(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-            objSeg_U.Outros_Creditos = Convert.ToDecimal(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+            objSeg_U.Dados_Titulo_Acrescimo = Convert.ToDecimal(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+            objSeg_U.Dados_Titulo_Desconto = Convert.ToDecimal(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+            objSeg_U.Dados_Titulo_Abatimento = Convert.ToDecimal(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+            objSeg_U.Dados_Titulo_IOF = Convert.ToDecimal(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+            objSeg_U.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+            objSeg_U.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+            objSeg_U.Outras_Despesas = Convert.ToDecimal(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+            objSeg_U.Outros_Creditos = Convert.ToDecimal(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
             // The occurrence date is checked on its year positions. An invalid date still throws
             // because there is no catch.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
             {
-                objSeg_U.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
+                objSeg_U.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
             }
             // An unparsable credit date becomes DateTime.MinValue instead of stopping the read. A
             // "0000" year leaves the property at its default.
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
             {
                 try
                 {
-                    objSeg_U.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+                    objSeg_U.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
                 }
                 catch
                 {
@@ -571,7 +571,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
         /// <summary>
         /// The lot trailer line is ignored. Counts and totals stay at zero.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Lote objTrailler_Lote = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Lote();
             objTrailler_Lote.Controle_Registro = "5";
@@ -585,7 +585,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
         /// The file trailer line is ignored. The fixed values mirror those written in the
         /// remittance.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Arquivo objTrailler_Arquivo = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Trailler_Arquivo();
             objTrailler_Arquivo.Controle_Lote = 9999;

@@ -399,7 +399,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 clsRegistro_Detalhe_Seg_S objSeguimS = new clsRegistro_Detalhe_Seg_S(objServico);
                 objSeguimS.Controle_Registro = "3";
                 objSeguimS.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Impressao_Normal;
-                objSeguimS.Numero_Briridor_Impressa = "03";
+                objSeguimS.Numero_Linha_Impressa = "03";
                 objSeguimS.Mensagem = "";
                 objSeguimS.Tipo_Fonte = "01";
                 objSeguimS.Tipo_Impressao_Corpo = "";
@@ -475,48 +475,48 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
 
                 while (objStreamReader.Peek() >= 0)
                 {
-                    String sBriridor_Retorno = objStreamReader.ReadLine();
+                    String sLinha_Retorno = objStreamReader.ReadLine();
 
                     //Registro Header do Arquivo
-                    if (sBriridor_Retorno.Substring(7, 1) == "0")
+                    if (sLinha_Retorno.Substring(7, 1) == "0")
                     {
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sBriridor_Retorno);
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sLinha_Retorno);
                     }
 
                     //Registro Header do Lote
-                    if (sBriridor_Retorno.Substring(7, 1) == "1")
+                    if (sLinha_Retorno.Substring(7, 1) == "1")
                     {
-                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sBriridor_Retorno);
+                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(sLinha_Retorno);
                     }
 
                     //Registro Detalhe nConcatt  - Segmento T
-                    if (sBriridor_Retorno.Substring(7, 1) == "3")
+                    if (sLinha_Retorno.Substring(7, 1) == "3")
                     {
                         // A T segment is assumed to be followed directly by its U segment. The
                         // next line is consumed here without checking its segment letter. A file
                         // ending right after a T passes null to the U parser, which throws.
-                        if (sBriridor_Retorno.Substring(13, 1) == "T")
+                        if (sLinha_Retorno.Substring(13, 1) == "T")
                         {
                             cSeguimentoTU = new clsSeguimentos();
-                            cSeguimentoTU.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sBriridor_Retorno, ref Sequencial);
+                            cSeguimentoTU.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(sLinha_Retorno, ref Sequencial);
 
-                            sBriridor_Retorno = objStreamReader.ReadLine();
-                            cSeguimentoTU.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sBriridor_Retorno, ref Sequencial);
+                            sLinha_Retorno = objStreamReader.ReadLine();
+                            cSeguimentoTU.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(sLinha_Retorno, ref Sequencial);
 
                             objRetorno_Cnab.Seguimentos.Add(cSeguimentoTU);
                         }
                     }
 
                     //Registro Trailler de Lote
-                    if (sBriridor_Retorno.Substring(7, 1) == "5")
+                    if (sLinha_Retorno.Substring(7, 1) == "5")
                     {
-                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sBriridor_Retorno);
+                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(sLinha_Retorno);
                     }
 
                     //Registro Trailler de Arquivo
-                    if (sBriridor_Retorno.Substring(7, 1) == "9")
+                    if (sLinha_Retorno.Substring(7, 1) == "9")
                     {
-                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sBriridor_Retorno);
+                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(sLinha_Retorno);
                     }
 
                 }// fim while
@@ -524,7 +524,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
 
         }
 
-        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(String sBriridor_Retorno)
+        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(String sLinha_Retorno)
         {
             clsServico objServico = new clsServico();
 
@@ -533,7 +533,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objHeaderArq.Controle_Lote = 0;
             objHeaderArq.Controle_Registro = "0";
             objHeaderArq.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objHeaderArq.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            objHeaderArq.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
             objHeaderArq.Empresa_Convenio = "";
             objHeaderArq.Empresa_CC_Agencia_Codigo = "";
             objHeaderArq.Empresa_CC_Agencia_DV = "";
@@ -546,8 +546,8 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             // The generation date is parsed as day/month/year only when the day-and-month part is
             // not "0000". Convert.ToDateTime uses the current culture, so the order of day and
             // month depends on that culture.
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
-                objHeaderArq.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
+                objHeaderArq.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
             objHeaderArq.Arquivo_Hora_Geracao = DateTime.Now;
             objHeaderArq.Arquivo_Sequencia = 1;
             // The return header keeps only the CNPJ and the generation date from the line. Every
@@ -564,7 +564,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
         /// No field is read from the line. The batch header is filled only with fixed values and
         /// the current time.
         /// </summary>
-        private clsRetorno_Header_Lote _Montar_Header_Lote(String sBriridor_Retorno)
+        private clsRetorno_Header_Lote _Montar_Header_Lote(String sLinha_Retorno)
         {
             clsRetorno_Header_Lote objHeaderLote = new clsRetorno_Header_Lote();
 
@@ -587,14 +587,14 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             return objHeaderLote;
         }
 
-        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(String sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(String sLinha_Retorno, ref int Sequencial)
         {
             clsServico objServico = new clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "T";
             // The movement code at positions 15 and 16 is cast straight to the enum. A number
             // outside the enum still becomes an enum value, and text that is not numeric throws.
-            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             clsRegistro_Detalhe_Seg_T objSeguimT = new clsRegistro_Detalhe_Seg_T(objServico);
             objSeguimT.Controle_Registro = "3";
@@ -603,20 +603,20 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objSeguimT.CC_Conta_Numero = "";
             objSeguimT.CC_Conta_DV = "";
             objSeguimT.CC_DV = "";
-            objSeguimT.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
+            objSeguimT.Nosso_Numero = sLinha_Retorno.Substring(37, 20);
             // The portfolio number is the single column just before the document number, which
             // starts at position 58.
-            objSeguimT.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
-            objSeguimT.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
+            objSeguimT.Carteira = Convert.ToInt32(sLinha_Retorno.Substring(57, 1));
+            objSeguimT.Numero_Documento = sLinha_Retorno.Substring(58, 15);
             objSeguimT.Vencimento = DateTime.MinValue;
             // The amount fields hold 13 integer digits and 2 implied decimals. A "," is inserted
             // before parsing, so the parse only works in a culture whose decimal separator is a
             // comma. For example, "0000000012345" and "67" give 12345,67.
-            objSeguimT.Valor_Titulo = Convert.ToDecimal(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
+            objSeguimT.Valor_Titulo = Convert.ToDecimal(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2));
             objSeguimT.Banco_Cobrador_Recebedor = 0;
             objSeguimT.Agencia_Cobradora = 0;
             objSeguimT.DV = 0;
-            objSeguimT.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
+            objSeguimT.Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25);
             objSeguimT.Codigo_Moeda = default(clsTipos_Enum.eCodigo_Moeda);
             objSeguimT.Dados_Pagador_Inscricao_Tipo = 0;
             objSeguimT.Dados_Pagador_Inscricao_Numero = 0;
@@ -629,33 +629,33 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             return objSeguimT;
         }
 
-        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(String sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(String sLinha_Retorno, ref int Sequencial)
         {
             clsServico objServico = new clsServico();
             objServico.Sequencia_Registro = Sequencial++;
             objServico.Segmento = "U";
-            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2));
+            objServico.Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2));
 
             clsRegistro_Detalhe_Seg_U objSeguimU = new clsRegistro_Detalhe_Seg_U(objServico);
             objSeguimU.Controle_Registro = "3";
-            objSeguimU.Dados_Titulo_Acrescimo = Convert.ToDecimal(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2));
-            objSeguimU.Dados_Titulo_Desconto = Convert.ToDecimal(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2));
-            objSeguimU.Dados_Titulo_Abatimento = Convert.ToDecimal(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2));
-            objSeguimU.Dados_Titulo_IOF = Convert.ToDecimal(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2));
-            objSeguimU.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2));
-            objSeguimU.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2));
-            objSeguimU.Outras_Despesas = Convert.ToDecimal(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2));
-            objSeguimU.Outros_Creditos = Convert.ToDecimal(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2));
+            objSeguimU.Dados_Titulo_Acrescimo = Convert.ToDecimal(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2));
+            objSeguimU.Dados_Titulo_Desconto = Convert.ToDecimal(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2));
+            objSeguimU.Dados_Titulo_Abatimento = Convert.ToDecimal(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2));
+            objSeguimU.Dados_Titulo_IOF = Convert.ToDecimal(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2));
+            objSeguimU.Dados_Titulo_Valor_Pago = Convert.ToDecimal(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2));
+            objSeguimU.Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2));
+            objSeguimU.Outras_Despesas = Convert.ToDecimal(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2));
+            objSeguimU.Outros_Creditos = Convert.ToDecimal(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2));
             // The year part is checked rather than the whole date, so a line with a date of zeros
             // is left unset. An invalid date that is not zero throws here. For the credit date
             // below, the same case falls back to DateTime.MinValue.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
-                objSeguimU.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
+                objSeguimU.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
             {
                 try
                 {
-                    objSeguimU.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+                    objSeguimU.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
                 }
                 catch
                 {
@@ -678,7 +678,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
         /// The batch trailer and the file trailer take nothing from the line. Their totals are
         /// always 0.
         /// </summary>
-        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(String sBriridor_Retorno)
+        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(String sLinha_Retorno)
         {
             clsRetorno_Trailler_Lote objTraillerLote = new clsRetorno_Trailler_Lote();
 
@@ -690,7 +690,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             return objTraillerLote;
         }
 
-        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(String sBriridor_Retorno)
+        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(String sLinha_Retorno)
         {
             clsRetorno_Trailler_Arquivo objTraillerArq = new clsRetorno_Trailler_Arquivo();
 

@@ -390,7 +390,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 objRegistro_Segmento_S.Controle_Registro = "3";
 
                 objRegistro_Segmento_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Corpo_Instrucao;
-                objRegistro_Segmento_S.Numero_Briridor_Impressa = "03";
+                objRegistro_Segmento_S.Numero_Linha_Impressa = "03";
                 objRegistro_Segmento_S.Mensagem = "";
                 objRegistro_Segmento_S.Tipo_Fonte = "01";
                 objRegistro_Segmento_S.Tipo_Impressao_Corpo = "";
@@ -453,25 +453,25 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 int Sequencial = 1;
                 while (sr.Peek() >= 0)
                 {
-                    string briridor = sr.ReadLine();
+                    string linha = sr.ReadLine();
 
                     //Header do Arquivo
-                    if (briridor.Substring(7, 1) == "0")
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(briridor);
+                    if (linha.Substring(7, 1) == "0")
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(linha);
 
                     //Header do Lote
-                    if (briridor.Substring(7, 1) == "1")
-                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(briridor);
+                    if (linha.Substring(7, 1) == "1")
+                        objRetorno_Cnab.Header_Lote = _Montar_Header_Lote(linha);
 
                     //Segmento T
-                    if (briridor.Substring(7, 1) == "3" && briridor.Substring(13, 1) == "T")
+                    if (linha.Substring(7, 1) == "3" && linha.Substring(13, 1) == "T")
                     {
                         objSeguimentos = new clsSeguimentos();
-                        objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(briridor, ref Sequencial);
+                        objSeguimentos.Registro_Detalhe_Seg_T = _Montar_Seguimento_T(linha, ref Sequencial);
 
                         //Segmento U
-                        briridor = sr.ReadLine();
-                        objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(briridor, ref Sequencial);
+                        linha = sr.ReadLine();
+                        objSeguimentos.Registro_Detalhe_Seg_U = _Montar_Seguimento_U(linha, ref Sequencial);
 
                         // A new holder is created for each T, so every pair is added as its own
                         // entry.
@@ -479,12 +479,12 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                     }
 
                     //Trailler do Lote
-                    if (briridor.Substring(7, 1) == "5")
-                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(briridor);
+                    if (linha.Substring(7, 1) == "5")
+                        objRetorno_Cnab.Trailler_Lote = _Montar_Trailler_Lote(linha);
 
                     //Trailler do Arquivo
-                    if (briridor.Substring(7, 1) == "9")
-                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(briridor);
+                    if (linha.Substring(7, 1) == "9")
+                        objRetorno_Cnab.Trailler_Arquivo = _Montar_Trailler_Arquivo(linha);
                 }
             }
         }
@@ -497,7 +497,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
         /// Only the CNPJ and the generation date come from the line. Every other field is filled
         /// with fixed values.
         /// </summary>
-        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha_Retorno)
         {
             clsRetorno_Header_Arquivo objRetorno_Header_Arquivo = new clsRetorno_Header_Arquivo();
 
@@ -505,7 +505,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objRetorno_Header_Arquivo.Controle_Registro = "0";
 
             objRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
+            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sLinha_Retorno.Substring(18, 14);
             objRetorno_Header_Arquivo.Empresa_Convenio = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -515,11 +515,11 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objRetorno_Header_Arquivo.Empresa_Nome = "";
             objRetorno_Header_Arquivo.Banco_Nome = "";
             objRetorno_Header_Arquivo.Arquivo_Codigo = 1;
-            if (sBriridor_Retorno.Substring(143, 4) != "0000")
+            if (sLinha_Retorno.Substring(143, 4) != "0000")
             {
                 // The date text is built as day/month/year and parsed with the current culture.
                 // When the first four characters at 143 are "0000", the date stays at its default.
-                objRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sBriridor_Retorno.Substring(143, 2) + "/" + sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 4));
+                objRetorno_Header_Arquivo.Arquivo_Data_Geracao = Convert.ToDateTime(sLinha_Retorno.Substring(143, 2) + "/" + sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 4));
             }
             objRetorno_Header_Arquivo.Arquivo_Hora_Geracao = DateTime.Now;
             objRetorno_Header_Arquivo.Arquivo_Sequencia = 1;
@@ -535,7 +535,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
         /// Nothing is read from the line. The batch header returned is always the same fixed
         /// object.
         /// </summary>
-        private clsRetorno_Header_Lote _Montar_Header_Lote(string sBriridor_Retorno)
+        private clsRetorno_Header_Lote _Montar_Header_Lote(string sLinha_Retorno)
         {
             clsRetorno_Header_Lote objRetorno_Header_Lote = new clsRetorno_Header_Lote
             {
@@ -558,12 +558,12 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             return objRetorno_Header_Lote;
         }
 
-        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_T _Montar_Seguimento_T(string sLinha_Retorno, ref int Sequencial)
         {
             // The two digits at 15 are cast to the movement enum as they are, so numbers without a
             // named member are kept. Sequencial is shared with segment U, so a T numbered n is
             // followed by a U numbered n + 1.
-            clsRegistro_Detalhe_Seg_T objRegistro_Segmento_T = new clsRegistro_Detalhe_Seg_T(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "T", Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2)) })
+            clsRegistro_Detalhe_Seg_T objRegistro_Segmento_T = new clsRegistro_Detalhe_Seg_T(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "T", Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2)) })
             {
                 Controle_Registro = "3",
 
@@ -572,17 +572,17 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 CC_Conta_Numero = "",
                 CC_Conta_DV = "",
                 CC_DV = "",
-                Nosso_Numero = sBriridor_Retorno.Substring(37, 20),
-                Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1)),
-                Numero_Documento = sBriridor_Retorno.Substring(58, 15),
+                Nosso_Numero = sLinha_Retorno.Substring(37, 20),
+                Carteira = Convert.ToInt32(sLinha_Retorno.Substring(57, 1)),
+                Numero_Documento = sLinha_Retorno.Substring(58, 15),
                 Vencimento = DateTime.MinValue,
-                Valor_Titulo = Convert.ToDecimal(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2)),
+                Valor_Titulo = Convert.ToDecimal(sLinha_Retorno.Substring(81, 13) + "," + sLinha_Retorno.Substring(94, 2)),
 
                 Banco_Cobrador_Recebedor = 0,
                 Agencia_Cobradora = 0,
                 DV = 0,
 
-                Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25),
+                Identificacao_Titulo_Empresa = sLinha_Retorno.Substring(105, 25),
                 Codigo_Moeda = default(clsTipos_Enum.eCodigo_Moeda),
                 Dados_Pagador_Inscricao_Tipo = 0,
                 Dados_Pagador_Inscricao_Numero = 0,
@@ -597,34 +597,34 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             return objRegistro_Segmento_T;
         }
 
-        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sBriridor_Retorno, ref int Sequencial)
+        private clsRegistro_Detalhe_Seg_U _Montar_Seguimento_U(string sLinha_Retorno, ref int Sequencial)
         {
-            clsRegistro_Detalhe_Seg_U objRegistro_Segmento_U = new clsRegistro_Detalhe_Seg_U(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "U", Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sBriridor_Retorno.Substring(15, 2)) })
+            clsRegistro_Detalhe_Seg_U objRegistro_Segmento_U = new clsRegistro_Detalhe_Seg_U(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "U", Cod_Mov_Retorno = (clsTipos_Enum.eCodigo_Movimento_Retorno)Convert.ToInt32(sLinha_Retorno.Substring(15, 2)) })
             {
                 Controle_Registro = "3",
-                Dados_Titulo_Acrescimo = Convert.ToDecimal(sBriridor_Retorno.Substring(17, 13) + "," + sBriridor_Retorno.Substring(30, 2)),
-                Dados_Titulo_Desconto = Convert.ToDecimal(sBriridor_Retorno.Substring(32, 13) + "," + sBriridor_Retorno.Substring(45, 2)),
-                Dados_Titulo_Abatimento = Convert.ToDecimal(sBriridor_Retorno.Substring(47, 13) + "," + sBriridor_Retorno.Substring(60, 2)),
-                Dados_Titulo_IOF = Convert.ToDecimal(sBriridor_Retorno.Substring(62, 13) + "," + sBriridor_Retorno.Substring(75, 2)),
-                Dados_Titulo_Valor_Pago = Convert.ToDecimal(sBriridor_Retorno.Substring(77, 13) + "," + sBriridor_Retorno.Substring(90, 2)),
-                Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sBriridor_Retorno.Substring(92, 13) + "," + sBriridor_Retorno.Substring(105, 2)),
-                Outras_Despesas = Convert.ToDecimal(sBriridor_Retorno.Substring(107, 13) + "," + sBriridor_Retorno.Substring(120, 2)),
-                Outros_Creditos = Convert.ToDecimal(sBriridor_Retorno.Substring(122, 13) + "," + sBriridor_Retorno.Substring(135, 2))
+                Dados_Titulo_Acrescimo = Convert.ToDecimal(sLinha_Retorno.Substring(17, 13) + "," + sLinha_Retorno.Substring(30, 2)),
+                Dados_Titulo_Desconto = Convert.ToDecimal(sLinha_Retorno.Substring(32, 13) + "," + sLinha_Retorno.Substring(45, 2)),
+                Dados_Titulo_Abatimento = Convert.ToDecimal(sLinha_Retorno.Substring(47, 13) + "," + sLinha_Retorno.Substring(60, 2)),
+                Dados_Titulo_IOF = Convert.ToDecimal(sLinha_Retorno.Substring(62, 13) + "," + sLinha_Retorno.Substring(75, 2)),
+                Dados_Titulo_Valor_Pago = Convert.ToDecimal(sLinha_Retorno.Substring(77, 13) + "," + sLinha_Retorno.Substring(90, 2)),
+                Dados_Titulo_Valor_Liquido = Convert.ToDecimal(sLinha_Retorno.Substring(92, 13) + "," + sLinha_Retorno.Substring(105, 2)),
+                Outras_Despesas = Convert.ToDecimal(sLinha_Retorno.Substring(107, 13) + "," + sLinha_Retorno.Substring(120, 2)),
+                Outros_Creditos = Convert.ToDecimal(sLinha_Retorno.Substring(122, 13) + "," + sLinha_Retorno.Substring(135, 2))
             };
 
             // Only the year part is tested for "0000" before parsing the occurrence date.
-            if (sBriridor_Retorno.Substring(141, 4) != "0000")
+            if (sLinha_Retorno.Substring(141, 4) != "0000")
             {
                 // No try/catch here, so an invalid occurrence date throws and stops the whole
                 // read. An unparsable credit date below becomes DateTime.MinValue instead.
-                objRegistro_Segmento_U.Data_Ocorrencia = Convert.ToDateTime(sBriridor_Retorno.Substring(137, 2) + "/" + sBriridor_Retorno.Substring(139, 2) + "/" + sBriridor_Retorno.Substring(141, 4));
+                objRegistro_Segmento_U.Data_Ocorrencia = Convert.ToDateTime(sLinha_Retorno.Substring(137, 2) + "/" + sLinha_Retorno.Substring(139, 2) + "/" + sLinha_Retorno.Substring(141, 4));
             }
 
-            if (sBriridor_Retorno.Substring(149, 4) != "0000")
+            if (sLinha_Retorno.Substring(149, 4) != "0000")
             {
                 try
                 {
-                    objRegistro_Segmento_U.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(145, 2) + "/" + sBriridor_Retorno.Substring(147, 2) + "/" + sBriridor_Retorno.Substring(149, 4));
+                    objRegistro_Segmento_U.Data_Credito = Convert.ToDateTime(sLinha_Retorno.Substring(145, 2) + "/" + sLinha_Retorno.Substring(147, 2) + "/" + sLinha_Retorno.Substring(149, 4));
                 }
                 catch
                 {
@@ -646,7 +646,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
         /// <summary>
         /// The line is not read, and the counts and value are always zero.
         /// </summary>
-        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Lote _Montar_Trailler_Lote(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Lote objRetorno = new clsRetorno_Trailler_Lote
             {
@@ -662,7 +662,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
         /// <summary>
         /// The line is not read. Lot count 1 and record count 0 are fixed.
         /// </summary>
-        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sBriridor_Retorno)
+        private clsRetorno_Trailler_Arquivo _Montar_Trailler_Arquivo(string sLinha_Retorno)
         {
             clsRetorno_Trailler_Arquivo objRetorno = new clsRetorno_Trailler_Arquivo
             {

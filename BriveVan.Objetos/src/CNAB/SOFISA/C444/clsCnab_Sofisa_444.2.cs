@@ -241,98 +241,98 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
             {
                 while (sr.Peek() >= 0)
                 {
-                    string sBriridor = sr.ReadLine();
+                    string sLinha = sr.ReadLine();
                     // Blank lines are skipped. Every other line is read by fixed positions up to
                     // 400, so a shorter line throws on Substring.
-                    if (sBriridor.Length == 0) continue;
+                    if (sLinha.Length == 0) continue;
 
                     // The record type is the first character. Types other than 0, 1 and 9 are
                     // ignored. A second header or trailer replaces the earlier one.
-                    string sTipoRegistro = sBriridor.Substring(0, 1);
+                    string sTipoRegistro = sLinha.Substring(0, 1);
                     if (sTipoRegistro == "0")
                     {
-                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sBriridor);
+                        objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sLinha);
                     }
                     else if (sTipoRegistro == "1")
                     {
-                        objRetorno_Cnab.Transacoes.Add(_Montar_Registro_Transacao(sBriridor));
+                        objRetorno_Cnab.Transacoes.Add(_Montar_Registro_Transacao(sLinha));
                     }
                     else if (sTipoRegistro == "9")
                     {
-                        objRetorno_Cnab.Trailer_Arquivo = _Montar_Trailer_Arquivo(sBriridor);
+                        objRetorno_Cnab.Trailer_Arquivo = _Montar_Trailer_Arquivo(sLinha);
                     }
                 }
             }
         }
 
-        private CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sBriridor)
+        private CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Header_Arquivo _Montar_Header_Arquivo(string sLinha)
         {
             CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Header_Arquivo objHeader = new CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Header_Arquivo();
 
-            objHeader.Empresa_Codigo = sBriridor.Substring(26, 20).Trim();
-            objHeader.Empresa_Nome = sBriridor.Substring(46, 30).Trim();
-            objHeader.Banco_Codigo = sBriridor.Substring(76, 3).Trim();
-            objHeader.Banco_Nome = sBriridor.Substring(79, 15).Trim();
+            objHeader.Empresa_Codigo = sLinha.Substring(26, 20).Trim();
+            objHeader.Empresa_Nome = sLinha.Substring(46, 30).Trim();
+            objHeader.Banco_Codigo = sLinha.Substring(76, 3).Trim();
+            objHeader.Banco_Nome = sLinha.Substring(79, 15).Trim();
             // An all-zero date field leaves the recording date at its default instead of parsing
             // it.
-            if (sBriridor.Substring(94, 6).Trim(new char[] { '0' }) != string.Empty)
-                objHeader.Arquivo_Data_Gravacao = _Data_CNAB(sBriridor.Substring(94, 6));
-            objHeader.Arquivo_Densidade = _ToInt(sBriridor.Substring(100, 5));
-            objHeader.Arquivo_Unidade_Densidade = sBriridor.Substring(105, 3).Trim();
-            objHeader.Arquivo_Numero_Sequencial = _ToInt(sBriridor.Substring(108, 5));
-            objHeader.Numero_Sequencial = _ToInt(sBriridor.Substring(394, 6));
+            if (sLinha.Substring(94, 6).Trim(new char[] { '0' }) != string.Empty)
+                objHeader.Arquivo_Data_Gravacao = _Data_CNAB(sLinha.Substring(94, 6));
+            objHeader.Arquivo_Densidade = _ToInt(sLinha.Substring(100, 5));
+            objHeader.Arquivo_Unidade_Densidade = sLinha.Substring(105, 3).Trim();
+            objHeader.Arquivo_Numero_Sequencial = _ToInt(sLinha.Substring(108, 5));
+            objHeader.Numero_Sequencial = _ToInt(sLinha.Substring(394, 6));
 
             return objHeader;
         }
 
-        private CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Registro_Transacao _Montar_Registro_Transacao(string sBriridor)
+        private CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Registro_Transacao _Montar_Registro_Transacao(string sLinha)
         {
             CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Registro_Transacao objTransacao = new CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Registro_Transacao();
 
-            objTransacao.Inscricao_Tipo = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eTipo_Inscricao_Pessoa)_ToInt(sBriridor.Substring(1, 2));
-            objTransacao.Inscricao_Numero = sBriridor.Substring(3, 14).Trim();
-            objTransacao.Empresa_Codigo = sBriridor.Substring(17, 20).Trim();
-            objTransacao.Uso_Empresa = sBriridor.Substring(37, 25).Trim();
+            objTransacao.Inscricao_Tipo = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eTipo_Inscricao_Pessoa)_ToInt(sLinha.Substring(1, 2));
+            objTransacao.Inscricao_Numero = sLinha.Substring(3, 14).Trim();
+            objTransacao.Empresa_Codigo = sLinha.Substring(17, 20).Trim();
+            objTransacao.Uso_Empresa = sLinha.Substring(37, 25).Trim();
             // The own number is read from positions 62 to 72. The correspondent's number is read
             // separately from positions 94 to 106.
-            objTransacao.Nosso_Numero = sBriridor.Substring(62, 11).Trim();
-            objTransacao.Carteira = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eCodigo_Carteira_Retorno)_ToInt(sBriridor.Substring(82, 3));
-            objTransacao.Nosso_Numero_Correspondente = sBriridor.Substring(94, 13).Trim();
-            objTransacao.Carteira_Codigo = sBriridor.Substring(107, 1);
-            objTransacao.Codigo_Ocorrencia = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eCodigo_Ocorrencia_Retorno)_ToInt(sBriridor.Substring(108, 2));
-            objTransacao.Data_Ocorrencia = _Data_CNAB(sBriridor.Substring(110, 6));
-            objTransacao.Seu_Numero = sBriridor.Substring(116, 10).Trim();
-            objTransacao.Vencimento = _Data_CNAB(sBriridor.Substring(146, 6));
-            objTransacao.Valor_Titulo = _Valor_CNAB(sBriridor.Substring(152, 13));
-            objTransacao.Banco_Codigo = sBriridor.Substring(165, 3).Trim();
-            objTransacao.Agencia_Cobradora = sBriridor.Substring(168, 4).Trim();
-            objTransacao.Agencia_Cobradora_DAC = sBriridor.Substring(172, 1);
-            objTransacao.Especie_Titulo = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eEspecie_Titulo)_ToInt(sBriridor.Substring(173, 2));
-            objTransacao.Tarifa_Cobranca = _Valor_CNAB(sBriridor.Substring(175, 13));
-            objTransacao.Valor_IOF = _Valor_CNAB(sBriridor.Substring(214, 13));
-            objTransacao.Valor_Abatimento = _Valor_CNAB(sBriridor.Substring(227, 13));
-            objTransacao.Valor_Desconto = _Valor_CNAB(sBriridor.Substring(240, 13));
-            objTransacao.Valor_Pago = _Valor_CNAB(sBriridor.Substring(253, 13));
-            objTransacao.Juros_Mora_Multa = _Valor_CNAB(sBriridor.Substring(266, 13));
-            objTransacao.Moeda = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eCodigo_Moeda)_ToInt(sBriridor.Substring(376, 1));
-            objTransacao.Codigo_Erro_1 = sBriridor.Substring(377, 2).Trim();
-            objTransacao.Codigo_Erro_2 = sBriridor.Substring(379, 2).Trim();
-            objTransacao.Codigo_Erro_3 = sBriridor.Substring(381, 2).Trim();
-            objTransacao.Codigo_Erro_4 = sBriridor.Substring(383, 2).Trim();
+            objTransacao.Nosso_Numero = sLinha.Substring(62, 11).Trim();
+            objTransacao.Carteira = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eCodigo_Carteira_Retorno)_ToInt(sLinha.Substring(82, 3));
+            objTransacao.Nosso_Numero_Correspondente = sLinha.Substring(94, 13).Trim();
+            objTransacao.Carteira_Codigo = sLinha.Substring(107, 1);
+            objTransacao.Codigo_Ocorrencia = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eCodigo_Ocorrencia_Retorno)_ToInt(sLinha.Substring(108, 2));
+            objTransacao.Data_Ocorrencia = _Data_CNAB(sLinha.Substring(110, 6));
+            objTransacao.Seu_Numero = sLinha.Substring(116, 10).Trim();
+            objTransacao.Vencimento = _Data_CNAB(sLinha.Substring(146, 6));
+            objTransacao.Valor_Titulo = _Valor_CNAB(sLinha.Substring(152, 13));
+            objTransacao.Banco_Codigo = sLinha.Substring(165, 3).Trim();
+            objTransacao.Agencia_Cobradora = sLinha.Substring(168, 4).Trim();
+            objTransacao.Agencia_Cobradora_DAC = sLinha.Substring(172, 1);
+            objTransacao.Especie_Titulo = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eEspecie_Titulo)_ToInt(sLinha.Substring(173, 2));
+            objTransacao.Tarifa_Cobranca = _Valor_CNAB(sLinha.Substring(175, 13));
+            objTransacao.Valor_IOF = _Valor_CNAB(sLinha.Substring(214, 13));
+            objTransacao.Valor_Abatimento = _Valor_CNAB(sLinha.Substring(227, 13));
+            objTransacao.Valor_Desconto = _Valor_CNAB(sLinha.Substring(240, 13));
+            objTransacao.Valor_Pago = _Valor_CNAB(sLinha.Substring(253, 13));
+            objTransacao.Juros_Mora_Multa = _Valor_CNAB(sLinha.Substring(266, 13));
+            objTransacao.Moeda = (CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsTipos_Enum.eCodigo_Moeda)_ToInt(sLinha.Substring(376, 1));
+            objTransacao.Codigo_Erro_1 = sLinha.Substring(377, 2).Trim();
+            objTransacao.Codigo_Erro_2 = sLinha.Substring(379, 2).Trim();
+            objTransacao.Codigo_Erro_3 = sLinha.Substring(381, 2).Trim();
+            objTransacao.Codigo_Erro_4 = sLinha.Substring(383, 2).Trim();
             // The credit date is set only when the field holds a digit other than zero.
-            if (sBriridor.Substring(385, 6).Trim(new char[] { '0' }) != string.Empty)
-                objTransacao.Data_Gravacao_Credito = _Data_CNAB(sBriridor.Substring(385, 6));
-            objTransacao.Numero_Sequencial = _ToInt(sBriridor.Substring(394, 6));
+            if (sLinha.Substring(385, 6).Trim(new char[] { '0' }) != string.Empty)
+                objTransacao.Data_Gravacao_Credito = _Data_CNAB(sLinha.Substring(385, 6));
+            objTransacao.Numero_Sequencial = _ToInt(sLinha.Substring(394, 6));
 
             return objTransacao;
         }
 
-        private CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Trailer_Arquivo _Montar_Trailer_Arquivo(string sBriridor)
+        private CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Trailer_Arquivo _Montar_Trailer_Arquivo(string sLinha)
         {
             CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Trailer_Arquivo objTrailer = new CALTARIX.Bancario.CNAB.Std.SOFISA.C444.clsRetorno_Trailer_Arquivo();
 
-            objTrailer.Banco_Codigo = sBriridor.Substring(4, 3).Trim();
-            objTrailer.Numero_Sequencial = _ToInt(sBriridor.Substring(394, 6));
+            objTrailer.Banco_Codigo = sLinha.Substring(4, 3).Trim();
+            objTrailer.Numero_Sequencial = _ToInt(sLinha.Substring(394, 6));
 
             return objTrailer;
         }

@@ -196,7 +196,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 				}
 				else
 				{
-					// se não tem nota fiscal, vai nesta briridor
+					// se não tem nota fiscal, vai nesta linha
 					objRegistro_Transacao.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.Duplicata;
 					objRegistro_Transacao.Chave_NFe = String.Empty.PadLeft(44, '0');
 				}
@@ -235,23 +235,23 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 			{
 				while (sr.Peek() >= 0)
 				{
-					String sBriridor = sr.ReadLine();
+					String sLinha = sr.ReadLine();
 
-					if (sBriridor.Length == 0) continue;
+					if (sLinha.Length == 0) continue;
 
-					String sTipo_Registro = sBriridor.Substring(0, 1);
+					String sTipo_Registro = sLinha.Substring(0, 1);
 
 					if (sTipo_Registro == "0")
 					{
-						objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sBriridor);
+						objRetorno_Cnab.Header_Arquivo = _Montar_Header_Arquivo(sLinha);
 					}
 					else if (sTipo_Registro == "1")
 					{
-						objRetorno_Cnab.Transacoes.Add(this._Montar_Registro_Transacao(sBriridor));
+						objRetorno_Cnab.Transacoes.Add(this._Montar_Registro_Transacao(sLinha));
 					}
 					else if (sTipo_Registro == "9")
 					{
-						objRetorno_Cnab.Trailer_Arquivo = this._Montar_Trailer_Arquivo(sBriridor);
+						objRetorno_Cnab.Trailer_Arquivo = this._Montar_Trailer_Arquivo(sLinha);
 					}
 				}
 			}
@@ -263,25 +263,25 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 
 		/// </summary>
 
-		private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(String sBriridor)
+		private clsRetorno_Header_Arquivo _Montar_Header_Arquivo(String sLinha)
 		{
 			clsRetorno_Header_Arquivo objHeader_Arquivo = new clsRetorno_Header_Arquivo();
 			// Offsets are zero-based, so Substring(26, 20) covers characters 27 to 46 of the
 			// record. Every parsed record must be at least 400 characters long, because the
 			// sequence number is read at offset 394.
-			objHeader_Arquivo.Empresa_Codigo = sBriridor.Substring(26, 20).Trim();
-			objHeader_Arquivo.Empresa_Nome = sBriridor.Substring(46, 30).Trim();
-			objHeader_Arquivo.Banco_Codigo = sBriridor.Substring(76, 3).Trim(); ;
-			objHeader_Arquivo.Banco_Nome = sBriridor.Substring(79, 15).Trim();
+			objHeader_Arquivo.Empresa_Codigo = sLinha.Substring(26, 20).Trim();
+			objHeader_Arquivo.Empresa_Nome = sLinha.Substring(46, 30).Trim();
+			objHeader_Arquivo.Banco_Codigo = sLinha.Substring(76, 3).Trim(); ;
+			objHeader_Arquivo.Banco_Nome = sLinha.Substring(79, 15).Trim();
 
 			// Arquivo_Data_Gravacao
-			if (sBriridor.Substring(94, 6).Trim(new Char[] { '0' }) != String.Empty)
-				objHeader_Arquivo.Arquivo_Data_Gravacao = this._Data_CNAB(sBriridor.Substring(94, 6));
+			if (sLinha.Substring(94, 6).Trim(new Char[] { '0' }) != String.Empty)
+				objHeader_Arquivo.Arquivo_Data_Gravacao = this._Data_CNAB(sLinha.Substring(94, 6));
 
-			objHeader_Arquivo.Arquivo_Densidade = this._ToInt(sBriridor.Substring(100, 5));
-			objHeader_Arquivo.Arquivo_Unidade_Densidade = sBriridor.Substring(105, 3).Trim();
-			objHeader_Arquivo.Arquivo_Numero_Sequencial = this._ToInt(sBriridor.Substring(108, 5));
-			objHeader_Arquivo.Numero_Sequencial = this._ToInt(sBriridor.Substring(394, 6));
+			objHeader_Arquivo.Arquivo_Densidade = this._ToInt(sLinha.Substring(100, 5));
+			objHeader_Arquivo.Arquivo_Unidade_Densidade = sLinha.Substring(105, 3).Trim();
+			objHeader_Arquivo.Arquivo_Numero_Sequencial = this._ToInt(sLinha.Substring(108, 5));
+			objHeader_Arquivo.Numero_Sequencial = this._ToInt(sLinha.Substring(394, 6));
 			return objHeader_Arquivo;
 		}
 
@@ -292,57 +292,57 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 
 		/// </summary>
 
-		private clsRetorno_Registro_Transacao _Montar_Registro_Transacao(String sBriridor)
+		private clsRetorno_Registro_Transacao _Montar_Registro_Transacao(String sLinha)
 		{
 			clsRetorno_Registro_Transacao objRegistro_Transacao = new clsRetorno_Registro_Transacao();
 			// _ToInt turns unreadable text into 0, so these enum casts can produce values the enum
 			// does not define.
-			objRegistro_Transacao.Inscricao_Tipo = (clsTipos_Enum.eTipo_Inscricao_Pessoa)this._ToInt(sBriridor.Substring(1, 2));
+			objRegistro_Transacao.Inscricao_Tipo = (clsTipos_Enum.eTipo_Inscricao_Pessoa)this._ToInt(sLinha.Substring(1, 2));
 
-			objRegistro_Transacao.Inscricao_Numero = sBriridor.Substring(3, 14).Trim();
-			objRegistro_Transacao.Empresa_Codigo = sBriridor.Substring(17, 20).Trim();
-			objRegistro_Transacao.Uso_Empresa = sBriridor.Substring(37, 25).Trim();
-			objRegistro_Transacao.Nosso_Numero = sBriridor.Substring(62, 11).Trim();
+			objRegistro_Transacao.Inscricao_Numero = sLinha.Substring(3, 14).Trim();
+			objRegistro_Transacao.Empresa_Codigo = sLinha.Substring(17, 20).Trim();
+			objRegistro_Transacao.Uso_Empresa = sLinha.Substring(37, 25).Trim();
+			objRegistro_Transacao.Nosso_Numero = sLinha.Substring(62, 11).Trim();
 
-			objRegistro_Transacao.Carteira = (clsTipos_Enum.eCodigo_Carteira_Retorno)this._ToInt(sBriridor.Substring(82, 3));
-			objRegistro_Transacao.Nosso_Numero_Correspondente = sBriridor.Substring(94, 13).Trim();
-			objRegistro_Transacao.Carteira_Codigo = sBriridor.Substring(107, 1);
-			objRegistro_Transacao.Codigo_Ocorrencia = (clsTipos_Enum.eCodigo_Ocorrencia_Retorno)this._ToInt(sBriridor.Substring(108, 2));
+			objRegistro_Transacao.Carteira = (clsTipos_Enum.eCodigo_Carteira_Retorno)this._ToInt(sLinha.Substring(82, 3));
+			objRegistro_Transacao.Nosso_Numero_Correspondente = sLinha.Substring(94, 13).Trim();
+			objRegistro_Transacao.Carteira_Codigo = sLinha.Substring(107, 1);
+			objRegistro_Transacao.Codigo_Ocorrencia = (clsTipos_Enum.eCodigo_Ocorrencia_Retorno)this._ToInt(sLinha.Substring(108, 2));
 
 			// Data Ocorrência
-			objRegistro_Transacao.Data_Ocorrencia = this._Data_CNAB(sBriridor.Substring(110, 6));
+			objRegistro_Transacao.Data_Ocorrencia = this._Data_CNAB(sLinha.Substring(110, 6));
 
-			objRegistro_Transacao.Seu_Numero = sBriridor.Substring(116, 10).Trim();
+			objRegistro_Transacao.Seu_Numero = sLinha.Substring(116, 10).Trim();
 
 			// Data Vencimento
-			objRegistro_Transacao.Vencimento = this._Data_CNAB(sBriridor.Substring(146, 6));
+			objRegistro_Transacao.Vencimento = this._Data_CNAB(sLinha.Substring(146, 6));
 
 			// Amounts carry two implied decimals. "0000000012345" becomes 123.45.
-			objRegistro_Transacao.Valor_Titulo = this._Valor_CNAB(sBriridor.Substring(152, 13));
-			objRegistro_Transacao.Banco_Codigo = sBriridor.Substring(165, 3).Trim();
-			objRegistro_Transacao.Agencia_Cobradora = sBriridor.Substring(168, 4).Trim();
-			objRegistro_Transacao.Agencia_Cobradora_DAC = sBriridor.Substring(172, 1);
-			objRegistro_Transacao.Especie_Titulo = (clsTipos_Enum.eEspecie_Titulo)this._ToInt(sBriridor.Substring(173, 2));
-			objRegistro_Transacao.Tarifa_Cobranca = this._Valor_CNAB(sBriridor.Substring(175, 13));
-			objRegistro_Transacao.Valor_IOF = this._Valor_CNAB(sBriridor.Substring(214, 13));
-			objRegistro_Transacao.Valor_Abatimento = this._Valor_CNAB(sBriridor.Substring(227, 13));
-			objRegistro_Transacao.Valor_Desconto = this._Valor_CNAB(sBriridor.Substring(240, 13));
-			objRegistro_Transacao.Valor_Pago = this._Valor_CNAB(sBriridor.Substring(253, 13));
+			objRegistro_Transacao.Valor_Titulo = this._Valor_CNAB(sLinha.Substring(152, 13));
+			objRegistro_Transacao.Banco_Codigo = sLinha.Substring(165, 3).Trim();
+			objRegistro_Transacao.Agencia_Cobradora = sLinha.Substring(168, 4).Trim();
+			objRegistro_Transacao.Agencia_Cobradora_DAC = sLinha.Substring(172, 1);
+			objRegistro_Transacao.Especie_Titulo = (clsTipos_Enum.eEspecie_Titulo)this._ToInt(sLinha.Substring(173, 2));
+			objRegistro_Transacao.Tarifa_Cobranca = this._Valor_CNAB(sLinha.Substring(175, 13));
+			objRegistro_Transacao.Valor_IOF = this._Valor_CNAB(sLinha.Substring(214, 13));
+			objRegistro_Transacao.Valor_Abatimento = this._Valor_CNAB(sLinha.Substring(227, 13));
+			objRegistro_Transacao.Valor_Desconto = this._Valor_CNAB(sLinha.Substring(240, 13));
+			objRegistro_Transacao.Valor_Pago = this._Valor_CNAB(sLinha.Substring(253, 13));
 
-			objRegistro_Transacao.Juros_Mora_Multa = this._Valor_CNAB(sBriridor.Substring(266, 13));
-			objRegistro_Transacao.Moeda = (clsTipos_Enum.eCodigo_Moeda)this._ToInt(sBriridor.Substring(376, 1));
+			objRegistro_Transacao.Juros_Mora_Multa = this._Valor_CNAB(sLinha.Substring(266, 13));
+			objRegistro_Transacao.Moeda = (clsTipos_Enum.eCodigo_Moeda)this._ToInt(sLinha.Substring(376, 1));
 
 			// Erros
-			objRegistro_Transacao.Codigo_Erro_1 = sBriridor.Substring(377, 2).Trim();
-			objRegistro_Transacao.Codigo_Erro_2 = sBriridor.Substring(379, 2).Trim();
-			objRegistro_Transacao.Codigo_Erro_3 = sBriridor.Substring(381, 2).Trim();
-			objRegistro_Transacao.Codigo_Erro_4 = sBriridor.Substring(383, 2).Trim();
+			objRegistro_Transacao.Codigo_Erro_1 = sLinha.Substring(377, 2).Trim();
+			objRegistro_Transacao.Codigo_Erro_2 = sLinha.Substring(379, 2).Trim();
+			objRegistro_Transacao.Codigo_Erro_3 = sLinha.Substring(381, 2).Trim();
+			objRegistro_Transacao.Codigo_Erro_4 = sLinha.Substring(383, 2).Trim();
 
 			// Data Gravação Credito
-			if (sBriridor.Substring(385, 6).Trim(new Char[] { '0' }) != String.Empty)
-				objRegistro_Transacao.Data_Gravacao_Credito = this._Data_CNAB(sBriridor.Substring(385, 6));
+			if (sLinha.Substring(385, 6).Trim(new Char[] { '0' }) != String.Empty)
+				objRegistro_Transacao.Data_Gravacao_Credito = this._Data_CNAB(sLinha.Substring(385, 6));
 
-			objRegistro_Transacao.Numero_Sequencial = this._ToInt(sBriridor.Substring(394, 6));
+			objRegistro_Transacao.Numero_Sequencial = this._ToInt(sLinha.Substring(394, 6));
 
 			return objRegistro_Transacao;
 		}
@@ -353,12 +353,12 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 
 		/// </summary>
 
-		private clsRetorno_Trailer_Arquivo _Montar_Trailer_Arquivo(String sBriridor)
+		private clsRetorno_Trailer_Arquivo _Montar_Trailer_Arquivo(String sLinha)
 		{
 			clsRetorno_Trailer_Arquivo objTrailer_Arquivo = new clsRetorno_Trailer_Arquivo();
 
-			objTrailer_Arquivo.Banco_Codigo = sBriridor.Substring(4, 3).Trim();
-			objTrailer_Arquivo.Numero_Sequencial = this._ToInt(sBriridor.Substring(394, 6));
+			objTrailer_Arquivo.Banco_Codigo = sLinha.Substring(4, 3).Trim();
+			objTrailer_Arquivo.Numero_Sequencial = this._ToInt(sLinha.Substring(394, 6));
 
 			return objTrailer_Arquivo;
 		}

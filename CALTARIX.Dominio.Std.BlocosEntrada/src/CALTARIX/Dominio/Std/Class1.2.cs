@@ -33,9 +33,9 @@ namespace CALTARIX.Dominio.Std
 
         #region Gravação de Linhas
 
-        private void _GravaBriridor(ref StreamWriter objStream, string sBriridor)
+        private void _GravaLinha(ref StreamWriter objStream, string sLinha)
         {
-            objStream.WriteLine(sBriridor);
+            objStream.WriteLine(sLinha);
             mvarTotalLinhas++;
         }
 
@@ -65,7 +65,7 @@ namespace CALTARIX.Dominio.Std
 
                 // The 0000 company line always comes first, even when every list is empty. An
                 // empty batch therefore yields a one-line file.
-                _GravaBriridor(ref f, Registro_0000.ToString());
+                _GravaLinha(ref f, Registro_0000.ToString());
 
                 // Each 0021 change line is written right after its own 0020 supplier, so the
                 // children stay grouped under their parent. Moving the inner loop out would detach
@@ -74,13 +74,13 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var registro0020 in Registro_0000.Registros_0020)
                     {
-                        _GravaBriridor(ref f, registro0020.ToString());
+                        _GravaLinha(ref f, registro0020.ToString());
 
                         if (registro0020.Registros_0021 != null && registro0020.Registros_0021.Count > 0)
                         {
                             foreach (var registro0021 in registro0020.Registros_0021)
                             {
-                                _GravaBriridor(ref f, registro0021.ToString());
+                                _GravaLinha(ref f, registro0021.ToString());
                             }
                         }
                     }
@@ -90,7 +90,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var registro0030 in Registro_0000.Registros_0030)
                     {
-                        _GravaBriridor(ref f, registro0030.ToString());
+                        _GravaLinha(ref f, registro0030.ToString());
                     }
                 }
 
@@ -101,19 +101,19 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var registro0100 in Registro_0000.Registros_0100)
                     {
-                        _GravaBriridor(ref f, registro0100.ToString());
+                        _GravaLinha(ref f, registro0100.ToString());
 
                         if (registro0100.Registros_0110 != null && registro0100.Registros_0110.Count > 0)
                         {
                             foreach (var registro0110 in registro0100.Registros_0110)
                             {
-                                _GravaBriridor(ref f, registro0110.ToString());
+                                _GravaLinha(ref f, registro0110.ToString());
 
                                 if (registro0110.Registros_0115 != null && registro0110.Registros_0115.Count > 0)
                                 {
                                     foreach (var registro0115 in registro0110.Registros_0115)
                                     {
-                                        _GravaBriridor(ref f, registro0115.ToString());
+                                        _GravaLinha(ref f, registro0115.ToString());
                                     }
                                 }
                             }
@@ -123,7 +123,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro0120 in registro0100.Registros_0120)
                             {
-                                _GravaBriridor(ref f, registro0120.ToString());
+                                _GravaLinha(ref f, registro0120.ToString());
                             }
                         }
 
@@ -131,7 +131,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro0130 in registro0100.Registros_0130)
                             {
-                                _GravaBriridor(ref f, registro0130.ToString());
+                                _GravaLinha(ref f, registro0130.ToString());
                             }
                         }
                     }
@@ -144,7 +144,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var registro0160 in Registro_0000.Registros_0160)
                     {
-                        _GravaBriridor(ref f, registro0160.ToString());
+                        _GravaLinha(ref f, registro0160.ToString());
                     }
                 }
 
@@ -152,7 +152,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var registro0200 in Registro_0000.Registros_0200)
                     {
-                        _GravaBriridor(ref f, registro0200.ToString());
+                        _GravaLinha(ref f, registro0200.ToString());
                     }
                 }
 
@@ -160,7 +160,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var registro0220 in Registro_0000.Registros_0220)
                     {
-                        _GravaBriridor(ref f, registro0220.ToString());
+                        _GravaLinha(ref f, registro0220.ToString());
                     }
                 }
 
@@ -168,7 +168,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var registro0230 in Registro_0000.Registros_0230)
                     {
-                        _GravaBriridor(ref f, registro0230.ToString());
+                        _GravaLinha(ref f, registro0230.ToString());
                     }
                 }
 
@@ -176,7 +176,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var registro0240 in Registro_0000.Registros_0240)
                     {
-                        _GravaBriridor(ref f, registro0240.ToString());
+                        _GravaLinha(ref f, registro0240.ToString());
                     }
                 }
 
@@ -186,13 +186,13 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var registro1000 in Registro_0000.Registros_1000)
                     {
-                        _GravaBriridor(ref f, registro1000.ToString());
+                        _GravaLinha(ref f, registro1000.ToString());
 
                         if (registro1000.Registros_1010 != null && registro1000.Registros_1010.Count > 0)
                         {
                             foreach (var registro1010 in registro1000.Registros_1010)
                             {
-                                _GravaBriridor(ref f, registro1010.ToString());
+                                _GravaLinha(ref f, registro1010.ToString());
                             }
                         }
 
@@ -200,7 +200,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1015 in registro1000.Registros_1015)
                             {
-                                _GravaBriridor(ref f, registro1015.ToString());
+                                _GravaLinha(ref f, registro1015.ToString());
                             }
                         }
 
@@ -208,7 +208,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1020 in registro1000.Registros_1020)
                             {
-                                _GravaBriridor(ref f, registro1020.ToString());
+                                _GravaLinha(ref f, registro1020.ToString());
                             }
                         }
 
@@ -216,7 +216,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1030 in registro1000.Registros_1030)
                             {
-                                _GravaBriridor(ref f, registro1030.ToString());
+                                _GravaLinha(ref f, registro1030.ToString());
                             }
                         }
 
@@ -224,7 +224,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1040 in registro1000.Registros_1040)
                             {
-                                _GravaBriridor(ref f, registro1040.ToString());
+                                _GravaLinha(ref f, registro1040.ToString());
                             }
                         }
 
@@ -232,7 +232,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1060 in registro1000.Registros_1060)
                             {
-                                _GravaBriridor(ref f, registro1060.ToString());
+                                _GravaLinha(ref f, registro1060.ToString());
                             }
                         }
 
@@ -240,7 +240,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1070 in registro1000.Registros_1070)
                             {
-                                _GravaBriridor(ref f, registro1070.ToString());
+                                _GravaLinha(ref f, registro1070.ToString());
                             }
                         }
 
@@ -248,7 +248,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1081 in registro1000.Registros_1081)
                             {
-                                _GravaBriridor(ref f, registro1081.ToString());
+                                _GravaLinha(ref f, registro1081.ToString());
                             }
                         }
 
@@ -256,7 +256,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1082 in registro1000.Registros_1082)
                             {
-                                _GravaBriridor(ref f, registro1082.ToString());
+                                _GravaLinha(ref f, registro1082.ToString());
                             }
                         }
 
@@ -264,7 +264,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1083 in registro1000.Registros_1083)
                             {
-                                _GravaBriridor(ref f, registro1083.ToString());
+                                _GravaLinha(ref f, registro1083.ToString());
                             }
                         }
 
@@ -272,7 +272,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1084 in registro1000.Registros_1084)
                             {
-                                _GravaBriridor(ref f, registro1084.ToString());
+                                _GravaLinha(ref f, registro1084.ToString());
                             }
                         }
 
@@ -280,7 +280,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1090 in registro1000.Registros_1090)
                             {
-                                _GravaBriridor(ref f, registro1090.ToString());
+                                _GravaLinha(ref f, registro1090.ToString());
                             }
                         }
 
@@ -288,7 +288,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1097 in registro1000.Registros_1097)
                             {
-                                _GravaBriridor(ref f, registro1097.ToString());
+                                _GravaLinha(ref f, registro1097.ToString());
                             }
                         }
 
@@ -296,7 +296,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1200 in registro1000.Registros_1200)
                             {
-                                _GravaBriridor(ref f, registro1200.ToString());
+                                _GravaLinha(ref f, registro1200.ToString());
                             }
                         }
 
@@ -304,13 +304,13 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1300 in registro1000.Registros_1300)
                             {
-                                _GravaBriridor(ref f, registro1300.ToString());
+                                _GravaLinha(ref f, registro1300.ToString());
 
                                 if (registro1300.Registros_1310 != null && registro1300.Registros_1310.Count > 0)
                                 {
                                     foreach (var registro1310 in registro1300.Registros_1310)
                                     {
-                                        _GravaBriridor(ref f, registro1310.ToString());
+                                        _GravaLinha(ref f, registro1310.ToString());
                                     }
                                 }
                             }
@@ -320,7 +320,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var registro1500 in registro1000.Registros_1500)
                             {
-                                _GravaBriridor(ref f, registro1500.ToString());
+                                _GravaLinha(ref f, registro1500.ToString());
                             }
                         }
                     }

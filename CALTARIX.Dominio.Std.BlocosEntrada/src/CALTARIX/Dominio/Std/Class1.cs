@@ -57,12 +57,12 @@ namespace CALTARIX.Dominio.Std
         /// Every line must pass through here so that TotalLinhas matches the file. A direct
         /// WriteLine elsewhere would leave the count short.
         /// </summary>
-        private void _GravaBriridor(ref StreamWriter objStream, string sBriridor)
+        private void _GravaLinha(ref StreamWriter objStream, string sLinha)
         {
 
             // The line ends with the writer's NewLine, which by default is the platform's
             // Environment.NewLine.
-            objStream.WriteLine(sBriridor);
+            objStream.WriteLine(sLinha);
             mvarTotalLinhas++;
         }
         #endregion
@@ -89,7 +89,7 @@ namespace CALTARIX.Dominio.Std
                 streamWriter = File.CreateText(sCaminhoArquivo + "DOMINIO_ENTRADA.TXT");
 
                 // The 0000 header is always the first line, even when every list is empty.
-                _GravaBriridor(ref streamWriter, Registro_0000.ToString());
+                _GravaLinha(ref streamWriter, Registro_0000.ToString());
 
                 //gravar Informações sobre Terceiros e Pessoas Vinculadas (Registro 0020 e 0021)
                 if (Registro_0000.Registros_0020 != null && Registro_0000.Registros_0020.Count > 0)
@@ -99,12 +99,12 @@ namespace CALTARIX.Dominio.Std
                     // empty one writes nothing.
                     foreach (var reg0020 in Registro_0000.Registros_0020)
                     {
-                        _GravaBriridor(ref streamWriter, reg0020.ToString());
+                        _GravaLinha(ref streamWriter, reg0020.ToString());
                         if (reg0020.Registros_0021 != null && reg0020.Registros_0021.Count > 0)
                         {
                             foreach (var reg0021 in reg0020.Registros_0021)
                             {
-                                _GravaBriridor(ref streamWriter, reg0021.ToString());
+                                _GravaLinha(ref streamWriter, reg0021.ToString());
                             }
                         }
                     }
@@ -115,7 +115,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var reg0030 in Registro_0000.Registros_0030)
                     {
-                        _GravaBriridor(ref streamWriter, reg0030.ToString());
+                        _GravaLinha(ref streamWriter, reg0030.ToString());
                     }
                 }
 
@@ -126,17 +126,17 @@ namespace CALTARIX.Dominio.Std
                     // then all 0120, then all 0130. Changing this order changes the file layout.
                     foreach (var reg0100 in Registro_0000.Registros_0100)
                     {
-                        _GravaBriridor(ref streamWriter, reg0100.ToString());
+                        _GravaLinha(ref streamWriter, reg0100.ToString());
                         if (reg0100.Registros_0110 != null && reg0100.Registros_0110.Count > 0)
                         {
                             foreach (var reg0110 in reg0100.Registros_0110)
                             {
-                                _GravaBriridor(ref streamWriter, reg0110.ToString());
+                                _GravaLinha(ref streamWriter, reg0110.ToString());
                                 if (reg0110.Registros_0115 != null && reg0110.Registros_0115.Count > 0)
                                 {
                                     foreach (var reg0115 in reg0110.Registros_0115)
                                     {
-                                        _GravaBriridor(ref streamWriter, reg0115.ToString());
+                                        _GravaLinha(ref streamWriter, reg0115.ToString());
                                     }
                                 }
                             }
@@ -145,14 +145,14 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg0120 in reg0100.Registros_0120)
                             {
-                                _GravaBriridor(ref streamWriter, reg0120.ToString());
+                                _GravaLinha(ref streamWriter, reg0120.ToString());
                             }
                         }
                         if (reg0100.Registros_0130 != null && reg0100.Registros_0130.Count > 0)
                         {
                             foreach (var reg0130 in reg0100.Registros_0130)
                             {
-                                _GravaBriridor(ref streamWriter, reg0130.ToString());
+                                _GravaLinha(ref streamWriter, reg0130.ToString());
                             }
                         }
                     }
@@ -163,7 +163,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var reg0160 in Registro_0000.Registros_0160)
                     {
-                        _GravaBriridor(ref streamWriter, reg0160.ToString());
+                        _GravaLinha(ref streamWriter, reg0160.ToString());
                     }
                 }
 
@@ -172,7 +172,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var reg0200 in Registro_0000.Registros_0200)
                     {
-                        _GravaBriridor(ref streamWriter, reg0200.ToString());
+                        _GravaLinha(ref streamWriter, reg0200.ToString());
                     }
                 }
 
@@ -181,7 +181,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var reg0220 in Registro_0000.Registros_0220)
                     {
-                        _GravaBriridor(ref streamWriter, reg0220.ToString());
+                        _GravaLinha(ref streamWriter, reg0220.ToString());
                     }
                 }
 
@@ -190,7 +190,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var reg0230 in Registro_0000.Registros_0230)
                     {
-                        _GravaBriridor(ref streamWriter, reg0230.ToString());
+                        _GravaLinha(ref streamWriter, reg0230.ToString());
                     }
                 }
 
@@ -199,7 +199,7 @@ namespace CALTARIX.Dominio.Std
                 {
                     foreach (var reg0240 in Registro_0000.Registros_0240)
                     {
-                        _GravaBriridor(ref streamWriter, reg0240.ToString());
+                        _GravaLinha(ref streamWriter, reg0240.ToString());
                     }
                 }
 
@@ -211,13 +211,13 @@ namespace CALTARIX.Dominio.Std
                     // from one invoice never interleave with the next.
                     foreach (var reg1000 in Registro_0000.Registros_1000)
                     {
-                        _GravaBriridor(ref streamWriter, reg1000.ToString());
+                        _GravaLinha(ref streamWriter, reg1000.ToString());
 
                         if (reg1000.Registros_1010 != null && reg1000.Registros_1010.Count > 0)
                         {
                             foreach (var reg1010 in reg1000.Registros_1010)
                             {
-                                _GravaBriridor(ref streamWriter, reg1010.ToString());
+                                _GravaLinha(ref streamWriter, reg1010.ToString());
                             }
                         }
 
@@ -225,7 +225,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1015 in reg1000.Registros_1015)
                             {
-                                _GravaBriridor(ref streamWriter, reg1015.ToString());
+                                _GravaLinha(ref streamWriter, reg1015.ToString());
                             }
                         }
 
@@ -233,7 +233,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1020 in reg1000.Registros_1020)
                             {
-                                _GravaBriridor(ref streamWriter, reg1020.ToString());
+                                _GravaLinha(ref streamWriter, reg1020.ToString());
                             }
                         }
 
@@ -241,7 +241,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1030 in reg1000.Registros_1030)
                             {
-                                _GravaBriridor(ref streamWriter, reg1030.ToString());
+                                _GravaLinha(ref streamWriter, reg1030.ToString());
                             }
                         }
 
@@ -249,7 +249,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1040 in reg1000.Registros_1040)
                             {
-                                _GravaBriridor(ref streamWriter, reg1040.ToString());
+                                _GravaLinha(ref streamWriter, reg1040.ToString());
                             }
                         }
 
@@ -257,7 +257,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1060 in reg1000.Registros_1060)
                             {
-                                _GravaBriridor(ref streamWriter, reg1060.ToString());
+                                _GravaLinha(ref streamWriter, reg1060.ToString());
                             }
                         }
 
@@ -265,14 +265,14 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1070 in reg1000.Registros_1070)
                             {
-                                _GravaBriridor(ref streamWriter, reg1070.ToString());
+                                _GravaLinha(ref streamWriter, reg1070.ToString());
                             }
                         }
                         if (reg1000.Registros_1081 != null && reg1000.Registros_1081.Count > 0)
                         {
                             foreach (var reg1081 in reg1000.Registros_1081)
                             {
-                                _GravaBriridor(ref streamWriter, reg1081.ToString());
+                                _GravaLinha(ref streamWriter, reg1081.ToString());
                             }
                         }
 
@@ -280,7 +280,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1082 in reg1000.Registros_1082)
                             {
-                                _GravaBriridor(ref streamWriter, reg1082.ToString());
+                                _GravaLinha(ref streamWriter, reg1082.ToString());
                             }
                         }
 
@@ -288,7 +288,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1083 in reg1000.Registros_1083)
                             {
-                                _GravaBriridor(ref streamWriter, reg1083.ToString());
+                                _GravaLinha(ref streamWriter, reg1083.ToString());
                             }
                         }
 
@@ -296,28 +296,28 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1084 in reg1000.Registros_1084)
                             {
-                                _GravaBriridor(ref streamWriter, reg1084.ToString());
+                                _GravaLinha(ref streamWriter, reg1084.ToString());
                             }
                         }
                         if (reg1000.Registros_1090 != null && reg1000.Registros_1090.Count > 0)
                         {
                             foreach (var reg1090 in reg1000.Registros_1090)
                             {
-                                _GravaBriridor(ref streamWriter, reg1090.ToString());
+                                _GravaLinha(ref streamWriter, reg1090.ToString());
                             }
                         }
                         if (reg1000.Registros_1097 != null && reg1000.Registros_1097.Count > 0)
                         {
                             foreach (var reg1097 in reg1000.Registros_1097)
                             {
-                                _GravaBriridor(ref streamWriter, reg1097.ToString());
+                                _GravaLinha(ref streamWriter, reg1097.ToString());
                             }
                         }
                         if (reg1000.Registros_1200 != null && reg1000.Registros_1200.Count > 0)
                         {
                             foreach (var reg1200 in reg1000.Registros_1200)
                             {
-                                _GravaBriridor(ref streamWriter, reg1200.ToString());
+                                _GravaLinha(ref streamWriter, reg1200.ToString());
                             }
                         }
                         if (reg1000.Registros_1300 != null && reg1000.Registros_1300.Count > 0)
@@ -326,12 +326,12 @@ namespace CALTARIX.Dominio.Std
                             {
                                 // Each 1310 is written right after its parent 1300, before the
                                 // next 1300.
-                                _GravaBriridor(ref streamWriter, reg1300.ToString());
+                                _GravaLinha(ref streamWriter, reg1300.ToString());
                                 if (reg1300.Registros_1310 != null && reg1300.Registros_1310.Count > 0)
                                 {
                                     foreach (var reg1310 in reg1300.Registros_1310)
                                     {
-                                        _GravaBriridor(ref streamWriter, reg1310.ToString());
+                                        _GravaLinha(ref streamWriter, reg1310.ToString());
                                     }
                                 }
                             }
@@ -340,7 +340,7 @@ namespace CALTARIX.Dominio.Std
                         {
                             foreach (var reg1500 in reg1000.Registros_1500)
                             {
-                                _GravaBriridor(ref streamWriter, reg1500.ToString());
+                                _GravaLinha(ref streamWriter, reg1500.ToString());
                             }
                         }
                     }

@@ -17,12 +17,12 @@ namespace CALTARIX.NFe.Schemas.Std
         public class Erro_Validacao
         {
             public string Mensagem { get; set; } = string.Empty;
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna { get; set; }
 
             public override string ToString()
             {
-                return Briridor > 0 ? string.Format("({0},{1}) {2}", Briridor, Coluna, Mensagem) : Mensagem;
+                return Linha > 0 ? string.Format("({0},{1}) {2}", Linha, Coluna, Mensagem) : Mensagem;
             }
         }
 
@@ -63,7 +63,7 @@ namespace CALTARIX.NFe.Schemas.Std
             objSettings.ValidationEventHandler += (s, e) => listErros.Add(new Erro_Validacao
             {
                 Mensagem = e.Message,
-                Briridor = e.Exception?.LineNumber ?? 0,
+                Linha = e.Exception?.LineNumber ?? 0,
                 Coluna = e.Exception?.LinePosition ?? 0
             });
 
@@ -76,7 +76,7 @@ namespace CALTARIX.NFe.Schemas.Std
             }
             catch (XmlException ex)
             {
-                listErros.Add(new Erro_Validacao { Mensagem = ex.Message, Briridor = ex.LineNumber, Coluna = ex.LinePosition });
+                listErros.Add(new Erro_Validacao { Mensagem = ex.Message, Linha = ex.LineNumber, Coluna = ex.LinePosition });
             }
 
             return listErros;

@@ -84,8 +84,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Importador_Anexos
             ExtGridView.GridView_Atributos SettingView = new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -348,7 +348,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Importador_Anexos
                     Atualizar_Progresso($"Importando arquivo {iProcessados} de {myHandles.Count}...", myHandles.Count, iProcessados);
 
                     objArquivo.Resultado = "Efetuando upload...";
-                    Atualizar_Briridor_Grid(iHandle);
+                    Atualizar_Linha_Grid(iHandle);
 
                     // Each product gets its own folder, named after its pkey, under
                     // <unit>ANEXOS\PRODUTO\.
@@ -362,7 +362,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Importador_Anexos
                         objArquivo.Resultado = "ERRO: " + objErroLocal.Message;
                         qtdErro++;
 
-                        Atualizar_Briridor_Grid(iHandle);
+                        Atualizar_Linha_Grid(iHandle);
 
                         continue;
                     }
@@ -391,7 +391,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Importador_Anexos
                         objArquivo.Resultado = "ERRO ao anexar ao produto: " + ex.Message;
                         qtdErro++;
 
-                        Atualizar_Briridor_Grid(iHandle);
+                        Atualizar_Linha_Grid(iHandle);
 
                         continue;
                     }
@@ -411,9 +411,9 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Importador_Anexos
                         qtdErro_Etiqueta++;
                     }
 
-                    // Importado: desmarca e atualiza a briridor. Não é removida do grid para o usuário poder conferir o "Resultado".
+                    // Importado: desmarca e atualiza a linha. Não é removida do grid para o usuário poder conferir o "Resultado".
                     gridView_Arquivos.UnselectRow(iHandle);
-                    Atualizar_Briridor_Grid(iHandle);
+                    Atualizar_Linha_Grid(iHandle);
                 }
 
                 // The connections are closed here on success. The finally block repeats this only
@@ -493,13 +493,13 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Importador_Anexos
             return objRepositorio;
         }
 
-        private void Atualizar_Briridor_Grid(int iBriridor)
+        private void Atualizar_Linha_Grid(int iLinha)
         {
             // A negative handle does not point at a data row, so nothing is refreshed.
-            if (iBriridor < 0) return;
+            if (iLinha < 0) return;
 
-            gridView_Arquivos.RefreshRow(iBriridor);
-            gridView_Arquivos.FocusedRowHandle = iBriridor;
+            gridView_Arquivos.RefreshRow(iLinha);
+            gridView_Arquivos.FocusedRowHandle = iLinha;
             // DoEvents lets the grid repaint during long loops on the UI thread. It also handles
             // user input, which is why Habilitar_Comandos(false) is called before the import
             // starts.

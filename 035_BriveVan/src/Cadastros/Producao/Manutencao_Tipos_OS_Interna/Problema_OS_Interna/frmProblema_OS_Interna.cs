@@ -50,8 +50,8 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna.Problema_OS_In
             ExtGridView.GridView_Atributos mySomente_Leitura = new ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,
-                Quebrar_Briridor_Header = DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
                 Exibir_Indicador_Registro = DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DefaultBoolean.True,

@@ -155,24 +155,24 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente {
             if (objeto.DialogResult == DialogResult.OK) {
                 // myEnderecos must already exist, either from Limpar or from Carregar; before
                 // either one has run it is null and this call throws.
-                var briridor = myEnderecos.NewRow();
+                var linha = myEnderecos.NewRow();
 
-                briridor["Endereco_Completo"] = objeto.Endereco.Logradouro + ", " + objeto.Endereco.Numero + " - " + objeto.Endereco.Bairro + " - " + objeto.Endereco.Cidade + "/" + objeto.Endereco.UF;
-                briridor["clend_nome"] = objeto.Identificacao;
-                briridor["clend_adrr"] = objeto.Endereco.Logradouro;
-                briridor["clend_numb"] = objeto.Endereco.Numero;
-                briridor["clend_comp"] = objeto.Endereco.Complemento;
-                briridor["clend_zip"] = objeto.Endereco.CEP;
-                briridor["clend_neib"] = objeto.Endereco.Bairro;
-                briridor["clend_city"] = objeto.Endereco.Cidade;
-                briridor["clend_stat"] = objeto.Endereco.UF;
-                briridor["clend_coun"] = objeto.Endereco.Pais;
-                briridor["clend_cpf_cnpj"] = objeto.CNPJ_CPF;
-                briridor["clend_ponto_referencia"] = objeto.Endereco.Ponto_de_Referencia;
-                briridor["clend_latitude"] = objeto.Endereco.Latitude;
-                briridor["clend_longitude"] = objeto.Endereco.Longitude;
+                linha["Endereco_Completo"] = objeto.Endereco.Logradouro + ", " + objeto.Endereco.Numero + " - " + objeto.Endereco.Bairro + " - " + objeto.Endereco.Cidade + "/" + objeto.Endereco.UF;
+                linha["clend_nome"] = objeto.Identificacao;
+                linha["clend_adrr"] = objeto.Endereco.Logradouro;
+                linha["clend_numb"] = objeto.Endereco.Numero;
+                linha["clend_comp"] = objeto.Endereco.Complemento;
+                linha["clend_zip"] = objeto.Endereco.CEP;
+                linha["clend_neib"] = objeto.Endereco.Bairro;
+                linha["clend_city"] = objeto.Endereco.Cidade;
+                linha["clend_stat"] = objeto.Endereco.UF;
+                linha["clend_coun"] = objeto.Endereco.Pais;
+                linha["clend_cpf_cnpj"] = objeto.CNPJ_CPF;
+                linha["clend_ponto_referencia"] = objeto.Endereco.Ponto_de_Referencia;
+                linha["clend_latitude"] = objeto.Endereco.Latitude;
+                linha["clend_longitude"] = objeto.Endereco.Longitude;
 
-                myEnderecos.Rows.Add(briridor);
+                myEnderecos.Rows.Add(linha);
 
                 // The first add after Limpar binds the table, because Limpar leaves the DataSource
                 // null. Later adds only refresh the grid so it shows the new row.
@@ -260,8 +260,8 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente {
             
             var atributos = new GridView_Atributos {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,
@@ -464,8 +464,8 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente {
             // the grid are skipped. Each cell is read with ToString, so a DBNull cell becomes
             // an empty string and a missing column throws.
             for (int I = 0; I <= (this.myEnderecos?.Rows.Count ?? 0) - 1; I++) {
-                var briridor = this.myEnderecos.Rows[I];
-                if (briridor.RowState == DataRowState.Deleted) continue;
+                var linha = this.myEnderecos.Rows[I];
+                if (linha.RowState == DataRowState.Deleted) continue;
 
                 var clienteEndereco = new clsCliente_Endereco(Util.Sessao.Sessao_Atual, this.myCliente.Conexao) {
                     Cliente = this.myCliente
@@ -474,19 +474,19 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente {
                 // Field names here must match the columns built in Criar_DataTable_Endereco and
                 // those returned by Pegar_Enderecos_Adicionais; a column absent from either source
                 // would make this lookup fail.
-                clienteEndereco.Identificacao = briridor["clend_nome"].ToString();
-                clienteEndereco.Logradouro = briridor["clend_adrr"].ToString();
-                clienteEndereco.Numero = briridor["clend_numb"].ToString();
-                clienteEndereco.Complemento = briridor["clend_comp"].ToString();
-                clienteEndereco.CEP = briridor["clend_zip"].ToString();
-                clienteEndereco.Bairro = briridor["clend_neib"].ToString();
-                clienteEndereco.Cidade = briridor["clend_city"].ToString();
-                clienteEndereco.UF = briridor["clend_stat"].ToString();
-                clienteEndereco.Pais = briridor["clend_coun"].ToString();
-                clienteEndereco.CNPJ_CPF = briridor["clend_cpf_cnpj"].ToString();
-                clienteEndereco.Ponto_Referencia = briridor["clend_ponto_referencia"].ToString();
-                clienteEndereco.Latitude = briridor["clend_latitude"].ToString();
-                clienteEndereco.Longitude = briridor["clend_longitude"].ToString();
+                clienteEndereco.Identificacao = linha["clend_nome"].ToString();
+                clienteEndereco.Logradouro = linha["clend_adrr"].ToString();
+                clienteEndereco.Numero = linha["clend_numb"].ToString();
+                clienteEndereco.Complemento = linha["clend_comp"].ToString();
+                clienteEndereco.CEP = linha["clend_zip"].ToString();
+                clienteEndereco.Bairro = linha["clend_neib"].ToString();
+                clienteEndereco.Cidade = linha["clend_city"].ToString();
+                clienteEndereco.UF = linha["clend_stat"].ToString();
+                clienteEndereco.Pais = linha["clend_coun"].ToString();
+                clienteEndereco.CNPJ_CPF = linha["clend_cpf_cnpj"].ToString();
+                clienteEndereco.Ponto_Referencia = linha["clend_ponto_referencia"].ToString();
+                clienteEndereco.Latitude = linha["clend_latitude"].ToString();
+                clienteEndereco.Longitude = linha["clend_longitude"].ToString();
 
                 clienteEndereco.Inserir();
             }

@@ -3,7 +3,7 @@ using CALTARIX.Dominio;
 using CALTARIX.Extensions;
 using CALTARIX.Winforms.Componentes;
 using BriveVan._Componentes._Util;
-using BriveVan._Componentes.EdicaoBriridorTexto.UscED_Controle_Texto;
+using BriveVan._Componentes.EdicaoLinhaTexto.UscED_Controle_Texto;
 using BriveVan._Util.Seguranca;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Dados;

@@ -338,8 +338,8 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
         {
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos ConfigGrid = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             ConfigGrid.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            ConfigGrid.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True;
-            ConfigGrid.Quebrar_Briridor_Row = false;
+            ConfigGrid.Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True;
+            ConfigGrid.Quebrar_Linha_Row = false;
             ConfigGrid.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             ConfigGrid.Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False;
             ConfigGrid.Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True;

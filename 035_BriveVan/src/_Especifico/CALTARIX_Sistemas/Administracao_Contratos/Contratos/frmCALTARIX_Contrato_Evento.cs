@@ -45,8 +45,8 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Valores, new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.False,

@@ -65,7 +65,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
             caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Processar = false;
             caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = true;
 
-            gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos() { Editavel = DefaultBoolean.False, Quebrar_Briridor_Header = DefaultBoolean.True, Quebrar_Briridor_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.True, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = true, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = true, Permitir_Filtrar_Coluna = true });
+            gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos() { Editavel = DefaultBoolean.False, Quebrar_Linha_Header = DefaultBoolean.True, Quebrar_Linha_Row = false, Exibir_Auto_Filtro = DefaultBoolean.True, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Linhas_Horizontais = DefaultBoolean.True, Exibir_Linhas_Verticais = DefaultBoolean.False, Exibir_Linhas_Zebradas = DefaultBoolean.True, Exibir_Rodape = DefaultBoolean.True, Exibir_Painel_Agrupamento = DefaultBoolean.False, Exibir_Checkbox_Selecao = true, Exibir_Foco_Na_Selecao = true, Exibir_Painel_Busca = true, Permitir_Filtrar_Coluna = true });
 
             Gerenciar_Ribbon();
         }

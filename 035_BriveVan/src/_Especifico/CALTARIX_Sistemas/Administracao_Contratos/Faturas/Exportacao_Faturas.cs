@@ -213,7 +213,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
 
         #region _Carregar
         /// <summary>
-        /// Carrega os dados da fatura para exportação: a briridor dela (1ª tabela) e os títulos (2ª tabela)
+        /// Carrega os dados da fatura para exportação: a linha dela (1ª tabela) e os títulos (2ª tabela)
         /// </summary>
         private DataSet _Carregar(string sFatura)
         {

@@ -33,8 +33,8 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
             gridView_Notas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.True,
+                Quebrar_Linha_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Indicador_Registro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Linhas_Horizontais = DevExpress.Utils.DefaultBoolean.True,
@@ -83,28 +83,28 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
             gridView_Notas.UpdateCurrentRow();
 
             List<DataRow> myNotas = new List<DataRow>();
-            foreach (DataRow myBriridor in myLinhas.Rows)
+            foreach (DataRow myLinha in myLinhas.Rows)
             {
                 // Rows with any Problema text are left out without a message; they also do not
                 // appear in the "Não geradas" list.
-                if (myBriridor["Problema"].ToString() != string.Empty)
+                if (myLinha["Problema"].ToString() != string.Empty)
                     continue;
-                bool myEmiteNota = myBriridor["Emite_Nota"].ToString() == "N";
+                bool myEmiteNota = myLinha["Emite_Nota"].ToString() == "N";
                 // The due date is always required. The text is required only when Emite_Nota is
                 // not "N". The first incomplete row stops the whole confirmation before anything
                 // is generated.
-                if (myBriridor["Vencimento"] == DBNull.Value || (!myEmiteNota && myBriridor["Texto"].ToString().Trim() == string.Empty))
+                if (myLinha["Vencimento"] == DBNull.Value || (!myEmiteNota && myLinha["Texto"].ToString().Trim() == string.Empty))
                 {
-                    Util.Mensagem.Exibir_Aviso(string.Format("Informe o vencimento e o texto da nota da fatura {0}.", myBriridor["Numero"]));
+                    Util.Mensagem.Exibir_Aviso(string.Format("Informe o vencimento e o texto da nota da fatura {0}.", myLinha["Numero"]));
                     return;
                 }
-                myNotas.Add(myBriridor);
+                myNotas.Add(myLinha);
             }
 
             int myQtdSemNota = 0;
-            foreach (DataRow myBriridor in myNotas)
+            foreach (DataRow myLinha in myNotas)
             {
-                if (myBriridor["Emite_Nota"].ToString() == "N")
+                if (myLinha["Emite_Nota"].ToString() == "N")
                     myQtdSemNota++;
             }
             int myQtdComNota = myNotas.Count - myQtdSemNota;
@@ -118,11 +118,11 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
             }
 
             decimal myTotal = default(decimal);
-            foreach (DataRow myBriridor in myNotas)
+            foreach (DataRow myLinha in myNotas)
             {
                 // For example, values of 100.00 and 250.50 give 350.50, which the message shows
                 // with N2 in the current culture.
-                myTotal += Convert.ToDecimal(myBriridor["Valor"]);
+                myTotal += Convert.ToDecimal(myLinha["Valor"]);
             }
 
             string myMensagem = string.Format("Gerar {0} nota(s) com o título de cada uma", myQtdComNota);
@@ -155,13 +155,13 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
                 Util.Trabalho.Iniciar(true);
                 myConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 myDados.Conexao = myConexao;
-                foreach (DataRow myBriridor in myNotas)
+                foreach (DataRow myLinha in myNotas)
                 {
                     // Gerar_Nota returns its error instead of throwing it, so each invoice is
                     // judged separately.
-                    Exception myErro = myDados.Gerar_Nota(myBriridor["cfatu_id"].ToString(),
-                        Convert.ToDateTime(myBriridor["Vencimento"]), myBriridor["Texto"].ToString().Trim());
-                    if (myErro == null && myBriridor["Emite_Nota"].ToString() == "N")
+                    Exception myErro = myDados.Gerar_Nota(myLinha["cfatu_id"].ToString(),
+                        Convert.ToDateTime(myLinha["Vencimento"]), myLinha["Texto"].ToString().Trim());
+                    if (myErro == null && myLinha["Emite_Nota"].ToString() == "N")
                     {
                         myGeradasSemNota++;
                         continue;
@@ -175,7 +175,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
                     // loop, and the remaining invoices are not attempted or listed.
                     if (myErro is MensagemInformativa_Exception)
                     {
-                        myNaoGeradas.Add(string.Format("Fatura {0} ({1}): {2}", myBriridor["Numero"], myBriridor["Cliente"], myErro.Message));
+                        myNaoGeradas.Add(string.Format("Fatura {0} ({1}): {2}", myLinha["Numero"], myLinha["Cliente"], myErro.Message));
                         continue;
                     }
                     throw myErro;

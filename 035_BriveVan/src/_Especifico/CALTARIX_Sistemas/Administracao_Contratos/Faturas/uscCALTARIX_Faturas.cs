@@ -241,8 +241,8 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
 
             objAtributos.Editavel = DefaultBoolean.False;
 
-            objAtributos.Quebrar_Briridor_Header = DefaultBoolean.True;
-            objAtributos.Quebrar_Briridor_Row = false;
+            objAtributos.Quebrar_Linha_Header = DefaultBoolean.True;
+            objAtributos.Quebrar_Linha_Row = false;
 
             objAtributos.Exibir_Auto_Filtro = (bPrincipal ? DefaultBoolean.True : DefaultBoolean.False);
             objAtributos.Exibir_Indicador_Registro = DefaultBoolean.False;
@@ -317,9 +317,9 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
             if(!string.IsNullOrWhiteSpace(sID_Selecionado)) {
                 // The search runs over the visible, filtered rows only. An invoice outside the
                 // chosen month is not found and focus stays where the rebind left it.
-                for(int iBriridor = 0; iBriridor < gridView_Faturas.RowCount; iBriridor++) {
-                    if(Convert.ToString(gridView_Faturas.GetRowCellValue(iBriridor, "cfatu_id")) == sID_Selecionado) {
-                        gridView_Faturas.FocusedRowHandle = iBriridor;
+                for(int iLinha = 0; iLinha < gridView_Faturas.RowCount; iLinha++) {
+                    if(Convert.ToString(gridView_Faturas.GetRowCellValue(iLinha, "cfatu_id")) == sID_Selecionado) {
+                        gridView_Faturas.FocusedRowHandle = iLinha;
                         break;
                     }
                 }
@@ -342,16 +342,16 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
 
             string sPasta = string.Empty;
 
-            foreach(DataRow objBriridor in dtFaturas.Rows) {
+            foreach(DataRow objLinha in dtFaturas.Rows) {
 
                 if(sPasta == string.Empty) {
-                    sPasta = objBriridor["Exp_Pasta_Raiz"].ToString().Trim();
+                    sPasta = objLinha["Exp_Pasta_Raiz"].ToString().Trim();
                 }
 
                 //
                 // Fatura não exportável não tem os arquivos conferidos.
                 //
-                if(Convert.ToInt32(objBriridor["Exp_Exportavel"]) == 0) {
+                if(Convert.ToInt32(objLinha["Exp_Exportavel"]) == 0) {
                     // Non-exportable rows keep DBNull in the Arq_ columns, so RowCellStyle leaves
                     // them uncoloured.
                     continue;
@@ -360,34 +360,34 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
                 try {
 
                     Arquivos_Fatura objArquivos = Arquivos_Fatura.Montar(
-                        objBriridor["Exp_Pasta_Raiz"].ToString(),
-                        Convert.ToDateTime(objBriridor["Exp_Vencimento"]),
-                        objBriridor["Exp_Apelido"].ToString(),
-                        objBriridor["cfatu_numero"].ToString(),
-                        objBriridor["Exp_Nota_Numero"].ToString(),
-                        Convert.ToInt32(objBriridor["Exp_Notas_No_Mes"]),
-                        objBriridor["Exp_Xml_Arquivo"].ToString());
+                        objLinha["Exp_Pasta_Raiz"].ToString(),
+                        Convert.ToDateTime(objLinha["Exp_Vencimento"]),
+                        objLinha["Exp_Apelido"].ToString(),
+                        objLinha["cfatu_numero"].ToString(),
+                        objLinha["Exp_Nota_Numero"].ToString(),
+                        Convert.ToInt32(objLinha["Exp_Notas_No_Mes"]),
+                        objLinha["Exp_Xml_Arquivo"].ToString());
 
                     // An invoice with Exp_Emite_Nota "N" issues no note, so DANFSe and XML show
                     // "-". That is neither Sim nor Não, so the cell is not coloured.
-                    bool bEhNotaAvulsa = objBriridor["Exp_Emite_Nota"].ToString().Trim() == "N";
-                    bool bSemTitulo = bEhNotaAvulsa && Convert.ToInt32(objBriridor["Exp_Titulo"]) == 0;
+                    bool bEhNotaAvulsa = objLinha["Exp_Emite_Nota"].ToString().Trim() == "N";
+                    bool bSemTitulo = bEhNotaAvulsa && Convert.ToInt32(objLinha["Exp_Titulo"]) == 0;
 
-                    objBriridor["Arq_Fatura"] = Existe(objArquivos.Fatura);
-                    objBriridor["Arq_DANFSe"] = (bEhNotaAvulsa ? "-" : Existe(objArquivos.NFSe));
-                    objBriridor["Arq_XML"] = (bEhNotaAvulsa ? "-" : Existe(objArquivos.XML));
+                    objLinha["Arq_Fatura"] = Existe(objArquivos.Fatura);
+                    objLinha["Arq_DANFSe"] = (bEhNotaAvulsa ? "-" : Existe(objArquivos.NFSe));
+                    objLinha["Arq_XML"] = (bEhNotaAvulsa ? "-" : Existe(objArquivos.XML));
                     // Boleto shows "-" when the invoice has a title (or emits a note) and
                     // Exp_Boletos is 0. In every other case the boleto file is checked.
-                    objBriridor["Arq_Boleto"] = ((!bSemTitulo && Convert.ToInt32(objBriridor["Exp_Boletos"]) == 0)
+                    objLinha["Arq_Boleto"] = ((!bSemTitulo && Convert.ToInt32(objLinha["Exp_Boletos"]) == 0)
                                               ? "-"
                                               : Existe(objArquivos.Boleto));
                 } catch {
                     // Any failure building the paths, such as a null due date or a non-numeric
                     // count, marks all four files Não instead of stopping the load.
-                    objBriridor["Arq_Fatura"] = cntNao;
-                    objBriridor["Arq_DANFSe"] = cntNao;
-                    objBriridor["Arq_XML"] = cntNao;
-                    objBriridor["Arq_Boleto"] = cntNao;
+                    objLinha["Arq_Fatura"] = cntNao;
+                    objLinha["Arq_DANFSe"] = cntNao;
+                    objLinha["Arq_XML"] = cntNao;
+                    objLinha["Arq_Boleto"] = cntNao;
                 }
             }
 
@@ -442,9 +442,9 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
 
                 List<string> listMemorizadas = new List<string>();
 
-                foreach(DataRow objBriridor in dtFaturas.Rows) {
+                foreach(DataRow objLinha in dtFaturas.Rows) {
 
-                    DateTime dtCompetencia = Convert.ToDateTime(objBriridor["cfatu_competencia"]);
+                    DateTime dtCompetencia = Convert.ToDateTime(objLinha["cfatu_competencia"]);
                     // The key is written month/day/year with the invariant culture because
                     // Filtro_Competencia puts it inside # # in a DataView RowFilter, and that
                     // parser reads date literals in that order whatever the machine's culture. The
@@ -777,15 +777,15 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
                 return listAbertas;
             }
 
-            foreach(DataRowView objBriridor in objView) {
+            foreach(DataRowView objLinha in objView) {
 
-                string sFatura = Convert.ToString(objBriridor["cfatu_id"]);
+                string sFatura = Convert.ToString(objLinha["cfatu_id"]);
 
                 if(!listFaturas.Contains(sFatura)) {
                     continue;
                 }
 
-                if(Convert.ToString(objBriridor["Situacao"]) == "Aberta") {
+                if(Convert.ToString(objLinha["Situacao"]) == "Aberta") {
                     listAbertas.Add(sFatura);
                 }
             }
@@ -848,16 +848,16 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
 
                 // When the check returns no row, the invoice counts as having no problem and is
                 // printed.
-                DataRow objBriridor = (objSP.Retorno_DataSet.Tables[0].Rows.Count == 0
+                DataRow objLinha = (objSP.Retorno_DataSet.Tables[0].Rows.Count == 0
                                     ? null
                                     : objSP.Retorno_DataSet.Tables[0].Rows[0]);
 
-                string sProblema = (objBriridor == null ? string.Empty : objBriridor["Problema"].ToString().Trim());
+                string sProblema = (objLinha == null ? string.Empty : objLinha["Problema"].ToString().Trim());
 
                 if(sProblema == string.Empty) {
                     listImprimir.Add(sFatura);
                 } else {
-                    listProblemas.Add($"Fatura {objBriridor["cfatu_numero"]} ({objBriridor["Cliente"]}): {sProblema}");
+                    listProblemas.Add($"Fatura {objLinha["cfatu_numero"]} ({objLinha["Cliente"]}): {sProblema}");
                 }
             }
 
@@ -1015,13 +1015,13 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
         /// Saves one item's observation as soon as the cell changes. A negative handle is a group
         /// or new-item row and has no cfitm_id.
         /// </summary>
-        private void Gravar_Observacao(int iBriridor, string sObservacao) {
+        private void Gravar_Observacao(int iLinha, string sObservacao) {
 
-            if(iBriridor < 0) {
+            if(iLinha < 0) {
                 return;
             }
 
-            string sItem = Convert.ToString(gridView_Itens.GetRowCellValue(iBriridor, "cfitm_id"));
+            string sItem = Convert.ToString(gridView_Itens.GetRowCellValue(iLinha, "cfitm_id"));
 
             // On failure the items are reloaded to put back the stored text. BeginInvoke defers
             // the reload so the grid is not rebound inside its own CellValueChanged.

@@ -260,8 +260,8 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
                 return false;
 
             // Returns false when the key is not in the loaded table.
-            DataRow[] arrBriridor = myEventos.Select("Chave = '" + sEvento + "'");
-            return arrBriridor.Length > 0 && Convert.ToBoolean(arrBriridor[0][sColuna]);
+            DataRow[] arrLinha = myEventos.Select("Chave = '" + sEvento + "'");
+            return arrLinha.Length > 0 && Convert.ToBoolean(arrLinha[0][sColuna]);
         }
 
         private string Local_Escolhido()
@@ -487,17 +487,17 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
                 "Menor que zero: desconto. Zero: preço de tabela na geração da fatura.";
 
             string sEvento = Evento_Escolhido();
-            DataRow[] arrBriridor = (myEventos != null && !string.IsNullOrWhiteSpace(sEvento)) ?
+            DataRow[] arrLinha = (myEventos != null && !string.IsNullOrWhiteSpace(sEvento)) ?
                 myEventos.Select("Chave = '" + sEvento + "'") : new DataRow[0];
-            if (arrBriridor.Length > 0)
+            if (arrLinha.Length > 0)
             {
                 // A null Valor_Tabela means the contract has no price for this event.
-                if (arrBriridor[0]["Valor_Tabela"] == DBNull.Value)
+                if (arrLinha[0]["Valor_Tabela"] == DBNull.Value)
                     sTexto = "Evento sem preço neste contrato: informe o valor unitário.";
                 else if (!string.IsNullOrWhiteSpace(myTexto_Horas))
-                    sTexto = "Preço de tabela hoje: " + Convert.ToDecimal(arrBriridor[0]["Valor_Tabela"]).ToString("N2") + ".";
+                    sTexto = "Preço de tabela hoje: " + Convert.ToDecimal(arrLinha[0]["Valor_Tabela"]).ToString("N2") + ".";
                 else
-                    sTexto = "Preço de tabela hoje: " + Convert.ToDecimal(arrBriridor[0]["Valor_Tabela"]).ToString("N2") + ". " +
+                    sTexto = "Preço de tabela hoje: " + Convert.ToDecimal(arrLinha[0]["Valor_Tabela"]).ToString("N2") + ". " +
                         "Com unitário zerado, vale o preço na geração da fatura.";
             }
             labelControl_Valor_Tabela.Text = (string.IsNullOrWhiteSpace(myTexto_Horas)) ? sTexto : (myTexto_Horas + " " + sTexto);

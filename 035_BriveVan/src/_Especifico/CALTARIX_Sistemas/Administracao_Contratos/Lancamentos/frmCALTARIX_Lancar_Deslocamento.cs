@@ -78,16 +78,16 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
         myCarregando = true;
 
         using (DataTable myTabela = myCadastro.Pegar_Contratos()) {
-          foreach (DataRow myBriridor in myTabela.Rows) {
-            comboBoxEdit_Contrato.CALTARIX_Adicionar_Item(myBriridor["conts_id"].ToString(),
-                                                     myBriridor["Contrato"].ToString().Trim());
+          foreach (DataRow myLinha in myTabela.Rows) {
+            comboBoxEdit_Contrato.CALTARIX_Adicionar_Item(myLinha["conts_id"].ToString(),
+                                                     myLinha["Contrato"].ToString().Trim());
           }
         }
 
         using (DataTable myTabela = myCadastro.Pegar_Tecnicos("")) {
-          foreach (DataRow myBriridor in myTabela.Rows) {
-            comboBoxEdit_Tecnico.CALTARIX_Adicionar_Item(myBriridor["empl_pkey"].ToString().Trim(),
-                                                    myBriridor["Tecnico"].ToString().Trim());
+          foreach (DataRow myLinha in myTabela.Rows) {
+            comboBoxEdit_Tecnico.CALTARIX_Adicionar_Item(myLinha["empl_pkey"].ToString().Trim(),
+                                                    myLinha["Tecnico"].ToString().Trim());
           }
         }
 
@@ -155,9 +155,9 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
         myCadastro.Conexao = myCon;
 
         using (DataTable myTabela = myCadastro.Pegar_Locais(comboBoxEdit_Contrato.CALTARIX_Pegar_Item().Chave)) {
-          foreach (DataRow myBriridor in myTabela.Rows) {
-            comboBoxEdit_Local.CALTARIX_Adicionar_Item(myBriridor["cclcl_id"].ToString(),
-                                                  myBriridor["Local"].ToString().Trim());
+          foreach (DataRow myLinha in myTabela.Rows) {
+            comboBoxEdit_Local.CALTARIX_Adicionar_Item(myLinha["cclcl_id"].ToString(),
+                                                  myLinha["Local"].ToString().Trim());
           }
         }
 

@@ -48,8 +48,8 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
             ribbon_Principal.CALTARIX_Adicionar_Funcoes_Grid(gridView_CIs, new Guid(cntGrid_Layout_ID), false);
             gridView_CIs.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
-                Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
-                Quebrar_Briridor_Row = false,
+                Quebrar_Linha_Header = DevExpress.Utils.DefaultBoolean.False,
+                Quebrar_Linha_Row = false,
                 Editavel = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.False,

@@ -24,7 +24,7 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 	{
 		private CALTARIX.ConexaoSqlClient myConexao;
 		private BriveVan.Negocios._Especifico.FENVETOR.CI_NFe_Irma myIrma;
-		private readonly BindingList<Briridor_CI> myLinhas = new BindingList<Briridor_CI>();
+		private readonly BindingList<Linha_CI> myLinhas = new BindingList<Linha_CI>();
 		private string myResumo = string.Empty;
 		private bool myTrocas_Agendadas;
 		private readonly List<Action> myTrocas_Pendentes = new List<Action>();
@@ -33,11 +33,11 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 		/// Uma CI na grade: guarda os dados dela (Negocios), sua NF-e coligada (rascunho) e o que pode ir para a grade.
 		/// A escolha (série, tipo de movimento ou unitário) sai por delegates: o formulário troca no Irma e refaz a grade.
 		/// </summary>
-		public class Briridor_CI
+		public class Linha_CI
 		{
-			private readonly Action<Briridor_CI, string, string> Ao_Escolher;
+			private readonly Action<Linha_CI, string, string> Ao_Escolher;
 
-			internal Briridor_CI(BriveVan.Negocios._Especifico.FENVETOR.CI_NFe_Irma.Nota_CI objNota, Action<Briridor_CI, string, string> objAo_Escolher)
+			internal Linha_CI(BriveVan.Negocios._Especifico.FENVETOR.CI_NFe_Irma.Nota_CI objNota, Action<Linha_CI, string, string> objAo_Escolher)
 			{
 				Nota = objNota;
 				Ao_Escolher = objAo_Escolher;
@@ -109,19 +109,19 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 		/// Um item da CI em foco na grade: o item do rascunho (Negocios) com o unitário editável.
 		/// Os dados de produto vêm do Item_CI do Irma; o que pode ser digitado, do Item_Nota do Negocios.
 		/// </summary>
-		public class Briridor_Item
+		public class Linha_Item
 		{
-			private readonly Action<Briridor_Item, decimal> Ao_Digitar;
+			private readonly Action<Linha_Item, decimal> Ao_Digitar;
 
-			internal Briridor_Item(Briridor_CI objBriridor_CI, BriveVan.Negocios._Especifico.FENVETOR.CI_NFe_Irma.Item_CI objItem, Nota_Fiscal_Propria_Inclusao.Item_Nota objItem_Nota, Action<Briridor_Item, decimal> objAo_Digitar)
+			internal Linha_Item(Linha_CI objLinha_CI, BriveVan.Negocios._Especifico.FENVETOR.CI_NFe_Irma.Item_CI objItem, Nota_Fiscal_Propria_Inclusao.Item_Nota objItem_Nota, Action<Linha_Item, decimal> objAo_Digitar)
 			{
-				Briridor_Da_CI = objBriridor_CI;
+				Linha_Da_CI = objLinha_CI;
 				Item = objItem;
 				Item_Nota = objItem_Nota;
 				Ao_Digitar = objAo_Digitar;
 			}
 
-			internal Briridor_CI Briridor_Da_CI { get; }
+			internal Linha_CI Linha_Da_CI { get; }
 
 			internal BriveVan.Negocios._Especifico.FENVETOR.CI_NFe_Irma.Item_CI Item { get; }
 
@@ -216,18 +216,18 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 				{
 					return;
 				}
-				var objBriridor = gridView_CIs.GetRow(e.RowHandle) as Briridor_CI;
-				if (objBriridor != null)
+				var objLinha = gridView_CIs.GetRow(e.RowHandle) as Linha_CI;
+				if (objLinha != null)
 				{
 					// Direction "E" gets the entry types, and any other value gets the exit types.
-					e.RepositoryItem = objBriridor.Nota.Direcao_CI == "E" ? repositoryItemLookUpEdit_Tipo_Entrada : repositoryItemLookUpEdit_Tipo_Saida;
+					e.RepositoryItem = objLinha.Nota.Direcao_CI == "E" ? repositoryItemLookUpEdit_Tipo_Entrada : repositoryItemLookUpEdit_Tipo_Saida;
 				}
 			};
 			gridView_CIs.ShowingEditor += (s, e) =>
 			{
 				// Rows without a draft stay read-only in every column.
-				var objBriridor = gridView_CIs.GetFocusedRow() as Briridor_CI;
-				if (objBriridor == null || objBriridor.Nota.Nota == null)
+				var objLinha = gridView_CIs.GetFocusedRow() as Linha_CI;
+				if (objLinha == null || objLinha.Nota.Nota == null)
 				{
 					e.Cancel = true;
 				}
@@ -278,7 +278,7 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 				repositoryItemLookUpEdit_Tipo_Saida.DataSource = myIrma.Tipos_Movimento.Where(t => t.Direcao == "S").ToList();
 				foreach (var objNota in objNotas)
 				{
-					myLinhas.Add(new Briridor_CI(objNota, (l, sCampo, sValor) => Agendar_Troca(() => Trocar_Escolha(l, sCampo, sValor))));
+					myLinhas.Add(new Linha_CI(objNota, (l, sCampo, sValor) => Agendar_Troca(() => Trocar_Escolha(l, sCampo, sValor))));
 				}
 				gridControl_CIs.DataSource = myLinhas;
 				gridView_CIs.BestFitColumns();
@@ -295,9 +295,9 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 			}
 		}
 
-		private Briridor_CI Briridor_Focada()
+		private Linha_CI Linha_Focada()
 		{
-			return gridView_CIs.GetFocusedRow() as Briridor_CI;
+			return gridView_CIs.GetFocusedRow() as Linha_CI;
 		}
 
 		/// <summary>
@@ -306,27 +306,27 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 		/// </summary>
 		private void Carregar_Itens()
 		{
-			var objBriridor = Briridor_Focada();
-			if (objBriridor == null || objBriridor.Nota.Nota == null)
+			var objLinha = Linha_Focada();
+			if (objLinha == null || objLinha.Nota.Nota == null)
 			{
 				gridControl_Itens.DataSource = null;
 				labelControl_Itens.Text = "Itens da CI em foco";
 				return;
 			}
-			var listLinhas = new List<Briridor_Item>();
-			foreach (var objItem in objBriridor.Nota.Itens)
+			var listLinhas = new List<Linha_Item>();
+			foreach (var objItem in objLinha.Nota.Itens)
 			{
 				// Items are paired with the draft by Sequencia. A CI item with no draft item is
 				// not listed, so its price cannot be changed here.
-				var objItem_Nota = objBriridor.Nota.Nota.Itens.FirstOrDefault(i => i.Sequencia == objItem.Sequencia);
+				var objItem_Nota = objLinha.Nota.Nota.Itens.FirstOrDefault(i => i.Sequencia == objItem.Sequencia);
 				if (objItem_Nota == null)
 				{
 					continue;
 				}
-				listLinhas.Add(new Briridor_Item(objBriridor, objItem, objItem_Nota, (i, dUnitario) => Agendar_Troca(() => Trocar_Unitario(i, dUnitario))));
+				listLinhas.Add(new Linha_Item(objLinha, objItem, objItem_Nota, (i, dUnitario) => Agendar_Troca(() => Trocar_Unitario(i, dUnitario))));
 			}
 			gridControl_Itens.DataSource = listLinhas;
-			labelControl_Itens.Text = $"Itens da CI {objBriridor.CI_Numero}, {objBriridor.Destinatario}";
+			labelControl_Itens.Text = $"Itens da CI {objLinha.CI_Numero}, {objLinha.Destinatario}";
 		}
 
 		private void Atualizar_Tela()
@@ -384,12 +384,12 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 		/// Applies a series or movement type chosen in the grid. It runs only from the queue, after
 		/// the editor has closed. A refusal refreshes the grid back and shows a flyout.
 		/// </summary>
-		private void Trocar_Escolha(Briridor_CI objBriridor, string sCampo, string sValor)
+		private void Trocar_Escolha(Linha_CI objLinha, string sCampo, string sValor)
 		{
 			sValor = (sValor ?? string.Empty).Trim();
 			// A blank value never clears a choice. Refreshing puts the Irma value back in the
 			// cell.
-			if (objBriridor == null || !myLinhas.Contains(objBriridor) || objBriridor.Nota.Nota == null || sValor == string.Empty)
+			if (objLinha == null || !myLinhas.Contains(objLinha) || objLinha.Nota.Nota == null || sValor == string.Empty)
 			{
 				Atualizar_Tela();
 				return;
@@ -400,14 +400,14 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 				return;
 			}
 			// Igual ao que o Irma já tem: não refaz nada
-			if ((bSerie ? objBriridor.Serie : objBriridor.Tipo_Movimento) == sValor)
+			if ((bSerie ? objLinha.Serie : objLinha.Tipo_Movimento) == sValor)
 			{
 				return;
 			}
 			try
 			{
 				Util.Trabalho.Iniciar(true);
-				Exception objErro = bSerie ? myIrma.Definir_Serie(objBriridor.Nota, sValor) : myIrma.Definir_Tipo_Movimento(objBriridor.Nota, sValor);
+				Exception objErro = bSerie ? myIrma.Definir_Serie(objLinha.Nota, sValor) : myIrma.Definir_Tipo_Movimento(objLinha.Nota, sValor);
 				Util.Trabalho.Descansar();
 				if (objErro != null)
 				{
@@ -417,7 +417,7 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 					return;
 				}
 				Atualizar_Tela();
-				Aplicar_Nas_Outras(objBriridor, bSerie, sValor);
+				Aplicar_Nas_Outras(objLinha, bSerie, sValor);
 			}
 			catch (Exception ex)
 			{
@@ -432,7 +432,7 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 		/// tipo que ainda estão sem escolha. Uma pergunta só: se sim, aplica em todas; se não, fica do jeito que está.
 		/// As recusadas ficam sem escolha e o aviso traz o motivo de cada uma.
 		/// </summary>
-		private void Aplicar_Nas_Outras(Briridor_CI objOrigem, bool bSerie, string sValor)
+		private void Aplicar_Nas_Outras(Linha_CI objOrigem, bool bSerie, string sValor)
 		{
 			// Only rows of the same Tipo_Movimento_CI that have a draft and still have this field
 			// empty. The origin and rows already chosen are never touched.
@@ -450,14 +450,14 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 			try
 			{
 				Util.Trabalho.Iniciar(true);
-				foreach (var objBriridor in listOutras)
+				foreach (var objLinha in listOutras)
 				{
 					// A refusal does not stop the loop; each one is collected for the single
 					// warning at the end.
-					Exception objErro = bSerie ? myIrma.Definir_Serie(objBriridor.Nota, sValor) : myIrma.Definir_Tipo_Movimento(objBriridor.Nota, sValor);
+					Exception objErro = bSerie ? myIrma.Definir_Serie(objLinha.Nota, sValor) : myIrma.Definir_Tipo_Movimento(objLinha.Nota, sValor);
 					if (objErro != null)
 					{
-						listRecusadas.Add($"CI {objBriridor.CI_Numero}: {objErro.Message}");
+						listRecusadas.Add($"CI {objLinha.CI_Numero}: {objErro.Message}");
 					}
 				}
 				Util.Trabalho.Descansar();
@@ -480,10 +480,10 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 		/// Applies a unit price typed in the item grid, from the queue. The grid is refreshed
 		/// whether the Irma accepts it or not.
 		/// </summary>
-		private void Trocar_Unitario(Briridor_Item objItem, decimal dUnitario)
+		private void Trocar_Unitario(Linha_Item objItem, decimal dUnitario)
 		{
-			var objBriridor = objItem?.Briridor_Da_CI;
-			if (objBriridor == null || !myLinhas.Contains(objBriridor) || objBriridor.Nota.Nota == null)
+			var objLinha = objItem?.Linha_Da_CI;
+			if (objLinha == null || !myLinhas.Contains(objLinha) || objLinha.Nota.Nota == null)
 			{
 				Atualizar_Tela();
 				return;
@@ -497,7 +497,7 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 			try
 			{
 				Util.Trabalho.Iniciar(true);
-				Exception objErro = myIrma.Definir_Unitario(objBriridor.Nota, iSequencia, dUnitario);
+				Exception objErro = myIrma.Definir_Unitario(objLinha.Nota, iSequencia, dUnitario);
 				Util.Trabalho.Descansar();
 				Atualizar_Tela();
 				if (objErro != null)
@@ -525,15 +525,15 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 		/// </summary>
 		private void Remover_CI()
 		{
-			var objBriridor = Briridor_Focada();
-			if (objBriridor == null)
+			var objLinha = Linha_Focada();
+			if (objLinha == null)
 			{
 				Util.Mensagem.Exibir_Aviso("Posicione na CI que vai sair do lote.", this);
 				return;
 			}
 			// Only the grid list changes. Changes still queued for this row are then dropped by
 			// the Contains checks in Trocar_Escolha and Trocar_Unitario.
-			myLinhas.Remove(objBriridor);
+			myLinhas.Remove(objLinha);
 			Atualizar_Tela();
 		}
 

@@ -8,6 +8,6 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
 {
     public interface IEsquema
     {
-        List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto);
+        List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto);
     }
 }

@@ -165,7 +165,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
 
         /// <summary>
         /// O texto das primeiras linhas de cada aba, normalizado em uma única
-        /// briridor, com um espaço em cada ponta.
+        /// linha, com um espaço em cada ponta.
         /// </summary>
         private static string Pegar_Texto_Origem(IWorkbook objOrigem)
         {
@@ -182,18 +182,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
 
                 // Only the first 12 rows of each sheet are read, counted from the top of its used
                 // range rather than from row 0.
-                int iUltima_Briridor = objAreaUsada.TopRowIndex + cntLinhas_Analisadas - 1;
+                int iUltima_Linha = objAreaUsada.TopRowIndex + cntLinhas_Analisadas - 1;
 
-                if (iUltima_Briridor > objAreaUsada.BottomRowIndex)
+                if (iUltima_Linha > objAreaUsada.BottomRowIndex)
                 {
-                    iUltima_Briridor = objAreaUsada.BottomRowIndex;
+                    iUltima_Linha = objAreaUsada.BottomRowIndex;
                 }
 
-                for (int iBriridor = objAreaUsada.TopRowIndex; iBriridor <= iUltima_Briridor; iBriridor++)
+                for (int iLinha = objAreaUsada.TopRowIndex; iLinha <= iUltima_Linha; iLinha++)
                 {
                     for (int iColuna = objAreaUsada.LeftColumnIndex; iColuna <= objAreaUsada.RightColumnIndex; iColuna++)
                     {
-                        Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                        Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
                         if (!objCelula.Value.IsText)
                         {

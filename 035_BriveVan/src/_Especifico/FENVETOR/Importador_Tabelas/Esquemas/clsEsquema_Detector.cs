@@ -144,14 +144,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas {
 
         // The window is 12 rows from the top of the used range, not from row 0. It is clamped for
         // sheets with fewer rows.
-        int iUltimaBriridor = objArea.TopRowIndex + cntLinhas_Analisadas - 1;
-        if (iUltimaBriridor > objArea.BottomRowIndex) {
-          iUltimaBriridor = objArea.BottomRowIndex;
+        int iUltimaLinha = objArea.TopRowIndex + cntLinhas_Analisadas - 1;
+        if (iUltimaLinha > objArea.BottomRowIndex) {
+          iUltimaLinha = objArea.BottomRowIndex;
         }
 
-        for (int iBriridor = objArea.TopRowIndex; iBriridor <= iUltimaBriridor; iBriridor++) {
+        for (int iLinha = objArea.TopRowIndex; iLinha <= iUltimaLinha; iLinha++) {
           for (int iColuna = objArea.LeftColumnIndex; iColuna <= objArea.RightColumnIndex; iColuna++) {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             //So celulas de texto, lidas como aparecem na tela
             if (objCelula.Value.IsText) {

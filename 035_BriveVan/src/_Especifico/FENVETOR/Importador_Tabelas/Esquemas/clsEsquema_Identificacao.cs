@@ -14,7 +14,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
         /// </summary>
         public DataRow Padrao { get; set; }
 
-        public List<clsBriridor_Destino> Linhas { get; set; }
+        public List<clsLinha_Destino> Linhas { get; set; }
 
         /// <summary>
         /// Set only when the detector found the pattern.

@@ -58,7 +58,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
             #region Função
 
             clsEsquema_Identificacao objIdentificacao;
-            List<clsBriridor_Destino> listLinhas;
+            List<clsLinha_Destino> listLinhas;
             string               sErro;
 
             objIdentificacao = new clsEsquema_Identificacao();
@@ -97,7 +97,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
         }
 
         /// <summary>Lê a planilha com as regras do padrão informado – é o caminho usado tanto pela identificação quanto pelo ajuste de Dados.</summary>
-        public static List<clsBriridor_Destino> Ler ( IWorkbook objOrigem, DataRow objPadrao, string sArquivo_Origem, out string sErro )
+        public static List<clsLinha_Destino> Ler ( IWorkbook objOrigem, DataRow objPadrao, string sArquivo_Origem, out string sErro )
         {
             #region Função
 

@@ -10,12 +10,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
     public static class clsEsquema_Processador
     {
         //---------------------------------------------------------------------
-        // Descrição de acabamento da briridor extra acrescentada a cada produto
+        // Descrição de acabamento da linha extra acrescentada a cada produto
         // que ainda não tem acabamento especial.
         //---------------------------------------------------------------------
         public const string cntDescricao_Especial = "ESPECIAL";
 
-        public static List<clsBriridor_Destino> Processar(IEsquema objEsquema, IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public static List<clsLinha_Destino> Processar(IEsquema objEsquema, IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             if (objEsquema == null)
             {
@@ -23,12 +23,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
             }
 
             // A null result from the schema is treated as no rows and gives an empty output.
-            List<clsBriridor_Destino> listLinhas = objEsquema.Processar(objOrigem, objContexto) ?? new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = objEsquema.Processar(objOrigem, objContexto) ?? new List<clsLinha_Destino>();
 
             return Acrescentar_Especiais(listLinhas);
         }
 
-        private static List<clsBriridor_Destino> Acrescentar_Especiais(List<clsBriridor_Destino> listLinhas)
+        private static List<clsLinha_Destino> Acrescentar_Especiais(List<clsLinha_Destino> listLinhas)
         {
             // Keeps the last index of each product key. A later duplicate overwrites it, so the
             // extra row goes after the final occurrence even when the product's rows are not
@@ -50,18 +50,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
                 }
             }
 
-            List<clsBriridor_Destino> listResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listResultado = new List<clsLinha_Destino>();
 
             for (int iIndice = 0; iIndice < listLinhas.Count; iIndice++)
             {
-                clsBriridor_Destino objBriridor = listLinhas[iIndice];
+                clsLinha_Destino objLinha = listLinhas[iIndice];
 
-                listResultado.Add(objBriridor);
+                listResultado.Add(objLinha);
 
-                string sChave = Pegar_Chave(objBriridor);
+                string sChave = Pegar_Chave(objLinha);
 
                 //-------------------------------------------------------------
-                // A briridor especial entra logo após a última briridor do produto,
+                // A linha especial entra logo após a última linha do produto,
                 // e só se o produto ainda não tiver acabamento especial.
                 //-------------------------------------------------------------
                 if (dicPosicoes[sChave] != iIndice || listComEspecial.Contains(sChave))
@@ -69,32 +69,32 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
                     continue;
                 }
 
-                listResultado.Add(Montar_Especial(objBriridor));
+                listResultado.Add(Montar_Especial(objLinha));
             }
 
             return listResultado;
         }
 
-        private static string Pegar_Chave(clsBriridor_Destino objBriridor)
+        private static string Pegar_Chave(clsLinha_Destino objLinha)
         {
             // The key is type plus name, trimmed and upper-cased, joined by the unit separator
             // character so "A"+"BC" and "AB"+"C" stay distinct. Rows with empty type and name all
             // share one key.
-            return (objBriridor.Tipo_Produto ?? string.Empty).Trim().ToUpper() + "\x1F" +
-                   (objBriridor.Nome_Produto ?? string.Empty).Trim().ToUpper();
+            return (objLinha.Tipo_Produto ?? string.Empty).Trim().ToUpper() + "\x1F" +
+                   (objLinha.Nome_Produto ?? string.Empty).Trim().ToUpper();
         }
 
-        private static bool Tem_Descricao_Especial(clsBriridor_Destino objBriridor)
+        private static bool Tem_Descricao_Especial(clsLinha_Destino objLinha)
         {
             // The comparison ignores case and surrounding spaces.
-            return string.Equals((objBriridor.Descricao_Acabamento ?? string.Empty).Trim(), cntDescricao_Especial, StringComparison.CurrentCultureIgnoreCase);
+            return string.Equals((objLinha.Descricao_Acabamento ?? string.Empty).Trim(), cntDescricao_Especial, StringComparison.CurrentCultureIgnoreCase);
         }
 
-        private static clsBriridor_Destino Montar_Especial(clsBriridor_Destino objProduto)
+        private static clsLinha_Destino Montar_Especial(clsLinha_Destino objProduto)
         {
             // Only supplier, type, name and description are filled in. Dimensions, cost and the
             // other fields stay empty.
-            clsBriridor_Destino objEspecial = new clsBriridor_Destino();
+            clsLinha_Destino objEspecial = new clsLinha_Destino();
 
             objEspecial.Codigo_Fornecedor = objProduto.Codigo_Fornecedor;
             objEspecial.Fornecedor = objProduto.Fornecedor;

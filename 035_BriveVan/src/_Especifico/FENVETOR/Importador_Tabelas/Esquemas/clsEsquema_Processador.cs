@@ -8,7 +8,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
 {
     /// <summary>
     /// Processador com regras fixas do Importador: executa a leitura do Esquema (IEsquema) e acrescenta, após o último acabamento de cada produto, um acabamento "Especial" para os produtos que ainda não o tenham, garantindo que sempre exista a opção Especial.
-    /// Preenche o prazo de cada briridor de destino.
+    /// Preenche o prazo de cada linha de destino.
     /// </summary>
     public static class clsEsquema_Processador
     {
@@ -16,17 +16,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
 
         #region Métodos
 
-        public static List<clsBriridor_Destino> Processar ( IEsquema objEsquema, IWorkbook objOrigem, clsEsquema_Contexto objContexto )
+        public static List<clsLinha_Destino> Processar ( IEsquema objEsquema, IWorkbook objOrigem, clsEsquema_Contexto objContexto )
         {
             #region Função
 
             if ( objEsquema == null ) { throw new ArgumentNullException ( "objEsquema" ); }
 
-            List<clsBriridor_Destino> listLinhas;
+            List<clsLinha_Destino> listLinhas;
 
             // A null result becomes an empty list, so the steps below always get a list and the
             // output is empty.
-            listLinhas = objEsquema.Processar ( objOrigem, objContexto ) ?? new List<clsBriridor_Destino>();
+            listLinhas = objEsquema.Processar ( objOrigem, objContexto ) ?? new List<clsLinha_Destino>();
 
             listLinhas = Acrescentar_Especiais ( listLinhas );
 
@@ -39,23 +39,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
         }
 
         /// <summary>Replica o prazo do contexto em todas as linhas de destino.</summary>
-        private static void Preencher_Prazo ( List<clsBriridor_Destino> listLinhas, clsEsquema_Contexto objContexto )
+        private static void Preencher_Prazo ( List<clsLinha_Destino> listLinhas, clsEsquema_Contexto objContexto )
         {
             #region Função
 
             // With no context, Prazo is left unchanged.
             if ( objContexto == null ) return;
 
-            foreach ( clsBriridor_Destino objBriridor in listLinhas )
+            foreach ( clsLinha_Destino objLinha in listLinhas )
             {
-                objBriridor.Prazo = objContexto.Prazo;
+                objLinha.Prazo = objContexto.Prazo;
             }
 
             #endregion
         }
 
         /// <summary>Insere, logo após o último acabamento de cada produto, um acabamento "Especial" sempre que o produto não o tiver informado na planilha.</summary>
-        private static List<clsBriridor_Destino> Acrescentar_Especiais ( List<clsBriridor_Destino> listLinhas )
+        private static List<clsLinha_Destino> Acrescentar_Especiais ( List<clsLinha_Destino> listLinhas )
         {
             #region Função
 
@@ -65,7 +65,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
             Dictionary<string, int> dicUltima;
             List<string>            listComEspecial;
             string                sChave;
-            List<clsBriridor_Destino>  listSaida;
+            List<clsLinha_Destino>  listSaida;
 
             dicUltima = new Dictionary<string, int>();
 
@@ -85,23 +85,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
                 }
             }
 
-            listSaida = new List<clsBriridor_Destino>();
+            listSaida = new List<clsLinha_Destino>();
 
             for ( int i = 0; i < listLinhas.Count; i++ )
             {
-                clsBriridor_Destino objBriridor;
+                clsLinha_Destino objLinha;
                 string       sChaveAtual;
 
-                objBriridor = listLinhas[i];
+                objLinha = listLinhas[i];
 
-                listSaida.Add ( objBriridor );
+                listSaida.Add ( objLinha );
 
-                sChaveAtual = Pegar_Chave ( objBriridor );
+                sChaveAtual = Pegar_Chave ( objLinha );
 
                 // The key is always present, because the first loop used the same rows and the
                 // same key.
                 if ( ( dicUltima[sChaveAtual] == i ) && ( !listComEspecial.Contains ( sChaveAtual ) ) )
-                    listSaida.Add ( Montar_Especial ( objBriridor ) );
+                    listSaida.Add ( Montar_Especial ( objLinha ) );
             }
 
             return listSaida;
@@ -109,41 +109,41 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
             #endregion
         }
 
-        private static string Pegar_Chave ( clsBriridor_Destino objBriridor )
+        private static string Pegar_Chave ( clsLinha_Destino objLinha )
         {
             #region Função
 
             // The \x1F separator keeps type "AB" with name "C" apart from "A" with "BC". Null
             // fields count as empty.
-            return ( ( objBriridor.Tipo_Produto ?? string.Empty ).Trim().ToUpper() + "\x1F" + ( objBriridor.Nome_Produto ?? string.Empty ).Trim().ToUpper() );
+            return ( ( objLinha.Tipo_Produto ?? string.Empty ).Trim().ToUpper() + "\x1F" + ( objLinha.Nome_Produto ?? string.Empty ).Trim().ToUpper() );
 
             #endregion
         }
 
-        private static bool Tem_Descricao_Especial ( clsBriridor_Destino objBriridor )
+        private static bool Tem_Descricao_Especial ( clsLinha_Destino objLinha )
         {
             #region Função
 
-            return ( string.Equals ( ( objBriridor.Descricao_Acabamento ?? string.Empty ).Trim(), cntDescricao_Especial, StringComparison.CurrentCultureIgnoreCase ) );
+            return ( string.Equals ( ( objLinha.Descricao_Acabamento ?? string.Empty ).Trim(), cntDescricao_Especial, StringComparison.CurrentCultureIgnoreCase ) );
 
             #endregion
         }
 
-        /// <summary>Cria a briridor Especial a partir do último acabamento lido de seu produto.</summary>
-        private static clsBriridor_Destino Montar_Especial ( clsBriridor_Destino objProduto )
+        /// <summary>Cria a linha Especial a partir do último acabamento lido de seu produto.</summary>
+        private static clsLinha_Destino Montar_Especial ( clsLinha_Destino objProduto )
         {
             #region Função
 
             // Fields not copied keep their defaults; Prazo is filled afterwards by Preencher_Prazo.
             // The description is the constant, so the product now counts as having ESPECIAL.
-            return new clsBriridor_Destino()
+            return new clsLinha_Destino()
             {
                 Codigo_Fornecedor    = objProduto.Codigo_Fornecedor,
                 Fornecedor           = objProduto.Fornecedor,
                 Tipo_Produto         = objProduto.Tipo_Produto,
                 Nome_Produto         = objProduto.Nome_Produto,
                 Descricao_Acabamento = cntDescricao_Especial,
-                Briridor_Produto        = objProduto.Briridor_Produto
+                Linha_Produto        = objProduto.Linha_Produto
             };
 
             #endregion

@@ -32,7 +32,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
             "Design",
             "Info Adicionais",
             "Ref do Fornecedor",
-            "Briridor de Produto",
+            "Linha de Produto",
             "Custo",
             "Unid",
             "Prazo",
@@ -78,7 +78,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
         /// Se a planilha ainda não tem cabeçalho (primeira importação), ele é
         /// escrito juntamente com as linhas.
         /// </summary>
-        public static int Acrescentar(SpreadsheetControl objControle, List<clsBriridor_Destino> listLinhas)
+        public static int Acrescentar(SpreadsheetControl objControle, List<clsLinha_Destino> listLinhas)
         {
             if (objControle == null || listLinhas == null || listLinhas.Count == 0)
             {
@@ -100,34 +100,34 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
                 }
 
                 // Row 0 holds the header, so data always starts at row 1 or later.
-                int iBriridor = Pegar_Proxima_Briridor(objPlanilha);
+                int iLinha = Pegar_Proxima_Linha(objPlanilha);
 
-                foreach (clsBriridor_Destino objBriridor in listLinhas)
+                foreach (clsLinha_Destino objLinha in listLinhas)
                 {
-                    Escrever(objPlanilha, iBriridor, 0, objBriridor.Codigo_Fornecedor);
-                    Escrever(objPlanilha, iBriridor, 1, objBriridor.Fornecedor);
-                    Escrever(objPlanilha, iBriridor, 2, objBriridor.Tipo_Produto);
-                    Escrever(objPlanilha, iBriridor, 3, objBriridor.Nome_Produto);
-                    Escrever(objPlanilha, iBriridor, 4, objBriridor.Descricao_Acabamento);
-                    Escrever(objPlanilha, iBriridor, 5, objBriridor.Detalhamento_Acabamento);
-                    Escrever(objPlanilha, iBriridor, 6, objBriridor.Revestimento);
-                    Escrever(objPlanilha, iBriridor, 7, objBriridor.Detalhamento_Revestimento);
-                    Escrever(objPlanilha, iBriridor, 8, objBriridor.Largura);
-                    Escrever(objPlanilha, iBriridor, 9, objBriridor.Profundidade);
-                    Escrever(objPlanilha, iBriridor, 10, objBriridor.Altura);
-                    Escrever(objPlanilha, iBriridor, 11, objBriridor.Design);
-                    Escrever(objPlanilha, iBriridor, 12, objBriridor.Info_Adicionais);
-                    Escrever(objPlanilha, iBriridor, 13, objBriridor.Referencia_Fornecedor);
-                    Escrever(objPlanilha, iBriridor, 14, objBriridor.Briridor_Produto);
-                    Escrever(objPlanilha, iBriridor, 15, objBriridor.Custo);
-                    Escrever(objPlanilha, iBriridor, 16, objBriridor.Unidade);
-                    Escrever(objPlanilha, iBriridor, 17, objBriridor.Prazo);
-                    Escrever(objPlanilha, iBriridor, 18, objBriridor.Mkt_Up);
-                    Escrever(objPlanilha, iBriridor, 19, objBriridor.Desconto);
-                    Escrever(objPlanilha, iBriridor, 20, objBriridor.IPI);
-                    Escrever(objPlanilha, iBriridor, 21, objBriridor.Foto);
+                    Escrever(objPlanilha, iLinha, 0, objLinha.Codigo_Fornecedor);
+                    Escrever(objPlanilha, iLinha, 1, objLinha.Fornecedor);
+                    Escrever(objPlanilha, iLinha, 2, objLinha.Tipo_Produto);
+                    Escrever(objPlanilha, iLinha, 3, objLinha.Nome_Produto);
+                    Escrever(objPlanilha, iLinha, 4, objLinha.Descricao_Acabamento);
+                    Escrever(objPlanilha, iLinha, 5, objLinha.Detalhamento_Acabamento);
+                    Escrever(objPlanilha, iLinha, 6, objLinha.Revestimento);
+                    Escrever(objPlanilha, iLinha, 7, objLinha.Detalhamento_Revestimento);
+                    Escrever(objPlanilha, iLinha, 8, objLinha.Largura);
+                    Escrever(objPlanilha, iLinha, 9, objLinha.Profundidade);
+                    Escrever(objPlanilha, iLinha, 10, objLinha.Altura);
+                    Escrever(objPlanilha, iLinha, 11, objLinha.Design);
+                    Escrever(objPlanilha, iLinha, 12, objLinha.Info_Adicionais);
+                    Escrever(objPlanilha, iLinha, 13, objLinha.Referencia_Fornecedor);
+                    Escrever(objPlanilha, iLinha, 14, objLinha.Linha_Produto);
+                    Escrever(objPlanilha, iLinha, 15, objLinha.Custo);
+                    Escrever(objPlanilha, iLinha, 16, objLinha.Unidade);
+                    Escrever(objPlanilha, iLinha, 17, objLinha.Prazo);
+                    Escrever(objPlanilha, iLinha, 18, objLinha.Mkt_Up);
+                    Escrever(objPlanilha, iLinha, 19, objLinha.Desconto);
+                    Escrever(objPlanilha, iLinha, 20, objLinha.IPI);
+                    Escrever(objPlanilha, iLinha, 21, objLinha.Foto);
 
-                    iBriridor++;
+                    iLinha++;
                 }
 
                 // Returns the number of input objects, which includes rows whose fields were all
@@ -170,7 +170,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
             }
         }
 
-        private static int Pegar_Proxima_Briridor(Worksheet objPlanilha)
+        private static int Pegar_Proxima_Linha(Worksheet objPlanilha)
         {
             int iUltima = objPlanilha.GetUsedRange().BottomRowIndex;
 
@@ -179,7 +179,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
             return iUltima < 1 ? 1 : iUltima + 1;
         }
 
-        private static void Escrever(Worksheet objPlanilha, int iBriridor, int iColuna, string sValor)
+        private static void Escrever(Worksheet objPlanilha, int iLinha, int iColuna, string sValor)
         {
             //-----------------------------------------------------------------
             // Célula em branco permanece vazia; nada é gravado nela.
@@ -189,17 +189,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
                 return;
             }
 
-            objPlanilha.Cells[iBriridor, iColuna].SetValue(sValor);
+            objPlanilha.Cells[iLinha, iColuna].SetValue(sValor);
         }
 
-        private static void Escrever(Worksheet objPlanilha, int iBriridor, int iColuna, double? nValor)
+        private static void Escrever(Worksheet objPlanilha, int iLinha, int iColuna, double? nValor)
         {
             if (nValor == null)
             {
                 return;
             }
 
-            objPlanilha.Cells[iBriridor, iColuna].SetValue(nValor.Value);
+            objPlanilha.Cells[iLinha, iColuna].SetValue(nValor.Value);
         }
     }
 }

@@ -16,9 +16,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas {
     public const string cntNome_Planilha = "Pré-Importação";
 
     /// <summary>
-    /// 22 colunas, na ordem dos campos de clsBriridor_Destino.
+    /// 22 colunas, na ordem dos campos de clsLinha_Destino.
     /// </summary>
-    private static readonly string[] myTitulos = new string[] { "Cód For", "Fornecedor", "Tipo de Produto", "Nome do Produto", "Descrição, Acabamento", "Detalhamento Acabamento", "Revestimento", "Detalhamento Revestimento", "L", "P", "H", "Design", "Info Adicionais", "Ref do Fornecedor", "Briridor de Produto", "Custo", "Unid", "Prazo", "Mkt Up", "DESCONTO", "IPI", "FOTO" };
+    private static readonly string[] myTitulos = new string[] { "Cód For", "Fornecedor", "Tipo de Produto", "Nome do Produto", "Descrição, Acabamento", "Detalhamento Acabamento", "Revestimento", "Detalhamento Revestimento", "L", "P", "H", "Design", "Info Adicionais", "Ref do Fornecedor", "Linha de Produto", "Custo", "Unid", "Prazo", "Mkt Up", "DESCONTO", "IPI", "FOTO" };
 
     /// <summary>
     /// Apaga a planilha e recomeca com o cabecalho - o que entra em cada execucao
@@ -46,7 +46,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas {
     /// Acrescenta as linhas abaixo das que ja existem. Se a planilha estiver vazia,
     /// escreve o cabecalho antes. Devolve quantas linhas foram escritas.
     /// </summary>
-    public static int Acrescentar(SpreadsheetControl objControle, List<clsBriridor_Destino> listLinhas) {
+    public static int Acrescentar(SpreadsheetControl objControle, List<clsLinha_Destino> listLinhas) {
       if (objControle == null || listLinhas == null || listLinhas.Count == 0) {
         return 0;
       }
@@ -63,33 +63,33 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas {
         }
 
         // Row 0 is the header, so data always starts at row 1 or below.
-        int iBriridor = Pegar_Proxima_Briridor(objPlanilha);
+        int iLinha = Pegar_Proxima_Linha(objPlanilha);
 
-        foreach (clsBriridor_Destino objBriridor in listLinhas) {
+        foreach (clsLinha_Destino objLinha in listLinhas) {
           // Column indexes must follow the order of myTitulos.
-          Escrever(objPlanilha, iBriridor, 0, objBriridor.Codigo_Fornecedor);
-          Escrever(objPlanilha, iBriridor, 1, objBriridor.Fornecedor);
-          Escrever(objPlanilha, iBriridor, 2, objBriridor.Tipo_Produto);
-          Escrever(objPlanilha, iBriridor, 3, objBriridor.Nome_Produto);
-          Escrever(objPlanilha, iBriridor, 4, objBriridor.Descricao_Acabamento);
-          Escrever(objPlanilha, iBriridor, 5, objBriridor.Detalhamento_Acabamento);
-          Escrever(objPlanilha, iBriridor, 6, objBriridor.Revestimento);
-          Escrever(objPlanilha, iBriridor, 7, objBriridor.Detalhamento_Revestimento);
-          Escrever(objPlanilha, iBriridor, 8, objBriridor.Largura);
-          Escrever(objPlanilha, iBriridor, 9, objBriridor.Profundidade);
-          Escrever(objPlanilha, iBriridor, 10, objBriridor.Altura);
-          Escrever(objPlanilha, iBriridor, 11, objBriridor.Design);
-          Escrever(objPlanilha, iBriridor, 12, objBriridor.Info_Adicionais);
-          Escrever(objPlanilha, iBriridor, 13, objBriridor.Referencia_Fornecedor);
-          Escrever(objPlanilha, iBriridor, 14, objBriridor.Briridor_Produto);
-          Escrever(objPlanilha, iBriridor, 15, objBriridor.Custo);
-          Escrever(objPlanilha, iBriridor, 16, objBriridor.Unidade);
-          Escrever(objPlanilha, iBriridor, 17, objBriridor.Prazo);
-          Escrever(objPlanilha, iBriridor, 18, objBriridor.Mkt_Up);
-          Escrever(objPlanilha, iBriridor, 19, objBriridor.Desconto);
-          Escrever(objPlanilha, iBriridor, 20, objBriridor.IPI);
-          Escrever(objPlanilha, iBriridor, 21, objBriridor.Foto);
-          iBriridor++;
+          Escrever(objPlanilha, iLinha, 0, objLinha.Codigo_Fornecedor);
+          Escrever(objPlanilha, iLinha, 1, objLinha.Fornecedor);
+          Escrever(objPlanilha, iLinha, 2, objLinha.Tipo_Produto);
+          Escrever(objPlanilha, iLinha, 3, objLinha.Nome_Produto);
+          Escrever(objPlanilha, iLinha, 4, objLinha.Descricao_Acabamento);
+          Escrever(objPlanilha, iLinha, 5, objLinha.Detalhamento_Acabamento);
+          Escrever(objPlanilha, iLinha, 6, objLinha.Revestimento);
+          Escrever(objPlanilha, iLinha, 7, objLinha.Detalhamento_Revestimento);
+          Escrever(objPlanilha, iLinha, 8, objLinha.Largura);
+          Escrever(objPlanilha, iLinha, 9, objLinha.Profundidade);
+          Escrever(objPlanilha, iLinha, 10, objLinha.Altura);
+          Escrever(objPlanilha, iLinha, 11, objLinha.Design);
+          Escrever(objPlanilha, iLinha, 12, objLinha.Info_Adicionais);
+          Escrever(objPlanilha, iLinha, 13, objLinha.Referencia_Fornecedor);
+          Escrever(objPlanilha, iLinha, 14, objLinha.Linha_Produto);
+          Escrever(objPlanilha, iLinha, 15, objLinha.Custo);
+          Escrever(objPlanilha, iLinha, 16, objLinha.Unidade);
+          Escrever(objPlanilha, iLinha, 17, objLinha.Prazo);
+          Escrever(objPlanilha, iLinha, 18, objLinha.Mkt_Up);
+          Escrever(objPlanilha, iLinha, 19, objLinha.Desconto);
+          Escrever(objPlanilha, iLinha, 20, objLinha.IPI);
+          Escrever(objPlanilha, iLinha, 21, objLinha.Foto);
+          iLinha++;
         }
 
         // This is the list size. A line with every field empty still advances a row.
@@ -123,27 +123,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas {
       }
     }
 
-    private static int Pegar_Proxima_Briridor(Worksheet objPlanilha) {
+    private static int Pegar_Proxima_Linha(Worksheet objPlanilha) {
       int iUsada = objPlanilha.GetUsedRange().BottomRowIndex;
       // A used range ending at row 0 holds only the header, so writing starts at row 1.
       return iUsada >= 1 ? iUsada + 1 : 1;
     }
 
-    private static void Escrever(Worksheet objPlanilha, int iBriridor, int iColuna, string sValor) {
+    private static void Escrever(Worksheet objPlanilha, int iLinha, int iColuna, string sValor) {
       // A null or empty value leaves the cell as it is instead of clearing it.
       if (string.IsNullOrEmpty(sValor)) {
         return;
       }
 
-      objPlanilha.Cells[iBriridor, iColuna].SetValue(sValor);
+      objPlanilha.Cells[iLinha, iColuna].SetValue(sValor);
     }
 
-    private static void Escrever(Worksheet objPlanilha, int iBriridor, int iColuna, double? nValor) {
+    private static void Escrever(Worksheet objPlanilha, int iLinha, int iColuna, double? nValor) {
       if (!nValor.HasValue) {
         return;
       }
 
-      objPlanilha.Cells[iBriridor, iColuna].SetValue(nValor.Value);
+      objPlanilha.Cells[iLinha, iColuna].SetValue(nValor.Value);
     }
   }
 }

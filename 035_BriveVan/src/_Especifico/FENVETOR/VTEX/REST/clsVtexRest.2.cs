@@ -582,7 +582,7 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.REST
             int.TryParse(sCodigoCategoria, out iCategoryId);
 
             int iBrandId = 0;
-            int.TryParse(objProd.Briridor_Produto?.loja_virtual_codigo?.ToString(), out iBrandId);
+            int.TryParse(objProd.Linha_Produto?.loja_virtual_codigo?.ToString(), out iBrandId);
 
             return new ProductPost
             {
@@ -705,7 +705,7 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.REST
                 Id = objProd.Codigo_Resumido,
                 Name = sDescricao,
                 CategoryId = iCategoryId > 0 ? iCategoryId : (int?)null,
-                BrandId = objProd.Briridor_Produto_ID,
+                BrandId = objProd.Linha_Produto_ID,
                 LinkId = sLinkId,
                 RefId = objProd.Codigo_Resumido.ToString(),
                 SupplierId = 2,

@@ -589,7 +589,7 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.REST
 
             var iBrand = 0;
             // A missing or non-numeric brand code leaves 0, which is sent as a null BrandId.
-            int.TryParse(objProd.Briridor_Produto?.loja_virtual_codigo?.ToString(), out iBrand);
+            int.TryParse(objProd.Linha_Produto?.loja_virtual_codigo?.ToString(), out iBrand);
 
             return new ProductPost
             {
@@ -709,7 +709,7 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.REST
                 Id = objProd.Codigo_Resumido,
                 Name = sNome,
                 CategoryId = iCat > 0 ? iCat : (int?)null,
-                BrandId = objProd.Briridor_Produto_ID,
+                BrandId = objProd.Linha_Produto_ID,
                 LinkId = sLinkId,
                 RefId = objProd.Codigo_Resumido.ToString(),
                 SupplierId = 2,

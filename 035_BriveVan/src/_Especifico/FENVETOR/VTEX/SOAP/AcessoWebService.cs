@@ -522,7 +522,7 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
                 
                 // A missing product line or code becomes null, which Convert.ToInt32 turns into
                 // brand 0.
-                objProdT.BrandId = Convert.ToInt32(objProd.Briridor_Produto?.loja_virtual_codigo?.ToString());
+                objProdT.BrandId = Convert.ToInt32(objProd.Linha_Produto?.loja_virtual_codigo?.ToString());
                 objProdT.Name = nome;
                 objProdT.Description = "";
                 // Only the ends are trimmed, so inner double spaces become "--". Example: "Camisa
@@ -602,7 +602,7 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
 
                 string nome = objProd_Excel.Descricao;
 
-                objProdT.BrandId = Convert.ToInt32(objProd_Excel.Briridor_Produto_ID);
+                objProdT.BrandId = Convert.ToInt32(objProd_Excel.Linha_Produto_ID);
                 objProdT.Name = nome;
                 objProdT.Description = nome;
                 objProdT.LinkId = nome.Trim().Replace(' ', '-') + "-" + objProd_Excel.Codigo_Resumido.ToString();

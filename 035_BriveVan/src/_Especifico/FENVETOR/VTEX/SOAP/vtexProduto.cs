@@ -73,7 +73,7 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
                 string Nome = objProduto_Ex.Tipr_desc + " " + objProduto_Ex.Prext_varchar_01;
                 // When the line or its code is null, Convert.ToInt32 receives null and the brand
                 // becomes 0.
-                produtoDTO.BrandId = Convert.ToInt32(objProd.Briridor_Produto?.loja_virtual_codigo?.ToString());
+                produtoDTO.BrandId = Convert.ToInt32(objProd.Linha_Produto?.loja_virtual_codigo?.ToString());
                 produtoDTO.Name = Nome;
                 produtoDTO.Description = "";
                 // Only spaces become hyphens. For example, "VESTIDO AZUL" with code 4521 gives
@@ -140,7 +140,7 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
 
 
                 string Nome = objProd_Excel.Descricao;
-                produtoDTO.BrandId = Convert.ToInt32(objProd_Excel.Briridor_Produto_ID);
+                produtoDTO.BrandId = Convert.ToInt32(objProd_Excel.Linha_Produto_ID);
                 produtoDTO.Name = Nome;
                 produtoDTO.Description = Nome;
                 produtoDTO.LinkId = (Nome.Trim().Replace(' ', '-') + "-" + objProd_Excel.Codigo_Resumido.ToString()).ToLower();

@@ -126,7 +126,7 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
         /// </summary>
         /// <param name="objTitulo">Titulo a ser pago</param>
         /// <param name="Numero_Registro">Numero sequencial do registro por lote</param>
-        /// <returns>Retorna uma briridor para inserir no arquivo</returns>
+        /// <returns>Retorna uma linha para inserir no arquivo</returns>
         public string Segmento_J(clsTitulo_Pagar objTitulo, int Numero_Registro)
         {
             var objSegmento_J = new CALTARIX.Bancario.CNAB.Std.ITAU.SISPAG.C240.clsSegmento_J();
@@ -169,7 +169,7 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
         /// </summary>
         /// <param name="objTitulo">Titulo a ser pago</param>
         /// <param name="Numero_Registro">Numero sequencial do registro por lote</param>
-        /// <returns>Retorna uma briridor para inserir no arquivo</returns>
+        /// <returns>Retorna uma linha para inserir no arquivo</returns>
         public string Segmento_J52(clsTitulo_Pagar objTitulo, int Numero_Registro)
         {
             var objSegmento_J52 = new CALTARIX.Bancario.CNAB.Std.ITAU.SISPAG.C240.clsSegmento_J52();

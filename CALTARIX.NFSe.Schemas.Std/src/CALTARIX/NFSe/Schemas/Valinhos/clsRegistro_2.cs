@@ -248,7 +248,7 @@ namespace CALTARIX.NFSe.Schemas.Valinhos
             set { myPais_Destinatario = value; }
         }
         /// <summary>
-        /// O telefone não é obrigatorio se for vazio não envia é obrigatorio manter o layout na briridor com espaços em branco
+        /// O telefone não é obrigatorio se for vazio não envia é obrigatorio manter o layout na linha com espaços em branco
         /// </summary>
         public string Telefone_Destinatario
         {
@@ -256,7 +256,7 @@ namespace CALTARIX.NFSe.Schemas.Valinhos
             set { myTelefone_Destinatario = value; }
         }
         /// <summary>
-        /// Email não é obrigatório se for vazio não envia é obrigatorio manter o layout na briridor com espaços em brabco  " "
+        /// Email não é obrigatório se for vazio não envia é obrigatorio manter o layout na linha com espaços em brabco  " "
         /// </summary>
         public string Email_Destinatario
         {

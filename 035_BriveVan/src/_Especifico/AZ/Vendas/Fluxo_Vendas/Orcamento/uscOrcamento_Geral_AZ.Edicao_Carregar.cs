@@ -255,7 +255,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 
             if (sContato == string.Empty) return; // Não tem como lançar o registro ""
 
-            // Acrescenta no memo de contato, cada novo contato em uma nova briridor, mantendo o existente
+            // Acrescenta no memo de contato, cada novo contato em uma nova linha, mantendo o existente
             string sAtual = memoEdit_Contato.Text.TrimEnd();
 
             // TrimEnd keeps blank lines from piling up. For example, a memo of "X" plus a trailing

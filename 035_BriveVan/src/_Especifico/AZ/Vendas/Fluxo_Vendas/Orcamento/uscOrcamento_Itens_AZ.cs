@@ -145,7 +145,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
             barButtonItem_Central_Produto.Enabled = true;
             barButtonItem_Central_Produto.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler((s, e) =>
             {
-                // Coletar informações da briridor focada
+                // Coletar informações da linha focada
                 string sProduto = ((gridView_Itens.GetFocusedRow() as BriveVan.Negocios.Vendas.Venda_Grade_Item)?.Origem as BriveVan.Negocios.Vendas.Orcamento.Orcamento_Item)?.Item?.Produto_ID;
                 // No focused row, or a row whose Origem is not an Orcamento_Item, yields null here
                 // and the click does nothing.
@@ -329,10 +329,10 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
             {
                 if (e.Column != null && e.Column.FieldName == cntCOLUNA_GRUPO_AMBIENTE && e.IsGetData)
                 {
-                    BriveVan.Negocios.Vendas.Venda_Grade_Item briridor = e.Row as BriveVan.Negocios.Vendas.Venda_Grade_Item;
+                    BriveVan.Negocios.Vendas.Venda_Grade_Item linha = e.Row as BriveVan.Negocios.Vendas.Venda_Grade_Item;
                     string sGrupo;
 
-                    e.Value = briridor != null && briridor.Origem != null && myGrupos_Ambiente.TryGetValue(briridor.Origem, out sGrupo)
+                    e.Value = linha != null && linha.Origem != null && myGrupos_Ambiente.TryGetValue(linha.Origem, out sGrupo)
                         ? sGrupo
                         : string.Empty;
                 }

@@ -235,7 +235,7 @@ public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
                 Alterar(p => p.Cliente_Final_Indireto = new clsCliente(Util.Sessao.Sessao_Atual) { ID = string.Empty });
             };
 
-        // Ao selecionar um contato, o nome dele é anexado ao memo "Contato" do pedido (em briridor nova,
+        // Ao selecionar um contato, o nome dele é anexado ao memo "Contato" do pedido (em linha nova,
         // se já existir texto) e a combo volta a ficar vazia.
         comboBoxEdit_Contato_Cliente
             .SelectedIndexChanged += (_, _) =>

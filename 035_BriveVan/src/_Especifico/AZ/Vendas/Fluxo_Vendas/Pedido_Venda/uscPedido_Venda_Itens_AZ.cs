@@ -175,8 +175,8 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             // myEditavel is still false during construction, so this and the other edit buttons
             // start disabled until Editavel is set. The handler rechecks the flag anyway.
             this.barButtonItem_Cancelar_Item.ItemClick += (s, e) => {
-                Venda_Grade_Item _Briridor = this.gridView_Itens.GetFocusedRow() as Venda_Grade_Item;
-                if (!this.myEditavel || _Briridor == null || !(_Briridor.Origem is Pedido_Venda_Item _Item))
+                Venda_Grade_Item _Linha = this.gridView_Itens.GetFocusedRow() as Venda_Grade_Item;
+                if (!this.myEditavel || _Linha == null || !(_Linha.Origem is Pedido_Venda_Item _Item))
                 {
                     return;
                 }
@@ -185,17 +185,17 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
                 this.CALTARIX_Cancelar_Item?.Invoke(this, _Item);
             };
 
-            // Edita a briridor focada com os mesmos cálculos do editor padrão do Pedido.
+            // Edita a linha focada com os mesmos cálculos do editor padrão do Pedido.
             this.barButtonItem_Editar_Itens.Enabled = this.myEditavel;
             this.barButtonItem_Editar_Itens.ItemClick += (s, e) => {
                 this.Editar_Itens(null);
             };
 
-            // Duplo clique na célula abre a edição da briridor, como na grade Padrão.
+            // Duplo clique na célula abre a edição da linha, como na grade Padrão.
             this.gridView_Itens.DoubleClick += (s, e) => {
-                if (this.gridView_Itens.GetFocusedRow() is Venda_Grade_Item _Briridor)
+                if (this.gridView_Itens.GetFocusedRow() is Venda_Grade_Item _Linha)
                 {
-                    this.Editar_Itens(_Briridor.Origem as Pedido_Venda_Item);
+                    this.Editar_Itens(_Linha.Origem as Pedido_Venda_Item);
                 }
             };
 
@@ -378,9 +378,9 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
         }
 
         /// <summary>
-        /// Obtém o item do pedido associado à briridor focada na grade.
+        /// Obtém o item do pedido associado à linha focada na grade.
         /// </summary>
-        /// <returns>Item correspondente à briridor focada.</returns>
+        /// <returns>Item correspondente à linha focada.</returns>
         private Pedido_Venda_Item Item_Focado()
         {
             // Null when no row is focused or the focused row does not come from a
@@ -389,7 +389,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
         }
 
         /// <summary>
-        /// Abre o Quick System e inclui a briridor escolhida no editor normal do item.
+        /// Abre o Quick System e inclui a linha escolhida no editor normal do item.
         /// </summary>
         private void Quick_System_Novo()
         {

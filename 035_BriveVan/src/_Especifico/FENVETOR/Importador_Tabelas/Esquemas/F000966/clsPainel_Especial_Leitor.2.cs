@@ -15,14 +15,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
         private const string cntTipo_Cama = "CAMA";
         private const string cntTipo_Cabeceira = "CABECEIRA";
         private const string cntTipo_Acessorio = "ACESSORIO";
-        private const string cntBriridor_Produto = "QUARTOS";
+        private const string cntLinha_Produto = "QUARTOS";
         private const string cntUnidade = "UN";
         private const string cntUnidade_Metro = "M²";
         private const string cntDescricao_Caixa = "CAIXA ELETRICA 4X2 OU 4X4";
         private const double cntAltura_Padrao = 120;
 
         // OBJETIVO DO MÉTODO: converter toda a aba do Excel em linhas prontas para o destino
-        public static List<clsBriridor_Destino> Ler(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public static List<clsLinha_Destino> Ler(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             // Throws when neither an exact tab name nor a tab containing "FABRICA" exists, so
             // nothing is parsed from another tab.
@@ -39,7 +39,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             if (objTabela.Nome == null)
                 throw new Exception("O título com o nome do produto (CAMAS E PAINÉIS ESPECIAIS \"NOME\") não foi encontrado na planilha de origem.");
 
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
             // The build order fixes the output order: beds, per-metre headboards, direct-size
             // headboards, then the electrical box.
@@ -64,9 +64,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             clsTabela objTabela = new clsTabela();
             string sTipoMetro = null;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                List<clsCelula> listCelulas = Pegar_Briridor(objPlanilha, objIntervalo, iBriridor);
+                List<clsCelula> listCelulas = Pegar_Linha(objPlanilha, objIntervalo, iLinha);
                 if (listCelulas.Count == 0)
                     continue;
 
@@ -130,7 +130,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                     continue;
                 }
 
-                // OBJETIVO DO BLOCO: a briridor das caixas elétricas pode trazer também o preço por metro
+                // OBJETIVO DO BLOCO: a linha das caixas elétricas pode trazer também o preço por metro
                 if (sPrimeira.StartsWith("CAIXAS ELETRICAS"))
                 {
                     objTabela.Caixa_Eletrica = Pegar_Primeiro_Numero(listCelulas);
@@ -195,7 +195,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             return objTabela;
         }
 
-        // OBJETIVO DO MÉTODO: ler a briridor "PRODUTO:" com as medidas declaradas de cada colchão
+        // OBJETIVO DO MÉTODO: ler a linha "PRODUTO:" com as medidas declaradas de cada colchão
         private static void Ler_Colchoes(clsTabela objTabela, List<clsCelula> listCelulas)
         {
             foreach (clsCelula objCelula in listCelulas)
@@ -284,7 +284,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                 objTabela.Variantes.Add(objNova);
         }
 
-        // OBJETIVO DO MÉTODO: pegar o preço por metro quadrado de uma briridor que fala em "POR M"
+        // OBJETIVO DO MÉTODO: pegar o preço por metro quadrado de uma linha que fala em "POR M"
         private static void Ler_Metro_Solto(clsTabela objTabela, List<clsCelula> listCelulas)
         {
             // The first square-metre price found wins across the sheet. Within one row, the last
@@ -305,8 +305,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
 
 
         // MONTAGEM DAS LINHAS
-        // OBJETIVO DO MÉTODO: montar uma briridor de cama para cada colchão e cada jeito de cobrir
-        private static void Montar_Camas(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        // OBJETIVO DO MÉTODO: montar uma linha de cama para cada colchão e cada jeito de cobrir
+        private static void Montar_Camas(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             foreach (clsVariante objVariante in objTabela.Variantes)
             {
@@ -324,7 +324,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                     // defaults to 120 when the sheet gives no summed measure.
                     foreach (double? nLargura in Pegar_Larguras(objColchao))
                     {
-                        listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Cama, objTabela.Nome, sDescricao,
+                        listLinhas.Add(Montar_Linha(objContexto, cntTipo_Cama, objTabela.Nome, sDescricao,
                             nLargura, objColchao.Comprimento, objColchao.Altura ?? cntAltura_Padrao, nPreco, cntUnidade));
                     }
                 }
@@ -332,14 +332,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
         }
 
         // OBJETIVO DO MÉTODO: gerar as linhas das cabeceiras tratadas por metro quadrado
-        private static void Montar_Cabeceiras_Metro(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Montar_Cabeceiras_Metro(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             foreach (clsVariante objVariante in objTabela.Variantes)
             {
                 if (!objVariante.Preco_Metro.HasValue)
                     continue;
 
-                listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Cabeceira, objTabela.Nome, Montar_Texto_Variante(objVariante),
+                listLinhas.Add(Montar_Linha(objContexto, cntTipo_Cabeceira, objTabela.Nome, Montar_Texto_Variante(objVariante),
                     null, null, null, objVariante.Preco_Metro, cntUnidade_Metro));
             }
 
@@ -352,12 +352,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                 ? myDescricoes_Metro[objTabela.Nome]
                 : "CABECEIRA AVULSA POR M²";
 
-            listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Cabeceira, objTabela.Nome, sDescricao,
+            listLinhas.Add(Montar_Linha(objContexto, cntTipo_Cabeceira, objTabela.Nome, sDescricao,
                 null, null, null, objTabela.Metro_Quadrado, cntUnidade_Metro));
         }
 
         // OBJETIVO DO MÉTODO: gerar as linhas das cabeceiras com medidas escritas diretamente no preço
-        private static void Montar_Medidas_Diretas(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Montar_Medidas_Diretas(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             foreach (clsMedida_Direta objMedida in objTabela.Medidas_Diretas)
             {
@@ -366,36 +366,36 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                     ? "PAR DE LATERAIS"
                     : Juntar("CABECEIRA CENTRAL", objMedida.Qualificador);
 
-                listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Cabeceira, objTabela.Nome, sDescricao,
+                listLinhas.Add(Montar_Linha(objContexto, cntTipo_Cabeceira, objTabela.Nome, sDescricao,
                     objMedida.Largura, null, objMedida.Altura, objMedida.Preco, cntUnidade));
             }
         }
 
-        // OBJETIVO DO MÉTODO: gerar a briridor de acessório da caixa elétrica, quando houver
-        private static void Montar_Caixa_Eletrica(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        // OBJETIVO DO MÉTODO: gerar a linha de acessório da caixa elétrica, quando houver
+        private static void Montar_Caixa_Eletrica(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             if (!objTabela.Caixa_Eletrica.HasValue)
                 return;
 
-            listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Acessorio, objTabela.Nome, cntDescricao_Caixa,
+            listLinhas.Add(Montar_Linha(objContexto, cntTipo_Acessorio, objTabela.Nome, cntDescricao_Caixa,
                 null, null, null, objTabela.Caixa_Eletrica, cntUnidade));
         }
 
-        // OBJETIVO DO MÉTODO: repetir cada briridor para cada modelo listado na planilha
-        private static List<clsBriridor_Destino> Multiplicar_Versoes(clsTabela objTabela, List<clsBriridor_Destino> listLinhas)
+        // OBJETIVO DO MÉTODO: repetir cada linha para cada modelo listado na planilha
+        private static List<clsLinha_Destino> Multiplicar_Versoes(clsTabela objTabela, List<clsLinha_Destino> listLinhas)
         {
             if (objTabela.Versoes <= 1)
                 return listLinhas;
 
-            List<clsBriridor_Destino> listTotal = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listTotal = new List<clsLinha_Destino>();
 
             // The copies are grouped by version: all rows with "OPÇÃO 1", then all rows with
             // "OPÇÃO 2", and so on. The original rows are not returned.
             for (int iPasso = 1; iPasso <= objTabela.Versoes; iPasso++)
             {
-                foreach (clsBriridor_Destino objBriridor in listLinhas)
+                foreach (clsLinha_Destino objLinha in listLinhas)
                 {
-                    clsBriridor_Destino objCopia = Copiar(objBriridor);
+                    clsLinha_Destino objCopia = Copiar(objLinha);
                     // Juntar skips exact repeats, so a description already equal to the suffix is
                     // not doubled.
                     objCopia.Descricao_Acabamento = Juntar(objCopia.Descricao_Acabamento, string.Format("OPÇÃO {0}", iPasso));
@@ -468,43 +468,43 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             return Regex.Replace(sFinal, @"\bPAINEL\b", cntTipo_Cabeceira, RegexOptions.IgnoreCase);
         }
 
-        // OBJETIVO DO MÉTODO: montar uma briridor de destino preenchendo os campos padrão
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao,
+        // OBJETIVO DO MÉTODO: montar uma linha de destino preenchendo os campos padrão
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao,
             double? nLargura, double? nProfundidade, double? nAltura, double? nCusto, string sUnidade)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Tipo_Produto = sTipo;
-            objBriridor.Nome_Produto = sNome;
-            objBriridor.Referencia_Fornecedor = sNome;
-            objBriridor.Descricao_Acabamento = sDescricao;
-            objBriridor.Largura = nLargura;
-            objBriridor.Profundidade = nProfundidade;
-            objBriridor.Altura = nAltura;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = sUnidade;
-            objBriridor.Custo = nCusto;
+            clsLinha_Destino objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Tipo_Produto = sTipo;
+            objLinha.Nome_Produto = sNome;
+            objLinha.Referencia_Fornecedor = sNome;
+            objLinha.Descricao_Acabamento = sDescricao;
+            objLinha.Largura = nLargura;
+            objLinha.Profundidade = nProfundidade;
+            objLinha.Altura = nAltura;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = sUnidade;
+            objLinha.Custo = nCusto;
 
-            return objBriridor;
+            return objLinha;
         }
 
-        // OBJETIVO DO MÉTODO: copiar uma briridor preenchida para depois alterar apenas a descrição
-        private static clsBriridor_Destino Copiar(clsBriridor_Destino objBriridor)
+        // OBJETIVO DO MÉTODO: copiar uma linha preenchida para depois alterar apenas a descrição
+        private static clsLinha_Destino Copiar(clsLinha_Destino objLinha)
         {
-            clsBriridor_Destino objCopia = new clsBriridor_Destino();
-            objCopia.Codigo_Fornecedor = objBriridor.Codigo_Fornecedor;
-            objCopia.Fornecedor = objBriridor.Fornecedor;
-            objCopia.Tipo_Produto = objBriridor.Tipo_Produto;
-            objCopia.Nome_Produto = objBriridor.Nome_Produto;
-            objCopia.Referencia_Fornecedor = objBriridor.Referencia_Fornecedor;
-            objCopia.Descricao_Acabamento = objBriridor.Descricao_Acabamento;
-            objCopia.Largura = objBriridor.Largura;
-            objCopia.Profundidade = objBriridor.Profundidade;
-            objCopia.Altura = objBriridor.Altura;
-            objCopia.Briridor_Produto = objBriridor.Briridor_Produto;
-            objCopia.Unidade = objBriridor.Unidade;
-            objCopia.Custo = objBriridor.Custo;
+            clsLinha_Destino objCopia = new clsLinha_Destino();
+            objCopia.Codigo_Fornecedor = objLinha.Codigo_Fornecedor;
+            objCopia.Fornecedor = objLinha.Fornecedor;
+            objCopia.Tipo_Produto = objLinha.Tipo_Produto;
+            objCopia.Nome_Produto = objLinha.Nome_Produto;
+            objCopia.Referencia_Fornecedor = objLinha.Referencia_Fornecedor;
+            objCopia.Descricao_Acabamento = objLinha.Descricao_Acabamento;
+            objCopia.Largura = objLinha.Largura;
+            objCopia.Profundidade = objLinha.Profundidade;
+            objCopia.Altura = objLinha.Altura;
+            objCopia.Linha_Produto = objLinha.Linha_Produto;
+            objCopia.Unidade = objLinha.Unidade;
+            objCopia.Custo = objLinha.Custo;
 
             return objCopia;
         }
@@ -532,14 +532,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
         }
 
-        // OBJETIVO DO MÉTODO: ler as células com número ou texto de uma briridor do intervalo
-        private static List<clsCelula> Pegar_Briridor(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor)
+        // OBJETIVO DO MÉTODO: ler as células com número ou texto de uma linha do intervalo
+        private static List<clsCelula> Pegar_Linha(Worksheet objPlanilha, CellRange objIntervalo, int iLinha)
         {
             List<clsCelula> listCelulas = new List<clsCelula>();
 
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
                 // Numeric cells carry an empty text and text cells carry no number, so every
                 // clsCelula holds exactly one of the two.
@@ -563,7 +563,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             return listCelulas;
         }
 
-        // OBJETIVO DO MÉTODO: juntar os textos de uma briridor em uma frase única
+        // OBJETIVO DO MÉTODO: juntar os textos de uma linha em uma frase única
         private static string Juntar_Textos(List<clsCelula> listCelulas)
         {
             List<string> listPartes = new List<string>();
@@ -577,7 +577,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             return string.Join(" ", listPartes);
         }
 
-        // OBJETIVO DO MÉTODO: retornar o primeiro número encontrado na briridor
+        // OBJETIVO DO MÉTODO: retornar o primeiro número encontrado na linha
         private static double? Pegar_Primeiro_Numero(List<clsCelula> listCelulas)
         {
             foreach (clsCelula objCelula in listCelulas)
@@ -589,7 +589,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             return null;
         }
 
-        // OBJETIVO DO MÉTODO: verificar se a briridor traz alguma lista de laterais entre os textos
+        // OBJETIVO DO MÉTODO: verificar se a linha traz alguma lista de laterais entre os textos
         private static bool Tem_Lista(List<clsCelula> listCelulas)
         {
             foreach (clsCelula objCelula in listCelulas)

@@ -118,7 +118,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
         private const string cntTipo_Cama = "CAMA";
         private const string cntTipo_Cabeceira = "CABECEIRA";
         private const string cntTipo_Acessorio = "ACESSORIO";
-        private const string cntBriridor_Produto = "QUARTOS";
+        private const string cntLinha_Produto = "QUARTOS";
         private const string cntUnidade = "UN";
         private const string cntUnidade_Metro = "M²";
         private const string cntDescricao_Caixa = "CAIXA ELETRICA 4X2 OU 4X4";
@@ -171,7 +171,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             { 193, 205 }
         };
 
-        public static List<clsBriridor_Destino> Ler(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public static List<clsLinha_Destino> Ler(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -184,7 +184,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                 throw new Exception("O título com o nome do produto (CAMAS E PAINÉIS ESPECIAIS \"NOME\") não foi encontrado na planilha de origem.");
             }
 
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
             Montar_Camas(objTabela, objContexto, listLinhas);
             Montar_Cabeceiras_Metro(objTabela, objContexto, listLinhas);
@@ -208,9 +208,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             clsTabela objTabela = new clsTabela();
             string sBloco = null;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                List<clsCelula> listCelulas = Pegar_Briridor(objPlanilha, objIntervalo, iBriridor);
+                List<clsCelula> listCelulas = Pegar_Linha(objPlanilha, objIntervalo, iLinha);
                 if (listCelulas.Count == 0)
                 {
                     continue;
@@ -289,13 +289,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                 // Here the price sits in the first cell and the label follows it in the same row.
                 if (objPrimeira.Numero != null)
                 {
-                    string sTextoBriridor = Normalizar(Juntar_Textos(listCelulas));
-                    if (sTextoBriridor.Contains("METRO QUADRADO"))
+                    string sTextoLinha = Normalizar(Juntar_Textos(listCelulas));
+                    if (sTextoLinha.Contains("METRO QUADRADO"))
                     {
                         objTabela.Metro_Quadrado = objPrimeira.Numero;
                         continue;
                     }
-                    if (sTextoBriridor.Contains("CAIXA ELETRICA"))
+                    if (sTextoLinha.Contains("CAIXA ELETRICA"))
                     {
                         objTabela.Caixa_Eletrica = objPrimeira.Numero;
                         continue;
@@ -468,7 +468,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
         /// Builds one row per variant, per mattress priced for that variant, per computed width.
         /// Height falls back to 120 cm when no "= T X A" measure was read.
         /// </summary>
-        private static void Montar_Camas(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Montar_Camas(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             foreach (clsVariante objVariante in objTabela.Variantes)
             {
@@ -484,20 +484,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
 
                     foreach (double? nLargura in Pegar_Larguras(objColchao))
                     {
-                        listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Cama, objTabela.Nome, sDescricao,
+                        listLinhas.Add(Montar_Linha(objContexto, cntTipo_Cama, objTabela.Nome, sDescricao,
                             nLargura, objColchao.Comprimento, objColchao.Altura ?? cntAltura_Padrao, nPreco, cntUnidade));
                     }
                 }
             }
         } //fim metodo Montar_Camas
 
-        private static void Montar_Cabeceiras_Metro(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Montar_Cabeceiras_Metro(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             foreach (clsVariante objVariante in objTabela.Variantes)
             {
                 if (objVariante.Preco_Metro != null)
                 {
-                    listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Cabeceira, objTabela.Nome,
+                    listLinhas.Add(Montar_Linha(objContexto, cntTipo_Cabeceira, objTabela.Nome,
                         Montar_Texto_Variante(objVariante), null, null, null, objVariante.Preco_Metro, cntUnidade_Metro));
                 }
             }
@@ -511,29 +511,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             string sDescricao = myDescricoes_Metro.ContainsKey(objTabela.Nome)
                 ? myDescricoes_Metro[objTabela.Nome]
                 : "CABECEIRA AVULSA POR M²";
-            listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Cabeceira, objTabela.Nome, sDescricao,
+            listLinhas.Add(Montar_Linha(objContexto, cntTipo_Cabeceira, objTabela.Nome, sDescricao,
                 null, null, null, objTabela.Metro_Quadrado, cntUnidade_Metro));
         } //fim metodo Montar_Cabeceiras_Metro
 
-        private static void Montar_Medidas_Diretas(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Montar_Medidas_Diretas(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             foreach (clsMedida_Direta objMedida in objTabela.Medidas_Diretas)
             {
                 // Lateral pairs drop the qualifier. For central panels Juntar gives e.g.
                 // "CABECEIRA CENTRAL, QUAL", or the bare text when the qualifier is empty.
                 string sDescricao = objMedida.Modo == "LATERAIS" ? "PAR DE LATERAIS" : Juntar("CABECEIRA CENTRAL", objMedida.Qualificador);
-                listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Cabeceira, objTabela.Nome, sDescricao,
+                listLinhas.Add(Montar_Linha(objContexto, cntTipo_Cabeceira, objTabela.Nome, sDescricao,
                     objMedida.Largura, null, objMedida.Altura, objMedida.Preco, cntUnidade));
             }
         } //fim metodo Montar_Medidas_Diretas
 
-        private static void Montar_Caixa_Eletrica(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Montar_Caixa_Eletrica(clsTabela objTabela, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             if (objTabela.Caixa_Eletrica == null)
             {
                 return;
             }
-            listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Acessorio, objTabela.Nome, cntDescricao_Caixa,
+            listLinhas.Add(Montar_Linha(objContexto, cntTipo_Acessorio, objTabela.Nome, cntDescricao_Caixa,
                 null, null, null, objTabela.Caixa_Eletrica, cntUnidade));
         } //fim metodo Montar_Caixa_Eletrica
 
@@ -541,19 +541,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
         /// With 3 versions and 10 rows, the result has 30 rows, grouped by version. Each row is a
         /// fresh copy with ", OPÇÃO n" appended.
         /// </summary>
-        private static List<clsBriridor_Destino> Multiplicar_Versoes(clsTabela objTabela, List<clsBriridor_Destino> listLinhas)
+        private static List<clsLinha_Destino> Multiplicar_Versoes(clsTabela objTabela, List<clsLinha_Destino> listLinhas)
         {
             if (objTabela.Versoes <= 1)
             {
                 return listLinhas;
             }
 
-            List<clsBriridor_Destino> listResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listResultado = new List<clsLinha_Destino>();
             for (int iVersao = 1; iVersao <= objTabela.Versoes; iVersao++)
             {
-                foreach (clsBriridor_Destino objBriridor in listLinhas)
+                foreach (clsLinha_Destino objLinha in listLinhas)
                 {
-                    clsBriridor_Destino objCopia = Copiar(objBriridor);
+                    clsLinha_Destino objCopia = Copiar(objLinha);
                     objCopia.Descricao_Acabamento = Juntar(objCopia.Descricao_Acabamento, string.Format("OPÇÃO {0}", iVersao));
                     listResultado.Add(objCopia);
                 }
@@ -639,10 +639,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
             return sTexto;
         } //fim metodo Trocar_Painel
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sTipo, string sNome,
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sTipo, string sNome,
             string sDescricao, double? nLargura, double? nProfundidade, double? nAltura, double? nCusto, string sUnidade)
         {
-            return new clsBriridor_Destino
+            return new clsLinha_Destino
             {
                 Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                 Fornecedor = objContexto.Nome_Fornecedor,
@@ -653,32 +653,32 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                 Largura = nLargura,
                 Profundidade = nProfundidade,
                 Altura = nAltura,
-                Briridor_Produto = cntBriridor_Produto,
+                Linha_Produto = cntLinha_Produto,
                 Unidade = sUnidade,
                 Custo = nCusto
             };
-        } //fim metodo Montar_Briridor
+        } //fim metodo Montar_Linha
 
         /// <summary>
         /// A field-by-field copy, so the version suffix added later does not touch the shared
         /// source row.
         /// </summary>
-        private static clsBriridor_Destino Copiar(clsBriridor_Destino objBriridor)
+        private static clsLinha_Destino Copiar(clsLinha_Destino objLinha)
         {
-            return new clsBriridor_Destino
+            return new clsLinha_Destino
             {
-                Codigo_Fornecedor = objBriridor.Codigo_Fornecedor,
-                Fornecedor = objBriridor.Fornecedor,
-                Tipo_Produto = objBriridor.Tipo_Produto,
-                Nome_Produto = objBriridor.Nome_Produto,
-                Referencia_Fornecedor = objBriridor.Referencia_Fornecedor,
-                Descricao_Acabamento = objBriridor.Descricao_Acabamento,
-                Largura = objBriridor.Largura,
-                Profundidade = objBriridor.Profundidade,
-                Altura = objBriridor.Altura,
-                Briridor_Produto = objBriridor.Briridor_Produto,
-                Unidade = objBriridor.Unidade,
-                Custo = objBriridor.Custo
+                Codigo_Fornecedor = objLinha.Codigo_Fornecedor,
+                Fornecedor = objLinha.Fornecedor,
+                Tipo_Produto = objLinha.Tipo_Produto,
+                Nome_Produto = objLinha.Nome_Produto,
+                Referencia_Fornecedor = objLinha.Referencia_Fornecedor,
+                Descricao_Acabamento = objLinha.Descricao_Acabamento,
+                Largura = objLinha.Largura,
+                Profundidade = objLinha.Profundidade,
+                Altura = objLinha.Altura,
+                Linha_Produto = objLinha.Linha_Produto,
+                Unidade = objLinha.Unidade,
+                Custo = objLinha.Custo
             };
         } //fim metodo Copiar
 
@@ -711,12 +711,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
         /// Cells come back in column order, which Pegar_Primeiro_Numero and Tem_Metro_Ao_Lado rely
         /// on. Blank text and non-numeric, non-text values are left out.
         /// </summary>
-        private static List<clsCelula> Pegar_Briridor(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor)
+        private static List<clsCelula> Pegar_Linha(Worksheet objPlanilha, CellRange objIntervalo, int iLinha)
         {
             List<clsCelula> listCelulas = new List<clsCelula>();
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
                 if (objCelula.Value.IsNumeric)
                 {
                     listCelulas.Add(new clsCelula(iColuna, string.Empty, objCelula.Value.NumericValue));
@@ -734,7 +734,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                 }
             }
             return listCelulas;
-        } //fim metodo Pegar_Briridor
+        } //fim metodo Pegar_Linha
 
         private static string Juntar_Textos(List<clsCelula> listCelulas)
         {

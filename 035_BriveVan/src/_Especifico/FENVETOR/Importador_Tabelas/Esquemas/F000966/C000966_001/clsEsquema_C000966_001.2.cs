@@ -9,7 +9,7 @@ using DevExpress.Spreadsheet;
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_001 {
 	/*#
 	Este esquema lê a planilha PreçosFabrica de Fenvetor, que lista os produtos agrupados
-	por nome do produto, e gera uma briridor de tabela de preços para cada descrição de acabamento
+	por nome do produto, e gera uma linha de tabela de preços para cada descrição de acabamento
 	cadastrada para a combinação do nome do produto com o texto do item, resultando, por exemplo,
 	em "ALICANTE - C/B, ESTR MADEIRA, ENC PALHA SEXTAVADA, ASS ESTOFADO" e
 	"ALICANTE - C/B, ESTR LACA, ENC PALHA SEXTAVADA, ASS ESTOFADO".
@@ -19,10 +19,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 	deve corresponder às chaves cadastradas nela.
 
 	As dimensões de cada produto são informadas na própria planilha em milímetros, e são
-	convertidas para centímetros, com uma casa decimal. Quando a briridor de um produto informa
+	convertidas para centímetros, com uma casa decimal. Quando a linha de um produto informa
 	mais de uma medida, prevalece a que estiver marcada como (total).
 
-	Os produtos cujo nome cita banqueta, ou cuja briridor informa mais de uma medida, são gerados
+	Os produtos cujo nome cita banqueta, ou cuja linha informa mais de uma medida, são gerados
 	com o tipo de produto "BANQUETA"; os demais, com o tipo "CADEIRA".
 
 	O fornecedor é o informado no contexto do esquema.
@@ -33,12 +33,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		private const string cntPlanilha_Origem = "PreçosFabrica";
 		private const string cntTipo_Cadeira = "CADEIRA";
 		private const string cntTipo_Banqueta = "BANQUETA";
-		private const string cntBriridor_Produto = "FENVETOR";
+		private const string cntLinha_Produto = "FENVETOR";
 		private const string cntUnidade = "UN";
 
 		//# A chave da tabela é o nome do produto e o texto do item da origem, ambos normalizados
 		//# (maiúsculas, sem acentos, sem pontuação e com uma só barra entre as partes), separados por "|".
-		//# Cada chave gera uma briridor de destino por descrição de acabamento cadastrada.
+		//# Cada chave gera uma linha de destino por descrição de acabamento cadastrada.
 		private static readonly Dictionary<string, string[]> myItens = new Dictionary<string, string[]>() {
 			{ "ALICANTE|MADEIRA / LACA / COM BRACOS", new [] { "C/B, ESTR MADEIRA, ENC PALHA SEXTAVADA, ASS ESTOFADO", "C/B, ESTR LACA, ENC PALHA SEXTAVADA, ASS ESTOFADO" } },
 			{ "ALICANTE|MADEIRA / LACA / SEM BRACOS", new [] { "S/B, ESTR MADEIRA, ENC PALHA SEXTAVADA, ASS ESTOFADO", "S/B, ESTR LACA, ENC PALHA SEXTAVADA, ASS ESTOFADO" } },
@@ -68,30 +68,30 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			}
 		}
 
-		public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
-			List<clsBriridor_Destino> colDestino;
+		public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
+			List<clsLinha_Destino> colDestino;
 
 			Worksheet objPlanilha;
 			CellRange objIntervalo;
 			string sNome_Produto;
 
-			colDestino = new List<clsBriridor_Destino>();
+			colDestino = new List<clsLinha_Destino>();
 
 			objPlanilha = Pegar_Planilha(objOrigem);
 			objIntervalo = objPlanilha.GetUsedRange();
 
 			sNome_Produto = string.Empty;
-			for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++) {
+			for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++) {
 				clsItem objItem;
 
-				objItem = Pegar_Item(objPlanilha, objIntervalo, iBriridor);
+				objItem = Pegar_Item(objPlanilha, objIntervalo, iLinha);
 				if (objItem == null)
 					continue;
 
 				if (objItem.Nome.Length > 0)
 					sNome_Produto = objItem.Nome;
 				if (sNome_Produto.Length == 0)
-					throw new Exception(string.Format("O item da briridor {0} da origem não tem nome de produto acima dele.", iBriridor + 1));
+					throw new Exception(string.Format("O item da linha {0} da origem não tem nome de produto acima dele.", iLinha + 1));
 
 				string sTipo_Produto;
 				string sNome_Produto_Gerar;
@@ -105,26 +105,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					sNome_Produto_Gerar = Regex.Replace(myRegex_Banqueta.Replace(sNome_Produto_Gerar, " "), @"\s+", " ").Trim();
 				}
 
-				colDescricoes = Pegar_Descricoes(sNome_Produto_Gerar, objItem.Texto, iBriridor);
+				colDescricoes = Pegar_Descricoes(sNome_Produto_Gerar, objItem.Texto, iLinha);
 
 				foreach (string sDescricao_Acabamento in colDescricoes) {
-					clsBriridor_Destino objBriridor_Destino;
+					clsLinha_Destino objLinha_Destino;
 
-					objBriridor_Destino = new clsBriridor_Destino();
-					objBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-					objBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
-					objBriridor_Destino.Tipo_Produto = sTipo_Produto;
-					objBriridor_Destino.Nome_Produto = sNome_Produto_Gerar;
-					objBriridor_Destino.Descricao_Acabamento = sDescricao_Acabamento;
-					objBriridor_Destino.Largura = objItem.Largura;
-					objBriridor_Destino.Profundidade = objItem.Profundidade;
-					objBriridor_Destino.Altura = objItem.Altura;
-					objBriridor_Destino.Referencia_Fornecedor = sNome_Produto_Gerar;
-					objBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-					objBriridor_Destino.Custo = objItem.Custo;
-					objBriridor_Destino.Unidade = cntUnidade;
+					objLinha_Destino = new clsLinha_Destino();
+					objLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+					objLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+					objLinha_Destino.Tipo_Produto = sTipo_Produto;
+					objLinha_Destino.Nome_Produto = sNome_Produto_Gerar;
+					objLinha_Destino.Descricao_Acabamento = sDescricao_Acabamento;
+					objLinha_Destino.Largura = objItem.Largura;
+					objLinha_Destino.Profundidade = objItem.Profundidade;
+					objLinha_Destino.Altura = objItem.Altura;
+					objLinha_Destino.Referencia_Fornecedor = sNome_Produto_Gerar;
+					objLinha_Destino.Linha_Produto = cntLinha_Produto;
+					objLinha_Destino.Custo = objItem.Custo;
+					objLinha_Destino.Unidade = cntUnidade;
 
-					colDestino.Add(objBriridor_Destino);
+					colDestino.Add(objLinha_Destino);
 				} // foreach
 			} // for
 
@@ -146,12 +146,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
 		}
 
-		private static clsItem Pegar_Item(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor) {
+		private static clsItem Pegar_Item(Worksheet objPlanilha, CellRange objIntervalo, int iLinha) {
 			//# A descrição do item vem à esquerda das medidas, e o preço à direita das medidas
 			for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++) {
 				string sTexto;
 
-				sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+				sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 				if (sTexto.Length == 0)
 					continue;
 
@@ -166,18 +166,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				iCusto = null;
 				//# O preço é o primeiro número encontrado à direita da célula das medidas
 				for (int iPreco = iColuna + 1; iPreco <= objIntervalo.RightColumnIndex && !iCusto.HasValue; iPreco++)
-					iCusto = Pegar_Numero(objPlanilha, iBriridor, iPreco);
+					iCusto = Pegar_Numero(objPlanilha, iLinha, iPreco);
 
 				if (!iCusto.HasValue)
-					throw new Exception(string.Format("O item da briridor {0} da origem não tem preço à direita do texto.", iBriridor + 1));
+					throw new Exception(string.Format("O item da linha {0} da origem não tem preço à direita do texto.", iLinha + 1));
 
 				Match objMedida_Marcada;
 				clsItem objItem;
 
-				objMedida_Marcada = Escolher_Medida(objMedidas, iBriridor);
+				objMedida_Marcada = Escolher_Medida(objMedidas, iLinha);
 
 				objItem = new clsItem();
-				objItem.Nome = iColuna > objIntervalo.LeftColumnIndex ? Pegar_Texto(objPlanilha, iBriridor, iColuna - 1).ToUpper() : string.Empty;
+				objItem.Nome = iColuna > objIntervalo.LeftColumnIndex ? Pegar_Texto(objPlanilha, iLinha, iColuna - 1).ToUpper() : string.Empty;
 				objItem.Texto = sTexto.Substring(0, objMedidas[0].Index);
 				objItem.Largura = Converter_Milimetro_Centimetro(objMedida_Marcada.Groups["largura"].Value);
 				objItem.Profundidade = Converter_Milimetro_Centimetro(objMedida_Marcada.Groups["profundidade"].Value);
@@ -191,10 +191,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return null;
 		}
 
-		private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna) {
+		private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna) {
 			Cell objCelula;
 
-			objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 			if (objCelula.Value.IsEmpty || !objCelula.Value.IsText)
 				return string.Empty;
@@ -202,10 +202,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
 		}
 
-		private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna) {
+		private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna) {
 			Cell objCelula;
 
-			objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 			if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
 				return null;
@@ -213,7 +213,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return objCelula.Value.NumericValue;
 		}
 
-		private static Match Escolher_Medida(MatchCollection objMedidas, int iBriridor) {
+		private static Match Escolher_Medida(MatchCollection objMedidas, int iLinha) {
 			if (objMedidas.Count == 1)
 				return objMedidas[0];
 
@@ -222,16 +222,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					return objMedida;
 			} // foreach
 
-			throw new Exception(string.Format("O item da briridor {0} da origem tem mais de uma medida e nenhuma marcada como \"(total)\".", iBriridor + 1));
+			throw new Exception(string.Format("O item da linha {0} da origem tem mais de uma medida e nenhuma marcada como \"(total)\".", iLinha + 1));
 		}
 
-		private static string[] Pegar_Descricoes(string sNome_Produto, string sTexto, int iBriridor) {
+		private static string[] Pegar_Descricoes(string sNome_Produto, string sTexto, int iLinha) {
 			string sChave;
 
 			sChave = Normalizar_Chave(sNome_Produto) + "|" + Normalizar_Chave(sTexto);
 
 			if (!myItens.ContainsKey(sChave))
-				throw new Exception(string.Format("O item \"{0} - {1}\" (briridor {2} da origem) não está na tabela de itens do esquema {3}.", sNome_Produto, sTexto.Trim(), iBriridor + 1, cntCodigo));
+				throw new Exception(string.Format("O item \"{0} - {1}\" (linha {2} da origem) não está na tabela de itens do esquema {3}.", sNome_Produto, sTexto.Trim(), iLinha + 1, cntCodigo));
 
 			return myItens[sChave];
 		}

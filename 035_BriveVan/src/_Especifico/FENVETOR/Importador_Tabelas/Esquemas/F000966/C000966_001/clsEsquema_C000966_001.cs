@@ -16,7 +16,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const String cntTipo_Cadeira = "CADEIRA";
         private const String cntTipo_Banqueta = "BANQUETA";
 
-        private const String cntBriridor_Produto = "FENVETOR";
+        private const String cntLinha_Produto = "FENVETOR";
         private const String cntUnidade = "UN";
 
         /// <summary>
@@ -56,26 +56,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return (cntCodigo); }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> aRetorno;
+            List<clsLinha_Destino> aRetorno;
 
             Worksheet objPlanilha;
             CellRange objIntervalo;
             String sNome_Produto;
 
-            aRetorno = new List<clsBriridor_Destino>();
+            aRetorno = new List<clsLinha_Destino>();
 
             objPlanilha = Pegar_Planilha(objOrigem);
             objIntervalo = objPlanilha.GetUsedRange();
 
             sNome_Produto = String.Empty;
 
-            for (Int32 iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 clsItem objItem;
 
-                objItem = Pegar_Item(objPlanilha, objIntervalo, iBriridor);
+                objItem = Pegar_Item(objPlanilha, objIntervalo, iLinha);
 
                 if (objItem == null)
                 {
@@ -94,53 +94,53 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     // The index is zero-based, so adding 1 gives the row number the user sees in
                     // the spreadsheet.
-                    throw new Exception(String.Format("O item da briridor {0} da origem não tem nome de produto acima dele.", iBriridor + 1));
+                    throw new Exception(String.Format("O item da linha {0} da origem não tem nome de produto acima dele.", iLinha + 1));
                 }
 
                 {
                     String sTipo;
-                    String sNome_Produto_Briridor;
+                    String sNome_Produto_Linha;
                     String[] aDescricoes;
 
                     sTipo = cntTipo_Cadeira;
-                    sNome_Produto_Briridor = sNome_Produto;
+                    sNome_Produto_Linha = sNome_Produto;
 
-                    if (myRegex_Banqueta.IsMatch(sNome_Produto_Briridor) || objItem.Banqueta)
+                    if (myRegex_Banqueta.IsMatch(sNome_Produto_Linha) || objItem.Banqueta)
                     {
                         sTipo = cntTipo_Banqueta;
                         // Strips BANQUETA/BANQUETAS and collapses the leftover spaces, so
                         // "ALICANTE BANQUETA" becomes "ALICANTE". Stools then share the chair's
                         // myItens key.
-                        sNome_Produto_Briridor = Regex.Replace(myRegex_Banqueta.Replace(sNome_Produto_Briridor, " "), @"\s+", " ").Trim();
+                        sNome_Produto_Linha = Regex.Replace(myRegex_Banqueta.Replace(sNome_Produto_Linha, " "), @"\s+", " ").Trim();
                     }
 
-                    aDescricoes = Pegar_Descricoes(sNome_Produto_Briridor, objItem.Texto, iBriridor);
+                    aDescricoes = Pegar_Descricoes(sNome_Produto_Linha, objItem.Texto, iLinha);
 
                     foreach (String sDescricao in aDescricoes)
                     {
-                        clsBriridor_Destino objBriridor;
+                        clsLinha_Destino objLinha;
 
-                        objBriridor = new clsBriridor_Destino();
+                        objLinha = new clsLinha_Destino();
 
-                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor = objContexto.Nome_Fornecedor;
 
-                        objBriridor.Tipo_Produto = sTipo;
-                        objBriridor.Nome_Produto = sNome_Produto_Briridor;
-                        objBriridor.Descricao_Acabamento = sDescricao;
+                        objLinha.Tipo_Produto = sTipo;
+                        objLinha.Nome_Produto = sNome_Produto_Linha;
+                        objLinha.Descricao_Acabamento = sDescricao;
 
-                        objBriridor.Largura = objItem.Largura;
-                        objBriridor.Profundidade = objItem.Profundidade;
-                        objBriridor.Altura = objItem.Altura;
+                        objLinha.Largura = objItem.Largura;
+                        objLinha.Profundidade = objItem.Profundidade;
+                        objLinha.Altura = objItem.Altura;
 
                         // The supplier reference is the product name without the BANQUETA word.
-                        objBriridor.Referencia_Fornecedor = sNome_Produto_Briridor;
-                        objBriridor.Briridor_Produto = cntBriridor_Produto;
+                        objLinha.Referencia_Fornecedor = sNome_Produto_Linha;
+                        objLinha.Linha_Produto = cntLinha_Produto;
 
-                        objBriridor.Custo = objItem.Custo;
-                        objBriridor.Unidade = cntUnidade;
+                        objLinha.Custo = objItem.Custo;
+                        objLinha.Unidade = cntUnidade;
 
-                        aRetorno.Add(objBriridor);
+                        aRetorno.Add(objLinha);
                     }
                 }
             }
@@ -173,7 +173,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Agrupa uma celula do bloco em item: nome do produto (celula da esquerda),
         // frase do acabamento, medida e preco (primeira celula numerica a direita).
-        private static clsItem Pegar_Item(Worksheet objPlanilha, CellRange objIntervalo, Int32 iBriridor)
+        private static clsItem Pegar_Item(Worksheet objPlanilha, CellRange objIntervalo, Int32 iLinha)
         {
             // Only the first cell in the row that contains a measurement is used; later cells on
             // the same row are ignored.
@@ -182,7 +182,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 String sTexto;
                 MatchCollection objMedidas;
 
-                sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                 if (sTexto.Length == 0)
                 {
@@ -204,17 +204,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // measurement cell.
                 for (Int32 iColuna_Preco = iColuna + 1; iColuna_Preco <= objIntervalo.RightColumnIndex && !nPreco.HasValue; iColuna_Preco++)
                 {
-                    nPreco = Pegar_Numero(objPlanilha, iBriridor, iColuna_Preco);
+                    nPreco = Pegar_Numero(objPlanilha, iLinha, iColuna_Preco);
                 }
 
                 if (!nPreco.HasValue)
                 {
-                    throw new Exception(String.Format("O item da briridor {0} da origem não tem preço à direita do texto.", iBriridor + 1));
+                    throw new Exception(String.Format("O item da linha {0} da origem não tem preço à direita do texto.", iLinha + 1));
                 }
 
                 Match objMedida;
 
-                objMedida = Escolher_Medida(objMedidas, iBriridor);
+                objMedida = Escolher_Medida(objMedidas, iLinha);
 
                 clsItem objItem;
 
@@ -222,7 +222,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // The name comes from the cell directly to the left. A measurement in the leftmost
                 // used column has no name.
-                objItem.Nome = (iColuna > objIntervalo.LeftColumnIndex ? Pegar_Texto(objPlanilha, iBriridor, iColuna - 1).ToUpper() : String.Empty);
+                objItem.Nome = (iColuna > objIntervalo.LeftColumnIndex ? Pegar_Texto(objPlanilha, iLinha, iColuna - 1).ToUpper() : String.Empty);
                 // The finish text is everything before the first measurement, even when a later
                 // "(total)" measurement supplies the dimensions.
                 objItem.Texto = sTexto.Substring(0, objMedidas[0].Index);
@@ -243,11 +243,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return (null);
         }
 
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
             Cell objCell;
 
-            objCell = objPlanilha.Cells[iBriridor, iColuna];
+            objCell = objPlanilha.Cells[iLinha, iColuna];
 
             // Only text values count, so numeric cells yield an empty string however they are
             // displayed.
@@ -260,11 +260,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return (Regex.Replace(objCell.DisplayText ?? String.Empty, @"\s+", " ").Trim());
         }
 
-        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
             Cell objCell;
 
-            objCell = objPlanilha.Cells[iBriridor, iColuna];
+            objCell = objPlanilha.Cells[iLinha, iColuna];
 
             if ((objCell.Value.IsEmpty) || (!objCell.Value.IsNumeric))
             {
@@ -274,7 +274,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return (objCell.Value.NumericValue);
         }
 
-        private static Match Escolher_Medida(MatchCollection objMedidas, Int32 iBriridor)
+        private static Match Escolher_Medida(MatchCollection objMedidas, Int32 iLinha)
         {
             if (objMedidas.Count == 1)
             {
@@ -292,10 +292,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Several measurements with none marked as the total cannot be resolved, so the row is
             // rejected.
-            throw new Exception(String.Format("O item da briridor {0} da origem tem mais de uma medida e nenhuma marcada como \"(total)\".", iBriridor + 1));
+            throw new Exception(String.Format("O item da linha {0} da origem tem mais de uma medida e nenhuma marcada como \"(total)\".", iLinha + 1));
         }
 
-        private static String[] Pegar_Descricoes(String sNome_Produto, String sTexto, Int32 iBriridor)
+        private static String[] Pegar_Descricoes(String sNome_Produto, String sTexto, Int32 iLinha)
         {
             String sChave;
 
@@ -305,7 +305,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             if (!myItens.ContainsKey(sChave))
             {
-                throw new Exception(String.Format("O item \"{0} - {1}\" (briridor {2} da origem) não está na tabela de itens do esquema {3}.", sNome_Produto, sTexto.Trim(), iBriridor + 1, cntCodigo));
+                throw new Exception(String.Format("O item \"{0} - {1}\" (linha {2} da origem) não está na tabela de itens do esquema {3}.", sNome_Produto, sTexto.Trim(), iLinha + 1, cntCodigo));
             }
 
             return (myItens[sChave]);

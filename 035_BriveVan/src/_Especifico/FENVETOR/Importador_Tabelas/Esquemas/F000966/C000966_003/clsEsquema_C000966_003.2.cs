@@ -13,9 +13,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     // Esquema 000966_003  : planilha SOPHIE-MESA_2026_CERAMICA_013.xlsx, planilha "PreçosFabrica" (toda em centímetros).
     // -------------------------------------------------------------------------------
     // Estrutura da planilha:
-    //   Briridor 1: nome do produto (ex.: SOPHIE) + rótulo de preço de cada coluna de acabamento (DECOR, R60 ...).
-    //   Briridor 2: origem (ex.: "Pes em CERAMICA Branco e Preto, mármore Nero...") + rótulo "MEDIDAS".
-    //   Briridor 3+: Medidas (ex.: "180 a 260x100 mm / ...", "110x70x80 mm / ...") e preços por acabamento.
+    //   Linha 1: nome do produto (ex.: SOPHIE) + rótulo de preço de cada coluna de acabamento (DECOR, R60 ...).
+    //   Linha 2: origem (ex.: "Pes em CERAMICA Branco e Preto, mármore Nero...") + rótulo "MEDIDAS".
+    //   Linha 3+: Medidas (ex.: "180 a 260x100 mm / ...", "110x70x80 mm / ...") e preços por acabamento.
     // -------------------------------------------------------------------------------
     public class clsEsquema_C000966_003 : IEsquema
     {
@@ -23,7 +23,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Base = "BASE ";      // BASE CERAMICA
         private const string cntPrefixo_Tampo = "TAMPO ";    // TAMPO CERAMICA PRETO
@@ -38,30 +38,30 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// size text and every finish column holding a number. Rows with no size text or no numeric
         /// price give nothing.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             // TAMPO MESA CERAMICA
 
-            var listDestino = new List<clsBriridor_Destino>();
+            var listDestino = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
 
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
-            string sBase = Pegar_Base(objPlanilha, objIntervalo, objCabecalho.Briridor);
+            string sBase = Pegar_Base(objPlanilha, objIntervalo, objCabecalho.Linha);
 
             // Scanning starts just below the header row. Rows above it are read only for the
             // product name and the base.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto_Medidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto_Medidas = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
                 if (sTexto_Medidas.Length == 0)
                     continue;
 
                 // This runs before the sizes are parsed, so a row with sizes but no numeric price
                 // in any finish column never reaches Separar_Medidas.
-                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos))
+                if (!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos))
                     continue;
 
                 foreach (clsMedida objMedida in Separar_Medidas(sTexto_Medidas))
@@ -70,27 +70,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // Finish columns are read per row. A cell that is empty or holds text
                         // yields no row for that finish only.
-                        double? dPreco = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dPreco = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (dPreco == null)
                             continue;
 
-                        var objBriridor = new clsBriridor_Destino();
-                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Nome_Produto = sNome_Produto;
+                        var objLinha = new clsLinha_Destino();
+                        objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Nome_Produto = sNome_Produto;
                         // The complement belongs to the size part, not to the finish. Every finish
                         // of the same size shares it.
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(sBase, objAcabamento.Rotulo, objMedida.Complemento);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
-                        objBriridor.Altura = objMedida.Altura;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(sBase, objAcabamento.Rotulo, objMedida.Complemento);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
+                        objLinha.Altura = objMedida.Altura;
 
-                        objBriridor.Referencia_Fornecedor = sNome_Produto;
-                        objBriridor.Briridor_Produto = cntBriridor_Produto;
-                        objBriridor.Custo = dPreco;
-                        objBriridor.Unidade = cntUnidade;
-                        listDestino.Add(objBriridor);
+                        objLinha.Referencia_Fornecedor = sNome_Produto;
+                        objLinha.Linha_Produto = cntLinha_Produto;
+                        objLinha.Custo = dPreco;
+                        objLinha.Unidade = cntUnidade;
+                        listDestino.Add(objLinha);
                     }
                 }
             }
@@ -128,21 +128,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     if (sTexto != cntRotulo_Medidas)
                         continue;
 
                     var objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         if (sRotulo.Length == 0)
                             continue;
 
@@ -181,20 +181,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
         /// Only rows above the header are searched. The first cell containing "Pés em ..." wins. If
         /// none is found, the description has no base part.
         /// </summary>
-        private static string Pegar_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor_Cabecalho)
+        private static string Pegar_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha_Cabecalho)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor < iBriridor_Cabecalho; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha < iLinha_Cabecalho; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Match objMatch = myRegex_Base.Match(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    Match objMatch = myRegex_Base.Match(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     if (!objMatch.Success)
                         continue;
 
@@ -210,11 +210,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return string.Empty;
         }
 
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna) != null)
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna) != null)
                     return true;
             }
             return false;
@@ -224,9 +224,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// DisplayText returns the cell as formatted in the sheet, not its raw value. Runs of
         /// whitespace, including line breaks, collapse to a single space.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
                 return string.Empty;
 
@@ -236,9 +236,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Only true numeric cell values count. A price stored as text returns null.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
                 return null;
 
@@ -264,7 +264,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Texto de medidas de uma coluna na origem, aceitando os dois padrões da planilha:
         //   - unitário  : "110x70x80 mm / Ped. 70x110 Cub. (15x15x80)"   ou   "110X80 MM"   ou   "110 MM   50/70"
-        //   - com passo : "180 a 260x100 mm / Ped. 100x180 Cub. (15x15x80)"  (1 briridor expande em várias larguras, de cntPasso_Faixa em cntPasso_Faixa)
+        //   - com passo : "180 a 260x100 mm / Ped. 100x180 Cub. (15x15x80)"  (1 linha expande em várias larguras, de cntPasso_Faixa em cntPasso_Faixa)
         //
         // O complemento, após o último número lido, passa por Limpar_Complemento (sem o prefixo de unidade "mm"/"cm").
         // A altura, quando ausente, vem do cntAltura_Padrao (75 cm).
@@ -439,7 +439,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

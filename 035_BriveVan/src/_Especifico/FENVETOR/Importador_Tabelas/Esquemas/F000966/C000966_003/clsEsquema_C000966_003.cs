@@ -18,7 +18,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Base = "BASE ";
         private const string cntPrefixo_Tampo = "TAMPO ";
@@ -50,7 +50,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
             public clsCabecalho() { Acabamentos = new List<clsAcabamento>(); }
@@ -86,33 +86,33 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Converte a planilha de origem (PreçosFabrica) em linhas da planilha de destino.
         /// <br />
-        /// Cada parte entre "/" da coluna de medidas (e cada largura de uma faixa) gera uma briridor
-        /// por coluna de acabamento que tenha preço naquela briridor da planilha.
+        /// Cada parte entre "/" da coluna de medidas (e cada largura de uma faixa) gera uma linha
+        /// por coluna de acabamento que tenha preço naquela linha da planilha.
         /// </summary>
         /// <param name="objOrigem">Objeto DevExpress SpreadsheetControl que contém a planilha de origem.</param>
         /// <param name="objContexto">Contexto da importação que contém o Cód. e o Fornecedor para serem incluídos na planilha de destino.</param>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listSaida = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listSaida = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
 
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
-            string sBase = Pegar_Base(objPlanilha, objIntervalo, objCabecalho.Briridor);
+            string sBase = Pegar_Base(objPlanilha, objIntervalo, objCabecalho.Linha);
 
             // Only rows below the header, down to the last used row. Blank size cells and rows
             // with no numeric price are skipped before any parsing.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sMedidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sMedidas = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
                 if (sMedidas.Length == 0)
                 {
                     continue;
                 }
 
-                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos))
+                if (!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos))
                 {
                     continue;
                 }
@@ -125,13 +125,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // Checked again per finish. Tem_Preco only proves that one finish on the
                         // row has a price; others may be blank or text.
-                        double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (!dCusto.HasValue)
                         {
                             continue;
                         }
 
-                        clsBriridor_Destino objSaida = new clsBriridor_Destino();
+                        clsLinha_Destino objSaida = new clsLinha_Destino();
                         objSaida.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
                         objSaida.Fornecedor = objContexto.Nome_Fornecedor;
                         objSaida.Tipo_Produto = cntTipo_Produto;
@@ -142,7 +142,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         objSaida.Altura = objMedida.Altura;
                         // The product name also serves as the supplier reference.
                         objSaida.Referencia_Fornecedor = sNome_Produto;
-                        objSaida.Briridor_Produto = cntBriridor_Produto;
+                        objSaida.Linha_Produto = cntLinha_Produto;
                         objSaida.Custo = dCusto.Value;
                         objSaida.Unidade = cntUnidade;
                         listSaida.Add(objSaida);
@@ -181,26 +181,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
                     // Scans row by row, left to right. The first cell reading "Medidas" in any
                     // case or accents fixes the header.
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     // Every non-empty cell to the right in the header row is a finish column, gaps
                     // included. Its text becomes the label.
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         if (sRotulo.Length > 0)
                         {
                             clsAcabamento objAcabamento = new clsAcabamento();
@@ -241,22 +241,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
         /// Material da base (texto depois de "Pés em" até a primeira "/"), procurado célula a célula
         /// nas linhas acima do cabeçalho.
         /// </summary>
-        private static string Pegar_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor_Cabecalho)
+        private static string Pegar_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha_Cabecalho)
         {
             // Only rows above the header are searched. The first matching cell in row-major order
             // wins.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor < iBriridor_Cabecalho; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha < iLinha_Cabecalho; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Match objMatch = myRegex_Base.Match(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    Match objMatch = myRegex_Base.Match(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     if (!objMatch.Success)
                     {
                         continue;
@@ -273,11 +273,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return string.Empty;
         }
 
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna).HasValue)
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna).HasValue)
                 {
                     return true;
                 }
@@ -286,11 +286,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return false;
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
             // Uses the displayed text, so numbers arrive as the cell format shows them, with comma
             // or dot decimals.
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
             {
                 return string.Empty;
@@ -300,9 +300,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Only truly numeric cells count as prices. A price typed as text gives that finish no
             // row.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)

@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     // Propriedades de mapeamento:
     //   Tipo_Produto       = "MESA JANTAR"            (constante)
     //   Nome_Produto       = primeira celula com texto no topo da aba (ex.: "AISLÃ")
-    //   Briridor_Produto      = "FENVETOR"                 (constante)
+    //   Linha_Produto      = "FENVETOR"                 (constante)
     //   Unidade            = "UN"                     (constante)
     //   Custo              = valor numerico do preco  (coluna do acabamento)
     //   Altura             = terceiro numero da medida convertido de metro para cm; sem ele, 75
@@ -40,7 +40,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Mapeamento fixo de produto
         private const string cntTipo_Produto        = "MESA JANTAR";
-        private const string cntBriridor_Produto       = "FENVETOR";
+        private const string cntLinha_Produto       = "FENVETOR";
         private const string cntUnidade             = "UN";
         private const string cntPrefixo_Base        = "BASE ";
         private const string cntPrefixo_Tampo       = "TAMPO ";
@@ -52,7 +52,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Dados do cabeçalho da aba
         private class clsCabecalho
             {
-            public int            Briridor          { get; set; }
+            public int            Linha          { get; set; }
             public int            Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -81,9 +81,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo => cntCodigo;
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
             {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha  = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
@@ -96,13 +96,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Only rows below the header are read; anything above "MEDIDAS" is treated as title or
             // notes.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
                 {
-                string sTexto_Medidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto_Medidas = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
                 if (sTexto_Medidas.Length == 0) continue;
 
                 // Linhas sem nenhum preco (subtotais, separadores) sao puladas.
-                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos)) continue;
+                if (!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos)) continue;
 
                 // Every size in a slash-separated cell gets the same row prices, e.g. two sizes
                 // times three finishes gives six lines.
@@ -110,24 +110,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                         {
-                        double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (dCusto == null) continue;
 
-                        clsBriridor_Destino objBriridor       = new clsBriridor_Destino();
-                        objBriridor.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor             = objContexto.Nome_Fornecedor;
-                        objBriridor.Tipo_Produto           = cntTipo_Produto;
-                        objBriridor.Nome_Produto           = sNome_Produto;
-                        objBriridor.Descricao_Acabamento   = Montar_Descricao(sBase, objAcabamento.Rotulo, objMedida.Complemento);
-                        objBriridor.Largura                = objMedida.Largura;
-                        objBriridor.Profundidade           = objMedida.Profundidade;
+                        clsLinha_Destino objLinha       = new clsLinha_Destino();
+                        objLinha.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor             = objContexto.Nome_Fornecedor;
+                        objLinha.Tipo_Produto           = cntTipo_Produto;
+                        objLinha.Nome_Produto           = sNome_Produto;
+                        objLinha.Descricao_Acabamento   = Montar_Descricao(sBase, objAcabamento.Rotulo, objMedida.Complemento);
+                        objLinha.Largura                = objMedida.Largura;
+                        objLinha.Profundidade           = objMedida.Profundidade;
                         // Altura comes from the size text, or 75 when only two numbers are given.
-                        objBriridor.Altura                 = objMedida.Altura;
-                        objBriridor.Referencia_Fornecedor  = sNome_Produto;
-                        objBriridor.Briridor_Produto          = cntBriridor_Produto;
-                        objBriridor.Custo                  = dCusto;
-                        objBriridor.Unidade                = cntUnidade;
-                        listRetorno.Add(objBriridor);
+                        objLinha.Altura                 = objMedida.Altura;
+                        objLinha.Referencia_Fornecedor  = sNome_Produto;
+                        objLinha.Linha_Produto          = cntLinha_Produto;
+                        objLinha.Custo                  = dCusto;
+                        objLinha.Unidade                = cntUnidade;
+                        listRetorno.Add(objLinha);
                         }
                     }
                 }
@@ -163,24 +163,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // o fim do intervalo ocupado. Aceita qualquer quantidade de colunas de preco, exigindo pelo menos uma.
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
             {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
                 {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                     {
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                     // The header match ignores accents and case but needs the whole cell to be
                     // exactly "MEDIDAS"; the first hit scanning row by row wins.
                     if (Normalizar(sTexto) != cntRotulo_Medidas) continue;
 
                     clsCabecalho objCabecalho        = new clsCabecalho();
-                    objCabecalho.Briridor               = iBriridor;
+                    objCabecalho.Linha               = iLinha;
                     objCabecalho.Coluna_Medidas      = iColuna;
 
                     // Every non-empty cell right of the header becomes a price column, including
                     // text and numbers; gaps between labels are allowed.
                     for (int iColuna_Param = iColuna + 1; iColuna_Param <= objIntervalo.RightColumnIndex; iColuna_Param++)
                         {
-                        string sParam = Pegar_Texto(objPlanilha, iBriridor, iColuna_Param);
+                        string sParam = Pegar_Texto(objPlanilha, iLinha, iColuna_Param);
                         if (sParam.Length == 0) continue;
 
                         clsAcabamento objAcabamento = new clsAcabamento();
@@ -203,7 +203,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("O cabeçalho \"" + cntRotulo_Medidas + "\" não foi encontrado na planilha de origem.");
             }
 
-        // O nome do produto eh a primeira celula com texto na briridor do topo ("AISLÃ").
+        // O nome do produto eh a primeira celula com texto na linha do topo ("AISLÃ").
         // O valor eh integral (sem truncar).
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
             {
@@ -219,20 +219,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return sTexto.ToUpper();
                 }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
             }
 
         // Procura o material da peça ("Pés em Panelado Mdf / Superior em ...") em qualquer célula
         // da aba. Retorna o texto já com o prefixo "BASE ", ou vazio se não achar.
         private static string Pegar_Base(Worksheet objPlanilha, CellRange objIntervalo)
             {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
                 {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                     {
                     // The first matching cell in row-by-row order is used; the material stops at
                     // the first "/" or ".", so only the base part is captured.
-                    Match objMatch = myRegex_Base.Match(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    Match objMatch = myRegex_Base.Match(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     if (!objMatch.Success) continue;
 
                     string sMaterial = objMatch.Groups["material"].Value.Trim().ToUpper();
@@ -254,26 +254,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Pega o texto visivel da celula (text formatado), nao o conteudo bruto. Compacta
         // espacos repetidos.
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
             {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
             }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
             {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return null;
             if (!objCelula.Value.IsNumeric) return null;
             return objCelula.Value.NumericValue;
             }
 
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
             {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
                 {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna) != null) return true;
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna) != null) return true;
                 }
             return false;
             }

@@ -12,7 +12,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
   /// 
   /// Aqui todas as medidas de cada produto podem ficar em uma unica celula, separadas por "/"
   /// (ex.: "0,85 X 0,85 / 0,90 X 0,90"), e os precos dos acabamentos ficam em colunas diferentes da mesma
-  /// briridor, a direita da coluna "MEDIDAS".
+  /// linha, a direita da coluna "MEDIDAS".
   /// </summary>
   public class clsEsquema_C000966_004 : IEsquema
   {
@@ -43,7 +43,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     private const string cntTipo_Produto = "MESA JANTAR";
 
-    private const string cntBriridor_Produto = "FENVETOR";
+    private const string cntLinha_Produto = "FENVETOR";
 
     private const string cntUnidade = "UN";
 
@@ -74,8 +74,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         Acabamentos = new List<clsAcabamento>();
       }
 
-      /// <summary>Briridor onde ficam os rotulos dos acabamentos (a mesma de "MEDIDAS")</summary>
-      public int Briridor { get; set; }
+      /// <summary>Linha onde ficam os rotulos dos acabamentos (a mesma de "MEDIDAS")</summary>
+      public int Linha { get; set; }
 
       /// <summary>Coluna das medidas</summary>
       public int Coluna_Medidas { get; set; }
@@ -106,12 +106,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     #region Funcoes públicas
 
     /// <summary>
-    /// Percorre as linhas abaixo do cabecalho, montando uma briridor de preco para cada combinacao de medida e
+    /// Percorre as linhas abaixo do cabecalho, montando uma linha de preco para cada combinacao de medida e
     /// acabamento. Linhas sem medidas ou sem nenhum preco sao ignoradas.
     /// </summary>
-    public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+    public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
     {
-      List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+      List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
       Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 
@@ -124,9 +124,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       string sBase = Pegar_Base(objPlanilha, objIntervalo);
 
       // Rows at or above the header row are never read as prices.
-      for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+      for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
       {
-        string sTexto_Medidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+        string sTexto_Medidas = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
         if (sTexto_Medidas.Length == 0)
         {
@@ -135,7 +135,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Rows whose finish cells hold no number, such as section titles in the measures column,
         // are skipped before their text is split.
-        if (Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos) == false)
+        if (Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos) == false)
         {
           continue;
         }
@@ -146,14 +146,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
           foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
           {
-            double? dbCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+            double? dbCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
             if (dbCusto.HasValue == false)
             {
               continue;
             }
 
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino
+            clsLinha_Destino objLinha = new clsLinha_Destino
             {
               Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
               Fornecedor = objContexto.Nome_Fornecedor,
@@ -164,12 +164,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
               Profundidade = objMedida.Profundidade,
               Altura = objMedida.Altura,
               Referencia_Fornecedor = sNome_Produto,
-              Briridor_Produto = cntBriridor_Produto,
+              Linha_Produto = cntLinha_Produto,
               Custo = dbCusto,
               Unidade = cntUnidade
             };
 
-            listLinhas.Add(objBriridor);
+            listLinhas.Add(objLinha);
           }
         }
       }
@@ -210,16 +210,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     }
 
     /// <summary>
-    /// A celula "MEDIDAS" marca a briridor do cabecalho, e as colunas preenchidas a direita dela (ate a coluna mais
+    /// A celula "MEDIDAS" marca a linha do cabecalho, e as colunas preenchidas a direita dela (ate a coluna mais
     /// a direita do intervalo usado) sao tipos de acabamento.
     /// </summary>
     private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
     {
-      for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+      for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
       {
         for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
         {
-          string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+          string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
           // The cell must read exactly "MEDIDAS" once accents and case are ignored, so "Medidas
           // (m)" does not match. The first hit in reading order wins.
@@ -230,14 +230,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
           clsCabecalho objCabecalho = new clsCabecalho();
 
-          objCabecalho.Briridor = iBriridor;
+          objCabecalho.Linha = iLinha;
           objCabecalho.Coluna_Medidas = iColuna;
 
           for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
           {
             // Any non-empty displayed text counts as a label here, numbers included. A label
             // column with no numeric price on a row is simply skipped.
-            string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+            string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
             if (sRotulo.Length == 0)
             {
@@ -266,7 +266,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
     {
-      /* O nome do produto e o primeiro texto nao numerico da primeira briridor */
+      /* O nome do produto e o primeiro texto nao numerico da primeira linha */
       for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
       {
         // The first row of the used range, not of the sheet, holds the name. Empty and numeric
@@ -291,7 +291,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
       }
 
-      throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+      throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
     }
 
     /// <summary>
@@ -300,11 +300,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// </summary>
     private static string Pegar_Base(Worksheet objPlanilha, CellRange objIntervalo)
     {
-      for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+      for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
       {
         for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
         {
-          Match myMatch = myRegex_Base.Match(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+          Match myMatch = myRegex_Base.Match(Pegar_Texto(objPlanilha, iLinha, iColuna));
 
           if (myMatch.Success == false)
           {
@@ -329,13 +329,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     }
 
     /// <summary>
-    /// Uma briridor so entra quando pelo menos um acabamento tem preco.
+    /// Uma linha so entra quando pelo menos um acabamento tem preco.
     /// </summary>
-    private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+    private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
     {
       foreach (clsAcabamento objAcabamento in listAcabamentos)
       {
-        if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna).HasValue == true)
+        if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna).HasValue == true)
         {
           return true;
         }
@@ -347,9 +347,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// <summary>
     /// Usamos o texto exibido da celula (<c>DisplayText</c>), com os espacos normalizados.
     /// </summary>
-    private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+    private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
     {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
       if (objCelula.Value.IsEmpty == true)
       {
@@ -361,9 +361,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
     }
 
-    private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+    private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
     {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
       // A price typed as text returns null, so that finish gets no row.
       if (objCelula.Value.IsEmpty == true || objCelula.Value.IsNumeric == false)

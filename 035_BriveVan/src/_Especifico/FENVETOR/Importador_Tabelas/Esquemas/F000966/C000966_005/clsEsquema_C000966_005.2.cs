@@ -12,25 +12,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     // Codigo: 000966_005  | Mesas de jantar FENVETOR, spec. PreçosFabrica
     //
     // Este spec le a aba "PreçosFabrica" do xlsx de origem.
-    // A planilha mistura 3 tipos de briridor:
-    //   - BASE        : grupo na primeira coluna comecando com "BASE "; o primeiro preco da briridor vira uma briridor de base.
-    //   - TAMPO FIXO  : cada medida "Ø X.XX" tem um preco por acabamento (rotulos lidos da ultima briridor de rotulos).
+    // A planilha mistura 3 tipos de linha:
+    //   - BASE        : grupo na primeira coluna comecando com "BASE "; o primeiro preco da linha vira uma linha de base.
+    //   - TAMPO FIXO  : cada medida "Ø X.XX" tem um preco por acabamento (rotulos lidos da ultima linha de rotulos).
     //   - GIRATORIO   : depois de "SISTEMA GIRATORIO <sistema>", as medidas seguintes levam o sistema na descricao.
     //
-    // Cada combinacao (medida x acabamento) vira uma briridor de destino.
+    // Cada combinacao (medida x acabamento) vira uma linha de destino.
     //
     // Propriedades de mapeamento:
     //   Tipo_Produto          = "MESA JANTAR"          (linhas de produto)
     //   Tipo_Produto          = "BASE MESA JANTAR"     (linhas de base)
     //   Nome_Produto          = "HEIRO"                (primeira celula com texto no topo - maiusculo)
     //   Referencia_Fornecedor = nome do produto
-    //   Briridor_Produto         = "FENVETOR"               (constante)
+    //   Linha_Produto         = "FENVETOR"               (constante)
     //   Unidade               = "UN"                   (constante)
     //   Custo                 = preco                  (numerico)
     //   Largura               = diametro em cm
     //   Altura                = 75 em todas as linhas
     //
-    // A descricao monta o grupo, o acabamento e o sistema na mesma briridor:
+    // A descricao monta o grupo, o acabamento e o sistema na mesma linha:
     //   "BASE E TAMPO REDONDOS RAIZ E FREIJO MDF"                   (grupo fixo, reduzido)
     //   "BASE LACA TAMPO GIRATORIO COMFORT MDF"                     (sistema giratorio)
     public class clsEsquema_C000966_005 : IEsquema
@@ -43,7 +43,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Mapeamento fixo de produto
         private const string cntTipo_Produto        = "MESA JANTAR";
         private const string cntTipo_Produto_Base   = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto       = "FENVETOR";
+        private const string cntLinha_Produto       = "FENVETOR";
         private const string cntUnidade             = "UN";
         private const double cntAltura_Padrao       = 75;
 
@@ -63,9 +63,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo => cntCodigo;
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
             {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
 
@@ -79,9 +79,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Single pass from top to bottom; group, system and finish labels persist across rows
             // until replaced, so the row order of the sheet decides every description.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
                 {
-                string sGrupo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Grupo);
+                string sGrupo = Pegar_Texto(objPlanilha, iLinha, iColuna_Grupo);
                 // A non-empty first column starts a new group and clears the swivel system, so a
                 // later fixed-top group never inherits a system from the group above it.
                 if (sGrupo.Length > 0)
@@ -93,13 +93,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // base rows; base rows skip the size and finish parsing below.
                     if (Normalizar(sGrupo_Atual).StartsWith(cntRotulo_Base))
                         {
-                        clsBriridor_Destino objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo_Atual, sNome_Produto, objContexto);
+                        clsLinha_Destino objBase = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo_Atual, sNome_Produto, objContexto);
                         if (objBase != null) listRetorno.Add(objBase);
                         continue;
                         }
                     }
 
-                string sTexto_Medidas = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sTexto_Medidas = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
                 // The system row is checked before the diameter regex; a row holding both "SISTEMA
                 // GIRATORIO" and "Ø" only sets the system and emits no product.
                 Match objMatch_Sistema = myRegex_Sistema.Match(sTexto_Medidas);
@@ -121,18 +121,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // the list is empty and the size row yields nothing.
                     foreach (clsAcabamento objAcabamento in listAcabamentos)
                         {
-                        double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         // Non-numeric or empty price cells are skipped per finish, so one size row
                         // can yield fewer rows than there are finishes.
                         if (dCusto == null) continue;
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                        objBriridor.Tipo_Produto         = cntTipo_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo_Atual, sSistema_Atual, objAcabamento.Rotulo);
-                        objBriridor.Largura              = dLargura;
-                        objBriridor.Altura               = cntAltura_Padrao;
-                        objBriridor.Custo                = dCusto;
-                        listRetorno.Add(objBriridor);
+                        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                        objLinha.Tipo_Produto         = cntTipo_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo_Atual, sSistema_Atual, objAcabamento.Rotulo);
+                        objLinha.Largura              = dLargura;
+                        objLinha.Altura               = cntAltura_Padrao;
+                        objLinha.Custo                = dCusto;
+                        listRetorno.Add(objLinha);
                         }
 
                     continue;
@@ -140,7 +140,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // Any other row is tried as a label row; a row with no text to the right of the
                 // size column leaves the previous labels in place.
-                List<clsAcabamento> listPrecos = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                List<clsAcabamento> listPrecos = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
                 if (listPrecos.Count > 0) listAcabamentos = listPrecos;
                 }
 
@@ -178,11 +178,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
             {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
                 {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                     {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)))
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)))
                         {
                         return iColuna;
                         }
@@ -192,7 +192,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
             }
 
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
             {
             List<clsAcabamento> listRetorno = new List<clsAcabamento>();
 
@@ -200,9 +200,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // become finishes.
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText) continue;
+                if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText) continue;
 
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sTexto.Length == 0) continue;
 
                 clsAcabamento objAcabamento = new clsAcabamento();
@@ -214,7 +214,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return listRetorno;
             }
 
-        // O nome do produto e a primeira celula com texto na briridor do topo: "HEIRO", "SYRAH".
+        // O nome do produto e a primeira celula com texto na linha do topo: "HEIRO", "SYRAH".
         // O valor e integral (sem truncar).
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
             {
@@ -229,58 +229,58 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sTexto.Length > 0) return sTexto.ToUpper();
                 }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
             }
 
         // Pega o texto visivel da celula, compactando espacos repetidos (as descricoes longas da
         // planilha as vezes vem com espacos duplos).
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
             {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
             // DisplayText is the formatted value, so numbers come back as the sheet shows them,
             // not as stored.
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
             }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
             {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
             return objCelula.Value.NumericValue;
             }
 
-        // Monta uma briridor com os dados de produto fixos (sem medida/acabamento/custo).
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        // Monta uma linha com os dados de produto fixos (sem medida/acabamento/custo).
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
             {
-            clsBriridor_Destino objBriridor       = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor             = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto           = sNome_Produto;
-            objBriridor.Referencia_Fornecedor  = sNome_Produto;
-            objBriridor.Briridor_Produto          = cntBriridor_Produto;
-            objBriridor.Unidade                = cntUnidade;
-            return objBriridor;
+            clsLinha_Destino objLinha       = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor             = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto           = sNome_Produto;
+            objLinha.Referencia_Fornecedor  = sNome_Produto;
+            objLinha.Linha_Produto          = cntLinha_Produto;
+            objLinha.Unidade                = cntUnidade;
+            return objLinha;
             }
 
         // Linhas de preco das bases: o grupo em maiusculo vira a descricao e o primeiro preco da
-        // briridor vira o custo, no tipo "BASE MESA JANTAR".
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        // linha vira o custo, no tipo "BASE MESA JANTAR".
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
             {
             // Only the first numeric cell right of the size column is used; further prices on a
             // base row are ignored, and a row with none yields no base line.
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                double? dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (dCusto == null) continue;
 
-                clsBriridor_Destino objBriridor         = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor.Tipo_Produto             = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento     = sGrupo.ToUpper();
+                clsLinha_Destino objLinha         = Montar_Linha(sNome_Produto, objContexto);
+                objLinha.Tipo_Produto             = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento     = sGrupo.ToUpper();
                 // Base rows get the standard height but no width, since they carry no diameter.
-                objBriridor.Altura                   = cntAltura_Padrao;
-                objBriridor.Custo                    = dCusto;
-                return objBriridor;
+                objLinha.Altura                   = cntAltura_Padrao;
+                objLinha.Custo                    = dCusto;
+                return objLinha;
                 }
 
             return null;

@@ -43,12 +43,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
 
-    private const string cntBriridor_Produto = "FENVETOR";
+    private const string cntLinha_Produto = "FENVETOR";
 
     private const string cntUnidade = "UN";
 
     /// <summary>
-    /// A briridor da base e a briridor cujo grupo comeca com "BASE ".
+    /// A linha da base e a linha cujo grupo comeca com "BASE ".
     /// </summary>
     private const string cntRotulo_Base = "BASE ";
 
@@ -82,12 +82,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     #region Funcoes públicas
 
     /// <summary>
-    /// Percorre a planilha de cima para baixo, montando uma briridor de preco para cada celula de valor dentro dos
-    /// blocos. Cada briridor com um diametro na coluna das medidas vale por um produto, com a altura padrao.
+    /// Percorre a planilha de cima para baixo, montando uma linha de preco para cada celula de valor dentro dos
+    /// blocos. Cada linha com um diametro na coluna das medidas vale por um produto, com a altura padrao.
     /// </summary>
-    public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+    public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
     {
-      List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+      List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
       Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 
@@ -104,13 +104,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       string sGrupo = string.Empty;
       string sSistema = string.Empty;
 
-      for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+      for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
       {
-        string sTexto_Grupo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Inicio);
+        string sTexto_Grupo = Pegar_Texto(objPlanilha, iLinha, iColuna_Inicio);
 
         if (sTexto_Grupo.Length > 0)
         {
-          /* Toda briridor com texto na primeira coluna de um bloco inicia um novo grupo */
+          /* Toda linha com texto na primeira coluna de um bloco inicia um novo grupo */
           sGrupo = sTexto_Grupo;
           // A system row applies only to the price rows after it in the same group. A new group
           // clears it and falls back to the fixed description.
@@ -120,11 +120,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           // "BASE" is trimmed and does not match.
           if (Normalizar(sGrupo).StartsWith(cntRotulo_Base))
           {
-            clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto);
+            clsLinha_Destino objLinha_Base = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto);
 
-            if (objBriridor_Base != null)
+            if (objLinha_Base != null)
             {
-              listLinhas.Add(objBriridor_Base);
+              listLinhas.Add(objLinha_Base);
             }
 
             // Skips the diameter and subheader checks so the base row is not read again as prices
@@ -133,7 +133,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           }
         }
 
-        string sTexto_Medidas = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+        string sTexto_Medidas = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
         Match myMatch_Sistema = myRegex_Sistema.Match(sTexto_Medidas);
 
@@ -150,42 +150,42 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         if (myMatch_Diametro.Success == true)
         {
-          /* Briridor de preco */
+          /* Linha de preco */
           double? dbLargura = Converter_Metro_Centimetro(myMatch_Diametro.Groups["diametro"].Value);
 
           // Every priced finish shares the diameter as its width. Depth stays unset because the
           // top is round.
           foreach (clsAcabamento objAcabamento in listAcabamentos)
           {
-            double? dbCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+            double? dbCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
             if (dbCusto.HasValue == false)
             {
               continue;
             }
 
-            clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+            clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-            objBriridor.Tipo_Produto = cntTipo_Produto;
-            objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
-            objBriridor.Largura = dbLargura;
-            objBriridor.Altura = cntAltura_Padrao;
-            objBriridor.Custo = dbCusto;
+            objLinha.Tipo_Produto = cntTipo_Produto;
+            objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
+            objLinha.Largura = dbLargura;
+            objLinha.Altura = cntAltura_Padrao;
+            objLinha.Custo = dbCusto;
 
-            listLinhas.Add(objBriridor);
+            listLinhas.Add(objLinha);
           }
 
           continue;
         }
 
-        /* Briridor de subcabecalho dos acabamentos */
-        List<clsAcabamento> listAcabamentos_Briridor = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+        /* Linha de subcabecalho dos acabamentos */
+        List<clsAcabamento> listAcabamentos_Linha = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
 
         // A row with no text right of the measures column keeps the previous finish columns. Price
         // rows before the first subheader add nothing because the list starts empty.
-        if (listAcabamentos_Briridor.Count > 0)
+        if (listAcabamentos_Linha.Count > 0)
         {
-          listAcabamentos = listAcabamentos_Briridor;
+          listAcabamentos = listAcabamentos_Linha;
         }
       }
 
@@ -229,14 +229,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// </summary>
     private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
     {
-      for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+      for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
       {
         // Scans row by row, left to right, so this is the column of the first "Ø" in reading
         // order, not always the leftmost one. Finish and price columns are looked for only to its
         // right.
         for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
         {
-          if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)) == true)
+          if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)) == true)
           {
             return iColuna;
           }
@@ -247,21 +247,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     }
 
     /// <summary>
-    /// Lista os acabamentos (celulas de texto) de uma briridor de subcabecalho — da coluna das medidas (exclusive)
+    /// Lista os acabamentos (celulas de texto) de uma linha de subcabecalho — da coluna das medidas (exclusive)
     /// ate o fim do intervalo.
     /// </summary>
-    private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+    private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
     {
       List<clsAcabamento> listAcabamentos = new List<clsAcabamento>();
 
       for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
       {
-        if (objPlanilha.Cells[iBriridor, iColuna].Value.IsText == false)
+        if (objPlanilha.Cells[iLinha, iColuna].Value.IsText == false)
         {
           continue;
         }
 
-        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
         if (sRotulo.Length == 0)
         {
@@ -281,7 +281,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
     {
-      /* O nome do produto e o primeiro texto nao numerico da primeira briridor */
+      /* O nome do produto e o primeiro texto nao numerico da primeira linha */
       for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
       {
         Cell objCelula = objPlanilha.Cells[objIntervalo.TopRowIndex, iColuna];
@@ -301,15 +301,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
       }
 
-      throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+      throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
     }
 
     /// <summary>
     /// Usamos o texto exibido da celula (<c>DisplayText</c>), com os espacos normalizados.
     /// </summary>
-    private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+    private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
     {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
       if (objCelula.Value.IsEmpty == true)
       {
@@ -321,9 +321,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
     }
 
-    private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+    private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
     {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
       // A price typed as text returns null, so that finish is skipped for the row.
       if (objCelula.Value.IsEmpty == true || objCelula.Value.IsNumeric == false)
@@ -334,40 +334,40 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       return objCelula.Value.NumericValue;
     }
 
-    private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+    private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
     {
       /* O preco da base e a primeira celula numerica a direita da coluna das medidas */
       for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
       {
-        double? dbCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+        double? dbCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
         if (dbCusto.HasValue == false)
         {
           continue;
         }
 
-        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-        objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-        objBriridor.Descricao_Acabamento = sGrupo.ToUpper();
-        objBriridor.Altura = cntAltura_Padrao;
-        objBriridor.Custo = dbCusto;
+        objLinha.Tipo_Produto = cntTipo_Produto_Base;
+        objLinha.Descricao_Acabamento = sGrupo.ToUpper();
+        objLinha.Altura = cntAltura_Padrao;
+        objLinha.Custo = dbCusto;
 
-        return objBriridor;
+        return objLinha;
       }
 
       return null;
     }
 
-    private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+    private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
     {
-      return new clsBriridor_Destino
+      return new clsLinha_Destino
       {
         Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
         Fornecedor = objContexto.Nome_Fornecedor,
         Nome_Produto = sNome_Produto,
         Referencia_Fornecedor = sNome_Produto,
-        Briridor_Produto = cntBriridor_Produto,
+        Linha_Produto = cntLinha_Produto,
         Unidade = cntUnidade
       };
     }

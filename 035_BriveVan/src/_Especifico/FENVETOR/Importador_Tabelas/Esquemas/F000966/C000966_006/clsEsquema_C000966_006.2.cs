@@ -23,7 +23,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Base = "BASE ";
         private const string cntPrefixo_Descricao = "BASE EM AÇO INOX C/ TAMPO RETANGULAR EM MDF COM ";
@@ -46,9 +46,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Order matters: the header row must be found before the base price, because the base
         /// price is only searched in the rows above the header.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            var list_Resultado = new List<clsBriridor_Destino>();
+            var list_Resultado = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -57,17 +57,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
             // Preço da base do produto
-            clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho.Briridor, sNome_Produto, objContexto);
+            clsLinha_Destino objLinha_Base = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho.Linha, sNome_Produto, objContexto);
             // A missing base price is not an error. The size rows are still imported.
-            if(objBriridor_Base != null) list_Resultado.Add(objBriridor_Base);
+            if(objLinha_Base != null) list_Resultado.Add(objLinha_Base);
 
-            for(int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for(int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sMedidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sMedidas = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
                 if(sMedidas.Length == 0) continue;
                 // A row is skipped only when none of the finish columns holds a numeric price.
                 // Single empty finishes are skipped below.
-                if(!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos)) continue;
+                if(!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos)) continue;
 
                 // A cell listing several sizes produces one row per size, and every size gets the
                 // same prices from this row.
@@ -75,18 +75,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach(var objAcabamento in objCabecalho.Acabamentos)
                     {
-                        double? nCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? nCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if(!nCusto.HasValue) continue;
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
-                        objBriridor.Altura = objMedida.Altura;
-                        objBriridor.Custo = nCusto;
+                        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
+                        objLinha.Altura = objMedida.Altura;
+                        objLinha.Custo = nCusto;
 
-                        list_Resultado.Add(objBriridor);
+                        list_Resultado.Add(objLinha);
                     }
                 }
             }
@@ -116,19 +116,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // **********************************************************
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for(int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for(int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for(int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if(Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas) continue;
+                    if(Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas) continue;
 
                     var objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for(int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         // Blank header cells are skipped, so gaps between finish columns keep the
                         // column indexes aligned with the price cells.
                         if(sRotulo.Length == 0) continue;
@@ -161,17 +161,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if(sNome_Produto.Length > 0) return sNome_Produto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         // **********************************************************
         // * Preço
         // **********************************************************
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach(var objAcabamento in listAcabamentos)
             {
-                if(Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna).HasValue) return true;
+                if(Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna).HasValue) return true;
             }
 
             return false;
@@ -181,9 +181,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// DisplayText is the formatted text as shown, and runs of whitespace and line breaks are
         /// collapsed to one space. An empty cell gives an empty string.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if(objCelula.Value.IsEmpty) return string.Empty;
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
@@ -192,38 +192,38 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Only cells stored as numbers count. A price typed as text returns null, and that finish
         /// is skipped.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if(objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
             return objCelula.Value.NumericValue;
         }
 
         // **********************************************************
-        // * Montagem da briridor de destino
+        // * Montagem da linha de destino
         // **********************************************************
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor_Cabecalho, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha_Cabecalho, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            for(int iBriridor = objIntervalo.TopRowIndex; iBriridor < iBriridor_Cabecalho; iBriridor++)
+            for(int iLinha = objIntervalo.TopRowIndex; iLinha < iLinha_Cabecalho; iLinha++)
             {
                 for(int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     if(!sRotulo.StartsWith(cntRotulo_Base)) continue;
 
                     for(int iColuna_Base = iColuna + 1; iColuna_Base <= objIntervalo.RightColumnIndex; iColuna_Base++)
                     {
-                        double? nCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna_Base);
+                        double? nCusto = Pegar_Numero(objPlanilha, iLinha, iColuna_Base);
                         if(!nCusto.HasValue) continue;
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                        objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                        objBriridor.Descricao_Acabamento = cntPrefixo_Base + sNome_Produto;
+                        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                        objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                        objLinha.Descricao_Acabamento = cntPrefixo_Base + sNome_Produto;
                         // The base row carries only the default height, with no width or depth.
-                        objBriridor.Altura = cntAltura_Padrao;
-                        objBriridor.Custo = nCusto;
+                        objLinha.Altura = cntAltura_Padrao;
+                        objLinha.Custo = nCusto;
 
-                        return objBriridor;
+                        return objLinha;
                     }
                 }
             }
@@ -231,17 +231,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            var objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
+            var objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
             // The product name serves as both the name and the supplier reference.
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
-            return objBriridor;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
+            return objLinha;
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // **********************************************************
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

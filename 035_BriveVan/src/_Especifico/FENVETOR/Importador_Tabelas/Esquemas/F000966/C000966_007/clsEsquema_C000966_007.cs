@@ -23,7 +23,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Base = "BASE ";
         private const string cntPrefixo_Descricao = "BASE MDF C/ TAMPO RETANGULAR ";
@@ -47,49 +47,49 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// The header must be found before the base row, because the base label is only searched in
         /// the rows above it. The base row, when present, is always the first item returned.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            var listResultado = new List<clsBriridor_Destino>();
+            var listResultado = new List<clsLinha_Destino>();
 
             var objPlanilha = Pegar_Planilha(objOrigem);
             var objIntervalo = objPlanilha.GetUsedRange();
             var objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             var sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            var objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho.Briridor, sNome_Produto, objContexto);
+            var objBase = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho.Linha, sNome_Produto, objContexto);
 
             if (objBase != null)
                 listResultado.Add(objBase);
 
             // A line with "1,60x0,90 / 1,80x0,90" and prices in two finishes yields four rows, one
             // per size and finish.
-            for (var iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (var iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sMedidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sMedidas = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
                 // Lines that have a size but no numeric price in any finish column are skipped.
-                if (sMedidas.Length == 0 || Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos) == false)
+                if (sMedidas.Length == 0 || Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos) == false)
                     continue;
 
                 foreach (var objMedida in Separar_Medidas(sMedidas))
                     foreach (var objAcabamento in objCabecalho.Acabamentos)
                     {
                         // A blank or text price cell skips only that finish for this size.
-                        double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         if (dblCusto.HasValue == false)
                             continue;
 
-                        var objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                        var objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
-                        objBriridor.Altura = objMedida.Altura;
-                        objBriridor.Custo = dblCusto;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
+                        objLinha.Altura = objMedida.Altura;
+                        objLinha.Custo = dblCusto;
 
-                        listResultado.Add(objBriridor);
+                        listResultado.Add(objLinha);
                     }
             }
 
@@ -120,14 +120,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (var iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (var iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
                 for (var iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                         continue;
 
                     var objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     // Every non-empty cell to the right in the header row becomes a finish, even
@@ -135,7 +135,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // order of the output rows.
                     for (var iColunaAcabamento = iColuna + 1; iColunaAcabamento <= objIntervalo.RightColumnIndex; iColunaAcabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColunaAcabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColunaAcabamento);
 
                         if (sRotulo.Length == 0)
                             continue;
@@ -162,7 +162,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            // Procura na primeira briridor do intervalo a primeira célula que carrega texto (nome do produto).
+            // Procura na primeira linha do intervalo a primeira célula que carrega texto (nome do produto).
             for (var iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 Cell objCelula = objPlanilha.Cells[objIntervalo.TopRowIndex, iColuna];
@@ -178,21 +178,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (var objAcabamento in listAcabamentos)
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna).HasValue)
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna).HasValue)
                     return true;
 
             return false;
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
                 return string.Empty;
@@ -205,9 +205,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return sTexto;
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only cells holding a numeric value count, so a price typed as text is treated as
             // missing.
@@ -222,44 +222,44 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// removal and upper-casing. The first numeric cell to its right in that row is the price.
         /// Width and depth stay unset. Returns null when no such pair exists.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor_Cabecalho, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha_Cabecalho, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            for (var iBriridor = objIntervalo.TopRowIndex; iBriridor < iBriridor_Cabecalho; iBriridor++)
+            for (var iLinha = objIntervalo.TopRowIndex; iLinha < iLinha_Cabecalho; iLinha++)
                 for (var iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)).StartsWith(cntRotulo_Base) == false)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)).StartsWith(cntRotulo_Base) == false)
                         continue;
 
                     for (var iColuna_Valor = iColuna + 1; iColuna_Valor <= objIntervalo.RightColumnIndex; iColuna_Valor++)
                     {
-                        double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna_Valor);
+                        double? dblCusto = Pegar_Numero(objPlanilha, iLinha, iColuna_Valor);
 
                         if (dblCusto.HasValue == false)
                             continue;
 
-                        var objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                        var objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                        objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                        objBriridor.Descricao_Acabamento = cntPrefixo_Base + sNome_Produto;
-                        objBriridor.Altura = cntAltura_Padrao;
-                        objBriridor.Custo = dblCusto;
+                        objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                        objLinha.Descricao_Acabamento = cntPrefixo_Base + sNome_Produto;
+                        objLinha.Altura = cntAltura_Padrao;
+                        objLinha.Custo = dblCusto;
 
-                        return objBriridor;
+                        return objLinha;
                     }
                 }
 
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            return new clsBriridor_Destino
+            return new clsLinha_Destino
             {
                 Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                 Fornecedor = objContexto.Nome_Fornecedor,
                 Nome_Produto = sNome_Produto,
                 Referencia_Fornecedor = sNome_Produto,
-                Briridor_Produto = cntBriridor_Produto,
+                Linha_Produto = cntLinha_Produto,
                 Unidade = cntUnidade
             };
         }
@@ -359,7 +359,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE AÇO INOX C/ TAMPO RETANGULAR ";
         private const double cntAltura_Padrao = 75.0;
@@ -28,9 +28,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo { get { return cntCodigo; } }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> retorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> retorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -40,14 +40,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // row fails even if prices exist.
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
                 if (sTexto.Length == 0) continue; // Pula
 
                 // A row needs at least one numeric finish price; this is checked once for the row,
                 // before its sizes are split.
-                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos)) continue; // Pula
+                if (!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos)) continue; // Pula
 
                 // Each size in the cell gets a full set of finish rows, so "a / b" with three
                 // prices gives six rows.
@@ -55,28 +55,28 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
-                        double? dValor = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dValor = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         // Missing price drops only this size-finish pair.
                         if (!dValor.HasValue) continue;
 
-                        clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+                        clsLinha_Destino objLinha = new clsLinha_Destino();
 
-                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor = objContexto.Nome_Fornecedor;
 
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Nome_Produto = sNome_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
-                        objBriridor.Altura = objMedida.Altura;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Nome_Produto = sNome_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
+                        objLinha.Altura = objMedida.Altura;
 
-                        objBriridor.Referencia_Fornecedor = sNome_Produto;
-                        objBriridor.Briridor_Produto = cntBriridor_Produto;
-                        objBriridor.Custo = dValor;
-                        objBriridor.Unidade = cntUnidade;
+                        objLinha.Referencia_Fornecedor = sNome_Produto;
+                        objLinha.Linha_Produto = cntLinha_Produto;
+                        objLinha.Custo = dValor;
+                        objLinha.Unidade = cntUnidade;
 
-                        retorno.Add(objBriridor);
+                        retorno.Add(objLinha);
                     }
                 }
             }
@@ -106,21 +106,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas) continue; // Pula coluna
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas) continue; // Pula coluna
 
                     clsCabecalho objCabecalho = new clsCabecalho();
 
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     // Enquanto não passar da última coluna, vai pegando as colunas à direita como cabeçalhos de preço
                     for (int iColunaPreco = iColuna + 1; iColunaPreco <= objIntervalo.RightColumnIndex; iColunaPreco++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColunaPreco);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColunaPreco);
                         if (sRotulo.Length == 0) continue; // Pula
 
                         clsAcabamento objAcabamento = new clsAcabamento();
@@ -145,7 +145,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            // Pega a primeira célula com texto na primeira briridor da planilha
+            // Pega a primeira célula com texto na primeira linha da planilha
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 Cell objCelula = objPlanilha.Cells[objIntervalo.TopRowIndex, iColuna];
@@ -156,30 +156,30 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sTexto.Length > 0) return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna).HasValue) return true;
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna).HasValue) return true;
             }
 
             return false;
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
 
-            return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim(); // Trocando quebras de briridor por espaços
+            return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim(); // Trocando quebras de linha por espaços
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Text-formatted prices are treated as absent.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
@@ -261,7 +261,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -14,7 +14,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE AÇO INOX C/ TAMPO RETANGULAR ";
         /// <summary>
@@ -30,12 +30,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // A planilha é uma matriz (medida no eixo das linhas, acabamento no eixo das
-        // colunas), por isso deriva uma briridor para cada combinação medida/acabamento.
+        // colunas), por isso deriva uma linha para cada combinação medida/acabamento.
         //
         // O texto da coluna de medidas pode trazer várias medidas separadas por "/".
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -45,13 +45,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // reference, and a sheet without it throws before any row is produced.
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
                 // Empty measure text and rows with no numeric price under any finish are skipped
                 // before the text is split.
-                if (sTexto.Length == 0 || !Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos))
+                if (sTexto.Length == 0 || !Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos))
                 {
                     continue;
                 }
@@ -63,7 +63,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
-                        double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         // An empty or text cell under one finish skips only that finish. A numeric
                         // zero still yields a row.
@@ -72,25 +72,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+                        clsLinha_Destino objLinha = new clsLinha_Destino();
 
-                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor = objContexto.Nome_Fornecedor;
 
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Nome_Produto = sNome_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
-                        objBriridor.Altura = objMedida.Altura;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Nome_Produto = sNome_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
+                        objLinha.Altura = objMedida.Altura;
 
-                        objBriridor.Referencia_Fornecedor = sNome_Produto;
-                        objBriridor.Briridor_Produto = cntBriridor_Produto;
+                        objLinha.Referencia_Fornecedor = sNome_Produto;
+                        objLinha.Linha_Produto = cntLinha_Produto;
 
-                        objBriridor.Custo = dblCusto;
-                        objBriridor.Unidade = cntUnidade;
+                        objLinha.Custo = dblCusto;
+                        objLinha.Unidade = cntUnidade;
 
-                        listRetorno.Add(objBriridor);
+                        listRetorno.Add(objLinha);
                     }
                 }
             }
@@ -124,29 +124,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
         }
 
-        // O cabeçalho "MEDIDAS" marca a briridor dos acabamentos: cada célula preenchida na
+        // O cabeçalho "MEDIDAS" marca a linha dos acabamentos: cada célula preenchida na
         // sequência, depois da coluna de medidas, é o rótulo de uma coluna de preço.
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
                     // The whole cell must read "MEDIDAS" once accents and case are removed. The
                     // first match, scanning row by row, is used.
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho objRetorno = new clsCabecalho();
 
-                    objRetorno.Briridor = iBriridor;
+                    objRetorno.Linha = iLinha;
                     objRetorno.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Preco = iColuna + 1; iColuna_Preco <= objIntervalo.RightColumnIndex; iColuna_Preco++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Preco);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Preco);
 
                         // Blank header cells are passed over up to the right edge, so any text to
                         // the right of the header becomes a finish.
@@ -175,7 +175,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("O cabeçalho \"" + cntRotulo_Medidas + "\" não foi encontrado na planilha de origem.");
         }
 
-        // O nome do produto é a primeira célula de texto (não numérica) da primeira briridor.
+        // O nome do produto é a primeira célula de texto (não numérica) da primeira linha.
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
@@ -197,14 +197,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna) != null)
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna) != null)
                 {
                     return (true);
                 }
@@ -213,9 +213,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return (false);
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -227,9 +227,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return (Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim());
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only a numeric cell value counts, so a price typed as text gives null.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
@@ -329,7 +329,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
 
             public List<clsAcabamento> Acabamentos { get; private set; }

@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE ";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntForma = "OVAL";
         private const string cntPrefixo_Descricao = "BASE OVAL EM AÇO INOX C/ TAMPO ";
@@ -36,9 +36,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Rows are emitted in sheet order, then finish-column order, so the result follows the
         /// spreadsheet layout.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> retorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> retorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -46,9 +46,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
 
             // Starts just below the header, so the header row itself never becomes data.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
                 if (sTexto.Length == 0) continue; // Pula
 
@@ -56,15 +56,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // text may hold no two numbers and would otherwise be dropped.
                 if (Normalizar(sTexto).StartsWith(cntRotulo_Base))
                 {
-                    clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, objCabecalho.Coluna_Medidas, sTexto, objContexto);
-                    if (objBriridor_Base != null) retorno.Add(objBriridor_Base);
+                    clsLinha_Destino objLinha_Base = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, objCabecalho.Coluna_Medidas, sTexto, objContexto);
+                    if (objLinha_Base != null) retorno.Add(objLinha_Base);
 
                     continue; // Pula
                 }
 
                 // Rows with no numeric price in any finish column are skipped before parsing, so
                 // section titles containing numbers do not become measures.
-                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos)) continue; // Pula
+                if (!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos)) continue; // Pula
 
                 clsMedida objMedida = Ler_Medida(sTexto);
                 // Measure text with fewer than two numbers yields no rows even when prices exist.
@@ -72,20 +72,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                 {
-                    double? dValor = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                    double? dValor = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                     // A text or empty price cell only drops that finish, not the whole row.
                     if (!dValor.HasValue) continue;
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(objContexto);
+                    clsLinha_Destino objLinha = Montar_Linha(objContexto);
 
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                    objBriridor.Largura = objMedida.Largura;
-                    objBriridor.Profundidade = objMedida.Profundidade;
-                    objBriridor.Altura = objMedida.Altura;
-                    objBriridor.Custo = dValor;
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                    objLinha.Largura = objMedida.Largura;
+                    objLinha.Profundidade = objMedida.Profundidade;
+                    objLinha.Altura = objMedida.Altura;
+                    objLinha.Custo = dValor;
 
-                    retorno.Add(objBriridor);
+                    retorno.Add(objLinha);
                 }
             }
 
@@ -117,20 +117,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas) continue;
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas) continue;
 
                     clsCabecalho objCabecalho = new clsCabecalho();
 
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColunaPreco = iColuna + 1; iColunaPreco <= objIntervalo.RightColumnIndex; iColunaPreco++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColunaPreco);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColunaPreco);
                         if (sRotulo.Length == 0) continue; // Pula
 
                         clsAcabamento objAcabamento = new clsAcabamento();
@@ -153,11 +153,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// True as soon as one finish column on the row holds a number.
         /// </summary>
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna).HasValue) return true;
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna).HasValue) return true;
             }
 
             return false;
@@ -167,20 +167,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Uses the displayed text, so the cell's number format decides what is parsed; runs of
         /// whitespace, including line breaks, collapse to one space.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
 
-            return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim(); // Trocando quebras de briridor por espaços
+            return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim(); // Trocando quebras de linha por espaços
         }
 
         /// <summary>
         /// Only numeric values count; a price typed as text returns null.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
             return objCelula.Value.NumericValue;
@@ -191,21 +191,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// at most one row, and it need not sit under a header label. Width and depth stay unset
         /// and height is the default 75.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sTexto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sTexto, clsEsquema_Contexto objContexto)
         {
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dValor = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dValor = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (!dValor.HasValue) continue; // Pula - coluna sem preco
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(objContexto);
+                clsLinha_Destino objLinha = Montar_Linha(objContexto);
 
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Montar_Descricao_Base(sTexto);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dValor;
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Montar_Descricao_Base(sTexto);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dValor;
 
-                return objBriridor;
+                return objLinha;
             }
 
             return null;
@@ -215,20 +215,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Fields shared by table and base rows; the product name also fills the supplier
         /// reference.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+            clsLinha_Destino objLinha = new clsLinha_Destino();
 
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
 
-            objBriridor.Nome_Produto = cntNome_Produto;
-            objBriridor.Referencia_Fornecedor = cntNome_Produto;
+            objLinha.Nome_Produto = cntNome_Produto;
+            objLinha.Referencia_Fornecedor = cntNome_Produto;
 
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            return objBriridor;
+            return objLinha;
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE ";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntForma = "OVAL";
         private const string cntPrefixo_Descricao = "BASE OVAL EM AÇO INOX C/ TAMPO ";
@@ -43,13 +43,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // A planilha é uma matriz (medida no eixo das linhas, acabamento no eixo das
-        // colunas), por isso deriva uma briridor para cada combinação medida/acabamento.
+        // colunas), por isso deriva uma linha para cada combinação medida/acabamento.
         //
-        // As linhas cujo texto começa por "BASE" geram uma briridor à parte, com o tipo de
+        // As linhas cujo texto começa por "BASE" geram uma linha à parte, com o tipo de
         // produto da base.
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -58,9 +58,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Rows at or above the header row are never read. The loop runs to the last row of the
             // used range.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
                 if (sTexto.Length == 0)
                 {
@@ -73,11 +73,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // sit under a labelled finish column.
                 if (Normalizar(sTexto).StartsWith(cntRotulo_Base))
                 {
-                    clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, objCabecalho.Coluna_Medidas, sTexto, objContexto);
+                    clsLinha_Destino objLinha_Base = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, objCabecalho.Coluna_Medidas, sTexto, objContexto);
 
-                    if (objBriridor_Base != null)
+                    if (objLinha_Base != null)
                     {
-                        listRetorno.Add(objBriridor_Base);
+                        listRetorno.Add(objLinha_Base);
                     }
 
                     continue;
@@ -85,7 +85,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // Rows with no numeric value under any finish, such as section titles, are dropped
                 // before their text is parsed.
-                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos))
+                if (!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos))
                 {
                     continue;
                 }
@@ -101,7 +101,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                 {
-                    double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                    double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                     // An empty or text cell under one finish skips only that finish. A numeric
                     // zero still yields a row.
@@ -110,16 +110,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         continue;
                     }
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(objContexto);
+                    clsLinha_Destino objLinha = Montar_Linha(objContexto);
 
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                    objBriridor.Largura = objMedida.Largura;
-                    objBriridor.Profundidade = objMedida.Profundidade;
-                    objBriridor.Altura = objMedida.Altura;
-                    objBriridor.Custo = dblCusto;
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                    objLinha.Largura = objMedida.Largura;
+                    objLinha.Profundidade = objMedida.Profundidade;
+                    objLinha.Altura = objMedida.Altura;
+                    objLinha.Custo = dblCusto;
 
-                    listRetorno.Add(objBriridor);
+                    listRetorno.Add(objLinha);
                 }
             }
 
@@ -152,29 +152,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
         }
 
-        // O cabeçalho "MEDIDAS" marca a briridor dos acabamentos: cada célula preenchida na
+        // O cabeçalho "MEDIDAS" marca a linha dos acabamentos: cada célula preenchida na
         // sequência, depois da coluna de medidas, é o rótulo de uma coluna de preço.
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
                     // The whole cell must read "MEDIDAS" once accents and case are removed. The
                     // first match, scanning row by row from left to right, is used.
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho objRetorno = new clsCabecalho();
 
-                    objRetorno.Briridor = iBriridor;
+                    objRetorno.Linha = iLinha;
                     objRetorno.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Preco = iColuna + 1; iColuna_Preco <= objIntervalo.RightColumnIndex; iColuna_Preco++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Preco);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Preco);
 
                         // Blank header cells are passed over and scanning goes on to the right
                         // edge. Gaps between finish columns are therefore allowed, but any text to
@@ -204,11 +204,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("O cabeçalho \"" + cntRotulo_Medidas + "\" não foi encontrado na planilha de origem.");
         }
 
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna) != null)
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna) != null)
                 {
                     return (true);
                 }
@@ -217,9 +217,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return (false);
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -231,9 +231,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return (Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim());
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only a numeric cell value counts, so a price typed as text gives null.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
@@ -244,38 +244,38 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return (objCelula.Value.NumericValue);
         }
 
-        // A briridor da base usa o primeiro preço encontrado depois da coluna de medidas e a
+        // A linha da base usa o primeiro preço encontrado depois da coluna de medidas e a
         // altura padrão.
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sTexto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sTexto, clsEsquema_Contexto objContexto)
         {
             // Scans every column up to the right edge, not only the finish columns. The first
             // numeric cell wins and later ones are ignored. Width and depth stay unset on this
             // row.
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dblCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                 if (dblCusto == null)
                 {
                     continue;
                 }
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(objContexto);
+                clsLinha_Destino objLinha = Montar_Linha(objContexto);
 
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Montar_Descricao_Base(sTexto);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dblCusto;
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Montar_Descricao_Base(sTexto);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dblCusto;
 
-                return (objBriridor);
+                return (objLinha);
             }
 
             return (null);
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto)
         {
-            return (new clsBriridor_Destino
+            return (new clsLinha_Destino
             {
                 Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                 Fornecedor = objContexto.Nome_Fornecedor,
@@ -283,7 +283,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Nome_Produto = cntNome_Produto,
                 Referencia_Fornecedor = cntNome_Produto,
 
-                Briridor_Produto = cntBriridor_Produto,
+                Linha_Produto = cntLinha_Produto,
                 Unidade = cntUnidade
             });
         }
@@ -370,7 +370,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
 
             public List<clsAcabamento> Acabamentos { get; private set; }

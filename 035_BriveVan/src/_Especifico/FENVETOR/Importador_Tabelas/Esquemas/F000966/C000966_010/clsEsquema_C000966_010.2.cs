@@ -7,7 +7,7 @@ using DevExpress.Spreadsheet;
 
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_010
 {
-    // Linhas com medida ("225 X 54 X 95") geram uma briridor de custo para cada
+    // Linhas com medida ("225 X 54 X 95") geram uma linha de custo para cada
     // preco a direita da medida, com o rotulo de acabamento encontrado acima
     // do preco. Linhas sem medida com rotulo "BASE ..." geram a base.
     public class clsEsquema_C000966_010 : IEsquema
@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntPrefixo_Madeira = "BASE OVAL MADEIRA LAMINADA OU LACA BRILHO ACETINADO C/ TAMPO ";
@@ -55,37 +55,37 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             // ----- Processar-----
 
-            List<clsBriridor_Destino> myLinhas_Destino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myLinhas_Destino = new List<clsLinha_Destino>();
 
             Worksheet myPlanilha = Pegar_Planilha(objOrigem);
             CellRange myIntervalo = myPlanilha.GetUsedRange();
 
             // ----- Linhas -----
 
-            for (int myBriridor = myIntervalo.TopRowIndex; myBriridor <= myIntervalo.BottomRowIndex; myBriridor++)
+            for (int myLinha = myIntervalo.TopRowIndex; myLinha <= myIntervalo.BottomRowIndex; myLinha++)
             {
                 // ----- Base -----
 
                 // linhas sem medida podem ser bases, reconhecidas pelo rotulo "BASE ...".
-                int myColuna_Medida = Achar_Coluna_Medidas(myPlanilha, myIntervalo, myBriridor);
+                int myColuna_Medida = Achar_Coluna_Medidas(myPlanilha, myIntervalo, myLinha);
 
                 // A row with no measure text can only yield a base line, or nothing.
                 if (myColuna_Medida < 0)
                 {
-                    clsBriridor_Destino myBriridor_Base = Montar_Briridor_Base(myPlanilha, myIntervalo, myBriridor, objContexto);
-                    if (myBriridor_Base != null)
-                        myLinhas_Destino.Add(myBriridor_Base);
+                    clsLinha_Destino myLinha_Base = Montar_Linha_Base(myPlanilha, myIntervalo, myLinha, objContexto);
+                    if (myLinha_Base != null)
+                        myLinhas_Destino.Add(myLinha_Base);
 
                     continue;
                 }
 
-                // ----- Briridor com medida -----
+                // ----- Linha com medida -----
 
-                clsMedida myMedida = Ler_Medida(Pegar_Texto(myPlanilha, myBriridor, myColuna_Medida));
+                clsMedida myMedida = Ler_Medida(Pegar_Texto(myPlanilha, myLinha, myColuna_Medida));
                 // Null when the text holds fewer than two numbers; the row is skipped.
                 if (myMedida == null)
                     continue;
@@ -94,26 +94,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // from the column above.
                 for (int myColuna = myColuna_Medida + 1; myColuna <= myIntervalo.RightColumnIndex; myColuna++)
                 {
-                    double? myCusto = Pegar_Numero(myPlanilha, myBriridor, myColuna);
+                    double? myCusto = Pegar_Numero(myPlanilha, myLinha, myColuna);
                     if (!myCusto.HasValue)
                         continue;
 
-                    string myAcabamento = Pegar_Rotulo(myPlanilha, myIntervalo, myBriridor, myColuna);
+                    string myAcabamento = Pegar_Rotulo(myPlanilha, myIntervalo, myLinha, myColuna);
                     // A price with no text label above it in the same column is dropped.
                     if (myAcabamento.Length == 0)
                         continue;
 
-                    clsBriridor_Destino myBriridor_Destino = Montar_Briridor(objContexto);
-                    myBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                    myBriridor_Destino.Descricao_Acabamento = Montar_Descricao(myAcabamento);
+                    clsLinha_Destino myLinha_Destino = Montar_Linha(objContexto);
+                    myLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                    myLinha_Destino.Descricao_Acabamento = Montar_Descricao(myAcabamento);
 
-                    myBriridor_Destino.Largura = myMedida.Largura;
-                    myBriridor_Destino.Profundidade = myMedida.Profundidade;
-                    myBriridor_Destino.Altura = myMedida.Altura;
+                    myLinha_Destino.Largura = myMedida.Largura;
+                    myLinha_Destino.Profundidade = myMedida.Profundidade;
+                    myLinha_Destino.Altura = myMedida.Altura;
 
-                    myBriridor_Destino.Custo = myCusto;
+                    myLinha_Destino.Custo = myCusto;
 
-                    myLinhas_Destino.Add(myBriridor_Destino);
+                    myLinhas_Destino.Add(myLinha_Destino);
                 }
             }
 
@@ -137,12 +137,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
         }
 
-        private static int Achar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor)
+        private static int Achar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo, int iLinha)
         {
             // acha a coluna da medida (ex.: "92 X 56 X 72"), a primeira da esquerda pra direita cujo texto bate com medidas
             for (int myColuna = objIntervalo.LeftColumnIndex; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
             {
-                string myTextoMedida = Pegar_Texto(objPlanilha, iBriridor, myColuna);
+                string myTextoMedida = Pegar_Texto(objPlanilha, iLinha, myColuna);
                 // The measure needs an X between two numbers, so a plain price or a single number
                 // never matches.
                 if (myRegex_Medida.IsMatch(myTextoMedida))
@@ -152,17 +152,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return -1;
         }
 
-        private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
             // procura, subindo pela mesma coluna, o primeiro texto acima da celula de preco
-            for (int myBriridor = iBriridor - 1; myBriridor >= objIntervalo.TopRowIndex; myBriridor--)
+            for (int myLinha = iLinha - 1; myLinha >= objIntervalo.TopRowIndex; myLinha--)
             {
                 // Non-text cells, such as prices of earlier rows, are passed over so the search
                 // climbs to the label. The nearest text cell above wins.
-                if (!objPlanilha.Cells[myBriridor, iColuna].Value.IsText)
+                if (!objPlanilha.Cells[myLinha, iColuna].Value.IsText)
                     continue;
 
-                string myTexto = Pegar_Texto(objPlanilha, myBriridor, iColuna);
+                string myTexto = Pegar_Texto(objPlanilha, myLinha, iColuna);
                 if (myTexto.Length > 0)
                    return myTexto;
             }
@@ -170,10 +170,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return string.Empty;
         }
 
-        // Texto exibido na celula (DisplayText), com espacos e quebras de briridor normalizados.
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        // Texto exibido na celula (DisplayText), com espacos e quebras de linha normalizados.
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (myCelula.Value.IsEmpty)
                 return string.Empty;
@@ -182,9 +182,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Valor bruto (double) para virar Custo.
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric)
                 return null;
@@ -197,30 +197,30 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// the first number to its right. A label with no number after it moves the search on to
         /// the next label column.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, clsEsquema_Contexto objContexto)
         {
             for (int myColuna_Rotulo = objIntervalo.LeftColumnIndex; myColuna_Rotulo <= objIntervalo.RightColumnIndex; myColuna_Rotulo++)
             {
-                string myRotulo = Pegar_Texto(objPlanilha, iBriridor, myColuna_Rotulo);
+                string myRotulo = Pegar_Texto(objPlanilha, iLinha, myColuna_Rotulo);
 
                 if (!Normalizar(myRotulo).StartsWith(cntRotulo_Base))
                     continue;
 
                 for (int myColuna = myColuna_Rotulo + 1; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
                 {
-                    double? myCusto = Pegar_Numero(objPlanilha, iBriridor, myColuna);
+                    double? myCusto = Pegar_Numero(objPlanilha, iLinha, myColuna);
                     if (!myCusto.HasValue)
                         continue;
 
-                    clsBriridor_Destino myBriridor_Destino = Montar_Briridor(objContexto);
-                    myBriridor_Destino.Tipo_Produto = cntTipo_Produto_Base;
-                    myBriridor_Destino.Descricao_Acabamento = myRotulo.ToUpper();
+                    clsLinha_Destino myLinha_Destino = Montar_Linha(objContexto);
+                    myLinha_Destino.Tipo_Produto = cntTipo_Produto_Base;
+                    myLinha_Destino.Descricao_Acabamento = myRotulo.ToUpper();
 
-                    myBriridor_Destino.Altura = cntAltura_Padrao;
+                    myLinha_Destino.Altura = cntAltura_Padrao;
 
-                    myBriridor_Destino.Custo = myCusto;
+                    myLinha_Destino.Custo = myCusto;
 
-                    return myBriridor_Destino;
+                    return myLinha_Destino;
                 }
             }
 
@@ -230,20 +230,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Supplier fields come from the context; product name and reference use the fixed name.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor_Destino = new clsBriridor_Destino();
+            clsLinha_Destino objLinha_Destino = new clsLinha_Destino();
 
-            objBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
 
-            objBriridor_Destino.Nome_Produto = cntNome_Produto;
-            objBriridor_Destino.Referencia_Fornecedor = cntNome_Produto;
+            objLinha_Destino.Nome_Produto = cntNome_Produto;
+            objLinha_Destino.Referencia_Fornecedor = cntNome_Produto;
 
-            objBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-            objBriridor_Destino.Unidade = cntUnidade;
+            objLinha_Destino.Linha_Produto = cntLinha_Produto;
+            objLinha_Destino.Unidade = cntUnidade;
 
-            return objBriridor_Destino;
+            return objLinha_Destino;
         }
 
         // Le a medida gravada no texto.

@@ -23,7 +23,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntPrefixo_Madeira = "BASE OVAL MADEIRA LAMINADA OU LACA BRILHO ACETINADO C/ TAMPO ";
@@ -46,32 +46,32 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> outLista = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> outLista = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // The measures column is found again on each row, so size rows may sit in
                 // different columns.
-                int iColuna_Medidas = Achar_Coluna_Medidas(objPlanilha, objIntervalo, iBriridor);
+                int iColuna_Medidas = Achar_Coluna_Medidas(objPlanilha, objIntervalo, iLinha);
                 if (iColuna_Medidas < 0)
                 {
                     // Rows without a size are tried as base rows. If they have no "BASE " label
                     // and price, they are dropped.
-                    clsBriridor_Destino objBriridor = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, objContexto);
-                    if (objBriridor != null)
+                    clsLinha_Destino objLinha = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, objContexto);
+                    if (objLinha != null)
                     {
-                        outLista.Add(objBriridor);
+                        outLista.Add(objLinha);
                     }
 
                     continue;
                 }
 
-                clsMedida objMedida = Ler_Medida(Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas));
+                clsMedida objMedida = Ler_Medida(Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas));
                 if (objMedida == null)
                 {
                     continue;
@@ -79,29 +79,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    double? _Custo = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                    double? _Custo = Pegar_Numero(objPlanilha, iLinha, iColuna);
                     if (_Custo == null)
                     {
                         continue;
                     }
 
-                    string sAcabamento = Pegar_Rotulo(objPlanilha, objIntervalo, iBriridor, iColuna);
+                    string sAcabamento = Pegar_Rotulo(objPlanilha, objIntervalo, iLinha, iColuna);
                     // A price with no text label above it in its column gives no row.
                     if (sAcabamento.Length == 0)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(objContexto);
+                    clsLinha_Destino objLinha = Montar_Linha(objContexto);
 
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Descricao_Acabamento = Montar_Descricao(sAcabamento);
-                    objBriridor.Largura = objMedida.Largura;
-                    objBriridor.Profundidade = objMedida.Profundidade;
-                    objBriridor.Altura = objMedida.Altura;
-                    objBriridor.Custo = _Custo;
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Descricao_Acabamento = Montar_Descricao(sAcabamento);
+                    objLinha.Largura = objMedida.Largura;
+                    objLinha.Profundidade = objMedida.Profundidade;
+                    objLinha.Altura = objMedida.Altura;
+                    objLinha.Custo = _Custo;
 
-                    outLista.Add(objBriridor);
+                    outLista.Add(objLinha);
                 }
             }
 
@@ -134,11 +134,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Returns the first column, left to right, matching "n x n", or -1 when the row has none.
         /// </summary>
-        private static int Achar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor)
+        private static int Achar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo, int iLinha)
         {
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                if (myRegex_Medida.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)))
+                if (myRegex_Medida.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)))
                 {
                     return iColuna;
                 }
@@ -152,9 +152,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// text cell. Numeric cells above are passed over, so the label can sit several rows
         /// higher.
         /// </summary>
-        private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
-            for (int iColuna_Pesquisar = iBriridor - 1; iColuna_Pesquisar >= objIntervalo.TopRowIndex; iColuna_Pesquisar--)
+            for (int iColuna_Pesquisar = iLinha - 1; iColuna_Pesquisar >= objIntervalo.TopRowIndex; iColuna_Pesquisar--)
             {
                 if (objPlanilha.Cells[iColuna_Pesquisar, iColuna].Value.IsText == false)
                 {
@@ -171,9 +171,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return string.Empty;
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
             {
                 return string.Empty;
@@ -182,9 +182,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric == false)
             {
                 return null;
@@ -198,11 +198,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// "BASE" does not match. The first numeric cell to its right is the price, and at most one
         /// row is built per line.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, clsEsquema_Contexto objContexto)
         {
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                string sBase = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sBase = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                 if (Normalizar(sBase).StartsWith(cntRotulo_Base) == false)
                 {
@@ -211,38 +211,38 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 for (int iColuna_Custo = iColuna + 1; iColuna_Custo <= objIntervalo.RightColumnIndex; iColuna_Custo++)
                 {
-                    double? _Custo = Pegar_Numero(objPlanilha, iBriridor, iColuna_Custo);
+                    double? _Custo = Pegar_Numero(objPlanilha, iLinha, iColuna_Custo);
                     if (_Custo == null)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(objContexto);
+                    clsLinha_Destino objLinha = Montar_Linha(objContexto);
 
-                    objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                    objBriridor.Descricao_Acabamento = sBase.ToUpper();
-                    objBriridor.Altura = cntAltura_Padrao;
-                    objBriridor.Custo = _Custo;
+                    objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                    objLinha.Descricao_Acabamento = sBase.ToUpper();
+                    objLinha.Altura = cntAltura_Padrao;
+                    objLinha.Custo = _Custo;
 
-                    return objBriridor;
+                    return objLinha;
                 }
             }
 
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+            clsLinha_Destino objLinha = new clsLinha_Destino();
 
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = cntNome_Produto;
-            objBriridor.Referencia_Fornecedor = cntNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = cntNome_Produto;
+            objLinha.Referencia_Fornecedor = cntNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            return objBriridor;
+            return objLinha;
         }
 
         /// <summary>

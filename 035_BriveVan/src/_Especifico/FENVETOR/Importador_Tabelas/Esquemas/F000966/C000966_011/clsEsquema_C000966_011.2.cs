@@ -22,7 +22,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntRotulo_Base = "BASE ";
@@ -52,11 +52,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             // ----- Processar-----
 
-            List<clsBriridor_Destino> myLinhas_Destino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myLinhas_Destino = new List<clsLinha_Destino>();
 
             Worksheet myPlanilha = Pegar_Planilha(objOrigem);
             CellRange myIntervalo = myPlanilha.GetUsedRange();
@@ -79,12 +79,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Starts at the top row because label rows and group rows can appear anywhere. Per
             // row, the checks run in this order: group, system, diameter, base, labels.
-            for (int myBriridor = myIntervalo.TopRowIndex; myBriridor <= myIntervalo.BottomRowIndex; myBriridor++)
+            for (int myLinha = myIntervalo.TopRowIndex; myLinha <= myIntervalo.BottomRowIndex; myLinha++)
             {
                 // ----- Grupo de acabamentos -----
 
                 // texto na primeira coluna abre um novo grupo e zera o sistema giratorio
-                string myTexto_Grupo = Pegar_Texto(myPlanilha, myBriridor, myColuna_Grupo);
+                string myTexto_Grupo = Pegar_Texto(myPlanilha, myLinha, myColuna_Grupo);
 
                 // A new group clears the swivel system so it does not leak into the next block.
                 if (myTexto_Grupo.Length > 0)
@@ -93,7 +93,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     mySistema = string.Empty;
                 }
 
-                string myTexto_Medidas = Pegar_Texto(myPlanilha, myBriridor, myColuna_Medidas);
+                string myTexto_Medidas = Pegar_Texto(myPlanilha, myLinha, myColuna_Medidas);
 
                 // ----- Base de tampo giratorio -----
 
@@ -119,20 +119,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                     foreach (clsAcabamento myAcabamento in myAcabamentos)
                     {
-                        double? myCusto = Pegar_Numero(myPlanilha, myBriridor, myAcabamento.Coluna);
+                        double? myCusto = Pegar_Numero(myPlanilha, myLinha, myAcabamento.Coluna);
                         if (!myCusto.HasValue)
                             continue;
 
-                        clsBriridor_Destino myBriridor_Destino = Montar_Briridor(myNome_Produto, objContexto);
-                        myBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                        myBriridor_Destino.Descricao_Acabamento = Montar_Descricao(myGrupo, mySistema, myAcabamento.Rotulo);
+                        clsLinha_Destino myLinha_Destino = Montar_Linha(myNome_Produto, objContexto);
+                        myLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                        myLinha_Destino.Descricao_Acabamento = Montar_Descricao(myGrupo, mySistema, myAcabamento.Rotulo);
 
-                        myBriridor_Destino.Largura = myLargura;
-                        myBriridor_Destino.Altura = cntAltura_Padrao;
+                        myLinha_Destino.Largura = myLargura;
+                        myLinha_Destino.Altura = cntAltura_Padrao;
 
-                        myBriridor_Destino.Custo = myCusto;
+                        myLinha_Destino.Custo = myCusto;
 
-                        myLinhas_Destino.Add(myBriridor_Destino);
+                        myLinhas_Destino.Add(myLinha_Destino);
                     }
 
                     continue;
@@ -140,27 +140,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // ----- Base -----
 
-                // grupo aberto nesta briridor com rotulo "BASE ...": o preco vem na
-                // propria briridor, a direita das medidas.
+                // grupo aberto nesta linha com rotulo "BASE ...": o preco vem na
+                // propria linha, a direita das medidas.
                 if (myTexto_Grupo.Length > 0 && Normalizar(myGrupo).StartsWith(cntRotulo_Base))
                 {
                     // Null when no number lies right of the measures column; the row then adds
                     // nothing.
-                    clsBriridor_Destino myBriridor_Destino = Montar_Briridor_Base(myPlanilha, myIntervalo, myBriridor, myColuna_Medidas, myGrupo, myNome_Produto, objContexto);
-                    if (myBriridor_Destino == null)
+                    clsLinha_Destino myLinha_Destino = Montar_Linha_Base(myPlanilha, myIntervalo, myLinha, myColuna_Medidas, myGrupo, myNome_Produto, objContexto);
+                    if (myLinha_Destino == null)
                         continue;
 
-                    myLinhas_Destino.Add(myBriridor_Destino);
+                    myLinhas_Destino.Add(myLinha_Destino);
                     continue;
                 }
 
                 // ----- Rotulos de acabamento -----
 
-                List<clsAcabamento> myAcabamentos_Briridor = Pegar_Acabamentos(myPlanilha, myIntervalo, myBriridor, myColuna_Medidas);
+                List<clsAcabamento> myAcabamentos_Linha = Pegar_Acabamentos(myPlanilha, myIntervalo, myLinha, myColuna_Medidas);
                 // A label row replaces the previous list entirely. Rows with no text right of the
                 // measures column keep the old list.
-                if (myAcabamentos_Briridor.Count > 0)
-                    myAcabamentos = myAcabamentos_Briridor;
+                if (myAcabamentos_Linha.Count > 0)
+                    myAcabamentos = myAcabamentos_Linha;
             }
 
             return myLinhas_Destino;
@@ -186,11 +186,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // coluna da faixa de medidas: a primeira que traz um diametro (Ø)
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int myBriridor = objIntervalo.TopRowIndex; myBriridor <= objIntervalo.BottomRowIndex; myBriridor++)
+            for (int myLinha = objIntervalo.TopRowIndex; myLinha <= objIntervalo.BottomRowIndex; myLinha++)
             {
                 for (int myColuna = objIntervalo.LeftColumnIndex; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, myBriridor, myColuna)))
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, myLinha, myColuna)))
                         return myColuna;
                 }
             }
@@ -199,7 +199,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // celulas de texto a direita da faixa de medidas sao rotulos de acabamento.
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> myAcabamentos = new List<clsAcabamento>();
 
@@ -207,10 +207,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 // Only text cells count as labels, so prices in the same row are never mistaken
                 // for finishes.
-                if (!objPlanilha.Cells[iBriridor, myColuna].Value.IsText)
+                if (!objPlanilha.Cells[iLinha, myColuna].Value.IsText)
                     continue;
 
-                string myRotulo = Pegar_Texto(objPlanilha, iBriridor, myColuna);
+                string myRotulo = Pegar_Texto(objPlanilha, iLinha, myColuna);
                 if (myRotulo.Length == 0)
                     continue;
 
@@ -237,13 +237,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return myTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        // Texto exibido na celula (DisplayText), com espacos e quebras de briridor normalizados.
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        // Texto exibido na celula (DisplayText), com espacos e quebras de linha normalizados.
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (myCelula.Value.IsEmpty)
                 return string.Empty;
@@ -252,9 +252,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Valor bruto (double) direto de NumericValue.
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric)
                 return null;
@@ -263,23 +263,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // a primeira celula numerica a direita das medidas e o custo da base
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
             for (int myColuna = iColuna_Medidas + 1; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
             {
-                double? myCusto = Pegar_Numero(objPlanilha, iBriridor, myColuna);
+                double? myCusto = Pegar_Numero(objPlanilha, iLinha, myColuna);
                 if (!myCusto.HasValue)
                     continue;
 
-                clsBriridor_Destino myBriridor_Destino = Montar_Briridor(sNome_Produto, objContexto);
-                myBriridor_Destino.Tipo_Produto = cntTipo_Produto_Base;
-                myBriridor_Destino.Descricao_Acabamento = sGrupo.ToUpper();
+                clsLinha_Destino myLinha_Destino = Montar_Linha(sNome_Produto, objContexto);
+                myLinha_Destino.Tipo_Produto = cntTipo_Produto_Base;
+                myLinha_Destino.Descricao_Acabamento = sGrupo.ToUpper();
 
-                myBriridor_Destino.Altura = cntAltura_Padrao;
+                myLinha_Destino.Altura = cntAltura_Padrao;
 
-                myBriridor_Destino.Custo = myCusto;
+                myLinha_Destino.Custo = myCusto;
 
-                return myBriridor_Destino;
+                return myLinha_Destino;
             }
 
             return null;
@@ -289,20 +289,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Fields shared by table and base lines; the caller sets type, description, measures and
         /// cost.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino myBriridor_Destino = new clsBriridor_Destino();
+            clsLinha_Destino myLinha_Destino = new clsLinha_Destino();
 
-            myBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            myBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+            myLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            myLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
 
-            myBriridor_Destino.Nome_Produto = sNome_Produto;
-            myBriridor_Destino.Referencia_Fornecedor = sNome_Produto;
+            myLinha_Destino.Nome_Produto = sNome_Produto;
+            myLinha_Destino.Referencia_Fornecedor = sNome_Produto;
 
-            myBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-            myBriridor_Destino.Unidade = cntUnidade;
+            myLinha_Destino.Linha_Produto = cntLinha_Produto;
+            myLinha_Destino.Unidade = cntUnidade;
 
-            return myBriridor_Destino;
+            return myLinha_Destino;
         }
 
         /// <summary>

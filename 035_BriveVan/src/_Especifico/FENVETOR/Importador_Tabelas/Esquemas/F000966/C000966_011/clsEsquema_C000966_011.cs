@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntRotulo_Base = "BASE ";
@@ -49,9 +49,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Reads the sheet top to bottom in one pass. The block name, swivel system and finish
         /// columns are carried from earlier rows into the size rows below them.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> outLista = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> outLista = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -67,9 +67,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sGrupo = string.Empty;
             string sSistema_Giratorio = string.Empty;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sPrimeira = Pegar_Texto(objPlanilha, iBriridor, iColuna_Primeira);
+                string sPrimeira = Pegar_Texto(objPlanilha, iLinha, iColuna_Primeira);
                 // A non-empty first column starts a new block and clears any swivel system taken
                 // from the previous block.
                 if (sPrimeira.Length > 0)
@@ -78,7 +78,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     sSistema_Giratorio = string.Empty;
                 }
 
-                string sMedida = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sMedida = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
                 // A swivel system row is tested before the diameter test, so a cell holding both
                 // is read only as a system row.
@@ -99,7 +99,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // nothing.
                     foreach (clsAcabamento objAcabamento in lAcabamentos)
                     {
-                        double? _Custo = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? _Custo = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (_Custo == null)
                         {
                             // Empty or text cells under a finish have no price for that size and
@@ -107,15 +107,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema_Giratorio, objAcabamento.Rotulo);
-                        objBriridor.Largura = dLargura;
-                        objBriridor.Altura = cntAltura_Padrao;
-                        objBriridor.Custo = _Custo;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema_Giratorio, objAcabamento.Rotulo);
+                        objLinha.Largura = dLargura;
+                        objLinha.Altura = cntAltura_Padrao;
+                        objLinha.Custo = _Custo;
 
-                        outLista.Add(objBriridor);
+                        outLista.Add(objLinha);
                     }
 
                     continue;
@@ -125,10 +125,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // name starts with "BASE " after accents are removed.
                 if (sPrimeira.Length > 0 && Normalizar(sGrupo).StartsWith(cntRotulo_Base))
                 {
-                    clsBriridor_Destino objBriridor = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto);
-                    if (objBriridor != null)
+                    clsLinha_Destino objLinha = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto);
+                    if (objLinha != null)
                     {
-                        outLista.Add(objBriridor);
+                        outLista.Add(objLinha);
                     }
 
                     continue;
@@ -137,10 +137,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // Any other row is taken as a finish header. A row with no text to the right of
                 // the measures column keeps the previous finishes, so blank rows do not clear
                 // them.
-                List<clsAcabamento> lAcabamentos_Briridor = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
-                if (lAcabamentos_Briridor.Count > 0)
+                List<clsAcabamento> lAcabamentos_Linha = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
+                if (lAcabamentos_Linha.Count > 0)
                 {
-                    lAcabamentos = lAcabamentos_Briridor;
+                    lAcabamentos = lAcabamentos_Linha;
                 }
             }
 
@@ -180,11 +180,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)))
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)))
                     {
                         return iColuna;
                     }
@@ -194,19 +194,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
         }
 
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> lAcabamentos = new List<clsAcabamento>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 // Numeric cells are skipped, so a row of prices is never taken as finish labels.
-                if (objPlanilha.Cells[iBriridor, iColuna].Value.IsText == false)
+                if (objPlanilha.Cells[iLinha, iColuna].Value.IsText == false)
                 {
                     continue;
                 }
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sRotulo.Length == 0)
                 {
                     continue;
@@ -243,12 +243,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
             {
                 return string.Empty;
@@ -259,9 +259,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Only real numeric cells count as prices. A price typed as text is ignored.
             if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric == false)
             {
@@ -275,41 +275,41 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Takes the first numeric cell right of the measures column and gives at most one row per
         /// base line. Returns null when the line has no price. Width is left unset.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? _Custo = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? _Custo = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (_Custo == null)
                 {
                     continue;
                 }
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = sGrupo.ToUpper();
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = _Custo;
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = sGrupo.ToUpper();
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = _Custo;
 
-                return objBriridor;
+                return objLinha;
             }
 
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+            clsLinha_Destino objLinha = new clsLinha_Destino();
 
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            return objBriridor;
+            return objLinha;
         }
 
         private static string Montar_Descricao(string sGrupo, string sSistema, string sAcabamento)

@@ -7,7 +7,7 @@ using DevExpress.Spreadsheet;
 
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_012
 {
-    // Cada briridor com diametro (Ø) na coluna de medidas gera uma briridor de
+    // Cada linha com diametro (Ø) na coluna de medidas gera uma linha de
     // custo para cada coluna de acabamento do cabecalho "Medidas".
     public class clsEsquema_C000966_012 : IEsquema
     {
@@ -26,7 +26,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Medidas = "MEDIDAS";
 
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntPrefixo_Descricao = "BASE E TAMPO REDONDOS ";
@@ -45,7 +45,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
 
             public List<clsAcabamento> Acabamentos { get; private set; }
@@ -72,11 +72,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// skipped, and a finish cell that is not numeric yields no line. Width can end up null if
         /// the diameter does not parse, but the line is still produced.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             // ----- Processar-----
 
-            List<clsBriridor_Destino> myLinhas_Destino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myLinhas_Destino = new List<clsLinha_Destino>();
 
             Worksheet myPlanilha = Pegar_Planilha(objOrigem);
             // Every scan below is bounded by this used range, so cells outside it are never read.
@@ -89,9 +89,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // ----- Linhas de medida -----
 
-            for (int myBriridor = myCabecalho.Briridor + 1; myBriridor <= myIntervalo.BottomRowIndex; myBriridor++)
+            for (int myLinha = myCabecalho.Linha + 1; myLinha <= myIntervalo.BottomRowIndex; myLinha++)
             {
-                Match myMatch_Diametro = myRegex_Diametro.Match(Pegar_Texto(myPlanilha, myBriridor, myCabecalho.Coluna_Medidas));
+                Match myMatch_Diametro = myRegex_Diametro.Match(Pegar_Texto(myPlanilha, myLinha, myCabecalho.Coluna_Medidas));
                 if (!myMatch_Diametro.Success)
                     continue;
 
@@ -103,33 +103,33 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 foreach (clsAcabamento myAcabamento in myCabecalho.Acabamentos)
                 {
                     // Blank or text cells under a finish skip only that finish, not the whole row.
-                    double? myCusto = Pegar_Numero(myPlanilha, myBriridor, myAcabamento.Coluna);
+                    double? myCusto = Pegar_Numero(myPlanilha, myLinha, myAcabamento.Coluna);
                     if (!myCusto.HasValue)
                         continue;
 
-                    clsBriridor_Destino myBriridor_Destino = new clsBriridor_Destino();
+                    clsLinha_Destino myLinha_Destino = new clsLinha_Destino();
 
-                    myBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    myBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+                    myLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    myLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
 
-                    myBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                    myBriridor_Destino.Nome_Produto = myNome_Produto;
+                    myLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                    myLinha_Destino.Nome_Produto = myNome_Produto;
 
-                    myBriridor_Destino.Descricao_Acabamento = Montar_Descricao(myAcabamento.Rotulo);
+                    myLinha_Destino.Descricao_Acabamento = Montar_Descricao(myAcabamento.Rotulo);
 
-                    myBriridor_Destino.Largura = myLargura;
+                    myLinha_Destino.Largura = myLargura;
                     // Height is always the fixed 75; the sheet is never read for it.
-                    myBriridor_Destino.Altura = cntAltura_Padrao;
+                    myLinha_Destino.Altura = cntAltura_Padrao;
 
                     // The supplier reference repeats the product name from the top row.
-                    myBriridor_Destino.Referencia_Fornecedor = myNome_Produto;
+                    myLinha_Destino.Referencia_Fornecedor = myNome_Produto;
 
-                    myBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
+                    myLinha_Destino.Linha_Produto = cntLinha_Produto;
 
-                    myBriridor_Destino.Custo = myCusto;
-                    myBriridor_Destino.Unidade = cntUnidade;
+                    myLinha_Destino.Custo = myCusto;
+                    myLinha_Destino.Unidade = cntUnidade;
 
-                    myLinhas_Destino.Add(myBriridor_Destino);
+                    myLinhas_Destino.Add(myLinha_Destino);
                 }
             }
 
@@ -157,29 +157,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
         }
 
-        // O cabecalho "MEDIDAS" identifica a briridor de rotulos e, a direita,
+        // O cabecalho "MEDIDAS" identifica a linha de rotulos e, a direita,
         // os acabamentos.
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
             // Scans row by row, left to right, and stops at the first cell whose whole trimmed
             // text is "MEDIDAS" after accents are removed and the text is upper-cased.
-            for (int myBriridor = objIntervalo.TopRowIndex; myBriridor <= objIntervalo.BottomRowIndex; myBriridor++)
+            for (int myLinha = objIntervalo.TopRowIndex; myLinha <= objIntervalo.BottomRowIndex; myLinha++)
             {
                 for (int myColuna = objIntervalo.LeftColumnIndex; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, myBriridor, myColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, myLinha, myColuna)) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho myCabecalho = new clsCabecalho();
 
-                    myCabecalho.Briridor = myBriridor;
+                    myCabecalho.Linha = myLinha;
                     myCabecalho.Coluna_Medidas = myColuna;
 
                     // Blank header cells are skipped without stopping the scan, so finish columns
                     // need not be contiguous.
                     for (int myColuna_Acabamento = myColuna + 1; myColuna_Acabamento <= objIntervalo.RightColumnIndex; myColuna_Acabamento++)
                     {
-                        string myRotulo = Pegar_Texto(objPlanilha, myBriridor, myColuna_Acabamento);
+                        string myRotulo = Pegar_Texto(objPlanilha, myLinha, myColuna_Acabamento);
 
                         if (myRotulo.Length == 0)
                             continue;
@@ -204,7 +204,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("O cabeçalho \"" + cntRotulo_Medidas + "\" não foi encontrado na planilha de origem.");
         }
 
-        // Pegamos o primeiro texto encontrado na primeira briridor da planilha e
+        // Pegamos o primeiro texto encontrado na primeira linha da planilha e
         // convertemos para maiusculas.
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
@@ -222,13 +222,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return myTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        // Texto exibido na celula (DisplayText), com espacos e quebras de briridor normalizados.
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        // Texto exibido na celula (DisplayText), com espacos e quebras de linha normalizados.
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Empty cells return "" so callers can test Length instead of null.
             if (myCelula.Value.IsEmpty)
@@ -240,9 +240,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Valor bruto (double) direto de NumericValue.
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Numbers stored as text return null here, so they never become a cost.
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric)

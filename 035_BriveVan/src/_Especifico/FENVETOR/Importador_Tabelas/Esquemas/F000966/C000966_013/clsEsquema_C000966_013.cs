@@ -27,7 +27,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Preenchimento padrão obrigatório.
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         // Todos os acabamentos desta planilha usam a mesma altura.
@@ -46,11 +46,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
         }
 
-        public List<clsBriridor_Destino> Processar(
+        public List<clsLinha_Destino> Processar(
             IWorkbook objOrigem,
             clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> arLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> arLinhas = new List<clsLinha_Destino>();
 
             // The sheet, header and product name lookups all throw when absent, so a malformed
             // file never yields a partial list.
@@ -63,12 +63,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Only rows below the header are read. The finish columns found there apply to every
             // row down to the end of the used range.
-            for (int iBriridor = objCabecalho.Briridor + 1;
-                 iBriridor <= objIntervalo.BottomRowIndex;
-                 iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1;
+                 iLinha <= objIntervalo.BottomRowIndex;
+                 iLinha++)
             {
                 Match objMatch_Diametro = myRegex_Diametro.Match(
-                    Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                    Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 // Rows whose measures cell holds no Ø value, such as blank or subtitle rows, are
                 // skipped.
@@ -87,7 +87,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // Cada célula com preço vira um produto independente.
                     double? dCusto = Pegar_Numero(
                         objPlanilha,
-                        iBriridor,
+                        iLinha,
                         objAcabamento.Coluna);
 
                     // Empty and text cells give no product, but a numeric zero still becomes a row
@@ -97,23 +97,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         continue;
                     }
 
-                    clsBriridor_Destino objBriridor_Destino = new clsBriridor_Destino();
-                    objBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    objBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
-                    objBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                    objBriridor_Destino.Nome_Produto = sNome_Produto;
-                    objBriridor_Destino.Descricao_Acabamento = Montar_Descricao(
+                    clsLinha_Destino objLinha_Destino = new clsLinha_Destino();
+                    objLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    objLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+                    objLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                    objLinha_Destino.Nome_Produto = sNome_Produto;
+                    objLinha_Destino.Descricao_Acabamento = Montar_Descricao(
                         objAcabamento.Rotulo);
                     // Largura is null when the diameter text does not parse; the row is still
                     // added.
-                    objBriridor_Destino.Largura = dCanos;
-                    objBriridor_Destino.Altura = cntAltura_Padrao;
-                    objBriridor_Destino.Referencia_Fornecedor = sNome_Produto;
-                    objBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-                    objBriridor_Destino.Custo = dCusto;
-                    objBriridor_Destino.Unidade = cntUnidade;
+                    objLinha_Destino.Largura = dCanos;
+                    objLinha_Destino.Altura = cntAltura_Padrao;
+                    objLinha_Destino.Referencia_Fornecedor = sNome_Produto;
+                    objLinha_Destino.Linha_Produto = cntLinha_Produto;
+                    objLinha_Destino.Custo = dCusto;
+                    objLinha_Destino.Unidade = cntUnidade;
 
-                    arLinhas.Add(objBriridor_Destino);
+                    arLinhas.Add(objLinha_Destino);
                 }
             }
 
@@ -166,15 +166,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             Worksheet objPlanilha,
             CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex;
-                 iBriridor <= objIntervalo.BottomRowIndex;
-                 iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex;
+                 iLinha <= objIntervalo.BottomRowIndex;
+                 iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex;
                      iColuna <= objIntervalo.RightColumnIndex;
                      iColuna++)
                 {
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     if (Normalizar(sTexto) != cntRotulo_Medidas)
                     {
@@ -182,7 +182,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     // Cada título à direita é um acabamento independente.
@@ -192,7 +192,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         string sRotulo = Pegar_Texto(
                             objPlanilha,
-                            iBriridor,
+                            iLinha,
                             iColuna_Acabamento);
 
                         if (sRotulo.Length == 0)
@@ -256,7 +256,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
 
             throw new Exception(
-                "O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+                "O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
@@ -265,10 +265,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static string Pegar_Texto(
             Worksheet objPlanilha,
-            int iBriridor,
+            int iLinha,
             int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -288,10 +288,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static double? Pegar_Numero(
             Worksheet objPlanilha,
-            int iBriridor,
+            int iLinha,
             int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty ||
                 !objCelula.Value.IsNumeric)
@@ -390,7 +390,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Acabamentos = new List<clsAcabamento>();
             }
 
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
 
             public int Coluna_Medidas { get; set; }
 

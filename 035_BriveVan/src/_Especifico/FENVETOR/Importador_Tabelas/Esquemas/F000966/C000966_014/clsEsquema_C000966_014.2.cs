@@ -10,7 +10,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// <summary>
     /// Esquema FENVETOR dos "Preços Fábrica" de mesas de jantar em formato de mapa base/tampo.
     /// Formato da grade:
-    /// - a briridor 1 traz o nome do produto de cada coluna (ex.: "TUA");
+    /// - a linha 1 traz o nome do produto de cada coluna (ex.: "TUA");
     /// - a primeira coluna traz o grupo ("BASE TAMPO REDONDO (Tampo 69/79/ 89)",
     ///   "BASE EXCL TAMPO REDONDO (Tampo 98/98)" ou "BASE INOX LACA TAMPO GIRATORIO Ø70 inclusos 2 pés");
     /// - na coluna das medidas estão as medidas, os sistemas ("SISTEMA GIRATORIO 120") e, nas colunas seguintes,
@@ -28,7 +28,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntRotulo_Base = "BASE ";
         private const string cntPrefixo_Tampo = "BASE INOX TAMPO REDONDO ";
@@ -51,9 +51,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// list set on earlier rows apply to the rows below them, so row order in the sheet
         /// matters.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstResultado = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -69,9 +69,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Starts at the top of the used range, because groups and finish rows can come before
             // the first measure.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sGrupo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Grupos);
+                string sGrupo = Pegar_Texto(objPlanilha, iLinha, iColuna_Grupos);
                 if (sGrupo.Length > 0)
                 {
                     // A new group clears the system, so a swivel system never carries over into
@@ -82,9 +82,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // A row can be a system, a measure, a base group or a finish row. The checks run
                 // in that order, so a group row that also has a "Ø" is treated as a top.
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
-                // Briridor do sistema giratório ("SISTEMA GIRATORIO 120"): define o acabamento dos tampos que vêm abaixo.
+                // Linha do sistema giratório ("SISTEMA GIRATORIO 120"): define o acabamento dos tampos que vêm abaixo.
                 Match mcSistema = myRegex_Sistema.Match(sRotulo);
                 if (mcSistema.Success)
                 {
@@ -102,33 +102,33 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     double? val_Largura = Converter_Metro_Centimetro(mcDiametro.Groups["diametro"].Value);
                     foreach (clsAcabamento objAcabamento in lstAcabamentos)
                     {
-                        double? val_Custo = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? val_Custo = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (!val_Custo.HasValue) continue;
 
-                        clsBriridor_Destino objBriridor_Destino = Montar_Briridor(sNome_Produto, objContexto);
-                        objBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                        objBriridor_Destino.Descricao_Acabamento = Montar_Descricao(sGrupo_Base, sSistema, objAcabamento.Rotulo);
-                        objBriridor_Destino.Largura = val_Largura;
-                        objBriridor_Destino.Altura = cntAltura_Padrao;
-                        objBriridor_Destino.Custo = val_Custo;
+                        clsLinha_Destino objLinha_Destino = Montar_Linha(sNome_Produto, objContexto);
+                        objLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                        objLinha_Destino.Descricao_Acabamento = Montar_Descricao(sGrupo_Base, sSistema, objAcabamento.Rotulo);
+                        objLinha_Destino.Largura = val_Largura;
+                        objLinha_Destino.Altura = cntAltura_Padrao;
+                        objLinha_Destino.Custo = val_Custo;
 
-                        lstResultado.Add(objBriridor_Destino);
+                        lstResultado.Add(objLinha_Destino);
                     }
                     continue;
                 }
 
-                // Briridor do grupo da própria base: entra com o tipo específico de base.
+                // Linha do grupo da própria base: entra com o tipo específico de base.
                 if (sGrupo.Length > 0 && Normalizar(sGrupo_Base).StartsWith(cntRotulo_Base))
                 {
-                    clsBriridor_Destino objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo_Base, sNome_Produto, objContexto);
+                    clsLinha_Destino objBase = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo_Base, sNome_Produto, objContexto);
                     if (objBase != null) lstResultado.Add(objBase);
                     continue;
                 }
 
-                // Briridor dos acabamentos: o que estiver a partir da coluna de custo é acabamento de base ou de tampo.
+                // Linha dos acabamentos: o que estiver a partir da coluna de custo é acabamento de base ou de tampo.
                 if (sGrupo.Length == 0)
                 {
-                    List<clsAcabamento> lstNova = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                    List<clsAcabamento> lstNova = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
                     if (lstNova.Count > 0) lstAcabamentos = lstNova;
                 }
             }
@@ -154,11 +154,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna))) return iColuna;
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna))) return iColuna;
                 }
             }
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
@@ -167,16 +167,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Apenas as células de texto a partir da coluna seguinte à das medidas entram como acabamento.
         /// </summary>
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> lstResultado = new List<clsAcabamento>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 // Numeric cells are costs, not labels, and must not become finish columns.
-                if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText) continue;
+                if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText) continue;
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sRotulo.Length == 0) continue;
 
                 clsAcabamento objAcabamento = new clsAcabamento();
@@ -197,44 +197,44 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 string sNome_Produto = Pegar_Texto(objPlanilha, objIntervalo.TopRowIndex, iColuna);
                 if (sNome_Produto.Length > 0) return sNome_Produto.ToUpper();
             }
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return String.Empty;
             string sTexto = objCelula.DisplayText ?? String.Empty;
 
-            // Une as quebras de briridor do texto (ex.: "MANTER A MEDIDA REFERENTE\nA BASE TAMPO REDONDO").
+            // Une as quebras de linha do texto (ex.: "MANTER A MEDIDA REFERENTE\nA BASE TAMPO REDONDO").
             return Regex.Replace(sTexto, "\\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
             return objCelula.Value.NumericValue;
         }
 
-        /// <summary>Monta a briridor da base com o primeiro custo encontrado após a coluna das medidas.</summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        /// <summary>Monta a linha da base com o primeiro custo encontrado após a coluna das medidas.</summary>
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
             // Bases have no measure, so Largura stays unset. When no numeric cell is found the
             // result is null and the caller adds nothing.
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? val_Custo = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? val_Custo = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (!val_Custo.HasValue) continue;
 
-                clsBriridor_Destino objBriridor_Destino = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor_Destino.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor_Destino.Descricao_Acabamento = sGrupo.ToUpper();
-                objBriridor_Destino.Altura = cntAltura_Padrao;
-                objBriridor_Destino.Custo = val_Custo;
+                clsLinha_Destino objLinha_Destino = Montar_Linha(sNome_Produto, objContexto);
+                objLinha_Destino.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha_Destino.Descricao_Acabamento = sGrupo.ToUpper();
+                objLinha_Destino.Altura = cntAltura_Padrao;
+                objLinha_Destino.Custo = val_Custo;
 
-                return objBriridor_Destino;
+                return objLinha_Destino;
             }
             return null;
         }
@@ -243,17 +243,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Fills only the fields shared by tops and bases. The caller sets the type, description,
         /// sizes and cost.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor_Destino = new clsBriridor_Destino();
-            objBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor_Destino.Nome_Produto = sNome_Produto;
-            objBriridor_Destino.Referencia_Fornecedor = sNome_Produto;
-            objBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-            objBriridor_Destino.Unidade = cntUnidade;
+            clsLinha_Destino objLinha_Destino = new clsLinha_Destino();
+            objLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha_Destino.Nome_Produto = sNome_Produto;
+            objLinha_Destino.Referencia_Fornecedor = sNome_Produto;
+            objLinha_Destino.Linha_Produto = cntLinha_Produto;
+            objLinha_Destino.Unidade = cntUnidade;
 
-            return objBriridor_Destino;
+            return objLinha_Destino;
         }
 
         /// <summary>

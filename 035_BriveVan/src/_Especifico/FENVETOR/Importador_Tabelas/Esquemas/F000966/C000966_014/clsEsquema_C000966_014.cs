@@ -27,7 +27,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
 
         // Dados fixos do produto.
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         // Vocabulário do manual de importação.
@@ -50,11 +50,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
         }
 
-        public List<clsBriridor_Destino> Processar(
+        public List<clsLinha_Destino> Processar(
             IWorkbook objOrigem,
             clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> arLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> arLinhas = new List<clsLinha_Destino>();
             // The sheet, measures column and product name lookups all throw when absent. A file
             // with no Ø value, or with no text on its first used row, is rejected before any row
             // is produced.
@@ -74,12 +74,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sGrupo_Completo = string.Empty;
             string sSistema = string.Empty;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // A primeira coluna traz o rótulo do grupo, válido até o próximo rótulo.
                 string sRotulo_Planilha = Pegar_Texto(
                     objPlanilha,
-                    iBriridor,
+                    iLinha,
                     iColuna_Rotulos);
 
                 // A new label resets the swivel system before the measures cell is read. A system
@@ -93,7 +93,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 string sValor_Medida = Pegar_Texto(
                     objPlanilha,
-                    iBriridor,
+                    iLinha,
                     iColuna_Medidas);
 
                 // Na coluna de medidas, textos de sistema trocam o contexto, mas não viram produtos.
@@ -129,64 +129,64 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // above it produce nothing.
                     foreach (clsAcabamento objAcabamento in arAcabamentos)
                     {
-                        // Cada combinação disponível vira uma briridor de produto.
+                        // Cada combinação disponível vira uma linha de produto.
                         double? dCusto = Pegar_Numero(
                             objPlanilha,
-                            iBriridor,
+                            iLinha,
                             objAcabamento.Coluna);
 
                         // Empty and text cells are skipped, but a numeric zero still becomes a row
                         // with cost 0.
                         if (dCusto.HasValue)
                         {
-                            clsBriridor_Destino objBriridor_Destino = Montar_Briridor(
+                            clsLinha_Destino objLinha_Destino = Montar_Linha(
                                 sNome_Produto,
                                 objContexto);
 
-                            objBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                            objBriridor_Destino.Descricao_Acabamento = Montar_Descricao(
+                            objLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                            objLinha_Destino.Descricao_Acabamento = Montar_Descricao(
                                 sGrupo,
                                 sSistema,
                                 objAcabamento.Rotulo);
                             // Largura stays null when the diameter text does not parse; the row is
                             // still added.
-                            objBriridor_Destino.Largura = dCanos;
-                            objBriridor_Destino.Altura = cntAltura_Padrao;
-                            objBriridor_Destino.Custo = dCusto;
+                            objLinha_Destino.Largura = dCanos;
+                            objLinha_Destino.Altura = cntAltura_Padrao;
+                            objLinha_Destino.Custo = dCusto;
 
-                            arLinhas.Add(objBriridor_Destino);
+                            arLinhas.Add(objLinha_Destino);
                         }
                     }
                 }
                 else if (sRotulo_Planilha.Length > 0 &&
                          Normalizar(sGrupo).StartsWith(cntRotulo_Base))
                 {
-                    // Briridor de base avulsa: usa o primeiro preço à direita das medidas.
-                    clsBriridor_Destino objBriridor_Destino = Montar_Briridor_Base(
+                    // Linha de base avulsa: usa o primeiro preço à direita das medidas.
+                    clsLinha_Destino objLinha_Destino = Montar_Linha_Base(
                         objPlanilha,
                         objIntervalo,
-                        iBriridor,
+                        iLinha,
                         iColuna_Medidas,
                         sGrupo,
                         sNome_Produto,
                         objContexto);
 
-                    if (objBriridor_Destino != null)
+                    if (objLinha_Destino != null)
                     {
-                        arLinhas.Add(objBriridor_Destino);
+                        arLinhas.Add(objLinha_Destino);
                     }
                 }
                 else if (sRotulo_Planilha.Length <= 0)
                 {
                     // Linhas sem rótulo podem trazer um novo cabeçalho de acabamentos.
-                    List<clsAcabamento> arAcabamentos_Briridor =
-                        Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                    List<clsAcabamento> arAcabamentos_Linha =
+                        Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
 
                     // A row with no text to the right of the measures column keeps the previous
                     // header, so blank and price-only rows do not clear it.
-                    if (arAcabamentos_Briridor.Count > 0)
+                    if (arAcabamentos_Linha.Count > 0)
                     {
-                        arAcabamentos = arAcabamentos_Briridor;
+                        arAcabamentos = arAcabamentos_Linha;
                     }
                 }
             }
@@ -241,9 +241,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             CellRange objIntervalo)
         {
             // A coluna de medidas é a primeira que contém um diâmetro.
-            for (int iBriridor = objIntervalo.TopRowIndex;
-                 iBriridor <= objIntervalo.BottomRowIndex;
-                 iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex;
+                 iLinha <= objIntervalo.BottomRowIndex;
+                 iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex;
                      iColuna <= objIntervalo.RightColumnIndex;
@@ -251,7 +251,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     string sValor = Pegar_Texto(
                         objPlanilha,
-                        iBriridor,
+                        iLinha,
                         iColuna);
 
                     if (myRegex_Diametro.IsMatch(sValor))
@@ -273,7 +273,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static List<clsAcabamento> Pegar_Acabamentos(
             Worksheet objPlanilha,
             CellRange objIntervalo,
-            int iBriridor,
+            int iLinha,
             int iColuna_Medidas)
         {
             List<clsAcabamento> arAcabamentos = new List<clsAcabamento>();
@@ -283,7 +283,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                  iColuna <= objIntervalo.RightColumnIndex;
                  iColuna++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
                 // Ignora números e células vazias.
                 if (!objCelula.Value.IsText)
@@ -291,7 +291,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     continue;
                 }
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                 if (sRotulo.Length == 0)
                 {
@@ -305,7 +305,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 arAcabamentos.Add(objAcabamento);
             }
 
-            // Retorno vazio indica que esta briridor não é cabeçalho.
+            // Retorno vazio indica que esta linha não é cabeçalho.
             return arAcabamentos;
         }
 
@@ -317,7 +317,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             Worksheet objPlanilha,
             CellRange objIntervalo)
         {
-            // O nome do produto é o primeiro texto da primeira briridor.
+            // O nome do produto é o primeiro texto da primeira linha.
             for (int iColuna = objIntervalo.LeftColumnIndex;
                  iColuna <= objIntervalo.RightColumnIndex;
                  iColuna++)
@@ -342,7 +342,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
 
             throw new Exception(
-                "O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+                "O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
@@ -351,10 +351,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static string Pegar_Texto(
             Worksheet objPlanilha,
-            int iBriridor,
+            int iLinha,
             int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -375,10 +375,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static double? Pegar_Numero(
             Worksheet objPlanilha,
-            int iBriridor,
+            int iLinha,
             int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty ||
                 !objCelula.Value.IsNumeric)
@@ -394,10 +394,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// measures column is the cost, and later prices on that row are ignored. Returns null when
         /// there is none. The description is the group label upper-cased with its accents kept.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(
+        private static clsLinha_Destino Montar_Linha_Base(
             Worksheet objPlanilha,
             CellRange objIntervalo,
-            int iBriridor,
+            int iLinha,
             int iColuna_Medidas,
             string sGrupo,
             string sNome_Produto,
@@ -410,7 +410,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 double? dCusto = Pegar_Numero(
                     objPlanilha,
-                    iBriridor,
+                    iLinha,
                     iColuna);
 
                 if (!dCusto.HasValue)
@@ -418,16 +418,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     continue;
                 }
 
-                clsBriridor_Destino objBriridor_Destino = Montar_Briridor(
+                clsLinha_Destino objLinha_Destino = Montar_Linha(
                     sNome_Produto,
                     objContexto);
 
-                objBriridor_Destino.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor_Destino.Descricao_Acabamento = sGrupo.ToUpper();
-                objBriridor_Destino.Altura = cntAltura_Padrao;
-                objBriridor_Destino.Custo = dCusto;
+                objLinha_Destino.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha_Destino.Descricao_Acabamento = sGrupo.ToUpper();
+                objLinha_Destino.Altura = cntAltura_Padrao;
+                objLinha_Destino.Custo = dCusto;
 
-                return objBriridor_Destino;
+                return objLinha_Destino;
             }
 
             return null;
@@ -437,20 +437,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Fields shared by table and base rows; the product name doubles as the supplier
         /// reference.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(
+        private static clsLinha_Destino Montar_Linha(
             string sNome_Produto,
             clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor_Destino = new clsBriridor_Destino();
+            clsLinha_Destino objLinha_Destino = new clsLinha_Destino();
 
-            objBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor_Destino.Nome_Produto = sNome_Produto;
-            objBriridor_Destino.Referencia_Fornecedor = sNome_Produto;
-            objBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-            objBriridor_Destino.Unidade = cntUnidade;
+            objLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha_Destino.Nome_Produto = sNome_Produto;
+            objLinha_Destino.Referencia_Fornecedor = sNome_Produto;
+            objLinha_Destino.Linha_Produto = cntLinha_Produto;
+            objLinha_Destino.Unidade = cntUnidade;
 
-            return objBriridor_Destino;
+            return objLinha_Destino;
         }
 
         /// <summary>

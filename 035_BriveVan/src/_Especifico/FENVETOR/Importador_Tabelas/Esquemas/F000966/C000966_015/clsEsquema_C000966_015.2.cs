@@ -10,9 +10,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// <summary>
     /// Esquema FENVETOR dos "Preços Fábrica" de mesas de jantar.
     /// Formato da grade:
-    /// - a briridor 1 traz o nome do produto de cada coluna (ex.: "PT200");
-    /// - a briridor 3 traz o cabeçalho ("MEDIDAS", acabamentos...);
-    /// - a partir da briridor 4 estão as medidas ("Ø 1.20") e os custos de cada acabamento.
+    /// - a linha 1 traz o nome do produto de cada coluna (ex.: "PT200");
+    /// - a linha 3 traz o cabeçalho ("MEDIDAS", acabamentos...);
+    /// - a partir da linha 4 estão as medidas ("Ø 1.20") e os custos de cada acabamento.
     /// A altura é fixada em 75 cm (altura padrão das mesas de jantar) e a medida do tampo entra na largura.
     /// </summary>
     public class clsEsquema_C000966_015 : IEsquema
@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE E TAMPO REDONDOS ";
         private const double cntAltura_Padrao = 75;
@@ -44,9 +44,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Emits one catalogue row per measure row and finish whose cell holds a number. A measure
         /// without any numeric cost adds nothing, and an empty sheet body gives an empty list.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstResultado = new List<clsLinha_Destino>();
 
             // The sheet, the header and the product name are resolved before any row is read. Each
             // one throws when it is missing, so a wrong file fails before any partial output.
@@ -57,9 +57,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Starts below the header. Rows whose measure cell has no "Ø" (notes, blanks) are
             // skipped.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                Match mcDiametro = myRegex_Diametro.Match(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                Match mcDiametro = myRegex_Diametro.Match(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
                 if (!mcDiametro.Success) continue;
 
                 // "Ø 1.20" and "Ø 1,20" both give 120. The regex only captures digits, so the
@@ -68,25 +68,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                 {
-                    double? val_Custo = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                    double? val_Custo = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                     // Text, blank or error cells in a finish column mean that finish is not
                     // offered in that size.
                     if (!val_Custo.HasValue) continue;
 
-                    clsBriridor_Destino objBriridor_Destino = new clsBriridor_Destino();
-                    objBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    objBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
-                    objBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                    objBriridor_Destino.Nome_Produto = sNome_Produto;
-                    objBriridor_Destino.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                    objBriridor_Destino.Largura = val_Largura;
-                    objBriridor_Destino.Altura = cntAltura_Padrao;
-                    objBriridor_Destino.Referencia_Fornecedor = sNome_Produto;
-                    objBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-                    objBriridor_Destino.Custo = val_Custo;
-                    objBriridor_Destino.Unidade = cntUnidade;
+                    clsLinha_Destino objLinha_Destino = new clsLinha_Destino();
+                    objLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    objLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+                    objLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                    objLinha_Destino.Nome_Produto = sNome_Produto;
+                    objLinha_Destino.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                    objLinha_Destino.Largura = val_Largura;
+                    objLinha_Destino.Altura = cntAltura_Padrao;
+                    objLinha_Destino.Referencia_Fornecedor = sNome_Produto;
+                    objLinha_Destino.Linha_Produto = cntLinha_Produto;
+                    objLinha_Destino.Custo = val_Custo;
+                    objLinha_Destino.Unidade = cntUnidade;
 
-                    lstResultado.Add(objBriridor_Destino);
+                    lstResultado.Add(objLinha_Destino);
                 }
             }
 
@@ -116,18 +116,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas) continue;
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas) continue;
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         // Blank header cells are skipped, so finish columns need not be adjacent.
                         if (sRotulo.Length == 0) continue;
 
@@ -158,24 +158,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 string sNome_Produto = Pegar_Texto(objPlanilha, objIntervalo.TopRowIndex, iColuna);
                 if (sNome_Produto.Length > 0) return sNome_Produto.ToUpper();
             }
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return String.Empty;
             // DisplayText follows the cell format, so a measure is matched as it is shown, not as
             // it is stored.
             string sTexto = objCelula.DisplayText ?? String.Empty;
 
-            // Une as quebras de briridor do texto (ex.: "PT170/PT170HA").
+            // Une as quebras de linha do texto (ex.: "PT170/PT170HA").
             return Regex.Replace(sTexto, "\\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
             return objCelula.Value.NumericValue;
@@ -222,7 +222,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         #region Estruturas internas
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

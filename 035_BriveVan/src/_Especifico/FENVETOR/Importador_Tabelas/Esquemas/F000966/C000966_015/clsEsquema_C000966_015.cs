@@ -18,7 +18,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE E TAMPO REDONDOS ";
         private const double cntAltura_Padrao = 75;
@@ -27,9 +27,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo { get { return cntCodigo; } }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstDestinos = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstDestinos = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -38,9 +38,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Data starts below the header row. Rows without "Ø" in the measurement column, such
             // as notes or blank rows, are skipped.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                Match oMatch_Diametro = myRegex_Diametro.Match(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                Match oMatch_Diametro = myRegex_Diametro.Match(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (!oMatch_Diametro.Success)
                 {
@@ -53,14 +53,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // cells give no row, while a zero price still does.
                 foreach (clsAcabamento oAcabamento in objCabecalho.Acabamentos)
                 {
-                    double? nCusto = Pegar_Numero(objPlanilha, iBriridor, oAcabamento.Coluna);
+                    double? nCusto = Pegar_Numero(objPlanilha, iLinha, oAcabamento.Coluna);
 
                     if (!nCusto.HasValue)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino oDestino = new clsBriridor_Destino();
+                    clsLinha_Destino oDestino = new clsLinha_Destino();
                     oDestino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
                     oDestino.Fornecedor = objContexto.Nome_Fornecedor;
                     oDestino.Tipo_Produto = cntTipo_Produto;
@@ -70,7 +70,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     oDestino.Altura = cntAltura_Padrao;
                     // The product name also serves as the supplier reference.
                     oDestino.Referencia_Fornecedor = sNome_Produto;
-                    oDestino.Briridor_Produto = cntBriridor_Produto;
+                    oDestino.Linha_Produto = cntLinha_Produto;
                     oDestino.Custo = nCusto;
                     oDestino.Unidade = cntUnidade;
 
@@ -106,31 +106,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Localiza o cabeçalho "MEDIDAS" e os rótulos dos acabamentos (células à direita, na mesma briridor).
+        /// Localiza o cabeçalho "MEDIDAS" e os rótulos dos acabamentos (células à direita, na mesma linha).
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
                     // The whole cell must read "MEDIDAS" once accents and case are ignored. The
                     // first such cell, scanning row by row, wins, and only one header per sheet is
                     // read.
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
                         // Every non-empty cell to the right counts as a finish, numbers included,
                         // so the header row must hold nothing but labels.
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sRotulo.Length == 0)
                         {
@@ -157,7 +157,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// O nome do produto é a primeira célula não-vazia e não-numérica da primeira briridor usada da planilha.
+        /// O nome do produto é a primeira célula não-vazia e não-numérica da primeira linha usada da planilha.
         /// </summary>
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
@@ -178,12 +178,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -194,9 +194,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
@@ -266,7 +266,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Acabamentos = new List<clsAcabamento>();
             }
 
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
         }

@@ -10,8 +10,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
   /// <summary>
   /// Planilha de origem: "PreçosFabrica".
   ///
-  /// O nome do produto vem da primeira briridor da planilha e as medidas da coluna "Ø". Cada
-  /// briridor de medida gera um tampo por acabamento, com a base traduzida pela tabela de
+  /// O nome do produto vem da primeira linha da planilha e as medidas da coluna "Ø". Cada
+  /// linha de medida gera um tampo por acabamento, com a base traduzida pela tabela de
   /// bases do bloco; os grupos "BASE ..." geram as bases, com preço próprio, e as linhas
   /// "SISTEMA GIRATÓRIO" definem o sistema dos tampos seguintes.
   /// </summary>
@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private const string cntPlanilha_Origem = "PreçosFabrica";
     private const string cntTipo_Produto = "MESA JANTAR";
     private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-    private const string cntBriridor_Produto = "FENVETOR";
+    private const string cntLinha_Produto = "FENVETOR";
     private const string cntUnidade = "UN";
     private const string cntRotulo_Base = "BASE ";
     private const string cntRotulo_Cristal = "CRISTAL";
@@ -68,9 +68,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Processar
     /// </summary>
     //===========================================================================================================================
-    public List<clsBriridor_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+    public List<clsLinha_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
     {
-      List<clsBriridor_Destino> Lista_Destino = new List<clsBriridor_Destino>();
+      List<clsLinha_Destino> Lista_Destino = new List<clsLinha_Destino>();
 
       DevExpress.Spreadsheet.Worksheet objPlanilha = Pegar_Planilha(objOrigem);
       DevExpress.Spreadsheet.CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -84,21 +84,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       string sSistema = string.Empty;
       bool blGrupo_Eh_Base = false;
 
-      for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+      for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
       {
         // A non-empty cell in the leftmost column starts a new block. This clears the swivel
         // system and decides whether the block holds base prices.
-        string sGrupo_Briridor = Pegar_Texto(objPlanilha, iBriridor, iColuna_Grupo);
-        if (sGrupo_Briridor.Length > 0)
+        string sGrupo_Linha = Pegar_Texto(objPlanilha, iLinha, iColuna_Grupo);
+        if (sGrupo_Linha.Length > 0)
         {
-          sGrupo = sGrupo_Briridor;
+          sGrupo = sGrupo_Linha;
           sSistema = string.Empty;
           blGrupo_Eh_Base = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
         }
 
-        string sMedidas = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+        string sMedidas = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
-        // A briridor do sistema giratório não traz preço: só define o sistema dos tampos seguintes.
+        // A linha do sistema giratório não traz preço: só define o sistema dos tampos seguintes.
         Match myMatch_Sistema = myRegex_Sistema.Match(sMedidas);
         if (myMatch_Sistema.Success)
         {
@@ -119,20 +119,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           // empty and no tops come out.
           foreach (clsAcabamento objAcabamento in Lista_Acabamentos)
           {
-            double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+            double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
             // A non-numeric or empty price cell means that size does not exist in that finish.
             if (dblCusto == null)
               continue;
 
-            clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-            objBriridor.Tipo_Produto = cntTipo_Produto;
+            clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+            objLinha.Tipo_Produto = cntTipo_Produto;
             // Any group label missing from myBases throws here, and the whole import stops at the
             // first such top.
-            objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
-            objBriridor.Largura = dblDiametro;
-            objBriridor.Altura = cntAltura_Padrao;
-            objBriridor.Custo = dblCusto;
-            Lista_Destino.Add(objBriridor);
+            objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
+            objLinha.Largura = dblDiametro;
+            objLinha.Altura = cntAltura_Padrao;
+            objLinha.Custo = dblCusto;
+            Lista_Destino.Add(objLinha);
           }
 
           continue;
@@ -143,17 +143,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
           // The base row description uses the whole group label plus the material, not the myBases
           // translation.
-          Lista_Destino.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
+          Lista_Destino.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
           continue;
         }
 
         // Unlike the other layout, the row that opens a group can also be read as a finish header
         // here.
-        List<clsAcabamento> Lista_Acabamentos_Briridor = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+        List<clsAcabamento> Lista_Acabamentos_Linha = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
         // Rows with no text to the right keep the previous header, so price rows do not erase the
         // finishes.
-        if (Lista_Acabamentos_Briridor.Count > 0)
-          Lista_Acabamentos = Lista_Acabamentos_Briridor;
+        if (Lista_Acabamentos_Linha.Count > 0)
+          Lista_Acabamentos = Lista_Acabamentos_Linha;
       }
 
       return Lista_Destino;
@@ -192,13 +192,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     //===========================================================================================================================
     private static int Pegar_Coluna_Medidas(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo)
     {
-      for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+      for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
       {
         for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
         {
           // The first match wins, scanning row by row and left to right, so an "Ø" text further up
           // or to the left fixes the column.
-          if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)))
+          if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)))
             return iColuna;
         }
       }
@@ -211,17 +211,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Pegar_Acabamentos
     /// </summary>
     //===========================================================================================================================
-    private static List<clsAcabamento> Pegar_Acabamentos(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+    private static List<clsAcabamento> Pegar_Acabamentos(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo, int iLinha, int iColuna_Medidas)
     {
       List<clsAcabamento> Lista_Retorno = new List<clsAcabamento>();
 
       for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
       {
         // Only text cells are finish labels, so numeric price rows never replace the header.
-        if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText)
+        if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText)
           continue;
 
-        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
         if (sRotulo.Length == 0)
           continue;
 
@@ -238,27 +238,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// <summary>
     /// Pegar_Nome_Produto
     ///
-    /// O nome do produto é a primeira célula de texto da primeira briridor da planilha.
+    /// O nome do produto é a primeira célula de texto da primeira linha da planilha.
     /// </summary>
     //===========================================================================================================================
     private static string Pegar_Nome_Produto(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo)
     {
-      int iBriridor = objIntervalo.TopRowIndex;
+      int iLinha = objIntervalo.TopRowIndex;
 
       for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
       {
-        DevExpress.Spreadsheet.Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+        DevExpress.Spreadsheet.Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
         // Boolean or error cells are not skipped and can become the name through their
         // DisplayText.
         if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric)
           continue;
 
-        string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+        string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
         if (sTexto.Length > 0)
           return sTexto.ToUpper();
       }
 
-      throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+      throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
     }
 
     //===========================================================================================================================
@@ -266,13 +266,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Pegar_Texto
     /// </summary>
     //===========================================================================================================================
-    private static string Pegar_Texto(DevExpress.Spreadsheet.Worksheet objPlanilha, int iBriridor, int iColuna)
+    private static string Pegar_Texto(DevExpress.Spreadsheet.Worksheet objPlanilha, int iLinha, int iColuna)
     {
-      DevExpress.Spreadsheet.Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+      DevExpress.Spreadsheet.Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
       if (objCelula.Value.IsEmpty)
         return string.Empty;
 
-      // Quebras de briridor e espaços repetidos do texto exibido viram um espaço só.
+      // Quebras de linha e espaços repetidos do texto exibido viram um espaço só.
       return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
     }
 
@@ -281,9 +281,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Pegar_Numero
     /// </summary>
     //===========================================================================================================================
-    private static double? Pegar_Numero(DevExpress.Spreadsheet.Worksheet objPlanilha, int iBriridor, int iColuna)
+    private static double? Pegar_Numero(DevExpress.Spreadsheet.Worksheet objPlanilha, int iLinha, int iColuna)
     {
-      DevExpress.Spreadsheet.Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+      DevExpress.Spreadsheet.Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
       // Prices typed as text are not read as costs.
       if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
         return null;
@@ -296,25 +296,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Montar_Linhas_Base
     /// </summary>
     //===========================================================================================================================
-    private static List<clsBriridor_Destino> Montar_Linhas_Base(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+    private static List<clsLinha_Destino> Montar_Linhas_Base(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
     {
-      List<clsBriridor_Destino> Lista_Retorno = new List<clsBriridor_Destino>();
+      List<clsLinha_Destino> Lista_Retorno = new List<clsLinha_Destino>();
 
       for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
       {
-        double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+        double? dblCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
         if (dblCusto == null)
           continue;
 
-        string sMaterial = Pegar_Material_Da_Base(objPlanilha, objIntervalo, iBriridor, iColuna);
+        string sMaterial = Pegar_Material_Da_Base(objPlanilha, objIntervalo, iLinha, iColuna);
 
-        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-        objBriridor.Tipo_Produto = cntTipo_Produto_Base;
+        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+        objLinha.Tipo_Produto = cntTipo_Produto_Base;
         // The material is empty when a number comes before any text below the price.
-        objBriridor.Descricao_Acabamento = Regex.Replace(sGrupo + " " + sMaterial, @"\s+", " ").Trim().ToUpper();
-        objBriridor.Altura = cntAltura_Padrao;
-        objBriridor.Custo = dblCusto;
-        Lista_Retorno.Add(objBriridor);
+        objLinha.Descricao_Acabamento = Regex.Replace(sGrupo + " " + sMaterial, @"\s+", " ").Trim().ToUpper();
+        objLinha.Altura = cntAltura_Padrao;
+        objLinha.Custo = dblCusto;
+        Lista_Retorno.Add(objLinha);
       }
 
       return Lista_Retorno;
@@ -325,18 +325,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Pegar_Material_Da_Base
     /// </summary>
     //===========================================================================================================================
-    private static string Pegar_Material_Da_Base(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo, int iBriridor, int iColuna)
+    private static string Pegar_Material_Da_Base(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo, int iLinha, int iColuna)
     {
       // Procura abaixo do preço o nome do material, parando no primeiro número
-      for (int iBriridor_Baixo = iBriridor + 1; iBriridor_Baixo <= objIntervalo.BottomRowIndex; iBriridor_Baixo++)
+      for (int iLinha_Baixo = iLinha + 1; iLinha_Baixo <= objIntervalo.BottomRowIndex; iLinha_Baixo++)
       {
-        DevExpress.Spreadsheet.Cell objCelula = objPlanilha.Cells[iBriridor_Baixo, iColuna];
+        DevExpress.Spreadsheet.Cell objCelula = objPlanilha.Cells[iLinha_Baixo, iColuna];
         // Stopping at the first number keeps the next price row from being taken as the material.
         if (objCelula.Value.IsNumeric)
           return string.Empty;
 
         if (objCelula.Value.IsText)
-          return Pegar_Texto(objPlanilha, iBriridor_Baixo, iColuna);
+          return Pegar_Texto(objPlanilha, iLinha_Baixo, iColuna);
       }
 
       return string.Empty;
@@ -344,19 +344,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     //===========================================================================================================================
     /// <summary>
-    /// Montar_Briridor
+    /// Montar_Linha
     /// </summary>
     //===========================================================================================================================
-    private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+    private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
     {
-      clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-      objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-      objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-      objBriridor.Nome_Produto = sNome_Produto;
-      objBriridor.Referencia_Fornecedor = sNome_Produto;
-      objBriridor.Briridor_Produto = cntBriridor_Produto;
-      objBriridor.Unidade = cntUnidade;
-      return objBriridor;
+      clsLinha_Destino objLinha = new clsLinha_Destino();
+      objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+      objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+      objLinha.Nome_Produto = sNome_Produto;
+      objLinha.Referencia_Fornecedor = sNome_Produto;
+      objLinha.Linha_Produto = cntLinha_Produto;
+      objLinha.Unidade = cntUnidade;
+      return objLinha;
     }
 
     //===========================================================================================================================

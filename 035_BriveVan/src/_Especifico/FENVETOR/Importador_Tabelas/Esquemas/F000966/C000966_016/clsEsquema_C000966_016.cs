@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntRotulo_Base = "BASE ";
         private const string cntRotulo_Cristal = "CRISTAL";
@@ -51,9 +51,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo { get { return cntCodigo; } }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstDestinos = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstDestinos = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -75,9 +75,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // label sets the base. A finish-label row must come before the diameter rows it
             // prices. A system row applies to the diameter rows below it until the next block
             // label.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto_Grupo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Descricao);
+                string sTexto_Grupo = Pegar_Texto(objPlanilha, iLinha, iColuna_Descricao);
 
                 if (sTexto_Grupo.Length > 0)
                 {
@@ -88,7 +88,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     boBase = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
                 }
 
-                string sTexto_Medida = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sTexto_Medida = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
                 Match oMatch_Sistema = myRegex_Sistema.Match(sTexto_Medida);
 
                 // This row only records the swivel system. The continue keeps it from being read
@@ -114,7 +114,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // nothing.
                     foreach (clsAcabamento oAcabamento in lstAcabamentos)
                     {
-                        double? nCusto = Pegar_Numero(objPlanilha, iBriridor, oAcabamento.Coluna);
+                        double? nCusto = Pegar_Numero(objPlanilha, iLinha, oAcabamento.Coluna);
 
                         // Empty and text cells are skipped. A zero is numeric and still yields a
                         // row.
@@ -123,7 +123,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino oDestino = Montar_Briridor(sNome_Produto, objContexto);
+                        clsLinha_Destino oDestino = Montar_Linha(sNome_Produto, objContexto);
                         oDestino.Tipo_Produto = cntTipo_Produto;
                         // A block label missing from myBases throws here, which aborts the whole
                         // import instead of skipping the block.
@@ -140,14 +140,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 if (boBase)
                 {
-                    lstDestinos.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
+                    lstDestinos.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
                     continue;
                 }
 
                 // Any row with a text cell right of the measurement column replaces the current
                 // finishes. Rows without text keep the previous ones, so one label row can serve
                 // several blocks.
-                List<clsAcabamento> lstAcabamentos_Lidos = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                List<clsAcabamento> lstAcabamentos_Lidos = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
 
                 if (lstAcabamentos_Lidos.Count > 0)
                 {
@@ -185,11 +185,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>Coluna que traz as medidas no formato "Ø 1,53" (em metros no arquivo de origem).</summary>
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)))
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)))
                     {
                         return iColuna;
                     }
@@ -199,20 +199,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
         }
 
-        /// <summary>Lê os rótulos de acabamento da briridor: as células de texto à direita da coluna de medidas.</summary>
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        /// <summary>Lê os rótulos de acabamento da linha: as células de texto à direita da coluna de medidas.</summary>
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> lstAcabamentos = new List<clsAcabamento>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 // Numeric cells are ignored, so a price row never replaces the finish labels.
-                if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText)
+                if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText)
                 {
                     continue;
                 }
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                 if (sRotulo.Length == 0)
                 {
@@ -230,7 +230,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// O nome do produto é a primeira célula não-vazia e não-numérica da primeira briridor usada da planilha.
+        /// O nome do produto é a primeira célula não-vazia e não-numérica da primeira linha usada da planilha.
         /// </summary>
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
@@ -251,12 +251,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -269,9 +269,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
@@ -285,22 +285,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Bloco de base: cada preço à direita da coluna de medidas gera um destino, com o material
         /// lido abaixo do preço.
         /// </summary>
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstDestinos = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstDestinos = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? nCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? nCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                 if (!nCusto.HasValue)
                 {
                     continue;
                 }
 
-                string sMaterial = Pegar_Material_Da_Base(objPlanilha, objIntervalo, iBriridor, iColuna);
+                string sMaterial = Pegar_Material_Da_Base(objPlanilha, objIntervalo, iLinha, iColuna);
 
-                clsBriridor_Destino oDestino = Montar_Briridor(sNome_Produto, objContexto);
+                clsLinha_Destino oDestino = Montar_Linha(sNome_Produto, objContexto);
                 oDestino.Tipo_Produto = cntTipo_Produto_Base;
                 // Base rows carry no width. Their description uses the block label as written, not
                 // its myBases translation.
@@ -318,13 +318,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// O material é a primeira célula de texto abaixo do preço; uma célula numérica antes dela
         /// encerra a busca sem material.
         /// </summary>
-        private static string Pegar_Material_Da_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static string Pegar_Material_Da_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
             // The search walks down the price's own column and skips empty cells. The next number,
             // such as the price below, ends it with no material.
-            for (int iBriridor_Baixo = iBriridor + 1; iBriridor_Baixo <= objIntervalo.BottomRowIndex; iBriridor_Baixo++)
+            for (int iLinha_Baixo = iLinha + 1; iLinha_Baixo <= objIntervalo.BottomRowIndex; iLinha_Baixo++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor_Baixo, iColuna];
+                Cell objCelula = objPlanilha.Cells[iLinha_Baixo, iColuna];
 
                 if (objCelula.Value.IsNumeric)
                 {
@@ -333,21 +333,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 if (objCelula.Value.IsText)
                 {
-                    return Pegar_Texto(objPlanilha, iBriridor_Baixo, iColuna);
+                    return Pegar_Texto(objPlanilha, iLinha_Baixo, iColuna);
                 }
             }
 
             return String.Empty;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino oDestino = new clsBriridor_Destino();
+            clsLinha_Destino oDestino = new clsLinha_Destino();
             oDestino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
             oDestino.Fornecedor = objContexto.Nome_Fornecedor;
             oDestino.Nome_Produto = sNome_Produto;
             oDestino.Referencia_Fornecedor = sNome_Produto;
-            oDestino.Briridor_Produto = cntBriridor_Produto;
+            oDestino.Linha_Produto = cntLinha_Produto;
             oDestino.Unidade = cntUnidade;
 
             return oDestino;

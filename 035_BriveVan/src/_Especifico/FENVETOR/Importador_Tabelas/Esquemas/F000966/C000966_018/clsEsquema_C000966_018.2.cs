@@ -20,7 +20,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntRotulo_Base = "BASE ";
@@ -42,9 +42,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo => cntCodigo;
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            var lstLinhas = new List<clsBriridor_Destino>();
+            var lstLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -62,9 +62,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             bool bBase = false;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto_Grupo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Produtos);
+                string sTexto_Grupo = Pegar_Texto(objPlanilha, iLinha, iColuna_Produtos);
 
                 // A new group clears the swivel system, so fixed tables after a swivel block are
                 // not labelled swivel.
@@ -75,7 +75,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     bBase = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
                 }
 
-                string sConteudo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sConteudo = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
                 // Checked before the diameter so a swivel header row never emits prices.
                 Match objSistema = myRegex_Sistema.Match(sConteudo);
@@ -97,22 +97,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                     double? dblLargura = Converter_Metro_Centimetro(objDiametro.Groups["diametro"].Value);
 
-                    // Uma briridor por acabamento com preço — as colunas vêm esparsas e cada uma é um preço.
+                    // Uma linha por acabamento com preço — as colunas vêm esparsas e cada uma é um preço.
                     foreach (clsAcabamento objAcabamento in lstAcabamentos)
                     {
-                        double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         if (dblCusto == null) continue;
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, sBase_Giratorio, objAcabamento.Rotulo);
-                        objBriridor.Largura = dblLargura;
-                        objBriridor.Altura = cntAltura_Padrao;
-                        objBriridor.Custo = dblCusto;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, sBase_Giratorio, objAcabamento.Rotulo);
+                        objLinha.Largura = dblLargura;
+                        objLinha.Altura = cntAltura_Padrao;
+                        objLinha.Custo = dblCusto;
 
-                        lstLinhas.Add(objBriridor);
+                        lstLinhas.Add(objLinha);
                     }
 
                     continue;
@@ -121,7 +121,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // Base group rows produce one base row per numeric cell right of the sizes column.
                 if (bBase)
                 {
-                    lstLinhas.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sNome_Produto, objContexto));
+                    lstLinhas.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sNome_Produto, objContexto));
 
                     continue;
                 }
@@ -129,7 +129,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // Group header rows never replace the finish headers.
                 if (sTexto_Grupo.Length > 0) continue;
 
-                var lstNovos = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                var lstNovos = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
 
                 // An empty scan keeps the previous finishes, so blank separator rows do not drop
                 // them.
@@ -160,27 +160,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna))) return iColuna;
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna))) return iColuna;
                 }
             }
 
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
         }
 
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             var lstAcabamentos = new List<clsAcabamento>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 // Only text cells are finish labels; prices and blanks are skipped.
-                if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText) continue;
+                if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText) continue;
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                 if (sRotulo.Length == 0) continue;
 
@@ -209,21 +209,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sConteudo.Length > 0) return sConteudo.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty) return string.Empty;
 
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only cells stored as numbers count as prices.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
@@ -231,27 +231,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return objCelula.Value.NumericValue;
         }
 
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            var lstLinhas = new List<clsBriridor_Destino>();
+            var lstLinhas = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dblCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                 if (dblCusto == null) continue;
 
                 // O material do bloco está nas linhas de baixo, na mesma coluna.
-                string sMaterial = Pegar_Material_Da_Base(objPlanilha, objIntervalo, iBriridor, iColuna);
+                string sMaterial = Pegar_Material_Da_Base(objPlanilha, objIntervalo, iLinha, iColuna);
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Limpar(cntRotulo_Base + sMaterial);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dblCusto;
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Limpar(cntRotulo_Base + sMaterial);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dblCusto;
 
-                lstLinhas.Add(objBriridor);
+                lstLinhas.Add(objLinha);
             }
 
             return lstLinhas;
@@ -261,34 +261,34 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Scans down the same column; a numeric cell first means the next price block starts and
         /// the material is empty, giving "BASE" alone.
         /// </summary>
-        private static string Pegar_Material_Da_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static string Pegar_Material_Da_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
-            for (int iBriridor_Abaixo = iBriridor + 1; iBriridor_Abaixo <= objIntervalo.BottomRowIndex; iBriridor_Abaixo++)
+            for (int iLinha_Abaixo = iLinha + 1; iLinha_Abaixo <= objIntervalo.BottomRowIndex; iLinha_Abaixo++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor_Abaixo, iColuna];
+                Cell objCelula = objPlanilha.Cells[iLinha_Abaixo, iColuna];
 
                 if (objCelula.Value.IsNumeric) return string.Empty;
 
-                if (objCelula.Value.IsText) return Pegar_Texto(objPlanilha, iBriridor_Abaixo, iColuna);
+                if (objCelula.Value.IsText) return Pegar_Texto(objPlanilha, iLinha_Abaixo, iColuna);
             }
 
             return string.Empty;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            var objBriridor = new clsBriridor_Destino();
+            var objLinha = new clsLinha_Destino();
 
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
 
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
 
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            return objBriridor;
+            return objLinha;
         }
 
         private static string Montar_Descricao(string sGrupo, string sSistema, string sBase_Giratorio, string sAcabamento)

@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         /// <summary>
@@ -85,9 +85,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <param name="objOrigem">Planilha de origem.</param>
         /// <param name="objContexto">Contexto da importação.</param>
         /// <returns>Lista de linhas de destino.</returns>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -149,14 +149,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         double? dCusto = Pegar_Numero(objPlanilha, i, objAcabamento.Coluna);
                         if (dCusto == null) continue;
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, sBase_Giratorio, objAcabamento.Rotulo);
-                        objBriridor.Largura = dLargura;
-                        objBriridor.Altura = cntAltura_Padrao;
-                        objBriridor.Custo = dCusto;
+                        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, sBase_Giratorio, objAcabamento.Rotulo);
+                        objLinha.Largura = dLargura;
+                        objLinha.Altura = cntAltura_Padrao;
+                        objLinha.Custo = dCusto;
 
-                        objRetorno.Add(objBriridor);
+                        objRetorno.Add(objLinha);
                     }
                 }
                 else if (bBloco_Base)
@@ -167,10 +167,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
                 else if (sDescricao.Length <= 0)
                 {
-                    List<clsAcabamento> objAcabamentos_Briridor = Pegar_Acabamentos(objPlanilha, objIntervalo, i, iColuna_Medidas);
-                    if (objAcabamentos_Briridor.Count > 0)
+                    List<clsAcabamento> objAcabamentos_Linha = Pegar_Acabamentos(objPlanilha, objIntervalo, i, iColuna_Medidas);
+                    if (objAcabamentos_Linha.Count > 0)
                     {
-                        objAcabamentos = objAcabamentos_Briridor;
+                        objAcabamentos = objAcabamentos_Linha;
                     }
                 }
             }
@@ -235,10 +235,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         /// <param name="objPlanilha">Planilha de preços.</param>
         /// <param name="objIntervalo">Intervalo com dados.</param>
-        /// <param name="iBriridor">Briridor do cabeçalho.</param>
+        /// <param name="iLinha">Linha do cabeçalho.</param>
         /// <param name="iColuna_Medidas">Coluna de medidas.</param>
         /// <returns>Lista de acabamentos com a respectiva coluna.</returns>
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> objAcabamentos = new List<clsAcabamento>();
 
@@ -247,9 +247,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             for (int j = iColuna_Medidas + 1; j <= objIntervalo.RightColumnIndex; j++)
             {
                 // Numeric header cells are ignored, so a price row never becomes a header.
-                if (objPlanilha.Cells[iBriridor, j].Value.IsText == false) continue;
+                if (objPlanilha.Cells[iLinha, j].Value.IsText == false) continue;
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, j);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, j);
                 if (sRotulo.Length == 0) continue;
 
                 clsAcabamento objAcabamento = new clsAcabamento();
@@ -263,7 +263,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Pega o nome comum dos produtos com base na primeira briridor da planilha.
+        /// Pega o nome comum dos produtos com base na primeira linha da planilha.
         /// </summary>
         /// <param name="objPlanilha">Planilha de preços.</param>
         /// <param name="objIntervalo">Intervalo com dados.</param>
@@ -284,7 +284,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         #region Leitura auxiliar
@@ -292,9 +292,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Pega o texto exibido em uma célula.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
 
             // DisplayText is the formatted value. Line breaks and runs of spaces inside a cell
@@ -305,9 +305,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Pega o valor numérico de uma célula.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // A price stored as text returns null and is skipped like an empty cell.
             if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric == false) return null;
 
@@ -321,27 +321,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Monta as linhas dos pés (bases) do bloco, um por coluna com valor.
         /// </summary>
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo,
-                                                                 int iBriridor, int iColuna_Medidas,
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo,
+                                                                 int iLinha, int iColuna_Medidas,
                                                                  string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objRetorno = new List<clsLinha_Destino>();
 
             // Base rows get no width.
             for (int j = iColuna_Medidas + 1; j <= objIntervalo.RightColumnIndex; j++)
             {
-                double? dCusto = Pegar_Numero(objPlanilha, iBriridor, j);
+                double? dCusto = Pegar_Numero(objPlanilha, iLinha, j);
                 if (dCusto == null) continue;
 
-                string sMaterial = Pegar_Material_Da_Base(objPlanilha, objIntervalo, iBriridor, j);
+                string sMaterial = Pegar_Material_Da_Base(objPlanilha, objIntervalo, iLinha, j);
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Limpar(cntRotulo_Base + sMaterial);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dCusto;
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Limpar(cntRotulo_Base + sMaterial);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dCusto;
 
-                objRetorno.Add(objBriridor);
+                objRetorno.Add(objLinha);
             }
 
             return objRetorno;
@@ -351,12 +351,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Pega o material do pé (bloco de cima) percorrendo as linhas abaixo na mesma coluna.
         /// </summary>
         private static string Pegar_Material_Da_Base(Worksheet objPlanilha, CellRange objIntervalo,
-                                                     int iBriridor, int iColuna)
+                                                     int iLinha, int iColuna)
         {
             // The material label sits below its price in the same column, and empty cells are
             // skipped. If a numeric cell comes first there is no label, and the description
             // becomes just "BASE" after Limpar.
-            for (int i = iBriridor + 1; i <= objIntervalo.BottomRowIndex; i++)
+            for (int i = iLinha + 1; i <= objIntervalo.BottomRowIndex; i++)
             {
                 Cell objCelula = objPlanilha.Cells[i, iColuna];
                 if (objCelula.Value.IsNumeric) break;
@@ -371,30 +371,30 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         #endregion
 
-        #region Montagem da briridor de destino
+        #region Montagem da linha de destino
 
         /// <summary>
-        /// Monta uma briridor do modelo de saída preenchida com os dados comuns.
+        /// Monta uma linha do modelo de saída preenchida com os dados comuns.
         /// </summary>
         /// <param name="sNome_Produto">Nome comum dos produtos.</param>
         /// <param name="objContexto">Contexto da importação.</param>
-        /// <returns>Briridor de destino.</returns>
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        /// <returns>Linha de destino.</returns>
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            clsLinha_Destino objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            return objBriridor;
+            return objLinha;
         }
 
         /// <summary>
         /// Monta a descrição do acabamento.
-        /// Para sistema giratório, combina a base e o sistema do cabeçalho com o tampo da briridor.
+        /// Para sistema giratório, combina a base e o sistema do cabeçalho com o tampo da linha.
         /// Para base fixa, usa o material do próprio bloco e o rótulo da coluna.
         /// </summary>
         private static string Montar_Descricao(string sGrupo, string sSistema, string sBase_Giratorio, string sAcabamento)

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntRotulo_Base = "BASE ";
@@ -59,9 +59,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo => cntCodigo;
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            var lstLinhas = new List<clsBriridor_Destino>();
+            var lstLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -81,9 +81,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             bool bBase = false;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto_Grupo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Produtos);
+                string sTexto_Grupo = Pegar_Texto(objPlanilha, iLinha, iColuna_Produtos);
 
                 // A non-empty first column starts a new group, clearing the swivel system so fixed
                 // tables after a swivel block are not described as swivel.
@@ -94,7 +94,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     bBase = Normalizar(sGrupo).StartsWith(cntRotulo_Base) && !myBlocos.ContainsKey(Normalizar(sGrupo));
                 }
 
-                string sConteudo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sConteudo = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
                 // The swivel check runs before the diameter check, so a header row carrying both
                 // texts is treated as a swivel header and yields no prices.
@@ -120,22 +120,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                     double? dblLargura = Converter_Metro_Centimetro(objDiametro.Groups["diametro"].Value);
 
-                    // Uma briridor por acabamento com preço — as colunas vêm esparsas e cada uma é um preço.
+                    // Uma linha por acabamento com preço — as colunas vêm esparsas e cada uma é um preço.
                     foreach (clsAcabamento objAcabamento in lstAcabamentos)
                     {
-                        double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         if (dblCusto == null) continue;
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, sChave_Giratorio, objAcabamento.Rotulo);
-                        objBriridor.Largura = dblLargura;
-                        objBriridor.Altura = cntAltura_Padrao;
-                        objBriridor.Custo = dblCusto;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, sChave_Giratorio, objAcabamento.Rotulo);
+                        objLinha.Largura = dblLargura;
+                        objLinha.Altura = cntAltura_Padrao;
+                        objLinha.Custo = dblCusto;
 
-                        lstLinhas.Add(objBriridor);
+                        lstLinhas.Add(objLinha);
                     }
 
                     continue;
@@ -145,7 +145,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // its rows becomes a base row.
                 if (bBase)
                 {
-                    lstLinhas.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
+                    lstLinhas.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
 
                     continue;
                 }
@@ -153,7 +153,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // Group header rows never replace the finish headers.
                 if (sTexto_Grupo.Length > 0) continue;
 
-                var lstNovos = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                var lstNovos = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
 
                 // Only a row with at least one text cell right of the sizes column replaces the
                 // finishes, so blank or numeric rows keep the previous headers.
@@ -184,18 +184,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna))) return iColuna;
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna))) return iColuna;
                 }
             }
 
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
         }
 
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             var lstAcabamentos = new List<clsAcabamento>();
 
@@ -203,9 +203,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 // Numeric or empty cells are skipped so price cells are never taken as finish
                 // labels.
-                if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText) continue;
+                if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText) continue;
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                 if (sRotulo.Length == 0) continue;
 
@@ -235,12 +235,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sConteudo.Length > 0) return sConteudo.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty) return string.Empty;
 
@@ -249,9 +249,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Text that looks like a number is not a price; only cells stored as numbers count.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
@@ -259,43 +259,43 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return objCelula.Value.NumericValue;
         }
 
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            var lstLinhas = new List<clsBriridor_Destino>();
+            var lstLinhas = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dblCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                 if (dblCusto == null) continue;
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Limpar(sGrupo);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dblCusto;
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Limpar(sGrupo);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dblCusto;
 
-                lstLinhas.Add(objBriridor);
+                lstLinhas.Add(objLinha);
             }
 
             return lstLinhas;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            var objBriridor = new clsBriridor_Destino();
+            var objLinha = new clsLinha_Destino();
 
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
 
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
 
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            return objBriridor;
+            return objLinha;
         }
 
         private static string Montar_Descricao(string sGrupo, string sSistema, string sChave_Giratorio, string sAcabamento)

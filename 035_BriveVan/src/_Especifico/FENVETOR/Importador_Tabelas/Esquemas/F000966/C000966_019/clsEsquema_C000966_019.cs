@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntRotulo_Base = "BASE ";
         private const string cntRotulo_Cristal = "CRISTAL";
@@ -52,9 +52,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo { get { return cntCodigo; } }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -71,24 +71,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sChave_Giratorio = string.Empty;
             bool pbBlocoBase = false;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // o rótulo do grupo fica na coluna dos rótulos
-                string sGrupo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Rotulo);
+                string sGrupo = Pegar_Texto(objPlanilha, iLinha, iColuna_Rotulo);
                 // A non-empty label starts a new group and clears the system. Only labels starting
                 // with "BASE " after normalisation open a base block, unless the label is a table
                 // block of myBlocos.
                 if (sGrupo.Length > 0) { sGrupo_Atual = sGrupo; sSistema_Atual = string.Empty; pbBlocoBase = Normalizar(sGrupo_Atual).StartsWith(cntRotulo_Base) && !myBlocos.ContainsKey(Normalizar(sGrupo_Atual)); }
 
                 // a coluna das medidas traz o sistema giratório, a medida ou nada
-                string sPainel = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sPainel = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
                 // Tested before the diameter, so a cell holding both counts only as a system row.
                 Match objMatch_Sistema = myRegex_Sistema.Match(sPainel);
                 if (objMatch_Sistema.Success)
                 {
                     sSistema_Atual = objMatch_Sistema.Groups["sistema"].Value.Trim();
-                    // o rótulo da briridor do sistema escolhe o bloco; sem rótulo, vale o bloco padrão do giratório
+                    // o rótulo da linha do sistema escolhe o bloco; sem rótulo, vale o bloco padrão do giratório
                     sChave_Giratorio = sGrupo.Length > 0 ? sGrupo : cntBloco_Sem_Nome;
                     pbBlocoBase = false;
                     continue;
@@ -103,36 +103,36 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // Metres to centimetres: "Ø 1,20" gives 120.
                     double? dLargura = Converter_Metro_Centimetro(objMatch_Diametro.Groups["diametro"].Value);
 
-                    // cada coluna de acabamento tem o próprio preço na mesma briridor da medida
+                    // cada coluna de acabamento tem o próprio preço na mesma linha da medida
                     foreach (clsAcabamento objAcabamento in objAcabamentos)
                     {
-                        double? dPreco = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dPreco = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (!dPreco.HasValue) { continue; }
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo_Atual, sSistema_Atual, sChave_Giratorio, objAcabamento.Rotulo);
-                        objBriridor.Largura = dLargura;
-                        objBriridor.Altura = cntAltura_Padrao;
-                        objBriridor.Custo = dPreco;
-                        objLinhas.Add(objBriridor);
+                        clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo_Atual, sSistema_Atual, sChave_Giratorio, objAcabamento.Rotulo);
+                        objLinha.Largura = dLargura;
+                        objLinha.Altura = cntAltura_Padrao;
+                        objLinha.Custo = dPreco;
+                        objLinhas.Add(objLinha);
                     }
                     continue;
                 }
 
-                // base sem medida: cada coluna com preço gera uma briridor de base
+                // base sem medida: cada coluna com preço gera uma linha de base
                 if (pbBlocoBase)
                 {
-                    objLinhas.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo_Atual, sNome_Produto, objContexto));
+                    objLinhas.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo_Atual, sNome_Produto, objContexto));
                     continue;
                 }
 
                 // cabeçalho de acabamentos: atualiza o acabamento de cada coluna
                 if (sGrupo.Length > 0) { continue; }
 
-                List<clsAcabamento> objAcabamentos_Briridor = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                List<clsAcabamento> objAcabamentos_Linha = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
                 // Rows with no text right of the measure column keep the previous finishes.
-                if (objAcabamentos_Briridor.Count > 0) { objAcabamentos = objAcabamentos_Briridor; }
+                if (objAcabamentos_Linha.Count > 0) { objAcabamentos = objAcabamentos_Linha; }
             }
 
             return objLinhas;
@@ -163,11 +163,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna))) { return iColuna; }
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna))) { return iColuna; }
                 }
             }
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
@@ -176,15 +176,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Cada célula textual à direita da coluna das medidas é um acabamento.
         /// </summary>
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> objAcabamentos = new List<clsAcabamento>();
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 // Numeric cells are prices and never become finish names.
-                if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText) { continue; }
+                if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText) { continue; }
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sRotulo.Length == 0) { continue; }
 
                 clsAcabamento objAcabamento = new clsAcabamento();
@@ -196,7 +196,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// O nome do produto é a primeira célula textual da primeira briridor usada da planilha.
+        /// O nome do produto é a primeira célula textual da primeira linha usada da planilha.
         /// </summary>
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
@@ -208,57 +208,57 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 string sTexto = Pegar_Texto(objPlanilha, objIntervalo.TopRowIndex, iColuna);
                 if (sTexto.Length > 0) { return sTexto.ToUpper(); }
             }
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) { return string.Empty; }
             // Uses the displayed text, so cell formatting decides what the regexes see.
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) { return null; }
             return objCelula.Value.NumericValue;
         }
 
         /// <summary>
-        /// Gera uma briridor de base para cada coluna com preço à direita da coluna das medidas.
+        /// Gera uma linha de base para cada coluna com preço à direita da coluna das medidas.
         /// </summary>
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objLinhas = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dPreco = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dPreco = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (!dPreco.HasValue) { continue; }
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Limpar(sGrupo);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dPreco;
-                objLinhas.Add(objBriridor);
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Limpar(sGrupo);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dPreco;
+                objLinhas.Add(objLinha);
             }
 
             return objLinhas;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
-            return objBriridor;
+            clsLinha_Destino objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
+            return objLinha;
         }
 
         private static string Montar_Descricao(string sGrupo, string sSistema, string sChave_Giratorio, string sAcabamento)

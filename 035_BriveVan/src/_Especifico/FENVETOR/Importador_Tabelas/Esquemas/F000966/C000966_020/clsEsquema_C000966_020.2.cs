@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_020
 {
     //
-    // Esquema para as planilhas em que cada briridor representa uma medida (diâmetro) e os
+    // Esquema para as planilhas em que cada linha representa uma medida (diâmetro) e os
     // preços ficam nas colunas à direita da coluna de medidas (acabamentos).
     //
     public class clsEsquema_C000966_020 : IEsquema
@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntRotulo_Base = "BASE ";
@@ -35,9 +35,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo => cntCodigo;
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> oResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> oResultado = new List<clsLinha_Destino>();
 
             Worksheet oPlanilha = Pegar_Planilha(objOrigem);
             CellRange oIntervalo = oPlanilha.GetUsedRange();
@@ -56,9 +56,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // This is a single top-down pass with state carried across rows. The current finish
             // header, group title and rotating system apply to every row below them until
             // replaced, so the row order in the sheet determines the descriptions.
-            for (int iBriridor = oIntervalo.TopRowIndex; iBriridor <= oIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = oIntervalo.TopRowIndex; iLinha <= oIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto_Base = Pegar_Texto(oPlanilha, iBriridor, iColuna_Base);
+                string sTexto_Base = Pegar_Texto(oPlanilha, iLinha, iColuna_Base);
                 if (sTexto_Base.Length > 0)
                 {
                     sBase = sTexto_Base;
@@ -68,7 +68,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     bBase_Ativa = Normalizar(sBase).StartsWith(cntRotulo_Base);
                 }
 
-                string sMedida = Pegar_Texto(oPlanilha, iBriridor, iColuna_Medidas);
+                string sMedida = Pegar_Texto(oPlanilha, iLinha, iColuna_Medidas);
 
                 Match oMatchSistema = myRegex_Sistema.Match(sMedida);
                 if (oMatchSistema.Success)
@@ -91,21 +91,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // diameter seen before any header emits nothing.
                     foreach (clsAcabamento oAcabamento in oAcabamentos)
                     {
-                        double? dPreco = Pegar_Numero(oPlanilha, iBriridor, oAcabamento.Coluna);
+                        double? dPreco = Pegar_Numero(oPlanilha, iLinha, oAcabamento.Coluna);
                         if (!dPreco.HasValue)
                             continue;
 
-                        clsBriridor_Destino oBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                        clsLinha_Destino oLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                        oBriridor.Tipo_Produto = cntTipo_Produto;
-                        oBriridor.Descricao_Acabamento = Montar_Descricao(sBase, sSistema, oAcabamento.Rotulo);
+                        oLinha.Tipo_Produto = cntTipo_Produto;
+                        oLinha.Descricao_Acabamento = Montar_Descricao(sBase, sSistema, oAcabamento.Rotulo);
                         // Round tops have only a diameter; it goes into Largura and Profundidade
                         // stays unset.
-                        oBriridor.Largura = dDiametro;
-                        oBriridor.Altura = cntAltura_Padrao;
-                        oBriridor.Custo = dPreco;
+                        oLinha.Largura = dDiametro;
+                        oLinha.Altura = cntAltura_Padrao;
+                        oLinha.Custo = dPreco;
 
-                        oResultado.Add(oBriridor);
+                        oResultado.Add(oLinha);
                     }
 
                     continue;
@@ -115,7 +115,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     // Base-only rows take every numeric cell right of the measures column as a
                     // price, with no finish label.
-                    oResultado.AddRange(Montar_Linhas_Base(oPlanilha, oIntervalo, iBriridor, iColuna_Medidas, sBase, sNome_Produto, objContexto));
+                    oResultado.AddRange(Montar_Linhas_Base(oPlanilha, oIntervalo, iLinha, iColuna_Medidas, sBase, sNome_Produto, objContexto));
                     continue;
                 }
 
@@ -125,7 +125,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // A row with no text cells right of the measures column keeps the previous header
                 // instead of clearing it.
-                List<clsAcabamento> oCabecalho = Pegar_Acabamentos(oPlanilha, oIntervalo, iBriridor, iColuna_Medidas);
+                List<clsAcabamento> oCabecalho = Pegar_Acabamentos(oPlanilha, oIntervalo, iLinha, iColuna_Medidas);
                 if (oCabecalho.Count > 0)
                     oAcabamentos = oCabecalho;
             }
@@ -152,13 +152,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
                     // The first cell matching "Ø n" in row-major order fixes the measures column
                     // for the whole sheet.
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)))
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)))
                         return iColuna;
                 }
             }
@@ -166,18 +166,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
         }
 
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> oResultado = new List<clsAcabamento>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+                Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
                 // Numeric cells are excluded so that a price row is never mistaken for a header.
                 if (!oCelula.Value.IsText)
                     continue;
 
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sTexto.Length == 0)
                     continue;
 
@@ -204,62 +204,62 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sNome_Produto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
             if (oCelula.Value.IsEmpty)
                 return string.Empty;
 
             return Regex.Replace(oCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
             if (oCelula.Value.IsEmpty || !oCelula.Value.IsNumeric)
                 return null;
 
             return oCelula.Value.NumericValue;
         }
 
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> oResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> oResultado = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dPreco = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dPreco = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (!dPreco.HasValue)
                     continue;
 
-                clsBriridor_Destino oBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                clsLinha_Destino oLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                oBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                oBriridor.Descricao_Acabamento = Limpar(sGrupo);
-                oBriridor.Altura = cntAltura_Padrao;
-                oBriridor.Custo = dPreco;
+                oLinha.Tipo_Produto = cntTipo_Produto_Base;
+                oLinha.Descricao_Acabamento = Limpar(sGrupo);
+                oLinha.Altura = cntAltura_Padrao;
+                oLinha.Custo = dPreco;
 
-                oResultado.Add(oBriridor);
+                oResultado.Add(oLinha);
             }
 
             return oResultado;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino oBriridor = new clsBriridor_Destino();
+            clsLinha_Destino oLinha = new clsLinha_Destino();
 
-            oBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            oBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            oBriridor.Nome_Produto = sNome_Produto;
-            oBriridor.Referencia_Fornecedor = sNome_Produto;
-            oBriridor.Briridor_Produto = cntBriridor_Produto;
-            oBriridor.Unidade = cntUnidade;
+            oLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            oLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            oLinha.Nome_Produto = sNome_Produto;
+            oLinha.Referencia_Fornecedor = sNome_Produto;
+            oLinha.Linha_Produto = cntLinha_Produto;
+            oLinha.Unidade = cntUnidade;
 
-            return oBriridor;
+            return oLinha;
         }
 
         private static string Montar_Descricao(string sGrupo, string sSistema, string sAcabamento)

@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_021
 {
     //
-    // Esquema para as planilhas em que cada briridor representa um modelo de mesa com
+    // Esquema para as planilhas em que cada linha representa um modelo de mesa com
     // preços por acabamento.
     //
     public class clsEsquema_C000966_021 : IEsquema
@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Produto = "PRODUTO";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntMeio_Descricao = " LAMINADA OU LACA C/ TAMPO LAMINADO NATURAL (";
@@ -37,9 +37,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo => cntCodigo;
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> oResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> oResultado = new List<clsLinha_Destino>();
 
             Worksheet oPlanilha = Pegar_Planilha(objOrigem);
             CellRange oIntervalo = oPlanilha.GetUsedRange();
@@ -50,9 +50,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // Data rows start right below the "PRODUTO" header. Rows whose product cell does not
             // begin with "MODELO <n>" or carries no "W x D" size are skipped, so titles, notes and
             // legends in the same column produce nothing.
-            for (int iBriridor = oCabecalho.Briridor + 1; iBriridor <= oIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = oCabecalho.Linha + 1; iLinha <= oIntervalo.BottomRowIndex; iLinha++)
             {
-                string sModelo = Pegar_Texto(oPlanilha, iBriridor, oCabecalho.Coluna_Produto);
+                string sModelo = Pegar_Texto(oPlanilha, iLinha, oCabecalho.Coluna_Produto);
                 Match oMatchModelo = myRegex_Modelo.Match(sModelo);
                 if (!oMatchModelo.Success)
                     continue;
@@ -75,28 +75,28 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     // Only numeric cells count as prices; text such as "CONSULTAR" or a blank cell
                     // skips that finish for this model.
-                    double? dPreco = Pegar_Numero(oPlanilha, iBriridor, oAcabamento.Coluna);
+                    double? dPreco = Pegar_Numero(oPlanilha, iLinha, oAcabamento.Coluna);
                     if (!dPreco.HasValue)
                         continue;
 
-                    clsBriridor_Destino oBriridor = new clsBriridor_Destino();
+                    clsLinha_Destino oLinha = new clsLinha_Destino();
 
-                    oBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    oBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                    oBriridor.Tipo_Produto = cntTipo_Produto;
-                    oBriridor.Nome_Produto = sNome_Produto;
-                    oBriridor.Descricao_Acabamento = Montar_Descricao(iColunas, oAcabamento);
-                    oBriridor.Largura = dLargura;
-                    oBriridor.Profundidade = dProfundidade;
-                    oBriridor.Altura = cntAltura_Padrao;
+                    oLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    oLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                    oLinha.Tipo_Produto = cntTipo_Produto;
+                    oLinha.Nome_Produto = sNome_Produto;
+                    oLinha.Descricao_Acabamento = Montar_Descricao(iColunas, oAcabamento);
+                    oLinha.Largura = dLargura;
+                    oLinha.Profundidade = dProfundidade;
+                    oLinha.Altura = cntAltura_Padrao;
                     // The supplier reference is the sheet's product name, so every row from one
                     // file shares the same reference.
-                    oBriridor.Referencia_Fornecedor = sNome_Produto;
-                    oBriridor.Briridor_Produto = cntBriridor_Produto;
-                    oBriridor.Custo = dPreco;
-                    oBriridor.Unidade = cntUnidade;
+                    oLinha.Referencia_Fornecedor = sNome_Produto;
+                    oLinha.Linha_Produto = cntLinha_Produto;
+                    oLinha.Custo = dPreco;
+                    oLinha.Unidade = cntUnidade;
 
-                    oResultado.Add(oBriridor);
+                    oResultado.Add(oLinha);
                 }
             }
 
@@ -125,17 +125,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
                     // Only the first "PRODUTO" cell in row-major order is taken as the header;
                     // Normalizar makes "Produto" and "PRODUTO" equal.
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Produto)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Produto)
                         continue;
 
                     clsCabecalho oCabecalho = new clsCabecalho();
-                    oCabecalho.Briridor = iBriridor;
+                    oCabecalho.Linha = iLinha;
                     oCabecalho.Coluna_Produto = iColuna;
 
                     // Every non-empty cell to the right of the header on the same row becomes a
@@ -143,7 +143,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // note text.
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         if (sRotulo.Length == 0)
                             continue;
 
@@ -174,15 +174,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // no colon after the number, so it is not picked up here.
             string sModelo_Normalizado = Normalizar(sModelo) + ":";
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+                    Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
                     if (!oCelula.Value.IsText)
                         continue;
 
-                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     // Only the first legend cell starting with this model is examined. If it lacks
                     // "COM n COLUNA(S)", scanning continues to later cells.
                     if (!sTexto.StartsWith(sModelo_Normalizado))
@@ -205,15 +205,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // "ACABAMENTO FREIJO CLARO" yields only "FREIJO".
             Regex oRegrex = new Regex(Regex.Escape(Normalizar(sRotulo)) + @"\b.*?ACABAMENTO\s+(?<acabamento>\p{L}+)", RegexOptions.Singleline);
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+                    Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
                     if (!oCelula.Value.IsText)
                         continue;
 
-                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     Match oMatch = oRegrex.Match(sTexto);
                     if (oMatch.Success)
                         return oMatch.Groups["acabamento"].Value;
@@ -239,12 +239,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sNome_Produto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
             if (oCelula.Value.IsEmpty)
                 return string.Empty;
 
@@ -254,9 +254,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(oCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
             if (oCelula.Value.IsEmpty || !oCelula.Value.IsNumeric)
                 return null;
 
@@ -326,7 +326,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Produto { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

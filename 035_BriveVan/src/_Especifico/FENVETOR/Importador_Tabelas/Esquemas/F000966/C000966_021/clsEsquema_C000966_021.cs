@@ -14,7 +14,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Produto = "PRODUTO";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntMeio_Descricao = " LAMINADA OU LACA C/ TAMPO LAMINADO NATURAL (";
         private const string cntPrefixo_Descricao = "BASE ";
@@ -34,9 +34,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo { get { return cntCodigo; } }
         
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> myTabelas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myTabelas = new List<clsLinha_Destino>();
             Worksheet myPlanilha = Pegar_Planilha(objOrigem);
             CellRange myIntervalo = myPlanilha.GetUsedRange();
             clsCabecalho myCabecalho = Pegar_Cabecalho(myPlanilha, myIntervalo);
@@ -44,9 +44,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Data rows start just below the header row. Rows whose product cell does not start
             // with "MODELO n", or that lack a "W x D" size, are skipped.
-            for (int iBriridor = myCabecalho.Briridor + 1; iBriridor <= myIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = myCabecalho.Linha + 1; iLinha <= myIntervalo.BottomRowIndex; iLinha++)
             {
-                string sProduto = Pegar_Texto(myPlanilha, iBriridor, myCabecalho.Coluna_Produto);
+                string sProduto = Pegar_Texto(myPlanilha, iLinha, myCabecalho.Coluna_Produto);
                 Match myMatch_Modelo = myRegex_Modelo.Match(sProduto);
                 if (!myMatch_Modelo.Success) continue;
 
@@ -62,24 +62,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento myAcabamento in myCabecalho.Acabamentos)
                 {
-                    double? nCusto = Pegar_Numero(myPlanilha, iBriridor, myAcabamento.Coluna);
+                    double? nCusto = Pegar_Numero(myPlanilha, iLinha, myAcabamento.Coluna);
                     // A finish column without a numeric price on this row yields no output row.
                     if (!nCusto.HasValue) continue;
 
-                    clsBriridor_Destino myBriridor = new clsBriridor_Destino();
-                    myBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    myBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                    myBriridor.Tipo_Produto = cntTipo_Produto;
-                    myBriridor.Nome_Produto = sNome_Produto;
-                    myBriridor.Descricao_Acabamento = Montar_Descricao(iColunas, myAcabamento);
-                    myBriridor.Largura = nLargura;
-                    myBriridor.Profundidade = nProfundidade;
-                    myBriridor.Altura = cntAltura_Padrao;
-                    myBriridor.Referencia_Fornecedor = sNome_Produto;
-                    myBriridor.Briridor_Produto = cntBriridor_Produto;
-                    myBriridor.Custo = nCusto;
-                    myBriridor.Unidade = cntUnidade;
-                    myTabelas.Add(myBriridor);
+                    clsLinha_Destino myLinha = new clsLinha_Destino();
+                    myLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    myLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                    myLinha.Tipo_Produto = cntTipo_Produto;
+                    myLinha.Nome_Produto = sNome_Produto;
+                    myLinha.Descricao_Acabamento = Montar_Descricao(iColunas, myAcabamento);
+                    myLinha.Largura = nLargura;
+                    myLinha.Profundidade = nProfundidade;
+                    myLinha.Altura = cntAltura_Padrao;
+                    myLinha.Referencia_Fornecedor = sNome_Produto;
+                    myLinha.Linha_Produto = cntLinha_Produto;
+                    myLinha.Custo = nCusto;
+                    myLinha.Unidade = cntUnidade;
+                    myTabelas.Add(myLinha);
                 }
             }
 
@@ -111,19 +111,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Produto) continue;
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Produto) continue;
 
                     clsCabecalho myCabecalho = new clsCabecalho();
-                    myCabecalho.Briridor = iBriridor;
+                    myCabecalho.Linha = iLinha;
                     myCabecalho.Coluna_Produto = iColuna;
 
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         if (sRotulo.Length <= 0) continue;
 
                         clsAcabamento myAcabamento = new clsAcabamento();
@@ -152,14 +152,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
             string sPrefixo = Normalizar(sModelo) + ":";
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+                    Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
                     if (!myCelula.Value.IsText) continue;
 
-                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     if (!sTexto.StartsWith(sPrefixo)) continue;
 
                     Match myMatch = myRegex_Colunas.Match(sTexto);
@@ -182,14 +182,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // The label is escaped, so characters such as "(" or "." in it match literally.
             Regex myRegex_Legenda = new Regex(Regex.Escape(Normalizar(sRotulo)) + @"\b.*?ACABAMENTO\s+(?<acabamento>\p{L}+)", RegexOptions.Singleline);
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+                    Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
                     if (!myCelula.Value.IsText) continue;
 
-                    Match myMatch = myRegex_Legenda.Match(Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)));
+                    Match myMatch = myRegex_Legenda.Match(Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)));
                     if (myMatch.Success) return myMatch.Groups["acabamento"].Value;
                 }
             }
@@ -212,16 +212,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sTexto.Length > 0) return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
         /// Uses the displayed text, with runs of whitespace collapsed to one space. Returns an
         /// empty string for an empty cell.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
             if (myCelula.Value.IsEmpty) return string.Empty;
 
             return Regex.Replace(myCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
@@ -230,9 +230,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Only numeric values count. A price typed as text gives null.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric) return null;
 
             return myCelula.Value.NumericValue;
@@ -306,7 +306,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Acabamentos = new List<clsAcabamento>();
             }
 
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Produto { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
         }

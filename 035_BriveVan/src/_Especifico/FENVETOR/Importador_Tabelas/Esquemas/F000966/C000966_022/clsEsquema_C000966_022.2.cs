@@ -20,7 +20,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntRotulo_Base = "BASE ";
@@ -58,9 +58,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Rows are read in sheet order. The group, swivel system, base flag and finish columns
         /// persist between rows, so reordering the sheet changes the output.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objDestino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objDestino = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -76,9 +76,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sSistema = string.Empty;
             bool bGrupo_Base = false;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sGrupo_Texto = Pegar_Texto(objPlanilha, iBriridor, iColuna_Base);
+                string sGrupo_Texto = Pegar_Texto(objPlanilha, iLinha, iColuna_Base);
                 if (sGrupo_Texto.Length > 0)
                 {
                     sGrupo = sGrupo_Texto;
@@ -88,7 +88,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     bGrupo_Base = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
                 }
 
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
                 // Tested before the diameter, so a swivel label row is consumed and never priced.
                 Match objSistema = myRegex_Sistema.Match(sTexto);
@@ -105,11 +105,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // Inside a base-only group, non-diameter rows hold base prices, not headers.
                     if (bGrupo_Base)
                     {
-                        objDestino.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
+                        objDestino.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
                     }
                     else if (sGrupo_Texto.Length == 0)
                     {
-                        List<clsAcabamento> objAcabamentos_Grupo = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                        List<clsAcabamento> objAcabamentos_Grupo = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
                         // An empty result keeps the earlier finish columns, so a blank separator
                         // row does not drop them.
                         if (objAcabamentos_Grupo.Count > 0) objAcabamentos = objAcabamentos_Grupo;
@@ -125,18 +125,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento objAcabamento in objAcabamentos)
                 {
-                    double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                    double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                     // A blank or text price cell yields no record, never a zero cost.
                     if (dCusto.HasValue == false) continue;
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
-                    objBriridor.Largura = dLargura;
-                    objBriridor.Altura = cntAltura_Padrao;
-                    objBriridor.Custo = dCusto;
+                    clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
+                    objLinha.Largura = dLargura;
+                    objLinha.Altura = cntAltura_Padrao;
+                    objLinha.Custo = dCusto;
 
-                    objDestino.Add(objBriridor);
+                    objDestino.Add(objLinha);
                 }
             }
 
@@ -168,11 +168,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna))) return iColuna;
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna))) return iColuna;
                 }
             }
 
@@ -182,15 +182,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Numeric cells are ignored, so only text labels define the finish columns.
         /// </summary>
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> objAcabamentos = new List<clsAcabamento>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                if (objPlanilha.Cells[iBriridor, iColuna].Value.IsText == false) continue;
+                if (objPlanilha.Cells[iLinha, iColuna].Value.IsText == false) continue;
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sRotulo.Length == 0) continue;
 
                 clsAcabamento objAcabamento = new clsAcabamento();
@@ -217,21 +217,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sTexto.Length > 0) return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
 
             // Uses the displayed text, with all whitespace runs collapsed to one space.
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric == false) return null;
 
             return objCelula.Value.NumericValue;
@@ -241,37 +241,37 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Emits a base record for each numeric cell right of the measurement column, described by
         /// the whole group text.
         /// </summary>
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objDestino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objDestino = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (dCusto.HasValue == false) continue;
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Limpar(sGrupo);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dCusto;
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Limpar(sGrupo);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dCusto;
 
-                objDestino.Add(objBriridor);
+                objDestino.Add(objLinha);
             }
 
             return objDestino;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
-            return objBriridor;
+            clsLinha_Destino objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
+            return objLinha;
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntRotulo_Base = "BASE ";
         private const string cntRotulo_Cristal = "CRISTAL";
@@ -39,9 +39,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo { get { return cntCodigo; } }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> myTabelas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myTabelas = new List<clsLinha_Destino>();
             Worksheet myPlanilha = Pegar_Planilha(objOrigem);
             CellRange myIntervalo = myPlanilha.GetUsedRange();
             int iColuna_Grupo = myIntervalo.LeftColumnIndex;
@@ -57,9 +57,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // GIRATÓRIO" row sets the swivel system. Text rows without a group cell set the finish
             // columns, and "Ø" rows are priced against the most recent finish columns. The order
             // of checks matters: a system row or a diameter row wins over the base flag.
-            for (int iBriridor = myIntervalo.TopRowIndex; iBriridor <= myIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = myIntervalo.TopRowIndex; iLinha <= myIntervalo.BottomRowIndex; iLinha++)
             {
-                string sGrupo_Celula = Pegar_Texto(myPlanilha, iBriridor, iColuna_Grupo);
+                string sGrupo_Celula = Pegar_Texto(myPlanilha, iLinha, iColuna_Grupo);
 
                 if (sGrupo_Celula.Length > 0)
                 {
@@ -71,10 +71,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     bBase_Fixa = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
                 }
 
-                string sMedidas = Pegar_Texto(myPlanilha, iBriridor, iColuna_Medidas);
+                string sMedidas = Pegar_Texto(myPlanilha, iLinha, iColuna_Medidas);
                 Match myMatch_Sistema = myRegex_Sistema.Match(sMedidas);
 
-                // Briridor de sistema giratório: guarda o sistema para as linhas seguintes.
+                // Linha de sistema giratório: guarda o sistema para as linhas seguintes.
                 if (myMatch_Sistema.Success)
                 {
                     sSistema = myMatch_Sistema.Groups["sistema"].Value.Trim();
@@ -86,7 +86,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 Match myMatch_Diametro = myRegex_Diametro.Match(sMedidas);
 
-                // Mesa redonda: diâmetro do tampo em metros; uma briridor por acabamento com preço.
+                // Mesa redonda: diâmetro do tampo em metros; uma linha por acabamento com preço.
                 if (myMatch_Diametro.Success)
                 {
                     // Clearing the flag means that a round-top row inside a "BASE" group ends base
@@ -98,26 +98,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // it yield no rows.
                     foreach (clsAcabamento myAcabamento in myAcabamentos)
                     {
-                        double? nValor = Pegar_Numero(myPlanilha, iBriridor, myAcabamento.Coluna);
+                        double? nValor = Pegar_Numero(myPlanilha, iLinha, myAcabamento.Coluna);
                         if (!nValor.HasValue) continue;
 
-                        clsBriridor_Destino myBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                        myBriridor.Tipo_Produto = cntTipo_Produto;
-                        myBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, myAcabamento.Rotulo);
+                        clsLinha_Destino myLinha = Montar_Linha(sNome_Produto, objContexto);
+                        myLinha.Tipo_Produto = cntTipo_Produto;
+                        myLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, myAcabamento.Rotulo);
                         // This is null when the diameter text does not parse, and the row is still
                         // emitted.
-                        myBriridor.Largura = nTampo;
-                        myBriridor.Altura = cntAltura_Padrao;
-                        myBriridor.Custo = nValor;
-                        myTabelas.Add(myBriridor);
+                        myLinha.Largura = nTampo;
+                        myLinha.Altura = cntAltura_Padrao;
+                        myLinha.Custo = nValor;
+                        myTabelas.Add(myLinha);
                     }
                     continue;
                 }
 
-                // Base fixa: uma briridor por valor encontrado após a coluna de medidas.
+                // Base fixa: uma linha por valor encontrado após a coluna de medidas.
                 if (bBase_Fixa)
                 {
-                    myTabelas.AddRange(Montar_Linhas_Base(myPlanilha, myIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
+                    myTabelas.AddRange(Montar_Linhas_Base(myPlanilha, myIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
                     continue;
                 }
 
@@ -126,7 +126,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // instead of emptying them.
                 if (sGrupo_Celula.Length <= 0)
                 {
-                    List<clsAcabamento> myNovos_Acabamentos = Pegar_Acabamentos(myPlanilha, myIntervalo, iBriridor, iColuna_Medidas);
+                    List<clsAcabamento> myNovos_Acabamentos = Pegar_Acabamentos(myPlanilha, myIntervalo, iLinha, iColuna_Medidas);
                     if (myNovos_Acabamentos.Count > 0) myAcabamentos = myNovos_Acabamentos;
                 }
             }
@@ -157,11 +157,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna))) return iColuna;
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna))) return iColuna;
                 }
             }
 
@@ -171,16 +171,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Only text cells count as finish labels, so numeric prices on the same row are skipped.
         /// </summary>
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> myResultados = new List<clsAcabamento>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+                Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
                 if (!myCelula.Value.IsText) continue;
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sRotulo.Length <= 0) continue;
 
                 clsAcabamento myAcabamento = new clsAcabamento();
@@ -207,16 +207,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sTexto.Length > 0) return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
         /// Uses the displayed text, so cell formatting applies. Runs of whitespace, including line
         /// breaks, collapse to one space.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
             if (myCelula.Value.IsEmpty) return string.Empty;
 
             return Regex.Replace(myCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
@@ -226,9 +226,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Only numeric cell values count. A price typed as text gives null, and that cell is
         /// skipped.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric) return null;
 
             return myCelula.Value.NumericValue;
@@ -238,36 +238,36 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Every numeric cell right of the measures column becomes one row. Base rows carry no
         /// width.
         /// </summary>
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> myTabelas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myTabelas = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? nValor = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? nValor = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (!nValor.HasValue) continue;
 
-                clsBriridor_Destino myBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                myBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                myBriridor.Descricao_Acabamento = Limpar(sGrupo);
-                myBriridor.Altura = cntAltura_Padrao;
-                myBriridor.Custo = nValor;
-                myTabelas.Add(myBriridor);
+                clsLinha_Destino myLinha = Montar_Linha(sNome_Produto, objContexto);
+                myLinha.Tipo_Produto = cntTipo_Produto_Base;
+                myLinha.Descricao_Acabamento = Limpar(sGrupo);
+                myLinha.Altura = cntAltura_Padrao;
+                myLinha.Custo = nValor;
+                myTabelas.Add(myLinha);
             }
 
             return myTabelas;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino myBriridor = new clsBriridor_Destino();
-            myBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            myBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            myBriridor.Nome_Produto = sNome_Produto;
-            myBriridor.Referencia_Fornecedor = sNome_Produto;
-            myBriridor.Briridor_Produto = cntBriridor_Produto;
-            myBriridor.Unidade = cntUnidade;
-            return myBriridor;
+            clsLinha_Destino myLinha = new clsLinha_Destino();
+            myLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            myLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            myLinha.Nome_Produto = sNome_Produto;
+            myLinha.Referencia_Fornecedor = sNome_Produto;
+            myLinha.Linha_Produto = cntLinha_Produto;
+            myLinha.Unidade = cntUnidade;
+            return myLinha;
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntRotulo_Base = "BASE ";
@@ -59,9 +59,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// flag and current finish columns carry over from earlier rows, so row order in the sheet
         /// matters.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objDestino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objDestino = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -77,11 +77,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sSistema = string.Empty;
             bool bGrupo_Base = false;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // Text in the first used column starts a new group. It resets the swivel system
                 // and decides whether the group is base-only.
-                string sGrupo_Texto = Pegar_Texto(objPlanilha, iBriridor, iColuna_Base);
+                string sGrupo_Texto = Pegar_Texto(objPlanilha, iLinha, iColuna_Base);
                 if (sGrupo_Texto.Length > 0)
                 {
                     sGrupo = sGrupo_Texto;
@@ -92,7 +92,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     bGrupo_Base = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
                 }
 
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
                 // Checked before the diameter, so a swivel label row never produces prices even if
                 // it also contains "Ø".
@@ -111,11 +111,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // rather than finish labels.
                     if (bGrupo_Base)
                     {
-                        objDestino.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
+                        objDestino.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
                     }
                     else if (sGrupo_Texto.Length == 0)
                     {
-                        List<clsAcabamento> objAcabamentos_Grupo = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                        List<clsAcabamento> objAcabamentos_Grupo = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
                         // A row with no text cells to the right leaves the previous finish columns
                         // in force instead of clearing them.
                         if (objAcabamentos_Grupo.Count > 0) objAcabamentos = objAcabamentos_Grupo;
@@ -131,19 +131,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento objAcabamento in objAcabamentos)
                 {
-                    double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                    double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                     // Empty or text cells in a finish column are skipped, so a missing price
                     // produces no record rather than a zero cost.
                     if (dCusto.HasValue == false) continue;
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
-                    objBriridor.Largura = dLargura;
-                    objBriridor.Altura = cntAltura_Padrao;
-                    objBriridor.Custo = dCusto;
+                    clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
+                    objLinha.Largura = dLargura;
+                    objLinha.Altura = cntAltura_Padrao;
+                    objLinha.Custo = dCusto;
 
-                    objDestino.Add(objBriridor);
+                    objDestino.Add(objLinha);
                 }
             }
 
@@ -175,11 +175,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna))) return iColuna;
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna))) return iColuna;
                 }
             }
 
@@ -190,15 +190,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Only text cells become finish labels, so cost cells on the same row are never taken as
         /// headers.
         /// </summary>
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> objAcabamentos = new List<clsAcabamento>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                if (objPlanilha.Cells[iBriridor, iColuna].Value.IsText == false) continue;
+                if (objPlanilha.Cells[iLinha, iColuna].Value.IsText == false) continue;
 
-                string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sRotulo.Length == 0) continue;
 
                 clsAcabamento objAcabamento = new clsAcabamento();
@@ -225,12 +225,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sTexto.Length > 0) return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
 
             // Works from the formatted text, not the raw value. Runs of whitespace, including line
@@ -238,9 +238,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric == false) return null;
 
             return objCelula.Value.NumericValue;
@@ -250,35 +250,35 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Produces one base record per numeric cell to the right of the measurement column. The
         /// description is the whole group text.
         /// </summary>
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objDestino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objDestino = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (dCusto.HasValue == false) continue;
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Limpar(sGrupo);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dCusto;
-                objDestino.Add(objBriridor);
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Limpar(sGrupo);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dCusto;
+                objDestino.Add(objLinha);
             }
 
             return objDestino;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
-            return objBriridor;
+            clsLinha_Destino objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
+            return objLinha;
         }
 
         /// <summary>

@@ -20,11 +20,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       private const string cntPlanilha_Origem = "PreçosFabrica";
       private const string cntTipo_Produto = "MESA JANTAR";
       private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-      private const string cntBriridor_Produto = "FENVETOR";
+      private const string cntLinha_Produto = "FENVETOR";
       private const string cntUnidade = "UN";
 
       // O rótulo da 1a coluna traz a base ("BASE COZY", "BASE CARIMBO") e, por vezes, o
-      // acabamento da briridor ("BASE CARIMBO TAMPO LACA OFF WHITE").
+      // acabamento da linha ("BASE CARIMBO TAMPO LACA OFF WHITE").
       private const string cntRotulo_Base = "BASE ";
       private const string cntRotulo_Cristal = "CRISTAL";
 
@@ -52,9 +52,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
       public string Codigo => cntCodigo;
 
-      public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+      public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
       {
-         var objDestino = new List<clsBriridor_Destino>();
+         var objDestino = new List<clsLinha_Destino>();
 
          var objPlanilha = Pegar_Planilha(objOrigem);
          var objIntervalo = objPlanilha.GetUsedRange();
@@ -72,10 +72,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
          var sSistema = string.Empty;
          var bBase = false;
 
-         for (var iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+         for (var iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
          {
             // Os rótulos dos grupos ficam mesclados verticalmente — as demais linhas da célula vêm vazias.
-            var sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Rotulo);
+            var sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Rotulo);
 
             if (sRotulo.Length > 0)
             {
@@ -86,7 +86,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                bBase = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
             }
 
-            var sMedida = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+            var sMedida = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
             // Bloco da planilha de bases para tampo giratório: o sistema vem no lugar do Ø.
             var objSistema = myRegex_Sistema.Match(sMedida);
@@ -112,29 +112,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                // lines.
                foreach (var objAcabamento in objAcabamentos)
                {
-                  double? iCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                  double? iCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                   if (!iCusto.HasValue)
                      continue;
 
-                  var objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                  objBriridor.Tipo_Produto = cntTipo_Produto;
-                  objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
-                  objBriridor.Largura = iDiametro;
-                  objBriridor.Altura = cntAltura_Padrao;
-                  objBriridor.Custo = iCusto;
+                  var objLinha = Montar_Linha(sNome_Produto, objContexto);
+                  objLinha.Tipo_Produto = cntTipo_Produto;
+                  objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, objAcabamento.Rotulo);
+                  objLinha.Largura = iDiametro;
+                  objLinha.Altura = cntAltura_Padrao;
+                  objLinha.Custo = iCusto;
 
-                  objDestino.Add(objBriridor);
+                  objDestino.Add(objLinha);
                }
 
                continue;
             }
 
-            // Linhas de base (COZY, CARIMBO) trazem o custo na briridor de cada medida.
+            // Linhas de base (COZY, CARIMBO) trazem o custo na linha de cada medida.
             if (bBase)
             {
                // Also runs on the label row itself, since base mode is set on that same row.
-               objDestino.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
+               objDestino.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
                continue;
             }
 
@@ -144,12 +144,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Only unlabelled rows reach here, and only text cells count, so cost rows never
             // replace the finishes.
-            var objAcabamentos_Briridor = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+            var objAcabamentos_Linha = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
 
             // A row with no labels keeps the previous finishes, so blank rows between blocks do
             // not clear them.
-            if (objAcabamentos_Briridor.Count > 0)
-               objAcabamentos = objAcabamentos_Briridor;
+            if (objAcabamentos_Linha.Count > 0)
+               objAcabamentos = objAcabamentos_Linha;
          }
 
          return objDestino;
@@ -171,25 +171,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
       private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
       {
-         for (var iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+         for (var iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             for (var iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
-               if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)))
+               if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)))
                   return iColuna;
 
          throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
       }
 
       // Os acabamentos são as células de texto à direita da coluna de medidas.
-      private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+      private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
       {
          var objAcabamentos = new List<clsAcabamento>();
 
          for (var iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
          {
-            if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText)
+            if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText)
                continue;
 
-            var sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+            var sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
             if (sRotulo.Length == 0)
                continue;
@@ -200,7 +200,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
          return objAcabamentos;
       }
 
-      // O nome do produto é a primeira célula de texto da primeira briridor. Ignora células numéricas.
+      // O nome do produto é a primeira célula de texto da primeira linha. Ignora células numéricas.
       private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
       {
          for (var iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
@@ -216,12 +216,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                return sTexto.ToUpper();
          }
 
-         throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+         throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
       }
 
-      private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+      private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
       {
-         var objCelula = objPlanilha.Cells[iBriridor, iColuna];
+         var objCelula = objPlanilha.Cells[iLinha, iColuna];
 
          if (objCelula.Value.IsEmpty)
             return string.Empty;
@@ -229,9 +229,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
          return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
       }
 
-      private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+      private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
       {
-         var objCelula = objPlanilha.Cells[iBriridor, iColuna];
+         var objCelula = objPlanilha.Cells[iLinha, iColuna];
 
          if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             return null;
@@ -239,28 +239,28 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
          return objCelula.Value.NumericValue;
       }
 
-      // Uma briridor de base para cada coluna que traz custo numérico.
-      private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+      // Uma linha de base para cada coluna que traz custo numérico.
+      private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
       {
-         var objLinhas = new List<clsBriridor_Destino>();
+         var objLinhas = new List<clsLinha_Destino>();
 
          // Every numeric cell right of the measures makes a line; no finish label or width is
          // used.
          for (var iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
          {
-            double? iCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+            double? iCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
             if (!iCusto.HasValue)
                continue;
 
-            var objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-            objBriridor.Tipo_Produto = cntTipo_Produto_Base;
+            var objLinha = Montar_Linha(sNome_Produto, objContexto);
+            objLinha.Tipo_Produto = cntTipo_Produto_Base;
             // Uses the whole group label, including anything after a '/'.
-            objBriridor.Descricao_Acabamento = Limpar(sGrupo);
-            objBriridor.Altura = cntAltura_Padrao;
-            objBriridor.Custo = iCusto;
+            objLinha.Descricao_Acabamento = Limpar(sGrupo);
+            objLinha.Altura = cntAltura_Padrao;
+            objLinha.Custo = iCusto;
 
-            objLinhas.Add(objBriridor);
+            objLinhas.Add(objLinha);
          }
 
          return objLinhas;
@@ -270,15 +270,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       /// Fills only the fields shared by all lines; the caller sets type, description, width,
       /// height and cost.
       /// </summary>
-      private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+      private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
       {
-         return new clsBriridor_Destino
+         return new clsLinha_Destino
          {
             Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
             Fornecedor = objContexto.Nome_Fornecedor,
             Nome_Produto = sNome_Produto,
             Referencia_Fornecedor = sNome_Produto,
-            Briridor_Produto = cntBriridor_Produto,
+            Linha_Produto = cntLinha_Produto,
             Unidade = cntUnidade
          };
       }

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE INOX C/ TAMPO REDONDO ";
         private const double cntAltura_Padrao = 75;
@@ -32,17 +32,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = (CellRange)objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                Match objMatch_Diametro = myRegex_Diametro.Match(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                Match objMatch_Diametro = myRegex_Diametro.Match(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 // Any row without a "Ø" in the sizes column, including blank lines and notes, is
                 // skipped, so no separate price check is needed.
@@ -55,27 +55,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                 {
-                    double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                    double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                     if (!dblCusto.HasValue)
                         continue;
 
-                    clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+                    clsLinha_Destino objLinha = new clsLinha_Destino();
 
-                    objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Nome_Produto = sNome_Produto;
-                    objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                    objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Nome_Produto = sNome_Produto;
+                    objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
                     // Depth is never set for round tables; only the diameter is stored, as width.
-                    objBriridor.Largura = dblLargura;
-                    objBriridor.Altura = cntAltura_Padrao;
-                    objBriridor.Referencia_Fornecedor = sNome_Produto;
-                    objBriridor.Briridor_Produto = cntBriridor_Produto;
-                    objBriridor.Custo = dblCusto;
-                    objBriridor.Unidade = cntUnidade;
+                    objLinha.Largura = dblLargura;
+                    objLinha.Altura = cntAltura_Padrao;
+                    objLinha.Referencia_Fornecedor = sNome_Produto;
+                    objLinha.Linha_Produto = cntLinha_Produto;
+                    objLinha.Custo = dblCusto;
+                    objLinha.Unidade = cntUnidade;
 
-                    listRetorno.Add(objBriridor);
+                    listRetorno.Add(objLinha);
                 }
             }
 
@@ -103,23 +103,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     if (Normalizar(sTexto) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho objRetorno = new clsCabecalho();
-                    objRetorno.Briridor = iBriridor;
+                    objRetorno.Linha = iLinha;
                     objRetorno.Coluna_Medidas = iColuna;
 
                     // Every non-empty header cell right of "Medidas" becomes a finish column.
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sAcabamento = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sAcabamento = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sAcabamento.Length == 0)
                             continue;
@@ -143,7 +143,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            //O nome do produto está na primeira briridor da planilha (ex: GEOGRÁFICA MESA REDONDA)
+            //O nome do produto está na primeira linha da planilha (ex: GEOGRÁFICA MESA REDONDA)
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 Cell objCelula = (Cell)objPlanilha.Cells[objIntervalo.TopRowIndex, iColuna];
@@ -159,12 +159,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = (Cell)objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = (Cell)objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
                 return String.Empty;
@@ -174,9 +174,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = (Cell)objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = (Cell)objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
                 return null;
@@ -225,7 +225,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

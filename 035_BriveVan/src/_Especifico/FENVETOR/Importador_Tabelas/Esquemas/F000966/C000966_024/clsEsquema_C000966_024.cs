@@ -20,7 +20,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       private const string cntPlanilha_Origem = "PreçosFabrica";
       private const string cntRotulo_Medidas = "MEDIDAS";
       private const string cntTipo_Produto = "MESA JANTAR";
-      private const string cntBriridor_Produto = "FENVETOR";
+      private const string cntLinha_Produto = "FENVETOR";
       private const string cntUnidade = "UN";
       private const string cntPrefixo_Descricao = "BASE INOX C/ TAMPO REDONDO ";
       /// <summary>
@@ -36,9 +36,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
       public string Codigo => cntCodigo;
 
-      public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+      public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
       {
-         var objDestino = new List<clsBriridor_Destino>();
+         var objDestino = new List<clsLinha_Destino>();
 
          var objPlanilha = Pegar_Planilha(objOrigem);
          var objIntervalo = objPlanilha.GetUsedRange();
@@ -48,9 +48,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
          // Only rows below the header are read; rows whose measure cell has no Ø (subtitles,
          // blanks) are skipped.
-         for (var iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+         for (var iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
          {
-            var sMedida = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+            var sMedida = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
             var objMedida = myRegex_Diametro.Match(sMedida);
 
             if (!objMedida.Success)
@@ -61,14 +61,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             foreach (var objAcabamento in objCabecalho.Acabamentos)
             {
-               double? iCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+               double? iCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                // An empty or text cost cell means that finish is not sold in this size, so no line
                // is made.
                if (!iCusto.HasValue)
                   continue;
 
-               objDestino.Add(new clsBriridor_Destino
+               objDestino.Add(new clsLinha_Destino
                {
                   Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                   Fornecedor = objContexto.Nome_Fornecedor,
@@ -78,7 +78,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                   Largura = iDiametro,
                   Altura = cntAltura_Padrao,
                   Referencia_Fornecedor = sNome_Produto,
-                  Briridor_Produto = cntBriridor_Produto,
+                  Linha_Produto = cntLinha_Produto,
                   Custo = iCusto,
                   Unidade = cntUnidade
                });
@@ -108,19 +108,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       {
          // Scans row by row and the first cell equal to MEDIDAS wins; it must match the whole
          // cell, so "Medidas (m)" is not found.
-         for (var iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+         for (var iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             for (var iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-               if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+               if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                   continue;
 
-               var objCabecalho = new clsCabecalho {Briridor = iBriridor, Coluna_Medidas = iColuna};
+               var objCabecalho = new clsCabecalho {Linha = iLinha, Coluna_Medidas = iColuna};
 
                // Gaps in the header are skipped, and any labelled cell to the right counts as a
                // finish.
                for (var iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                {
-                  var sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                  var sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                   if (sRotulo.Length == 0)
                      continue;
@@ -137,7 +137,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
          throw new Exception("O cabeçalho \"MEDIDAS\" não foi encontrado na planilha de origem.");
       }
 
-      // O nome do produto é a primeira célula de texto da primeira briridor. Ignora células numéricas.
+      // O nome do produto é a primeira célula de texto da primeira linha. Ignora células numéricas.
       private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
       {
          for (var iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
@@ -153,12 +153,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                return sTexto.ToUpper();
          }
 
-         throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+         throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
       }
 
-      private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+      private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
       {
-         var objCelula = objPlanilha.Cells[iBriridor, iColuna];
+         var objCelula = objPlanilha.Cells[iLinha, iColuna];
 
          if (objCelula.Value.IsEmpty)
             return string.Empty;
@@ -168,9 +168,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
          return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
       }
 
-      private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+      private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
       {
-         var objCelula = objPlanilha.Cells[iBriridor, iColuna];
+         var objCelula = objPlanilha.Cells[iLinha, iColuna];
 
          // Text that merely looks like a number gives null, not a value.
          if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
@@ -179,7 +179,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
          return objCelula.Value.NumericValue;
       }
 
-      // As barras do rótulo viram espaço; a descrição o traz em uma briridor só.
+      // As barras do rótulo viram espaço; a descrição o traz em uma linha só.
       private static string Montar_Descricao(string sRotulo)
       {
          // "LACA / OFF WHITE" gives "BASE INOX C/ TAMPO REDONDO LACA OFF WHITE"; the "C/" in the
@@ -220,7 +220,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       /// </summary>
       private class clsCabecalho
       {
-         public int Briridor { get; set; }
+         public int Linha { get; set; }
          public int Coluna_Medidas { get; set; }
          public List<clsAcabamento> Acabamentos { get; }
 

@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE ";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE OVAL EM AÇO INOX C/ TAMPO ";
         private const double cntAltura_Padrao = 75;
@@ -36,9 +36,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = (CellRange)objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
@@ -46,9 +46,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Rows are read only below the header row; anything above it, including the product
             // name, is never taken as a size or a price.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
                 if (sTexto.Length == 0)
                     continue;
@@ -56,17 +56,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 //Linhas de base (ex: Base, Base Indu)
                 if ((Normalizar(sTexto) + " ").StartsWith(cntRotulo_Base))
                 {
-                    clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, objCabecalho.Coluna_Medidas, sTexto, sNome_Produto, objContexto);
+                    clsLinha_Destino objLinha_Base = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, objCabecalho.Coluna_Medidas, sTexto, sNome_Produto, objContexto);
 
-                    if (objBriridor_Base != null)
-                        listRetorno.Add(objBriridor_Base);
+                    if (objLinha_Base != null)
+                        listRetorno.Add(objLinha_Base);
 
                     continue;
                 }
 
                 // A size row with no numeric price in any finish column is skipped before its text
                 // is parsed, so notes or subtitles in the sizes column never produce rows.
-                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos))
+                if (!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos))
                     continue;
 
                 // Ler_Medida returns null when fewer than two numbers appear, so such rows are
@@ -78,23 +78,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                 {
-                    double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                    double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                     // A blank or text cell in one finish column skips only that finish; the other
                     // finishes of the same size are still imported.
                     if (!dblCusto.HasValue)
                         continue;
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                    clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                    objBriridor.Largura = objMedida.Largura;
-                    objBriridor.Profundidade = objMedida.Profundidade;
-                    objBriridor.Altura = objMedida.Altura;
-                    objBriridor.Custo = dblCusto;
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                    objLinha.Largura = objMedida.Largura;
+                    objLinha.Profundidade = objMedida.Profundidade;
+                    objLinha.Altura = objMedida.Altura;
+                    objLinha.Custo = dblCusto;
 
-                    listRetorno.Add(objBriridor);
+                    listRetorno.Add(objLinha);
                 }
             }
 
@@ -123,11 +123,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     // The first "Medidas" cell found, scanning top row first and then left to
                     // right, fixes both the header row and the sizes column.
@@ -135,14 +135,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         continue;
 
                     clsCabecalho objRetorno = new clsCabecalho();
-                    objRetorno.Briridor = iBriridor;
+                    objRetorno.Linha = iLinha;
                     objRetorno.Coluna_Medidas = iColuna;
 
                     // Every non-empty cell to the right of "Medidas" on the header row becomes a
                     // finish column, so a stray label there also yields import rows.
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sAcabamento = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sAcabamento = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sAcabamento.Length == 0)
                             continue;
@@ -167,17 +167,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
             //O nome do produto fica numa célula sem rótulo próprio na planilha (ex: BELLA MARVÉ)
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
                     // The first text cell in the used range, in row order, is taken as the product
                     // name, so that name must sit above or left of any other text, including the
                     // "Medidas" header.
-                    if (!((CellRange)objPlanilha.Cells[iBriridor, iColuna]).Value.IsText)
+                    if (!((CellRange)objPlanilha.Cells[iLinha, iColuna]).Value.IsText)
                         continue;
 
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     if (sTexto.Length > 0)
                         return sTexto.ToUpper();
@@ -187,20 +187,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("O nome do produto não foi encontrado na planilha de origem.");
         }
 
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna).HasValue)
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna).HasValue)
                     return true;
             }
 
             return false;
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = (Cell)objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = (Cell)objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
                 return String.Empty;
@@ -210,9 +210,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = (Cell)objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = (Cell)objPlanilha.Cells[iLinha, iColuna];
 
             // Prices typed as text are treated as missing, not parsed.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
@@ -221,44 +221,44 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return objCelula.Value.NumericValue;
         }
 
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sTexto, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sTexto, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            //A base é um produto à parte do formato (ex: Base, Base Indu). Pega o primeiro preço da briridor
+            //A base é um produto à parte do formato (ex: Base, Base Indu). Pega o primeiro preço da linha
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dblCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                 if (!dblCusto.HasValue)
                     continue;
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
 
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Montar_Descricao_Base(sTexto, sNome_Produto);
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Montar_Descricao_Base(sTexto, sNome_Produto);
                 // Base rows get only the default height; width and depth stay unset.
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dblCusto;
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dblCusto;
 
-                return objBriridor;
+                return objLinha;
             }
 
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+            clsLinha_Destino objLinha = new clsLinha_Destino();
 
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
             // The product name also serves as the supplier reference, so every row of one sheet
             // shares the same reference.
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            return objBriridor;
+            return objLinha;
         }
 
         private static clsMedida Ler_Medida(string sTexto)
@@ -343,7 +343,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -22,7 +22,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base          = "BASE ";
         private const string cntTipo_Produto         = "MESA JANTAR";
         private const string cntTipo_Produto_Base    = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto        = "FENVETOR";
+        private const string cntLinha_Produto        = "FENVETOR";
         private const string cntUnidade              = "UN";
         private const string cntPrefixo_Descricao    = "BASE OVAL EM AÇO INOX C/ TAMPO ";
         private const double cntAltura_Padrao        = 75;
@@ -32,9 +32,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha              = Pegar_Planilha(objOrigem);
             CellRange objIntervalo             = objPlanilha.GetUsedRange();
             // Throws when there is no "MEDIDAS" header or no label to its right, so another layout
@@ -43,27 +43,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sNome_Produto               = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
             // Rows at or above the header are never read as prices.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
                 if (sTexto.Length <= 0) continue;
 
                 // Accents and case are ignored. A space is added before the test, so a trimmed cell
                 // holding only "BASE" also matches.
                 if ((Normalizar(sTexto) + " ").StartsWith(cntRotulo_Base))
                 {
-                    // Bloco de preços da BASE - uma briridor de fabricação por coluna preenchida
-                    clsBriridor_Destino objBriridor_Destino = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, objCabecalho.Coluna_Medidas, sTexto, sNome_Produto, objContexto);
-                    if (objBriridor_Destino != null)
+                    // Bloco de preços da BASE - uma linha de fabricação por coluna preenchida
+                    clsLinha_Destino objLinha_Destino = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, objCabecalho.Coluna_Medidas, sTexto, sNome_Produto, objContexto);
+                    if (objLinha_Destino != null)
                     {
-                        listRetorno.Add(objBriridor_Destino);
+                        listRetorno.Add(objLinha_Destino);
                     }
                     continue;
                 }
 
                 // Rows with no numeric price in any finish column are skipped before the measures
                 // are parsed.
-                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos)) continue;
+                if (!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos)) continue;
 
                 // Null when the cell has fewer than two numbers, and the row is then skipped.
                 clsMedida objMedida = Ler_Medida(sTexto);
@@ -71,18 +71,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                 {
-                    double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                    double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                     if (!dCusto.HasValue) continue;
 
-                    clsBriridor_Destino objBriridor_Destino = Montar_Briridor(sNome_Produto, objContexto);
-                    objBriridor_Destino.Tipo_Produto         = cntTipo_Produto;
-                    objBriridor_Destino.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                    objBriridor_Destino.Largura              = objMedida.Largura;
-                    objBriridor_Destino.Profundidade         = objMedida.Profundidade;
-                    objBriridor_Destino.Altura               = objMedida.Altura;
-                    objBriridor_Destino.Custo                = dCusto;
+                    clsLinha_Destino objLinha_Destino = Montar_Linha(sNome_Produto, objContexto);
+                    objLinha_Destino.Tipo_Produto         = cntTipo_Produto;
+                    objLinha_Destino.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                    objLinha_Destino.Largura              = objMedida.Largura;
+                    objLinha_Destino.Profundidade         = objMedida.Profundidade;
+                    objLinha_Destino.Altura               = objMedida.Altura;
+                    objLinha_Destino.Custo                = dCusto;
 
-                    listRetorno.Add(objBriridor_Destino);
+                    listRetorno.Add(objLinha_Destino);
                 }
             }
 
@@ -115,25 +115,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                     // The cell must equal "MEDIDAS" once trimmed, accent-stripped and uppercased,
                     // so extra text in the cell prevents a match. Only the first such cell is
                     // used.
                     if (Normalizar(sTexto) != cntRotulo_Medidas) continue;
 
                     clsCabecalho objCabecalho   = new clsCabecalho();
-                    objCabecalho.Briridor          = iBriridor;
+                    objCabecalho.Linha          = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
                         // Any non-empty cell to the right counts as a finish, numeric or not.
                         // Blank cells are skipped, so label columns need not be adjacent.
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         if (sRotulo.Length == 0) continue;
 
                         clsAcabamento objAcabamento = new clsAcabamento();
@@ -156,17 +156,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                    Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
                     // The first text cell of the whole used range, scanning row by row, becomes
                     // the name. The title must therefore come before the "MEDIDAS" header and any
                     // other text.
                     if (!objCelula.Value.IsText) continue;
 
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                     if (sTexto.Length > 0)
                     {
                         return sTexto.ToUpper();
@@ -177,11 +177,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("O nome do produto não foi encontrado na planilha de origem.");
         }
 
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna).HasValue)
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna).HasValue)
                 {
                     return true;
                 }
@@ -190,55 +190,55 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return false;
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
 
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Prices typed as text return null and count as missing.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
             return objCelula.Value.NumericValue;
         }
 
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sTexto, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sTexto, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
             // Cada coluna entre o rótulo e o fim da tabela é um acabamento; a primeira com preço é usada
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (!dCusto.HasValue) continue;
 
-                clsBriridor_Destino objBriridor_Destino = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor_Destino.Tipo_Produto         = cntTipo_Produto_Base;
-                objBriridor_Destino.Descricao_Acabamento = Montar_Descricao_Base(sTexto, sNome_Produto);
-                objBriridor_Destino.Altura               = cntAltura_Padrao;
-                objBriridor_Destino.Custo                = dCusto;
+                clsLinha_Destino objLinha_Destino = Montar_Linha(sNome_Produto, objContexto);
+                objLinha_Destino.Tipo_Produto         = cntTipo_Produto_Base;
+                objLinha_Destino.Descricao_Acabamento = Montar_Descricao_Base(sTexto, sNome_Produto);
+                objLinha_Destino.Altura               = cntAltura_Padrao;
+                objLinha_Destino.Custo                = dCusto;
 
-                return objBriridor_Destino;
+                return objLinha_Destino;
             }
 
             // Null when no numeric cell follows the label, and the caller then adds nothing.
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor_Destino      = new clsBriridor_Destino();
-            objBriridor_Destino.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
-            objBriridor_Destino.Fornecedor             = objContexto.Nome_Fornecedor;
-            objBriridor_Destino.Nome_Produto           = sNome_Produto;
-            objBriridor_Destino.Referencia_Fornecedor  = sNome_Produto;
-            objBriridor_Destino.Briridor_Produto          = cntBriridor_Produto;
-            objBriridor_Destino.Unidade                = cntUnidade;
+            clsLinha_Destino objLinha_Destino      = new clsLinha_Destino();
+            objLinha_Destino.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
+            objLinha_Destino.Fornecedor             = objContexto.Nome_Fornecedor;
+            objLinha_Destino.Nome_Produto           = sNome_Produto;
+            objLinha_Destino.Referencia_Fornecedor  = sNome_Produto;
+            objLinha_Destino.Linha_Produto          = cntLinha_Produto;
+            objLinha_Destino.Unidade                = cntUnidade;
 
-            return objBriridor_Destino;
+            return objLinha_Destino;
         }
 
         private static clsMedida Ler_Medida(string sTexto)
@@ -330,7 +330,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 Acabamentos = new List<clsAcabamento>();
             }
-            public int Briridor                         { get; set; }
+            public int Linha                         { get; set; }
             public int Coluna_Medidas                { get; set; }
             public List<clsAcabamento> Acabamentos   { get; private set; }
         }

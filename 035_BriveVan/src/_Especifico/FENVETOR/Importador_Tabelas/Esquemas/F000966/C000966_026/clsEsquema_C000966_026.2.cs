@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private const string cntPlanilha_Origem = "PreçosFabrica";
     private const string cntTipo_Produto = "MESA JANTAR";
     private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-    private const string cntBriridor_Produto = "FENVETOR";
+    private const string cntLinha_Produto = "FENVETOR";
     private const string cntUnidade = "UN";
     private const string cntRotulo_Base = "BASE ";
     private const string cntTampo_Fixo = " C/ TAMPO REDONDO ";
@@ -44,10 +44,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Checks run in this order for each row: group name, system row, "Ø" row, base row, then
     /// finish labels.
     /// </summary>
-    public List<clsBriridor_Destino> Processar(IWorkbook objOrigem , clsEsquema_Contexto objContexto)
+    public List<clsLinha_Destino> Processar(IWorkbook objOrigem , clsEsquema_Contexto objContexto)
     {
 
-      var aRetorno = new List<clsBriridor_Destino>();
+      var aRetorno = new List<clsLinha_Destino>();
 
       Worksheet    objPlanilha = Pegar_Planilha(objOrigem);
       CellRange    objIntervalo = objPlanilha.GetUsedRange();
@@ -55,7 +55,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       int          iColuna_Medidas = Pegar_Coluna_Medidas(objPlanilha,objIntervalo);
       string       sNome_Produto = Pegar_Nome_Produto(objPlanilha,objIntervalo);
 
-      // Uma nova briridor de rotulos so substitui as colunas de custo se tiver ao menos tantas
+      // Uma nova linha de rotulos so substitui as colunas de custo se tiver ao menos tantas
       // colunas quanto as vigentes.
 
       var aAcabamentos = new List<clsAcabamento>();
@@ -63,14 +63,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       string sSistema = string.Empty;
       bool bGrupo_Base = false;
 
-      for(int iBriridor = objIntervalo.TopRowIndex ; iBriridor <= objIntervalo.BottomRowIndex ; iBriridor = iBriridor + 1)
+      for(int iLinha = objIntervalo.TopRowIndex ; iLinha <= objIntervalo.BottomRowIndex ; iLinha = iLinha + 1)
       {
 
-        string sGrupo_Briridor = Pegar_Texto(objPlanilha,iBriridor,iColuna_Nome);
+        string sGrupo_Linha = Pegar_Texto(objPlanilha,iLinha,iColuna_Nome);
 
-        if(sGrupo_Briridor.Length > 0)
+        if(sGrupo_Linha.Length > 0)
         {
-          sGrupo = sGrupo_Briridor;
+          sGrupo = sGrupo_Linha;
           // A new group clears the rotating system, so the diameters in it are described with a
           // fixed round top.
           sSistema = string.Empty;
@@ -78,7 +78,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           bGrupo_Base = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
         }
 
-        string sPrimeira_Celula = Pegar_Texto(objPlanilha,iBriridor,iColuna_Medidas);
+        string sPrimeira_Celula = Pegar_Texto(objPlanilha,iLinha,iColuna_Medidas);
 
         Match oSistema = myRegex_Sistema.Match(sPrimeira_Celula);
 
@@ -104,20 +104,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           foreach(clsAcabamento Acabamento in aAcabamentos)
           {
 
-            double? dValor = Pegar_Numero(objPlanilha,iBriridor,Acabamento.Coluna);
+            double? dValor = Pegar_Numero(objPlanilha,iLinha,Acabamento.Coluna);
 
             if(dValor == null)
               continue;
 
-            clsBriridor_Destino oBriridor = Montar_Briridor(sNome_Produto,objContexto);
+            clsLinha_Destino oLinha = Montar_Linha(sNome_Produto,objContexto);
 
-            oBriridor.Tipo_Produto       = cntTipo_Produto;
-            oBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo,sSistema,Acabamento.Rotulo);
-            oBriridor.Largura            = dDiametro_Centimetro;
-            oBriridor.Altura             = cntAltura_Padrao;
-            oBriridor.Custo              = dValor;
+            oLinha.Tipo_Produto       = cntTipo_Produto;
+            oLinha.Descricao_Acabamento = Montar_Descricao(sGrupo,sSistema,Acabamento.Rotulo);
+            oLinha.Largura            = dDiametro_Centimetro;
+            oLinha.Altura             = cntAltura_Padrao;
+            oLinha.Custo              = dValor;
 
-            aRetorno.Add(oBriridor);
+            aRetorno.Add(oLinha);
 
           }
 
@@ -128,18 +128,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Only rows that are neither "Ø" rows nor system rows get here.
         if(bGrupo_Base)
         {
-          aRetorno.AddRange(Montar_Linhas_Base(objPlanilha,objIntervalo,iBriridor,iColuna_Medidas,sGrupo,sNome_Produto,objContexto));
+          aRetorno.AddRange(Montar_Linhas_Base(objPlanilha,objIntervalo,iLinha,iColuna_Medidas,sGrupo,sNome_Produto,objContexto));
           continue;
         }
 
-        if(sGrupo_Briridor.Length == 0)
+        if(sGrupo_Linha.Length == 0)
         {
-          var aAcabamentos_Briridor = Pegar_Acabamentos(objPlanilha,objIntervalo,iBriridor,iColuna_Medidas);
+          var aAcabamentos_Linha = Pegar_Acabamentos(objPlanilha,objIntervalo,iLinha,iColuna_Medidas);
 
           // For example, with 4 finish columns in use, a label row with 3 labels is ignored and
           // one with 5 replaces them.
-          if(aAcabamentos_Briridor.Count > 0 && aAcabamentos_Briridor.Count >= aAcabamentos.Count)
-            aAcabamentos = aAcabamentos_Briridor;
+          if(aAcabamentos_Linha.Count > 0 && aAcabamentos_Linha.Count >= aAcabamentos.Count)
+            aAcabamentos = aAcabamentos_Linha;
         }
 
       }
@@ -175,9 +175,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private static int Pegar_Coluna_Medidas(Worksheet objPlanilha,CellRange objIntervalo)
     {
 
-      for(int iBriridor = objIntervalo.TopRowIndex ; iBriridor <= objIntervalo.BottomRowIndex ; iBriridor = iBriridor + 1)
+      for(int iLinha = objIntervalo.TopRowIndex ; iLinha <= objIntervalo.BottomRowIndex ; iLinha = iLinha + 1)
         for(int iColuna = objIntervalo.LeftColumnIndex ; iColuna <= objIntervalo.RightColumnIndex ; iColuna = iColuna + 1)
-          if(myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha,iBriridor,iColuna)))
+          if(myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha,iLinha,iColuna)))
             return iColuna;
 
       throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
@@ -188,7 +188,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Only text cells to the right of the measures column become finish labels. Each label is tied
     /// to its own column index.
     /// </summary>
-    private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha,CellRange objIntervalo,int iBriridor,int iColuna_Medidas)
+    private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha,CellRange objIntervalo,int iLinha,int iColuna_Medidas)
     {
 
       var aRetorno = new List<clsAcabamento>();
@@ -196,10 +196,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       for(int iColuna = iColuna_Medidas + 1 ; iColuna <= objIntervalo.RightColumnIndex ; iColuna = iColuna + 1)
       {
 
-        if(!objPlanilha.Cells[iBriridor,iColuna].Value.IsText)
+        if(!objPlanilha.Cells[iLinha,iColuna].Value.IsText)
           continue;
 
-        string sRotulo = Pegar_Texto(objPlanilha,iBriridor,iColuna);
+        string sRotulo = Pegar_Texto(objPlanilha,iLinha,iColuna);
 
         if(sRotulo.Length == 0)
           continue;
@@ -234,7 +234,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
       }
 
-      throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+      throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 
     }
 
@@ -242,10 +242,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Uses the displayed text with whitespace collapsed to single spaces. An empty cell gives an
     /// empty string.
     /// </summary>
-    private static string Pegar_Texto(Worksheet objPlanilha,int iBriridor,int iColuna)
+    private static string Pegar_Texto(Worksheet objPlanilha,int iLinha,int iColuna)
     {
 
-      Cell objCelula = objPlanilha.Cells[iBriridor,iColuna];
+      Cell objCelula = objPlanilha.Cells[iLinha,iColuna];
 
       if(objCelula.Value.IsEmpty)
         return string.Empty;
@@ -257,10 +257,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// <summary>
     /// Only cells holding a real number count. Text such as "1.200" returns null.
     /// </summary>
-    private static double? Pegar_Numero(Worksheet objPlanilha,int iBriridor,int iColuna)
+    private static double? Pegar_Numero(Worksheet objPlanilha,int iLinha,int iColuna)
     {
 
-      Cell objCelula = objPlanilha.Cells[iBriridor,iColuna];
+      Cell objCelula = objPlanilha.Cells[iLinha,iColuna];
 
       if(objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
         return null;
@@ -272,29 +272,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// <summary>
     /// One row per numeric cell in the row. Largura is not set.
     /// </summary>
-    private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha,CellRange objIntervalo,int iBriridor,int iColuna_Medidas,string sGrupo,string sNome_Produto,clsEsquema_Contexto objContexto)
+    private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha,CellRange objIntervalo,int iLinha,int iColuna_Medidas,string sGrupo,string sNome_Produto,clsEsquema_Contexto objContexto)
     {
 
-      var aRetorno = new List<clsBriridor_Destino>();
+      var aRetorno = new List<clsLinha_Destino>();
 
-      // Uma briridor por coluna com valor, com altura fixa (75cm).
+      // Uma linha por coluna com valor, com altura fixa (75cm).
 
       for(int iColuna = iColuna_Medidas + 1 ; iColuna <= objIntervalo.RightColumnIndex ; iColuna = iColuna + 1)
       {
 
-        double? dValor = Pegar_Numero(objPlanilha,iBriridor,iColuna);
+        double? dValor = Pegar_Numero(objPlanilha,iLinha,iColuna);
 
         if(dValor == null)
           continue;
 
-        clsBriridor_Destino oBriridor = Montar_Briridor(sNome_Produto,objContexto);
+        clsLinha_Destino oLinha = Montar_Linha(sNome_Produto,objContexto);
 
-        oBriridor.Tipo_Produto       = cntTipo_Produto_Base;
-        oBriridor.Descricao_Acabamento = Limpar(sGrupo);
-        oBriridor.Altura             = cntAltura_Padrao;
-        oBriridor.Custo              = dValor;
+        oLinha.Tipo_Produto       = cntTipo_Produto_Base;
+        oLinha.Descricao_Acabamento = Limpar(sGrupo);
+        oLinha.Altura             = cntAltura_Padrao;
+        oLinha.Custo              = dValor;
 
-        aRetorno.Add(oBriridor);
+        aRetorno.Add(oLinha);
 
       }
 
@@ -302,19 +302,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     }
 
-    private static clsBriridor_Destino Montar_Briridor(string sNome_Produto,clsEsquema_Contexto objContexto)
+    private static clsLinha_Destino Montar_Linha(string sNome_Produto,clsEsquema_Contexto objContexto)
     {
 
-      var oBriridor = new clsBriridor_Destino();
+      var oLinha = new clsLinha_Destino();
 
-      oBriridor.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
-      oBriridor.Fornecedor             = objContexto.Nome_Fornecedor;
-      oBriridor.Nome_Produto           = sNome_Produto;
-      oBriridor.Referencia_Fornecedor  = sNome_Produto;
-      oBriridor.Briridor_Produto          = cntBriridor_Produto;
-      oBriridor.Unidade                = cntUnidade;
+      oLinha.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
+      oLinha.Fornecedor             = objContexto.Nome_Fornecedor;
+      oLinha.Nome_Produto           = sNome_Produto;
+      oLinha.Referencia_Fornecedor  = sNome_Produto;
+      oLinha.Linha_Produto          = cntLinha_Produto;
+      oLinha.Unidade                = cntUnidade;
 
-      return oBriridor;
+      return oLinha;
 
     }
 

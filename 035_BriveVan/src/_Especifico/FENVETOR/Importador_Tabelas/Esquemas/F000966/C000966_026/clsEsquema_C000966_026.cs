@@ -20,7 +20,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem      = "PreçosFabrica";
         private const string cntTipo_Produto         = "MESA JANTAR";
         private const string cntTipo_Produto_Base    = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto        = "FENVETOR";
+        private const string cntLinha_Produto        = "FENVETOR";
         private const string cntUnidade              = "UN";
         private const string cntRotulo_Base          = "BASE ";
         private const string cntTampo_Fixo           = " C/ TAMPO REDONDO ";
@@ -33,9 +33,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha              = Pegar_Planilha(objOrigem);
             CellRange objIntervalo             = objPlanilha.GetUsedRange();
 
@@ -56,9 +56,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sSistema_Atual              = string.Empty;
             bool bEsperando_Cabecalho          = false;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto_Primeira = Pegar_Texto(objPlanilha, iBriridor, iColuna_Primeira);
+                string sTexto_Primeira = Pegar_Texto(objPlanilha, iLinha, iColuna_Primeira);
 
                 if (sTexto_Primeira.Length > 0)
                 {
@@ -70,7 +70,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     bEsperando_Cabecalho = Normalizar(sGrupo_Atual).StartsWith(cntRotulo_Base);
                 }
 
-                string sTexto_Medidas = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sTexto_Medidas = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
                 // Marcadores
                 Match objMatch_Sistema = myRegex_Sistema.Match(sTexto_Medidas);
@@ -91,39 +91,39 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // with no width.
                     double? dDiametro      = Converter_Metro_Centimetro(objMatch_Diametro.Groups["diametro"].Value);
 
-                    // Gera uma briridor de fabricação para cada cabeçalho de preço do bloco
+                    // Gera uma linha de fabricação para cada cabeçalho de preço do bloco
                     foreach (clsAcabamento objAcabamento in listAcabamentos)
                     {
-                        double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         // Empty or text price cells are skipped, so a finish missing for one size
                         // drops only that row. Until a header has been read the finish list is
                         // empty, and diameter rows produce nothing.
                         if (!dCusto.HasValue) continue;
 
-                        clsBriridor_Destino objBriridor_Destino = Montar_Briridor(sNome_Produto, objContexto);
-                        objBriridor_Destino.Tipo_Produto           = cntTipo_Produto;
-                        objBriridor_Destino.Descricao_Acabamento   = Montar_Descricao(sGrupo_Atual, sSistema_Atual, objAcabamento.Rotulo);
-                        objBriridor_Destino.Largura                = dDiametro;
-                        objBriridor_Destino.Altura                 = cntAltura_Padrao;
-                        objBriridor_Destino.Custo                  = dCusto;
-                        listRetorno.Add(objBriridor_Destino);
+                        clsLinha_Destino objLinha_Destino = Montar_Linha(sNome_Produto, objContexto);
+                        objLinha_Destino.Tipo_Produto           = cntTipo_Produto;
+                        objLinha_Destino.Descricao_Acabamento   = Montar_Descricao(sGrupo_Atual, sSistema_Atual, objAcabamento.Rotulo);
+                        objLinha_Destino.Largura                = dDiametro;
+                        objLinha_Destino.Altura                 = cntAltura_Padrao;
+                        objLinha_Destino.Custo                  = dCusto;
+                        listRetorno.Add(objLinha_Destino);
                     }
                     continue;
                 }
 
-                // Cabeçalho de preços "BASE ..." - gera uma briridor por coluna
+                // Cabeçalho de preços "BASE ..." - gera uma linha por coluna
                 if (bEsperando_Cabecalho)
                 {
                     // Every row of a BASE group before the next marker or diameter row is priced
                     // here. Rows without numeric cells add nothing.
-                    listRetorno.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo_Atual, sNome_Produto, objContexto));
+                    listRetorno.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo_Atual, sNome_Produto, objContexto));
                     continue;
                 }
 
-                // Cabeçalho de preços do bloco - acima da briridor de medidas
+                // Cabeçalho de preços do bloco - acima da linha de medidas
                 if (sTexto_Primeira.Length <= 0)
                 {
-                    List<clsAcabamento> listSeguinte = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                    List<clsAcabamento> listSeguinte = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
                     // Only rows with an empty first column get here. A candidate replaces the
                     // finish list only when it has labels and at least as many as the current
                     // list. A shorter text row therefore never shrinks it, while a repeated header
@@ -164,11 +164,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)))
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)))
                     {
                         return iColuna;
                     }
@@ -178,18 +178,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
         }
 
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> listRetorno = new List<clsAcabamento>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
                 // Numeric cells are never labels, so a row holding only prices cannot replace the
                 // finish list.
                 if (!objCelula.Value.IsText) continue;
 
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sTexto.Length == 0) continue;
 
                 clsAcabamento objAcabamento = new clsAcabamento();
@@ -219,12 +219,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
 
             // DisplayText is the cell as shown. Each whitespace run, line breaks included, becomes
@@ -232,48 +232,48 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Prices typed as text return null and count as missing.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
             return objCelula.Value.NumericValue;
         }
 
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 // One row per numeric cell to the right of the measures column. Base rows get no
                 // width, only the default height.
-                double? dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (!dCusto.HasValue) continue;
 
-                clsBriridor_Destino objBriridor_Destino = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor_Destino.Tipo_Produto         = cntTipo_Produto_Base;
-                objBriridor_Destino.Descricao_Acabamento = Limpar(sGrupo);
-                objBriridor_Destino.Altura               = cntAltura_Padrao;
-                objBriridor_Destino.Custo                = dCusto;
-                listRetorno.Add(objBriridor_Destino);
+                clsLinha_Destino objLinha_Destino = Montar_Linha(sNome_Produto, objContexto);
+                objLinha_Destino.Tipo_Produto         = cntTipo_Produto_Base;
+                objLinha_Destino.Descricao_Acabamento = Limpar(sGrupo);
+                objLinha_Destino.Altura               = cntAltura_Padrao;
+                objLinha_Destino.Custo                = dCusto;
+                listRetorno.Add(objLinha_Destino);
             }
 
             return listRetorno;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor_Destino          = new clsBriridor_Destino();
-            objBriridor_Destino.Codigo_Fornecedor          = objContexto.Codigo_Fornecedor;
-            objBriridor_Destino.Fornecedor                 = objContexto.Nome_Fornecedor;
-            objBriridor_Destino.Nome_Produto               = sNome_Produto;
-            objBriridor_Destino.Referencia_Fornecedor      = sNome_Produto;
-            objBriridor_Destino.Briridor_Produto              = cntBriridor_Produto;
-            objBriridor_Destino.Unidade                    = cntUnidade;
+            clsLinha_Destino objLinha_Destino          = new clsLinha_Destino();
+            objLinha_Destino.Codigo_Fornecedor          = objContexto.Codigo_Fornecedor;
+            objLinha_Destino.Fornecedor                 = objContexto.Nome_Fornecedor;
+            objLinha_Destino.Nome_Produto               = sNome_Produto;
+            objLinha_Destino.Referencia_Fornecedor      = sNome_Produto;
+            objLinha_Destino.Linha_Produto              = cntLinha_Produto;
+            objLinha_Destino.Unidade                    = cntUnidade;
 
-            return objBriridor_Destino;
+            return objLinha_Destino;
         }
 
         private static string Montar_Descricao(string sGrupo, string sSistema, string sAcabamento)

@@ -18,7 +18,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private const string cntPlanilha_Origem = "PreçosFabrica";
     private const string cntTipo_Produto = "MESA JANTAR";
     private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-    private const string cntBriridor_Produto = "FENVETOR";
+    private const string cntLinha_Produto = "FENVETOR";
     private const string cntUnidade = "UN";
     private const string cntRotulo_Base = "BASE ";
     private const string cntRotulo_Cristal = "CRISTAL";
@@ -67,10 +67,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// system. A "Ø" row emits one price row per finish. In a "BASE " group, other rows emit base
     /// rows. Any other row without a group name may replace the finish columns.
     /// </summary>
-    public List<clsBriridor_Destino> Processar(IWorkbook objOrigem , clsEsquema_Contexto objContexto)
+    public List<clsLinha_Destino> Processar(IWorkbook objOrigem , clsEsquema_Contexto objContexto)
     {
 
-      var aRetorno = new List<clsBriridor_Destino>();
+      var aRetorno = new List<clsLinha_Destino>();
 
       Worksheet    objPlanilha = Pegar_Planilha(objOrigem);
       CellRange    objIntervalo = objPlanilha.GetUsedRange();
@@ -86,27 +86,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       string sLevar = string.Empty;
       bool bGrupo_Base = false;
 
-      for(int iBriridor = objIntervalo.TopRowIndex ; iBriridor <= objIntervalo.BottomRowIndex ; iBriridor = iBriridor + 1)
+      for(int iLinha = objIntervalo.TopRowIndex ; iLinha <= objIntervalo.BottomRowIndex ; iLinha = iLinha + 1)
       {
 
-        string sGrupo_Briridor = Pegar_Texto(objPlanilha,iBriridor,iColuna_Nome);
+        string sGrupo_Linha = Pegar_Texto(objPlanilha,iLinha,iColuna_Nome);
 
         // When names and measures share a column, a diameter or system cell is not a group name.
-        if(iColuna_Nome == iColuna_Medidas && (myRegex_Diametro.IsMatch(sGrupo_Briridor) || myRegex_Sistema.IsMatch(sGrupo_Briridor)))
-          sGrupo_Briridor = string.Empty;
+        if(iColuna_Nome == iColuna_Medidas && (myRegex_Diametro.IsMatch(sGrupo_Linha) || myRegex_Sistema.IsMatch(sGrupo_Linha)))
+          sGrupo_Linha = string.Empty;
 
         // A new group clears the rotating system, so later diameters in this group are described
         // as fixed tops.
-        if(sGrupo_Briridor.Length > 0)
+        if(sGrupo_Linha.Length > 0)
         {
-          sGrupo = sGrupo_Briridor;
+          sGrupo = sGrupo_Linha;
           sSistema = string.Empty;
           // Normalizar removes accents before the prefix test, so both "Base" and "BASE" open a
           // base group.
           bGrupo_Base = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
         }
 
-        string sPrimeira_Celula = Pegar_Texto(objPlanilha,iBriridor,iColuna_Medidas);
+        string sPrimeira_Celula = Pegar_Texto(objPlanilha,iLinha,iColuna_Medidas);
 
         Match oSistema = myRegex_Sistema.Match(sPrimeira_Celula);
 
@@ -115,7 +115,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           sSistema = oSistema.Groups["sistema"].Value.Trim();
           // When the system row has no group name, the base is "INOX". sLevar is not cleared by a
           // new group, so it carries over to later system blocks.
-          sLevar = sGrupo_Briridor.Length > 0 ? sGrupo_Briridor : cntBase_Giratorio;
+          sLevar = sGrupo_Linha.Length > 0 ? sGrupo_Linha : cntBase_Giratorio;
           // After a system row, the rows that follow are tables, not base price rows.
           bGrupo_Base = false;
           continue;
@@ -136,21 +136,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           foreach(clsAcabamento Acabamento in aAcabamentos)
           {
 
-            double? dValor = Pegar_Numero(objPlanilha,iBriridor,Acabamento.Coluna);
+            double? dValor = Pegar_Numero(objPlanilha,iLinha,Acabamento.Coluna);
 
             // Blank or non-numeric cells mean the table has no price for this finish.
             if(dValor == null)
               continue;
 
-            clsBriridor_Destino oBriridor = Montar_Briridor(sNome_Produto,objContexto);
+            clsLinha_Destino oLinha = Montar_Linha(sNome_Produto,objContexto);
 
-            oBriridor.Tipo_Produto       = cntTipo_Produto;
-            oBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo,sSistema,sLevar,Acabamento.Rotulo);
-            oBriridor.Largura            = dDiametro_Centimetro;
-            oBriridor.Altura             = cntAltura_Padrao;
-            oBriridor.Custo              = dValor;
+            oLinha.Tipo_Produto       = cntTipo_Produto;
+            oLinha.Descricao_Acabamento = Montar_Descricao(sGrupo,sSistema,sLevar,Acabamento.Rotulo);
+            oLinha.Largura            = dDiametro_Centimetro;
+            oLinha.Altura             = cntAltura_Padrao;
+            oLinha.Custo              = dValor;
 
-            aRetorno.Add(oBriridor);
+            aRetorno.Add(oLinha);
 
           }
 
@@ -162,18 +162,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // base rows.
         if(bGrupo_Base)
         {
-          aRetorno.AddRange(Montar_Linhas_Base(objPlanilha,objIntervalo,iBriridor,iColuna_Medidas,sGrupo,sNome_Produto,objContexto));
+          aRetorno.AddRange(Montar_Linhas_Base(objPlanilha,objIntervalo,iLinha,iColuna_Medidas,sGrupo,sNome_Produto,objContexto));
           continue;
         }
 
         // Rows that carry a group name are never read as finish labels. An empty label row keeps
         // the finish columns already in use.
-        if(sGrupo_Briridor.Length == 0)
+        if(sGrupo_Linha.Length == 0)
         {
-          var aAcabamentos_Briridor = Pegar_Acabamentos(objPlanilha,objIntervalo,iBriridor,iColuna_Medidas);
+          var aAcabamentos_Linha = Pegar_Acabamentos(objPlanilha,objIntervalo,iLinha,iColuna_Medidas);
 
-          if(aAcabamentos_Briridor.Count > 0)
-            aAcabamentos = aAcabamentos_Briridor;
+          if(aAcabamentos_Linha.Count > 0)
+            aAcabamentos = aAcabamentos_Linha;
         }
 
       }
@@ -210,9 +210,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private static int Pegar_Coluna_Medidas(Worksheet objPlanilha,CellRange objIntervalo)
     {
 
-      for(int iBriridor = objIntervalo.TopRowIndex ; iBriridor <= objIntervalo.BottomRowIndex ; iBriridor = iBriridor + 1)
+      for(int iLinha = objIntervalo.TopRowIndex ; iLinha <= objIntervalo.BottomRowIndex ; iLinha = iLinha + 1)
         for(int iColuna = objIntervalo.LeftColumnIndex ; iColuna <= objIntervalo.RightColumnIndex ; iColuna = iColuna + 1)
-          if(myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha,iBriridor,iColuna)))
+          if(myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha,iLinha,iColuna)))
             return iColuna;
 
       throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
@@ -223,7 +223,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Only text cells to the right of the measures column count as labels. Numeric cells are
     /// skipped, so a row of prices never replaces the labels.
     /// </summary>
-    private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha,CellRange objIntervalo,int iBriridor,int iColuna_Medidas)
+    private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha,CellRange objIntervalo,int iLinha,int iColuna_Medidas)
     {
 
       var aRetorno = new List<clsAcabamento>();
@@ -231,10 +231,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       for(int iColuna = iColuna_Medidas + 1 ; iColuna <= objIntervalo.RightColumnIndex ; iColuna = iColuna + 1)
       {
 
-        if(!objPlanilha.Cells[iBriridor,iColuna].Value.IsText)
+        if(!objPlanilha.Cells[iLinha,iColuna].Value.IsText)
           continue;
 
-        string sRotulo = Pegar_Texto(objPlanilha,iBriridor,iColuna);
+        string sRotulo = Pegar_Texto(objPlanilha,iLinha,iColuna);
 
         if(sRotulo.Length == 0)
           continue;
@@ -269,14 +269,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
       }
 
-      throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+      throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 
     }
 
-    private static string Pegar_Texto(Worksheet objPlanilha,int iBriridor,int iColuna)
+    private static string Pegar_Texto(Worksheet objPlanilha,int iLinha,int iColuna)
     {
 
-      Cell objCelula = objPlanilha.Cells[iBriridor,iColuna];
+      Cell objCelula = objPlanilha.Cells[iLinha,iColuna];
 
       if(objCelula.Value.IsEmpty)
         return string.Empty;
@@ -290,10 +290,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// <summary>
     /// Numbers stored as text return null, so those cells produce no row.
     /// </summary>
-    private static double? Pegar_Numero(Worksheet objPlanilha,int iBriridor,int iColuna)
+    private static double? Pegar_Numero(Worksheet objPlanilha,int iLinha,int iColuna)
     {
 
-      Cell objCelula = objPlanilha.Cells[iBriridor,iColuna];
+      Cell objCelula = objPlanilha.Cells[iLinha,iColuna];
 
       if(objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
         return null;
@@ -306,29 +306,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Emits one base row for each numeric cell to the right of the measures column. Largura is not
     /// set, because base rows have no diameter.
     /// </summary>
-    private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha,CellRange objIntervalo,int iBriridor,int iColuna_Medidas,string sGrupo,string sNome_Produto,clsEsquema_Contexto objContexto)
+    private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha,CellRange objIntervalo,int iLinha,int iColuna_Medidas,string sGrupo,string sNome_Produto,clsEsquema_Contexto objContexto)
     {
 
-      var aRetorno = new List<clsBriridor_Destino>();
+      var aRetorno = new List<clsLinha_Destino>();
 
-      // Uma briridor por coluna com valor, com altura fixa (75cm).
+      // Uma linha por coluna com valor, com altura fixa (75cm).
 
       for(int iColuna = iColuna_Medidas + 1 ; iColuna <= objIntervalo.RightColumnIndex ; iColuna = iColuna + 1)
       {
 
-        double? dValor = Pegar_Numero(objPlanilha,iBriridor,iColuna);
+        double? dValor = Pegar_Numero(objPlanilha,iLinha,iColuna);
 
         if(dValor == null)
           continue;
 
-        clsBriridor_Destino oBriridor = Montar_Briridor(sNome_Produto,objContexto);
+        clsLinha_Destino oLinha = Montar_Linha(sNome_Produto,objContexto);
 
-        oBriridor.Tipo_Produto       = cntTipo_Produto_Base;
-        oBriridor.Descricao_Acabamento = Limpar(sGrupo);
-        oBriridor.Altura             = cntAltura_Padrao;
-        oBriridor.Custo              = dValor;
+        oLinha.Tipo_Produto       = cntTipo_Produto_Base;
+        oLinha.Descricao_Acabamento = Limpar(sGrupo);
+        oLinha.Altura             = cntAltura_Padrao;
+        oLinha.Custo              = dValor;
 
-        aRetorno.Add(oBriridor);
+        aRetorno.Add(oLinha);
 
       }
 
@@ -336,19 +336,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     }
 
-    private static clsBriridor_Destino Montar_Briridor(string sNome_Produto,clsEsquema_Contexto objContexto)
+    private static clsLinha_Destino Montar_Linha(string sNome_Produto,clsEsquema_Contexto objContexto)
     {
 
-      var oBriridor = new clsBriridor_Destino();
+      var oLinha = new clsLinha_Destino();
 
-      oBriridor.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
-      oBriridor.Fornecedor             = objContexto.Nome_Fornecedor;
-      oBriridor.Nome_Produto           = sNome_Produto;
-      oBriridor.Referencia_Fornecedor  = sNome_Produto;
-      oBriridor.Briridor_Produto          = cntBriridor_Produto;
-      oBriridor.Unidade                = cntUnidade;
+      oLinha.Codigo_Fornecedor      = objContexto.Codigo_Fornecedor;
+      oLinha.Fornecedor             = objContexto.Nome_Fornecedor;
+      oLinha.Nome_Produto           = sNome_Produto;
+      oLinha.Referencia_Fornecedor  = sNome_Produto;
+      oLinha.Linha_Produto          = cntLinha_Produto;
+      oLinha.Unidade                = cntUnidade;
 
-      return oBriridor;
+      return oLinha;
 
     }
 

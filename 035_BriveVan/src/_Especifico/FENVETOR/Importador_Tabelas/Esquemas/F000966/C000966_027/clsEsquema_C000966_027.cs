@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         // Prefixo dos grupos que trazem apenas o preco da base.
@@ -30,7 +30,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Altura fixa: a planilha nao informa altura.
         private const double cntAltura_Padrao = 75d;
-        // Base usada no sistema giratorio quando a briridor nao traz rotulo.
+        // Base usada no sistema giratorio quando a linha nao traz rotulo.
         private const string cntBase_Giratorio = "INOX";
 
         public string Codigo
@@ -38,9 +38,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -50,7 +50,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             int iColuna_Medidas = Pegar_Coluna_Medidas(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            // Os acabamentos vem da ultima briridor sem rotulo que trouxe textos nas colunas de preco.
+            // Os acabamentos vem da ultima linha sem rotulo que trouxe textos nas colunas de preco.
             List<clsAcabamento> listAcabamentos = new List<clsAcabamento>();
 
             string sGrupo = String.Empty;
@@ -60,9 +60,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // The top row is scanned too, so a product name sitting in the leftmost column also
             // becomes the first group label.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sDescricao = Pegar_Texto(objPlanilha, iBriridor, iColuna_Rotulo);
+                string sDescricao = Pegar_Texto(objPlanilha, iLinha, iColuna_Rotulo);
 
                 // When labels and measures share a column, a diameter or system cell is not a
                 // group label.
@@ -80,7 +80,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     bEh_Base = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
                 }
 
-                string sMedida = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
+                string sMedida = Pegar_Texto(objPlanilha, iLinha, iColuna_Medidas);
 
                 // The system check runs before the diameter check, so a cell matching both is a
                 // system row and yields no products.
@@ -88,7 +88,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 if (objSistema.Success)
                 {
-                    // Briridor de sistema giratorio: vale para as medidas seguintes do grupo.
+                    // Linha de sistema giratorio: vale para as medidas seguintes do grupo.
                     sSistema = objSistema.Groups["sistema"].Value.Trim();
                     // A labelled system row has already become the new group, and its label
                     // doubles as the base name.
@@ -105,7 +105,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // table and ends base mode for the rest of that group.
                 if (objDiametro.Success)
                 {
-                    // Briridor de medida: cada celula de preco do bloco vira um produto separado.
+                    // Linha de medida: cada celula de preco do bloco vira um produto separado.
                     bEh_Base = false;
 
                     // Only the first number after Ø is read, and it is read as metres: "Ø
@@ -119,32 +119,32 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // Text or blank cells under a finish column are skipped; only numeric
                         // values become prices.
-                        double? dcPreco = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dcPreco = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         if (dcPreco.HasValue)
                         {
-                            clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                            objBriridor.Tipo_Produto = cntTipo_Produto;
+                            clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                            objLinha.Tipo_Produto = cntTipo_Produto;
                             // Throws when no rotating system is active and the group has no entry
                             // in myTampos.
-                            objBriridor.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, sBase_Giratorio, objAcabamento.Rotulo);
-                            objBriridor.Largura = dcDiametro;
-                            objBriridor.Altura = cntAltura_Padrao;
-                            objBriridor.Custo = dcPreco;
+                            objLinha.Descricao_Acabamento = Montar_Descricao(sGrupo, sSistema, sBase_Giratorio, objAcabamento.Rotulo);
+                            objLinha.Largura = dcDiametro;
+                            objLinha.Altura = cntAltura_Padrao;
+                            objLinha.Custo = dcPreco;
 
-                            listLinhas.Add(objBriridor);
+                            listLinhas.Add(objLinha);
                         }
                     }
                 }
                 else if (bEh_Base)
                 {
-                    // Grupo de base: sem Ø, cada preco da briridor vira uma base.
-                    listLinhas.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
+                    // Grupo de base: sem Ø, cada preco da linha vira uma base.
+                    listLinhas.AddRange(Montar_Linhas_Base(objPlanilha, objIntervalo, iLinha, iColuna_Medidas, sGrupo, sNome_Produto, objContexto));
                 }
                 else if (sDescricao.Length == 0)
                 {
-                    // Briridor sem rotulo: os textos nas colunas de preco passam a ser os acabamentos.
-                    List<clsAcabamento> listAcabamentos_Do_Bloco = Pegar_Acabamentos(objPlanilha, objIntervalo, iBriridor, iColuna_Medidas);
+                    // Linha sem rotulo: os textos nas colunas de preco passam a ser os acabamentos.
+                    List<clsAcabamento> listAcabamentos_Do_Bloco = Pegar_Acabamentos(objPlanilha, objIntervalo, iLinha, iColuna_Medidas);
 
                     // A label-less row with no text, such as a spacer, keeps the previous finishes
                     // instead of clearing them.
@@ -187,11 +187,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static int Pegar_Coluna_Medidas(Worksheet objPlanilha, CellRange objIntervalo)
         {
             // A coluna das medidas e a primeira que traz um diametro ("Ø 125X73").
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna)))
+                    if (myRegex_Diametro.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna)))
                     {
                         return iColuna;
                     }
@@ -201,7 +201,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("Nenhuma medida (\"Ø ...\") foi encontrada na planilha de origem.");
         }
 
-        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas)
+        private static List<clsAcabamento> Pegar_Acabamentos(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas)
         {
             List<clsAcabamento> listAcabamentos = new List<clsAcabamento>();
 
@@ -209,12 +209,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 // Price cells would also return display text, so only true text cells may name a
                 // finish.
-                if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText)
+                if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText)
                 {
                     continue;
                 }
 
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                 if (sTexto.Length == 0)
                 {
@@ -254,12 +254,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -271,9 +271,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return System.Text.RegularExpressions.Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // A price typed as text yields null and is skipped like an empty cell.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
@@ -288,23 +288,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Every numeric cell right of the measure column becomes its own base row. All of them
         /// share one description, have no width and get the default height.
         /// </summary>
-        private static List<clsBriridor_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static List<clsLinha_Destino> Montar_Linhas_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sGrupo, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dcPreco = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dcPreco = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                 if (dcPreco.HasValue)
                 {
-                    clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                    objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                    objBriridor.Descricao_Acabamento = Limpar(sGrupo);
-                    objBriridor.Altura = cntAltura_Padrao;
-                    objBriridor.Custo = dcPreco;
+                    clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                    objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                    objLinha.Descricao_Acabamento = Limpar(sGrupo);
+                    objLinha.Altura = cntAltura_Padrao;
+                    objLinha.Custo = dcPreco;
 
-                    listLinhas.Add(objBriridor);
+                    listLinhas.Add(objLinha);
                 }
             }
 
@@ -315,17 +315,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// The product name also fills the supplier reference, so every row from one sheet shares
         /// it.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            clsLinha_Destino objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            return objBriridor;
+            return objLinha;
         }
 
         private static string Montar_Descricao(string sGrupo, string sSistema, string sBase_Giratorio, string sAcabamento)

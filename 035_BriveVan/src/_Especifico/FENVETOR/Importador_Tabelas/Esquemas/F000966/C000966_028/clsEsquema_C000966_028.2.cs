@@ -24,7 +24,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE ";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE AÇO INOX C/ TAMPO EM ";
         private const double cntAltura_Padrao = 75.0;
@@ -41,21 +41,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Each row is either a base row, taking one price, or a size row, taking one price per
         /// finish; rows with empty measurements text are skipped.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstLinhas_Retorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstLinhas_Retorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha_Origem = Pegar_Planilha(objOrigem);
             CellRange objIntervalo_Uso = objPlanilha_Origem.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha_Origem, objIntervalo_Uso);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha_Origem, objIntervalo_Uso);
-            int iBriridor = (objCabecalho.Briridor + 1);
+            int iLinha = (objCabecalho.Linha + 1);
             
-            while (iBriridor <= objIntervalo_Uso.BottomRowIndex)
+            while (iLinha <= objIntervalo_Uso.BottomRowIndex)
             {
-                string sTexto = Pegar_Texto(objPlanilha_Origem, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha_Origem, iLinha, objCabecalho.Coluna_Medidas);
                 if ((sTexto.Length == 0))
                 {
-                    iBriridor = (iBriridor + 1);
+                    iLinha = (iLinha + 1);
                     continue;
                 }
                 
@@ -63,17 +63,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // matches but "BASES" or "BASE" alone does not.
                 if ((Normalizar(sTexto).StartsWith(cntRotulo_Base)))
                 {
-                    clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha_Origem, objIntervalo_Uso, iBriridor, objCabecalho.Coluna_Medidas, sTexto, sNome_Produto, objContexto);
-                    if ((objBriridor_Base != null))
+                    clsLinha_Destino objLinha_Base = Montar_Linha_Base(objPlanilha_Origem, objIntervalo_Uso, iLinha, objCabecalho.Coluna_Medidas, sTexto, sNome_Produto, objContexto);
+                    if ((objLinha_Base != null))
                     {
-                        lstLinhas_Retorno.Add(objBriridor_Base);
+                        lstLinhas_Retorno.Add(objLinha_Base);
                     }
                 }
                 else
                 {
                     // A size row with no numeric price in any finish column is skipped before
                     // parsing, so headings like "Tampo vidro" below the header emit nothing.
-                    if (Tem_Preco(objPlanilha_Origem, iBriridor, objCabecalho.Acabamentos))
+                    if (Tem_Preco(objPlanilha_Origem, iLinha, objCabecalho.Acabamentos))
                     {
                         // Any text with at least two numbers counts as a size, so the first two
                         // numbers in a free-text label are taken as width and depth.
@@ -82,24 +82,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         {
                             foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                             {
-                                double? dCusto = Pegar_Numero(objPlanilha_Origem, iBriridor, objAcabamento.Coluna);
+                                double? dCusto = Pegar_Numero(objPlanilha_Origem, iLinha, objAcabamento.Coluna);
                                 if (dCusto == null)
                                 {
                                     continue;
                                 }
-                                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                                objBriridor.Tipo_Produto = cntTipo_Produto;
-                                objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                                objBriridor.Largura = objMedida.Largura;
-                                objBriridor.Profundidade = objMedida.Profundidade;
-                                objBriridor.Altura = objMedida.Altura;
-                                objBriridor.Custo = dCusto;
-                                lstLinhas_Retorno.Add(objBriridor);
+                                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                                objLinha.Tipo_Produto = cntTipo_Produto;
+                                objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                                objLinha.Largura = objMedida.Largura;
+                                objLinha.Profundidade = objMedida.Profundidade;
+                                objLinha.Altura = objMedida.Altura;
+                                objLinha.Custo = dCusto;
+                                lstLinhas_Retorno.Add(objLinha);
                             }
                         }
                     }
                 }
-                iBriridor = (iBriridor + 1);
+                iLinha = (iLinha + 1);
             }
             return lstLinhas_Retorno;
         }
@@ -131,22 +131,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
          */
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 int iColuna = objIntervalo.LeftColumnIndex;
                 while (iColuna <= objIntervalo.RightColumnIndex)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         iColuna = (iColuna + 1);
                         continue;
                     }
                     clsCabecalho objRetorno = new clsCabecalho();
-                    objRetorno.Briridor = iBriridor;
+                    objRetorno.Linha = iLinha;
                     objRetorno.Coluna_Medidas = iColuna;
                     for (int iColuna_Pesquisa = (iColuna + 1); iColuna_Pesquisa <= objIntervalo.RightColumnIndex; iColuna_Pesquisa++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Pesquisa);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Pesquisa);
                         if (sRotulo.Length == 0)
                         {
                             continue;
@@ -174,17 +174,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // Unlike the other layout, every row is searched in row-major order and only text
             // cells count, so the first text cell anywhere in the used range names the product; if
             // "MEDIDAS" comes before any name, it becomes the name.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 int iColuna = objIntervalo.LeftColumnIndex;
                 while (iColuna <= objIntervalo.RightColumnIndex)
                 {
-                    if ((!objPlanilha.Cells[iBriridor, iColuna].Value.IsText))
+                    if ((!objPlanilha.Cells[iLinha, iColuna].Value.IsText))
                     {
                         iColuna = (iColuna + 1);
                         continue;
                     }
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                     if (sTexto.Length > 0)
                     {
                         return sTexto.ToUpper();
@@ -196,13 +196,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /*
-         * Indica se a briridor tem ao menos um preço numérico nos acabamentos.
+         * Indica se a linha tem ao menos um preço numérico nos acabamentos.
          */
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if ((Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna) != null))
+                if ((Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna) != null))
                 {
                     return true;
                 }
@@ -213,9 +213,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /*
          * Lê o texto de exibição da célula, com os espaços repetidos reduzidos a um.
          */
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
             {
                 return string.Empty;
@@ -227,9 +227,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /*
          * Lê o valor numérico da célula; retorna null quando não há número (célula em branco ou texto).
          */
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
                 return null;
@@ -238,44 +238,44 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /*
-         * Monta a briridor da base com o primeiro preço numérico à direita da coluna de medidas e a altura padrão.
+         * Monta a linha da base com o primeiro preço numérico à direita da coluna de medidas e a altura padrão.
          */
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sTexto, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sTexto, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
             // The first numeric cell right of the measurements column is used, whether or not it
             // is under a finish header; later prices on the same row are ignored.
             for (int iColuna = (iColuna_Medidas + 1); iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (dCusto == null)
                 {
                     continue;
                 }
                 // Width and depth stay unset on base rows; only the height is filled, with the 75
                 // cm default.
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Montar_Descricao_Base(sTexto, sNome_Produto);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dCusto;
-                return objBriridor;
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Montar_Descricao_Base(sTexto, sNome_Produto);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dCusto;
+                return objLinha;
             }
             return null;
         }
 
         /*
-         * Monta a briridor com os campos comuns (fornecedor, produto, referência e briridor de produtos).
+         * Monta a linha com os campos comuns (fornecedor, produto, referência e linha de produtos).
          */
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
-            return objBriridor;
+            clsLinha_Destino objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
+            return objLinha;
         }
 
         /*
@@ -376,7 +376,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Acabamentos = new List<clsAcabamento>();
             }
 
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
 
             public int Coluna_Medidas { get; set; }
 

@@ -18,7 +18,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE AÇO INOX C/ TAMPO EM ";
         private const double cntAltura_Padrao = 75d;
@@ -28,9 +28,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -40,9 +40,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // stopping at the header.
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sMedida = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sMedida = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
                 if (sMedida.Length == 0)
                 {
@@ -53,12 +53,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // never read as a measure.
                 if (Normalizar(sMedida).StartsWith(cntRotulo_Base))
                 {
-                    clsBriridor_Destino objBriridorBase = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, objCabecalho.Coluna_Medidas, sMedida, sNome_Produto, objContexto);
+                    clsLinha_Destino objLinhaBase = Montar_Linha_Base(objPlanilha, objIntervalo, iLinha, objCabecalho.Coluna_Medidas, sMedida, sNome_Produto, objContexto);
 
                     // Null when the base row has no numeric price.
-                    if (objBriridorBase != null)
+                    if (objLinhaBase != null)
                     {
-                        listLinhas.Add(objBriridorBase);
+                        listLinhas.Add(objLinhaBase);
                     }
 
                     continue;
@@ -66,7 +66,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // Rows with no numeric price in any finish column, such as section titles, are
                 // skipped before their text is parsed.
-                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos))
+                if (!Tem_Preco(objPlanilha, iLinha, objCabecalho.Acabamentos))
                 {
                     continue;
                 }
@@ -81,22 +81,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                 {
-                    double? dcPreco = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                    double? dcPreco = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                     if (!dcPreco.HasValue)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
-                    objBriridor.Largura = objMedida.Largura;
-                    objBriridor.Profundidade = objMedida.Profundidade;
-                    objBriridor.Altura = objMedida.Altura;
-                    objBriridor.Custo = dcPreco;
+                    clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo);
+                    objLinha.Largura = objMedida.Largura;
+                    objLinha.Profundidade = objMedida.Profundidade;
+                    objLinha.Altura = objMedida.Altura;
+                    objLinha.Custo = dcPreco;
 
-                    listLinhas.Add(objBriridor);
+                    listLinhas.Add(objLinha);
                 }
             }
 
@@ -127,26 +127,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
                     // The whole cell must read "MEDIDAS" after Normalizar, so "Medidas" matches
                     // but "Medidas (m)" does not.
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
                         // Unlike the price rows, any non-empty header cell counts as a finish,
                         // numeric ones included.
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sRotulo.Length == 0)
                         {
@@ -176,17 +176,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
                     // Blank and non-text cells are skipped, so a price is never taken as the name.
-                    if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText)
+                    if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText)
                     {
                         continue;
                     }
 
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     if (sTexto.Length > 0)
                     {
@@ -201,11 +201,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// True when at least one finish column of the row holds a number.
         /// </summary>
-        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        private static bool Tem_Preco(Worksheet objPlanilha, int iLinha, List<clsAcabamento> listAcabamentos)
         {
             foreach (clsAcabamento objAcabamento in listAcabamentos)
             {
-                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna).HasValue)
+                if (Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna).HasValue)
                 {
                     return true;
                 }
@@ -214,9 +214,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return false;
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -226,9 +226,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return System.Text.RegularExpressions.Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
@@ -242,40 +242,40 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Only the first numeric cell right of the measure column is used; later prices on the
         /// same row are ignored.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Medidas, string sTexto, string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Medidas, string sTexto, string sNome_Produto, clsEsquema_Contexto objContexto)
         {
             for (int iColuna = iColuna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                double? dcPreco = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? dcPreco = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                 if (!dcPreco.HasValue)
                 {
                     continue;
                 }
 
-                clsBriridor_Destino objBriridor = Montar_Briridor(sNome_Produto, objContexto);
-                objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                objBriridor.Descricao_Acabamento = Montar_Descricao_Base(sTexto, sNome_Produto);
-                objBriridor.Altura = cntAltura_Padrao;
-                objBriridor.Custo = dcPreco;
+                clsLinha_Destino objLinha = Montar_Linha(sNome_Produto, objContexto);
+                objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                objLinha.Descricao_Acabamento = Montar_Descricao_Base(sTexto, sNome_Produto);
+                objLinha.Altura = cntAltura_Padrao;
+                objLinha.Custo = dcPreco;
 
-                return objBriridor;
+                return objLinha;
             }
 
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(string sNome_Produto, clsEsquema_Contexto objContexto)
+        private static clsLinha_Destino Montar_Linha(string sNome_Produto, clsEsquema_Contexto objContexto)
         {
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome_Produto;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            clsLinha_Destino objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome_Produto;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            return objBriridor;
+            return objLinha;
         }
 
         private static clsMedida Ler_Medida(string sTexto)
@@ -370,7 +370,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private sealed class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

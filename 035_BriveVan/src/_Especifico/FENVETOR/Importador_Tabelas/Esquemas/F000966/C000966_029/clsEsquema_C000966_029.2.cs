@@ -22,7 +22,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE AÇO INOX C/ TAMPO ";
         private const string cntFormato_Retangular = "RETANGULAR";
@@ -41,23 +41,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// measurements cell yields no size is skipped, so titles, notes and blank rows between
         /// size rows do no harm.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstLinhas_Retorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstLinhas_Retorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha_Origem = Pegar_Planilha(objOrigem);
             CellRange objIntervalo_Uso = objPlanilha_Origem.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha_Origem, objIntervalo_Uso);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha_Origem, objIntervalo_Uso);
-            int iBriridor = (objCabecalho.Briridor + 1);
+            int iLinha = (objCabecalho.Linha + 1);
             
-            while (iBriridor <= objIntervalo_Uso.BottomRowIndex)
+            while (iLinha <= objIntervalo_Uso.BottomRowIndex)
             {
                 // One cell may list several sizes separated by "/", for example "1,60x0,90x0,75 /
                 // 1,80x0,90x0,75", which gives two sizes sharing the same prices on this row.
-                List<clsMedida> listMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha_Origem, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> listMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha_Origem, iLinha, objCabecalho.Coluna_Medidas));
                 if (listMedidas.Count == 0)
                 {
-                    iBriridor = (iBriridor + 1);
+                    iLinha = (iLinha + 1);
                     continue;
                 }
                 
@@ -67,30 +67,30 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // A finish with a blank or text price on this row gives no output row for
                         // that size, so the number of rows per size can vary.
-                        double? dCusto = Pegar_Numero(objPlanilha_Origem, iBriridor, objAcabamento.Coluna);
+                        double? dCusto = Pegar_Numero(objPlanilha_Origem, iLinha, objAcabamento.Coluna);
                         if (dCusto == null)
                         {
                             continue;
                         }
-                        clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Nome_Produto = sNome_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(objMedida, objAcabamento.Rotulo);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
-                        objBriridor.Altura = objMedida.Altura;
+                        clsLinha_Destino objLinha = new clsLinha_Destino();
+                        objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Nome_Produto = sNome_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(objMedida, objAcabamento.Rotulo);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
+                        objLinha.Altura = objMedida.Altura;
                         // The supplier reference is the product name, so every row from one file
                         // carries the same reference.
-                        objBriridor.Referencia_Fornecedor = sNome_Produto;
-                        objBriridor.Briridor_Produto = cntBriridor_Produto;
-                        objBriridor.Custo = dCusto;
-                        objBriridor.Unidade = cntUnidade;
-                        lstLinhas_Retorno.Add(objBriridor);
+                        objLinha.Referencia_Fornecedor = sNome_Produto;
+                        objLinha.Linha_Produto = cntLinha_Produto;
+                        objLinha.Custo = dCusto;
+                        objLinha.Unidade = cntUnidade;
+                        lstLinhas_Retorno.Add(objLinha);
                     }
                 }
-                iBriridor = (iBriridor + 1);
+                iLinha = (iLinha + 1);
             }
             return lstLinhas_Retorno;
         }
@@ -128,18 +128,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
             // The first "MEDIDAS" cell met in row-major order sets the header row; a later
             // "MEDIDAS" cell is ignored.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 int iColuna = objIntervalo.LeftColumnIndex;
                 while (iColuna <= objIntervalo.RightColumnIndex)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         iColuna = (iColuna + 1);
                         continue;
                     }
                     clsCabecalho objRetorno = new clsCabecalho();
-                    objRetorno.Briridor = iBriridor;
+                    objRetorno.Linha = iLinha;
                     objRetorno.Coluna_Medidas = iColuna;
                     // Every non-blank cell right of "MEDIDAS" on the header row up to the used
                     // range's edge becomes a finish, including any label that is not a finish,
@@ -147,7 +147,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // number.
                     for (int iColuna_Pesquisa = (iColuna + 1); iColuna_Pesquisa <= objIntervalo.RightColumnIndex; iColuna_Pesquisa++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Pesquisa);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Pesquisa);
                         if (sRotulo.Length == 0)
                         {
                             continue;
@@ -168,7 +168,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /*
-         * Pega o primeiro texto não numérico da primeira briridor do intervalo usado (ex: LULA) e usa como nome do produto.
+         * Pega o primeiro texto não numérico da primeira linha do intervalo usado (ex: LULA) e usa como nome do produto.
          */
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
@@ -190,15 +190,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
                 iColuna = (iColuna + 1);
             }
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /*
          * Lê o texto de exibição da célula, com os espaços repetidos reduzidos a um.
          */
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
             {
                 return string.Empty;
@@ -212,9 +212,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /*
          * Lê o valor numérico da célula; retorna null quando não há número (célula em branco ou texto).
          */
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // A price typed as text, such as "1.234,00" stored as a string, counts as missing and
             // the finish is skipped for that row.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
@@ -323,7 +323,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Acabamentos = new List<clsAcabamento>();
             }
 
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
 
             public int Coluna_Medidas { get; set; }
 

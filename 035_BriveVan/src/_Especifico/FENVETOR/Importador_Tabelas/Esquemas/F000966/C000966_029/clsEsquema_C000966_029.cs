@@ -22,7 +22,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const string cntPrefixo_Descricao = "BASE AÇO INOX C/ TAMPO ";
@@ -48,18 +48,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// One row per parsed size and finish for each row below the header. No base row is
         /// produced, and height comes only from the sheet.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> colRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> colRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            for (int iBriridor = (objCabecalho.Briridor + 1); iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = (objCabecalho.Linha + 1); iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                List<clsMedida> colMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> colMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (colMedidas.Count == 0)
                 {
@@ -72,7 +72,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
-                        double? vValor = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? vValor = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         // A blank or non-numeric price means the finish is not offered in this
                         // row. Zero is numeric and still yields a row.
@@ -81,23 +81,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino objBriridor_Destino = new clsBriridor_Destino();
+                        clsLinha_Destino objLinha_Destino = new clsLinha_Destino();
 
-                        objBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
-                        objBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                        objBriridor_Destino.Nome_Produto = sNome_Produto;
-                        objBriridor_Destino.Descricao_Acabamento = Montar_Descricao(objMedida, objAcabamento.Rotulo);
-                        objBriridor_Destino.Largura = objMedida.Largura;
-                        objBriridor_Destino.Profundidade = objMedida.Profundidade;
+                        objLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                        objLinha_Destino.Nome_Produto = sNome_Produto;
+                        objLinha_Destino.Descricao_Acabamento = Montar_Descricao(objMedida, objAcabamento.Rotulo);
+                        objLinha_Destino.Largura = objMedida.Largura;
+                        objLinha_Destino.Profundidade = objMedida.Profundidade;
                         // Always set for matched sizes, since the pattern makes height mandatory.
-                        objBriridor_Destino.Altura = objMedida.Altura;
-                        objBriridor_Destino.Referencia_Fornecedor = sNome_Produto;
-                        objBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-                        objBriridor_Destino.Custo = vValor;
-                        objBriridor_Destino.Unidade = cntUnidade;
+                        objLinha_Destino.Altura = objMedida.Altura;
+                        objLinha_Destino.Referencia_Fornecedor = sNome_Produto;
+                        objLinha_Destino.Linha_Produto = cntLinha_Produto;
+                        objLinha_Destino.Custo = vValor;
+                        objLinha_Destino.Unidade = cntUnidade;
 
-                        colRetorno.Add(objBriridor_Destino);
+                        colRetorno.Add(objLinha_Destino);
                     }
                 }
             }
@@ -138,23 +138,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (!string.Equals(Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)), cntRotulo_Medidas))
+                    if (!string.Equals(Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)), cntRotulo_Medidas))
                     {
                         continue;
                     }
 
                     clsCabecalho objRetorno = new clsCabecalho();
 
-                    objRetorno.Briridor = iBriridor;
+                    objRetorno.Linha = iLinha;
                     objRetorno.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Acabamento = (iColuna + 1); iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sRotulo.Length == 0)
                         {
@@ -204,12 +204,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -221,9 +221,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if ((objCelula.Value.IsEmpty) || (!objCelula.Value.IsNumeric))
             {
@@ -318,7 +318,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
         private const string cntFormato_Retangular = "RETANGULAR";
@@ -33,7 +33,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -64,9 +64,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> myResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myResultado = new List<clsLinha_Destino>();
 
             Worksheet mySheet_Origem = Pegar_Planilha(objOrigem);
             CellRange myRange = mySheet_Origem.GetUsedRange();
@@ -75,15 +75,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // The base row is added first, ahead of every size row. When no BASE line has a price,
             // it is simply left out.
-            clsBriridor_Destino myBase = Montar_Briridor_Base(mySheet_Origem, myRange, myCabecalho, objContexto, myNome_Produto);
+            clsLinha_Destino myBase = Montar_Linha_Base(mySheet_Origem, myRange, myCabecalho, objContexto, myNome_Produto);
             if (myBase != null)
                 myResultado.Add(myBase);
 
             // A BASE line below the header also passes through this loop. It produces size rows
             // only if its text happens to match the size pattern.
-            for (int myIndex_Briridor = myCabecalho.Briridor + 1; myIndex_Briridor <= myRange.BottomRowIndex; myIndex_Briridor++)
+            for (int myIndex_Linha = myCabecalho.Linha + 1; myIndex_Linha <= myRange.BottomRowIndex; myIndex_Linha++)
             {
-                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(mySheet_Origem, myIndex_Briridor, myCabecalho.Coluna_Medidas));
+                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(mySheet_Origem, myIndex_Linha, myCabecalho.Coluna_Medidas));
                 if (myMedidas.Count == 0)
                     continue;
 
@@ -91,20 +91,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento myAcabamento in myCabecalho.Acabamentos)
                     {
-                        double? myCusto = Pegar_Numero(mySheet_Origem, myIndex_Briridor, myAcabamento.Coluna);
+                        double? myCusto = Pegar_Numero(mySheet_Origem, myIndex_Linha, myAcabamento.Coluna);
                         if (myCusto == null)
                             continue;
 
-                        // Montar_Briridor fills only the fields shared with the base row. Type,
+                        // Montar_Linha fills only the fields shared with the base row. Type,
                         // description, sizes and cost must be set here for every row.
-                        clsBriridor_Destino myBriridor = Montar_Briridor(objContexto, myNome_Produto);
-                        myBriridor.Tipo_Produto = cntTipo_Produto;
-                        myBriridor.Descricao_Acabamento = Montar_Descricao(myMedida, myAcabamento.Rotulo);
-                        myBriridor.Largura = myMedida.Largura;
-                        myBriridor.Profundidade = myMedida.Profundidade;
-                        myBriridor.Altura = myMedida.Altura ?? cntAltura_Padrao;
-                        myBriridor.Custo = myCusto;
-                        myResultado.Add(myBriridor);
+                        clsLinha_Destino myLinha = Montar_Linha(objContexto, myNome_Produto);
+                        myLinha.Tipo_Produto = cntTipo_Produto;
+                        myLinha.Descricao_Acabamento = Montar_Descricao(myMedida, myAcabamento.Rotulo);
+                        myLinha.Largura = myMedida.Largura;
+                        myLinha.Profundidade = myMedida.Profundidade;
+                        myLinha.Altura = myMedida.Altura ?? cntAltura_Padrao;
+                        myLinha.Custo = myCusto;
+                        myResultado.Add(myLinha);
                     }
                 }
             }
@@ -135,20 +135,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int myIndex_Briridor = objIntervalo.TopRowIndex; myIndex_Briridor <= objIntervalo.BottomRowIndex; myIndex_Briridor++)
+            for (int myIndex_Linha = objIntervalo.TopRowIndex; myIndex_Linha <= objIntervalo.BottomRowIndex; myIndex_Linha++)
             {
                 for (int myIndex_Coluna = objIntervalo.LeftColumnIndex; myIndex_Coluna <= objIntervalo.RightColumnIndex; myIndex_Coluna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, myIndex_Briridor, myIndex_Coluna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, myIndex_Linha, myIndex_Coluna)) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho myCabecalho = new clsCabecalho();
-                    myCabecalho.Briridor = myIndex_Briridor;
+                    myCabecalho.Linha = myIndex_Linha;
                     myCabecalho.Coluna_Medidas = myIndex_Coluna;
 
                     for (int myIndex_Coluna_Acabamento = myIndex_Coluna + 1; myIndex_Coluna_Acabamento <= objIntervalo.RightColumnIndex; myIndex_Coluna_Acabamento++)
                     {
-                        string myRotulo = Pegar_Texto(objPlanilha, myIndex_Briridor, myIndex_Coluna_Acabamento);
+                        string myRotulo = Pegar_Texto(objPlanilha, myIndex_Linha, myIndex_Coluna_Acabamento);
                         if (myRotulo.Length == 0)
                             continue;
 
@@ -184,21 +184,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return myTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
             if (myCelula.Value.IsEmpty)
                 return string.Empty;
 
             return Regex.Replace(myCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric)
                 return null;
 
@@ -210,22 +210,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// starts with "BASE" once accents and case are ignored. The price is the first numeric
         /// cell to its right, in any column, finish or not.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            for (int myIndex_Briridor = objIntervalo.TopRowIndex; myIndex_Briridor <= objIntervalo.BottomRowIndex; myIndex_Briridor++)
+            for (int myIndex_Linha = objIntervalo.TopRowIndex; myIndex_Linha <= objIntervalo.BottomRowIndex; myIndex_Linha++)
             {
                 // StartsWith lets labels such as "Base madeira" match. Any size cell whose text
                 // begins with "BASE" would match as well.
-                if (!Normalizar(Pegar_Texto(objPlanilha, myIndex_Briridor, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
+                if (!Normalizar(Pegar_Texto(objPlanilha, myIndex_Linha, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
                     continue;
 
                 for (int myIndex_Coluna = objCabecalho.Coluna_Medidas + 1; myIndex_Coluna <= objIntervalo.RightColumnIndex; myIndex_Coluna++)
                 {
-                    double? myCusto = Pegar_Numero(objPlanilha, myIndex_Briridor, myIndex_Coluna);
+                    double? myCusto = Pegar_Numero(objPlanilha, myIndex_Linha, myIndex_Coluna);
                     if (myCusto == null)
                         continue;
 
-                    clsBriridor_Destino myBase = Montar_Briridor(objContexto, sNome_Produto);
+                    clsLinha_Destino myBase = Montar_Linha(objContexto, sNome_Produto);
                     myBase.Tipo_Produto = cntTipo_Produto_Base;
                     myBase.Descricao_Acabamento = cntDescricao_Base;
                     // The base has no width or depth, only the default height of 75 cm.
@@ -242,16 +242,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Holds the fields common to size and base rows, so both kinds stay consistent with the
         /// supplier context and product name.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino myBriridor = new clsBriridor_Destino();
-            myBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            myBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            myBriridor.Nome_Produto = sNome_Produto;
-            myBriridor.Referencia_Fornecedor = sNome_Produto;
-            myBriridor.Briridor_Produto = cntBriridor_Produto;
-            myBriridor.Unidade = cntUnidade;
-            return myBriridor;
+            clsLinha_Destino myLinha = new clsLinha_Destino();
+            myLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            myLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            myLinha.Nome_Produto = sNome_Produto;
+            myLinha.Referencia_Fornecedor = sNome_Produto;
+            myLinha.Linha_Produto = cntLinha_Produto;
+            myLinha.Unidade = cntUnidade;
+            return myLinha;
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const double cntAltura_Padrao = 75d;
@@ -58,25 +58,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// The base row, if any, comes first. Then one row is added per size and finish for each
         /// row below the header whose Medidas cell holds at least one parseable size.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> colRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> colRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            clsBriridor_Destino objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
+            clsLinha_Destino objBase = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
             if (objBase != null)
             {
                 colRetorno.Add(objBase);
             }
 
             // The header row itself is excluded, and rows above it are never read as products.
-            for (int iBriridor = (objCabecalho.Briridor + 1); iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = (objCabecalho.Linha + 1); iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                List<clsMedida> colMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> colMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (colMedidas.Count == 0)
                 {
@@ -89,7 +89,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
-                        double? vValor = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? vValor = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         // A blank or non-numeric price means the finish is not offered in this
                         // row. Zero is numeric and still yields a row.
@@ -98,17 +98,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino objBriridor_Destino = Montar_Briridor(objContexto, sNome_Produto);
+                        clsLinha_Destino objLinha_Destino = Montar_Linha(objContexto, sNome_Produto);
 
-                        objBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                        objBriridor_Destino.Descricao_Acabamento = Montar_Descricao(objMedida, objAcabamento.Rotulo);
-                        objBriridor_Destino.Largura = objMedida.Largura;
-                        objBriridor_Destino.Profundidade = objMedida.Profundidade;
+                        objLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                        objLinha_Destino.Descricao_Acabamento = Montar_Descricao(objMedida, objAcabamento.Rotulo);
+                        objLinha_Destino.Largura = objMedida.Largura;
+                        objLinha_Destino.Profundidade = objMedida.Profundidade;
                         // Sizes written without a height get the standard 75 cm.
-                        objBriridor_Destino.Altura = (objMedida.Altura ?? cntAltura_Padrao);
-                        objBriridor_Destino.Custo = vValor;
+                        objLinha_Destino.Altura = (objMedida.Altura ?? cntAltura_Padrao);
+                        objLinha_Destino.Custo = vValor;
 
-                        colRetorno.Add(objBriridor_Destino);
+                        colRetorno.Add(objLinha_Destino);
                     }
                 }
             }
@@ -150,23 +150,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (!string.Equals(Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)), cntRotulo_Medidas))
+                    if (!string.Equals(Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)), cntRotulo_Medidas))
                     {
                         continue;
                     }
 
                     clsCabecalho objRetorno = new clsCabecalho();
 
-                    objRetorno.Briridor = iBriridor;
+                    objRetorno.Linha = iLinha;
                     objRetorno.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Acabamento = (iColuna + 1); iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sRotulo.Length == 0)
                         {
@@ -216,12 +216,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -233,9 +233,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if ((objCelula.Value.IsEmpty) || (!objCelula.Value.IsNumeric))
             {
@@ -250,12 +250,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// numeric cell to the right becomes the cost. Width and depth stay unset on this row.
         /// Returns null when no such row or price exists.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo,
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo,
             clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (!sRotulo.StartsWith(cntRotulo_Base))
                 {
@@ -264,14 +264,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 for (int iColuna = (objCabecalho.Coluna_Medidas + 1); iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    double? vValor = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                    double? vValor = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                     if (vValor == null)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino objRetorno = Montar_Briridor(objContexto, sNome_Produto);
+                    clsLinha_Destino objRetorno = Montar_Linha(objContexto, sNome_Produto);
 
                     objRetorno.Tipo_Produto = cntTipo_Produto_Base;
                     objRetorno.Descricao_Acabamento = cntDescricao_Base;
@@ -285,15 +285,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino objRetorno = new clsBriridor_Destino();
+            clsLinha_Destino objRetorno = new clsLinha_Destino();
 
             objRetorno.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
             objRetorno.Fornecedor = objContexto.Nome_Fornecedor;
             objRetorno.Nome_Produto = sNome_Produto;
             objRetorno.Referencia_Fornecedor = sNome_Produto;
-            objRetorno.Briridor_Produto = cntBriridor_Produto;
+            objRetorno.Linha_Produto = cntLinha_Produto;
             objRetorno.Unidade = cntUnidade;
 
             return objRetorno;
@@ -389,7 +389,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

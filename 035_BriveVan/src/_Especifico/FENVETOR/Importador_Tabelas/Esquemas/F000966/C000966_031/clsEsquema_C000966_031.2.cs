@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrefixo_Descricao = "BASE AÇO INOX C/ TAMPO ";
         private const string cntFormato_Retangular = "RETANGULAR";
@@ -33,7 +33,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -68,9 +68,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Rows are produced in sheet order, by size within a cell, then by finish column left to
         /// right. A size with no numeric price in any finish column yields nothing.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> myResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myResultado = new List<clsLinha_Destino>();
 
             Worksheet mySheet_Origem = Pegar_Planilha(objOrigem);
             CellRange myRange = mySheet_Origem.GetUsedRange();
@@ -79,12 +79,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // text cell before the header is reached.
             string myNome_Produto = Pegar_Nome_Produto(mySheet_Origem, myRange);
 
-            for (int myIndex_Briridor = myCabecalho.Briridor + 1; myIndex_Briridor <= myRange.BottomRowIndex; myIndex_Briridor++)
+            for (int myIndex_Linha = myCabecalho.Linha + 1; myIndex_Linha <= myRange.BottomRowIndex; myIndex_Linha++)
             {
                 // One cell may list several sizes split by "/", and each becomes its own set of
                 // rows at the same prices. Text that fits no size, such as notes or blank rows, is
                 // skipped.
-                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(mySheet_Origem, myIndex_Briridor, myCabecalho.Coluna_Medidas));
+                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(mySheet_Origem, myIndex_Linha, myCabecalho.Coluna_Medidas));
                 if (myMedidas.Count == 0)
                     continue;
 
@@ -92,25 +92,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento myAcabamento in myCabecalho.Acabamentos)
                     {
-                        double? myCusto = Pegar_Numero(mySheet_Origem, myIndex_Briridor, myAcabamento.Coluna);
+                        double? myCusto = Pegar_Numero(mySheet_Origem, myIndex_Linha, myAcabamento.Coluna);
                         if (myCusto == null)
                             continue;
 
-                        clsBriridor_Destino myBriridor = new clsBriridor_Destino();
-                        myBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        myBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                        myBriridor.Tipo_Produto = cntTipo_Produto;
-                        myBriridor.Nome_Produto = myNome_Produto;
-                        myBriridor.Descricao_Acabamento = Montar_Descricao(myMedida, myAcabamento.Rotulo);
-                        myBriridor.Largura = myMedida.Largura;
-                        myBriridor.Profundidade = myMedida.Profundidade;
+                        clsLinha_Destino myLinha = new clsLinha_Destino();
+                        myLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        myLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                        myLinha.Tipo_Produto = cntTipo_Produto;
+                        myLinha.Nome_Produto = myNome_Produto;
+                        myLinha.Descricao_Acabamento = Montar_Descricao(myMedida, myAcabamento.Rotulo);
+                        myLinha.Largura = myMedida.Largura;
+                        myLinha.Profundidade = myMedida.Profundidade;
                         // Without a height in the size text, the default of 75 cm is used.
-                        myBriridor.Altura = myMedida.Altura ?? cntAltura_Padrao;
-                        myBriridor.Referencia_Fornecedor = myNome_Produto;
-                        myBriridor.Briridor_Produto = cntBriridor_Produto;
-                        myBriridor.Custo = myCusto;
-                        myBriridor.Unidade = cntUnidade;
-                        myResultado.Add(myBriridor);
+                        myLinha.Altura = myMedida.Altura ?? cntAltura_Padrao;
+                        myLinha.Referencia_Fornecedor = myNome_Produto;
+                        myLinha.Linha_Produto = cntLinha_Produto;
+                        myLinha.Custo = myCusto;
+                        myLinha.Unidade = cntUnidade;
+                        myResultado.Add(myLinha);
                     }
                 }
             }
@@ -150,20 +150,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int myIndex_Briridor = objIntervalo.TopRowIndex; myIndex_Briridor <= objIntervalo.BottomRowIndex; myIndex_Briridor++)
+            for (int myIndex_Linha = objIntervalo.TopRowIndex; myIndex_Linha <= objIntervalo.BottomRowIndex; myIndex_Linha++)
             {
                 for (int myIndex_Coluna = objIntervalo.LeftColumnIndex; myIndex_Coluna <= objIntervalo.RightColumnIndex; myIndex_Coluna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, myIndex_Briridor, myIndex_Coluna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, myIndex_Linha, myIndex_Coluna)) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho myCabecalho = new clsCabecalho();
-                    myCabecalho.Briridor = myIndex_Briridor;
+                    myCabecalho.Linha = myIndex_Linha;
                     myCabecalho.Coluna_Medidas = myIndex_Coluna;
 
                     for (int myIndex_Coluna_Acabamento = myIndex_Coluna + 1; myIndex_Coluna_Acabamento <= objIntervalo.RightColumnIndex; myIndex_Coluna_Acabamento++)
                     {
-                        string myRotulo = Pegar_Texto(objPlanilha, myIndex_Briridor, myIndex_Coluna_Acabamento);
+                        string myRotulo = Pegar_Texto(objPlanilha, myIndex_Linha, myIndex_Coluna_Acabamento);
                         if (myRotulo.Length == 0)
                             continue;
 
@@ -203,12 +203,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return myTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
             if (myCelula.Value.IsEmpty)
                 return string.Empty;
 
@@ -217,9 +217,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(myCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
             // Text in a price cell, such as "consultar", counts as no price, not as zero.
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric)
                 return null;

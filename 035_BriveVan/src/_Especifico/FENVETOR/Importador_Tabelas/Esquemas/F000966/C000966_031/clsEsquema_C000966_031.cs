@@ -9,7 +9,7 @@ using DevExpress.Spreadsheet;
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_031
 {
     // As medidas ficam em uma coluna de cabecalho "MEDIDAS" e cada
-    // coluna de acabamento vira a descricao da briridor de saida.
+    // coluna de acabamento vira a descricao da linha de saida.
 	public class clsEsquema_C000966_031 : IEsquema
     {
 		#region Constantes
@@ -22,7 +22,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		private const string cntTipo_Produto = "MESA JANTAR";
 
-		private const string cntBriridor_Produto = "FENVETOR";
+		private const string cntLinha_Produto = "FENVETOR";
 
 		private const string cntUnidade = "UN";
 
@@ -51,11 +51,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		#endregion
 
 		/// <summary>
-		/// Briridor and Coluna_Medidas are zero-based sheet indices of the "MEDIDAS" cell.
+		/// Linha and Coluna_Medidas are zero-based sheet indices of the "MEDIDAS" cell.
 		/// </summary>
 		private class clsCabecalho
 		{
-			public int Briridor { get; set; }
+			public int Linha { get; set; }
 			public int Coluna_Medidas { get; set; }
 			public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -82,59 +82,59 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			public string Observacao { get; set; }
 		}
 
-		public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+		public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 		{
-			List<clsBriridor_Destino> lstRetorno;
+			List<clsLinha_Destino> lstRetorno;
 			Worksheet objPlanilha;
 			CellRange objIntervalo;
 			clsCabecalho objCabecalho;
 			string sNome_Produto;
-			int iBriridor;
+			int iLinha;
 
-			lstRetorno = new List<clsBriridor_Destino>();
+			lstRetorno = new List<clsLinha_Destino>();
 			objPlanilha = Pegar_Planilha(objOrigem);
 			objIntervalo = objPlanilha.GetUsedRange();
 			objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
 			sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
 			// Only rows below the header are read, and sizes come only from the "MEDIDAS" column.
-			for (iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 			{
 				string sTexto_Medidas;
 				List<clsMedida> lstMedidas;
 
-				sTexto_Medidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+				sTexto_Medidas = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 				lstMedidas = Pegar_Medidas(sTexto_Medidas);
 				if (lstMedidas.Count == 0)
 					continue;
 
-                // Cada tamanho gera uma briridor por acabamento que tenha preco.
+                // Cada tamanho gera uma linha por acabamento que tenha preco.
 				foreach (clsMedida objMedida in lstMedidas)
 				{
 					foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
 					{
 						double? dValor;
-						clsBriridor_Destino objBriridor;
+						clsLinha_Destino objLinha;
 
 						// An empty or text cell in this finish column gives no line for this size.
-						dValor = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+						dValor = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 						if (!dValor.HasValue)
 							continue;
 
-						objBriridor = new clsBriridor_Destino();
-						objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-						objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-						objBriridor.Tipo_Produto = cntTipo_Produto;
-						objBriridor.Nome_Produto = sNome_Produto;
-						objBriridor.Descricao_Acabamento = Montar_Descricao(objMedida, objAcabamento.Rotulo);
-						objBriridor.Largura = objMedida.Largura;
-						objBriridor.Profundidade = objMedida.Profundidade;
-						objBriridor.Altura = (objMedida.Altura ?? cntAltura_Padrao);
-						objBriridor.Referencia_Fornecedor = sNome_Produto;
-						objBriridor.Briridor_Produto = cntBriridor_Produto;
-						objBriridor.Custo = dValor;
-						objBriridor.Unidade = cntUnidade;
-						lstRetorno.Add(objBriridor);
+						objLinha = new clsLinha_Destino();
+						objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+						objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+						objLinha.Tipo_Produto = cntTipo_Produto;
+						objLinha.Nome_Produto = sNome_Produto;
+						objLinha.Descricao_Acabamento = Montar_Descricao(objMedida, objAcabamento.Rotulo);
+						objLinha.Largura = objMedida.Largura;
+						objLinha.Profundidade = objMedida.Profundidade;
+						objLinha.Altura = (objMedida.Altura ?? cntAltura_Padrao);
+						objLinha.Referencia_Fornecedor = sNome_Produto;
+						objLinha.Linha_Produto = cntLinha_Produto;
+						objLinha.Custo = dValor;
+						objLinha.Unidade = cntUnidade;
+						lstRetorno.Add(objLinha);
 					}
 				}
 			}
@@ -168,19 +168,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		/// </summary>
 		private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
 		{
-			for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 			{
 				for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 				{
 					string sCelula;
 
-					sCelula = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+					sCelula = Pegar_Texto(objPlanilha, iLinha, iColuna);
 					if (Normalizar(sCelula) != cntRotulo_Medidas)
 						continue;
 
 					clsCabecalho objRetorno;
 					objRetorno = new clsCabecalho();
-					objRetorno.Briridor = iBriridor;
+					objRetorno.Linha = iLinha;
 					objRetorno.Coluna_Medidas = iColuna;
 
 					for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
@@ -189,7 +189,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 						clsAcabamento objAcabamento;
 
                         // Colunas vazias no cabecalho sao ignoradas.
-						sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+						sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 						if (sRotulo.Length == 0)
 							continue;
 
@@ -213,7 +213,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
 		{
-            // O nome do modelo fica na primeira coluna de texto da primeira briridor.
+            // O nome do modelo fica na primeira coluna de texto da primeira linha.
 			for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 			{
 				Cell objCelula;
@@ -234,14 +234,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					return sNome.ToUpper();
 			}
 
-			throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+			throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 		}
 
-		private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
 		{
 			Cell objCelula;
 
-			objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			objCelula = objPlanilha.Cells[iLinha, iColuna];
 			if (objCelula.Value.IsEmpty)
 				return string.Empty;
 
@@ -250,11 +250,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return Regex.Replace((objCelula.DisplayText ?? string.Empty), @"\s+", " ").Trim();
 		}
 
-		private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
 		{
 			Cell objCelula;
 
-			objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			objCelula = objPlanilha.Cells[iLinha, iColuna];
 			// Only numeric cells count as prices; a price typed as text is passed over.
 			if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
 				return null;

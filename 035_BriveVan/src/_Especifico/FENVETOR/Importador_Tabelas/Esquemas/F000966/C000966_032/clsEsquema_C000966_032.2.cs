@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
 
@@ -44,10 +44,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
 
-            List<clsBriridor_Destino> oLista_Destino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> oLista_Destino = new List<clsLinha_Destino>();
 
             Worksheet oPlanilha = Pegar_Planilha(objOrigem);
             CellRange oIntervalo = oPlanilha.GetUsedRange();
@@ -55,13 +55,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Every row of the used range is examined. Header and title rows drop out because no
             // cell in them matches a size.
-            for (int iBriridor = oIntervalo.TopRowIndex; iBriridor <= oIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = oIntervalo.TopRowIndex; iLinha <= oIntervalo.BottomRowIndex; iLinha++)
             {
 
                 int iColuna_Medidas;
                 // The size column is found per row as the first column whose text yields at least
                 // one size. Price columns are then only those to its right.
-                List<clsMedida> oLista_Medida = Pegar_Medidas(oPlanilha, oIntervalo, iBriridor, out iColuna_Medidas);
+                List<clsMedida> oLista_Medida = Pegar_Medidas(oPlanilha, oIntervalo, iLinha, out iColuna_Medidas);
 
                 // When no size is found the out column is -1, so this skip must come before it is
                 // used.
@@ -74,7 +74,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     for (int iColuna_Preco = iColuna_Medidas + 1; iColuna_Preco <= oIntervalo.RightColumnIndex; iColuna_Preco++)
                     {
 
-                        double? dblCusto = Pegar_Numero(oPlanilha, iBriridor, iColuna_Preco);
+                        double? dblCusto = Pegar_Numero(oPlanilha, iLinha, iColuna_Preco);
 
                         if (!dblCusto.HasValue)
                             continue;
@@ -82,22 +82,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         // Scanning upward lets each block of rows use its own header line. A label
                         // missing above a priced cell throws instead of producing an unnamed
                         // finish.
-                        string sRotulo = Pegar_Rotulo_Acima(oPlanilha, oIntervalo, iBriridor, iColuna_Preco);
+                        string sRotulo = Pegar_Rotulo_Acima(oPlanilha, oIntervalo, iLinha, iColuna_Preco);
 
-                        clsBriridor_Destino oBriridor = new clsBriridor_Destino();
-                        oBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        oBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                        oBriridor.Tipo_Produto = cntTipo_Produto;
-                        oBriridor.Nome_Produto = sProduto_Base;
-                        oBriridor.Descricao_Acabamento = Montar_Descricao(sRotulo, oMedida);
-                        oBriridor.Largura = oMedida.Largura;
-                        oBriridor.Profundidade = oMedida.Profundidade;
-                        oBriridor.Altura = oMedida.Altura ?? cntAltura_Padrao;
-                        oBriridor.Referencia_Fornecedor = sProduto_Base;
-                        oBriridor.Briridor_Produto = cntBriridor_Produto;
-                        oBriridor.Custo = dblCusto;
-                        oBriridor.Unidade = cntUnidade;
-                        oLista_Destino.Add(oBriridor);
+                        clsLinha_Destino oLinha = new clsLinha_Destino();
+                        oLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        oLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                        oLinha.Tipo_Produto = cntTipo_Produto;
+                        oLinha.Nome_Produto = sProduto_Base;
+                        oLinha.Descricao_Acabamento = Montar_Descricao(sRotulo, oMedida);
+                        oLinha.Largura = oMedida.Largura;
+                        oLinha.Profundidade = oMedida.Profundidade;
+                        oLinha.Altura = oMedida.Altura ?? cntAltura_Padrao;
+                        oLinha.Referencia_Fornecedor = sProduto_Base;
+                        oLinha.Linha_Produto = cntLinha_Produto;
+                        oLinha.Custo = dblCusto;
+                        oLinha.Unidade = cntUnidade;
+                        oLista_Destino.Add(oLinha);
 
                     }
 
@@ -152,7 +152,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 
         }
 
@@ -160,18 +160,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Numeric cells above the price are skipped, so the prices of earlier rows in the same
         /// column are passed over until a text label is reached.
         /// </summary>
-        private static string Pegar_Rotulo_Acima(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static string Pegar_Rotulo_Acima(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
 
-            for (int iBriridor_Busca = iBriridor - 1; iBriridor_Busca >= objIntervalo.TopRowIndex; iBriridor_Busca--)
+            for (int iLinha_Busca = iLinha - 1; iLinha_Busca >= objIntervalo.TopRowIndex; iLinha_Busca--)
             {
 
-                Cell oCelula = objPlanilha.Cells[iBriridor_Busca, iColuna];
+                Cell oCelula = objPlanilha.Cells[iLinha_Busca, iColuna];
 
                 if (!oCelula.Value.IsText)
                     continue;
 
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor_Busca, iColuna);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha_Busca, iColuna);
 
                 if (sTexto.Length > 0)
                     return sTexto;
@@ -180,14 +180,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Indices are shown plus one so the message matches the spreadsheet's 1-based row and
             // column numbers.
-            throw new Exception(string.Format("A coluna de preço {0} da briridor {1} não tem rótulo de acabamento acima dela.", iColuna + 1, iBriridor + 1));
+            throw new Exception(string.Format("A coluna de preço {0} da linha {1} não tem rótulo de acabamento acima dela.", iColuna + 1, iLinha + 1));
 
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
 
-            Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (oCelula.Value.IsEmpty)
                 return string.Empty;
@@ -196,10 +196,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
 
-            Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Prices stored as text are ignored, so the cell yields no row.
             if (oCelula.Value.IsEmpty || !oCelula.Value.IsNumeric)
@@ -209,13 +209,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         }
 
-        private static List<clsMedida> Pegar_Medidas(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, out int iColuna_Medidas)
+        private static List<clsMedida> Pegar_Medidas(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, out int iColuna_Medidas)
         {
 
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
 
-                List<clsMedida> oLista = Quebrar_Medidas(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                List<clsMedida> oLista = Quebrar_Medidas(Pegar_Texto(objPlanilha, iLinha, iColuna));
 
                 if (oLista.Count == 0)
                     continue;

@@ -26,7 +26,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		private const string cntTipo_Produto = "MESA JANTAR";
 
-		private const string cntBriridor_Produto = "FENVETOR";
+		private const string cntLinha_Produto = "FENVETOR";
 
 		private const string cntUnidade = "UN";
 
@@ -68,31 +68,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			public string Observacao { get; set; }
 		}
 
-		public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+		public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 		{
-			List<clsBriridor_Destino> lstRetorno;
+			List<clsLinha_Destino> lstRetorno;
 			Worksheet objPlanilha;
 			CellRange objIntervalo;
 			string sNome_Produto;
-			int iBriridor;
+			int iLinha;
 
-			lstRetorno = new List<clsBriridor_Destino>();
+			lstRetorno = new List<clsLinha_Destino>();
 			objPlanilha = Pegar_Planilha(objOrigem);
 			objIntervalo = objPlanilha.GetUsedRange();
 			sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
 			// Every used row is tried, header rows included; a row counts only when one of its
 			// cells reads as a size.
-			for (iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 			{
 				int iColuna_Medidas;
 				List<clsMedida> lstMedidas;
 
-				lstMedidas = Pegar_Medidas(objPlanilha, objIntervalo, iBriridor, out iColuna_Medidas);
+				lstMedidas = Pegar_Medidas(objPlanilha, objIntervalo, iLinha, out iColuna_Medidas);
 				if (lstMedidas.Count == 0)
 					continue;
 
-                // A briridor pode ter varios tamanhos, e de cada tamanho sai uma briridor por acabamento.
+                // A linha pode ter varios tamanhos, e de cada tamanho sai uma linha por acabamento.
 				foreach (clsMedida objMedida in lstMedidas)
 				{
 					int iColuna;
@@ -103,28 +103,28 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					{
 						double? dValor;
 						string sRotulo;
-						clsBriridor_Destino objBriridor;
+						clsLinha_Destino objLinha;
 
-						dValor = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+						dValor = Pegar_Numero(objPlanilha, iLinha, iColuna);
 						if (!dValor.HasValue)
 							continue;
 
-						sRotulo = Pegar_Rotulo_Acima(objPlanilha, objIntervalo, iBriridor, iColuna);
+						sRotulo = Pegar_Rotulo_Acima(objPlanilha, objIntervalo, iLinha, iColuna);
 
-						objBriridor = new clsBriridor_Destino();
-						objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-						objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-						objBriridor.Tipo_Produto = cntTipo_Produto;
-						objBriridor.Nome_Produto = sNome_Produto;
-						objBriridor.Descricao_Acabamento = Montar_Descricao(sRotulo, objMedida);
-						objBriridor.Largura = objMedida.Largura;
-						objBriridor.Profundidade = objMedida.Profundidade;
-						objBriridor.Altura = (objMedida.Altura ?? cntAltura_Padrao);
-						objBriridor.Referencia_Fornecedor = sNome_Produto;
-						objBriridor.Briridor_Produto = cntBriridor_Produto;
-						objBriridor.Custo = dValor;
-						objBriridor.Unidade = cntUnidade;
-						lstRetorno.Add(objBriridor);
+						objLinha = new clsLinha_Destino();
+						objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+						objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+						objLinha.Tipo_Produto = cntTipo_Produto;
+						objLinha.Nome_Produto = sNome_Produto;
+						objLinha.Descricao_Acabamento = Montar_Descricao(sRotulo, objMedida);
+						objLinha.Largura = objMedida.Largura;
+						objLinha.Profundidade = objMedida.Profundidade;
+						objLinha.Altura = (objMedida.Altura ?? cntAltura_Padrao);
+						objLinha.Referencia_Fornecedor = sNome_Produto;
+						objLinha.Linha_Produto = cntLinha_Produto;
+						objLinha.Custo = dValor;
+						objLinha.Unidade = cntUnidade;
+						lstRetorno.Add(objLinha);
 					}
 				}
 			}
@@ -157,7 +157,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		{
 			int iColuna;
 
-            // O nome do modelo fica na primeira coluna de texto da primeira briridor.
+            // O nome do modelo fica na primeira coluna de texto da primeira linha.
 			for (iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 			{
 				Cell objCelula;
@@ -178,24 +178,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					return sNome.ToUpper();
 			}
 
-			throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+			throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 		}
 
-		private static string Pegar_Rotulo_Acima(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+		private static string Pegar_Rotulo_Acima(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
 		{
             // O acabamento esta no cabecalho de cima da coluna de preco.
-			for (int iBriridor_Cabecalho = iBriridor - 1; iBriridor_Cabecalho >= objIntervalo.TopRowIndex; iBriridor_Cabecalho--)
+			for (int iLinha_Cabecalho = iLinha - 1; iLinha_Cabecalho >= objIntervalo.TopRowIndex; iLinha_Cabecalho--)
 			{
 				Cell objCelula;
 				string sRotulo;
 
-				objCelula = objPlanilha.Cells[iBriridor_Cabecalho, iColuna];
+				objCelula = objPlanilha.Cells[iLinha_Cabecalho, iColuna];
 				// Cells above holding prices of earlier rows are numbers, so the scan goes past
 				// them up to the header text.
 				if (!objCelula.Value.IsText)
 					continue;
 
-				sRotulo = Pegar_Texto(objPlanilha, iBriridor_Cabecalho, iColuna);
+				sRotulo = Pegar_Texto(objPlanilha, iLinha_Cabecalho, iColuna);
 
 				if (sRotulo.Length > 0)
 					return sRotulo;
@@ -203,14 +203,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 			// Adds one to the zero-based indices so the message shows row and column numbers as
 			// the sheet does.
-			throw new Exception("A coluna de preço " + (iColuna + 1).ToString() + " da briridor " + (iBriridor + 1).ToString() + " não tem rótulo de acabamento acima dela.");
+			throw new Exception("A coluna de preço " + (iColuna + 1).ToString() + " da linha " + (iLinha + 1).ToString() + " não tem rótulo de acabamento acima dela.");
 		}
 
-		private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
 		{
 			Cell objCelula;
 
-			objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			objCelula = objPlanilha.Cells[iLinha, iColuna];
 			if (objCelula.Value.IsEmpty)
 				return string.Empty;
 
@@ -219,11 +219,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return Regex.Replace((objCelula.DisplayText ?? string.Empty), @"\s+", " ").Trim();
 		}
 
-		private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
 		{
 			Cell objCelula;
 
-			objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			objCelula = objPlanilha.Cells[iLinha, iColuna];
 			if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
 				return null;
 
@@ -234,13 +234,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		/// Scans left to right. The first column holding a size sets iColuna_Medidas; -1 with an
 		/// empty list means the row has none.
 		/// </summary>
-		private static List<clsMedida> Pegar_Medidas(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, out int iColuna_Medidas)
+		private static List<clsMedida> Pegar_Medidas(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, out int iColuna_Medidas)
 		{
 			for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 			{
 				List<clsMedida> lstRetorno;
 
-				lstRetorno = Quebrar_Medidas(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+				lstRetorno = Quebrar_Medidas(Pegar_Texto(objPlanilha, iLinha, iColuna));
 				if (lstRetorno.Count == 0)
 					continue;
 

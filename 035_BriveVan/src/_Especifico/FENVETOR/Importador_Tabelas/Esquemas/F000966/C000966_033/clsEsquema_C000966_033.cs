@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
 
@@ -44,10 +44,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
 
-            List<clsBriridor_Destino> oLista_Destino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> oLista_Destino = new List<clsLinha_Destino>();
 
             Worksheet oPlanilha = Pegar_Planilha(objOrigem);
             CellRange oIntervalo = oPlanilha.GetUsedRange();
@@ -57,12 +57,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Only rows below the header are read. A row whose size cell holds no recognisable
             // size, such as a blank or note row, is skipped.
-            for (int iBriridor_Produto = oCabecalho.Briridor + 1; iBriridor_Produto <= oIntervalo.BottomRowIndex; iBriridor_Produto++)
+            for (int iLinha_Produto = oCabecalho.Linha + 1; iLinha_Produto <= oIntervalo.BottomRowIndex; iLinha_Produto++)
             {
 
                 // One cell may list several sizes separated by '/'. Each size gets a row at the
                 // same price for each finish.
-                List<clsMedida> oLista_Medida = Pegar_Medidas(Pegar_Texto(oPlanilha, iBriridor_Produto, oCabecalho.Coluna_Medidas));
+                List<clsMedida> oLista_Medida = Pegar_Medidas(Pegar_Texto(oPlanilha, iLinha_Produto, oCabecalho.Coluna_Medidas));
 
                 if (oLista_Medida.Count == 0)
                     continue;
@@ -73,31 +73,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     foreach (clsAcabamento oAcabamento in oCabecalho.Acabamentos)
                     {
 
-                        double? dblCusto = Pegar_Numero(oPlanilha, iBriridor_Produto, oAcabamento.Coluna);
+                        double? dblCusto = Pegar_Numero(oPlanilha, iLinha_Produto, oAcabamento.Coluna);
 
                         // A blank or non-numeric price cell means that size is not sold in that
                         // finish, so no row is produced.
                         if (!dblCusto.HasValue)
                             continue;
 
-                        clsBriridor_Destino oBriridor = new clsBriridor_Destino();
-                        oBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        oBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                        oBriridor.Tipo_Produto = cntTipo_Produto;
-                        oBriridor.Nome_Produto = sProduto_Base;
+                        clsLinha_Destino oLinha = new clsLinha_Destino();
+                        oLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        oLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                        oLinha.Tipo_Produto = cntTipo_Produto;
+                        oLinha.Nome_Produto = sProduto_Base;
                         // The finish label is translated here. An unmapped label throws only when
                         // its column actually has a price.
-                        oBriridor.Descricao_Acabamento = Montar_Descricao(oAcabamento.Rotulo, oMedida);
-                        oBriridor.Largura = oMedida.Largura;
-                        oBriridor.Profundidade = oMedida.Profundidade;
+                        oLinha.Descricao_Acabamento = Montar_Descricao(oAcabamento.Rotulo, oMedida);
+                        oLinha.Largura = oMedida.Largura;
+                        oLinha.Profundidade = oMedida.Profundidade;
                         // When the cell gives no height, the standard table height of 75 cm is
                         // used.
-                        oBriridor.Altura = oMedida.Altura ?? cntAltura_Padrao;
-                        oBriridor.Referencia_Fornecedor = sProduto_Base;
-                        oBriridor.Briridor_Produto = cntBriridor_Produto;
-                        oBriridor.Custo = dblCusto;
-                        oBriridor.Unidade = cntUnidade;
-                        oLista_Destino.Add(oBriridor);
+                        oLinha.Altura = oMedida.Altura ?? cntAltura_Padrao;
+                        oLinha.Referencia_Fornecedor = sProduto_Base;
+                        oLinha.Linha_Produto = cntLinha_Produto;
+                        oLinha.Custo = dblCusto;
+                        oLinha.Unidade = cntUnidade;
+                        oLista_Destino.Add(oLinha);
 
                     }
 
@@ -140,22 +140,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
 
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho oCabecalho = new clsCabecalho();
-                    oCabecalho.Briridor = iBriridor;
+                    oCabecalho.Linha = iLinha;
                     oCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Preco = iColuna + 1; iColuna_Preco <= objIntervalo.RightColumnIndex; iColuna_Preco++)
                     {
 
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Preco);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Preco);
 
                         if (sRotulo.Length == 0)
                             continue;
@@ -201,14 +201,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
 
-            Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (oCelula.Value.IsEmpty)
                 return string.Empty;
@@ -220,10 +220,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
 
-            Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Prices stored as text are treated as absent, so those cells produce no row.
             if (oCelula.Value.IsEmpty || !oCelula.Value.IsNumeric)
@@ -324,7 +324,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 Acabamentos = new List<clsAcabamento>();
             }
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
         }

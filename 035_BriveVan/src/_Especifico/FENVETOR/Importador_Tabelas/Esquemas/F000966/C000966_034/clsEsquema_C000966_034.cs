@@ -13,7 +13,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     ///
     /// Observação de negócio:
     /// - A planilha usada neste caso é a "Preços Fabrica".
-    /// - Além das medidas, a briridor de BASE gera um item próprio de base.
+    /// - Além das medidas, a linha de BASE gera um item próprio de base.
     /// </summary>
     public class clsEsquema_C000966_034 : IEsquema
     {
@@ -27,7 +27,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
         private const string cntFormato_Retangular = "RETANGULAR";
@@ -64,9 +64,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// The base row, when found, is always the first item in the result, ahead of every table
         /// row.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> aux_Resultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> aux_Resultado = new List<clsLinha_Destino>();
 
             Worksheet aux_Planilha = Pegar_Planilha(objOrigem);
             CellRange aux_Intervalo = aux_Planilha.GetUsedRange();
@@ -74,15 +74,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             clsCabecalho aux_Cabecalho = Pegar_Cabecalho(aux_Planilha, aux_Intervalo);
             string aux_Nome_Produto = Pegar_Nome_Produto(aux_Planilha, aux_Intervalo);
 
-            // Briridor de BASE
-            clsBriridor_Destino aux_Briridor_Base = Montar_Briridor_Base(aux_Planilha, aux_Intervalo, aux_Cabecalho, objContexto, aux_Nome_Produto);
+            // Linha de BASE
+            clsLinha_Destino aux_Linha_Base = Montar_Linha_Base(aux_Planilha, aux_Intervalo, aux_Cabecalho, objContexto, aux_Nome_Produto);
 
-            if (aux_Briridor_Base != null)
-                aux_Resultado.Add(aux_Briridor_Base);
+            if (aux_Linha_Base != null)
+                aux_Resultado.Add(aux_Linha_Base);
 
-            for (int aux_Briridor = aux_Cabecalho.Briridor + 1; aux_Briridor <= aux_Intervalo.BottomRowIndex; aux_Briridor++)
+            for (int aux_Linha = aux_Cabecalho.Linha + 1; aux_Linha <= aux_Intervalo.BottomRowIndex; aux_Linha++)
             {
-                string aux_Texto_Medidas = Pegar_Texto(aux_Planilha, aux_Briridor, aux_Cabecalho.Coluna_Medidas);
+                string aux_Texto_Medidas = Pegar_Texto(aux_Planilha, aux_Linha, aux_Cabecalho.Coluna_Medidas);
                 List<clsMedida> aux_Medidas = Pegar_Medidas(aux_Texto_Medidas);
 
                 if (aux_Medidas.Count == 0)
@@ -92,23 +92,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento aux_Acabamento in aux_Cabecalho.Acabamentos)
                     {
-                        double? aux_Custo = Pegar_Numero(aux_Planilha, aux_Briridor, aux_Acabamento.Coluna);
+                        double? aux_Custo = Pegar_Numero(aux_Planilha, aux_Linha, aux_Acabamento.Coluna);
 
                         if (!aux_Custo.HasValue)
                             continue;
 
-                        // Montar_Briridor fills only the supplier and product fields. Type,
+                        // Montar_Linha fills only the supplier and product fields. Type,
                         // description, sizes and cost are set here for each combination.
-                        clsBriridor_Destino aux_Briridor_Destino = Montar_Briridor(objContexto, aux_Nome_Produto);
-                        aux_Briridor_Destino.Tipo_Produto = cntTipo_Produto;
-                        aux_Briridor_Destino.Descricao_Acabamento = Montar_Descricao(aux_Acabamento.Rotulo, aux_Medida);
-                        aux_Briridor_Destino.Largura = aux_Medida.Largura;
-                        aux_Briridor_Destino.Profundidade = aux_Medida.Profundidade;
+                        clsLinha_Destino aux_Linha_Destino = Montar_Linha(objContexto, aux_Nome_Produto);
+                        aux_Linha_Destino.Tipo_Produto = cntTipo_Produto;
+                        aux_Linha_Destino.Descricao_Acabamento = Montar_Descricao(aux_Acabamento.Rotulo, aux_Medida);
+                        aux_Linha_Destino.Largura = aux_Medida.Largura;
+                        aux_Linha_Destino.Profundidade = aux_Medida.Profundidade;
                         // A size given as width x depth alone takes the standard 75 cm height.
-                        aux_Briridor_Destino.Altura = aux_Medida.Altura ?? cntAltura_Padrao;
-                        aux_Briridor_Destino.Custo = aux_Custo;
+                        aux_Linha_Destino.Altura = aux_Medida.Altura ?? cntAltura_Padrao;
+                        aux_Linha_Destino.Custo = aux_Custo;
 
-                        aux_Resultado.Add(aux_Briridor_Destino);
+                        aux_Resultado.Add(aux_Linha_Destino);
                     }
                 }
             }
@@ -143,22 +143,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int aux_Briridor = objIntervalo.TopRowIndex; aux_Briridor <= objIntervalo.BottomRowIndex; aux_Briridor++)
+            for (int aux_Linha = objIntervalo.TopRowIndex; aux_Linha <= objIntervalo.BottomRowIndex; aux_Linha++)
             {
                 for (int aux_Coluna = objIntervalo.LeftColumnIndex; aux_Coluna <= objIntervalo.RightColumnIndex; aux_Coluna++)
                 {
-                    string aux_Texto = Pegar_Texto(objPlanilha, aux_Briridor, aux_Coluna);
+                    string aux_Texto = Pegar_Texto(objPlanilha, aux_Linha, aux_Coluna);
 
                     if (Normalizar(aux_Texto) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho aux_Cabecalho = new clsCabecalho();
-                    aux_Cabecalho.Briridor = aux_Briridor;
+                    aux_Cabecalho.Linha = aux_Linha;
                     aux_Cabecalho.Coluna_Medidas = aux_Coluna;
 
                     for (int aux_Coluna_Acabamento = aux_Coluna + 1; aux_Coluna_Acabamento <= objIntervalo.RightColumnIndex; aux_Coluna_Acabamento++)
                     {
-                        string aux_Rotulo = Pegar_Texto(objPlanilha, aux_Briridor, aux_Coluna_Acabamento);
+                        string aux_Rotulo = Pegar_Texto(objPlanilha, aux_Linha, aux_Coluna_Acabamento);
 
                         if (aux_Rotulo.Length == 0)
                             continue;
@@ -199,12 +199,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return aux_Texto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell aux_Celula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell aux_Celula = objPlanilha.Cells[iLinha, iColuna];
 
             if (aux_Celula.Value.IsEmpty)
                 return string.Empty;
@@ -213,9 +213,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(aux_Celula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell aux_Celula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell aux_Celula = objPlanilha.Cells[iLinha, iColuna];
 
             // A price stored as text returns null, and the caller skips it without an error.
             if (aux_Celula.Value.IsEmpty || !aux_Celula.Value.IsNumeric)
@@ -229,19 +229,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// cell starting with "BASE". Only the first such row that has a numeric price produces an
         /// item.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            for (int aux_Briridor = objIntervalo.TopRowIndex; aux_Briridor <= objIntervalo.BottomRowIndex; aux_Briridor++)
+            for (int aux_Linha = objIntervalo.TopRowIndex; aux_Linha <= objIntervalo.BottomRowIndex; aux_Linha++)
             {
-                string aux_Texto = Pegar_Texto(objPlanilha, aux_Briridor, objCabecalho.Coluna_Medidas);
+                string aux_Texto = Pegar_Texto(objPlanilha, aux_Linha, objCabecalho.Coluna_Medidas);
 
                 if (!Normalizar(aux_Texto).StartsWith(cntRotulo_Base))
                     continue;
 
-                // O preço da briridor de BASE é o primeiro valor numérico após a coluna MEDIDAS.
+                // O preço da linha de BASE é o primeiro valor numérico após a coluna MEDIDAS.
                 for (int aux_Coluna = objCabecalho.Coluna_Medidas + 1; aux_Coluna <= objIntervalo.RightColumnIndex; aux_Coluna++)
                 {
-                    double? aux_Custo = Pegar_Numero(objPlanilha, aux_Briridor, aux_Coluna);
+                    double? aux_Custo = Pegar_Numero(objPlanilha, aux_Linha, aux_Coluna);
 
                     // Text or blank cells are passed over, so the price can sit in any finish
                     // column to the right. If none is numeric, the scan moves to the next BASE
@@ -249,14 +249,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     if (!aux_Custo.HasValue)
                         continue;
 
-                    clsBriridor_Destino aux_Briridor_Destino = Montar_Briridor(objContexto, sNome_Produto);
-                    aux_Briridor_Destino.Tipo_Produto = cntTipo_Produto_Base;
-                    aux_Briridor_Destino.Descricao_Acabamento = cntDescricao_Base;
+                    clsLinha_Destino aux_Linha_Destino = Montar_Linha(objContexto, sNome_Produto);
+                    aux_Linha_Destino.Tipo_Produto = cntTipo_Produto_Base;
+                    aux_Linha_Destino.Descricao_Acabamento = cntDescricao_Base;
                     // The base item gets no width or depth, only the 75 cm default height.
-                    aux_Briridor_Destino.Altura = cntAltura_Padrao;
-                    aux_Briridor_Destino.Custo = aux_Custo;
+                    aux_Linha_Destino.Altura = cntAltura_Padrao;
+                    aux_Linha_Destino.Custo = aux_Custo;
 
-                    return aux_Briridor_Destino;
+                    return aux_Linha_Destino;
                 }
             }
 
@@ -267,18 +267,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Shared supplier, product, line and unit fields for both table rows and the base row. The
         /// product name doubles as the supplier reference.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino aux_Briridor = new clsBriridor_Destino();
+            clsLinha_Destino aux_Linha = new clsLinha_Destino();
 
-            aux_Briridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            aux_Briridor.Fornecedor = objContexto.Nome_Fornecedor;
-            aux_Briridor.Nome_Produto = sNome_Produto;
-            aux_Briridor.Referencia_Fornecedor = sNome_Produto;
-            aux_Briridor.Briridor_Produto = cntBriridor_Produto;
-            aux_Briridor.Unidade = cntUnidade;
+            aux_Linha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            aux_Linha.Fornecedor = objContexto.Nome_Fornecedor;
+            aux_Linha.Nome_Produto = sNome_Produto;
+            aux_Linha.Referencia_Fornecedor = sNome_Produto;
+            aux_Linha.Linha_Produto = cntLinha_Produto;
+            aux_Linha.Unidade = cntUnidade;
 
-            return aux_Briridor;
+            return aux_Linha;
         }
 
         private static List<clsMedida> Pegar_Medidas(string sTexto)
@@ -364,7 +364,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -13,7 +13,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     ///
     /// Observação de negócio:
     /// - A planilha usada neste caso é a "Preços Fabrica".
-    /// - O nome do produto é o primeiro texto da primeira briridor usada da planilha.
+    /// - O nome do produto é o primeiro texto da primeira linha usada da planilha.
     /// - As medidas ficam nas linhas seguintes ao cabeçalho "MEDIDAS".
     /// </summary>
     public class clsEsquema_C000966_035 : IEsquema
@@ -27,7 +27,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
         private const string cntFormato_Retangular = "RETANGULAR";
@@ -66,9 +66,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// cost. The sheet, the MEDIDAS header and the product name are all required, and each
         /// missing one throws before any row is built.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> aux_Resultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> aux_Resultado = new List<clsLinha_Destino>();
 
             Worksheet aux_Planilha = Pegar_Planilha(objOrigem);
             CellRange aux_Intervalo = aux_Planilha.GetUsedRange();
@@ -78,9 +78,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Only rows below the header are read. A row whose size cell yields no measure, such
             // as a blank or a note, is skipped.
-            for (int aux_Briridor = aux_Cabecalho.Briridor + 1; aux_Briridor <= aux_Intervalo.BottomRowIndex; aux_Briridor++)
+            for (int aux_Linha = aux_Cabecalho.Linha + 1; aux_Linha <= aux_Intervalo.BottomRowIndex; aux_Linha++)
             {
-                string aux_Texto_Medidas = Pegar_Texto(aux_Planilha, aux_Briridor, aux_Cabecalho.Coluna_Medidas);
+                string aux_Texto_Medidas = Pegar_Texto(aux_Planilha, aux_Linha, aux_Cabecalho.Coluna_Medidas);
                 List<clsMedida> aux_Medidas = Pegar_Medidas(aux_Texto_Medidas);
 
                 if (aux_Medidas.Count == 0)
@@ -90,32 +90,32 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento aux_Acabamento in aux_Cabecalho.Acabamentos)
                     {
-                        double? aux_Custo = Pegar_Numero(aux_Planilha, aux_Briridor, aux_Acabamento.Coluna);
+                        double? aux_Custo = Pegar_Numero(aux_Planilha, aux_Linha, aux_Acabamento.Coluna);
 
                         // A blank or text cell in a finish column means no price for that size.
                         // The combination is left out instead of being written with no cost.
                         if (!aux_Custo.HasValue)
                             continue;
 
-                        clsBriridor_Destino aux_Briridor_Destino = new clsBriridor_Destino();
+                        clsLinha_Destino aux_Linha_Destino = new clsLinha_Destino();
 
-                        aux_Briridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        aux_Briridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
-                        aux_Briridor_Destino.Tipo_Produto = cntTipo_Produto;
-                        aux_Briridor_Destino.Nome_Produto = aux_Nome_Produto;
-                        aux_Briridor_Destino.Descricao_Acabamento = Montar_Descricao(aux_Acabamento.Rotulo, aux_Medida);
-                        aux_Briridor_Destino.Largura = aux_Medida.Largura;
-                        aux_Briridor_Destino.Profundidade = aux_Medida.Profundidade;
+                        aux_Linha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        aux_Linha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+                        aux_Linha_Destino.Tipo_Produto = cntTipo_Produto;
+                        aux_Linha_Destino.Nome_Produto = aux_Nome_Produto;
+                        aux_Linha_Destino.Descricao_Acabamento = Montar_Descricao(aux_Acabamento.Rotulo, aux_Medida);
+                        aux_Linha_Destino.Largura = aux_Medida.Largura;
+                        aux_Linha_Destino.Profundidade = aux_Medida.Profundidade;
                         // A size given as width x depth alone takes the standard 75 cm height.
-                        aux_Briridor_Destino.Altura = aux_Medida.Altura ?? cntAltura_Padrao;
+                        aux_Linha_Destino.Altura = aux_Medida.Altura ?? cntAltura_Padrao;
                         // The product name is also used as the supplier reference, so every row
                         // from one sheet shares it.
-                        aux_Briridor_Destino.Referencia_Fornecedor = aux_Nome_Produto;
-                        aux_Briridor_Destino.Briridor_Produto = cntBriridor_Produto;
-                        aux_Briridor_Destino.Custo = aux_Custo;
-                        aux_Briridor_Destino.Unidade = cntUnidade;
+                        aux_Linha_Destino.Referencia_Fornecedor = aux_Nome_Produto;
+                        aux_Linha_Destino.Linha_Produto = cntLinha_Produto;
+                        aux_Linha_Destino.Custo = aux_Custo;
+                        aux_Linha_Destino.Unidade = cntUnidade;
 
-                        aux_Resultado.Add(aux_Briridor_Destino);
+                        aux_Resultado.Add(aux_Linha_Destino);
                     }
                 }
             }
@@ -153,22 +153,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int aux_Briridor = objIntervalo.TopRowIndex; aux_Briridor <= objIntervalo.BottomRowIndex; aux_Briridor++)
+            for (int aux_Linha = objIntervalo.TopRowIndex; aux_Linha <= objIntervalo.BottomRowIndex; aux_Linha++)
             {
                 for (int aux_Coluna = objIntervalo.LeftColumnIndex; aux_Coluna <= objIntervalo.RightColumnIndex; aux_Coluna++)
                 {
-                    string aux_Texto = Pegar_Texto(objPlanilha, aux_Briridor, aux_Coluna);
+                    string aux_Texto = Pegar_Texto(objPlanilha, aux_Linha, aux_Coluna);
 
                     if (Normalizar(aux_Texto) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho aux_Cabecalho = new clsCabecalho();
-                    aux_Cabecalho.Briridor = aux_Briridor;
+                    aux_Cabecalho.Linha = aux_Linha;
                     aux_Cabecalho.Coluna_Medidas = aux_Coluna;
 
                     for (int aux_Coluna_Acabamento = aux_Coluna + 1; aux_Coluna_Acabamento <= objIntervalo.RightColumnIndex; aux_Coluna_Acabamento++)
                     {
-                        string aux_Rotulo = Pegar_Texto(objPlanilha, aux_Briridor, aux_Coluna_Acabamento);
+                        string aux_Rotulo = Pegar_Texto(objPlanilha, aux_Linha, aux_Coluna_Acabamento);
 
                         if (aux_Rotulo.Length == 0)
                             continue;
@@ -209,16 +209,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return aux_Texto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
         /// Reads the formatted display text, not the raw value. Runs of whitespace, including line
         /// breaks inside a cell, collapse to a single space.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell aux_Celula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell aux_Celula = objPlanilha.Cells[iLinha, iColuna];
 
             if (aux_Celula.Value.IsEmpty)
                 return string.Empty;
@@ -226,9 +226,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(aux_Celula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell aux_Celula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell aux_Celula = objPlanilha.Cells[iLinha, iColuna];
 
             // A price stored as text is treated as missing, and its combination is skipped
             // silently.
@@ -243,7 +243,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             List<clsMedida> aux_Resultado = new List<clsMedida>();
 
             // Uma célula pode conter mais de uma medida separada por "/".
-            // Briridor FENVETOR:
+            // Linha FENVETOR:
             // 2.90 x 1.00 x 0.75mts / SOB ENCOMENDA
 
             string[] aux_Pedacos = sTexto.Split('/');
@@ -326,7 +326,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
         private const string cntFormato_Retangular = "RETANGULAR";
@@ -56,9 +56,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Sizes that do not parse and finish cells without a number are skipped, so the result may
         /// be empty without an error.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 
@@ -67,9 +67,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
             // Rows whose size text does not start with a digit yield no sizes and are skipped.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto_Medida = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto_Medida = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
                 // Sizes separated by '/' in one cell all share that row's prices.
                 List<clsMedida> objMedidas = Pegar_Medidas(sTexto_Medida);
 
@@ -83,31 +83,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
                         // Only numeric cells count, so prices stored as text are skipped.
-                        double? myValor = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? myValor = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         if (myValor == null)
                         {
                             continue;
                         }
 
-                        clsBriridor_Destino objBriridor_Destino = new clsBriridor_Destino();
-                        objBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
-                        objBriridor_Destino.Tipo_Produto = cntTipo_Produto;
-                        objBriridor_Destino.Nome_Produto = sNome_Produto;
+                        clsLinha_Destino objLinha_Destino = new clsLinha_Destino();
+                        objLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha_Destino.Tipo_Produto = cntTipo_Produto;
+                        objLinha_Destino.Nome_Produto = sNome_Produto;
                         // Throws for a finish label missing from myAcabamentos, but only when that
                         // column has a price on a size row.
-                        objBriridor_Destino.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
-                        objBriridor_Destino.Largura = objMedida.Largura;
-                        objBriridor_Destino.Profundidade = objMedida.Profundidade;
+                        objLinha_Destino.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
+                        objLinha_Destino.Largura = objMedida.Largura;
+                        objLinha_Destino.Profundidade = objMedida.Profundidade;
                         // Height is 75 cm unless the size text carries one.
-                        objBriridor_Destino.Altura = objMedida.Altura ?? cntAltura_Padrao;
-                        objBriridor_Destino.Referencia_Fornecedor = sNome_Produto;
-                        objBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-                        objBriridor_Destino.Custo = myValor;
-                        objBriridor_Destino.Unidade = cntUnidade;
+                        objLinha_Destino.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                        objLinha_Destino.Referencia_Fornecedor = sNome_Produto;
+                        objLinha_Destino.Linha_Produto = cntLinha_Produto;
+                        objLinha_Destino.Custo = myValor;
+                        objLinha_Destino.Unidade = cntUnidade;
 
-                        objRetorno.Add(objBriridor_Destino);
+                        objRetorno.Add(objLinha_Destino);
                     }
                 }
             }
@@ -146,11 +146,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     if (Normalizar(sTexto) != cntRotulo_Medidas)
                     {
@@ -158,12 +158,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sAcabamento = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sAcabamento = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sAcabamento.Length == 0)
                         {
@@ -195,18 +195,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            int iBriridor = objIntervalo.TopRowIndex;
+            int iLinha = objIntervalo.TopRowIndex;
 
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
                 if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric)
                 {
                     continue;
                 }
 
-                string sNome_Produto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sNome_Produto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                 if (sNome_Produto.Length > 0)
                 {
@@ -214,16 +214,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
         /// Uses the formatted DisplayText, with whitespace runs collapsed to one space so labels
         /// match the keys.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -237,9 +237,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return sTexto;
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
@@ -356,7 +356,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Acabamentos = new List<clsAcabamento>();
             }
 
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
         }

@@ -22,7 +22,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
 
@@ -47,9 +47,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
@@ -57,16 +57,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // The base row goes first in the result. It is looked up independently of the size
             // rows, and its absence is not an error.
-            clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
-            if (objBriridor_Base != null)
-                objRetorno.Add(objBriridor_Base);
+            clsLinha_Destino objLinha_Base = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
+            if (objLinha_Base != null)
+                objRetorno.Add(objLinha_Base);
 
             // A "BASE..." label in the size column does not start with digits, so the size pattern
             // rejects it and it never becomes a table row here.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // Several sizes in one cell, separated by "/", share the prices of that row.
-                List<clsMedida> objMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> objMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
                 if (objMedidas.Count == 0)
                     continue;
 
@@ -76,19 +76,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // Only numeric cells are prices. Empty or text cells produce no row for
                         // that finish.
-                        double? nCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? nCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (!nCusto.HasValue)
                             continue;
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
+                        clsLinha_Destino objLinha = Montar_Linha(objContexto, sNome_Produto);
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
                         // Sizes without a third number use the standard height of 75 cm.
-                        objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-                        objBriridor.Custo = nCusto;
-                        objRetorno.Add(objBriridor);
+                        objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                        objLinha.Custo = nCusto;
+                        objRetorno.Add(objLinha);
                     }
                 }
             }
@@ -121,22 +121,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho objRetorno = new clsCabecalho
                     {
-                        Briridor = iBriridor,
+                        Linha = iLinha,
                         Coluna_Medidas = iColuna
                     };
 
                     for (int iColuna_Celula = iColuna + 1; iColuna_Celula <= objIntervalo.RightColumnIndex; iColuna_Celula++)
                     {
-                        string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna_Celula);
+                        string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna_Celula);
                         if (sTexto.Length == 0)
                             continue;
 
@@ -176,12 +176,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
                 return string.Empty;
 
@@ -190,9 +190,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
                 return null;
 
@@ -205,20 +205,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// column is used. Only one base row is ever returned, and null is returned when none has a
         /// price.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                if (!Normalizar(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
+                if (!Normalizar(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
                     continue;
 
                 for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    double? nCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                    double? nCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
                     if (!nCusto.HasValue)
                         continue;
 
-                    clsBriridor_Destino objRetorno = Montar_Briridor(objContexto, sNome_Produto);
+                    clsLinha_Destino objRetorno = Montar_Linha(objContexto, sNome_Produto);
                     objRetorno.Tipo_Produto = cntTipo_Produto_Base;
                     objRetorno.Descricao_Acabamento = cntDescricao_Base;
                     // Only the height is set. Width and depth stay unset because the base has no
@@ -236,14 +236,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Holds the fields shared by the base row and the table rows. Callers must still set the
         /// type, description, size and cost.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino objRetorno = new clsBriridor_Destino();
+            clsLinha_Destino objRetorno = new clsLinha_Destino();
             objRetorno.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
             objRetorno.Fornecedor = objContexto.Nome_Fornecedor;
             objRetorno.Nome_Produto = sNome_Produto;
             objRetorno.Referencia_Fornecedor = sNome_Produto;
-            objRetorno.Briridor_Produto = cntBriridor_Produto;
+            objRetorno.Linha_Produto = cntLinha_Produto;
             objRetorno.Unidade = cntUnidade;
             return objRetorno;
         }
@@ -324,7 +324,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
         private const string cntDescricao_Base = "BASE EM LÂMINA CONCRETO";
@@ -60,9 +60,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Rows without a parsable size, and finish cells without a number, produce nothing. The
         /// result can therefore be empty without any error.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 
@@ -72,18 +72,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // The base row is searched over the whole used range, not only below the header. When
             // found, it is always the first row returned.
-            clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
+            clsLinha_Destino objLinha_Base = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
 
-            if (objBriridor_Base != null)
+            if (objLinha_Base != null)
             {
-                objRetorno.Add(objBriridor_Base);
+                objRetorno.Add(objLinha_Base);
             }
 
             // Title rows and the BASE row never parse as sizes, because the pattern must start
             // with a digit, so they fall through here.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto_Medida = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto_Medida = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
                 // One cell may list several sizes separated by '/'. Each size gets its own rows,
                 // all with the same price.
                 List<clsMedida> objMedidas = Pegar_Medidas(sTexto_Medida);
@@ -99,22 +99,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // Non-numeric cells, including prices typed as text, return null, and that
                         // combination is skipped.
-                        double? myValor = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? myValor = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         if (myValor != null)
                         {
-                            clsBriridor_Destino objBriridor_Destino = Montar_Briridor(objContexto, sNome_Produto);
-                            objBriridor_Destino.Tipo_Produto = cntTipo_Produto;
+                            clsLinha_Destino objLinha_Destino = Montar_Linha(objContexto, sNome_Produto);
+                            objLinha_Destino.Tipo_Produto = cntTipo_Produto;
                             // Throws for a finish label missing from myAcabamentos. This happens
                             // only when that column holds a price on a size row.
-                            objBriridor_Destino.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
-                            objBriridor_Destino.Largura = objMedida.Largura;
-                            objBriridor_Destino.Profundidade = objMedida.Profundidade;
+                            objLinha_Destino.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
+                            objLinha_Destino.Largura = objMedida.Largura;
+                            objLinha_Destino.Profundidade = objMedida.Profundidade;
                             // Height is 75 cm unless the size text carries one.
-                            objBriridor_Destino.Altura = objMedida.Altura ?? cntAltura_Padrao;
-                            objBriridor_Destino.Custo = myValor;
+                            objLinha_Destino.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                            objLinha_Destino.Custo = myValor;
 
-                            objRetorno.Add(objBriridor_Destino);
+                            objRetorno.Add(objLinha_Destino);
                         }
                     }
                 }
@@ -156,11 +156,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     if (Normalizar(sTexto) != cntRotulo_Medidas)
                     {
@@ -168,12 +168,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sAcabamento = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sAcabamento = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sAcabamento.Length == 0)
                         {
@@ -205,18 +205,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            int iBriridor = objIntervalo.TopRowIndex;
+            int iLinha = objIntervalo.TopRowIndex;
 
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
                 if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric)
                 {
                     continue;
                 }
 
-                string sNome_Produto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sNome_Produto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                 if (sNome_Produto.Length > 0)
                 {
@@ -224,16 +224,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
         /// Uses the formatted DisplayText. Runs of whitespace, including line breaks, collapse to
         /// one space, so wrapped header labels still match the myAcabamentos keys.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -247,9 +247,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return sTexto;
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
@@ -265,11 +265,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// BASE row with no number is passed over. Width and depth stay unset. Returns null when no
         /// row qualifies.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
                 if (!Normalizar(sTexto).StartsWith(cntRotulo_Base))
                 {
@@ -278,17 +278,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    double? myValor = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                    double? myValor = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                     if (myValor != null)
                     {
-                        clsBriridor_Destino objBriridor_Destino = Montar_Briridor(objContexto, sNome_Produto);
-                        objBriridor_Destino.Tipo_Produto = cntTipo_Produto_Base;
-                        objBriridor_Destino.Descricao_Acabamento = cntDescricao_Base;
-                        objBriridor_Destino.Altura = cntAltura_Padrao;
-                        objBriridor_Destino.Custo = myValor;
+                        clsLinha_Destino objLinha_Destino = Montar_Linha(objContexto, sNome_Produto);
+                        objLinha_Destino.Tipo_Produto = cntTipo_Produto_Base;
+                        objLinha_Destino.Descricao_Acabamento = cntDescricao_Base;
+                        objLinha_Destino.Altura = cntAltura_Padrao;
+                        objLinha_Destino.Custo = myValor;
 
-                        return objBriridor_Destino;
+                        return objLinha_Destino;
                     }
                 }
             }
@@ -300,14 +300,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Sets the fields shared by table and base rows. The product name also serves as the
         /// supplier reference.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino objRetorno = new clsBriridor_Destino();
+            clsLinha_Destino objRetorno = new clsLinha_Destino();
             objRetorno.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
             objRetorno.Fornecedor = objContexto.Nome_Fornecedor;
             objRetorno.Nome_Produto = sNome_Produto;
             objRetorno.Referencia_Fornecedor = sNome_Produto;
-            objRetorno.Briridor_Produto = cntBriridor_Produto;
+            objRetorno.Linha_Produto = cntLinha_Produto;
             objRetorno.Unidade = cntUnidade;
 
             return objRetorno;
@@ -417,7 +417,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Acabamentos = new List<clsAcabamento>();
             }
 
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
         }

@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Medidas = "MEDIDAS";
 
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
 
@@ -45,9 +45,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
@@ -55,9 +55,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Starts below the header row. Rows whose size cell does not parse, such as blanks,
             // titles or notes, yield no sizes and are skipped.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                List<clsMedida> objMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> objMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
                 if (objMedidas.Count == 0)
                     continue;
 
@@ -69,11 +69,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // Only numeric cells count as prices. An empty or text cell, for example
                         // "consultar", simply gives no row for that finish.
-                        double? nCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? nCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (!nCusto.HasValue)
                             continue;
 
-                        clsBriridor_Destino objBriridor = new clsBriridor_Destino
+                        clsLinha_Destino objLinha = new clsLinha_Destino
                         {
                             Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                             Fornecedor = objContexto.Nome_Fornecedor,
@@ -84,11 +84,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             Profundidade = objMedida.Profundidade,
                             Altura = objMedida.Altura ?? cntAltura_Padrao,
                             Referencia_Fornecedor = sNome_Produto,
-                            Briridor_Produto = cntBriridor_Produto,
+                            Linha_Produto = cntLinha_Produto,
                             Custo = nCusto,
                             Unidade = cntUnidade
                         };
-                        objRetorno.Add(objBriridor);
+                        objRetorno.Add(objLinha);
                     }
                 }
             }
@@ -122,22 +122,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho objRetorno = new clsCabecalho
                     {
-                        Briridor = iBriridor,
+                        Linha = iLinha,
                         Coluna_Medidas = iColuna
                     };
 
                     for (int iColuna_Celula = iColuna + 1; iColuna_Celula <= objIntervalo.RightColumnIndex; iColuna_Celula++)
                     {
-                        string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna_Celula);
+                        string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna_Celula);
                         if (sTexto.Length == 0)
                             continue;
 
@@ -177,12 +177,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
                 return string.Empty;
 
@@ -192,9 +192,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
                 return null;
 
@@ -286,7 +286,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
 
@@ -55,10 +55,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(
+        public List<clsLinha_Destino> Processar(
             IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objDestinos = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objDestinos = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -66,14 +66,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            int iBriridor;
-            for (iBriridor = objCabecalho.Briridor + 1;
-                 iBriridor <= objIntervalo.BottomRowIndex;
-                 iBriridor++)
+            int iLinha;
+            for (iLinha = objCabecalho.Linha + 1;
+                 iLinha <= objIntervalo.BottomRowIndex;
+                 iLinha++)
             {
                 // A "/" in the size cell separates several sizes that share the same row's prices.
                 List<clsMedida> objMedidas = Pegar_Medidas(
-                    Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                    Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (objMedidas.Count == 0)
                 {
@@ -85,7 +85,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
                         double? dCusto = Pegar_Numero(
-                            objPlanilha, iBriridor, objAcabamento.Coluna);
+                            objPlanilha, iLinha, objAcabamento.Coluna);
 
                         // Finishes with no numeric price on this row produce nothing.
                         if (!dCusto.HasValue)
@@ -93,7 +93,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino objDestino = new clsBriridor_Destino();
+                        clsLinha_Destino objDestino = new clsLinha_Destino();
 
                         objDestino.Codigo_Fornecedor =
                             objContexto.Codigo_Fornecedor;
@@ -121,8 +121,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         objDestino.Referencia_Fornecedor =
                             sNome_Produto;
 
-                        objDestino.Briridor_Produto =
-                            cntBriridor_Produto;
+                        objDestino.Linha_Produto =
+                            cntLinha_Produto;
 
                         objDestino.Custo = dCusto;
 
@@ -174,10 +174,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static clsCabecalho Pegar_Cabecalho(
             Worksheet objPlanilha, CellRange objIntervalo)
         {
-            int iBriridor;
-            for (iBriridor = objIntervalo.TopRowIndex;
-                 iBriridor <= objIntervalo.BottomRowIndex;
-                 iBriridor++)
+            int iLinha;
+            for (iLinha = objIntervalo.TopRowIndex;
+                 iLinha <= objIntervalo.BottomRowIndex;
+                 iLinha++)
             {
                 int iColuna;
                 for (iColuna = objIntervalo.LeftColumnIndex;
@@ -185,7 +185,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                      iColuna++)
                 {
                     string sRotulo = Normalizar(
-                        Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                        Pegar_Texto(objPlanilha, iLinha, iColuna));
 
                     if (sRotulo != cntRotulo_Medidas)
                     {
@@ -193,7 +193,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     int iColuna_Acabamento;
@@ -202,7 +202,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                          iColuna_Acabamento++)
                     {
                         string sTexto = Pegar_Texto(
-                            objPlanilha, iBriridor, iColuna_Acabamento);
+                            objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sTexto.Length == 0)
                         {
@@ -262,7 +262,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
 
             throw new Exception(
-                "O nome do produto não foi encontrado na primeira briridor " +
+                "O nome do produto não foi encontrado na primeira linha " +
                 "da planilha de origem.");
         }
 
@@ -271,9 +271,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// labels still match.
         /// </summary>
         private static string Pegar_Texto(
-            Worksheet objPlanilha, int iBriridor, int iColuna)
+            Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -289,9 +289,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Text that looks like a number is not a price here and is skipped.
         /// </summary>
         private static double? Pegar_Numero(
-            Worksheet objPlanilha, int iBriridor, int iColuna)
+            Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
@@ -413,7 +413,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
 
             public List<clsAcabamento> Acabamentos { get; private set; }

@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Medidas = "MEDIDAS";
 
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         /// <summary>
@@ -59,18 +59,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstResultado = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNomeProduto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
             // Rows whose size cell yields no size, such as blank or title rows, are skipped.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                List<clsMedida> lstMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> lstMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
                 if (lstMedidas.Count == 0)
                 {
                     continue;
@@ -83,26 +83,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // Only numeric cells count. An empty or text cost cell produces no row for
                         // that finish, and its label is then never looked up.
-                        double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (!dblCusto.HasValue)
                         {
                             continue;
                         }
 
-                        clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Nome_Produto = sNomeProduto;
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
-                        objBriridor.Altura = objMedida.Altura.GetValueOrDefault(cntAltura_Padrao);
-                        objBriridor.Referencia_Fornecedor = sNomeProduto;
-                        objBriridor.Briridor_Produto = cntBriridor_Produto;
-                        objBriridor.Custo = dblCusto;
-                        objBriridor.Unidade = cntUnidade;
-                        lstResultado.Add(objBriridor);
+                        clsLinha_Destino objLinha = new clsLinha_Destino();
+                        objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Nome_Produto = sNomeProduto;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
+                        objLinha.Altura = objMedida.Altura.GetValueOrDefault(cntAltura_Padrao);
+                        objLinha.Referencia_Fornecedor = sNomeProduto;
+                        objLinha.Linha_Produto = cntLinha_Produto;
+                        objLinha.Custo = dblCusto;
+                        objLinha.Unidade = cntUnidade;
+                        lstResultado.Add(objLinha);
                     }
                 }
             }
@@ -138,22 +138,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
             // Scanning row by row, the first cell whose normalised text is "MEDIDAS" fixes the
             // header row. Every non-blank cell to its right on that row becomes a finish column.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColunaAux = iColuna + 1; iColunaAux <= objIntervalo.RightColumnIndex; iColunaAux++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColunaAux);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColunaAux);
                         if (sRotulo.Length == 0)
                         {
                             continue;
@@ -197,12 +197,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
             {
                 return string.Empty;
@@ -215,9 +215,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return sTexto;
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
                 return null;
@@ -314,7 +314,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Acabamentos = new List<clsAcabamento>();
             }
 
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
         }

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
 
@@ -56,10 +56,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(
+        public List<clsLinha_Destino> Processar(
             IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objDestinos = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objDestinos = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -67,17 +67,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
 
-            int iBriridor;
+            int iLinha;
             // Every row below the header is scanned to the end of the used range. Blank or note
             // rows drop out because they yield no size.
-            for (iBriridor = objCabecalho.Briridor + 1;
-                 iBriridor <= objIntervalo.BottomRowIndex;
-                 iBriridor++)
+            for (iLinha = objCabecalho.Linha + 1;
+                 iLinha <= objIntervalo.BottomRowIndex;
+                 iLinha++)
             {
                 // One cell can list several sizes split by "/". Each size gets its own rows, all
                 // priced from the same row's finish cells.
                 List<clsMedida> objMedidas = Pegar_Medidas(
-                    Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                    Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (objMedidas.Count == 0)
                 {
@@ -89,7 +89,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
                         double? dCusto = Pegar_Numero(
-                            objPlanilha, iBriridor, objAcabamento.Coluna);
+                            objPlanilha, iLinha, objAcabamento.Coluna);
 
                         // A finish column with no numeric price on this row yields no row, so
                         // missing combinations are simply skipped.
@@ -98,7 +98,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino objDestino = new clsBriridor_Destino();
+                        clsLinha_Destino objDestino = new clsLinha_Destino();
 
                         objDestino.Codigo_Fornecedor =
                             objContexto.Codigo_Fornecedor;
@@ -126,8 +126,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         objDestino.Referencia_Fornecedor =
                             sNome_Produto;
 
-                        objDestino.Briridor_Produto =
-                            cntBriridor_Produto;
+                        objDestino.Linha_Produto =
+                            cntLinha_Produto;
 
                         objDestino.Custo = dCusto;
 
@@ -179,10 +179,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static clsCabecalho Pegar_Cabecalho(
             Worksheet objPlanilha, CellRange objIntervalo)
         {
-            int iBriridor;
-            for (iBriridor = objIntervalo.TopRowIndex;
-                 iBriridor <= objIntervalo.BottomRowIndex;
-                 iBriridor++)
+            int iLinha;
+            for (iLinha = objIntervalo.TopRowIndex;
+                 iLinha <= objIntervalo.BottomRowIndex;
+                 iLinha++)
             {
                 int iColuna;
                 for (iColuna = objIntervalo.LeftColumnIndex;
@@ -190,7 +190,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                      iColuna++)
                 {
                     string sRotulo = Normalizar(
-                        Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                        Pegar_Texto(objPlanilha, iLinha, iColuna));
 
                     if (sRotulo != cntRotulo_Medidas)
                     {
@@ -198,7 +198,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     int iColuna_Acabamento;
@@ -207,7 +207,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                          iColuna_Acabamento++)
                     {
                         string sTexto = Pegar_Texto(
-                            objPlanilha, iBriridor, iColuna_Acabamento);
+                            objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sTexto.Length == 0)
                         {
@@ -267,7 +267,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
 
             throw new Exception(
-                "O nome do produto não foi encontrado na primeira briridor " +
+                "O nome do produto não foi encontrado na primeira linha " +
                 "da planilha de origem.");
         }
 
@@ -277,9 +277,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// lines.
         /// </summary>
         private static string Pegar_Texto(
-            Worksheet objPlanilha, int iBriridor, int iColuna)
+            Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -296,9 +296,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// skipped.
         /// </summary>
         private static double? Pegar_Numero(
-            Worksheet objPlanilha, int iBriridor, int iColuna)
+            Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
@@ -426,7 +426,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
 
             public List<clsAcabamento> Acabamentos { get; private set; }

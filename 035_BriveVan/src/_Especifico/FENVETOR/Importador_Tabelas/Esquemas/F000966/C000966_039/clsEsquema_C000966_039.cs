@@ -26,14 +26,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		private const string cntPlanilha_Origem = "PreçosFabrica";
 		private const string cntRotulo_Medidas = "MEDIDAS";
 		private const string cntTipo_Produto = "MESA JANTAR";
-		private const string cntBriridor_Produto = "FENVETOR";
+		private const string cntLinha_Produto = "FENVETOR";
 		private const string cntUnidade = "UN";
 
-		// Gera uma briridor de destino para cada medida e cada acabamento com custo.
+		// Gera uma linha de destino para cada medida e cada acabamento com custo.
 		// Esquema 039.
-		public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+		public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 		{
-			List<clsBriridor_Destino> oLinhas_Destino = new List<clsBriridor_Destino>();
+			List<clsLinha_Destino> oLinhas_Destino = new List<clsLinha_Destino>();
 
 			Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 			CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -44,10 +44,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 			// Only rows after the header count. Rows whose size cell has no match are passed over.
 			// Each row yields sizes × priced finishes rows.
-			for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 			{
-				// Se na briridor eh medida ...
-				List<clsMedida> oMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+				// Se na linha eh medida ...
+				List<clsMedida> oMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 				if (oMedidas.Count == 0)
 				{
 					continue;
@@ -56,11 +56,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				// Para cada medida...
 				foreach (clsMedida oMedida in oMedidas)
 				{
-					// Para cada acabamento que tem custo na briridor...
+					// Para cada acabamento que tem custo na linha...
 					foreach (clsAcabamento oAcabamento in objCabecalho.Acabamentos)
 					{
 						// Pega o custo
-						double? iCusto = Pegar_Numero(objPlanilha, iBriridor, oAcabamento.Coluna);
+						double? iCusto = Pegar_Numero(objPlanilha, iLinha, oAcabamento.Coluna);
 
 						// Se nao tem preco, pula
 						if (iCusto.HasValue == false)
@@ -70,28 +70,28 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 							continue;
 						}
 
-						clsBriridor_Destino oBriridor = new clsBriridor_Destino();
+						clsLinha_Destino oLinha = new clsLinha_Destino();
 
 						// Informacoes fixas
-						oBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-						oBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-						oBriridor.Tipo_Produto = cntTipo_Produto;
+						oLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+						oLinha.Fornecedor = objContexto.Nome_Fornecedor;
+						oLinha.Tipo_Produto = cntTipo_Produto;
 
-						oBriridor.Nome_Produto = sNome_Produto;
-						oBriridor.Descricao_Acabamento = Montar_Descricao(oAcabamento.Rotulo, oMedida);
+						oLinha.Nome_Produto = sNome_Produto;
+						oLinha.Descricao_Acabamento = Montar_Descricao(oAcabamento.Rotulo, oMedida);
 
-						oBriridor.Largura = oMedida.Largura;
-						oBriridor.Profundidade = oMedida.Profundidade;
+						oLinha.Largura = oMedida.Largura;
+						oLinha.Profundidade = oMedida.Profundidade;
 						// Centimetres. 75 is used when the size gives no height.
-						oBriridor.Altura = oMedida.Altura ?? cntAltura_Padrao;
+						oLinha.Altura = oMedida.Altura ?? cntAltura_Padrao;
 
-						oBriridor.Referencia_Fornecedor = sNome_Produto;
+						oLinha.Referencia_Fornecedor = sNome_Produto;
 
-						oBriridor.Briridor_Produto = cntBriridor_Produto;
-						oBriridor.Custo = iCusto;
-						oBriridor.Unidade = cntUnidade;
+						oLinha.Linha_Produto = cntLinha_Produto;
+						oLinha.Custo = iCusto;
+						oLinha.Unidade = cntUnidade;
 
-						oLinhas_Destino.Add(oBriridor);
+						oLinhas_Destino.Add(oLinha);
 					}
 				}
 			}
@@ -124,29 +124,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
 		}
 
-		// Retorna a briridor e as colunas de cabecalho
+		// Retorna a linha e as colunas de cabecalho
 		private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
 		{
 			// Scans row by row from the top left. The first MEDIDAS cell sets the header row, and
 			// finishes are read only from cells to its right on that row.
-			for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 			{
 				for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 				{
 					// Se o texto nao eh 'Medidas' ...
-					if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+					if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
 					{
 						continue;
 					}
 
 					clsCabecalho oCabecalho = new clsCabecalho();
-					oCabecalho.Briridor = iBriridor;
+					oCabecalho.Linha = iLinha;
 					oCabecalho.Coluna_Medidas = iColuna;
 
 					// Pega os cabecalhos
 					for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
 					{
-						string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+						string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
 						// Se esta vazio, pula
 						if (sRotulo.Length == 0)
@@ -175,7 +175,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			throw new Exception("O cabeçalho \"" + cntRotulo_Medidas + "\" não foi encontrado na planilha de origem.");
 		}
 
-		// Retorna o nome do produto que eh o conteudo de texto da primeira briridor no intervalo
+		// Retorna o nome do produto que eh o conteudo de texto da primeira linha no intervalo
 		private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
 		{
 			// The first non-empty, non-numeric cell of the top used row is the product name, also
@@ -207,13 +207,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				return sTexto.ToUpper();
 			}
 
-			throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+			throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 		}
 
 		// Retorna o texto da celula
-		private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
 		{
-			Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 			if (objCelula.Value.IsEmpty == true)
 			{
@@ -226,9 +226,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		// Retorna o numero da celula
-		private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
 		{
-			Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 			if (objCelula.Value.IsEmpty == true || objCelula.Value.IsNumeric == false)
 			{
@@ -353,7 +353,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		// Classe para cabecalho
 		private class clsCabecalho
 		{
-			public int Briridor { get; set; }
+			public int Linha { get; set; }
 			public int Coluna_Medidas { get; set; }
 			public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -11,18 +11,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Esquema de importação de tabela de preços do fornecedor FENVETOR.
     ///
     /// Estrutura esperada das planilhas de origem:
-    /// - Primeira briridor com uma coluna contendo o nome do produto/modelo.
-    /// - Briridor de cabeçalho com "MEDIDAS" e com as variações de acabamento
+    /// - Primeira linha com uma coluna contendo o nome do produto/modelo.
+    /// - Linha de cabeçalho com "MEDIDAS" e com as variações de acabamento
     ///   nas colunas seguintes (ex.: "LACA / CRISTAL COMUM", "LACA / CRISTAL CLEAR",
     ///   "LAMINA 1", "LAMINA 2 OU DEMOLIÇÃO").
     /// - Linhas seguintes com a medida em texto no formato (L = largura, P = profundidade,
     ///   A = altura, em metros) e os preços nas células à direita:
     ///     "2,2 X 1 X 0,75 mts BASE AÇO INOX, LACA BRILHO ACETINADO E CRISTAL COMUM ...".
-    ///   - Quando há duas medidas na mesma briridor (ex.: "1,8 X 0,9 mts X 0,75 / 1X0,6 X 0,75"),
-    ///     cada uma aplica igualmente o mesmo preço do acabamento daquela briridor.
+    ///   - Quando há duas medidas na mesma linha (ex.: "1,8 X 0,9 mts X 0,75 / 1X0,6 X 0,75"),
+    ///     cada uma aplica igualmente o mesmo preço do acabamento daquela linha.
     ///   - Células vazias indicam ausência daquela medida/acabamento e são ignoradas.
     ///
-    /// Uma briridor destino (clsBriridor_Destino) é gerada para cada combinação de
+    /// Uma linha destino (clsLinha_Destino) é gerada para cada combinação de
     /// produto x medida x acabamento com preço.
     /// </summary>
     public class clsEsquema_C000966_041 : IEsquema
@@ -37,7 +37,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Medidas = "MEDIDAS";
 
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         /// <summary>
@@ -64,9 +64,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -76,9 +76,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Data rows start right below the header row and run to the end of the used range.
             // Rows whose size text yields no match are skipped.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                List<clsMedida> objMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> objMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
                 if (objMedidas.Count == 0) { continue; }
 
                 // Each size parsed from one cell is paired with every priced finish in that same
@@ -87,12 +87,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
-                        double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         // An empty or non-numeric cell, including a number stored as text, means
                         // no price. A zero is kept as a price.
                         if (dCusto == null) { continue; }
 
-                        clsBriridor_Destino objDestino = new clsBriridor_Destino();
+                        clsLinha_Destino objDestino = new clsLinha_Destino();
                         objDestino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
                         objDestino.Fornecedor = objContexto.Nome_Fornecedor;
                         objDestino.Tipo_Produto = cntTipo_Produto;
@@ -103,7 +103,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         // 75 cm default when the height was not parsed.
                         objDestino.Altura = objMedida.Altura ?? cntAltura_Padrao;
                         objDestino.Referencia_Fornecedor = sProduto;
-                        objDestino.Briridor_Produto = cntBriridor_Produto;
+                        objDestino.Linha_Produto = cntLinha_Produto;
                         objDestino.Custo = dCusto;
                         objDestino.Unidade = cntUnidade;
 
@@ -140,19 +140,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas) { continue; }
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas) { continue; }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColunaAcabamento = iColuna + 1; iColunaAcabamento <= objIntervalo.RightColumnIndex; iColunaAcabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColunaAcabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColunaAcabamento);
                         if (sRotulo.Length == 0) { continue; }
 
                         clsAcabamento objAcabamento = new clsAcabamento();
@@ -188,12 +188,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sTexto.Length > 0) { return sTexto.ToUpper(); }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) { return string.Empty; }
 
             // Uses the displayed text, so number formatting shows through. Runs of whitespace,
@@ -201,9 +201,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) { return null; }
 
             return objCelula.Value.NumericValue;
@@ -280,7 +280,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -20,7 +20,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		private const String cntRotulo_Medidas = "MEDIDAS";
 
 		private const String cntTipo_Produto = "MESA JANTAR";
-		private const String cntBriridor_Produto = "FENVETOR";
+		private const String cntLinha_Produto = "FENVETOR";
 		private const String cntUnidade = "UN";
 
 		private const Double cntAltura_Padrao = 75;
@@ -49,9 +49,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			get { return cntCodigo; }
 		}
 
-		public List<clsBriridor_Destino> Processar( IWorkbook objOrigem, clsEsquema_Contexto objContexto )
+		public List<clsLinha_Destino> Processar( IWorkbook objOrigem, clsEsquema_Contexto objContexto )
 		{
-			List<clsBriridor_Destino> aRetorno = new List<clsBriridor_Destino>();
+			List<clsLinha_Destino> aRetorno = new List<clsLinha_Destino>();
 
 			Worksheet objPlanilha = Pegar_Planilha( objOrigem );
 			CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -60,7 +60,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			String sNome_Produto = Pegar_Nome_Produto( objPlanilha, objIntervalo );
 
 			// Rows above the header, and rows whose measurement cell does not parse, are ignored.
-			for ( Int32 n = objCabecalho.Briridor + 1; n <= objIntervalo.BottomRowIndex; n++ )
+			for ( Int32 n = objCabecalho.Linha + 1; n <= objIntervalo.BottomRowIndex; n++ )
 			{
 				String sMedidas = Pegar_Texto( objPlanilha, n, objCabecalho.Coluna_Medidas );
 				List<clsMedida> aMedidas = Pegar_Medidas( sMedidas );
@@ -83,23 +83,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 							continue;
 						}
 
-						clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+						clsLinha_Destino objLinha = new clsLinha_Destino();
 
-						objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-						objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-						objBriridor.Tipo_Produto = cntTipo_Produto;
-						objBriridor.Nome_Produto = sNome_Produto;
-						objBriridor.Descricao_Acabamento = Montar_Descricao( objAcabamento.Rotulo, objMedida );
-						objBriridor.Largura = objMedida.Largura;
-						objBriridor.Profundidade = objMedida.Profundidade;
+						objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+						objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+						objLinha.Tipo_Produto = cntTipo_Produto;
+						objLinha.Nome_Produto = sNome_Produto;
+						objLinha.Descricao_Acabamento = Montar_Descricao( objAcabamento.Rotulo, objMedida );
+						objLinha.Largura = objMedida.Largura;
+						objLinha.Profundidade = objMedida.Profundidade;
 						// Height defaults to 75 cm when the measurement gives none.
-						objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-						objBriridor.Referencia_Fornecedor = sNome_Produto;
-						objBriridor.Briridor_Produto = cntBriridor_Produto;
-						objBriridor.Custo = dValor;
-						objBriridor.Unidade = cntUnidade;
+						objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+						objLinha.Referencia_Fornecedor = sNome_Produto;
+						objLinha.Linha_Produto = cntLinha_Produto;
+						objLinha.Custo = dValor;
+						objLinha.Unidade = cntUnidade;
 
-						aRetorno.Add( objBriridor );
+						aRetorno.Add( objLinha );
 					}
 				}
 			}
@@ -153,7 +153,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 					clsCabecalho objCabecalho = new clsCabecalho();
 
-					objCabecalho.Briridor = n;
+					objCabecalho.Linha = n;
 					objCabecalho.Coluna_Medidas = m;
 
 					for ( Int32 i = m + 1; i <= objIntervalo.RightColumnIndex; i++ )
@@ -212,12 +212,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				}
 			}
 
-			throw new Exception( "O nome do produto não foi encontrado na primeira briridor da planilha de origem." );
+			throw new Exception( "O nome do produto não foi encontrado na primeira linha da planilha de origem." );
 		}
 
-		private static String Pegar_Texto( Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna )
+		private static String Pegar_Texto( Worksheet objPlanilha, Int32 iLinha, Int32 iColuna )
 		{
-			Cell objCelula = objPlanilha.Cells[ iBriridor, iColuna ];
+			Cell objCelula = objPlanilha.Cells[ iLinha, iColuna ];
 
 			if ( objCelula.Value.IsEmpty )
 			{
@@ -233,9 +233,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return sValor.Trim();
 		}
 
-		private static Double? Pegar_Numero( Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna )
+		private static Double? Pegar_Numero( Worksheet objPlanilha, Int32 iLinha, Int32 iColuna )
 		{
-			Cell objCelula = objPlanilha.Cells[ iBriridor, iColuna ];
+			Cell objCelula = objPlanilha.Cells[ iLinha, iColuna ];
 
 			if ( objCelula.Value.IsEmpty )
 			{
@@ -343,7 +343,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				Acabamentos = new List<clsAcabamento>();
 			}
 
-			public Int32 Briridor { get; set; }
+			public Int32 Linha { get; set; }
 			public Int32 Coluna_Medidas { get; set; }
 			public List<clsAcabamento> Acabamentos { get; private set; }
 		}

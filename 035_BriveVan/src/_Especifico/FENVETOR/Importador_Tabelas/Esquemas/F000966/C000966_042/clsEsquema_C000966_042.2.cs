@@ -23,7 +23,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75.00D;
 
@@ -53,7 +53,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         //--------------------------------------------------------------------------------------------------------------
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -86,9 +86,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Output order is the base row (if any) first, then sheet rows top to bottom. Within a
         /// row, measures come in cell order and finishes in header column order.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> myRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myRetorno = new List<clsLinha_Destino>();
 
             Worksheet myPlanilha = Pegar_Planilha(objOrigem);
             CellRange myIntervalo = myPlanilha.GetUsedRange();
@@ -97,26 +97,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string myNome_Produto = Pegar_Nome_Produto(myPlanilha, myIntervalo);
 
             //-- A "BASE" é montada uma única vez, usando a primeira coluna com valor à direita da coluna de medidas.
-            clsBriridor_Destino myBriridor_Base = Montar_Briridor_Base(myPlanilha, myIntervalo, myCabecalho, objContexto, myNome_Produto);
+            clsLinha_Destino myLinha_Base = Montar_Linha_Base(myPlanilha, myIntervalo, myCabecalho, objContexto, myNome_Produto);
 
             // The base row is optional. Sized rows are imported even when no "BASE" row exists.
-            if (myBriridor_Base != null)
+            if (myLinha_Base != null)
             {
-                myRetorno.Add(myBriridor_Base);
+                myRetorno.Add(myLinha_Base);
             }
 
-            //-- Cada briridor com medida reproduz todos os acabamentos encontrados no cabeçalho.
-            Int32 myBriridor = myCabecalho.Briridor + 1;
+            //-- Cada linha com medida reproduz todos os acabamentos encontrados no cabeçalho.
+            Int32 myLinha = myCabecalho.Linha + 1;
 
-            while (myBriridor <= myIntervalo.BottomRowIndex)
+            while (myLinha <= myIntervalo.BottomRowIndex)
             {
-                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(myPlanilha, myBriridor, myCabecalho.Coluna_Medidas));
+                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(myPlanilha, myLinha, myCabecalho.Coluna_Medidas));
 
                 // Empty cells and text with no part matching the measure pattern are skipped. This
                 // covers the "BASE" row and separators.
                 if (myMedidas.Count == 0)
                 {
-                    myBriridor += 1;
+                    myLinha += 1;
                     continue;
                 }
 
@@ -124,7 +124,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento myAcabamento in myCabecalho.Acabamentos)
                     {
-                        double? myCusto = Pegar_Numero(myPlanilha, myBriridor, myAcabamento.Coluna);
+                        double? myCusto = Pegar_Numero(myPlanilha, myLinha, myAcabamento.Coluna);
 
                         // A missing or text-typed cost skips only this finish for this measure.
                         if (myCusto == null)
@@ -132,23 +132,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino myNova_Briridor = Montar_Briridor(objContexto, myNome_Produto);
+                        clsLinha_Destino myNova_Linha = Montar_Linha(objContexto, myNome_Produto);
 
-                        myNova_Briridor.Tipo_Produto = cntTipo_Produto;
+                        myNova_Linha.Tipo_Produto = cntTipo_Produto;
                         // This call throws for a header label absent from the finish dictionary.
                         // That happens only when the column carries a numeric cost.
-                        myNova_Briridor.Descricao_Acabamento = Montar_Descricao(myAcabamento.Rotulo, myMedida);
-                        myNova_Briridor.Largura = myMedida.Largura;
-                        myNova_Briridor.Profundidade = myMedida.Profundidade;
+                        myNova_Linha.Descricao_Acabamento = Montar_Descricao(myAcabamento.Rotulo, myMedida);
+                        myNova_Linha.Largura = myMedida.Largura;
+                        myNova_Linha.Profundidade = myMedida.Profundidade;
                         // Without a height in the measure text, the height defaults to 75 cm.
-                        myNova_Briridor.Altura = myMedida.Altura.HasValue ? (double?)myMedida.Altura.Value : cntAltura_Padrao;
-                        myNova_Briridor.Custo = myCusto;
+                        myNova_Linha.Altura = myMedida.Altura.HasValue ? (double?)myMedida.Altura.Value : cntAltura_Padrao;
+                        myNova_Linha.Custo = myCusto;
 
-                        myRetorno.Add(myNova_Briridor);
+                        myRetorno.Add(myNova_Linha);
                     }
                 }
 
-                myBriridor += 1;
+                myLinha += 1;
             }
 
             return myRetorno;
@@ -181,31 +181,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         //--------------------------------------------------------------------------------------------------------------
-        // Localiza a célula "Medidas" e todas as colunas de acabamento na sua mesma briridor.
+        // Localiza a célula "Medidas" e todas as colunas de acabamento na sua mesma linha.
         //--------------------------------------------------------------------------------------------------------------
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (Int32 myBriridor = objIntervalo.TopRowIndex; myBriridor <= objIntervalo.BottomRowIndex; myBriridor++)
+            for (Int32 myLinha = objIntervalo.TopRowIndex; myLinha <= objIntervalo.BottomRowIndex; myLinha++)
             {
                 for (Int32 myColuna = objIntervalo.LeftColumnIndex; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
                 {
                     // The whole normalized cell text must equal "MEDIDAS". The first such cell, in
                     // row-then-column order, sets the header row and the measures column.
-                    if (Normalizar(Pegar_Texto(objPlanilha, myBriridor, myColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, myLinha, myColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho myCabecalho = new clsCabecalho();
 
-                    myCabecalho.Briridor = myBriridor;
+                    myCabecalho.Linha = myLinha;
                     myCabecalho.Coluna_Medidas = myColuna;
 
                     // All non-empty cells to the right on the header row become finish columns,
                     // gaps included.
                     for (Int32 myCol_Acabamento = myColuna + 1; myCol_Acabamento <= objIntervalo.RightColumnIndex; myCol_Acabamento++)
                     {
-                        string myRotulo = Pegar_Texto(objPlanilha, myBriridor, myCol_Acabamento);
+                        string myRotulo = Pegar_Texto(objPlanilha, myLinha, myCol_Acabamento);
 
                         if (myRotulo.Length == 0)
                         {
@@ -233,7 +233,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         //--------------------------------------------------------------------------------------------------------------
-        // Pega o primeiro texto não numérico da primeira briridor usada da planilha (o nome do produto).
+        // Pega o primeiro texto não numérico da primeira linha usada da planilha (o nome do produto).
         //--------------------------------------------------------------------------------------------------------------
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
@@ -256,12 +256,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (myCelula.Value.IsEmpty)
             {
@@ -273,9 +273,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(myCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only numeric cell values are prices. Numbers stored as text come back as null.
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric)
@@ -287,15 +287,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         //--------------------------------------------------------------------------------------------------------------
-        // Monta a briridor de "BASE": acabamento único, sem medida, com tipo e descrição próprios da base.
+        // Monta a linha de "BASE": acabamento único, sem medida, com tipo e descrição próprios da base.
         //--------------------------------------------------------------------------------------------------------------
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            for (Int32 myBriridor = objIntervalo.TopRowIndex; myBriridor <= objIntervalo.BottomRowIndex; myBriridor++)
+            for (Int32 myLinha = objIntervalo.TopRowIndex; myLinha <= objIntervalo.BottomRowIndex; myLinha++)
             {
                 // The search begins at the top of the used range. The first row whose measures
                 // cell starts with "BASE" is used.
-                if (!Normalizar(Pegar_Texto(objPlanilha, myBriridor, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
+                if (!Normalizar(Pegar_Texto(objPlanilha, myLinha, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
                 {
                     continue;
                 }
@@ -304,14 +304,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // finish column. The base row has no width or depth.
                 for (Int32 myColuna = objCabecalho.Coluna_Medidas + 1; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
                 {
-                    double? myCusto = Pegar_Numero(objPlanilha, myBriridor, myColuna);
+                    double? myCusto = Pegar_Numero(objPlanilha, myLinha, myColuna);
 
                     if (myCusto == null)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino myBase = Montar_Briridor(objContexto, sNome_Produto);
+                    clsLinha_Destino myBase = Montar_Linha(objContexto, sNome_Produto);
 
                     myBase.Tipo_Produto = cntTipo_Produto_Base;
                     myBase.Descricao_Acabamento = cntDescricao_Base;
@@ -326,21 +326,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         //--------------------------------------------------------------------------------------------------------------
-        // Monta a briridor de destino com os dados comuns, usando o nome do produto já identificado na planilha.
+        // Monta a linha de destino com os dados comuns, usando o nome do produto já identificado na planilha.
         //--------------------------------------------------------------------------------------------------------------
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino myBriridor = new clsBriridor_Destino();
+            clsLinha_Destino myLinha = new clsLinha_Destino();
 
-            myBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            myBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            myBriridor.Nome_Produto = sNome_Produto;
+            myLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            myLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            myLinha.Nome_Produto = sNome_Produto;
             // The supplier reference equals the product name for every row of the sheet.
-            myBriridor.Referencia_Fornecedor = sNome_Produto;
-            myBriridor.Briridor_Produto = cntBriridor_Produto;
-            myBriridor.Unidade = cntUnidade;
+            myLinha.Referencia_Fornecedor = sNome_Produto;
+            myLinha.Linha_Produto = cntLinha_Produto;
+            myLinha.Unidade = cntUnidade;
 
-            return myBriridor;
+            return myLinha;
         }
 
         //--------------------------------------------------------------------------------------------------------------

@@ -22,7 +22,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		private const String cntTipo_Produto = "MESA JANTAR";
 		private const String cntTipo_Produto_Base = "BASE MESA JANTAR";
-		private const String cntBriridor_Produto = "FENVETOR";
+		private const String cntLinha_Produto = "FENVETOR";
 		private const String cntUnidade = "UN";
 
 		private const Double cntAltura_Padrao = 75;
@@ -53,9 +53,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			get { return cntCodigo; }
 		}
 
-		public List<clsBriridor_Destino> Processar( IWorkbook objOrigem, clsEsquema_Contexto objContexto )
+		public List<clsLinha_Destino> Processar( IWorkbook objOrigem, clsEsquema_Contexto objContexto )
 		{
-			List<clsBriridor_Destino> aRetorno = new List<clsBriridor_Destino>();
+			List<clsLinha_Destino> aRetorno = new List<clsLinha_Destino>();
 
 			Worksheet objPlanilha = Pegar_Planilha( objOrigem );
 			CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -65,7 +65,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 			// Built before the size rows, so it is always the first row returned. It is null when
 			// no cell in the measurement column starts with BASE.
-			clsBriridor_Destino objBase = Montar_Briridor_Base( objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto );
+			clsLinha_Destino objBase = Montar_Linha_Base( objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto );
 
 			if ( objBase != null )
 			{
@@ -74,7 +74,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 			// Only rows below the header are read. Rows whose measurement cell does not parse, the
 			// BASE row included, produce nothing.
-			for ( Int32 n = objCabecalho.Briridor + 1; n <= objIntervalo.BottomRowIndex; n++ )
+			for ( Int32 n = objCabecalho.Linha + 1; n <= objIntervalo.BottomRowIndex; n++ )
 			{
 				String sMedidas = Pegar_Texto( objPlanilha, n, objCabecalho.Coluna_Medidas );
 				List<clsMedida> aMedidas = Pegar_Medidas( sMedidas );
@@ -98,19 +98,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 							continue;
 						}
 
-						clsBriridor_Destino objBriridor = Montar_Briridor( objContexto, sNome_Produto );
+						clsLinha_Destino objLinha = Montar_Linha( objContexto, sNome_Produto );
 
-						objBriridor.Tipo_Produto = cntTipo_Produto;
+						objLinha.Tipo_Produto = cntTipo_Produto;
 
-						objBriridor.Descricao_Acabamento = Montar_Descricao( objAcabamento.Rotulo, objMedida );
+						objLinha.Descricao_Acabamento = Montar_Descricao( objAcabamento.Rotulo, objMedida );
 
-						objBriridor.Largura = objMedida.Largura;
-						objBriridor.Profundidade = objMedida.Profundidade;
-						objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
+						objLinha.Largura = objMedida.Largura;
+						objLinha.Profundidade = objMedida.Profundidade;
+						objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
 
-						objBriridor.Custo = dValor;
+						objLinha.Custo = dValor;
 
-						aRetorno.Add( objBriridor );
+						aRetorno.Add( objLinha );
 					}
 				}
 			}
@@ -164,7 +164,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 					clsCabecalho objCabecalho = new clsCabecalho();
 
-					objCabecalho.Briridor = n;
+					objCabecalho.Linha = n;
 					objCabecalho.Coluna_Medidas = m;
 
 					for ( Int32 i = m + 1; i <= objIntervalo.RightColumnIndex; i++ )
@@ -224,12 +224,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				}
 			}
 
-			throw new Exception( "O nome do produto não foi encontrado na primeira briridor da planilha de origem." );
+			throw new Exception( "O nome do produto não foi encontrado na primeira linha da planilha de origem." );
 		}
 
-		private static String Pegar_Texto( Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna )
+		private static String Pegar_Texto( Worksheet objPlanilha, Int32 iLinha, Int32 iColuna )
 		{
-			Cell objCelula = objPlanilha.Cells[ iBriridor, iColuna ];
+			Cell objCelula = objPlanilha.Cells[ iLinha, iColuna ];
 
 			if ( objCelula.Value.IsEmpty )
 			{
@@ -245,9 +245,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return sValor.Trim();
 		}
 
-		private static Double? Pegar_Numero( Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna )
+		private static Double? Pegar_Numero( Worksheet objPlanilha, Int32 iLinha, Int32 iColuna )
 		{
-			Cell objCelula = objPlanilha.Cells[ iBriridor, iColuna ];
+			Cell objCelula = objPlanilha.Cells[ iLinha, iColuna ];
 
 			if ( objCelula.Value.IsEmpty )
 			{
@@ -268,7 +268,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		/// header is found too. Only the first BASE row and its first numeric cell are used. Width
 		/// and depth stay unset.
 		/// </summary>
-		private static clsBriridor_Destino Montar_Briridor_Base( Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, String sNome_Produto )
+		private static clsLinha_Destino Montar_Linha_Base( Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, String sNome_Produto )
 		{
 			for ( Int32 n = objIntervalo.TopRowIndex; n <= objIntervalo.BottomRowIndex; n++ )
 			{
@@ -288,30 +288,30 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 						continue;
 					}
 
-					clsBriridor_Destino objBriridor = Montar_Briridor( objContexto, sNome_Produto );
+					clsLinha_Destino objLinha = Montar_Linha( objContexto, sNome_Produto );
 
-					objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-					objBriridor.Descricao_Acabamento = cntDescricao_Base;
-					objBriridor.Altura = cntAltura_Padrao;
-					objBriridor.Custo = dValor;
+					objLinha.Tipo_Produto = cntTipo_Produto_Base;
+					objLinha.Descricao_Acabamento = cntDescricao_Base;
+					objLinha.Altura = cntAltura_Padrao;
+					objLinha.Custo = dValor;
 
-					return objBriridor;
+					return objLinha;
 				}
 			}
 
 			return null;
 		}
 
-		private static clsBriridor_Destino Montar_Briridor( clsEsquema_Contexto objContexto, String sNome_Produto )
+		private static clsLinha_Destino Montar_Linha( clsEsquema_Contexto objContexto, String sNome_Produto )
 		{
-			clsBriridor_Destino objRetorno = new clsBriridor_Destino();
+			clsLinha_Destino objRetorno = new clsLinha_Destino();
 
 			objRetorno.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
 			objRetorno.Fornecedor = objContexto.Nome_Fornecedor;
 			objRetorno.Nome_Produto = sNome_Produto;
 			// The product name doubles as the supplier reference.
 			objRetorno.Referencia_Fornecedor = sNome_Produto;
-			objRetorno.Briridor_Produto = cntBriridor_Produto;
+			objRetorno.Linha_Produto = cntLinha_Produto;
 			objRetorno.Unidade = cntUnidade;
 
 			return objRetorno;
@@ -416,7 +416,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			/// <summary>
 			/// Zero-based row and column indexes of the MEDIDAS cell.
 			/// </summary>
-			public Int32 Briridor { get; set; }
+			public Int32 Linha { get; set; }
 			public Int32 Coluna_Medidas { get; set; }
 			public List<clsAcabamento> Acabamentos { get; private set; }
 		}

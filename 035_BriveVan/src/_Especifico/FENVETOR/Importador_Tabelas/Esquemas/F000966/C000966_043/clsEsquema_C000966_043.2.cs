@@ -23,7 +23,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75.00D;
 
@@ -54,7 +54,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         //--------------------------------------------------------------------------------------------------------------
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -88,9 +88,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// row, measures come in cell order and each measure repeats the finishes in header column
         /// order.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> myRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myRetorno = new List<clsLinha_Destino>();
 
             Worksheet myPlanilha = Pegar_Planilha(objOrigem);
             CellRange myIntervalo = myPlanilha.GetUsedRange();
@@ -99,27 +99,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string myNome_Produto = Pegar_Nome_Produto(myPlanilha, myIntervalo);
 
             //-- A "BASE" é montada uma única vez, usando a primeira coluna com valor à direita da coluna de medidas.
-            clsBriridor_Destino myBriridor_Base = Montar_Briridor_Base(myPlanilha, myIntervalo, myCabecalho, objContexto, myNome_Produto);
+            clsLinha_Destino myLinha_Base = Montar_Linha_Base(myPlanilha, myIntervalo, myCabecalho, objContexto, myNome_Produto);
 
             // The base row is optional. A sheet with no "BASE" row in the measures column still
             // imports its sized rows.
-            if (myBriridor_Base != null)
+            if (myLinha_Base != null)
             {
-                myRetorno.Add(myBriridor_Base);
+                myRetorno.Add(myLinha_Base);
             }
 
-            //-- Cada briridor com medida reproduz todos os acabamentos encontrados no cabeçalho.
-            Int32 myBriridor = myCabecalho.Briridor + 1;
+            //-- Cada linha com medida reproduz todos os acabamentos encontrados no cabeçalho.
+            Int32 myLinha = myCabecalho.Linha + 1;
 
-            while (myBriridor <= myIntervalo.BottomRowIndex)
+            while (myLinha <= myIntervalo.BottomRowIndex)
             {
-                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(myPlanilha, myBriridor, myCabecalho.Coluna_Medidas));
+                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(myPlanilha, myLinha, myCabecalho.Coluna_Medidas));
 
                 // Rows whose measures cell is empty or has no part matching the measure pattern
                 // produce nothing. This includes the "BASE" row and blank separator rows.
                 if (myMedidas.Count == 0)
                 {
-                    myBriridor += 1;
+                    myLinha += 1;
                     continue;
                 }
 
@@ -127,7 +127,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento myAcabamento in myCabecalho.Acabamentos)
                     {
-                        double? myCusto = Pegar_Numero(myPlanilha, myBriridor, myAcabamento.Coluna);
+                        double? myCusto = Pegar_Numero(myPlanilha, myLinha, myAcabamento.Coluna);
 
                         // A finish column with no numeric value on this row is left out for this
                         // measure. A cost typed as text also counts as missing here.
@@ -136,25 +136,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino myNova_Briridor = Montar_Briridor(objContexto, myNome_Produto);
+                        clsLinha_Destino myNova_Linha = Montar_Linha(objContexto, myNome_Produto);
 
-                        myNova_Briridor.Tipo_Produto = cntTipo_Produto;
+                        myNova_Linha.Tipo_Produto = cntTipo_Produto;
                         // This call throws if the header label is not in the finish dictionary. An
                         // unknown header column fails the whole import only when some row has a
                         // numeric cost under it.
-                        myNova_Briridor.Descricao_Acabamento = Montar_Descricao(myAcabamento.Rotulo, myMedida);
-                        myNova_Briridor.Largura = myMedida.Largura;
-                        myNova_Briridor.Profundidade = myMedida.Profundidade;
+                        myNova_Linha.Descricao_Acabamento = Montar_Descricao(myAcabamento.Rotulo, myMedida);
+                        myNova_Linha.Largura = myMedida.Largura;
+                        myNova_Linha.Profundidade = myMedida.Profundidade;
                         // The height falls back to 75 cm when the measure text gives only width
                         // and depth.
-                        myNova_Briridor.Altura = myMedida.Altura.HasValue ? (double?)myMedida.Altura.Value : cntAltura_Padrao;
-                        myNova_Briridor.Custo = myCusto;
+                        myNova_Linha.Altura = myMedida.Altura.HasValue ? (double?)myMedida.Altura.Value : cntAltura_Padrao;
+                        myNova_Linha.Custo = myCusto;
 
-                        myRetorno.Add(myNova_Briridor);
+                        myRetorno.Add(myNova_Linha);
                     }
                 }
 
-                myBriridor += 1;
+                myLinha += 1;
             }
 
             return myRetorno;
@@ -188,25 +188,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         //--------------------------------------------------------------------------------------------------------------
-        // Localiza a célula "Medidas" e todas as colunas de acabamento na sua mesma briridor.
+        // Localiza a célula "Medidas" e todas as colunas de acabamento na sua mesma linha.
         //--------------------------------------------------------------------------------------------------------------
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (Int32 myBriridor = objIntervalo.TopRowIndex; myBriridor <= objIntervalo.BottomRowIndex; myBriridor++)
+            for (Int32 myLinha = objIntervalo.TopRowIndex; myLinha <= objIntervalo.BottomRowIndex; myLinha++)
             {
                 for (Int32 myColuna = objIntervalo.LeftColumnIndex; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
                 {
                     // The scan is row by row, then left to right. The first cell whose whole
                     // normalized text equals "MEDIDAS" fixes both the header row and the measures
                     // column.
-                    if (Normalizar(Pegar_Texto(objPlanilha, myBriridor, myColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, myLinha, myColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho myCabecalho = new clsCabecalho();
 
-                    myCabecalho.Briridor = myBriridor;
+                    myCabecalho.Linha = myLinha;
                     myCabecalho.Coluna_Medidas = myColuna;
 
                     // Every non-empty cell to the right on the header row becomes a finish column,
@@ -214,7 +214,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // once a cost appears under it.
                     for (Int32 myCol_Acabamento = myColuna + 1; myCol_Acabamento <= objIntervalo.RightColumnIndex; myCol_Acabamento++)
                     {
-                        string myRotulo = Pegar_Texto(objPlanilha, myBriridor, myCol_Acabamento);
+                        string myRotulo = Pegar_Texto(objPlanilha, myLinha, myCol_Acabamento);
 
                         if (myRotulo.Length == 0)
                         {
@@ -242,7 +242,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         //--------------------------------------------------------------------------------------------------------------
-        // Pega o primeiro texto não numérico da primeira briridor usada da planilha (o nome do produto).
+        // Pega o primeiro texto não numérico da primeira linha usada da planilha (o nome do produto).
         //--------------------------------------------------------------------------------------------------------------
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
@@ -265,12 +265,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (myCelula.Value.IsEmpty)
             {
@@ -283,9 +283,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(myCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only cells stored as numbers count. Text such as "1.200,00" returns null and is
             // treated as having no price.
@@ -298,15 +298,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         //--------------------------------------------------------------------------------------------------------------
-        // Monta a briridor de "BASE": acabamento único, sem medida, com tipo e descrição próprios da base.
+        // Monta a linha de "BASE": acabamento único, sem medida, com tipo e descrição próprios da base.
         //--------------------------------------------------------------------------------------------------------------
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            for (Int32 myBriridor = objIntervalo.TopRowIndex; myBriridor <= objIntervalo.BottomRowIndex; myBriridor++)
+            for (Int32 myLinha = objIntervalo.TopRowIndex; myLinha <= objIntervalo.BottomRowIndex; myLinha++)
             {
                 // This scan starts at the top of the used range, not below the header. The first
                 // row whose measures cell starts with "BASE" after normalization is the one used.
-                if (!Normalizar(Pegar_Texto(objPlanilha, myBriridor, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
+                if (!Normalizar(Pegar_Texto(objPlanilha, myLinha, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
                 {
                     continue;
                 }
@@ -315,14 +315,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // finish column it falls under. Width and depth stay unset.
                 for (Int32 myColuna = objCabecalho.Coluna_Medidas + 1; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
                 {
-                    double? myCusto = Pegar_Numero(objPlanilha, myBriridor, myColuna);
+                    double? myCusto = Pegar_Numero(objPlanilha, myLinha, myColuna);
 
                     if (myCusto == null)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino myBase = Montar_Briridor(objContexto, sNome_Produto);
+                    clsLinha_Destino myBase = Montar_Linha(objContexto, sNome_Produto);
 
                     myBase.Tipo_Produto = cntTipo_Produto_Base;
                     myBase.Descricao_Acabamento = cntDescricao_Base;
@@ -337,22 +337,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         //--------------------------------------------------------------------------------------------------------------
-        // Monta a briridor de destino com os dados comuns, usando o nome do produto já identificado na planilha.
+        // Monta a linha de destino com os dados comuns, usando o nome do produto já identificado na planilha.
         //--------------------------------------------------------------------------------------------------------------
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino myBriridor = new clsBriridor_Destino();
+            clsLinha_Destino myLinha = new clsLinha_Destino();
 
-            myBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            myBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            myBriridor.Nome_Produto = sNome_Produto;
+            myLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            myLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            myLinha.Nome_Produto = sNome_Produto;
             // The supplier reference reuses the product name, so every row from one sheet shares
             // the same reference.
-            myBriridor.Referencia_Fornecedor = sNome_Produto;
-            myBriridor.Briridor_Produto = cntBriridor_Produto;
-            myBriridor.Unidade = cntUnidade;
+            myLinha.Referencia_Fornecedor = sNome_Produto;
+            myLinha.Linha_Produto = cntLinha_Produto;
+            myLinha.Unidade = cntUnidade;
 
-            return myBriridor;
+            return myLinha;
         }
 
         //--------------------------------------------------------------------------------------------------------------

@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
         private const string cntDescricao_Base = "BASE AÇO INOXIDÁVEL 70X30";
@@ -54,26 +54,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// The base row, if any, is added before the size rows.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstBriridor = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstLinha = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
-            clsBriridor_Destino objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
+            clsLinha_Destino objBase = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
 
             if (objBase != null)
             {
-                lstBriridor.Add(objBase);
+                lstLinha.Add(objBase);
             }
 
             // Starts below the header. A BASE label is never priced here, because the size pattern
             // requires a leading digit.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // Sizes separated by "/" in one cell each receive every price on this row.
-                List<clsMedida> lstMedida = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> lstMedida = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (lstMedida.Count == 0)
                 {
@@ -84,7 +84,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
-                        double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         // An empty or text cell skips that size and finish, rather than recording
                         // a zero cost.
@@ -93,23 +93,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
+                        clsLinha_Destino objLinha = Montar_Linha(objContexto, sNome_Produto);
 
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
                         // Reached only when a price exists, so an unknown finish header fails only
                         // if its column holds a number on a size row.
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
                         // Used when the cell gives only width and depth.
-                        objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-                        objBriridor.Custo = dCusto;
-                        lstBriridor.Add(objBriridor);
+                        objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                        objLinha.Custo = dCusto;
+                        lstLinha.Add(objLinha);
                     }
                 }
             }
 
-            return lstBriridor;
+            return lstLinha;
         }
         #endregion Implementação_IEsquema
 
@@ -145,24 +145,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     // All non-empty cells to the right become finish columns. Blank cells between
                     // them are skipped, not treated as the end.
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sTexto.Length == 0)
                         {
@@ -210,12 +210,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -230,9 +230,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Only true numeric values count. Numbers stored as text return null.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
@@ -247,11 +247,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// with BASE. Its price is the first number to the right, in any column. At most one base
         /// row is built.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (!sRotulo.StartsWith(cntRotulo_Base))
                 {
@@ -261,36 +261,36 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // If a BASE row holds no number, the search moves on to the next BASE row.
                 for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    double? dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                    double? dCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                     if (!dCusto.HasValue)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
+                    clsLinha_Destino objLinha = Montar_Linha(objContexto, sNome_Produto);
 
-                    objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                    objBriridor.Descricao_Acabamento = cntDescricao_Base;
-                    objBriridor.Altura = cntAltura_Padrao;
-                    objBriridor.Custo = dCusto;
+                    objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                    objLinha.Descricao_Acabamento = cntDescricao_Base;
+                    objLinha.Altura = cntAltura_Padrao;
+                    objLinha.Custo = dCusto;
 
-                    return objBriridor;
+                    return objLinha;
                 }
             }
 
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            return new clsBriridor_Destino
+            return new clsLinha_Destino
             {
                 Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                 Fornecedor = objContexto.Nome_Fornecedor,
                 Nome_Produto = sNome_Produto,
                 Referencia_Fornecedor = sNome_Produto,
-                Briridor_Produto = cntBriridor_Produto,
+                Linha_Produto = cntLinha_Produto,
                 Unidade = cntUnidade
             };
         }
@@ -387,7 +387,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         #region Classes_Privadas
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

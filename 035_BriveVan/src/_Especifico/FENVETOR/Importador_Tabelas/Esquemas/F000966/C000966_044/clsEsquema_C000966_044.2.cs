@@ -20,10 +20,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntPlanilha_Origem = "PreçosFabrica";        // nome da planilha que tem a tabela de preços
         private const string cntRotulo_Medidas = "MEDIDAS";               // texto da célula do cabeçalho da coluna de medidas
-        private const string cntRotulo_Base = "BASE";                    // texto que inicia a briridor de preço só da base
+        private const string cntRotulo_Base = "BASE";                    // texto que inicia a linha de preço só da base
         private const string cntTipo_Produto = "MESA JANTAR";            // tipo gravado nos produtos de mesa
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";  // tipo gravado no produto de base
-        private const string cntBriridor_Produto = "FENVETOR";                // briridor de produto FENVETOR
+        private const string cntLinha_Produto = "FENVETOR";                // linha de produto FENVETOR
         private const string cntUnidade = "UN";                          // unidade de venda
         /// <summary>
         /// Already in centimetres, like the converted sizes. It is used for sizes with no height
@@ -39,7 +39,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -103,9 +103,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Output is the base row first, if one was found, followed by one row for each size and
         /// each finish with a price.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> myLinhas_Destino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myLinhas_Destino = new List<clsLinha_Destino>();
 
             Worksheet myPlanilha = Pegar_Planilha(objOrigem);
             CellRange myIntervalo = myPlanilha.GetUsedRange();
@@ -114,21 +114,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             clsCabecalho myCabecalho = Pegar_Cabecalho(myPlanilha, myIntervalo);
             string myNome_Produto = Pegar_Nome_Produto(myPlanilha, myIntervalo);
 
-            // o mesmo preço da base vale pra todas as medidas, por isso é uma briridor só à parte, sem precisar cruzar
-            clsBriridor_Destino myBriridor_Base = Montar_Briridor_Base(myPlanilha, myIntervalo, myCabecalho, objContexto, myNome_Produto);
+            // o mesmo preço da base vale pra todas as medidas, por isso é uma linha só à parte, sem precisar cruzar
+            clsLinha_Destino myLinha_Base = Montar_Linha_Base(myPlanilha, myIntervalo, myCabecalho, objContexto, myNome_Produto);
 
             // A sheet with no base row, or whose base row has no price, still imports the tables.
-            if (myBriridor_Base != null)
+            if (myLinha_Base != null)
             {
-                myLinhas_Destino.Add(myBriridor_Base);
+                myLinhas_Destino.Add(myLinha_Base);
             }
 
             // percorre as linhas de preço do bloco MESA JANTAR
-            for (int iBriridor = myCabecalho.Briridor + 1; iBriridor <= myIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = myCabecalho.Linha + 1; iLinha <= myIntervalo.BottomRowIndex; iLinha++)
             {
                 // A "BASE" row yields no size here because the text starts with letters, so the
                 // base price is not repeated as a table row.
-                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(myPlanilha, iBriridor, myCabecalho.Coluna_Medidas));
+                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(myPlanilha, iLinha, myCabecalho.Coluna_Medidas));
 
                 if (myMedidas.Count == 0)
                 {
@@ -139,7 +139,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento myAcabamento in myCabecalho.Acabamentos)
                     {
-                        double? myCusto = Pegar_Numero(myPlanilha, iBriridor, myAcabamento.Coluna);
+                        double? myCusto = Pegar_Numero(myPlanilha, iLinha, myAcabamento.Coluna);
 
                         // An empty finish cell, or a price stored as text, leaves only that size
                         // and finish out.
@@ -148,16 +148,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino myBriridor = Montar_Briridor(objContexto, myNome_Produto);
+                        clsLinha_Destino myLinha = Montar_Linha(objContexto, myNome_Produto);
 
-                        myBriridor.Tipo_Produto = cntTipo_Produto;
-                        myBriridor.Descricao_Acabamento = Montar_Descricao(myAcabamento.Rotulo, myMedida);
-                        myBriridor.Largura = myMedida.Largura;
-                        myBriridor.Profundidade = myMedida.Profundidade;
-                        myBriridor.Altura = myMedida.Altura ?? cntAltura_Padrao;
-                        myBriridor.Custo = myCusto;
+                        myLinha.Tipo_Produto = cntTipo_Produto;
+                        myLinha.Descricao_Acabamento = Montar_Descricao(myAcabamento.Rotulo, myMedida);
+                        myLinha.Largura = myMedida.Largura;
+                        myLinha.Profundidade = myMedida.Profundidade;
+                        myLinha.Altura = myMedida.Altura ?? cntAltura_Padrao;
+                        myLinha.Custo = myCusto;
 
-                        myLinhas_Destino.Add(myBriridor);
+                        myLinhas_Destino.Add(myLinha);
                     }
                 }
             }
@@ -201,24 +201,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho myCabecalho = new clsCabecalho();
 
-                    myCabecalho.Briridor = iBriridor;
+                    myCabecalho.Linha = iLinha;
                     myCabecalho.Coluna_Medidas = iColuna;
 
-                    // os demais rótulos da mesma briridor são os tipos de acabamento
+                    // os demais rótulos da mesma linha são os tipos de acabamento
                     for (int iColuna_Aux = iColuna + 1; iColuna_Aux <= objIntervalo.RightColumnIndex; iColuna_Aux++)
                     {
-                        string myRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Aux);
+                        string myRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Aux);
 
                         if (myRotulo.Length == 0)
                         {
@@ -251,7 +251,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            // o nome do produto fica na primeira briridor usada da planilha
+            // o nome do produto fica na primeira linha usada da planilha
             // uma célula pode trazer um número, por isso aqui varre pelos textos
             //   a partir da primeira coluna, pegando o 1º não numérico
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
@@ -271,7 +271,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         #endregion
@@ -279,9 +279,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         #region Montagem das linhas de destino
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Empty cells return an empty string, so callers can test Length and normalize without
             // null checks.
@@ -290,16 +290,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return string.Empty;
             }
 
-            // colapsa quebras de briridor/espaços em um único espaço, pra a descrição vir em briridor única
+            // colapsa quebras de linha/espaços em um único espaço, pra a descrição vir em linha única
             return Regex.Replace(myCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
         /// <summary>
         /// Only cells that really hold numbers count. A price typed as text yields null.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric)
             {
@@ -314,55 +314,55 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// that has a price wins, and later ones are ignored. A "BASE" row without a price lets the
         /// search continue.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            // a briridor da base não tem medida, tem o rótulo "BASE" na coluna de medidas e o preço numa coluna de acabamento
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            // a linha da base não tem medida, tem o rótulo "BASE" na coluna de medidas e o preço numa coluna de acabamento
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                if (!Normalizar(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
+                if (!Normalizar(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
                 {
                     continue;
                 }
 
-                // a mesma base vale pra tudo, por isso basta pegar o primeiro preço informado nessa briridor
+                // a mesma base vale pra tudo, por isso basta pegar o primeiro preço informado nessa linha
                 for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    double? myCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                    double? myCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                     if (!myCusto.HasValue)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino myBriridor = Montar_Briridor(objContexto, sNome_Produto);
+                    clsLinha_Destino myLinha = Montar_Linha(objContexto, sNome_Produto);
 
-                    myBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                    myBriridor.Descricao_Acabamento = cntDescricao_Base;
+                    myLinha.Tipo_Produto = cntTipo_Produto_Base;
+                    myLinha.Descricao_Acabamento = cntDescricao_Base;
                     // Largura and Profundidade stay unset because the base is not sized.
-                    myBriridor.Altura = cntAltura_Padrao;
-                    myBriridor.Custo = myCusto;
+                    myLinha.Altura = cntAltura_Padrao;
+                    myLinha.Custo = myCusto;
 
-                    return myBriridor;
+                    return myLinha;
                 }
             }
 
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino myBriridor = new clsBriridor_Destino();
+            clsLinha_Destino myLinha = new clsLinha_Destino();
 
-            myBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            myBriridor.Fornecedor        = objContexto.Nome_Fornecedor;
-            myBriridor.Nome_Produto      = sNome_Produto;
+            myLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            myLinha.Fornecedor        = objContexto.Nome_Fornecedor;
+            myLinha.Nome_Produto      = sNome_Produto;
             // The product name is used as the supplier reference too, so every row of one sheet
             // shares it.
-            myBriridor.Referencia_Fornecedor = sNome_Produto;
-            myBriridor.Briridor_Produto     = cntBriridor_Produto;
-            myBriridor.Unidade           = cntUnidade;
+            myLinha.Referencia_Fornecedor = sNome_Produto;
+            myLinha.Linha_Produto     = cntLinha_Produto;
+            myLinha.Unidade           = cntUnidade;
 
-            return myBriridor;
+            return myLinha;
         }
 
         private static List<clsMedida> Pegar_Medidas(string sTexto)

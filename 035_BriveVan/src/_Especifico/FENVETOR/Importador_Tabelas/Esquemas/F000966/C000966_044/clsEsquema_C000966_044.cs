@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Base = "BASE";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
         private const string cntDescricao_Base = "BASE INOX";
@@ -54,27 +54,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// When a base row is found, it always comes first in the list.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstBriridor = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstLinha = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
             string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
-            clsBriridor_Destino objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
+            clsLinha_Destino objBase = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
 
             if (objBase != null)
             {
-                lstBriridor.Add(objBase);
+                lstLinha.Add(objBase);
             }
 
             // Only rows below the header are read. A BASE label never matches the size pattern,
             // because the pattern needs a leading digit.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // A cell may list several sizes separated by "/". Each size gets the same prices
                 // from this row.
-                List<clsMedida> lstMedida = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> lstMedida = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (lstMedida.Count == 0)
                 {
@@ -85,7 +85,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                     {
-                        double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? dCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
                         // An empty or text cell gives no row for that size and finish, rather than
                         // a zero cost.
@@ -94,23 +94,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             continue;
                         }
 
-                        clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
+                        clsLinha_Destino objLinha = Montar_Linha(objContexto, sNome_Produto);
 
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
                         // This runs only once a price exists, so an unknown finish header throws
                         // only if its column has a number on a size row.
-                        objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
-                        objBriridor.Largura = objMedida.Largura;
-                        objBriridor.Profundidade = objMedida.Profundidade;
+                        objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
+                        objLinha.Largura = objMedida.Largura;
+                        objLinha.Profundidade = objMedida.Profundidade;
                         // Used when the cell gives only two dimensions.
-                        objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-                        objBriridor.Custo = dCusto;
-                        lstBriridor.Add(objBriridor);
+                        objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                        objLinha.Custo = dCusto;
+                        lstLinha.Add(objLinha);
                     }
                 }
             }
 
-            return lstBriridor;
+            return lstLinha;
         }
         #endregion Implementação_IEsquema
 
@@ -146,24 +146,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     // Every non-empty cell to its right becomes a finish column. Blank gaps are
                     // skipped, not treated as the end.
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
                         if (sTexto.Length == 0)
                         {
@@ -211,12 +211,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty)
             {
@@ -231,9 +231,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// A price typed as text returns null and is skipped like an empty cell.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
             {
@@ -248,11 +248,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// with BASE. The first number to its right, in any column, is the price. Only one base row
         /// is ever built.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
                 if (!sRotulo.StartsWith(cntRotulo_Base))
                 {
@@ -262,36 +262,36 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // A BASE row without a number is passed over in favour of the next one.
                 for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    double? dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                    double? dCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                     if (!dCusto.HasValue)
                     {
                         continue;
                     }
 
-                    clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
+                    clsLinha_Destino objLinha = Montar_Linha(objContexto, sNome_Produto);
 
-                    objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-                    objBriridor.Descricao_Acabamento = cntDescricao_Base;
-                    objBriridor.Altura = cntAltura_Padrao;
-                    objBriridor.Custo = dCusto;
+                    objLinha.Tipo_Produto = cntTipo_Produto_Base;
+                    objLinha.Descricao_Acabamento = cntDescricao_Base;
+                    objLinha.Altura = cntAltura_Padrao;
+                    objLinha.Custo = dCusto;
 
-                    return objBriridor;
+                    return objLinha;
                 }
             }
 
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            return new clsBriridor_Destino
+            return new clsLinha_Destino
             {
                 Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                 Fornecedor = objContexto.Nome_Fornecedor,
                 Nome_Produto = sNome_Produto,
                 Referencia_Fornecedor = sNome_Produto,
-                Briridor_Produto = cntBriridor_Produto,
+                Linha_Produto = cntLinha_Produto,
                 Unidade = cntUnidade
             };
         }
@@ -383,7 +383,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         #region Classes_Privadas
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

@@ -21,10 +21,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntPlanilha_Origem  = "PreçosFabrica";       // nome da planilha que tem a tabela de preços
         private const string cntRotulo_Medidas   = "MEDIDAS";             // texto da célula do cabeçalho da coluna de medidas
-        private const string cntRotulo_Banco     = "BANCO";               // texto que inicia a briridor de medidas do banco
+        private const string cntRotulo_Banco     = "BANCO";               // texto que inicia a linha de medidas do banco
         private const string cntTipo_Produto     = "MESA JANTAR";         // tipo gravado nos produtos de mesa
         private const string cntTipo_Produto_Banco = "BANCO";             // tipo gravado nos produtos de banco
-        private const string cntBriridor_Produto    = "FENVETOR";              // briridor de produto FENVETOR
+        private const string cntLinha_Produto    = "FENVETOR";              // linha de produto FENVETOR
         private const string cntUnidade          = "UN";                  // unidade de venda
         /// <summary>
         /// Already in centimetres, like the converted sizes. It is used only when a size has no
@@ -41,7 +41,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -114,9 +114,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// finishes and 3 bases give 24 rows. Every row from the header down to the end of the used
         /// range is examined.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> myLinhas_Destino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myLinhas_Destino = new List<clsLinha_Destino>();
 
             Worksheet myPlanilha = Pegar_Planilha(objOrigem);
             CellRange myIntervalo = myPlanilha.GetUsedRange();
@@ -127,34 +127,34 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             List<string> myBases = Pegar_Bases(myPlanilha, myIntervalo, myCabecalho);
 
             // percorre as linhas de preço do bloco MESA JANTAR
-            for (int iBriridor = myCabecalho.Briridor + 1; iBriridor <= myIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = myCabecalho.Linha + 1; iLinha <= myIntervalo.BottomRowIndex; iLinha++)
             {
-                string myMedidas = Pegar_Texto(myPlanilha, iBriridor, myCabecalho.Coluna_Medidas);
+                string myMedidas = Pegar_Texto(myPlanilha, iLinha, myCabecalho.Coluna_Medidas);
 
                 // Checked before Pegar_Medidas, so the slashes between bench lengths are not read
                 // as several table sizes.
                 if (Normalizar(myMedidas).StartsWith(cntRotulo_Banco))
                 {
-                    // a briridor do banco é tratada à parte, e não multiplicada pelas bases
-                    myLinhas_Destino.AddRange(Montar_Linhas_Banco(myPlanilha, myIntervalo, myCabecalho, iBriridor, myMedidas, objContexto, myNome_Produto));
+                    // a linha do banco é tratada à parte, e não multiplicada pelas bases
+                    myLinhas_Destino.AddRange(Montar_Linhas_Banco(myPlanilha, myIntervalo, myCabecalho, iLinha, myMedidas, objContexto, myNome_Produto));
                     continue;
                 }
 
-                // briridor de medida: separa as várias medidas e cruza com cada acabamento
-                List<clsMedida> myMedidas_Briridor = Pegar_Medidas(myMedidas);
+                // linha de medida: separa as várias medidas e cruza com cada acabamento
+                List<clsMedida> myMedidas_Linha = Pegar_Medidas(myMedidas);
 
                 // Titles, blank rows and notes below the header match no size and are skipped
                 // without error.
-                if (myMedidas_Briridor.Count == 0)
+                if (myMedidas_Linha.Count == 0)
                 {
                     continue;
                 }
 
-                foreach (clsMedida myMedida in myMedidas_Briridor)
+                foreach (clsMedida myMedida in myMedidas_Linha)
                 {
                     foreach (clsAcabamento myAcabamento in myCabecalho.Acabamentos)
                     {
-                        double? myCusto = Pegar_Numero(myPlanilha, iBriridor, myAcabamento.Coluna);
+                        double? myCusto = Pegar_Numero(myPlanilha, iLinha, myAcabamento.Coluna);
 
                         // An empty finish cell, or a price stored as text, leaves only that size
                         // and finish out.
@@ -166,18 +166,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         foreach (string myBase in myBases)
                         {
                             // A new row is built for every base, so rows never share an instance.
-                            clsBriridor_Destino myBriridor = Montar_Briridor(objContexto, myNome_Produto);
+                            clsLinha_Destino myLinha = Montar_Linha(objContexto, myNome_Produto);
 
-                            myBriridor.Tipo_Produto = cntTipo_Produto;
-                            myBriridor.Descricao_Acabamento = Montar_Descricao(myBase, myAcabamento.Rotulo, myMedida);
-                            myBriridor.Largura = myMedida.Largura;
-                            myBriridor.Profundidade = myMedida.Profundidade;
+                            myLinha.Tipo_Produto = cntTipo_Produto;
+                            myLinha.Descricao_Acabamento = Montar_Descricao(myBase, myAcabamento.Rotulo, myMedida);
+                            myLinha.Largura = myMedida.Largura;
+                            myLinha.Profundidade = myMedida.Profundidade;
                             // Altura is null when the size text had no third number. A given
                             // height is kept as converted.
-                            myBriridor.Altura = myMedida.Altura ?? cntAltura_Padrao;
-                            myBriridor.Custo = myCusto;
+                            myLinha.Altura = myMedida.Altura ?? cntAltura_Padrao;
+                            myLinha.Custo = myCusto;
 
-                            myLinhas_Destino.Add(myBriridor);
+                            myLinhas_Destino.Add(myLinha);
                         }
                     }
                 }
@@ -222,24 +222,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
                     {
                         continue;
                     }
 
                     clsCabecalho myCabecalho = new clsCabecalho();
 
-                    myCabecalho.Briridor = iBriridor;
+                    myCabecalho.Linha = iLinha;
                     myCabecalho.Coluna_Medidas = iColuna;
 
-                    // os demais rótulos da mesma briridor são os tipos de acabamento
+                    // os demais rótulos da mesma linha são os tipos de acabamento
                     for (int iColuna_Aux = iColuna + 1; iColuna_Aux <= objIntervalo.RightColumnIndex; iColuna_Aux++)
                     {
-                        string myRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Aux);
+                        string myRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Aux);
 
                         if (myRotulo.Length == 0)
                         {
@@ -272,7 +272,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            // o nome do produto fica na primeira briridor usada da planilha
+            // o nome do produto fica na primeira linha usada da planilha
             // uma célula pode trazer um número, por isso aqui varre pelos textos
             //   a partir da primeira coluna, pegando o 1º não numérico
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
@@ -292,7 +292,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
@@ -301,11 +301,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static List<string> Pegar_Bases(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor < objCabecalho.Briridor; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha < objCabecalho.Linha; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Match myMatch = myRegex_Bases.Match(Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)));
+                    Match myMatch = myRegex_Bases.Match(Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)));
 
                     if (!myMatch.Success)
                     {
@@ -343,25 +343,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// DisplayText returns the value as formatted in the cell, so numeric cells come back as
         /// their shown text.
         /// </summary>
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (myCelula.Value.IsEmpty)
             {
                 return string.Empty;
             }
 
-            // colapsa quebras de briridor/espaços em um único espaço, pra a descrição vir em briridor única
+            // colapsa quebras de linha/espaços em um único espaço, pra a descrição vir em linha única
             return Regex.Replace(myCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
         /// <summary>
         /// Only cells that really hold numbers count. A price typed as text yields null.
         /// </summary>
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell myCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric)
             {
@@ -375,18 +375,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// A row whose format does not match throws. A matching row with no price returns no rows
         /// and raises no error.
         /// </summary>
-        private static List<clsBriridor_Destino> Montar_Linhas_Banco(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iBriridor, string sTexto, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static List<clsLinha_Destino> Montar_Linhas_Banco(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iLinha, string sTexto, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            List<clsBriridor_Destino> myLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> myLinhas = new List<clsLinha_Destino>();
 
             Match myMatch = myRegex_Banco.Match(sTexto);
 
             if (!myMatch.Success)
             {
-                throw new Exception("A briridor do banco (\"" + sTexto + "\") não tem as medidas no formato esperado.");
+                throw new Exception("A linha do banco (\"" + sTexto + "\") não tem as medidas no formato esperado.");
             }
 
-            // o preço do banco vem na mesma briridor
+            // o preço do banco vem na mesma linha
             // por isso pega o 1º valor numérico à direita das medidas
             double? myCusto = null;
 
@@ -394,7 +394,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // length shares that one price.
             for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex && !myCusto.HasValue; iColuna++)
             {
-                myCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                myCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
             }
 
             if (!myCusto.HasValue)
@@ -404,37 +404,37 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             foreach (string myComprimento in myMatch.Groups["comprimentos"].Value.Split('/'))
             {
-                clsBriridor_Destino myBriridor = Montar_Briridor(objContexto, sNome_Produto);
+                clsLinha_Destino myLinha = Montar_Linha(objContexto, sNome_Produto);
 
-                myBriridor.Tipo_Produto = cntTipo_Produto_Banco;
-                myBriridor.Descricao_Acabamento = cntDescricao_Banco;
+                myLinha.Tipo_Produto = cntTipo_Produto_Banco;
+                myLinha.Descricao_Acabamento = cntDescricao_Banco;
                 // The bench length goes into Largura. Height comes from the text, not from
                 // cntAltura_Padrao.
-                myBriridor.Largura = Converter_Metro_Centimetro(myComprimento.Trim());
-                myBriridor.Profundidade = Converter_Metro_Centimetro(myMatch.Groups["profundidade"].Value);
-                myBriridor.Altura = Converter_Metro_Centimetro(myMatch.Groups["altura"].Value);
-                myBriridor.Custo = myCusto;
+                myLinha.Largura = Converter_Metro_Centimetro(myComprimento.Trim());
+                myLinha.Profundidade = Converter_Metro_Centimetro(myMatch.Groups["profundidade"].Value);
+                myLinha.Altura = Converter_Metro_Centimetro(myMatch.Groups["altura"].Value);
+                myLinha.Custo = myCusto;
 
-                myLinhas.Add(myBriridor);
+                myLinhas.Add(myLinha);
             }
 
             return myLinhas;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino myBriridor = new clsBriridor_Destino();
+            clsLinha_Destino myLinha = new clsLinha_Destino();
 
-            myBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            myBriridor.Fornecedor        = objContexto.Nome_Fornecedor;
-            myBriridor.Nome_Produto      = sNome_Produto;
+            myLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            myLinha.Fornecedor        = objContexto.Nome_Fornecedor;
+            myLinha.Nome_Produto      = sNome_Produto;
             // The product name is used as the supplier reference too, so every row of one sheet
             // shares it.
-            myBriridor.Referencia_Fornecedor = sNome_Produto;
-            myBriridor.Briridor_Produto     = cntBriridor_Produto;
-            myBriridor.Unidade           = cntUnidade;
+            myLinha.Referencia_Fornecedor = sNome_Produto;
+            myLinha.Linha_Produto     = cntLinha_Produto;
+            myLinha.Unidade           = cntUnidade;
 
-            return myBriridor;
+            return myLinha;
         }
 
         private static List<clsMedida> Pegar_Medidas(string sTexto)

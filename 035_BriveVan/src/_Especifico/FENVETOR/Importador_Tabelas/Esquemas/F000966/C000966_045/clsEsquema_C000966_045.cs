@@ -35,7 +35,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Banco       = "BANCO";
         private const string cntTipo_Produto       = "MESA JANTAR";
         private const string cntTipo_Produto_Banco = "BANCO";
-        private const string cntBriridor_Produto      = "FENVETOR";
+        private const string cntLinha_Produto      = "FENVETOR";
         private const string cntUnidade            = "UN";
         /// <summary>
         /// Height in centimetres for table rows whose measure text omits it. Bench rows never use
@@ -103,16 +103,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <param name="objContexto">
         /// Informações comuns do arquivo Excel.
         /// </param>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino>          lista_Produtos;
+            List<clsLinha_Destino>          lista_Produtos;
             Worksheet                       sheet_Origem;
             CellRange                       range_Used;
             clsCabecalho                    cabecalho;
             String                          nome_Produto;
             List<String>                    lista_Bases;
 
-            lista_Produtos = new List<clsBriridor_Destino>();
+            lista_Produtos = new List<clsLinha_Destino>();
 
             sheet_Origem = Pegar_Planilha(objOrigem);
             range_Used   = sheet_Origem.GetUsedRange();
@@ -123,9 +123,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // searched for the base list.
             lista_Bases  = Pegar_Bases(sheet_Origem, range_Used, cabecalho);
 
-            for (Int32 briridor = cabecalho.Briridor + 1; briridor <= range_Used.BottomRowIndex; briridor++)
+            for (Int32 linha = cabecalho.Linha + 1; linha <= range_Used.BottomRowIndex; linha++)
             {
-                String texto_Medida = Pegar_Texto(sheet_Origem, briridor, cabecalho.Coluna_Medidas);
+                String texto_Medida = Pegar_Texto(sheet_Origem, linha, cabecalho.Coluna_Medidas);
 
                 //Banco " BANCO 1,20 / 1,50 m X 0,45 m X 0,45 m "
                 if (Normalizar(texto_Medida).StartsWith(cntRotulo_Banco))
@@ -134,7 +134,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // The table parse must be skipped, because the piece "1,50 m X 0,45 m X 0,45
                     // m" would also match the measure pattern.
                     lista_Produtos.AddRange(Montar_Linhas_Banco(sheet_Origem, range_Used, cabecalho,
-                                                                briridor, texto_Medida, objContexto, nome_Produto));
+                                                                linha, texto_Medida, objContexto, nome_Produto));
                     continue;
                 }
 
@@ -148,25 +148,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     //Valor
                     foreach (clsAcabamento acabamento in cabecalho.Acabamentos)
                     {
-                        Double? valor_Medida = Pegar_Numero(sheet_Origem, briridor, acabamento.Coluna);
+                        Double? valor_Medida = Pegar_Numero(sheet_Origem, linha, acabamento.Coluna);
                         if (valor_Medida == null)
                             continue;
 
-                        //Briridor
+                        //Linha
                         foreach (String base_Inox in lista_Bases)
                         {
                             // A new object for each output row. Only the fields shared by tables
                             // and benches are filled here.
-                            clsBriridor_Destino briridor_Saida = Montar_Briridor(objContexto, nome_Produto);
-                            briridor_Saida.Tipo_Produto         = cntTipo_Produto;
+                            clsLinha_Destino linha_Saida = Montar_Linha(objContexto, nome_Produto);
+                            linha_Saida.Tipo_Produto         = cntTipo_Produto;
                             // This runs only after a price is found, so an unmapped finish label
                             // throws only when its column holds a number.
-                            briridor_Saida.Descricao_Acabamento = Montar_Descricao(base_Inox, acabamento.Rotulo, medida);
-                            briridor_Saida.Largura              = medida.Largura;
-                            briridor_Saida.Profundidade         = medida.Profundidade;
-                            briridor_Saida.Altura               = medida.Altura ?? cntAltura_Padrao;
-                            briridor_Saida.Custo                = valor_Medida;
-                            lista_Produtos.Add(briridor_Saida);
+                            linha_Saida.Descricao_Acabamento = Montar_Descricao(base_Inox, acabamento.Rotulo, medida);
+                            linha_Saida.Largura              = medida.Largura;
+                            linha_Saida.Profundidade         = medida.Profundidade;
+                            linha_Saida.Altura               = medida.Altura ?? cntAltura_Padrao;
+                            linha_Saida.Custo                = valor_Medida;
+                            lista_Produtos.Add(linha_Saida);
                         }
                     }
                 }
@@ -202,27 +202,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Localiza a briridor do cabeçalho (com "Medidas") e os acabamentos existentes nas colunas à direita dele, ignorando as colunas vazias.
+        /// Localiza a linha do cabeçalho (com "Medidas") e os acabamentos existentes nas colunas à direita dele, ignorando as colunas vazias.
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
             // Scanning row by row and left to right, the first cell equal to "MEDIDAS" after
             // normalization fixes the header row and the measures column.
-            for (Int32 briridor = objIntervalo.TopRowIndex; briridor <= objIntervalo.BottomRowIndex; briridor++)
+            for (Int32 linha = objIntervalo.TopRowIndex; linha <= objIntervalo.BottomRowIndex; linha++)
             {
                 for (Int32 coluna = objIntervalo.LeftColumnIndex; coluna <= objIntervalo.RightColumnIndex; coluna++)
                 {
-                    String texto_Celula = Pegar_Texto(objPlanilha, briridor, coluna);
+                    String texto_Celula = Pegar_Texto(objPlanilha, linha, coluna);
                     if (Normalizar(texto_Celula) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho cabecalho = new clsCabecalho();
-                    cabecalho.Briridor = briridor;
+                    cabecalho.Linha = linha;
                     cabecalho.Coluna_Medidas = coluna;
 
                     for (Int32 coluna_Acabamento = coluna + 1; coluna_Acabamento <= objIntervalo.RightColumnIndex; coluna_Acabamento++)
                     {
-                        String texto = Pegar_Texto(objPlanilha, briridor, coluna_Acabamento);
+                        String texto = Pegar_Texto(objPlanilha, linha, coluna_Acabamento);
                         if (texto.Length == 0)
                             continue;
 
@@ -243,7 +243,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// O nome do produto é o primeiro texto não numérico da primeira briridor da área usada.
+        /// O nome do produto é o primeiro texto não numérico da primeira linha da área usada.
         /// </summary>
         private static String Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
@@ -260,7 +260,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return texto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
@@ -270,11 +270,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
             // The first cell above the header holding a non-empty list wins. Without one the
             // import aborts, so every sheet for this schema needs it.
-            for (Int32 briridor = objIntervalo.TopRowIndex; briridor < objCabecalho.Briridor; briridor++)
+            for (Int32 linha = objIntervalo.TopRowIndex; linha < objCabecalho.Linha; linha++)
             {
                 for (Int32 coluna = objIntervalo.LeftColumnIndex; coluna <= objIntervalo.RightColumnIndex; coluna++)
                 {
-                    String texto = Normalizar(Pegar_Texto(objPlanilha, briridor, coluna));
+                    String texto = Normalizar(Pegar_Texto(objPlanilha, linha, coluna));
                     Match match  = myRegex_Bases.Match(texto);
                     if (!match.Success)
                         continue;
@@ -298,9 +298,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Retorna o texto exibido na célula, já com espaços repetidos removidos.
         /// </summary>
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell celula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell celula = objPlanilha.Cells[iLinha, iColuna];
             if (celula.Value.IsEmpty)
                 return String.Empty;
 
@@ -311,9 +311,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Retorna o valor numérico da célula ou null caso esteja vazia ou não seja numérica.
         /// </summary>
-        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell celula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell celula = objPlanilha.Cells[iLinha, iColuna];
             // A price stored as text counts as missing.
             if (celula.Value.IsEmpty || !celula.Value.IsNumeric)
                 return null;
@@ -348,28 +348,28 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Monta uma briridor de banco para cada comprimento informado na briridor do banco, com o primeiro valor encontrado nas colunas.
+        /// Monta uma linha de banco para cada comprimento informado na linha do banco, com o primeiro valor encontrado nas colunas.
         /// </summary>
-        private static List<clsBriridor_Destino> Montar_Linhas_Banco(Worksheet objPlanilha, CellRange objIntervalo,
-                                                                  clsCabecalho objCabecalho, Int32 iBriridor,
+        private static List<clsLinha_Destino> Montar_Linhas_Banco(Worksheet objPlanilha, CellRange objIntervalo,
+                                                                  clsCabecalho objCabecalho, Int32 iLinha,
                                                                   String sTexto, clsEsquema_Contexto objContexto,
                                                                   String sNome_Produto)
         {
-            List<clsBriridor_Destino> lista = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lista = new List<clsLinha_Destino>();
 
             Match match = myRegex_Banco.Match(sTexto);
             // A bench row in another format aborts the whole import instead of being skipped.
             if (!match.Success)
-                throw new Exception($"A briridor do banco (\"{sTexto}\") não tem as medidas no formato esperado.");
+                throw new Exception($"A linha do banco (\"{sTexto}\") não tem as medidas no formato esperado.");
 
-            //A briridor do banco não repete o valor em todas as colunas. Usa o primeiro que tiver
+            //A linha do banco não repete o valor em todas as colunas. Usa o primeiro que tiver
             Double? valor_Banco = null;
             // This scans every column right of the measures column, not only finish columns, and
             // stops at the first number.
             for (Int32 coluna = objCabecalho.Coluna_Medidas + 1;
                  coluna <= objIntervalo.RightColumnIndex && valor_Banco == null; coluna++)
             {
-                valor_Banco = Pegar_Numero(objPlanilha, iBriridor, coluna);
+                valor_Banco = Pegar_Numero(objPlanilha, iLinha, coluna);
             }
 
             // A bench row with no number produces no rows.
@@ -380,33 +380,33 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // yields 120 x 45 x 45 and 150 x 45 x 45, both priced with the first number found.
             foreach (String item in match.Groups["comprimentos"].Value.Split('/'))
             {
-                clsBriridor_Destino briridor_Saida = Montar_Briridor(objContexto, sNome_Produto);
-                briridor_Saida.Tipo_Produto          = cntTipo_Produto_Banco;
-                briridor_Saida.Descricao_Acabamento  = cntDescricao_Banco;
-                briridor_Saida.Largura               = Converter_Metro_Centimetro(item.Trim());
-                briridor_Saida.Profundidade          = Converter_Metro_Centimetro(match.Groups["profundidade"].Value);
+                clsLinha_Destino linha_Saida = Montar_Linha(objContexto, sNome_Produto);
+                linha_Saida.Tipo_Produto          = cntTipo_Produto_Banco;
+                linha_Saida.Descricao_Acabamento  = cntDescricao_Banco;
+                linha_Saida.Largura               = Converter_Metro_Centimetro(item.Trim());
+                linha_Saida.Profundidade          = Converter_Metro_Centimetro(match.Groups["profundidade"].Value);
                 // There is no default height here. The bench pattern requires a height, so the
                 // conversion always has a number to parse.
-                briridor_Saida.Altura                = Converter_Metro_Centimetro(match.Groups["altura"].Value);
-                briridor_Saida.Custo                 = valor_Banco;
-                lista.Add(briridor_Saida);
+                linha_Saida.Altura                = Converter_Metro_Centimetro(match.Groups["altura"].Value);
+                linha_Saida.Custo                 = valor_Banco;
+                lista.Add(linha_Saida);
             }
 
             return lista;
         }
 
         /// <summary>
-        /// Monta uma briridor de saída já com os dados fixos do produto.
+        /// Monta uma linha de saída já com os dados fixos do produto.
         /// </summary>
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, String sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, String sNome_Produto)
         {
-            return new clsBriridor_Destino()
+            return new clsLinha_Destino()
             {
                 Codigo_Fornecedor     = objContexto.Codigo_Fornecedor,
                 Fornecedor            = objContexto.Nome_Fornecedor,
                 Nome_Produto          = sNome_Produto,
                 Referencia_Fornecedor = sNome_Produto,
-                Briridor_Produto         = cntBriridor_Produto,
+                Linha_Produto         = cntLinha_Produto,
                 Unidade               = cntUnidade,
             };
         }
@@ -474,7 +474,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private class clsCabecalho
         {
-            public    Int32                 Briridor               { get; set; }
+            public    Int32                 Linha               { get; set; }
             public    Int32                 Coluna_Medidas      { get; set; }
             public    List<clsAcabamento>   Acabamentos         { get; private set; }
 

@@ -33,7 +33,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem     = "PreçosFabrica";
         private const string cntRotulo_Medidas      = "MEDIDAS";
         private const string cntTipo_Produto        = "MESA JANTAR";
-        private const string cntBriridor_Produto        = "FENVETOR";
+        private const string cntLinha_Produto        = "FENVETOR";
         private const string cntUnidade             = "UN";
         /// <summary>
         /// This is in centimetres, like every converted dimension. It is used when the measure text
@@ -74,7 +74,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         #region Métodos Públicos Override (public)
 
         /// <summary>
-        /// Lê a planilha de origem e monta uma briridor de produto para cada medida e acabamento com valor.
+        /// Lê a planilha de origem e monta uma linha de produto para cada medida e acabamento com valor.
         /// </summary>
         /// <returns>
         /// Lista das linhas de destino montadas.
@@ -85,16 +85,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <param name="objContexto">
         /// Informações comuns do arquivo Excel.
         /// </param>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino>          lista_Produtos;
+            List<clsLinha_Destino>          lista_Produtos;
             Worksheet                       sheet_Origem;
             CellRange                       range_Used;
             clsCabecalho                    cabecalho;
             String                          nome_Produto;
             Double?                         valor_Medida;
 
-            lista_Produtos = new List<clsBriridor_Destino>();
+            lista_Produtos = new List<clsLinha_Destino>();
 
             sheet_Origem = Pegar_Planilha(objOrigem);
             // The used range bounds every scan below.
@@ -105,9 +105,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Only rows below the header are data. Blank or unparseable rows yield no measures and
             // are skipped.
-            for (Int32 briridor = cabecalho.Briridor + 1; briridor <= range_Used.BottomRowIndex; briridor++)
+            for (Int32 linha = cabecalho.Linha + 1; linha <= range_Used.BottomRowIndex; linha++)
             {
-                String texto_Medida = Pegar_Texto(sheet_Origem, briridor, cabecalho.Coluna_Medidas);
+                String texto_Medida = Pegar_Texto(sheet_Origem, linha, cabecalho.Coluna_Medidas);
 
                 //Banco " BANCO 1,20 / 1,50 m X 0,45 m X 0,45 m "
                 if (Normalizar(texto_Medida).StartsWith(cntRotulo_Banco))
@@ -130,26 +130,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // A blank or text cell skips only this finish. One row yields measures
                         // times priced finishes output rows.
-                        valor_Medida = Pegar_Numero(sheet_Origem, briridor, acabamento.Coluna);
+                        valor_Medida = Pegar_Numero(sheet_Origem, linha, acabamento.Coluna);
                         if (valor_Medida == null)
                             continue;
 
-                        clsBriridor_Destino briridor_Saida = new clsBriridor_Destino();
-                        briridor_Saida.Codigo_Fornecedor   = objContexto.Codigo_Fornecedor;
-                        briridor_Saida.Fornecedor          = objContexto.Nome_Fornecedor;
-                        briridor_Saida.Tipo_Produto        = cntTipo_Produto;
-                        briridor_Saida.Nome_Produto        = nome_Produto;
+                        clsLinha_Destino linha_Saida = new clsLinha_Destino();
+                        linha_Saida.Codigo_Fornecedor   = objContexto.Codigo_Fornecedor;
+                        linha_Saida.Fornecedor          = objContexto.Nome_Fornecedor;
+                        linha_Saida.Tipo_Produto        = cntTipo_Produto;
+                        linha_Saida.Nome_Produto        = nome_Produto;
                         // This runs only after a price is found, so an unmapped finish label
                         // throws only when its column holds a number.
-                        briridor_Saida.Descricao_Acabamento = Montar_Descricao(acabamento.Rotulo, medida);
-                        briridor_Saida.Largura             = medida.Largura;
-                        briridor_Saida.Profundidade        = medida.Profundidade;
-                        briridor_Saida.Altura              = medida.Altura ?? cntAltura_Padrao;
-                        briridor_Saida.Referencia_Fornecedor = nome_Produto;
-                        briridor_Saida.Briridor_Produto       = cntBriridor_Produto;
-                        briridor_Saida.Custo               = valor_Medida;
-                        briridor_Saida.Unidade             = cntUnidade;
-                        lista_Produtos.Add(briridor_Saida);
+                        linha_Saida.Descricao_Acabamento = Montar_Descricao(acabamento.Rotulo, medida);
+                        linha_Saida.Largura             = medida.Largura;
+                        linha_Saida.Profundidade        = medida.Profundidade;
+                        linha_Saida.Altura              = medida.Altura ?? cntAltura_Padrao;
+                        linha_Saida.Referencia_Fornecedor = nome_Produto;
+                        linha_Saida.Linha_Produto       = cntLinha_Produto;
+                        linha_Saida.Custo               = valor_Medida;
+                        linha_Saida.Unidade             = cntUnidade;
+                        lista_Produtos.Add(linha_Saida);
                     }
                 }
             }
@@ -185,27 +185,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Localiza a briridor do cabeçalho (com "Medidas") e os acabamentos existentes nas colunas à direita dele, ignorando as colunas vazias.
+        /// Localiza a linha do cabeçalho (com "Medidas") e os acabamentos existentes nas colunas à direita dele, ignorando as colunas vazias.
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
             // Scanning row by row and left to right, the first cell equal to "MEDIDAS" after
             // normalization fixes both the header row and the measures column.
-            for (Int32 briridor = objIntervalo.TopRowIndex; briridor <= objIntervalo.BottomRowIndex; briridor++)
+            for (Int32 linha = objIntervalo.TopRowIndex; linha <= objIntervalo.BottomRowIndex; linha++)
             {
                 for (Int32 coluna = objIntervalo.LeftColumnIndex; coluna <= objIntervalo.RightColumnIndex; coluna++)
                 {
-                    String texto_Celula = Pegar_Texto(objPlanilha, briridor, coluna);
+                    String texto_Celula = Pegar_Texto(objPlanilha, linha, coluna);
                     if (Normalizar(texto_Celula) != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho cabecalho = new clsCabecalho();
-                    cabecalho.Briridor = briridor;
+                    cabecalho.Linha = linha;
                     cabecalho.Coluna_Medidas = coluna;
 
                     for (Int32 coluna_Acabamento = coluna + 1; coluna_Acabamento <= objIntervalo.RightColumnIndex; coluna_Acabamento++)
                     {
-                        String texto = Pegar_Texto(objPlanilha, briridor, coluna_Acabamento);
+                        String texto = Pegar_Texto(objPlanilha, linha, coluna_Acabamento);
                         if (texto.Length == 0)
                             continue;
 
@@ -226,7 +226,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// O nome do produto é o primeiro texto não numérico da primeira briridor da área usada.
+        /// O nome do produto é o primeiro texto não numérico da primeira linha da área usada.
         /// </summary>
         private static String Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
         {
@@ -243,15 +243,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return texto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
         /// Retorna o texto exibido na célula, já com espaços repetidos removidos.
         /// </summary>
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell celula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell celula = objPlanilha.Cells[iLinha, iColuna];
             if (celula.Value.IsEmpty)
                 return String.Empty;
 
@@ -264,9 +264,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Retorna o valor numérico da célula ou null caso esteja vazia ou não seja numérica.
         /// </summary>
-        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell celula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell celula = objPlanilha.Cells[iLinha, iColuna];
             // A price stored as text counts as missing and is not parsed.
             if (celula.Value.IsEmpty || !celula.Value.IsNumeric)
                 return null;
@@ -363,7 +363,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private class clsCabecalho
         {
-            public    Int32                 Briridor               { get; set; }
+            public    Int32                 Linha               { get; set; }
             public    Int32                 Coluna_Medidas      { get; set; }
             public    List<clsAcabamento>   Acabamentos         { get; private set; }
 

@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75;
         private const string cntFormato_Retangular = "RETANGULAR";
@@ -27,7 +27,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna_Medidas { get; set; }
             public bool Cantos_180 { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
@@ -74,9 +74,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> aLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> aLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -93,12 +93,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // never read with another block's finish columns; the last block runs to the end
                 // of the used range.
                 int iFim = (iCabecalho + 1 < aCabecalhos.Count)
-                    ? aCabecalhos[iCabecalho + 1].Briridor - 1
+                    ? aCabecalhos[iCabecalho + 1].Linha - 1
                     : objIntervalo.BottomRowIndex;
 
-                for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= iFim; iBriridor++)
+                for (int iLinha = objCabecalho.Linha + 1; iLinha <= iFim; iLinha++)
                 {
-                    string sTexto_Medidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                    string sTexto_Medidas = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
                     List<clsMedida> aMedidas = Pegar_Medidas(sTexto_Medidas);
 
@@ -110,29 +110,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                         {
-                            double? dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                            double? dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                             // A blank or text price cell skips only that finish for this size, so
                             // a finish that is not sold in one size leaves no row.
                             if (!dblCusto.HasValue) continue;
 
-                            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+                            clsLinha_Destino objLinha = new clsLinha_Destino();
 
-                            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                            objBriridor.Tipo_Produto = cntTipo_Produto;
-                            objBriridor.Nome_Produto = sNome_Produto;
-                            objBriridor.Descricao_Acabamento = Montar_Descricao(objCabecalho, objAcabamento.Rotulo, objMedida);
-                            objBriridor.Largura = objMedida.Largura;
-                            objBriridor.Profundidade = objMedida.Profundidade;
+                            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                            objLinha.Tipo_Produto = cntTipo_Produto;
+                            objLinha.Nome_Produto = sNome_Produto;
+                            objLinha.Descricao_Acabamento = Montar_Descricao(objCabecalho, objAcabamento.Rotulo, objMedida);
+                            objLinha.Largura = objMedida.Largura;
+                            objLinha.Profundidade = objMedida.Profundidade;
                             // Height falls back to 75 cm only when the size text gives no third
                             // dimension.
-                            objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-                            objBriridor.Referencia_Fornecedor = sNome_Produto;
-                            objBriridor.Briridor_Produto = cntBriridor_Produto;
-                            objBriridor.Custo = dblCusto;
-                            objBriridor.Unidade = cntUnidade;
+                            objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                            objLinha.Referencia_Fornecedor = sNome_Produto;
+                            objLinha.Linha_Produto = cntLinha_Produto;
+                            objLinha.Custo = dblCusto;
+                            objLinha.Unidade = cntUnidade;
 
-                            aLinhas.Add(objBriridor);
+                            aLinhas.Add(objLinha);
                         }
                     }
                 }
@@ -168,23 +168,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // the row below, so a marker seen above one block does not carry over into the next.
             int iTopo = objIntervalo.TopRowIndex;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas) continue;
+                    if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas) continue;
 
                     clsCabecalho objCabecalho = new clsCabecalho();
 
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
                     // The marker is searched from the end of the previous block (or the top of the
                     // sheet) up to the row just above this header.
-                    objCabecalho.Cantos_180 = Tem_Marca_180(objPlanilha, objIntervalo, iTopo, iBriridor - 1);
+                    objCabecalho.Cantos_180 = Tem_Marca_180(objPlanilha, objIntervalo, iTopo, iLinha - 1);
 
                     for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         // Blank cells between finish labels are skipped, so a finish column keeps
                         // its own sheet index even when the labels have gaps.
                         if (sRotulo.Length == 0) continue;
@@ -198,11 +198,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
 
                     if (objCabecalho.Acabamentos.Count == 0)
-                        throw new Exception(String.Format("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da briridor {0}.", iBriridor + 1));
+                        throw new Exception(String.Format("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da linha {0}.", iLinha + 1));
 
                     aCabecalhos.Add(objCabecalho);
 
-                    iTopo = iBriridor + 1;
+                    iTopo = iLinha + 1;
 
                     // Stops at the first "MEDIDAS" on a row; a second one on the same row would
                     // not start another block.
@@ -218,16 +218,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static bool Tem_Marca_180(Worksheet objPlanilha, CellRange objIntervalo, int iDe, int iAte)
         {
-            for (int iBriridor = iDe; iBriridor <= iAte; iBriridor++)
+            for (int iLinha = iDe; iLinha <= iAte; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                    Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
                     // Only text cells are tested, so a number that displays as "180" cannot mark a
                     // block as corner style.
                     if (!objCelula.Value.IsText) continue;
 
-                    if (myRegex_180.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna))) return true;
+                    if (myRegex_180.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna))) return true;
                 }
             }
 
@@ -247,12 +247,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sTexto.Length > 0) return sTexto.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return String.Empty;
 
             // Runs of whitespace, line breaks included, collapse to one space, so labels split
@@ -260,9 +260,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
             return objCelula.Value.NumericValue;
@@ -305,8 +305,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // An unknown finish label stops the whole import, so every label in the sheet must
             // have an entry here, written in normalized form.
             if (!oTampos.ContainsKey(sChave))
-                throw new Exception(String.Format("O acabamento \"{0}\" do bloco da briridor {1} não está na tabela de tradução do esquema {2}.",
-                    sRotulo, objCabecalho.Briridor + 1, cntCodigo));
+                throw new Exception(String.Format("O acabamento \"{0}\" do bloco da linha {1} não está na tabela de tradução do esquema {2}.",
+                    sRotulo, objCabecalho.Linha + 1, cntCodigo));
 
             string sDescricao;
 

@@ -14,7 +14,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const String cntPlanilha_Origem = "PreçosFabrica";
         private const String cntRotulo_Medidas = "MEDIDAS";
         private const String cntTipo_Produto = "MESA JANTAR";
-        private const String cntBriridor_Produto = "FENVETOR";
+        private const String cntLinha_Produto = "FENVETOR";
         private const String cntUnidade = "UN";
         private const Double cntAltura_Padrao = 75D;
         private const String cntFormato_Retangular = "RETANGULAR";
@@ -37,9 +37,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public String Codigo { get { return cntCodigo; } }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lisRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lisRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -53,39 +53,39 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // A block ends one row before the next header; the last block runs to the bottom
                 // of the used range.
-                Int32 iUltima_Briridor = i + 1 < lisCabecalhos.Count ? lisCabecalhos[i + 1].Briridor - 1 : objIntervalo.BottomRowIndex;
+                Int32 iUltima_Linha = i + 1 < lisCabecalhos.Count ? lisCabecalhos[i + 1].Linha - 1 : objIntervalo.BottomRowIndex;
 
-                for (Int32 iBriridor = objCabecalho.Briridor + 1; iBriridor <= iUltima_Briridor; iBriridor++)
+                for (Int32 iLinha = objCabecalho.Linha + 1; iLinha <= iUltima_Linha; iLinha++)
                 {
                     // Rows with no size pattern, such as titles, notes and blanks, produce
                     // nothing.
-                    List<clsMedida> lisMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                    List<clsMedida> lisMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
                     if (lisMedidas.Count == 0) continue;
 
                     foreach (clsMedida objMedida in lisMedidas)
                         foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                         {
-                            Nullable<Double> dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                            Nullable<Double> dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                             // Only numeric cells count; a blank cell or a price typed as text
                             // skips this size/finish pair without error.
                             if (!dblCusto.HasValue) continue;
 
-                            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                            objBriridor.Tipo_Produto = cntTipo_Produto;
-                            objBriridor.Nome_Produto = sNome_Produto;
-                            objBriridor.Descricao_Acabamento = Montar_Descricao(objCabecalho, objAcabamento.Rotulo, objMedida);
-                            objBriridor.Largura = objMedida.Largura;
-                            objBriridor.Profundidade = objMedida.Profundidade;
+                            clsLinha_Destino objLinha = new clsLinha_Destino();
+                            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                            objLinha.Tipo_Produto = cntTipo_Produto;
+                            objLinha.Nome_Produto = sNome_Produto;
+                            objLinha.Descricao_Acabamento = Montar_Descricao(objCabecalho, objAcabamento.Rotulo, objMedida);
+                            objLinha.Largura = objMedida.Largura;
+                            objLinha.Profundidade = objMedida.Profundidade;
                             // Width × depth without a height gets the default of 75 cm.
-                            objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-                            objBriridor.Referencia_Fornecedor = sNome_Produto;
-                            objBriridor.Briridor_Produto = cntBriridor_Produto;
-                            objBriridor.Custo = dblCusto;
-                            objBriridor.Unidade = cntUnidade;
+                            objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                            objLinha.Referencia_Fornecedor = sNome_Produto;
+                            objLinha.Linha_Produto = cntLinha_Produto;
+                            objLinha.Custo = dblCusto;
+                            objLinha.Unidade = cntUnidade;
 
-                            lisRetorno.Add(objBriridor);
+                            lisRetorno.Add(objLinha);
                         }
                 }
             }
@@ -120,25 +120,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             Int32 iInicio_Bloco = objIntervalo.TopRowIndex;
 
-            for (Int32 iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    String sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    String sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     if (Normalizar(sTexto) != cntRotulo_Medidas) continue;
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
                     // The 180° search covers the rows after the previous header, which include the
                     // previous block's size rows, or from the top of the used range for the first
                     // header.
-                    objCabecalho.Cantos_180 = Tem_Marca_180(objPlanilha, objIntervalo, iInicio_Bloco, iBriridor - 1);
+                    objCabecalho.Cantos_180 = Tem_Marca_180(objPlanilha, objIntervalo, iInicio_Bloco, iLinha - 1);
 
                     for (Int32 iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        String sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        String sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         if (sRotulo.Length == 0) continue;
 
                         clsAcabamento objAcabamento = new clsAcabamento();
@@ -149,10 +149,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
 
                     if (objCabecalho.Acabamentos.Count == 0)
-                        throw new Exception(String.Format("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da briridor {0}.", iBriridor + 1));
+                        throw new Exception(String.Format("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da linha {0}.", iLinha + 1));
 
                     lisRetorno.Add(objCabecalho);
-                    iInicio_Bloco = iBriridor + 1;
+                    iInicio_Bloco = iLinha + 1;
                     break;
                 }
             }
@@ -168,12 +168,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static Boolean Tem_Marca_180(Worksheet objPlanilha, CellRange objIntervalo, Int32 iDe, Int32 iAte)
         {
-            for (Int32 iBriridor = iDe; iBriridor <= iAte; iBriridor++)
+            for (Int32 iLinha = iDe; iLinha <= iAte; iLinha++)
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsText) continue;
+                    if (!objPlanilha.Cells[iLinha, iColuna].Value.IsText) continue;
 
-                    if (myRegex_180.IsMatch(Pegar_Texto(objPlanilha, iBriridor, iColuna))) return true;
+                    if (myRegex_180.IsMatch(Pegar_Texto(objPlanilha, iLinha, iColuna))) return true;
                 }
 
             return false;
@@ -194,20 +194,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sNome.Length > 0) return sNome.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return String.Empty;
 
             return Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
-        private static Nullable<Double> Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static Nullable<Double> Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
@@ -243,7 +243,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             String sNormalizado = Normalizar(sRotulo);
             if (!dicTampos.ContainsKey(sNormalizado))
-                throw new Exception(String.Format("O acabamento \"{0}\" do bloco da briridor {1} não está na tabela de tradução do esquema {2}.", sRotulo, objCabecalho.Briridor + 1, cntCodigo));
+                throw new Exception(String.Format("O acabamento \"{0}\" do bloco da linha {1} não está na tabela de tradução do esquema {2}.", sRotulo, objCabecalho.Linha + 1, cntCodigo));
 
             String sDescricao;
 
@@ -291,7 +291,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public Int32 Briridor { get; set; }
+            public Int32 Linha { get; set; }
             public Int32 Coluna_Medidas { get; set; }
             public Boolean Cantos_180 { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }

@@ -22,7 +22,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Marmore = "MARMORE";
         private const string cntTipo_Produto = "MESA JANTAR";
         private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75D;
 
@@ -64,9 +64,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get {return cntCodigo;}
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> colDestino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> colDestino = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -79,16 +79,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 clsCabecalho objCabecalho = colCabecalhos[iIndice];
                 // A block ends on the row before the next MEDIDAS header, or at the end of the
                 // used range for the last block, so blocks never overlap.
-                int iBriridorFinal = iIndice + 1 < colCabecalhos.Count ? colCabecalhos[iIndice + 1].Briridor - 1 : objIntervalo.BottomRowIndex;
+                int iLinhaFinal = iIndice + 1 < colCabecalhos.Count ? colCabecalhos[iIndice + 1].Linha - 1 : objIntervalo.BottomRowIndex;
 
-                for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= iBriridorFinal; iBriridor++)
+                for (int iLinha = objCabecalho.Linha + 1; iLinha <= iLinhaFinal; iLinha++)
                 {
-                    string sMedidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                    string sMedidas = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
                     // A size cell starting with BASE is a base price row and never goes through
                     // size parsing.
                     if (Normalizar(sMedidas).StartsWith(cntRotulo_Base))
                     {
-                        clsBriridor_Destino objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, iBriridor, sMedidas, objContexto, sNome_Produto);
+                        clsLinha_Destino objBase = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho, iLinha, sMedidas, objContexto, sNome_Produto);
                         if (objBase != null)
                             colDestino.Add(objBase);
 
@@ -102,7 +102,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     foreach (clsMedida objMedida in colMedidas)
                         foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                         {
-                            double? iCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                            double? iCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                             if (!iCusto.HasValue)
                                 continue;
 
@@ -110,7 +110,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             // cost and size.
                             foreach (string sTampo in Pegar_Tampos(objCabecalho, objAcabamento))
                             {
-                                clsBriridor_Destino objDestino = Montar_Briridor(objContexto, sNome_Produto);
+                                clsLinha_Destino objDestino = Montar_Linha(objContexto, sNome_Produto);
                                 objDestino.Tipo_Produto = cntTipo_Produto;
                                 objDestino.Descricao_Acabamento = Montar_Descricao(sTampo, objMedida);
                                 objDestino.Largura = objMedida.Largura;
@@ -149,20 +149,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
             List<clsCabecalho> colCabecalhos = new List<clsCabecalho>();
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     if (sRotulo != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (int iColunaAcabamento = iColuna + 1; iColunaAcabamento <= objIntervalo.RightColumnIndex; iColunaAcabamento++)
                     {
-                        string sRotuloAcabamento = Pegar_Texto(objPlanilha, iBriridor, iColunaAcabamento);
+                        string sRotuloAcabamento = Pegar_Texto(objPlanilha, iLinha, iColunaAcabamento);
                         if (sRotuloAcabamento.Length == 0)
                             continue;
 
@@ -173,7 +173,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
 
                     if (objCabecalho.Acabamentos.Count == 0)
-                        throw new Exception(string.Format("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da briridor {0}.", iBriridor + 1));
+                        throw new Exception(string.Format("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da linha {0}.", iLinha + 1));
 
                     colCabecalhos.Add(objCabecalho);
                     break;
@@ -200,21 +200,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sNome.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
                 return string.Empty;
 
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
                 return null;
 
@@ -232,7 +232,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 Match objMatch = myRegex_Marmores.Match(objAcabamento.Rotulo);
                 if (!objMatch.Success)
-                    throw new Exception(string.Format("A lista de mármores não foi encontrada no rótulo \"{0}\" do bloco da briridor {1}.", objAcabamento.Rotulo, objCabecalho.Briridor + 1));
+                    throw new Exception(string.Format("A lista de mármores não foi encontrada no rótulo \"{0}\" do bloco da linha {1}.", objAcabamento.Rotulo, objCabecalho.Linha + 1));
 
                 foreach (string sMarmore in objMatch.Groups["lista"].Value.Split('/'))
                     if (sMarmore.Trim().Length > 0)
@@ -242,19 +242,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
 
             if (!myTampos.ContainsKey(sNormalizado))
-                throw new Exception(string.Format("O acabamento \"{0}\" do bloco da briridor {1} não está na tabela de tradução do esquema {2}.", objAcabamento.Rotulo, objCabecalho.Briridor + 1, cntCodigo));
+                throw new Exception(string.Format("O acabamento \"{0}\" do bloco da linha {1} não está na tabela de tradução do esquema {2}.", objAcabamento.Rotulo, objCabecalho.Linha + 1, cntCodigo));
 
             colTampos.Add(myTampos[sNormalizado]);
             return colTampos;
         }
 
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iBriridor, string sTexto, clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iLinha, string sTexto, clsEsquema_Contexto objContexto, string sNome_Produto)
         {
             double? iCusto = null;
             // The base cost is the first numeric cell to the right of the size column on that row,
             // whatever its finish column.
             for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex && !iCusto.HasValue; iColuna++)
-                iCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                iCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
             // A base row without any numeric cost is skipped, not treated as an error.
             if (!iCusto.HasValue)
@@ -265,7 +265,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             if (objMatch.Success)
                 sDescricao = sDescricao + ", PARA MESAS ATÉ " + objMatch.Groups["limite"].Value.Replace('.', ',') + " M";
 
-            clsBriridor_Destino objDestino = Montar_Briridor(objContexto, sNome_Produto);
+            clsLinha_Destino objDestino = Montar_Linha(objContexto, sNome_Produto);
             objDestino.Tipo_Produto = cntTipo_Produto_Base;
             objDestino.Descricao_Acabamento = sDescricao;
             // Base rows have no width or depth, only the default height.
@@ -274,14 +274,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return objDestino;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto)
         {
-            clsBriridor_Destino objDestino = new clsBriridor_Destino();
+            clsLinha_Destino objDestino = new clsLinha_Destino();
             objDestino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
             objDestino.Fornecedor = objContexto.Nome_Fornecedor;
             objDestino.Nome_Produto = sNome_Produto;
             objDestino.Referencia_Fornecedor = sNome_Produto;
-            objDestino.Briridor_Produto = cntBriridor_Produto;
+            objDestino.Linha_Produto = cntLinha_Produto;
             objDestino.Unidade = cntUnidade;
             return objDestino;
         }
@@ -347,7 +347,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor {get; set;}
+            public int Linha {get; set;}
             public int Coluna_Medidas {get; set;}
             public List<clsAcabamento> Acabamentos {get; private set;}
 

@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const String cntRotulo_Marmore = "MARMORE";
         private const String cntTipo_Produto = "MESA JANTAR";
         private const String cntTipo_Produto_Base = "BASE MESA JANTAR";
-        private const String cntBriridor_Produto = "FENVETOR";
+        private const String cntLinha_Produto = "FENVETOR";
         private const String cntUnidade = "UN";
         private const Double cntAltura_Padrao = 75D;
         private const String cntFormato_Retangular = "RETANGULAR";
@@ -51,9 +51,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public String Codigo { get { return cntCodigo; } }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lisRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lisRetorno = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -67,19 +67,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // A block runs from the row after its header to the row before the next header;
                 // the last block runs to the bottom of the used range.
-                Int32 iUltima_Briridor = i + 1 < lisCabecalhos.Count ? lisCabecalhos[i + 1].Briridor - 1 : objIntervalo.BottomRowIndex;
+                Int32 iUltima_Linha = i + 1 < lisCabecalhos.Count ? lisCabecalhos[i + 1].Linha - 1 : objIntervalo.BottomRowIndex;
 
-                for (Int32 iBriridor = objCabecalho.Briridor + 1; iBriridor <= iUltima_Briridor; iBriridor++)
+                for (Int32 iLinha = objCabecalho.Linha + 1; iLinha <= iUltima_Linha; iLinha++)
                 {
-                    String sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                    String sTexto = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
                     // Checked before the size parse so a base row becomes its own row type with
                     // its own cost. A base row has no leading number, so the size pattern would
                     // skip it. After Normalizar, "Base ..." and "BASE ..." both match.
                     if (Normalizar(sTexto).StartsWith(cntRotulo_Base))
                     {
-                        clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, iBriridor, sTexto, objContexto, sNome_Produto);
-                        if (objBriridor_Base != null) lisRetorno.Add(objBriridor_Base);
+                        clsLinha_Destino objLinha_Base = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho, iLinha, sTexto, objContexto, sNome_Produto);
+                        if (objLinha_Base != null) lisRetorno.Add(objLinha_Base);
                         continue;
                     }
 
@@ -89,24 +89,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     foreach (clsMedida objMedida in lisMedidas)
                         foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
                         {
-                            Nullable<Double> dblCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                            Nullable<Double> dblCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                             if (!dblCusto.HasValue) continue;
 
                             // A marble column yields one row per marble listed, all with the same
                             // cost.
                             foreach (String sTampo in Pegar_Tampos(objCabecalho, objAcabamento))
                             {
-                                clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
-                                objBriridor.Tipo_Produto = cntTipo_Produto;
-                                objBriridor.Descricao_Acabamento = Montar_Descricao(sTampo, objMedida);
-                                objBriridor.Largura = objMedida.Largura;
-                                objBriridor.Profundidade = objMedida.Profundidade;
+                                clsLinha_Destino objLinha = Montar_Linha(objContexto, sNome_Produto);
+                                objLinha.Tipo_Produto = cntTipo_Produto;
+                                objLinha.Descricao_Acabamento = Montar_Descricao(sTampo, objMedida);
+                                objLinha.Largura = objMedida.Largura;
+                                objLinha.Profundidade = objMedida.Profundidade;
                                 // A size given as width × depth only takes the default height of
                                 // 75 cm.
-                                objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-                                objBriridor.Custo = dblCusto;
+                                objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                                objLinha.Custo = dblCusto;
 
-                                lisRetorno.Add(objBriridor);
+                                lisRetorno.Add(objLinha);
                             }
                         }
                 }
@@ -140,21 +140,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
             List<clsCabecalho> lisRetorno = new List<clsCabecalho>();
 
-            for (Int32 iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    String sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    String sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     if (Normalizar(sTexto) != cntRotulo_Medidas) continue;
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     for (Int32 iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
                     {
-                        String sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        String sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
                         if (sRotulo.Length == 0) continue;
 
                         clsAcabamento objAcabamento = new clsAcabamento();
@@ -165,7 +165,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
 
                     if (objCabecalho.Acabamentos.Count == 0)
-                        throw new Exception(String.Format("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da briridor {0}.", iBriridor + 1));
+                        throw new Exception(String.Format("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da linha {0}.", iLinha + 1));
 
                     lisRetorno.Add(objCabecalho);
                     break;
@@ -195,16 +195,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (sNome.Length > 0) return sNome.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
         /// Whitespace runs and line breaks collapse to single spaces, which the label lookups rely
         /// on.
         /// </summary>
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return String.Empty;
 
             return Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
@@ -213,9 +213,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Returns null for text cells even when they look like numbers.
         /// </summary>
-        private static Nullable<Double> Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static Nullable<Double> Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
@@ -232,7 +232,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 Match objMatch = myRegex_Marmores.Match(objAcabamento.Rotulo);
 
-                if (!objMatch.Success) throw new Exception(String.Format("A lista de mármores não foi encontrada no rótulo \"{0}\" do bloco da briridor {1}.", objAcabamento.Rotulo, objCabecalho.Briridor + 1));
+                if (!objMatch.Success) throw new Exception(String.Format("A lista de mármores não foi encontrada no rótulo \"{0}\" do bloco da linha {1}.", objAcabamento.Rotulo, objCabecalho.Linha + 1));
 
                 foreach (String sMarmore in objMatch.Groups["lista"].Value.Split('/'))
                     if (sMarmore.Trim().Length > 0)
@@ -244,21 +244,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // Only reached for priced cells, so an unknown label in a column with no prices never
             // raises this error.
             if (!myTampos.ContainsKey(sRotulo))
-                throw new Exception(String.Format("O acabamento \"{0}\" do bloco da briridor {1} não está na tabela de tradução do esquema {2}.", objAcabamento.Rotulo, objCabecalho.Briridor + 1, cntCodigo));
+                throw new Exception(String.Format("O acabamento \"{0}\" do bloco da linha {1} não está na tabela de tradução do esquema {2}.", objAcabamento.Rotulo, objCabecalho.Linha + 1, cntCodigo));
 
             lisRetorno.Add(myTampos[sRotulo]);
 
             return lisRetorno;
         }
 
-        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, Int32 iBriridor, String sTexto, clsEsquema_Contexto objContexto, String sNome_Produto)
+        private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, Int32 iLinha, String sTexto, clsEsquema_Contexto objContexto, String sNome_Produto)
         {
             Nullable<Double> dblCusto = null;
 
             // Takes the first numeric cell right of the sizes column in this row, whether or not
             // that cell lies under a finish header.
             for (Int32 iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex && !dblCusto.HasValue; iColuna++)
-                dblCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                dblCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
             if (!dblCusto.HasValue) return null;
 
@@ -268,7 +268,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             if(objMatch.Success)
                 sDescricao += ", PARA MESAS ATÉ " + objMatch.Groups["limite"].Value.Replace('.', ',') + " M";
 
-            clsBriridor_Destino objRetorno = Montar_Briridor(objContexto, sNome_Produto);
+            clsLinha_Destino objRetorno = Montar_Linha(objContexto, sNome_Produto);
             objRetorno.Tipo_Produto = cntTipo_Produto_Base;
             objRetorno.Descricao_Acabamento = sDescricao;
             // Base rows carry no width or depth, only the default height.
@@ -278,14 +278,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return objRetorno;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, String sNome_Produto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, String sNome_Produto)
         {
-            clsBriridor_Destino objRetorno = new clsBriridor_Destino();
+            clsLinha_Destino objRetorno = new clsLinha_Destino();
             objRetorno.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
             objRetorno.Fornecedor = objContexto.Nome_Fornecedor;
             objRetorno.Nome_Produto = sNome_Produto;
             objRetorno.Referencia_Fornecedor = sNome_Produto;
-            objRetorno.Briridor_Produto = cntBriridor_Produto;
+            objRetorno.Linha_Produto = cntLinha_Produto;
             objRetorno.Unidade = cntUnidade;
             return objRetorno;
         }
@@ -351,7 +351,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public Int32 Briridor { get; set; }
+            public Int32 Linha { get; set; }
             public Int32 Coluna_Medidas { get; set; }
             public List<clsAcabamento> Acabamentos { get; private set; }
 

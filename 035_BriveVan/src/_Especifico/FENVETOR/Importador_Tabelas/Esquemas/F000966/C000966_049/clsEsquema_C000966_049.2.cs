@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntRotulo_Medidas = "MEDIDAS";
         private const string cntTipo_Produto = "MESA JANTAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const double cntAltura_Padrao = 75D;
         private const string cntDetalhes = ", DETALHES EM MADEIRA, LACA OU LÂMINA";
@@ -47,9 +47,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get {return cntCodigo;}
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> colDestino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> colDestino = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -59,11 +59,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Every row below the header is scanned to the end of the used range; rows whose size
             // text does not parse are skipped, so notes and blank rows pass through.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // One cell may list several sizes separated by "/", and all of them share the same
                 // cost cells on this row.
-                List<clsMedida> colMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+                List<clsMedida> colMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
                 if (colMedidas.Count == 0)
                     continue;
 
@@ -72,11 +72,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // A blank or text cell in a finish column means no price for that finish;
                         // no row is produced for it.
-                        double? iCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        double? iCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
                         if (!iCusto.HasValue)
                             continue;
 
-                        clsBriridor_Destino objDestino = new clsBriridor_Destino();
+                        clsLinha_Destino objDestino = new clsLinha_Destino();
                         objDestino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
                         objDestino.Fornecedor = objContexto.Nome_Fornecedor;
                         objDestino.Tipo_Produto = cntTipo_Produto;
@@ -87,7 +87,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         // Sizes without a third dimension get the default height of 75 cm.
                         objDestino.Altura = objMedida.Altura ?? cntAltura_Padrao;
                         objDestino.Referencia_Fornecedor = sNome_Produto;
-                        objDestino.Briridor_Produto = cntBriridor_Produto;
+                        objDestino.Linha_Produto = cntLinha_Produto;
                         objDestino.Custo = iCusto;
                         objDestino.Unidade = cntUnidade;
                         colDestino.Add(objDestino);
@@ -120,15 +120,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     if (sRotulo != cntRotulo_Medidas)
                         continue;
 
                     clsCabecalho objCabecalho = new clsCabecalho();
-                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Linha = iLinha;
                     objCabecalho.Coluna_Medidas = iColuna;
 
                     // Every non-empty label to the right of MEDIDAS on the header row becomes a
@@ -136,7 +136,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // myAcabamentos.
                     for (int iColunaAcabamento = iColuna + 1; iColunaAcabamento <= objIntervalo.RightColumnIndex; iColunaAcabamento++)
                     {
-                        string sRotuloAcabamento = Pegar_Texto(objPlanilha, iBriridor, iColunaAcabamento);
+                        string sRotuloAcabamento = Pegar_Texto(objPlanilha, iLinha, iColunaAcabamento);
                         if (sRotuloAcabamento.Length == 0)
                             continue;
 
@@ -171,12 +171,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sNome.ToUpper();
             }
 
-            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty)
                 return string.Empty;
 
@@ -185,9 +185,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
                 return null;
 
@@ -265,7 +265,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsCabecalho
         {
-            public int Briridor {get; set;}
+            public int Linha {get; set;}
             public int Coluna_Medidas {get; set;}
             public List<clsAcabamento> Acabamentos {get; private set;}
 

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		private const string cntPlanilha_Origem = "PreçosFabrica";
 		private const string cntRotulo_Medidas = "MEDIDAS";
 		private const string cntTipo_Produto = "MESA JANTAR";
-		private const string cntBriridor_Produto = "FENVETOR";
+		private const string cntLinha_Produto = "FENVETOR";
 		private const string cntUnidade = "UN";
 		private const double cntAltura_Padrao = 75;
 		private const string cntDetalhes = ", DETALHES EM MADEIRA, LACA OU LÂMINA";
@@ -45,7 +45,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		private class clsCabecalho
 			{
-			public int Briridor { get; set; }
+			public int Linha { get; set; }
 			public int Coluna_Medidas { get; set; }
 			public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -74,9 +74,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			get { return cntCodigo; }
 			}
 
-		public List<Esquemas.Base.clsBriridor_Destino> Processar(IWorkbook objOrigem, Esquemas.clsEsquema_Contexto objContexto)
+		public List<Esquemas.Base.clsLinha_Destino> Processar(IWorkbook objOrigem, Esquemas.clsEsquema_Contexto objContexto)
 			{
-			List<Esquemas.Base.clsBriridor_Destino> objRetorno = new List<Esquemas.Base.clsBriridor_Destino>();
+			List<Esquemas.Base.clsLinha_Destino> objRetorno = new List<Esquemas.Base.clsLinha_Destino>();
 			Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 			CellRange objIntervalo = objPlanilha.GetUsedRange();
 			clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
@@ -84,9 +84,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 
 			// Rows without a parsable size, such as notes or blanks, are skipped.
-			for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 				{
-				List<clsMedida> objMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+				List<clsMedida> objMedidas = Pegar_Medidas(Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas));
 
 
 				if (objMedidas.Count == 0)
@@ -100,7 +100,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					// An empty or non-numeric price cell skips that size and finish pair.
 					foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
 						{
-						double? nCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+						double? nCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
 
 						if (!nCusto.HasValue)
@@ -109,23 +109,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 							}
 
 
-						Esquemas.Base.clsBriridor_Destino objBriridor = new Esquemas.Base.clsBriridor_Destino();
+						Esquemas.Base.clsLinha_Destino objLinha = new Esquemas.Base.clsLinha_Destino();
 
 
-						objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-						objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-						objBriridor.Tipo_Produto = cntTipo_Produto;
-						objBriridor.Nome_Produto = sNome_Produto;
-						objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
-						objBriridor.Largura = objMedida.Largura;
-						objBriridor.Profundidade = objMedida.Profundidade;
+						objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+						objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+						objLinha.Tipo_Produto = cntTipo_Produto;
+						objLinha.Nome_Produto = sNome_Produto;
+						objLinha.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
+						objLinha.Largura = objMedida.Largura;
+						objLinha.Profundidade = objMedida.Profundidade;
 						// When the sheet gives no height, the default of 75 cm is used.
-						objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-						objBriridor.Referencia_Fornecedor = sNome_Produto;
-						objBriridor.Briridor_Produto = cntBriridor_Produto;
-						objBriridor.Custo = nCusto;
-						objBriridor.Unidade = cntUnidade;
-						objRetorno.Add(objBriridor);
+						objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+						objLinha.Referencia_Fornecedor = sNome_Produto;
+						objLinha.Linha_Produto = cntLinha_Produto;
+						objLinha.Custo = nCusto;
+						objLinha.Unidade = cntUnidade;
+						objRetorno.Add(objLinha);
 						}
 					}
 				}
@@ -166,11 +166,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		/// </summary>
 		private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
 			{
-			for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 				{
 				for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 					{
-					if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+					if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
 						{
 						continue;
 						}
@@ -179,13 +179,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					clsCabecalho objCabecalho = new clsCabecalho();
 
 
-					objCabecalho.Briridor = iBriridor;
+					objCabecalho.Linha = iLinha;
 					objCabecalho.Coluna_Medidas = iColuna;
 
 
 					for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
 						{
-						string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+						string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
 
 						if (sRotulo.Length > 0)
@@ -241,12 +241,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				}
 
 
-			throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+			throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 			}
 
-		private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
 			{
-			Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 
 			if (objCelula.Value.IsEmpty)
@@ -259,9 +259,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
 			}
 
-		private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
 			{
-			Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 
 			// Prices stored as text return null and are skipped.

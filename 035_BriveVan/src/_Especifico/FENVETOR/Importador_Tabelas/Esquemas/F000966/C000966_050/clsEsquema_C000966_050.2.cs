@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private const string cntRotulo_Marmore = "MARMORE";
     private const string cntTipo_Produto = "MESA JANTAR";
     private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-    private const string cntBriridor_Produto = "FENVETOR";
+    private const string cntLinha_Produto = "FENVETOR";
     private const string cntUnidade = "UN";
     private const double cntAltura_Padrao = 75d;
     private const string cntFormato_Retangular = "RETANGULAR";
@@ -49,8 +49,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     public string Codigo { get { return cntCodigo; } }
 
-    public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
-      List<clsBriridor_Destino> lstRetorno = new List<clsBriridor_Destino>();
+    public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
+      List<clsLinha_Destino> lstRetorno = new List<clsLinha_Destino>();
 
       Worksheet objPlanilha = Pegar_Planilha(objOrigem);
       CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -61,15 +61,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         clsCabecalho objCabecalho = lstCabecalhos[iIndice];
         // Each block runs until the row just before the next MEDIDAS header. The last block runs
         // to the bottom of the used range. Headers come in row order from Pegar_Cabecalhos.
-        int iBriridor_Fim = (iIndice + 1 < lstCabecalhos.Count) ? lstCabecalhos[iIndice + 1].Briridor - 1 : objIntervalo.BottomRowIndex;
+        int iLinha_Fim = (iIndice + 1 < lstCabecalhos.Count) ? lstCabecalhos[iIndice + 1].Linha - 1 : objIntervalo.BottomRowIndex;
 
-        for (int i = objCabecalho.Briridor + 1; i <= iBriridor_Fim; i++) {
+        for (int i = objCabecalho.Linha + 1; i <= iLinha_Fim; i++) {
           string sTexto = Pegar_Texto(objPlanilha, i, objCabecalho.Coluna_Medidas);
 
           // BASE rows share the measures column with table rows, so they are detected before any
           // measure parsing. A BASE row with no number to its right produces nothing.
           if (Normalizar(sTexto).StartsWith(cntRotulo_Base)) {
-            clsBriridor_Destino objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, i, sTexto, objContexto, sNome_Produto);
+            clsLinha_Destino objBase = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho, i, sTexto, objContexto, sNome_Produto);
             if (objBase != null) lstRetorno.Add(objBase);
             continue;
           }
@@ -85,16 +85,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
               // A marble column expands to one line per stone, all with the same cost from that
               // column.
               foreach (string sTampo in Pegar_Tampos(objCabecalho, objAcabamento)) {
-                clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
-                objBriridor.Tipo_Produto = cntTipo_Produto;
-                objBriridor.Descricao_Acabamento = Montar_Descricao(sTampo, objMedida);
-                objBriridor.Largura = objMedida.Largura;
-                objBriridor.Profundidade = objMedida.Profundidade;
+                clsLinha_Destino objLinha = Montar_Linha(objContexto, sNome_Produto);
+                objLinha.Tipo_Produto = cntTipo_Produto;
+                objLinha.Descricao_Acabamento = Montar_Descricao(sTampo, objMedida);
+                objLinha.Largura = objMedida.Largura;
+                objLinha.Profundidade = objMedida.Profundidade;
                 // Altura is absent when the measure text gives only width and depth. Those rows
                 // get the default height of 75.
-                objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-                objBriridor.Custo = dCusto;
-                lstRetorno.Add(objBriridor);
+                objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                objLinha.Custo = dCusto;
+                lstRetorno.Add(objLinha);
               }
             }
           }
@@ -119,7 +119,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
     }
 
-    /// <summary>Um bloco de preços começa em cada briridor com o rótulo "MEDIDAS", o restante à direita do rótulo é a tabela de acabamentos.</summary>
+    /// <summary>Um bloco de preços começa em cada linha com o rótulo "MEDIDAS", o restante à direita do rótulo é a tabela de acabamentos.</summary>
     private static List<clsCabecalho> Pegar_Cabecalhos(Worksheet objPlanilha, CellRange objIntervalo) {
       List<clsCabecalho> lstRetorno = new List<clsCabecalho>();
 
@@ -130,7 +130,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           if (Normalizar(Pegar_Texto(objPlanilha, i, iColuna)) != cntRotulo_Medidas) continue;
 
           clsCabecalho objCabecalho = new clsCabecalho();
-          objCabecalho.Briridor = i;
+          objCabecalho.Linha = i;
           objCabecalho.Coluna_Medidas = iColuna;
 
           // Every text cell to the right of MEDIDAS in the header row becomes a finish column. A
@@ -142,7 +142,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             objCabecalho.Acabamentos.Add(new clsAcabamento { Coluna = j, Rotulo = sTexto });
           }
 
-          if (objCabecalho.Acabamentos.Count == 0) throw new Exception("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da briridor " + (i + 1).ToString() + ".");
+          if (objCabecalho.Acabamentos.Count == 0) throw new Exception("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da linha " + (i + 1).ToString() + ".");
 
           lstRetorno.Add(objCabecalho);
           break;
@@ -153,7 +153,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       return lstRetorno;
     }
 
-    /// <summary>Primeira célula não numérica da primeira briridor usada, sem o trecho a partir do parêntese.</summary>
+    /// <summary>Primeira célula não numérica da primeira linha usada, sem o trecho a partir do parêntese.</summary>
     private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo) {
       for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++) {
         Cell objCelula = objPlanilha.Cells[objIntervalo.TopRowIndex, iColuna];
@@ -165,18 +165,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         if (sNome.Length > 0) return sNome.ToUpper();
       }
 
-      throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+      throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
     }
 
-    private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna) {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+    private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna) {
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
       if (objCelula.Value.IsEmpty) return string.Empty;
 
       return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
     }
 
-    private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna) {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+    private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna) {
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
       if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
       return objCelula.Value.NumericValue;
@@ -196,7 +196,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // plural. The lazy list stops before any trailing "FOTO..." text, so "TAMPO EM MÁRMORES A
         // / B FOTO 3" gives the stones A and B.
         Match objMatch = myRegex_Marmores.Match(objAcabamento.Rotulo);
-        if (!objMatch.Success) throw new Exception("A lista de mármores não foi encontrada no rótulo \"" + objAcabamento.Rotulo + "\" do bloco da briridor " + (objCabecalho.Briridor + 1).ToString() + ".");
+        if (!objMatch.Success) throw new Exception("A lista de mármores não foi encontrada no rótulo \"" + objAcabamento.Rotulo + "\" do bloco da linha " + (objCabecalho.Linha + 1).ToString() + ".");
 
         foreach (string sMarmore in objMatch.Groups["lista"].Value.Split('/')) {
           if (sMarmore.Trim().Length > 0) lstRetorno.Add(cntTampo_Marmore + sMarmore.Trim());
@@ -205,43 +205,43 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         return lstRetorno;
       }
 
-      if (!myTampos.ContainsKey(sRotulo)) throw new Exception("O acabamento \"" + objAcabamento.Rotulo + "\" do bloco da briridor " + (objCabecalho.Briridor + 1).ToString() + " não está na tabela de tradução do esquema " + cntCodigo + ".");
+      if (!myTampos.ContainsKey(sRotulo)) throw new Exception("O acabamento \"" + objAcabamento.Rotulo + "\" do bloco da linha " + (objCabecalho.Linha + 1).ToString() + " não está na tabela de tradução do esquema " + cntCodigo + ".");
 
       lstRetorno.Add(myTampos[sRotulo]);
       return lstRetorno;
     }
 
     /// <summary>O custo da base é o primeiro número à direita da coluna de medidas; o limite (ex.: "ATÉ 1,00") entra na descrição.</summary>
-    private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iBriridor, string sTexto, clsEsquema_Contexto objContexto, string sNome_Produto) {
+    private static clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iLinha, string sTexto, clsEsquema_Contexto objContexto, string sNome_Produto) {
       double? dCusto = null;
       // Takes the first numeric cell to the right of the measures column in the base row,
       // whichever finish column it falls in.
-      for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex && !dCusto.HasValue; iColuna++) dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+      for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex && !dCusto.HasValue; iColuna++) dCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
       if (!dCusto.HasValue) return null;
 
       string sDescricao = cntBase;
       Match objMatch = myRegex_Limite_Base.Match(sTexto);
       if (objMatch.Success) sDescricao = sDescricao + ", PARA MESAS ATÉ " + objMatch.Groups["limite"].Value.Replace('.', ',') + " M";
 
-      clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
-      objBriridor.Tipo_Produto = cntTipo_Produto_Base;
-      objBriridor.Descricao_Acabamento = sDescricao;
-      objBriridor.Altura = cntAltura_Padrao;
-      objBriridor.Custo = dCusto;
+      clsLinha_Destino objLinha = Montar_Linha(objContexto, sNome_Produto);
+      objLinha.Tipo_Produto = cntTipo_Produto_Base;
+      objLinha.Descricao_Acabamento = sDescricao;
+      objLinha.Altura = cntAltura_Padrao;
+      objLinha.Custo = dCusto;
 
-      return objBriridor;
+      return objLinha;
     }
 
-    private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto) {
-      clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-      objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-      objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-      objBriridor.Nome_Produto = sNome_Produto;
-      objBriridor.Referencia_Fornecedor = sNome_Produto;
-      objBriridor.Briridor_Produto = cntBriridor_Produto;
-      objBriridor.Unidade = cntUnidade;
+    private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome_Produto) {
+      clsLinha_Destino objLinha = new clsLinha_Destino();
+      objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+      objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+      objLinha.Nome_Produto = sNome_Produto;
+      objLinha.Referencia_Fornecedor = sNome_Produto;
+      objLinha.Linha_Produto = cntLinha_Produto;
+      objLinha.Unidade = cntUnidade;
 
-      return objBriridor;
+      return objLinha;
     }
 
     /// <summary>
@@ -306,7 +306,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private class clsCabecalho {
       public clsCabecalho() { Acabamentos = new List<clsAcabamento>(); }
 
-      public int Briridor { get; set; }
+      public int Linha { get; set; }
       public int Coluna_Medidas { get; set; }
       public List<clsAcabamento> Acabamentos { get; private set; }
     }

@@ -24,7 +24,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		private const string cntRotulo_Marmore = "MARMORE";
 		private const string cntTipo_Produto = "MESA JANTAR";
 		private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
-		private const string cntBriridor_Produto = "FENVETOR";
+		private const string cntLinha_Produto = "FENVETOR";
 		private const string cntUnidade = "UN";
 		private const double cntAltura_Padrao = 75;
 		private const string cntFormato_Retangular = "RETANGULAR";
@@ -73,7 +73,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		private class clsCabecalho
 			{
-			public int Briridor { get; set; }
+			public int Linha { get; set; }
 			public int Coluna_Medidas { get; set; }
 			public List<clsAcabamento> Acabamentos { get; private set; }
 
@@ -102,9 +102,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			get { return cntCodigo; }
 			}
 
-		public List<Esquemas.Base.clsBriridor_Destino> Processar(IWorkbook objOrigem, Esquemas.clsEsquema_Contexto objContexto)
+		public List<Esquemas.Base.clsLinha_Destino> Processar(IWorkbook objOrigem, Esquemas.clsEsquema_Contexto objContexto)
 			{
-			List<Esquemas.Base.clsBriridor_Destino> objRetorno = new List<Esquemas.Base.clsBriridor_Destino>();
+			List<Esquemas.Base.clsLinha_Destino> objRetorno = new List<Esquemas.Base.clsLinha_Destino>();
 			Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 			CellRange objIntervalo = objPlanilha.GetUsedRange();
 			List<clsCabecalho> objCabecalhos = Pegar_Cabecalhos(objPlanilha, objIntervalo);
@@ -116,19 +116,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				clsCabecalho objCabecalho = objCabecalhos[iBloco_Indice];
 				// A block ends on the row just above the next header, and the last block runs to
 				// the bottom of the used range.
-				int iBriridor_Final = iBloco_Indice + 1 < objCabecalhos.Count ?
-					objCabecalhos[iBloco_Indice + 1].Briridor - 1 : objIntervalo.BottomRowIndex;
+				int iLinha_Final = iBloco_Indice + 1 < objCabecalhos.Count ?
+					objCabecalhos[iBloco_Indice + 1].Linha - 1 : objIntervalo.BottomRowIndex;
 
-				for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= iBriridor_Final; iBriridor++)
+				for (int iLinha = objCabecalho.Linha + 1; iLinha <= iLinha_Final; iLinha++)
 					{
-					string sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+					string sTexto = Pegar_Texto(objPlanilha, iLinha, objCabecalho.Coluna_Medidas);
 
 
 					// A base row is recognised by its measure-column text and never reaches the
 					// measure parser.
 					if (Normalizar(sTexto).StartsWith(cntRotulo_Base))
 						{
-						Esquemas.Base.clsBriridor_Destino objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, iBriridor, sTexto, objContexto, sNome_Produto);
+						Esquemas.Base.clsLinha_Destino objBase = Montar_Linha_Base(objPlanilha, objIntervalo, objCabecalho, iLinha, sTexto, objContexto, sNome_Produto);
 
 
 						if (objBase != null)
@@ -158,7 +158,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 						// all with the same cost.
 						foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
 							{
-							double? nCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+							double? nCusto = Pegar_Numero(objPlanilha, iLinha, objAcabamento.Coluna);
 
 
 							if (!nCusto.HasValue)
@@ -169,16 +169,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 							foreach (string sTampo in Pegar_Tampos(objCabecalho, objAcabamento))
 								{
-								Esquemas.Base.clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
+								Esquemas.Base.clsLinha_Destino objLinha = Montar_Linha(objContexto, sNome_Produto);
 
 
-								objBriridor.Tipo_Produto = cntTipo_Produto;
-								objBriridor.Descricao_Acabamento = Montar_Descricao(sTampo, objMedida);
-								objBriridor.Largura = objMedida.Largura;
-								objBriridor.Profundidade = objMedida.Profundidade;
-								objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
-								objBriridor.Custo = nCusto;
-								objRetorno.Add(objBriridor);
+								objLinha.Tipo_Produto = cntTipo_Produto;
+								objLinha.Descricao_Acabamento = Montar_Descricao(sTampo, objMedida);
+								objLinha.Largura = objMedida.Largura;
+								objLinha.Profundidade = objMedida.Profundidade;
+								objLinha.Altura = objMedida.Altura ?? cntAltura_Padrao;
+								objLinha.Custo = nCusto;
+								objRetorno.Add(objLinha);
 								}
 							}
 						}
@@ -223,11 +223,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			{
 			List<clsCabecalho> objRetorno = new List<clsCabecalho>();
 
-			for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 				{
 				for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 					{
-					if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+					if (Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna)) != cntRotulo_Medidas)
 						{
 						continue;
 						}
@@ -236,13 +236,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					clsCabecalho objCabecalho = new clsCabecalho();
 
 
-					objCabecalho.Briridor = iBriridor;
+					objCabecalho.Linha = iLinha;
 					objCabecalho.Coluna_Medidas = iColuna;
 
 
 					for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
 						{
-						string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+						string sRotulo = Pegar_Texto(objPlanilha, iLinha, iColuna_Acabamento);
 
 
 						if (sRotulo.Length > 0)
@@ -260,7 +260,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					if (objCabecalho.Acabamentos.Count == 0)
 						{
 						// Reported row numbers are 1-based, as the spreadsheet shows them.
-						throw new Exception("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da briridor " + (iBriridor + 1).ToString() + ".");
+						throw new Exception("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\" da linha " + (iLinha + 1).ToString() + ".");
 						}
 
 
@@ -307,16 +307,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				}
 
 
-			throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+			throw new Exception("O nome do produto não foi encontrado na primeira linha da planilha de origem.");
 			}
 
 		/// <summary>
 		/// Uses the formatted display text with runs of whitespace collapsed, so line breaks inside
 		/// a cell read as single spaces.
 		/// </summary>
-		private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
 			{
-			Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 
 			if (objCelula.Value.IsEmpty)
@@ -331,9 +331,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		/// Only genuinely numeric cells count, so a price stored as text returns null and is
 		/// skipped.
 		/// </summary>
-		private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
 			{
-			Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 
 			if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
@@ -362,7 +362,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				if (!objMarmores.Success)
 					{
 					throw new Exception("A lista de mármores não foi encontrada no rótulo \"" + objAcabamento.Rotulo +
-						"\" do bloco da briridor " + (objCabecalho.Briridor + 1).ToString() + ".");
+						"\" do bloco da linha " + (objCabecalho.Linha + 1).ToString() + ".");
 					}
 
 
@@ -380,8 +380,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 			if (!myTampos.ContainsKey(sRotulo))
 				{
-				throw new Exception("O acabamento \"" + objAcabamento.Rotulo + "\" do bloco da briridor " +
-					(objCabecalho.Briridor + 1).ToString() + " não está na tabela de tradução do esquema " + cntCodigo + ".");
+				throw new Exception("O acabamento \"" + objAcabamento.Rotulo + "\" do bloco da linha " +
+					(objCabecalho.Linha + 1).ToString() + " não está na tabela de tradução do esquema " + cntCodigo + ".");
 				}
 
 
@@ -393,14 +393,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		/// The base price is the first numeric cell to the right of the measure column on that row,
 		/// whatever its finish. The row gets no width or depth.
 		/// </summary>
-		private static Esquemas.Base.clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iBriridor, string sTexto, Esquemas.clsEsquema_Contexto objContexto, string sNome_Produto)
+		private static Esquemas.Base.clsLinha_Destino Montar_Linha_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iLinha, string sTexto, Esquemas.clsEsquema_Contexto objContexto, string sNome_Produto)
 			{
 			double? nCusto = null;
 
 
 			for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex && !nCusto.HasValue; iColuna++)
 				{
-				nCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+				nCusto = Pegar_Numero(objPlanilha, iLinha, iColuna);
 				}
 
 
@@ -421,7 +421,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				}
 
 
-			Esquemas.Base.clsBriridor_Destino objRetorno = Montar_Briridor(objContexto, sNome_Produto);
+			Esquemas.Base.clsLinha_Destino objRetorno = Montar_Linha(objContexto, sNome_Produto);
 
 
 			objRetorno.Tipo_Produto = cntTipo_Produto_Base;
@@ -431,15 +431,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return objRetorno;
 			}
 
-		private static Esquemas.Base.clsBriridor_Destino Montar_Briridor(Esquemas.clsEsquema_Contexto objContexto, string sNome_Produto)
+		private static Esquemas.Base.clsLinha_Destino Montar_Linha(Esquemas.clsEsquema_Contexto objContexto, string sNome_Produto)
 			{
-			return new Esquemas.Base.clsBriridor_Destino
+			return new Esquemas.Base.clsLinha_Destino
 				{
 				Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
 				Fornecedor = objContexto.Nome_Fornecedor,
 				Nome_Produto = sNome_Produto,
 				Referencia_Fornecedor = sNome_Produto,
-				Briridor_Produto = cntBriridor_Produto,
+				Linha_Produto = cntLinha_Produto,
 				Unidade = cntUnidade
 				};
 			}

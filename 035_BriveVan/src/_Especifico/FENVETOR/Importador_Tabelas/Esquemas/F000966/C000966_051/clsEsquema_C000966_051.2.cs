@@ -7,8 +7,8 @@ using DevExpress.Spreadsheet;
 
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_051 {
   /// <summary>
-  /// Lê da planilha PreçosFabrica a tabela de camas e cabeceiras: título com o nome do produto na primeira briridor,
-  /// cabeçalho com os tamanhos de colchão e, abaixo dele, uma briridor por produto com o rótulo à esquerda dos preços.
+  /// Lê da planilha PreçosFabrica a tabela de camas e cabeceiras: título com o nome do produto na primeira linha,
+  /// cabeçalho com os tamanhos de colchão e, abaixo dele, uma linha por produto com o rótulo à esquerda dos preços.
   /// </summary>
   public class clsEsquema_C000966_051 : IEsquema {
     public const string cntCodigo = "000966_051";
@@ -16,7 +16,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private const string cntRotulo_Colchao = "COLCH";
     private const string cntTipo_Cama = "CAMA";
     private const string cntTipo_Cabeceira = "CABECEIRA";
-    private const string cntBriridor_Produto = "QUARTOS";
+    private const string cntLinha_Produto = "QUARTOS";
     private const string cntUnidade = "UN";
 
     /// <summary>
@@ -38,8 +38,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// size column. Rows with no price are skipped before their label is read, so they never need a
     /// label. Each priced size becomes one output line.
     /// </summary>
-    public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
-      List<clsBriridor_Destino> lstRetorno = new List<clsBriridor_Destino>();
+    public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
+      List<clsLinha_Destino> lstRetorno = new List<clsLinha_Destino>();
 
       Worksheet objPlanilha = Pegar_Planilha(objOrigem);
       CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -47,7 +47,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       clsTitulo objTitulo = Pegar_Titulo(objPlanilha, objIntervalo);
       clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
 
-      for (int i = objCabecalho.Briridor + 1; i <= objIntervalo.BottomRowIndex; i++) {
+      for (int i = objCabecalho.Linha + 1; i <= objIntervalo.BottomRowIndex; i++) {
         bool bTem_Preco = false;
         foreach (clsTamanho objTamanho in objCabecalho.Tamanhos) {
           // The row is checked for prices first because Pegar_Rotulo throws when a row has no
@@ -62,16 +62,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           double? dCusto = Pegar_Numero(objPlanilha, i, objTamanho.Coluna);
           if (!dCusto.HasValue) continue;
 
-          clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-          objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-          objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-          objBriridor.Nome_Produto = objTitulo.Nome;
-          objBriridor.Referencia_Fornecedor = objTitulo.Nome;
-          objBriridor.Briridor_Produto = cntBriridor_Produto;
-          objBriridor.Unidade = cntUnidade;
-          objBriridor.Custo = dCusto;
-          Montar_Descricao(objBriridor, sRotulo, objTitulo.Variante, objTamanho.Nome, i);
-          lstRetorno.Add(objBriridor);
+          clsLinha_Destino objLinha = new clsLinha_Destino();
+          objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+          objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+          objLinha.Nome_Produto = objTitulo.Nome;
+          objLinha.Referencia_Fornecedor = objTitulo.Nome;
+          objLinha.Linha_Produto = cntLinha_Produto;
+          objLinha.Unidade = cntUnidade;
+          objLinha.Custo = dCusto;
+          Montar_Descricao(objLinha, sRotulo, objTitulo.Variante, objTamanho.Nome, i);
+          lstRetorno.Add(objLinha);
         }
       }
 
@@ -95,7 +95,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
     }
 
-    /// <summary>O título é a primeira célula com texto da primeira briridor usada, no formato "CAMAS E CABECEIRAS \"NOME\" VARIANTE" ou "CAMAS ESPECIAIS NOME".</summary>
+    /// <summary>O título é a primeira célula com texto da primeira linha usada, no formato "CAMAS E CABECEIRAS \"NOME\" VARIANTE" ou "CAMAS ESPECIAIS NOME".</summary>
     private static clsTitulo Pegar_Titulo(Worksheet objPlanilha, CellRange objIntervalo) {
       for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++) {
         string sTitulo = Pegar_Texto(objPlanilha, objIntervalo.TopRowIndex, iColuna);
@@ -133,7 +133,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         return new clsTitulo { Nome = sNome, Variante = String.Join(", ", lstVariantes) };
       }
 
-      throw new Exception("O título com o nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+      throw new Exception("O título com o nome do produto não foi encontrado na primeira linha da planilha de origem.");
     }
 
     /// <summary>Precisa ter o rótulo "COLCH..." e pelo menos dois tamanhos em colunas diferentes.</summary>
@@ -142,7 +142,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       // each naming a known size.
       for (int i = objIntervalo.TopRowIndex; i <= objIntervalo.BottomRowIndex; i++) {
         clsCabecalho objCabecalho = new clsCabecalho();
-        objCabecalho.Briridor = i;
+        objCabecalho.Linha = i;
 
         for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++) {
           string sCelula = Normalizar(Pegar_Texto(objPlanilha, i, iColuna));
@@ -164,22 +164,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       throw new Exception("O cabeçalho dos colchões (SOLTEIRO / CASAL / QUEEN / KING) não foi encontrado na planilha de origem.");
     }
 
-    /// <summary>O rótulo é o primeiro texto da briridor à esquerda da coluna do primeiro tamanho.</summary>
-    private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iBriridor) {
+    /// <summary>O rótulo é o primeiro texto da linha à esquerda da coluna do primeiro tamanho.</summary>
+    private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iLinha) {
       // Tamanhos is in column order, so index 0 is the leftmost size column. The label must lie to
       // its left.
       int iColuna_Inicio = objCabecalho.Tamanhos[0].Coluna;
 
       for (int iColuna = objIntervalo.LeftColumnIndex; iColuna < iColuna_Inicio; iColuna++) {
-        string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+        string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
         if (sTexto.Length > 0) return sTexto;
       }
 
-      throw new Exception("A briridor " + (iBriridor + 1).ToString() + " da origem tem preço mas não tem rótulo à esquerda.");
+      throw new Exception("A linha " + (iLinha + 1).ToString() + " da origem tem preço mas não tem rótulo à esquerda.");
     }
 
-    private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna) {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+    private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna) {
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
       // Numeric cells count as empty here, so a number left of the sizes is never taken as a
       // label.
       if (objCelula.Value.IsEmpty || !objCelula.Value.IsText) return string.Empty;
@@ -187,14 +187,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
     }
 
-    private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna) {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+    private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna) {
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
       if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return null;
 
       return objCelula.Value.NumericValue;
     }
 
-    private static void Montar_Descricao(clsBriridor_Destino objBriridor, string sRotulo, string sVariante, string sTamanho, int iBriridor) {
+    private static void Montar_Descricao(clsLinha_Destino objLinha, string sRotulo, string sVariante, string sTamanho, int iLinha) {
       string sRotulo_Normalizado = Regex.Replace(Normalizar(sRotulo), @"\s+", " ").Trim();
       string sComplemento = sVariante.Length > 0 ? sVariante + ", " : string.Empty;
 
@@ -202,25 +202,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       // "CAMA ESTRUTURA MADEIRA" gives "ESTR MADEIRA, ...". Only the exact label "CAMA COMPLETA"
       // is accepted without a structure. Any other label stops the import.
       if (sRotulo_Normalizado.StartsWith(cntTipo_Cabeceira)) {
-        objBriridor.Tipo_Produto = cntTipo_Cabeceira;
-        objBriridor.Descricao_Acabamento = "FIXA PAREDE, " + sComplemento + "P/ CAMA " + sTamanho;
+        objLinha.Tipo_Produto = cntTipo_Cabeceira;
+        objLinha.Descricao_Acabamento = "FIXA PAREDE, " + sComplemento + "P/ CAMA " + sTamanho;
         return;
       }
 
       Match objMatch = myRegex_Estrutura.Match(sRotulo_Normalizado);
       if (sRotulo_Normalizado.StartsWith(cntTipo_Cama) && objMatch.Success) {
-        objBriridor.Tipo_Produto = cntTipo_Cama;
-        objBriridor.Descricao_Acabamento = "ESTR " + objMatch.Groups["estrutura"].Value.Trim() + ", " + sComplemento + sTamanho;
+        objLinha.Tipo_Produto = cntTipo_Cama;
+        objLinha.Descricao_Acabamento = "ESTR " + objMatch.Groups["estrutura"].Value.Trim() + ", " + sComplemento + sTamanho;
         return;
       }
 
       if (sRotulo_Normalizado == "CAMA COMPLETA") {
-        objBriridor.Tipo_Produto = cntTipo_Cama;
-        objBriridor.Descricao_Acabamento = "COMPLETA, " + sComplemento + sTamanho;
+        objLinha.Tipo_Produto = cntTipo_Cama;
+        objLinha.Descricao_Acabamento = "COMPLETA, " + sComplemento + sTamanho;
         return;
       }
 
-      throw new Exception("O rótulo \"" + sRotulo + "\" da briridor " + (iBriridor + 1).ToString() + " da origem não é conhecido pelo esquema " + cntCodigo + ".");
+      throw new Exception("O rótulo \"" + sRotulo + "\" da linha " + (iLinha + 1).ToString() + " da origem não é conhecido pelo esquema " + cntCodigo + ".");
     }
 
     private static string Normalizar(string sTexto) {
@@ -247,7 +247,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private class clsCabecalho {
       public clsCabecalho() { Tamanhos = new List<clsTamanho>(); }
 
-      public int Briridor { get; set; }
+      public int Linha { get; set; }
       public List<clsTamanho> Tamanhos { get; private set; }
     }
 

@@ -30,7 +30,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Nome da planilha onde estao os precos da fabrica.
         private const string cntPlanilha_Origem = "PreçosFabrica";
 
-        // Rotulo da briridor que abre um bloco de preco (em maiusculo e sem
+        // Rotulo da linha que abre um bloco de preco (em maiusculo e sem
         // acento, ja que o que eu comparo passa por esse tratamento).
         private const string cntRotulo_Colchao = "COLCH";
 
@@ -38,8 +38,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntTipo_Cama = "CAMA";
         private const string cntTipo_Cabeceira = "CABECEIRA";
 
-        // Briridor_Produto do ERP e a unidade.
-        private const string cntBriridor_Produto = "QUARTOS";
+        // Linha_Produto do ERP e a unidade.
+        private const string cntLinha_Produto = "QUARTOS";
         private const string cntUnidade = "UN";
 
         // O titulo traz o nome entre aspas, seguido da variante, ou o nome
@@ -73,7 +73,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Tamanhos = new List<clsTamanho>();
             }
 
-            public Int32 Briridor { get; set; }
+            public Int32 Linha { get; set; }
             public List<clsTamanho> Tamanhos { get; private set; }
         }
 
@@ -87,9 +87,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Processar - Ponto de entrada da implantacao. Recebe o arquivo do
         //             fornecedor e devolve os precos em linhas prontas para a
         //             pagina do fornecedor.
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listDestino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listDestino = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -99,13 +99,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Every row below the header is read, but only in the header's size columns. Numbers
             // in other columns are ignored.
-            for (Int32 iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 Boolean blnTemPreco = false;
 
                 foreach (clsTamanho objTamanho in objCabecalho.Tamanhos)
                 {
-                    if (Pegar_Numero(objPlanilha, iBriridor, objTamanho.Coluna) != null)
+                    if (Pegar_Numero(objPlanilha, iLinha, objTamanho.Coluna) != null)
                         blnTemPreco = true;
                 }
 
@@ -114,27 +114,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (!blnTemPreco)
                     continue;
 
-                String sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, objCabecalho, iBriridor);
+                String sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, objCabecalho, iLinha);
 
                 foreach (clsTamanho objTamanho in objCabecalho.Tamanhos)
                 {
-                    Double? iPreco = Pegar_Numero(objPlanilha, iBriridor, objTamanho.Coluna);
+                    Double? iPreco = Pegar_Numero(objPlanilha, iLinha, objTamanho.Coluna);
                     if (iPreco == null)
                         continue;
 
-                    clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                    objBriridor.Codigo_Fornecedor     = objContexto.Codigo_Fornecedor;
-                    objBriridor.Fornecedor            = objContexto.Nome_Fornecedor;
-                    objBriridor.Nome_Produto          = objTitulo.Nome;
+                    clsLinha_Destino objLinha = new clsLinha_Destino();
+                    objLinha.Codigo_Fornecedor     = objContexto.Codigo_Fornecedor;
+                    objLinha.Fornecedor            = objContexto.Nome_Fornecedor;
+                    objLinha.Nome_Produto          = objTitulo.Nome;
                     // The reference and the product name both come from the title.
-                    objBriridor.Referencia_Fornecedor = objTitulo.Nome;
-                    objBriridor.Briridor_Produto         = cntBriridor_Produto;
-                    objBriridor.Unidade               = cntUnidade;
-                    objBriridor.Custo                 = iPreco;
+                    objLinha.Referencia_Fornecedor = objTitulo.Nome;
+                    objLinha.Linha_Produto         = cntLinha_Produto;
+                    objLinha.Unidade               = cntUnidade;
+                    objLinha.Custo                 = iPreco;
 
-                    Montar_Descricao(objBriridor, sRotulo, objTitulo.Variante, objTamanho.Nome, iBriridor);
+                    Montar_Descricao(objLinha, sRotulo, objTitulo.Variante, objTamanho.Nome, iLinha);
 
-                    listDestino.Add(objBriridor);
+                    listDestino.Add(objLinha);
                 }
             }
 
@@ -169,7 +169,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Pegar_Titulo - Procura dentro da primeira area usada da planilha o
         //                texto do titulo. A primeira celula usada nao e
         //                necessariamente o comeco do titulo; por isso eu varro
-        //                a primeira briridor do intervalo.
+        //                a primeira linha do intervalo.
         private static clsTitulo Pegar_Titulo(Worksheet objPlanilha, CellRange objIntervalo)
         {
             for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
@@ -220,23 +220,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                        };
             }
 
-            throw new Exception("O título com o nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O título com o nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
-        // Pegar_Cabecalho - Acha a briridor dos colchoes (onde aparecem pelo
+        // Pegar_Cabecalho - Acha a linha dos colchoes (onde aparecem pelo
         //                   menos dois tamanhos) e em qual coluna cada
         //                   tamanho começa. Assim a planilha pode vir com mais
         //                   ou menos tamanhos que o esquema não fica travado.
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (Int32 iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 clsCabecalho objCabecalho = new clsCabecalho();
-                objCabecalho.Briridor = iBriridor;
+                objCabecalho.Linha = iLinha;
 
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    String sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    String sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     // Contains, so any cell whose text has COLCH anywhere is tested for a size.
                     if (!sTexto.Contains(cntRotulo_Colchao))
                         continue;
@@ -264,10 +264,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Pegar_Rotulo - O rotulo do preco (Cama, Cama com Cabeceira,
-        //                Cabeceira, ...) esta na mesma briridor, a esquerda da
+        //                Cabeceira, ...) esta na mesma linha, a esquerda da
         //                primeira coluna do cabecalho. Percorro da esquerda
         //                para a direita e devolvo o primeiro texto nao vazio.
-        private static String Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, Int32 iBriridor)
+        private static String Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, Int32 iLinha)
         {
             // The first size is the leftmost column, because sizes are added in column order. The
             // label must sit left of it.
@@ -275,19 +275,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna < iLimite; iColuna++)
             {
-                String sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                String sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 // The leftmost non-empty text wins, even one with no letters.
                 if (sTexto.Length > 0)
                     return sTexto;
             }
 
-            throw new Exception("A briridor " + (iBriridor + 1) + " da origem tem preço mas não tem rótulo à esquerda.");
+            throw new Exception("A linha " + (iLinha + 1) + " da origem tem preço mas não tem rótulo à esquerda.");
         }
 
         // Pegar_Texto - Texto da celula como vem gravado na planilha.
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsText)
                 return String.Empty;
 
@@ -296,9 +296,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Pegar_Numero - Valor numerico da celula. Em branco e N/C retornam
         //                nulo para o chamador saber que nao e preco.
-        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
                 return null;
 
@@ -310,7 +310,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         //                    "Cama Completa" vira "COMPLETA, ..." e a
         //                    "Cabeceira" solta vira uma CABECEIRA fixa na
         //                    parede.
-        private static void Montar_Descricao(clsBriridor_Destino objBriridor, String sRotulo, String sVariante, String sTamanho, Int32 iBriridor)
+        private static void Montar_Descricao(clsLinha_Destino objLinha, String sRotulo, String sVariante, String sTamanho, Int32 iLinha)
         {
             String sRot     = Regex.Replace(Normalizar(sRotulo), @"\s+", " ").Trim();
             String sTercos = sVariante.Length > 0 ? sVariante + ", " : String.Empty;
@@ -319,9 +319,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // avulsa.
             if (sRot.StartsWith(cntTipo_Cabeceira))
             {
-                objBriridor.Tipo_Produto         = cntTipo_Cabeceira;
+                objLinha.Tipo_Produto         = cntTipo_Cabeceira;
                 // Same example: "FIXA PAREDE, QUARTO, P/ CAMA SOLTEIRO".
-                objBriridor.Descricao_Acabamento = "FIXA PAREDE, " + sTercos + "P/ CAMA " + sTamanho;
+                objLinha.Descricao_Acabamento = "FIXA PAREDE, " + sTercos + "P/ CAMA " + sTamanho;
                 return;
             }
 
@@ -331,10 +331,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // CAMA, so it reaches this branch.
             if (sRot.StartsWith(cntTipo_Cama) && objMatch_Estrutura.Success)
             {
-                objBriridor.Tipo_Produto         = cntTipo_Cama;
+                objLinha.Tipo_Produto         = cntTipo_Cama;
                 // With title "NAPA" QUARTO and label "Cama Estrutura Baú" under Solteiro, this
                 // gives "ESTR BAU, QUARTO, SOLTEIRO".
-                objBriridor.Descricao_Acabamento = "ESTR " + objMatch_Estrutura.Groups["estrutura"].Value.Trim() + ", " + sTercos + sTamanho;
+                objLinha.Descricao_Acabamento = "ESTR " + objMatch_Estrutura.Groups["estrutura"].Value.Trim() + ", " + sTercos + sTamanho;
 
                 return;
             }
@@ -342,12 +342,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // Exact match only. Any other label throws below with its 1-based row.
             if (sRot == "CAMA COMPLETA")
             {
-                objBriridor.Tipo_Produto         = cntTipo_Cama;
-                objBriridor.Descricao_Acabamento = "COMPLETA, " + sTercos + sTamanho;
+                objLinha.Tipo_Produto         = cntTipo_Cama;
+                objLinha.Descricao_Acabamento = "COMPLETA, " + sTercos + sTamanho;
                 return;
             }
 
-            throw new Exception("O rótulo \"" + sRotulo + "\" da briridor " + (iBriridor + 1) + " da origem não é conhecido pelo esquema " + cntCodigo + ".");
+            throw new Exception("O rótulo \"" + sRotulo + "\" da linha " + (iLinha + 1) + " da origem não é conhecido pelo esquema " + cntCodigo + ".");
         }
 
         // Normalizar - Tira acento, deixa em maiusculo e so guarda o que serve

@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Cama = "CAMA";
         private const string cntTipo_Cabeceira = "CABECEIRA";
-        private const string cntBriridor_Produto = "QUARTOS";
+        private const string cntLinha_Produto = "QUARTOS";
         private const string cntUnidade = "UN";
         /// <summary>
         /// Number of rows below the anchor row that belong to its block. The anchor row itself is
@@ -48,8 +48,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
-            List<clsBriridor_Destino> listSaida = new List<clsBriridor_Destino>();
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
+            List<clsLinha_Destino> listSaida = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objUsado = objPlanilha.GetUsedRange();
@@ -58,32 +58,32 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             List<clsColchao> listColchoes = Pegar_Colchoes(objPlanilha, objUsado);
 
             foreach (clsColchao itemColchao in listColchoes) {
-                int iBriridor_Final = Pegar_Ultima_Briridor(itemColchao, listColchoes, objUsado);
+                int iLinha_Final = Pegar_Ultima_Linha(itemColchao, listColchoes, objUsado);
                 int iColuna_Final = Pegar_Ultima_Coluna(itemColchao, listColchoes, objUsado);
 
-                for (int iBriridor = itemColchao.Briridor; iBriridor <= iBriridor_Final; iBriridor++) {
+                for (int iLinha = itemColchao.Linha; iLinha <= iLinha_Final; iLinha++) {
                     for (int iColuna_Preco = itemColchao.Coluna; iColuna_Preco <= iColuna_Final; iColuna_Preco++) {
                         // The anchor cell holds text, so it yields no price and is skipped.
-                        double? iCusto_Fabrica = Pegar_Numero(objPlanilha, iBriridor, iColuna_Preco);
+                        double? iCusto_Fabrica = Pegar_Numero(objPlanilha, iLinha, iColuna_Preco);
                         if (!iCusto_Fabrica.HasValue)
                             continue;
 
                         // The label is read per cell, so prices on one row can have different
                         // labels when text sits between them.
-                        string sRotulo = Pegar_Rotulo(objPlanilha, objUsado, iBriridor, iColuna_Preco);
+                        string sRotulo = Pegar_Rotulo(objPlanilha, objUsado, iLinha, iColuna_Preco);
 
-                        clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                        objBriridor.Nome_Produto = objTitulo.Nome;
-                        objBriridor.Referencia_Fornecedor = objTitulo.Nome;
-                        objBriridor.Briridor_Produto = cntBriridor_Produto;
-                        objBriridor.Unidade = cntUnidade;
-                        objBriridor.Custo = iCusto_Fabrica;
+                        clsLinha_Destino objLinha = new clsLinha_Destino();
+                        objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha.Nome_Produto = objTitulo.Nome;
+                        objLinha.Referencia_Fornecedor = objTitulo.Nome;
+                        objLinha.Linha_Produto = cntLinha_Produto;
+                        objLinha.Unidade = cntUnidade;
+                        objLinha.Custo = iCusto_Fabrica;
 
-                        Montar_Descricao(objBriridor, sRotulo, objTitulo.Variante, itemColchao.Tamanho, iBriridor);
+                        Montar_Descricao(objLinha, sRotulo, objTitulo.Variante, itemColchao.Tamanho, iLinha);
 
-                        listSaida.Add(objBriridor);
+                        listSaida.Add(objLinha);
                     }
                 }
             }
@@ -125,7 +125,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // O nome do modelo pode vir acompanhado da variante, como em "RIVALE COM COFRE".
                 // Separando uma coisa da outra evitamos que a variante vire parte do nome do produto
-                // e se repita na descrição de cada briridor gerada pelo esquema.
+                // e se repita na descrição de cada linha gerada pelo esquema.
                 int iPosicao_Com = sNome.IndexOf(" COM ", StringComparison.Ordinal);
                 if (iPosicao_Com > 0) {
                     sSufixo = sNome.Substring(iPosicao_Com + 1);
@@ -157,15 +157,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return objTitulo;
             }
 
-            throw new Exception("O título com o nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O título com o nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         private static List<clsColchao> Pegar_Colchoes(Worksheet objPlanilha, CellRange objIntervalo) {
             List<clsColchao> listSaida = new List<clsColchao>();
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++) {
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++) {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++) {
-                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     // The text must start with COLCH, not just contain it as in schema 053. Each
                     // anchor gets the first size in myTamanhos found in its text.
                     if (!sTexto.StartsWith("COLCH"))
@@ -174,7 +174,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     foreach (string sTamanho in myTamanhos) {
                         if (Regex.IsMatch(sTexto, @"\b" + sTamanho + @"\b")) {
                             clsColchao objColchao = new clsColchao();
-                            objColchao.Briridor = iBriridor;
+                            objColchao.Linha = iLinha;
                             objColchao.Coluna = iColuna;
                             objColchao.Tamanho = sTamanho;
 
@@ -191,18 +191,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return listSaida;
         }
 
-        private static int Pegar_Ultima_Briridor(clsColchao objColchao, List<clsColchao> listColchoes, CellRange objIntervalo) {
+        private static int Pegar_Ultima_Linha(clsColchao objColchao, List<clsColchao> listColchoes, CellRange objIntervalo) {
             // Anchor on row 10: the block covers rows 10 to 14. It is cut at the bottom of the
             // used range and at the row before the next anchor below in the same column.
-            int iFim = Math.Min(objColchao.Briridor + cntLinhas_Bloco, objIntervalo.BottomRowIndex);
+            int iFim = Math.Min(objColchao.Linha + cntLinhas_Bloco, objIntervalo.BottomRowIndex);
 
             foreach (clsColchao itemOutro in listColchoes) {
                 if (itemOutro.Coluna != objColchao.Coluna)
                     continue;
-                if (itemOutro.Briridor <= objColchao.Briridor)
+                if (itemOutro.Linha <= objColchao.Linha)
                     continue;
-                if (itemOutro.Briridor - 1 < iFim)
-                    iFim = itemOutro.Briridor - 1;
+                if (itemOutro.Linha - 1 < iFim)
+                    iFim = itemOutro.Linha - 1;
             }
 
             return iFim;
@@ -216,7 +216,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             int iFim = objIntervalo.RightColumnIndex;
 
             foreach (clsColchao itemOutro in listColchoes) {
-                if (itemOutro.Briridor != objColchao.Briridor)
+                if (itemOutro.Linha != objColchao.Linha)
                     continue;
                 if (itemOutro.Coluna <= objColchao.Coluna)
                     continue;
@@ -227,21 +227,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return iFim;
         }
 
-        private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna_Preco) {
+        private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna_Preco) {
             // Searches leftward for the nearest cell containing a letter, so text cells holding
             // only digits or symbols are passed over. On the anchor row this can return the anchor
             // text itself.
             for (int iColuna = iColuna_Preco - 1; iColuna >= objIntervalo.LeftColumnIndex; iColuna--) {
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (Regex.IsMatch(sTexto, @"\p{L}") && Normalizar(sTexto) != "N/C")
                     return sTexto;
             }
 
-            throw new Exception($"O preço da briridor {iBriridor + 1} da origem não tem rótulo à esquerda.");
+            throw new Exception($"O preço da linha {iLinha + 1} da origem não tem rótulo à esquerda.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna) {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna) {
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsText)
                 return string.Empty;
@@ -249,8 +249,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna) {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna) {
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
                 return null;
@@ -258,28 +258,28 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return objCelula.Value.NumericValue;
         }
 
-        private static void Montar_Descricao(clsBriridor_Destino objBriridor, string sRotulo, string sVariante, string sTamanho, int iBriridor) {
+        private static void Montar_Descricao(clsLinha_Destino objLinha, string sRotulo, string sVariante, string sTamanho, int iLinha) {
             string sRotulo_Normalizado = Regex.Replace(Normalizar(sRotulo), @"\s+", " ").Trim();
             string sPrefixo_Variante = sVariante.Length > 0 ? sVariante + ", " : string.Empty;
 
             if (sRotulo_Normalizado == "CAMA COMPLETA" ||
                     sRotulo_Normalizado.StartsWith("COLCH")) {
-                objBriridor.Tipo_Produto = cntTipo_Cama;
-                objBriridor.Descricao_Acabamento = "COMPLETA, " + sPrefixo_Variante + sTamanho;
+                objLinha.Tipo_Produto = cntTipo_Cama;
+                objLinha.Descricao_Acabamento = "COMPLETA, " + sPrefixo_Variante + sTamanho;
                 return;
             }
 
             // Only an exact "CABECEIRA" label is accepted. The description has no leading label
             // text, for example "81, P/ CAMA KING" or just "P/ CAMA KING".
             if (sRotulo_Normalizado == cntTipo_Cabeceira) {
-                objBriridor.Tipo_Produto = cntTipo_Cabeceira;
-                objBriridor.Descricao_Acabamento = sPrefixo_Variante + "P/ CAMA " + sTamanho;
+                objLinha.Tipo_Produto = cntTipo_Cabeceira;
+                objLinha.Descricao_Acabamento = sPrefixo_Variante + "P/ CAMA " + sTamanho;
                 return;
             }
 
             // Any other label stops the whole import instead of emitting a row with an unknown
             // type.
-            throw new Exception($"O rótulo \"{sRotulo}\" da briridor {iBriridor + 1} da origem não é conhecido pelo esquema {cntCodigo}.");
+            throw new Exception($"O rótulo \"{sRotulo}\" da linha {iLinha + 1} da origem não é conhecido pelo esquema {cntCodigo}.");
         }
 
         private static string Normalizar(string sTexto) {
@@ -305,7 +305,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         private class clsColchao {
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             public int Coluna { get; set; }
             public string Tamanho { get; set; }
         }

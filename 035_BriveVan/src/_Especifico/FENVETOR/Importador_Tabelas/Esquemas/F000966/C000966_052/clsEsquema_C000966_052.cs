@@ -24,7 +24,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     ///     Cama com Cabeceira        7.416
     ///                 Cabeceira
     ///     E as celulas ficam so na coluna 'Solteiro'. Para nao pegar o preco
-    ///     de uma familia na briridor de baixo e colar no tamanho errado, o bloco
+    ///     de uma familia na linha de baixo e colar no tamanho errado, o bloco
     ///     de um tamanho so vai ate antes do proximo "Colchão ...".
     /// </summary>
     public class clsEsquema_C000966_052 : IEsquema
@@ -39,8 +39,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntTipo_Cama = "CAMA";
         private const string cntTipo_Cabeceira = "CABECEIRA";
 
-        // Briridor_Produto do ERP e a unidade.
-        private const string cntBriridor_Produto = "QUARTOS";
+        // Linha_Produto do ERP e a unidade.
+        private const string cntLinha_Produto = "QUARTOS";
         private const string cntUnidade = "UN";
 
         // Quantas linhas cada tamanho ocupa: o rotulo, a cama, a cama com
@@ -70,7 +70,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Cada colchao da planilha: em que celula comeca e em que tamanho.
         private class clsColchao
         {
-            public Int32 Briridor   { get; set; }
+            public Int32 Linha   { get; set; }
             public Int32 Coluna  { get; set; }
             public String Tamanho { get; set; }
         }
@@ -78,9 +78,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Processar - Ponto de entrada da implantacao. Recebe o arquivo do
         //             fornecedor e devolve os precos em linhas prontas para a
         //             pagina do fornecedor.
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listDestino = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listDestino = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -94,37 +94,37 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             foreach (clsColchao objColchao in listColchoes)
             {
-                Int32 iUltima_Briridor  = Pegar_Ultima_Briridor(objColchao, listColchoes, objIntervalo);
+                Int32 iUltima_Linha  = Pegar_Ultima_Linha(objColchao, listColchoes, objIntervalo);
                 Int32 iUltima_Coluna = Pegar_Ultima_Coluna(objColchao, listColchoes, objIntervalo);
 
                 // The loops start on the label cell itself. It is text, so it yields no price, but
                 // any number to its right on that same row is read as a price.
-                for (Int32 iBriridor = objColchao.Briridor; iBriridor <= iUltima_Briridor; iBriridor++)
+                for (Int32 iLinha = objColchao.Linha; iLinha <= iUltima_Linha; iLinha++)
                 {
                     for (Int32 iColuna = objColchao.Coluna; iColuna <= iUltima_Coluna; iColuna++)
                     {
-                        Double? iPreco = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                        Double? iPreco = Pegar_Numero(objPlanilha, iLinha, iColuna);
                         if (iPreco == null)
                             continue;
 
-                        // Uma briridor pode ficar em branco no meio do bloco,
+                        // Uma linha pode ficar em branco no meio do bloco,
                         // mas o "N/C" de uma estrutura sem cama tem que ficar
                         // de fora, entao so o preco numerico vira produto.
-                        String sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, iBriridor, iColuna);
+                        String sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, iLinha, iColuna);
 
-                        clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                        objBriridor.Codigo_Fornecedor     = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor            = objContexto.Nome_Fornecedor;
-                        objBriridor.Nome_Produto          = objTitulo.Nome;
+                        clsLinha_Destino objLinha = new clsLinha_Destino();
+                        objLinha.Codigo_Fornecedor     = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor            = objContexto.Nome_Fornecedor;
+                        objLinha.Nome_Produto          = objTitulo.Nome;
                         // The reference and the product name both come from the title.
-                        objBriridor.Referencia_Fornecedor = objTitulo.Nome;
-                        objBriridor.Briridor_Produto         = cntBriridor_Produto;
-                        objBriridor.Unidade               = cntUnidade;
-                        objBriridor.Custo                 = iPreco;
+                        objLinha.Referencia_Fornecedor = objTitulo.Nome;
+                        objLinha.Linha_Produto         = cntLinha_Produto;
+                        objLinha.Unidade               = cntUnidade;
+                        objLinha.Custo                 = iPreco;
 
-                        Montar_Descricao(objBriridor, sRotulo, objTitulo.Variante, objColchao.Tamanho, iBriridor);
+                        Montar_Descricao(objLinha, sRotulo, objTitulo.Variante, objColchao.Tamanho, iLinha);
 
-                        listDestino.Add(objBriridor);
+                        listDestino.Add(objLinha);
                     }
                 }
             }
@@ -219,7 +219,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                        };
             }
 
-            throw new Exception("O título com o nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O título com o nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         // Pegar_Colchoes - Acha as celulas "Colchão <tamanho>". Podem estar
@@ -228,11 +228,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
             List<clsColchao> listRetorno = new List<clsColchao>();
 
-            for (Int32 iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    String sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    String sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     // The text is already uppercase and has no accents, so "Colchão Queen" is
                     // compared as "COLCHAO QUEEN".
                     if (!sTexto.StartsWith("COLCH"))
@@ -246,7 +246,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         {
                             listRetorno.Add(new clsColchao
                                             {
-                                                Briridor  = iBriridor,
+                                                Linha  = iLinha,
                                                 Coluna = iColuna,
                                                 Tamanho = sTamanho
                                             });
@@ -262,15 +262,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return listRetorno;
         }
 
-        // Pegar_Ultima_Briridor - Ultima briridor que pode ter preco deste bloco: no
+        // Pegar_Ultima_Linha - Ultima linha que pode ter preco deste bloco: no
         //                      maximo as quatro depois do rotulo do colchao,
         //                      mas nunca chega no rotulo do proximo tamanho.
-        private static Int32 Pegar_Ultima_Briridor(clsColchao objColchao, List<clsColchao> listColchoes, CellRange objIntervalo)
+        private static Int32 Pegar_Ultima_Linha(clsColchao objColchao, List<clsColchao> listColchoes, CellRange objIntervalo)
         {
             // The block runs from the mattress label row through the four rows below it, so five
             // rows are scanned, and never past the last used row. For example, a label on row 10
             // covers rows 10 to 14.
-            Int32 iRetorno = Math.Min(objColchao.Briridor + cntLinhas_Bloco, objIntervalo.BottomRowIndex);
+            Int32 iRetorno = Math.Min(objColchao.Linha + cntLinhas_Bloco, objIntervalo.BottomRowIndex);
 
             foreach (clsColchao objOutro in listColchoes)
             {
@@ -278,9 +278,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // above it. For example, a label on row 10 with the next one on row 12 covers rows
                 // 10 to 11. Labels in other columns never limit it.
                 if (objOutro.Coluna == objColchao.Coluna &&
-                    objOutro.Briridor > objColchao.Briridor && objOutro.Briridor - 1 < iRetorno)
+                    objOutro.Linha > objColchao.Linha && objOutro.Linha - 1 < iRetorno)
                 {
-                    iRetorno = objOutro.Briridor - 1;
+                    iRetorno = objOutro.Linha - 1;
                 }
             }
 
@@ -288,7 +288,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Pegar_Ultima_Coluna - Ultima coluna do bloco, que vai ate antes do
-        //                       rotulo do proximo colchao na mesma briridor.
+        //                       rotulo do proximo colchao na mesma linha.
         private static Int32 Pegar_Ultima_Coluna(clsColchao objColchao, List<clsColchao> listColchoes, CellRange objIntervalo)
         {
             Int32 iRetorno = objIntervalo.RightColumnIndex;
@@ -298,7 +298,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // Only a label on the same row and further right cuts the block, to the column
                 // before it. For example, labels in columns 2 and 6 give the first block columns 2
                 // to 5. With no such label, the block runs to the last used column.
-                if (objOutro.Briridor == objColchao.Briridor &&
+                if (objOutro.Linha == objColchao.Linha &&
                     objOutro.Coluna > objColchao.Coluna && objOutro.Coluna - 1 < iRetorno)
                 {
                     iRetorno = objOutro.Coluna - 1;
@@ -308,13 +308,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return iRetorno;
         }
 
-        // Pegar_Rotulo - O rotulo de um preco esta na mesma briridor, mais para a
+        // Pegar_Rotulo - O rotulo de um preco esta na mesma linha, mais para a
         //                esquerda: "Cama", "Cama com Cabeceira", "Cabeceira"...
-        private static String Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, Int32 iBriridor, Int32 iColuna_Preco)
+        private static String Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, Int32 iLinha, Int32 iColuna_Preco)
         {
             for (Int32 iColuna = iColuna_Preco - 1; iColuna >= objIntervalo.LeftColumnIndex; iColuna--)
             {
-                String sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                String sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 // The nearest text to the left that has at least one letter is taken. Text made
                 // only of digits or symbols is passed over. Numeric cells read as empty here. The
                 // search is not limited to the block and can run to the first used column.
@@ -322,13 +322,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     return sTexto;
             }
 
-            throw new Exception("O preço da briridor " + (iBriridor + 1) + " da origem não tem rótulo à esquerda.");
+            throw new Exception("O preço da linha " + (iLinha + 1) + " da origem não tem rótulo à esquerda.");
         }
 
         // Pegar_Texto - Texto da celula como vem gravado na planilha (exibido).
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Only text cells give text. Numbers and empty cells give an empty string.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsText)
                 return String.Empty;
@@ -338,9 +338,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Pegar_Numero - Valor numerico da celula. Em branco e N/C retornam
         //                nulo para o chamador saber que nao e preco.
-        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Text such as "N/C" is not numeric and gives null.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
                 return null;
@@ -352,7 +352,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         //                      O tamanho sai do proprio bloco em que o preco
         //                      esta: o "Cama" abaixo do "Colchão Queen" e de
         //                      uma cama Queen, nao do tamanho da aba.
-        private static void Montar_Descricao(clsBriridor_Destino objBriridor, String sRotulo, String sVariante, String sTamanho, Int32 iBriridor)
+        private static void Montar_Descricao(clsLinha_Destino objLinha, String sRotulo, String sVariante, String sTamanho, Int32 iLinha)
         {
             String sRot     = Regex.Replace(Normalizar(sRotulo), @"\s+", " ").Trim();
             String sTercos  = sVariante.Length > 0 ? sVariante + ", " : String.Empty;
@@ -362,8 +362,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // CABECEIRA, QUEEN".
             if (sRot == "CAMA COMPLETA" || sRot.StartsWith("COLCH"))
             {
-                objBriridor.Tipo_Produto      = cntTipo_Cama;
-                objBriridor.Descricao_Acabamento = "COMPLETA, " + sTercos + sTamanho;
+                objLinha.Tipo_Produto      = cntTipo_Cama;
+                objLinha.Descricao_Acabamento = "COMPLETA, " + sTercos + sTamanho;
                 return;
             }
 
@@ -372,14 +372,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // QUEEN".
             if (sRot == cntTipo_Cabeceira)
             {
-                objBriridor.Tipo_Produto      = cntTipo_Cabeceira;
-                objBriridor.Descricao_Acabamento = sTercos + "P/ CAMA " + sTamanho;
+                objLinha.Tipo_Produto      = cntTipo_Cabeceira;
+                objLinha.Descricao_Acabamento = sTercos + "P/ CAMA " + sTamanho;
                 return;
             }
 
             // Any other label stops the whole import, including "CAMA" and "CAMA COM CABECEIRA".
             // Row numbers in messages are 1-based.
-            throw new Exception("O rótulo \"" + sRotulo + "\" da briridor " + (iBriridor + 1) + " da origem não é conhecido pelo esquema " + cntCodigo + ".");
+            throw new Exception("O rótulo \"" + sRotulo + "\" da linha " + (iLinha + 1) + " da origem não é conhecido pelo esquema " + cntCodigo + ".");
         }
 
         // Normalizar - Tira acento, deixa em maiusculo e so guarda o que serve

@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntRotulo_Colchao = "COLCH";
         private const string cntTipo_Cama = "CAMA";
         private const string cntTipo_Cabeceira = "CABECEIRA";
-        private const string cntBriridor_Produto = "QUARTOS";
+        private const string cntLinha_Produto = "QUARTOS";
         private const string cntUnidade = "UN";
 
         /// <summary>
@@ -57,8 +57,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
-            List<clsBriridor_Destino> listSaida = new List<clsBriridor_Destino>();
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
+            List<clsLinha_Destino> listSaida = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objUsado = objPlanilha.GetUsedRange();
@@ -69,10 +69,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // Rows are scanned from just below the header to the end of the used range. A row with
             // no number under any size column is skipped before its label is read, so note or
             // spacer rows without a label do not throw.
-            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objUsado.BottomRowIndex; iBriridor++) {
+            for (int iLinha = objCabecalho.Linha + 1; iLinha <= objUsado.BottomRowIndex; iLinha++) {
                 bool bTem_Preco = false;
                 foreach (clsTamanho itemTamanho in objCabecalho.Tamanhos) {
-                    if (Pegar_Numero(objPlanilha, iBriridor, itemTamanho.Coluna).HasValue)
+                    if (Pegar_Numero(objPlanilha, iLinha, itemTamanho.Coluna).HasValue)
                         bTem_Preco = true;
                 }
 
@@ -80,25 +80,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     continue;
 
                 // The label is read once per row and shared by every size priced on that row.
-                string sRotulo = Pegar_Rotulo(objPlanilha, objUsado, objCabecalho, iBriridor);
+                string sRotulo = Pegar_Rotulo(objPlanilha, objUsado, objCabecalho, iLinha);
 
                 foreach (clsTamanho itemTamanho in objCabecalho.Tamanhos) {
-                    double? iCusto_Fabrica = Pegar_Numero(objPlanilha, iBriridor, itemTamanho.Coluna);
+                    double? iCusto_Fabrica = Pegar_Numero(objPlanilha, iLinha, itemTamanho.Coluna);
                     if (!iCusto_Fabrica.HasValue)
                         continue;
 
-                    clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                    objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                    objBriridor.Nome_Produto = objTitulo.Nome;
-                    objBriridor.Referencia_Fornecedor = objTitulo.Nome;
-                    objBriridor.Briridor_Produto = cntBriridor_Produto;
-                    objBriridor.Unidade = cntUnidade;
-                    objBriridor.Custo = iCusto_Fabrica;
+                    clsLinha_Destino objLinha = new clsLinha_Destino();
+                    objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                    objLinha.Nome_Produto = objTitulo.Nome;
+                    objLinha.Referencia_Fornecedor = objTitulo.Nome;
+                    objLinha.Linha_Produto = cntLinha_Produto;
+                    objLinha.Unidade = cntUnidade;
+                    objLinha.Custo = iCusto_Fabrica;
 
-                    Montar_Descricao(objBriridor, sRotulo, objTitulo.Variante, itemTamanho.Nome, iBriridor);
+                    Montar_Descricao(objLinha, sRotulo, objTitulo.Variante, itemTamanho.Nome, iLinha);
 
-                    listSaida.Add(objBriridor);
+                    listSaida.Add(objLinha);
                 }
             }
 
@@ -155,7 +155,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return objTitulo;
             }
 
-            throw new Exception("O título com o nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+            throw new Exception("O título com o nome do produto não foi encontrado na primeira linha da planilha de origem.");
         }
 
         /// <summary>
@@ -164,12 +164,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// is found as COLCHAO.
         /// </summary>
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo) {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++) {
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++) {
                 clsCabecalho objCabecalho = new clsCabecalho();
-                objCabecalho.Briridor = iBriridor;
+                objCabecalho.Linha = iLinha;
 
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++) {
-                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     if (!sTexto.Contains(cntRotulo_Colchao))
                         continue;
 
@@ -192,22 +192,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("O cabeçalho dos colchões (SOLTEIRO / CASAL / QUEEN / KING) não foi encontrado na planilha de origem.");
         }
 
-        private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iBriridor) {
+        private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iLinha) {
             // Sizes are added left to right, so index 0 is the leftmost price column. The label
             // must lie somewhere to its left.
             int iColuna_Preco = objCabecalho.Tamanhos[0].Coluna;
 
             for (int iColuna = objIntervalo.LeftColumnIndex; iColuna < iColuna_Preco; iColuna++) {
-                string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sTexto.Length > 0)
                     return sTexto;
             }
 
-            throw new Exception($"A briridor {iBriridor + 1} da origem tem preço mas não tem rótulo à esquerda.");
+            throw new Exception($"A linha {iLinha + 1} da origem tem preço mas não tem rótulo à esquerda.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna) {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna) {
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only text cells count. A number or a numeric formula result returns an empty string
             // here.
@@ -217,8 +217,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna) {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna) {
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only numeric cells count as prices. A price typed as text is treated as empty.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
@@ -227,7 +227,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return objCelula.Value.NumericValue;
         }
 
-        private static void Montar_Descricao(clsBriridor_Destino objBriridor, string sRotulo, string sVariante, string sTamanho, int iBriridor) {
+        private static void Montar_Descricao(clsLinha_Destino objLinha, string sRotulo, string sVariante, string sTamanho, int iLinha) {
             string sRotulo_Normalizado = Normalizar(sRotulo);
 
             // A descrição no destino não carrega a altura (32 cm, etc.): ela fica implícita no código.
@@ -235,7 +235,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             sRotulo_Normalizado = Regex.Replace(sRotulo_Normalizado, @"\s+", " ").Trim();
 
             if (!myRotulos.ContainsKey(sRotulo_Normalizado))
-                throw new Exception($"O rótulo \"{sRotulo}\" da briridor {iBriridor + 1} da origem não está na tabela de rótulos do esquema {cntCodigo}.");
+                throw new Exception($"O rótulo \"{sRotulo}\" da linha {iLinha + 1} da origem não está na tabela de rótulos do esquema {cntCodigo}.");
 
             clsRotulo objRotulo = myRotulos[sRotulo_Normalizado];
             // The variant goes between the label description and the size. For example, "FIXA
@@ -245,8 +245,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // O tamanho entra no mesmo padrão dos outros esquemas: direto na descrição para cama,
             // e como "P/ CAMA <tamanho>" para cabeceira.
-            objBriridor.Tipo_Produto = objRotulo.Tipo;
-            objBriridor.Descricao_Acabamento = objRotulo.Tipo == cntTipo_Cabeceira
+            objLinha.Tipo_Produto = objRotulo.Tipo;
+            objLinha.Descricao_Acabamento = objRotulo.Tipo == cntTipo_Cabeceira
                     ? objRotulo.Descricao + ", " + sPrefixo_Variante + "P/ CAMA " + sTamanho
                     : objRotulo.Descricao + ", " + sPrefixo_Variante + sTamanho;
         }
@@ -280,7 +280,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Tamanhos = new List<clsTamanho>();
             }
 
-            public int Briridor { get; set; }
+            public int Linha { get; set; }
             /// <summary>
             /// Columns in left-to-right order. Pegar_Cabecalho only returns a header with at least
             /// two entries.

@@ -10,12 +10,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     // Importação de tabela de preços de fábrica - 000966_053 (camas e cabeceiras)
     //
     // Layout da planilha de origem (aba "PreçosFabrica"):
-    //   Briridor 1    -> título (nome do produto): "CAMAS E CABECEIRAS ""VELHA QUERIDA"""
-    //   Briridor N    -> cabeçalho dos colchões: SOLTEIRO / CASAL / QUEEN / KING
+    //   Linha 1    -> título (nome do produto): "CAMAS E CABECEIRAS ""VELHA QUERIDA"""
+    //   Linha N    -> cabeçalho dos colchões: SOLTEIRO / CASAL / QUEEN / KING
     //   Linhas N+ -> rótulos (tipo + tamanho) à esquerda e preços por célula
     //
-    // A unidade de captura é a briridor da origem. Para cada rótulo + tamanho com preço
-    // é gerada uma briridor no Destino.
+    // A unidade de captura é a linha da origem. Para cada rótulo + tamanho com preço
+    // é gerada uma linha no Destino.
     public class clsEsquema_C000966_053 : IEsquema
     {
         public const String cntCodigo = "000966_053";
@@ -28,7 +28,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const String cntTipo_Cabeceira = "CABECEIRA";
 
-        private const String cntBriridor_Produto = "QUARTOS";
+        private const String cntLinha_Produto = "QUARTOS";
 
         private const String cntUnidade = "UN";
 
@@ -63,9 +63,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Every generated row comes from a numeric cell under a header size. A missing sheet,
         /// title, header or label, an unlisted label, or no price at all raises an exception.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             // The title is read from the top row of this range, not necessarily from sheet row 1.
@@ -74,39 +74,39 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             clsTitulo objTitulo = Pegar_Titulo(objPlanilha, objIntervalo);
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
 
-            // Cada briridor abaixo do cabeçalho define um rótulo (tipo + tamanho) e, horizontalmente,
+            // Cada linha abaixo do cabeçalho define um rótulo (tipo + tamanho) e, horizontalmente,
             // os preços de cada tamanho de colchão constante do cabeçalho
-            for (Int32 iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // Apenas linhas que possuem preço em algum tamanho de colchão definem um produto de origem
                 Boolean bTem_Preco = false;
                 // A price must be a numeric cell. Prices typed as text leave the row skipped.
                 foreach (clsTamanho objTamanho in objCabecalho.Tamanhos)
-                    if (Pegar_Numero(objPlanilha, iBriridor, objTamanho.Coluna).HasValue) bTem_Preco = true;
+                    if (Pegar_Numero(objPlanilha, iLinha, objTamanho.Coluna).HasValue) bTem_Preco = true;
 
                 if (!bTem_Preco) continue;
 
                 // Rows with a price but no label abort the import.
-                String sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, objCabecalho, iBriridor);
+                String sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, objCabecalho, iLinha);
 
                 foreach (clsTamanho objTamanho in objCabecalho.Tamanhos)
                 {
-                    Double? dPreco = Pegar_Numero(objPlanilha, iBriridor, objTamanho.Coluna);
+                    Double? dPreco = Pegar_Numero(objPlanilha, iLinha, objTamanho.Coluna);
                     if (!dPreco.HasValue) continue;
 
-                    clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                    objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                    objBriridor.Nome_Produto = objTitulo.Nome;
+                    clsLinha_Destino objLinha = new clsLinha_Destino();
+                    objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                    objLinha.Nome_Produto = objTitulo.Nome;
                     // The variant from the title stays out of the reference and appears only in
                     // the description.
-                    objBriridor.Referencia_Fornecedor = objTitulo.Nome;
-                    objBriridor.Briridor_Produto = cntBriridor_Produto;
-                    objBriridor.Unidade = cntUnidade;
-                    objBriridor.Custo = dPreco;
-                    Montar_Descricao(objBriridor, sRotulo, objTitulo.Variante, objTamanho.Nome, iBriridor);
+                    objLinha.Referencia_Fornecedor = objTitulo.Nome;
+                    objLinha.Linha_Produto = cntLinha_Produto;
+                    objLinha.Unidade = cntUnidade;
+                    objLinha.Custo = dPreco;
+                    Montar_Descricao(objLinha, sRotulo, objTitulo.Variante, objTamanho.Nome, iLinha);
 
-                    objLinhas.Add(objBriridor);
+                    objLinhas.Add(objLinha);
                 }
             }
 
@@ -130,7 +130,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw (new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem."));
         }
 
-        // O nome extraído da primeira briridor da origem vale para todas as linhas geradas na importação
+        // O nome extraído da primeira linha da origem vale para todas as linhas geradas na importação
         private static clsTitulo Pegar_Titulo(Worksheet objPlanilha, CellRange objIntervalo)
         {
             // The first text cell found in the top row must be the title. A mismatch throws
@@ -158,21 +158,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return (objTitulo);
             }
 
-            throw (new Exception("O título com o nome do produto não foi encontrado na primeira briridor da planilha de origem."));
+            throw (new Exception("O título com o nome do produto não foi encontrado na primeira linha da planilha de origem."));
         }
 
         // O cabeçalho dos colchões (SOLTEIRO / CASAL / QUEEN / KING) pode não estar perto das
         // bordas da aba, por isso procuramos dentro do intervalo utilizado até achar as células
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (Int32 iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 clsCabecalho objCabecalho = new clsCabecalho();
-                objCabecalho.Briridor = iBriridor;
+                objCabecalho.Linha = iLinha;
 
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    String sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    String sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     // Normalizar strips accents, so COLCHÃO and COLCHAO both contain COLCH.
                     if (!sTexto.Contains(cntRotulo_Colchao)) continue;
 
@@ -199,33 +199,33 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Rótulo (tipo + tamanho) da origem fica sempre à esquerda do primeiro tamanho do cabeçalho
-        private static String Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, Int32 iBriridor)
+        private static String Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, Int32 iLinha)
         {
             // Sizes were added left to right, so this is the leftmost price column.
             Int32 iColuna_Fim = objCabecalho.Tamanhos[0].Coluna;
 
             for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna < iColuna_Fim; iColuna++)
             {
-                String sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                String sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sTexto.Length > 0) return (sTexto);
             }
 
             // Adding one shows the spreadsheet row number rather than the zero-based index.
-            throw (new Exception("A briridor " + (iBriridor + 1).ToString() + " da origem tem preço mas não tem rótulo à esquerda."));
+            throw (new Exception("A linha " + (iLinha + 1).ToString() + " da origem tem preço mas não tem rótulo à esquerda."));
         }
 
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only text cells return text. Numeric cells read as empty.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsText) return (String.Empty);
             return (Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim());
         }
 
-        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return (null);
             return (objCelula.Value.NumericValue);
@@ -236,7 +236,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Exemplos:
         //   CABECEIRA P/ PAREDE  -> "FIXA PAREDE, P/ CAMA CASAL"
         //   CAMA COMPLETA LISA   -> "COMPLETA LISA, KING"
-        private static void Montar_Descricao(clsBriridor_Destino objBriridor, String sRotulo, String sVariante, String sTamanho, Int32 iBriridor)
+        private static void Montar_Descricao(clsLinha_Destino objLinha, String sRotulo, String sVariante, String sTamanho, Int32 iLinha)
         {
             // Desconsidera trechos entre parênteses e normaliza múltiplos espaços para facilitar o lookup
             String sChave = Regex.Replace(Normalizar(sRotulo), @"\([^)]*\)", " ");
@@ -245,16 +245,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // New entries in myRotulos must use the normalized key: uppercase, unaccented, no
             // parenthesised parts, single spaces.
-            if (!myRotulos.ContainsKey(sChave)) throw (new Exception("O rótulo \"" + sRotulo + "\" da briridor " + (iBriridor + 1).ToString() + " da origem não está na tabela de rótulos do esquema " + cntCodigo + "."));
+            if (!myRotulos.ContainsKey(sChave)) throw (new Exception("O rótulo \"" + sRotulo + "\" da linha " + (iLinha + 1).ToString() + " da origem não está na tabela de rótulos do esquema " + cntCodigo + "."));
 
             clsRotulo objRotulo = myRotulos[sChave];
             // Example: CAMA COMPLETA CAPITONET, size QUEEN and no variant gives "COMPLETA
             // CAPITONET, QUEEN".
             String sSufixoVariante = sVariante.Length > 0 ? sVariante + ", " : String.Empty;
 
-            objBriridor.Tipo_Produto = objRotulo.Tipo;
+            objLinha.Tipo_Produto = objRotulo.Tipo;
             // Cabeceira: o tamanho é precedido de "P/ CAMA "; cama: descrição + variante + tamanho.
-            objBriridor.Descricao_Acabamento = objRotulo.Tipo == cntTipo_Cabeceira
+            objLinha.Descricao_Acabamento = objRotulo.Tipo == cntTipo_Cabeceira
                 ? objRotulo.Descricao + ", " + sSufixoVariante + "P/ CAMA " + sTamanho
                 : objRotulo.Descricao + ", " + sSufixoVariante + sTamanho;
         }
@@ -283,7 +283,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Briridor is zero-based. Tamanhos holds two or more sizes, in column order.
+        /// Linha is zero-based. Tamanhos holds two or more sizes, in column order.
         /// </summary>
         private class clsCabecalho
         {
@@ -292,7 +292,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Tamanhos = new List<clsTamanho>();
             }
 
-            public Int32 Briridor { get; set; }
+            public Int32 Linha { get; set; }
 
             public List<clsTamanho> Tamanhos { get; private set; }
         }

@@ -14,10 +14,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		//--- Planilha da origem onde estão os preços ---
 		private const string cntPlanilha_Origem = "PreçosFabrica";
 
-		//--- Rótulo da briridor de colchão, primeira faixa da matriz dos preços ---
+		//--- Rótulo da linha de colchão, primeira faixa da matriz dos preços ---
 		private const string cntRotulo_Colchao = "COLCH";
 
-		//--- Produtos gerados: o tipo do produto e a briridor que o item gerado recebe ---
+		//--- Produtos gerados: o tipo do produto e a linha que o item gerado recebe ---
 		private const string cntTipo_Cama = "CAMA";
 		/// <summary>
 		/// Labels mapped to this type get "P/ CAMA" before the size in their description.
@@ -26,7 +26,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		/// <summary>
 		/// Every generated line goes to the same product line and unit.
 		/// </summary>
-		private const string cntBriridor_Produto = "QUARTOS";
+		private const string cntLinha_Produto = "QUARTOS";
 		private const string cntUnidade = "UN";
 
 		//--- Tabela rótulo -> tipo e descrição das linhas da matriz de preços ---
@@ -54,10 +54,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+		public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 		{
 			// Each price cell becomes one line: label row x size column.
-			List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+			List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
 			Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 			CellRange objIntervalo = objPlanilha.GetUsedRange();
@@ -69,20 +69,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
 
 			//--- Logo abaixo do cabeçalho começam as linhas de preço da matriz ---
-			for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (int iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 			{
 				// Only the size columns count as prices. Numbers elsewhere in the row are ignored.
 				bool bTem_Preco = false;
 
 				foreach (clsTamanho objTamanho in objCabecalho.Tamanhos)
 				{
-					if (Pegar_Numero(objPlanilha, iBriridor, objTamanho.Coluna) != null)
+					if (Pegar_Numero(objPlanilha, iLinha, objTamanho.Coluna) != null)
 					{
 						bTem_Preco = true;
 					}
 				}
 
-				//--- Briridor sem nenhum preço só separa uma seção da outra, passa direto ---
+				//--- Linha sem nenhum preço só separa uma seção da outra, passa direto ---
 				if (bTem_Preco == false)
 				{
 					// The label is only required on rows that carry a price.
@@ -90,11 +90,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				}
 
 				// The label is read once per row and shared by every size on it.
-				string sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, objCabecalho, iBriridor);
+				string sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, objCabecalho, iLinha);
 
 				foreach (clsTamanho objTamanho in objCabecalho.Tamanhos)
 				{
-					double? nCusto = Pegar_Numero(objPlanilha, iBriridor, objTamanho.Coluna);
+					double? nCusto = Pegar_Numero(objPlanilha, iLinha, objTamanho.Coluna);
 
 					//--- Cada célula de preço é um produto, a combinação rótulo x tamanho ---
 					if (nCusto == null)
@@ -104,22 +104,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 						continue;
 					}
 
-					clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+					clsLinha_Destino objLinha = new clsLinha_Destino();
 
-					objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-					objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+					objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+					objLinha.Fornecedor = objContexto.Nome_Fornecedor;
 					// Every line shares the title name. Label and size differ only in the
 					// description.
-					objBriridor.Nome_Produto = objTitulo.Nome;
-					objBriridor.Referencia_Fornecedor = objTitulo.Nome;
-					objBriridor.Briridor_Produto = cntBriridor_Produto;
-					objBriridor.Unidade = cntUnidade;
-					objBriridor.Custo = nCusto;
+					objLinha.Nome_Produto = objTitulo.Nome;
+					objLinha.Referencia_Fornecedor = objTitulo.Nome;
+					objLinha.Linha_Produto = cntLinha_Produto;
+					objLinha.Unidade = cntUnidade;
+					objLinha.Custo = nCusto;
 
 					// Also sets the product type. It throws when the label is not in myRotulos.
-					Montar_Descricao(objBriridor, sRotulo, objTitulo.Variante, objTamanho.Nome, iBriridor);
+					Montar_Descricao(objLinha, sRotulo, objTitulo.Variante, objTamanho.Nome, iLinha);
 
-					listLinhas.Add(objBriridor);
+					listLinhas.Add(objLinha);
 				}
 			}
 
@@ -160,7 +160,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		//--- O título fica na primeira briridor do intervalo usado ---
+		//--- O título fica na primeira linha do intervalo usado ---
 		private static clsTitulo Pegar_Titulo(Worksheet objPlanilha, CellRange objIntervalo)
 		{
 			// Only the first non-empty text cell of the top row is checked. If it is not a valid
@@ -196,22 +196,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				return objTitulo;
 			}
 
-			throw new Exception("O título com o nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+			throw new Exception("O título com o nome do produto não foi encontrado na primeira linha da planilha de origem.");
 		}
 
 		//==========================================================================================
-		//--- Acha a briridor que tem pelo menos dois tamanhos de colchão nas colunas ---
+		//--- Acha a linha que tem pelo menos dois tamanhos de colchão nas colunas ---
 		private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
 		{
 			// The scan starts at the top row. The first row with two or more size columns wins.
-			for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 			{
 				clsCabecalho objCabecalho = new clsCabecalho();
-				objCabecalho.Briridor = iBriridor;
+				objCabecalho.Linha = iLinha;
 
 				for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 				{
-					string sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+					string sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
 
 					// Only cells naming a mattress (COLCH...) are considered, so a stray "KING"
 					// elsewhere is not a column.
@@ -247,8 +247,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		//--- O rótulo da briridor de preço fica antes da primeira coluna de tamanho ---
-		private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iBriridor)
+		//--- O rótulo da linha de preço fica antes da primeira coluna de tamanho ---
+		private static string Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, int iLinha)
 		{
 			// Sizes were added left to right, so item 0 is the leftmost size column and labels sit
 			// before it.
@@ -257,7 +257,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			// The leftmost non-empty text cell wins. Numeric cells are not labels.
 			for (int iColuna = objIntervalo.LeftColumnIndex; iColuna < iColuna_Fim; iColuna++)
 			{
-				string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+				string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
 				if (sTexto.Length > 0)
 				{
@@ -265,14 +265,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				}
 			}
 
-			throw new Exception(string.Format("A briridor {0} da origem tem preço mas não tem rótulo à esquerda.", iBriridor + 1));
+			throw new Exception(string.Format("A linha {0} da origem tem preço mas não tem rótulo à esquerda.", iLinha + 1));
 		}
 
 		//==========================================================================================
 		//--- O texto da célula, "" se vazia ou não for texto ---
-		private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
 		{
-			Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 			// Numbers, dates and errors count as empty here, even when shown as text.
 			if (objCelula.Value.IsEmpty == true || objCelula.Value.IsText == false)
@@ -286,9 +286,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		//==========================================================================================
 		//--- O valor numérico da célula, null se vazia ou não for número ---
-		private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
 		{
-			Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 			// A number stored as text is not a price here.
 			if (objCelula.Value.IsEmpty == true || objCelula.Value.IsNumeric == false)
@@ -300,7 +300,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		private static void Montar_Descricao(clsBriridor_Destino objBriridor, string sRotulo, string sVariante, string sTamanho, int iBriridor)
+		private static void Montar_Descricao(clsLinha_Destino objLinha, string sRotulo, string sVariante, string sTamanho, int iLinha)
 		{
 			//--- O nome do rótulo casa com a tabela sem o que a fábrica põe entre parênteses ---
 			string sChave = System.Text.RegularExpressions.Regex.Replace(Normalizar(sRotulo), @"\([^)]*\)", " ");
@@ -311,7 +311,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			{
 				// An unknown label stops the import, so each new label has to be added to
 				// myRotulos.
-				throw new Exception(string.Format("O rótulo \"{0}\" da briridor {1} da origem não está na tabela de rótulos do esquema {2}.", sRotulo, iBriridor + 1, cntCodigo));
+				throw new Exception(string.Format("O rótulo \"{0}\" da linha {1} da origem não está na tabela de rótulos do esquema {2}.", sRotulo, iLinha + 1, cntCodigo));
 			}
 
 			clsRotulo objRotulo = myRotulos[sChave];
@@ -319,10 +319,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			//--- A variante do título é parte da descrição ---
 			string sVariante_Texto = (sVariante.Length > 0) ? sVariante + ", " : string.Empty;
 
-			objBriridor.Tipo_Produto = objRotulo.Tipo;
+			objLinha.Tipo_Produto = objRotulo.Tipo;
 
 			//--- A cabeceira escreve "P/ CAMA" antes do tamanho ---
-			objBriridor.Descricao_Acabamento = (objRotulo.Tipo == cntTipo_Cabeceira)
+			objLinha.Descricao_Acabamento = (objRotulo.Tipo == cntTipo_Cabeceira)
 				? objRotulo.Descricao + ", " + sVariante_Texto + "P/ CAMA " + sTamanho
 				: objRotulo.Descricao + ", " + sVariante_Texto + sTamanho;
 		}
@@ -371,7 +371,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				this.Tamanhos = new List<clsTamanho>();
 			}
 
-			public int Briridor { get; set; }
+			public int Linha { get; set; }
 			/// <summary>
 			/// Filled in header column order, left to right. There are at least two once
 			/// Pegar_Cabecalho returns it.

@@ -10,12 +10,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     // Importação de tabela de preços de fábrica - 000966_054
     //
     // Layout da planilha de origem (aba "PreçosFabrica"):
-    //   Briridor 1    -> título (nome do produto): "CAMAS E CABECEIRAS ""AGATA"""
-    //   Briridor N    -> cabeçalho dos colchões: SOLTEIRO / CASAL / QUEEN / KING
+    //   Linha 1    -> título (nome do produto): "CAMAS E CABECEIRAS ""AGATA"""
+    //   Linha N    -> cabeçalho dos colchões: SOLTEIRO / CASAL / QUEEN / KING
     //   Linhas N+ -> rótulos (tipo + tamanho) à esquerda e preços por célula
     //
-    // A unidade de captura é a briridor da origem. Para cada rótulo + tamanho com preço
-    // é gerada uma briridor no Destino.
+    // A unidade de captura é a linha da origem. Para cada rótulo + tamanho com preço
+    // é gerada uma linha no Destino.
     public class clsEsquema_C000966_054 : IEsquema
     {
         public const String cntCodigo = "000966_054";
@@ -28,7 +28,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const String cntTipo_Cabeceira = "CABECEIRA";
 
-        private const String cntBriridor_Produto = "QUARTOS";
+        private const String cntLinha_Produto = "QUARTOS";
 
         private const String cntUnidade = "UN";
 
@@ -66,9 +66,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// when the sheet, title, header, a label or every price is missing, or when a label is not
         /// in myRotulos.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             // Every scan is bounded by the used range, so the title row is the top used row, which
@@ -78,40 +78,40 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             clsTitulo objTitulo = Pegar_Titulo(objPlanilha, objIntervalo);
             clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
 
-            // Cada briridor abaixo do cabeçalho define um rótulo (tipo + tamanho) e, horizontalmente,
+            // Cada linha abaixo do cabeçalho define um rótulo (tipo + tamanho) e, horizontalmente,
             // os preços de cada tamanho de colchão constante do cabeçalho
-            for (Int32 iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objCabecalho.Linha + 1; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // Apenas linhas que possuem preço em algum tamanho de colchão definem um produto de origem
                 Boolean bTem_Preco = false;
                 // Only numeric cells count as a price. A row whose size cells are empty or hold
                 // text is skipped without needing a label.
                 foreach (clsTamanho objTamanho in objCabecalho.Tamanhos)
-                    if (Pegar_Numero(objPlanilha, iBriridor, objTamanho.Coluna).HasValue) bTem_Preco = true;
+                    if (Pegar_Numero(objPlanilha, iLinha, objTamanho.Coluna).HasValue) bTem_Preco = true;
 
                 if (!bTem_Preco) continue;
 
                 // A priced row without a label fails the whole import instead of being dropped.
-                String sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, objCabecalho, iBriridor);
+                String sRotulo = Pegar_Rotulo(objPlanilha, objIntervalo, objCabecalho, iLinha);
 
                 foreach (clsTamanho objTamanho in objCabecalho.Tamanhos)
                 {
-                    Double? dPreco = Pegar_Numero(objPlanilha, iBriridor, objTamanho.Coluna);
+                    Double? dPreco = Pegar_Numero(objPlanilha, iLinha, objTamanho.Coluna);
                     if (!dPreco.HasValue) continue;
 
-                    clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                    objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                    objBriridor.Nome_Produto = objTitulo.Nome;
+                    clsLinha_Destino objLinha = new clsLinha_Destino();
+                    objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                    objLinha.Nome_Produto = objTitulo.Nome;
                     // The reference is the bare product name. The title variant goes only into the
                     // finish description.
-                    objBriridor.Referencia_Fornecedor = objTitulo.Nome;
-                    objBriridor.Briridor_Produto = cntBriridor_Produto;
-                    objBriridor.Unidade = cntUnidade;
-                    objBriridor.Custo = dPreco;
-                    Montar_Descricao(objBriridor, sRotulo, objTitulo.Variante, objTamanho.Nome, iBriridor);
+                    objLinha.Referencia_Fornecedor = objTitulo.Nome;
+                    objLinha.Linha_Produto = cntLinha_Produto;
+                    objLinha.Unidade = cntUnidade;
+                    objLinha.Custo = dPreco;
+                    Montar_Descricao(objLinha, sRotulo, objTitulo.Variante, objTamanho.Nome, iLinha);
 
-                    objLinhas.Add(objBriridor);
+                    objLinhas.Add(objLinha);
                 }
             }
 
@@ -137,7 +137,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw (new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem."));
         }
 
-        // O nome extraído da primeira briridor da origem vale para todas as linhas geradas na importação
+        // O nome extraído da primeira linha da origem vale para todas as linhas geradas na importação
         private static clsTitulo Pegar_Titulo(Worksheet objPlanilha, CellRange objIntervalo)
         {
             // Only the first non-empty text cell of the top row is tested. If it does not match,
@@ -165,21 +165,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return (objTitulo);
             }
 
-            throw (new Exception("O título com o nome do produto não foi encontrado na primeira briridor da planilha de origem."));
+            throw (new Exception("O título com o nome do produto não foi encontrado na primeira linha da planilha de origem."));
         }
 
         // O cabeçalho dos colchões (SOLTEIRO / CASAL / QUEEN / KING) pode não estar perto das
         // bordas da aba, por isso procuramos dentro do intervalo utilizado até achar as células
         private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (Int32 iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 clsCabecalho objCabecalho = new clsCabecalho();
-                objCabecalho.Briridor = iBriridor;
+                objCabecalho.Linha = iLinha;
 
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    String sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    String sTexto = Normalizar(Pegar_Texto(objPlanilha, iLinha, iColuna));
                     // A cell that names a size but lacks COLCH is ignored.
                     if (!sTexto.Contains(cntRotulo_Colchao)) continue;
 
@@ -206,24 +206,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Rótulo (tipo + tamanho) da origem fica sempre à esquerda do primeiro tamanho do cabeçalho
-        private static String Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, Int32 iBriridor)
+        private static String Pegar_Rotulo(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, Int32 iLinha)
         {
             // Tamanhos[0] is the leftmost size column because the header is scanned left to right.
             Int32 iColuna_Fim = objCabecalho.Tamanhos[0].Coluna;
 
             for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna < iColuna_Fim; iColuna++)
             {
-                String sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                String sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sTexto.Length > 0) return (sTexto);
             }
 
             // Adding one turns the zero-based index into the row number shown in the spreadsheet.
-            throw (new Exception("A briridor " + (iBriridor + 1).ToString() + " da origem tem preço mas não tem rótulo à esquerda."));
+            throw (new Exception("A linha " + (iLinha + 1).ToString() + " da origem tem preço mas não tem rótulo à esquerda."));
         }
 
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Numbers and dates read as empty here, so only text cells can be a title, header or
             // label.
@@ -231,9 +231,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return (Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim());
         }
 
-        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static Double? Pegar_Numero(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric) return (null);
             return (objCelula.Value.NumericValue);
@@ -244,7 +244,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Exemplos:
         //   CABECEIRA P/ PAREDE                       -> "FIXA PAREDE, P/ CAMA CASAL"
         //   CAMA COM PESEIRA (título com - COMPLETA)  -> "C/PESEIRA, COMPLETA, CASAL"
-        private static void Montar_Descricao(clsBriridor_Destino objBriridor, String sRotulo, String sVariante, String sTamanho, Int32 iBriridor)
+        private static void Montar_Descricao(clsLinha_Destino objLinha, String sRotulo, String sVariante, String sTamanho, Int32 iLinha)
         {
             // Desconsidera trechos entre parênteses e normaliza múltiplos espaços para facilitar o lookup
             String sChave = Regex.Replace(Normalizar(sRotulo), @"\([^)]*\)", " ");
@@ -253,16 +253,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Keys in myRotulos must be written in this form: uppercase, no accents, no
             // parenthesised parts, single spaces.
-            if (!myRotulos.ContainsKey(sChave)) throw (new Exception("O rótulo \"" + sRotulo + "\" da briridor " + (iBriridor + 1).ToString() + " da origem não está na tabela de rótulos do esquema " + cntCodigo + "."));
+            if (!myRotulos.ContainsKey(sChave)) throw (new Exception("O rótulo \"" + sRotulo + "\" da linha " + (iLinha + 1).ToString() + " da origem não está na tabela de rótulos do esquema " + cntCodigo + "."));
 
             clsRotulo objRotulo = myRotulos[sChave];
             // Example: FIXA PAREDE with variant COMPLETA and size KING gives "FIXA PAREDE,
             // COMPLETA, P/ CAMA KING". With no variant it gives "FIXA PAREDE, P/ CAMA KING".
             String sSufixoVariante = sVariante.Length > 0 ? sVariante + ", " : String.Empty;
 
-            objBriridor.Tipo_Produto = objRotulo.Tipo;
+            objLinha.Tipo_Produto = objRotulo.Tipo;
             // Cabeceira: o tamanho é precedido de "P/ CAMA "; cama: descrição + variante + tamanho.
-            objBriridor.Descricao_Acabamento = objRotulo.Tipo == cntTipo_Cabeceira
+            objLinha.Descricao_Acabamento = objRotulo.Tipo == cntTipo_Cabeceira
                 ? objRotulo.Descricao + ", " + sSufixoVariante + "P/ CAMA " + sTamanho
                 : objRotulo.Descricao + ", " + sSufixoVariante + sTamanho;
         }
@@ -292,7 +292,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Briridor is the zero-based header row. Tamanhos holds at least two entries, in column
+        /// Linha is the zero-based header row. Tamanhos holds at least two entries, in column
         /// order.
         /// </summary>
         private class clsCabecalho
@@ -302,7 +302,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Tamanhos = new List<clsTamanho>();
             }
 
-            public Int32 Briridor { get; set; }
+            public Int32 Linha { get; set; }
 
             public List<clsTamanho> Tamanhos { get; private set; }
         }

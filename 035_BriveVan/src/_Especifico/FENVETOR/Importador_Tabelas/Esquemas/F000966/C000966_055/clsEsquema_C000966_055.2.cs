@@ -14,14 +14,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		//--- Planilha da origem onde estão os preços ---
 		private const string cntPlanilha_Origem = "PreçosFabrica";
 
-		//--- Produtos gerados: o tipo do produto e a briridor que o item gerado recebe ---
+		//--- Produtos gerados: o tipo do produto e a linha que o item gerado recebe ---
 		private const string cntTipo_Cama = "CAMA";
 		/// <summary>
 		/// Used both as the name for numbered structures and as the description for a named TURCA
 		/// bed.
 		/// </summary>
 		private const string cntNome_Estruturas = "TURCA";
-		private const string cntBriridor_Produto = "QUARTOS";
+		private const string cntLinha_Produto = "QUARTOS";
 		private const string cntUnidade = "UN";
 
 		//--- Descrição das estruturas, pela chave normalizada do título da estrutura ---
@@ -55,40 +55,40 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+		public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 		{
 			// Filled by Processar_Bloco, one block at a time, in sheet order.
-			List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+			List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
 			Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 			CellRange objIntervalo = objPlanilha.GetUsedRange();
 
 			//--- Cada bloco de linhas não vazias é uma estrutura (ou CAMA TURCA) com os preços de colchão ---
-			int iBriridor = objIntervalo.TopRowIndex;
+			int iLinha = objIntervalo.TopRowIndex;
 
 			// Blank rows separate blocks. The name and structure never carry from one block to the
 			// next.
-			while (iBriridor <= objIntervalo.BottomRowIndex)
+			while (iLinha <= objIntervalo.BottomRowIndex)
 			{
-				if (Briridor_Vazia(objPlanilha, objIntervalo, iBriridor) == true)
+				if (Linha_Vazia(objPlanilha, objIntervalo, iLinha) == true)
 				{
-					iBriridor++;
+					iLinha++;
 					continue;
 				}
 
-				int iFim = iBriridor;
+				int iFim = iLinha;
 
 				// The block ends at the last non-empty row before a blank row or the end of the
 				// range.
-				while (iFim + 1 <= objIntervalo.BottomRowIndex && Briridor_Vazia(objPlanilha, objIntervalo, iFim + 1) == false)
+				while (iFim + 1 <= objIntervalo.BottomRowIndex && Linha_Vazia(objPlanilha, objIntervalo, iFim + 1) == false)
 				{
 					iFim++;
 				}
 
 				// A block with no price adds nothing and raises no error.
-				Processar_Bloco(objPlanilha, objIntervalo, iBriridor, iFim, objContexto, listLinhas);
+				Processar_Bloco(objPlanilha, objIntervalo, iLinha, iFim, objContexto, listLinhas);
 
-				iBriridor = iFim + 1;
+				iLinha = iFim + 1;
 			}
 
 			if (listLinhas.Count == 0)
@@ -101,18 +101,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		//==========================================================================================
 		//--- Varre as células do bloco: o texto diz qual estrutura/turca está em uso agora ---
-		private static void Processar_Bloco(Worksheet objPlanilha, CellRange objIntervalo, int iInicio, int iFim, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+		private static void Processar_Bloco(Worksheet objPlanilha, CellRange objIntervalo, int iInicio, int iFim, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
 		{
 			// Prices are collected first and given a name only at the end of the block.
 			List<clsPreco> listPrecos = new List<clsPreco>();
 			string sTurca_Nome = null;
 			string sEstrutura = null;
 
-			for (int iBriridor = iInicio; iBriridor <= iFim; iBriridor++)
+			for (int iLinha = iInicio; iLinha <= iFim; iLinha++)
 			{
 				for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 				{
-					string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+					string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
 					if (sTexto.Length == 0)
 					{
@@ -127,7 +127,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					{
 						if (myEstruturas.ContainsKey(sChave) == false)
 						{
-							throw new Exception(string.Format("A estrutura \"{0}\" (briridor {1} da origem) não está na tabela do esquema {2}.", sTexto, iBriridor + 1, cntCodigo));
+							throw new Exception(string.Format("A estrutura \"{0}\" (linha {1} da origem) não está na tabela do esquema {2}.", sTexto, iLinha + 1, cntCodigo));
 						}
 
 						// Example: a structure 1 block with a CASAL price gives name TURCA and
@@ -154,7 +154,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 						// A COLCH label with no size word, or no number to its right, is skipped
 						// without error.
 						string sTamanho = Pegar_Tamanho(sChave);
-						double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, iColuna);
+						double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iLinha, iColuna);
 
 						if (sTamanho != null && nCusto != null)
 						{
@@ -178,19 +178,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 			foreach (clsPreco objPreco in listPrecos)
 			{
-				clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+				clsLinha_Destino objLinha = new clsLinha_Destino();
 
-				objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-				objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-				objBriridor.Tipo_Produto = cntTipo_Cama;
-				objBriridor.Nome_Produto = sTurca_Nome;
-				objBriridor.Referencia_Fornecedor = sTurca_Nome;
-				objBriridor.Descricao_Acabamento = sEstrutura + ", " + objPreco.Tamanho;
-				objBriridor.Briridor_Produto = cntBriridor_Produto;
-				objBriridor.Unidade = cntUnidade;
-				objBriridor.Custo = objPreco.Custo;
+				objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+				objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+				objLinha.Tipo_Produto = cntTipo_Cama;
+				objLinha.Nome_Produto = sTurca_Nome;
+				objLinha.Referencia_Fornecedor = sTurca_Nome;
+				objLinha.Descricao_Acabamento = sEstrutura + ", " + objPreco.Tamanho;
+				objLinha.Linha_Produto = cntLinha_Produto;
+				objLinha.Unidade = cntUnidade;
+				objLinha.Custo = objPreco.Custo;
 
-				listLinhas.Add(objBriridor);
+				listLinhas.Add(objLinha);
 			}
 		}
 
@@ -212,13 +212,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		//==========================================================================================
 		//--- O preço do colchão é a primeira célula à direita com valor numérico ---
-		private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+		private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
 		{
 			// Text cells in between are skipped. The search only stops at a number or at the right
 			// edge of the range.
 			for (int iC = iColuna + 1; iC <= objIntervalo.RightColumnIndex; iC++)
 			{
-				Cell objCelula = objPlanilha.Cells[iBriridor, iC];
+				Cell objCelula = objPlanilha.Cells[iLinha, iC];
 
 				//--- Checa o valor, não o texto da célula ---
 				if (objCelula.Value.IsNumeric == true)
@@ -231,13 +231,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		private static bool Briridor_Vazia(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor)
+		private static bool Linha_Vazia(Worksheet objPlanilha, CellRange objIntervalo, int iLinha)
 		{
 			for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 			{
 				// Any value at all, including a number or a formula result, makes the row part of
 				// a block.
-				if (objPlanilha.Cells[iBriridor, iColuna].Value.IsEmpty == false)
+				if (objPlanilha.Cells[iLinha, iColuna].Value.IsEmpty == false)
 				{
 					return false;
 				}
@@ -247,9 +247,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+		private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
 		{
-			Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+			Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 			// Numbers and other non-text values give "", so they are never read as labels.
 			if (objCelula.Value.IsEmpty == true || objCelula.Value.IsText == false)

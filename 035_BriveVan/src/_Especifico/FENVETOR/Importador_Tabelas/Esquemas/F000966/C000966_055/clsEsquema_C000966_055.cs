@@ -18,7 +18,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const String cntPlanilha_Origem = "PreçosFabrica";
         private const String cntTipo_Cama = "CAMA";
         private const String cntNome_Estruturas = "TURCA";
-        private const String cntBriridor_Produto = "QUARTOS";
+        private const String cntLinha_Produto = "QUARTOS";
         private const String cntUnidade = "UN";
 
         /// <summary>
@@ -53,30 +53,30 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public String Codigo => cntCodigo;
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
-            Int32 iBriridor = objIntervalo.TopRowIndex;
+            Int32 iLinha = objIntervalo.TopRowIndex;
 
-            while (iBriridor <= objIntervalo.BottomRowIndex)
+            while (iLinha <= objIntervalo.BottomRowIndex)
             {
-                if (Briridor_Vazia(objPlanilha, objIntervalo, iBriridor))
+                if (Linha_Vazia(objPlanilha, objIntervalo, iLinha))
                 {
-                    iBriridor++;
+                    iLinha++;
                     continue;
                 }
 
-                Int32 iFim = iBriridor;
+                Int32 iFim = iLinha;
 
                 // Extends the block down to the last row before an empty row or the end of the
                 // used range.
-                while (iFim + 1 <= objIntervalo.BottomRowIndex && !Briridor_Vazia(objPlanilha, objIntervalo, iFim + 1))
+                while (iFim + 1 <= objIntervalo.BottomRowIndex && !Linha_Vazia(objPlanilha, objIntervalo, iFim + 1))
                     iFim++;
 
-                Processar_Bloco(objPlanilha, objIntervalo, iBriridor, iFim, objContexto, listLinhas);
-                iBriridor = iFim + 1;
+                Processar_Bloco(objPlanilha, objIntervalo, iLinha, iFim, objContexto, listLinhas);
+                iLinha = iFim + 1;
             }
 
             if (listLinhas.Count == 0)
@@ -102,17 +102,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception(@"A planilha ""PreçosFabrica"" não foi encontrada no arquivo de origem.");
         }
 
-        private static void Processar_Bloco(Worksheet objPlanilha, CellRange objIntervalo, Int32 iInicio, Int32 iFim, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Bloco(Worksheet objPlanilha, CellRange objIntervalo, Int32 iInicio, Int32 iFim, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             List<clsPreco> listPrecos = new List<clsPreco>();
             String sNome = null;
             String sBase = null;
 
-            for (Int32 iBriridor = iInicio; iBriridor <= iFim; iBriridor++)
+            for (Int32 iLinha = iInicio; iLinha <= iFim; iLinha++)
             {
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    String sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    String sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
 
                     if (sTexto.Length == 0)
                         continue;
@@ -124,7 +124,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     if (myRegex_Estrutura.IsMatch(sTextoNormalizado))
                     {
                         if (!myEstruturas.ContainsKey(sTextoNormalizado))
-                            throw new Exception(String.Format("A estrutura \"{0}\" (briridor {1} da origem) não está na tabela do esquema {2}.", sTexto, iBriridor + 1, cntCodigo));
+                            throw new Exception(String.Format("A estrutura \"{0}\" (linha {1} da origem) não está na tabela do esquema {2}.", sTexto, iLinha + 1, cntCodigo));
 
                         sNome = cntNome_Estruturas;
                         sBase = myEstruturas[sTextoNormalizado];
@@ -154,7 +154,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                     // The cost is the first number to its right in the same row. A mattress label
                     // with no number there is skipped.
-                    Double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, iColuna);
+                    Double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iLinha, iColuna);
 
                     if (nCusto != null)
                         listPrecos.Add(new clsPreco(sTamanho, nCusto.Value));
@@ -170,20 +170,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             foreach (clsPreco objPreco in listPrecos)
             {
-                clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+                clsLinha_Destino objLinha = new clsLinha_Destino();
 
-                objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                objBriridor.Tipo_Produto = cntTipo_Cama;
-                objBriridor.Nome_Produto = sNome;
-                objBriridor.Referencia_Fornecedor = sNome;
+                objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                objLinha.Tipo_Produto = cntTipo_Cama;
+                objLinha.Nome_Produto = sNome;
+                objLinha.Referencia_Fornecedor = sNome;
                 // Example: "ESTR 1 - ABERTA, MADEIRA/LACA, CASAL". For a named trundle bed:
                 // "TURCA, KING".
-                objBriridor.Descricao_Acabamento = sBase + ", " + objPreco.Tamanho;
-                objBriridor.Briridor_Produto = cntBriridor_Produto;
-                objBriridor.Unidade = cntUnidade;
-                objBriridor.Custo = objPreco.Custo;
-                listLinhas.Add(objBriridor);
+                objLinha.Descricao_Acabamento = sBase + ", " + objPreco.Tamanho;
+                objLinha.Linha_Produto = cntLinha_Produto;
+                objLinha.Unidade = cntUnidade;
+                objLinha.Custo = objPreco.Custo;
+                listLinhas.Add(objLinha);
             }
         }
 
@@ -198,11 +198,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return null;
         }
 
-        private static Double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, Int32 iBriridor, Int32 iColuna)
+        private static Double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, Int32 iLinha, Int32 iColuna)
         {
             for (Int32 iIndice = iColuna + 1; iIndice <= objIntervalo.RightColumnIndex; iIndice++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iIndice];
+                Cell objCelula = objPlanilha.Cells[iLinha, iIndice];
 
                 if (objCelula.Value.IsNumeric)
                     return objCelula.Value.NumericValue;
@@ -211,21 +211,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return null;
         }
 
-        private static Boolean Briridor_Vazia(Worksheet objPlanilha, CellRange objIntervalo, Int32 iBriridor)
+        private static Boolean Linha_Vazia(Worksheet objPlanilha, CellRange objIntervalo, Int32 iLinha)
         {
             for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
                 // Any value, numbers included, makes the row non-empty and keeps blocks joined.
-                if (!objPlanilha.Cells[iBriridor, iColuna].Value.IsEmpty)
+                if (!objPlanilha.Cells[iLinha, iColuna].Value.IsEmpty)
                     return false;
             }
 
             return true;
         }
 
-        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        private static String Pegar_Texto(Worksheet objPlanilha, Int32 iLinha, Int32 iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Numbers give empty text here, so prices are only read through Pegar_Numero_Direita.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsText)

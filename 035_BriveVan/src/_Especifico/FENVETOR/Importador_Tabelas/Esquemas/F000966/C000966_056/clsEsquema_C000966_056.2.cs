@@ -14,13 +14,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		//--- Planilha da origem onde estão os preços ---
 		private const string cntPlanilha_Origem = "PreçosFabrica";
 
-		//--- Produtos gerados: o tipo do produto e a briridor que o item gerado recebe ---
+		//--- Produtos gerados: o tipo do produto e a linha que o item gerado recebe ---
 		private const string cntTipo_Cama = "CAMA";
 		/// <summary>
 		/// Name given to the loose spare bed item, since its row has no model list of its own.
 		/// </summary>
 		private const string cntNome_Reserva = "RESERVA";
-		private const string cntBriridor_Produto = "QUARTOS";
+		private const string cntLinha_Produto = "QUARTOS";
 		private const string cntUnidade = "UN";
 
 		//--- Descrição da cama reserva nas camas COMPLETA C/ CAMA RESERVA ---
@@ -35,18 +35,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+		public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 		{
 			// Collects the lines from every priced row. The result is never empty: the method
 			// throws instead.
-			List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+			List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
 			Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 			// Only the used range is scanned, so blank margins around the table are never visited.
 			CellRange objIntervalo = objPlanilha.GetUsedRange();
 
 			// Each row stands alone. No state carries from one row to the next.
-			for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+			for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
 			{
 				List<string> listTextos = new List<string>();
 				double? nCusto = null;
@@ -54,7 +54,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				// Columns are read left to right, so "first" below means the leftmost cell.
 				for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
 				{
-					Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+					Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
 					//--- O preço de fábrica é a primeira célula que traz número ---
 					if (objCelula.Value.IsNumeric == true && nCusto == null)
@@ -71,7 +71,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					}
 				}
 
-				//--- Briridor sem preço não é item de venda ---
+				//--- Linha sem preço não é item de venda ---
 				if (nCusto == null)
 				{
 					// Title, header and note rows carry no number and are skipped silently.
@@ -81,7 +81,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				if (listTextos.Count == 0)
 				{
 					// The row number is reported 1-based, as the spreadsheet shows it.
-					throw new Exception(string.Format("A briridor {0} da origem tem preço mas não tem rótulo.", iBriridor + 1));
+					throw new Exception(string.Format("A linha {0} da origem tem preço mas não tem rótulo.", iLinha + 1));
 				}
 
 				// The key is accent-free upper case, so the regexes below are written without
@@ -96,14 +96,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				if (myRegex_Com_Reserva.IsMatch(sChave) == true)
 				{
 					//--- A mesma descrição vale para cada modelo da lista ---
-					string sDescricao_Cama = "COMPLETA C/ CAMA RESERVA, COLCHÃO SUPERIOR " + Pegar_Superior(sDetalhe, iBriridor) + " E " + cntReserva;
+					string sDescricao_Cama = "COMPLETA C/ CAMA RESERVA, COLCHÃO SUPERIOR " + Pegar_Superior(sDetalhe, iLinha) + " E " + cntReserva;
 
 					// The original detail text is passed, not the normalized one, so model names
 					// keep their accents.
-					foreach (string sModelo in Pegar_Modelos(listTextos[1], iBriridor))
+					foreach (string sModelo in Pegar_Modelos(listTextos[1], iLinha))
 					{
 						// Every model gets the same cost: the row's single price.
-						listLinhas.Add(Montar_Briridor(objContexto, sModelo, sDescricao_Cama, nCusto));
+						listLinhas.Add(Montar_Linha(objContexto, sModelo, sDescricao_Cama, nCusto));
 					}
 				}
 				else if (myRegex_Avulsa.IsMatch(sChave) == true)
@@ -115,13 +115,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					string sDescricao_Avulsa = (sOriginal.Length > 0) ? "AVULSA, " + sOriginal : "AVULSA";
 
 					// The item name is always RESERVA, whatever the label says after AVULSA.
-					listLinhas.Add(Montar_Briridor(objContexto, cntNome_Reserva, sDescricao_Avulsa, nCusto));
+					listLinhas.Add(Montar_Linha(objContexto, cntNome_Reserva, sDescricao_Avulsa, nCusto));
 				}
 				else
 				{
 					// An unknown label stops the whole import rather than dropping the row, so a
 					// sheet change cannot go unnoticed.
-					throw new Exception(string.Format("O rótulo \"{0}\" da briridor {1} da origem não é conhecido pelo esquema {2}.", listTextos[0], iBriridor + 1, cntCodigo));
+					throw new Exception(string.Format("O rótulo \"{0}\" da linha {1} da origem não é conhecido pelo esquema {2}.", listTextos[0], iLinha + 1, cntCodigo));
 				}
 			}
 
@@ -174,7 +174,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		private static string Pegar_Superior(string sDetalhe, int iBriridor)
+		private static string Pegar_Superior(string sDetalhe, int iLinha)
 		{
 			// The size is the text between "COLCHAO SUPERIOR" and "MODELOS". The lazy match stops
 			// at the first MODELOS.
@@ -184,7 +184,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			{
 				// A missing size stops the import, because the description would be incomplete
 				// without it.
-				throw new Exception(string.Format("A medida do colchão superior não foi encontrada na briridor {0} da origem.", iBriridor + 1));
+				throw new Exception(string.Format("A medida do colchão superior não foi encontrada na linha {0} da origem.", iLinha + 1));
 			}
 
 			//--- A medida vem em metros e é escrita em centímetros ---
@@ -198,7 +198,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		//==========================================================================================
 		//--- Os modelos vêm separados por barra ---
-		private static List<string> Pegar_Modelos(string sDetalhe_Original, int iBriridor)
+		private static List<string> Pegar_Modelos(string sDetalhe_Original, int iLinha)
 		{
 			// Whitespace is collapsed before normalizing so that both strings have the same length
 			// and indexes carry over.
@@ -214,7 +214,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 			if (myLista.Success == false)
 			{
-				throw new Exception(string.Format("A lista de modelos não foi encontrada na briridor {0} da origem.", iBriridor + 1));
+				throw new Exception(string.Format("A lista de modelos não foi encontrada na linha {0} da origem.", iLinha + 1));
 			}
 
 			// The list starts at the matched index and runs to the end of the detail. The index
@@ -236,22 +236,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		//==========================================================================================
-		private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome, string sDescricao, double? nCusto)
+		private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome, string sDescricao, double? nCusto)
 		{
 			// Name and supplier reference are always the same text.
-			clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+			clsLinha_Destino objLinha = new clsLinha_Destino();
 
-			objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-			objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-			objBriridor.Tipo_Produto = cntTipo_Cama;
-			objBriridor.Nome_Produto = sNome;
-			objBriridor.Referencia_Fornecedor = sNome;
-			objBriridor.Descricao_Acabamento = sDescricao;
-			objBriridor.Briridor_Produto = cntBriridor_Produto;
-			objBriridor.Unidade = cntUnidade;
-			objBriridor.Custo = nCusto;
+			objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+			objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+			objLinha.Tipo_Produto = cntTipo_Cama;
+			objLinha.Nome_Produto = sNome;
+			objLinha.Referencia_Fornecedor = sNome;
+			objLinha.Descricao_Acabamento = sDescricao;
+			objLinha.Linha_Produto = cntLinha_Produto;
+			objLinha.Unidade = cntUnidade;
+			objLinha.Custo = nCusto;
 
-			return objBriridor;
+			return objLinha;
 		}
 
 		//==========================================================================================

@@ -18,7 +18,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const String cntPlanilha_Origem = "PreçosFabrica";
         private const String cntTipo_Cama = "CAMA";
         private const String cntNome_Reserva = "RESERVA";
-        private const String cntBriridor_Produto = "QUARTOS";
+        private const String cntLinha_Produto = "QUARTOS";
         private const String cntUnidade = "UN";
         private const String cntReserva = "RESERVA 188X88 OU 188X78 C/ ALTURA MÁXIMA DE 14CM";
 
@@ -45,20 +45,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public String Codigo => cntCodigo;
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
 
-            for (Int32 iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 List<String> listTextos = new List<String>();
                 Double? nCusto = null;
 
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                    Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
                     // Only the first number in the row is the cost. Text cells keep column order,
                     // and a cell of only spaces still adds an empty entry.
@@ -73,7 +73,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     continue;
 
                 if (listTextos.Count == 0)
-                    throw new Exception(String.Format("A briridor {0} da origem tem preço mas não tem rótulo.", iBriridor + 1));
+                    throw new Exception(String.Format("A linha {0} da origem tem preço mas não tem rótulo.", iLinha + 1));
 
                 String sRotulo = Normalizar(listTextos[0]);
                 sRotulo = Regex.Replace(sRotulo, @"\s+", " ").Trim();
@@ -81,12 +81,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 if (myRegex_Com_Reserva.IsMatch(sRotulo))
                 {
-                    String sDescricao = "COMPLETA C/ CAMA RESERVA, COLCHÃO SUPERIOR " + Pegar_Superior(sDetalhe, iBriridor) + " E RESERVA 188X88 OU 188X78 C/ ALTURA MÁXIMA DE 14CM";
+                    String sDescricao = "COMPLETA C/ CAMA RESERVA, COLCHÃO SUPERIOR " + Pegar_Superior(sDetalhe, iLinha) + " E RESERVA 188X88 OU 188X78 C/ ALTURA MÁXIMA DE 14CM";
 
                     // By this point Pegar_Superior has already required a match in the second
                     // text, so listTextos[1] exists. Each model gets its own row at the same cost.
-                    foreach (String sModelo in Pegar_Modelos(listTextos[1], iBriridor))
-                        listLinhas.Add(Montar_Briridor(objContexto, sModelo, sDescricao, nCusto));
+                    foreach (String sModelo in Pegar_Modelos(listTextos[1], iLinha))
+                        listLinhas.Add(Montar_Linha(objContexto, sModelo, sDescricao, nCusto));
                 }
                 else if (myRegex_Avulsa.IsMatch(sRotulo))
                 {
@@ -97,11 +97,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     sTamanho = Regex.Replace(sTamanho, @"\s*/\s*", "/").ToUpper();
 
                     String sDescricao = sTamanho.Length > 0 ? "AVULSA, " + sTamanho : "AVULSA";
-                    listLinhas.Add(Montar_Briridor(objContexto, cntNome_Reserva, sDescricao, nCusto));
+                    listLinhas.Add(Montar_Linha(objContexto, cntNome_Reserva, sDescricao, nCusto));
                 }
                 else
                 {
-                    throw new Exception(String.Format("O rótulo \"{0}\" da briridor {1} da origem não é conhecido pelo esquema {2}.", listTextos[0], iBriridor + 1, cntCodigo));
+                    throw new Exception(String.Format("O rótulo \"{0}\" da linha {1} da origem não é conhecido pelo esquema {2}.", listTextos[0], iLinha + 1, cntCodigo));
                 }
             }
 
@@ -139,19 +139,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return iPosicao >= 0 ? sTexto.Substring(iPosicao + sPalavra.Length).Trim() : String.Empty;
         }
 
-        private static String Pegar_Superior(String sDetalhe, Int32 iBriridor)
+        private static String Pegar_Superior(String sDetalhe, Int32 iLinha)
         {
             Match objMatch = myRegex_Superior.Match(sDetalhe);
 
             if (!objMatch.Success)
-                throw new Exception(String.Format("A medida do colchão superior não foi encontrada na briridor {0} da origem.", iBriridor + 1));
+                throw new Exception(String.Format("A medida do colchão superior não foi encontrada na linha {0} da origem.", iLinha + 1));
 
             // Converts every metre measurement inside the match to centimetres. Example: "1,88 X
             // 0,88" gives "188X88".
             return myRegex_Metros.Replace(objMatch.Groups["medida"].Value, m => Converter_Centimetro(m.Groups["l"].Value) + "X" + Converter_Centimetro(m.Groups["p"].Value)).Trim();
         }
 
-        private static List<String> Pegar_Modelos(String sDetalhe_Original, Int32 iBriridor)
+        private static List<String> Pegar_Modelos(String sDetalhe_Original, Int32 iLinha)
         {
             String sDetalhe = Regex.Replace(sDetalhe_Original, @"\s+", " ").Trim();
             String sDetalhe_Normalizado = Normalizar(sDetalhe);
@@ -162,7 +162,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 objMatch = myRegex_Lista_Dois_Pontos.Match(sDetalhe_Normalizado);
 
             if (!objMatch.Success)
-                throw new Exception(String.Format("A lista de modelos não foi encontrada na briridor {0} da origem.", iBriridor + 1));
+                throw new Exception(String.Format("A lista de modelos não foi encontrada na linha {0} da origem.", iLinha + 1));
 
             // Cuts the list from the original text so accents in model names are kept. This relies
             // on normalization keeping the length unchanged.
@@ -179,9 +179,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return listModelos;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, String sNome, String sDescricao, Double? nCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, String sNome, String sDescricao, Double? nCusto)
         {
-            return new clsBriridor_Destino
+            return new clsLinha_Destino
             {
                 Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                 Fornecedor = objContexto.Nome_Fornecedor,
@@ -189,7 +189,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Nome_Produto = sNome,
                 Referencia_Fornecedor = sNome,
                 Descricao_Acabamento = sDescricao,
-                Briridor_Produto = cntBriridor_Produto,
+                Linha_Produto = cntLinha_Produto,
                 Unidade = cntUnidade,
                 Custo = nCusto
             };

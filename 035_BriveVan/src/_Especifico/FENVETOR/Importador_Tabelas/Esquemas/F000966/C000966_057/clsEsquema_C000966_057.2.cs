@@ -24,7 +24,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Produto = "ESPELHO";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         public string Codigo
@@ -32,16 +32,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
 
             string sNome = null;
             string sAcabamento = null;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 string sMedida = null;
                 double? nCusto = null;
@@ -51,7 +51,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                    Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
                     if (objCelula.Value.IsNumeric)
                     {
                         // Only the first number on the row is taken as the cost.
@@ -83,7 +83,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (nCusto == null || sMedida == null)
                 {
                     /// <remarks>
-                    /// Uma briridor só com o nome de um produto. Sem medida, custo e acabamento
+                    /// Uma linha só com o nome de um produto. Sem medida, custo e acabamento
                     /// nada é produzido.
                     /// </remarks>
                     if (sTitulo != null && iColunaTitulo == objIntervalo.LeftColumnIndex)
@@ -96,31 +96,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
 
                 if (sNome == null)
-                    throw new Exception(string.Format("A briridor {0} da origem tem preço antes do título de algum produto.", iBriridor + 1));
+                    throw new Exception(string.Format("A linha {0} da origem tem preço antes do título de algum produto.", iLinha + 1));
 
                 // A row without its own finish reuses the last finish under the same name.
                 if (sAcabamento_Novo != null) sAcabamento = sAcabamento_Novo;
 
                 if (sAcabamento == null)
-                    throw new Exception(string.Format("A briridor {0} da origem tem preço mas não tem acabamento acima dela.", iBriridor + 1));
+                    throw new Exception(string.Format("A linha {0} da origem tem preço mas não tem acabamento acima dela.", iLinha + 1));
 
                 Match objMatch = myRegex_Medida.Match(sMedida);
 
-                clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                objBriridor.Tipo_Produto = cntTipo_Produto;
-                objBriridor.Nome_Produto = sNome;
-                objBriridor.Referencia_Fornecedor = sNome;
-                objBriridor.Descricao_Acabamento = sAcabamento.ToUpper();
-                objBriridor.Largura = Converter_Metro_Centimetro(objMatch.Groups["largura"].Value);
+                clsLinha_Destino objLinha = new clsLinha_Destino();
+                objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                objLinha.Tipo_Produto = cntTipo_Produto;
+                objLinha.Nome_Produto = sNome;
+                objLinha.Referencia_Fornecedor = sNome;
+                objLinha.Descricao_Acabamento = sAcabamento.ToUpper();
+                objLinha.Largura = Converter_Metro_Centimetro(objMatch.Groups["largura"].Value);
                 // The second size goes into depth, not height: "0,80 x 1,20" gives width 80 and
                 // depth 120.
-                objBriridor.Profundidade = Converter_Metro_Centimetro(objMatch.Groups["altura"].Value);
-                objBriridor.Briridor_Produto = cntBriridor_Produto;
-                objBriridor.Unidade = cntUnidade;
-                objBriridor.Custo = nCusto;
-                lstRetorno.Add(objBriridor);
+                objLinha.Profundidade = Converter_Metro_Centimetro(objMatch.Groups["altura"].Value);
+                objLinha.Linha_Produto = cntLinha_Produto;
+                objLinha.Unidade = cntUnidade;
+                objLinha.Custo = nCusto;
+                lstRetorno.Add(objLinha);
             }
 
             if (lstRetorno.Count == 0)

@@ -18,7 +18,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const String cntPlanilha_Origem = "PreçosFabrica";
         private const String cntTipo_Produto = "ESPELHO";
-        private const String cntBriridor_Produto = "FENVETOR";
+        private const String cntLinha_Produto = "FENVETOR";
         private const String cntUnidade = "UN";
 
         /// <summary>
@@ -34,9 +34,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public String Codigo => cntCodigo;
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             // Carried across rows. The product stays until the next title row, and the finish
@@ -44,7 +44,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             String sProduto = null;
             String sAcabamento = null;
 
-            for (Int32 iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (Int32 iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 String sMedida = null;
                 Double? nCusto = null;
@@ -54,7 +54,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 for (Int32 iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+                    Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
                     // Only the first number in the row is the cost. Later numbers are ignored.
                     if (objCelula.Value.IsNumeric)
@@ -89,7 +89,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (nCusto != null && sMedida != null)
                 {
                     if (sProduto == null)
-                        throw new Exception(String.Format("A briridor {0} da origem tem preço antes do título de algum produto.", iBriridor + 1));
+                        throw new Exception(String.Format("A linha {0} da origem tem preço antes do título de algum produto.", iLinha + 1));
 
                     // A priced row with no text before its measurement reuses the finish from an
                     // earlier priced row of the same product.
@@ -97,23 +97,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         sAcabamento = sAcabamento_Parte;
 
                     if (sAcabamento == null)
-                        throw new Exception(String.Format("A briridor {0} da origem tem preço mas não tem acabamento acima dela.", iBriridor + 1));
+                        throw new Exception(String.Format("A linha {0} da origem tem preço mas não tem acabamento acima dela.", iLinha + 1));
 
                     Match objMatch_Medida = myRegex_Medida.Match(sMedida);
-                    clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+                    clsLinha_Destino objLinha = new clsLinha_Destino();
 
-                    objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Nome_Produto = sProduto;
-                    objBriridor.Referencia_Fornecedor = sProduto;
-                    objBriridor.Descricao_Acabamento = sAcabamento.ToUpper();
-                    objBriridor.Largura = Converter_Metro_Centimetro(objMatch_Medida.Groups["largura"].Value);
-                    objBriridor.Profundidade = Converter_Metro_Centimetro(objMatch_Medida.Groups["altura"].Value);
-                    objBriridor.Briridor_Produto = cntBriridor_Produto;
-                    objBriridor.Unidade = cntUnidade;
-                    objBriridor.Custo = nCusto;
-                    listLinhas.Add(objBriridor);
+                    objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Nome_Produto = sProduto;
+                    objLinha.Referencia_Fornecedor = sProduto;
+                    objLinha.Descricao_Acabamento = sAcabamento.ToUpper();
+                    objLinha.Largura = Converter_Metro_Centimetro(objMatch_Medida.Groups["largura"].Value);
+                    objLinha.Profundidade = Converter_Metro_Centimetro(objMatch_Medida.Groups["altura"].Value);
+                    objLinha.Linha_Produto = cntLinha_Produto;
+                    objLinha.Unidade = cntUnidade;
+                    objLinha.Custo = nCusto;
+                    listLinhas.Add(objLinha);
                 }
                 else if (sTitulo != null && iColunaTitulo == objIntervalo.LeftColumnIndex)
                 {

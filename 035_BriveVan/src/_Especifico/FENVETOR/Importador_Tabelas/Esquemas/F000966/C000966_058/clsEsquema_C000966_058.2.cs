@@ -39,7 +39,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntTipo_Acessorio = "ACESSORIO";
         private const string cntNome_Produto = "NOTTE";
         private const string cntEstrutura = "AÇO INOX";
-        private const string cntBriridor_Produto = "QUARTOS";
+        private const string cntLinha_Produto = "QUARTOS";
         private const string cntUnidade = "UN";
 
         public string Codigo
@@ -47,21 +47,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstRetorno = new List<clsLinha_Destino>();
             List<string> lstKit = new List<string>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             string[] sSistemas = null;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // Scans cells left to right; after a title, kit or piece is handled, break leaves
                 // the row, so only the first match per row counts.
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                     if (sTexto.Length == 0) continue;
 
                     // The regexes are written without accents, so they only match this normalized,
@@ -73,13 +73,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         string sSistema = objMatch_Sistema.Groups["sistema"].Value.Trim();
                         if (!mySistemas.ContainsKey(sSistema))
-                            throw new Exception(string.Format("O sistema \"{0}\" (briridor {1} da origem) não está na tabela do esquema {2}.", sTexto, iBriridor + 1, cntCodigo));
+                            throw new Exception(string.Format("O sistema \"{0}\" (linha {1} da origem) não está na tabela do esquema {2}.", sTexto, iLinha + 1, cntCodigo));
 
                         sSistemas = mySistemas[sSistema];
                         break;
                     }
 
-                    double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, iColuna);
+                    double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iLinha, iColuna);
                     if (nCusto == null) continue;
 
                     if (myRegex_Kit.IsMatch(sTexto2))
@@ -92,8 +92,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                             lstKit.Add(sKit);
                             // The kit row has no measures and the fixed description, whatever the
                             // cell says.
-                            clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, cntTipo_Acessorio, "KIT DE DOBRADIÇAS LATERAIS (2 LADOS)", nCusto);
-                            lstRetorno.Add(objBriridor);
+                            clsLinha_Destino objLinha = Montar_Linha(objContexto, cntTipo_Acessorio, "KIT DE DOBRADIÇAS LATERAIS (2 LADOS)", nCusto);
+                            lstRetorno.Add(objLinha);
                         }
 
                         break;
@@ -103,7 +103,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     if (!objMatch_Peca.Success) continue;
 
                     if (sSistemas == null)
-                        throw new Exception(string.Format("A peça da briridor {0} da origem vem antes do título de algum SISTEMA \"NOTTE\".", iBriridor + 1));
+                        throw new Exception(string.Format("A peça da linha {0} da origem vem antes do título de algum SISTEMA \"NOTTE\".", iLinha + 1));
 
                     List<string> lstLarguras = new List<string>();
                     lstLarguras.Add(objMatch_Peca.Groups["largura"].Value);
@@ -117,11 +117,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         foreach (string sLargura in lstLarguras)
                         {
-                            clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, cntTipo_Cabeceira, sPrefixo + cntEstrutura + ", " + sSistema2, nCusto);
+                            clsLinha_Destino objLinha = Montar_Linha(objContexto, cntTipo_Cabeceira, sPrefixo + cntEstrutura + ", " + sSistema2, nCusto);
                             // Example: "1,60" gives 160 and "1,20" gives 120.
-                            objBriridor.Largura = Converter_Metro_Centimetro(sLargura);
-                            objBriridor.Altura = Converter_Metro_Centimetro(objMatch_Peca.Groups["altura"].Value);
-                            lstRetorno.Add(objBriridor);
+                            objLinha.Largura = Converter_Metro_Centimetro(sLargura);
+                            objLinha.Altura = Converter_Metro_Centimetro(objMatch_Peca.Groups["altura"].Value);
+                            lstRetorno.Add(objLinha);
                         }
                     }
 
@@ -155,19 +155,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsText) return string.Empty;
 
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
             for (int iNumero = iColuna + 1; iNumero <= objIntervalo.RightColumnIndex; iNumero++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iNumero];
+                Cell objCelula = objPlanilha.Cells[iLinha, iNumero];
                 if (objCelula.Value.IsNumeric)
                     return objCelula.Value.NumericValue;
             }
@@ -175,16 +175,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return null;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sTipo, string sDescricao, double? nCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sTipo, string sDescricao, double? nCusto)
         {
-            clsBriridor_Destino objRetorno = new clsBriridor_Destino();
+            clsLinha_Destino objRetorno = new clsLinha_Destino();
             objRetorno.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
             objRetorno.Fornecedor = objContexto.Nome_Fornecedor;
             objRetorno.Tipo_Produto = sTipo;
             objRetorno.Nome_Produto = cntNome_Produto;
             objRetorno.Referencia_Fornecedor = cntNome_Produto;
             objRetorno.Descricao_Acabamento = sDescricao;
-            objRetorno.Briridor_Produto = cntBriridor_Produto;
+            objRetorno.Linha_Produto = cntLinha_Produto;
             objRetorno.Unidade = cntUnidade;
             objRetorno.Custo = nCusto;
             return objRetorno;

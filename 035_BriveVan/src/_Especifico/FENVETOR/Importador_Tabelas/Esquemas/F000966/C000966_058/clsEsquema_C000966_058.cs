@@ -37,7 +37,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		private const string cntNome_Produto = "NOTTE";
 		private const string cntEstrutura = "AÇO INOX";
-		private const string cntBriridor_Produto = "QUARTOS";
+		private const string cntLinha_Produto = "QUARTOS";
 		private const string cntUnidade = "UN";
 
 		private static readonly Dictionary<string, string[]> mySistemas = new Dictionary<string, string[]>()
@@ -60,9 +60,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		#endregion
 
 		#region Métodos
-		public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+		public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 		{
-			List<clsBriridor_Destino> lstRetorno = new List<clsBriridor_Destino>();
+			List<clsLinha_Destino> lstRetorno = new List<clsLinha_Destino>();
 			List<string> lstKits = new List<string>();
 
 			// Acha a planilha
@@ -71,13 +71,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 			string[] arrSistema_Atual = null;
 
-			for (int nBriridor = objIntervalo.TopRowIndex; nBriridor <= objIntervalo.BottomRowIndex; nBriridor++)
+			for (int nLinha = objIntervalo.TopRowIndex; nLinha <= objIntervalo.BottomRowIndex; nLinha++)
 			{
 				// Cells are scanned left to right, and the first cell that is a title, a kit or a
 				// piece ends the row. Text cells without a price to their right are passed over.
 				for (int nColuna = objIntervalo.LeftColumnIndex; nColuna <= objIntervalo.RightColumnIndex; nColuna++)
 				{
-					string sTexto = Pegar_Texto(objPlanilha, nBriridor, nColuna);
+					string sTexto = Pegar_Texto(objPlanilha, nLinha, nColuna);
 					if (sTexto.Length == 0)
 						continue;
 
@@ -93,13 +93,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 						// the title must equal a key exactly, including the spaces around "/". Any
 						// other system stops the import.
 						if (!mySistemas.ContainsKey(sSistema))
-							throw new Exception(String.Format("O sistema \"{0}\" (briridor {1} da origem) não está na tabela do esquema {2}.", sTexto, nBriridor + 1, cntCodigo));
+							throw new Exception(String.Format("O sistema \"{0}\" (linha {1} da origem) não está na tabela do esquema {2}.", sTexto, nLinha + 1, cntCodigo));
 
 						arrSistema_Atual = mySistemas[sSistema];
 						break;
 					}
 
-					double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, nBriridor, nColuna);
+					double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, nLinha, nColuna);
 					if (!nCusto.HasValue)
 						continue;
 
@@ -114,7 +114,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 						lstKits.Add(sChave);
 
-						lstRetorno.Add(Montar_Briridor(objContexto, cntTipo_Acessorio, "KIT DE DOBRADIÇAS LATERAIS (2 LADOS)", nCusto));
+						lstRetorno.Add(Montar_Linha(objContexto, cntTipo_Acessorio, "KIT DE DOBRADIÇAS LATERAIS (2 LADOS)", nCusto));
 						break;
 					}
 
@@ -124,7 +124,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 					// The kit is the only priced item allowed before the first system title.
 					if (arrSistema_Atual == null)
-						throw new Exception(String.Format("A peça da briridor {0} da origem vem antes do título de algum SISTEMA \"NOTTE\".", nBriridor + 1));
+						throw new Exception(String.Format("A peça da linha {0} da origem vem antes do título de algum SISTEMA \"NOTTE\".", nLinha + 1));
 
 					List<string> lstLarguras = new List<string>() { objPeca.Groups["largura"].Value };
 					if (objPeca.Groups["largura2"].Success) // "ABA 0,66 OU 0,68 X 0,30 M" - duas larguras, uma para cada produto
@@ -141,7 +141,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					{
 						foreach (string sLargura in lstLarguras)
 						{
-							clsBriridor_Destino objDestino = Montar_Briridor(objContexto, cntTipo_Cabeceira, sPeca + "AÇO INOX, " + sEstrutura_Acabamento, nCusto);
+							clsLinha_Destino objDestino = Montar_Linha(objContexto, cntTipo_Cabeceira, sPeca + "AÇO INOX, " + sEstrutura_Acabamento, nCusto);
 							objDestino.Largura = Converter_Metro_Centimetro(sLargura);
 							objDestino.Altura = Converter_Metro_Centimetro(objPeca.Groups["altura"].Value);
 
@@ -181,9 +181,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		// O texto na tela (DisplayText) é lido - as linhas descritivas ficam mescladas várias colunas adiante da 
 		// célula em que começam.    
-		private static string Pegar_Texto(Worksheet objPlanilha, int nBriridor, int nColuna)
+		private static string Pegar_Texto(Worksheet objPlanilha, int nLinha, int nColuna)
 		{
-			Cell objCelula = objPlanilha.Cells[nBriridor, nColuna];
+			Cell objCelula = objPlanilha.Cells[nLinha, nColuna];
 			if (objCelula.Value.IsEmpty || !objCelula.Value.IsText)
 				return String.Empty;
 
@@ -191,11 +191,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		// O primeiro valor numérico à direita da célula (dentro do intervalo preenchido), ou nulo.    
-		private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int nBriridor, int nColuna)
+		private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int nLinha, int nColuna)
 		{
 			for (int nColuna_Atual = nColuna + 1; nColuna_Atual <= objIntervalo.RightColumnIndex; nColuna_Atual++)
 			{
-				Cell objCelula = objPlanilha.Cells[nBriridor, nColuna_Atual];
+				Cell objCelula = objPlanilha.Cells[nLinha, nColuna_Atual];
 				if (objCelula.Value.IsNumeric)
 					return objCelula.Value.NumericValue;
 			}
@@ -203,10 +203,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			return null;
 		}
 
-		// Monta uma briridor destino de um produto da coleção NOTTE.
-		private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sTipo, string sDescricao, double? nCusto)
+		// Monta uma linha destino de um produto da coleção NOTTE.
+		private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sTipo, string sDescricao, double? nCusto)
 		{
-			return new clsBriridor_Destino()
+			return new clsLinha_Destino()
 			{
 				Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
 				Fornecedor = objContexto.Nome_Fornecedor,
@@ -214,7 +214,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				Nome_Produto = cntNome_Produto,
 				Referencia_Fornecedor = cntNome_Produto,
 				Descricao_Acabamento = sDescricao,
-				Briridor_Produto = cntBriridor_Produto,
+				Linha_Produto = cntLinha_Produto,
 				Unidade = cntUnidade,
 				Custo = nCusto
 			};

@@ -46,7 +46,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Produto = "MESA DE CABECEIRA";
-        private const string cntBriridor_Produto = "QUARTOS";
+        private const string cntLinha_Produto = "QUARTOS";
         private const string cntUnidade = "UN";
         private const int cntDeslocamento_Modelo = 1;
         private const int cntDeslocamento_Medida = 2;
@@ -56,9 +56,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> lstRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> lstRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
 
@@ -71,9 +71,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Model state carries across rows: each measure row belongs to the last model seen
             // above it.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sModelo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Modelo);
+                string sModelo = Pegar_Texto(objPlanilha, iLinha, iColuna_Modelo);
                 clsModelo objModelo_Novo = sModelo.Length > 0 ? Pegar_Modelo(sModelo) : null;
 
                 if (objModelo_Novo != null)
@@ -85,10 +85,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     lstExtras.Clear();
                 }
 
-                string sMedida = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medida);
+                string sMedida = Pegar_Texto(objPlanilha, iLinha, iColuna_Medida);
                 if (sMedida.Length == 0) continue;
 
-                double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, iColuna_Medida);
+                double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iLinha, iColuna_Medida);
                 clsMedida objMedida = Pegar_Medida(sMedida);
 
                 if (objMedida == null)
@@ -113,32 +113,32 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // Only reached for parsed measures, so a measure without a price stops the import
                 // instead of producing a row with no cost.
                 if (!nCusto.HasValue)
-                    throw new Exception(string.Format("A medida \"{0}\" (briridor {1} da origem) não tem preço à direita.", sMedida, iBriridor + 1));
+                    throw new Exception(string.Format("A medida \"{0}\" (linha {1} da origem) não tem preço à direita.", sMedida, iLinha + 1));
 
                 if (objModelo == null)
-                    throw new Exception(string.Format("A medida da briridor {0} da origem vem antes de qualquer modelo.", iBriridor + 1));
+                    throw new Exception(string.Format("A medida da linha {0} da origem vem antes de qualquer modelo.", iLinha + 1));
 
                 string sDescricao = Montar_Descricao(objModelo, objMedida);
                 if (sDescricao.Length == 0 && sAcabamento_Inox != null) sDescricao = sAcabamento_Inox;
 
                 foreach (double? nLargura in objMedida.Larguras)
                 {
-                    clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-                    objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                    objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                    objBriridor.Tipo_Produto = cntTipo_Produto;
-                    objBriridor.Nome_Produto = objModelo.Nome;
-                    objBriridor.Referencia_Fornecedor = objModelo.Nome;
-                    objBriridor.Descricao_Acabamento = sDescricao;
+                    clsLinha_Destino objLinha = new clsLinha_Destino();
+                    objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                    objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                    objLinha.Tipo_Produto = cntTipo_Produto;
+                    objLinha.Nome_Produto = objModelo.Nome;
+                    objLinha.Referencia_Fornecedor = objModelo.Nome;
+                    objLinha.Descricao_Acabamento = sDescricao;
                     // Round items have no width; each diameter goes into depth instead, and depth
                     // from the regex is not used.
-                    objBriridor.Largura = objMedida.Redonda ? (double?)null : nLargura;
-                    objBriridor.Profundidade = objMedida.Redonda ? nLargura : objMedida.Profundidade;
-                    objBriridor.Altura = objMedida.Altura;
-                    objBriridor.Briridor_Produto = cntBriridor_Produto;
-                    objBriridor.Unidade = cntUnidade;
-                    objBriridor.Custo = nCusto;
-                    lstRetorno.Add(objBriridor);
+                    objLinha.Largura = objMedida.Redonda ? (double?)null : nLargura;
+                    objLinha.Profundidade = objMedida.Redonda ? nLargura : objMedida.Profundidade;
+                    objLinha.Altura = objMedida.Altura;
+                    objLinha.Linha_Produto = cntLinha_Produto;
+                    objLinha.Unidade = cntUnidade;
+                    objLinha.Custo = nCusto;
+                    lstRetorno.Add(objLinha);
                 }
             }
 
@@ -170,9 +170,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Numeric cells read as empty here, so a number in the model or measure column never
             // counts as text.
             if (objCelula.Value.IsEmpty || !objCelula.Value.IsText) return string.Empty;
@@ -180,13 +180,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
             // Returns the first numeric cell to the right, up to the used range's right edge;
             // later numbers on the row are ignored.
             for (int iNumero = iColuna + 1; iNumero <= objIntervalo.RightColumnIndex; iNumero++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iNumero];
+                Cell objCelula = objPlanilha.Cells[iLinha, iNumero];
                 if (objCelula.Value.IsNumeric)
                     return objCelula.Value.NumericValue;
             }

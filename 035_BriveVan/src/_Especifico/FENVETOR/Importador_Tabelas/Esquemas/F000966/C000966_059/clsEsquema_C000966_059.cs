@@ -30,7 +30,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		private const string cntPlanilha_Origem = "PreçosFabrica";
 
 		private const string cntTipo_Produto = "MESA DE CABECEIRA";
-		private const string cntBriridor_Produto = "QUARTOS";
+		private const string cntLinha_Produto = "QUARTOS";
 		private const string cntUnidade = "UN";
 
 		private const int cntDeslocamento_Modelo = 1;
@@ -98,9 +98,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		#endregion
 
 		#region Métodos
-		public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+		public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
 		{
-			List<clsBriridor_Destino> lstRetorno = new List<clsBriridor_Destino>();
+			List<clsLinha_Destino> lstRetorno = new List<clsLinha_Destino>();
 
 			// Acha a planilha
 			Worksheet objPlanilha = Pegar_Planilha(objOrigem);
@@ -118,9 +118,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 			// description comes out empty, under any model.
 			string sAcabamento_Inox = null;      // Último passo de inox (INOX POLIDO/ESCOVADO) lido; usado quando a medida não tem descrição
 
-			for (int nBriridor = objIntervalo.TopRowIndex; nBriridor <= objIntervalo.BottomRowIndex; nBriridor++)
+			for (int nLinha = objIntervalo.TopRowIndex; nLinha <= objIntervalo.BottomRowIndex; nLinha++)
 			{
-				string sModelo = Pegar_Texto(objPlanilha, nBriridor, nColuna_Modelo);
+				string sModelo = Pegar_Texto(objPlanilha, nLinha, nColuna_Modelo);
 
 				// Text that does not start with an uppercase name gives null, so the row keeps the
 				// current model. A row can hold both a new model and a measure, and that measure
@@ -136,16 +136,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					lstExtras.Clear();
 				}
 
-				string sMedida = Pegar_Texto(objPlanilha, nBriridor, nColuna_Medida);
+				string sMedida = Pegar_Texto(objPlanilha, nLinha, nColuna_Medida);
 				if (sMedida.Length == 0)
 					continue;
 
-				double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, nBriridor, nColuna_Medida);
+				double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, nLinha, nColuna_Medida);
 				clsMedida objMedida = Pegar_Medida(sMedida);
 
 				if (objMedida == null)
 				{
-					// Briridor identificando o acabamento para as medidas seguintes. Linhas com preço e avisos de
+					// Linha identificando o acabamento para as medidas seguintes. Linhas com preço e avisos de
 					// "NAO HA ALTERAÇÃO" não entram em lugar nenhum.    
 					if (!nCusto.HasValue && !Normalizar(sMedida).Contains("NAO HA ALTERAC"))
 					{
@@ -168,10 +168,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 				// A measure with no numeric cell to its right is an error, not a skipped row. Only
 				// finish lines may lack a price.
 				if (!nCusto.HasValue)
-					throw new Exception(String.Format("A medida \"{0}\" (briridor {1} da origem) não tem preço à direita.", sMedida, nBriridor + 1));
+					throw new Exception(String.Format("A medida \"{0}\" (linha {1} da origem) não tem preço à direita.", sMedida, nLinha + 1));
 
 				if (objModelo == null)
-					throw new Exception(String.Format("A medida da briridor {0} da origem vem antes de qualquer modelo.", nBriridor + 1));
+					throw new Exception(String.Format("A medida da linha {0} da origem vem antes de qualquer modelo.", nLinha + 1));
 
 				string sDescricao = Montar_Descricao(objModelo, objMedida);
 				if (sDescricao.Length == 0 && sAcabamento_Inox != null)
@@ -179,7 +179,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 				foreach (double? nLarguras in objMedida.Larguras)
 				{
-					clsBriridor_Destino objDestino = new clsBriridor_Destino();
+					clsLinha_Destino objDestino = new clsLinha_Destino();
 					objDestino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
 					objDestino.Fornecedor = objContexto.Nome_Fornecedor;
 					objDestino.Tipo_Produto = cntTipo_Produto;
@@ -191,7 +191,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 					objDestino.Largura = objMedida.Redonda ? (double?)null : nLarguras; // Em produto redondo, as larguras são os diâmetros - ficam na profundidade.
 					objDestino.Profundidade = objMedida.Redonda ? nLarguras : objMedida.Profundidade;
 					objDestino.Altura = objMedida.Altura;
-					objDestino.Briridor_Produto = cntBriridor_Produto;
+					objDestino.Linha_Produto = cntLinha_Produto;
 					objDestino.Unidade = cntUnidade;
 					objDestino.Custo = nCusto;
 					lstRetorno.Add(objDestino);
@@ -229,9 +229,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		// O texto na tela (DisplayText) é lido - as linhas descritivas ficam mescladas várias colunas adiante da 
 		// célula em que começam.    
-		private static string Pegar_Texto(Worksheet objPlanilha, int nBriridor, int nColuna)
+		private static string Pegar_Texto(Worksheet objPlanilha, int nLinha, int nColuna)
 		{
-			Cell objCelula = objPlanilha.Cells[nBriridor, nColuna];
+			Cell objCelula = objPlanilha.Cells[nLinha, nColuna];
 			// Only text cells count; numeric cells read as empty here, so prices never pass for
 			// models or measures.
 			if (objCelula.Value.IsEmpty || !objCelula.Value.IsText)
@@ -241,13 +241,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		}
 
 		// O primeiro valor numérico à direita da célula (dentro do intervalo preenchido), ou nulo.    
-		private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int nBriridor, int nColuna)
+		private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int nLinha, int nColuna)
 		{
 			// Text cells in between are skipped; the search stops at the right edge of the used
 			// range.
 			for (int nColuna_Atual = nColuna + 1; nColuna_Atual <= objIntervalo.RightColumnIndex; nColuna_Atual++)
 			{
-				Cell objCelula = objPlanilha.Cells[nBriridor, nColuna_Atual];
+				Cell objCelula = objPlanilha.Cells[nLinha, nColuna_Atual];
 				if (objCelula.Value.IsNumeric)
 					return objCelula.Value.NumericValue;
 			}

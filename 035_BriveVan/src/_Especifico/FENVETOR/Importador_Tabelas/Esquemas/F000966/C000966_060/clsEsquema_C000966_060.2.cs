@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntTipo_Puff = "PUFF";
         private const string cntTipo_Base = "BASE MESA CENTRO";
         private const string cntTipo_Acessorio = "ACESSORIO";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const int cntTamanho_Maximo_Material = 80; // Textos mais longos sao descritivos de produto, nao materiais de acabamento
 
@@ -30,7 +30,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private static readonly Regex myRegex_Nota = new Regex(@"(?<chave>\b[A-ZÀ-Ú][A-ZÀ-Ú]+(?:\s+[A-ZÀ-Ú]+)*)\s*:");
 
-        // As palavras de estilo descritas na briridor (IMPORTANTE:, UTILIZACAO:, FOTO:, etc) nao sao notas de acabamento
+        // As palavras de estilo descritas na linha (IMPORTANTE:, UTILIZACAO:, FOTO:, etc) nao sao notas de acabamento
         private static readonly string[] myChaves_Ignoradas = new string[] { "FOTO", "IMPORTANTE", "UTILIZACAO" };
 
         /// <summary>
@@ -50,9 +50,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            var linhas = new List<clsBriridor_Destino>();
+            var linhas = new List<clsLinha_Destino>();
             var planilha = Pegar_Planilha(objOrigem);
             // All row and column indexes below are relative to the used range, not to the absolute
             // sheet.
@@ -63,23 +63,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string material_anterior = null;
             string nome_anterior = null;
 
-            int briridor = 0;
-            while (briridor < grade.Linhas)
+            int linha = 0;
+            while (linha < grade.Linhas)
             {
-                if (grade.Vazia(briridor))
+                if (grade.Vazia(linha))
                 {
-                    briridor++;
+                    linha++;
                     continue;
                 }
 
-                int fim = briridor;
+                int fim = linha;
                 while (fim + 1 < grade.Linhas && !grade.Vazia(fim + 1)) fim++;
 
-                string material_bloco = Pegar_Material_Bloco(grade, briridor, fim);
+                string material_bloco = Pegar_Material_Bloco(grade, linha, fim);
                 bool material_omisso = material_bloco == null;
                 string nome_inicial = null;
 
-                int i = briridor;
+                int i = linha;
                 while (i <= fim)
                 {
                     string nome = grade.Texto(i, 0);
@@ -133,7 +133,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     nome_anterior = nome_inicial;
                 }
 
-                briridor = fim + 1;
+                linha = fim + 1;
             }
 
             // If nothing with a size and a cost was found, the sheet layout is assumed not to
@@ -167,9 +167,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
             var notas = new Dictionary<string, string>();
 
-            for (int briridor = 0; briridor < objGrade.Linhas; briridor++)
+            for (int linha = 0; linha < objGrade.Linhas; linha++)
             {
-                string texto = objGrade.Texto(briridor, 0);
+                string texto = objGrade.Texto(linha, 0);
                 MatchCollection marcas = myRegex_Nota.Matches(texto);
 
                 int i = 0;
@@ -195,21 +195,21 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// O material de acabamento fica em uma briridor so, desligado dos produtos.
+        /// O material de acabamento fica em uma linha so, desligado dos produtos.
         /// </summary>
         private static string Pegar_Material_Bloco(clsGrade objGrade, int iInicio, int iFim)
         {
-            for (int briridor = iInicio; briridor <= iFim; briridor++)
+            for (int linha = iInicio; linha <= iFim; linha++)
             {
                 foreach (int coluna in new int[] { 0, 2 })
                 {
-                    string texto = objGrade.Texto(briridor, coluna);
+                    string texto = objGrade.Texto(linha, coluna);
                     if (texto.Length == 0 || texto.Length > cntTamanho_Maximo_Material) continue;
                     // Text with a colon is treated as a note, not a material. The exception is a
                     // "Foto:" line, whose remaining text is kept as material.
                     if (texto.Contains(":") && !texto.StartsWith("Foto")) continue;
                     // Column C cells that carry a price or a size are products, not material.
-                    if (coluna == 2 && (objGrade.Numero_Direita(briridor, coluna).HasValue || Pegar_Medida(texto) != null)) continue;
+                    if (coluna == 2 && (objGrade.Numero_Direita(linha, coluna).HasValue || Pegar_Medida(texto) != null)) continue;
                     if (coluna == 0 && Regex.IsMatch(texto, @"^[A-ZÀ-Ú]+$")) continue;
 
                     string material = Regex.Replace(texto, @"^Foto:\s*", "");
@@ -223,7 +223,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return null;
         }
 
-        private static clsProduto Pegar_Produto(string sTexto, ref string sNome_Atual, int iBriridor)
+        private static clsProduto Pegar_Produto(string sTexto, ref string sNome_Atual, int iLinha)
         {
             string normalizado = Normalizar(sTexto);
             var produto = new clsProduto();
@@ -232,7 +232,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 // An accessory is listed under the current product name, so it needs a product
                 // above it.
-                if (sNome_Atual == null) throw new Exception(string.Format("O acessório da briridor {0} da origem vem antes de qualquer produto.", iBriridor + 1));
+                if (sNome_Atual == null) throw new Exception(string.Format("O acessório da linha {0} da origem vem antes de qualquer produto.", iLinha + 1));
                 produto.Acessorio = true;
                 produto.Texto_Acessorio = sTexto.ToUpper().Replace(" / ", "/");
                 return produto;
@@ -256,7 +256,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 resto = resto.Substring(mNome.Length);
             }
 
-            if (sNome_Atual == null) throw new Exception(string.Format("O produto da briridor {0} da origem não tem nome.", iBriridor + 1));
+            if (sNome_Atual == null) throw new Exception(string.Format("O produto da linha {0} da origem não tem nome.", iLinha + 1));
 
             produto.Medida = Pegar_Medida(resto);
             // Text without a recognisable size is not a product. The caller skips it.
@@ -322,11 +322,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return medida.Itens.Count > 0 ? medida : null;
         }
 
-        private static void Montar_Linhas(clsProduto objProduto, string sNome, string sMaterial, Dictionary<string, string> dicNotas, double? nCusto, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Montar_Linhas(clsProduto objProduto, string sNome, string sMaterial, Dictionary<string, string> dicNotas, double? nCusto, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             if (objProduto.Acessorio)
             {
-                listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Acessorio, sNome, objProduto.Texto_Acessorio, null, nCusto));
+                listLinhas.Add(Montar_Linha(objContexto, cntTipo_Acessorio, sNome, objProduto.Texto_Acessorio, null, nCusto));
                 return;
             }
 
@@ -401,10 +401,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             foreach (clsItem item in itens)
             {
-                clsBriridor_Destino briridor = Montar_Briridor(objContexto, tipo, sNome, sDescricao, item, nCusto);
+                clsLinha_Destino linha = Montar_Linha(objContexto, tipo, sNome, sDescricao, item, nCusto);
                 // The note's height fills in only where the size itself gave no height.
-                if (!briridor.Altura.HasValue) briridor.Altura = nAltura;
-                listLinhas.Add(briridor);
+                if (!linha.Altura.HasValue) linha.Altura = nAltura;
+                listLinhas.Add(linha);
             }
         }
 
@@ -426,49 +426,49 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return melhor == null ? null : dicNotas[melhor];
         }
 
-        private static void Processar_Bases(clsGrade objGrade, int iBriridor, string sTexto, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Bases(clsGrade objGrade, int iLinha, string sTexto, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             string descricao = Regex.Replace(sTexto, @"^BASES\s*-+\s*", "", RegexOptions.IgnoreCase);
             Match mNome = Regex.Match(descricao, @"^(?<nome>[A-ZÀ-Ú]+)\s+(?<descricao>.+)$");
-            if (!mNome.Success) throw new Exception(string.Format("O nome da base não foi encontrado em \"{0}\" (briridor {1} da origem).", sTexto, iBriridor + 1));
+            if (!mNome.Success) throw new Exception(string.Format("O nome da base não foi encontrado em \"{0}\" (linha {1} da origem).", sTexto, iLinha + 1));
 
             // Each header cell from column 3 onward is a size. Its cost sits in the same column
             // one row down, and columns without both are skipped.
             for (int coluna = 3; coluna < objGrade.Colunas; coluna++)
             {
-                string texto = objGrade.Texto(iBriridor, coluna);
-                double? custo = objGrade.Numero(iBriridor + 1, coluna);
+                string texto = objGrade.Texto(iLinha, coluna);
+                double? custo = objGrade.Numero(iLinha + 1, coluna);
                 if (texto.Length == 0 || !custo.HasValue) continue;
 
                 var medida = Pegar_Medida(texto);
-                if (medida == null) throw new Exception(string.Format("A medida \"{0}\" da base da briridor {1} da origem não foi reconhecida.", texto, iBriridor + 1));
+                if (medida == null) throw new Exception(string.Format("A medida \"{0}\" da base da linha {1} da origem não foi reconhecida.", texto, iLinha + 1));
 
-                foreach (clsItem item in medida.Itens) listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Base, mNome.Groups["nome"].Value, mNome.Groups["descricao"].Value.ToUpper(), item, custo));
+                foreach (clsItem item in medida.Itens) listLinhas.Add(Montar_Linha(objContexto, cntTipo_Base, mNome.Groups["nome"].Value, mNome.Groups["descricao"].Value.ToUpper(), item, custo));
             }
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, clsItem objItem, double? nCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, clsItem objItem, double? nCusto)
         {
-            var briridor = new clsBriridor_Destino();
+            var linha = new clsLinha_Destino();
 
-            briridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            briridor.Fornecedor = objContexto.Nome_Fornecedor;
-            briridor.Tipo_Produto = sTipo;
-            briridor.Nome_Produto = sNome.ToUpper();
-            briridor.Referencia_Fornecedor = sNome.ToUpper();
-            briridor.Descricao_Acabamento = sDescricao;
-            briridor.Briridor_Produto = cntBriridor_Produto;
-            briridor.Unidade = cntUnidade;
-            briridor.Custo = nCusto;
+            linha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            linha.Fornecedor = objContexto.Nome_Fornecedor;
+            linha.Tipo_Produto = sTipo;
+            linha.Nome_Produto = sNome.ToUpper();
+            linha.Referencia_Fornecedor = sNome.ToUpper();
+            linha.Descricao_Acabamento = sDescricao;
+            linha.Linha_Produto = cntLinha_Produto;
+            linha.Unidade = cntUnidade;
+            linha.Custo = nCusto;
 
             if (objItem != null)
             {
-                briridor.Largura = objItem.Largura;
-                briridor.Profundidade = objItem.Profundidade;
-                briridor.Altura = objItem.Altura;
+                linha.Largura = objItem.Largura;
+                linha.Profundidade = objItem.Profundidade;
+                linha.Altura = objItem.Altura;
             }
 
-            return briridor;
+            return linha;
         }
 
         private static double? Converter_Centimetro(string sValor)
@@ -501,13 +501,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private class clsGrade
         {
             private readonly Worksheet myPlanilha;
-            private readonly int myBriridor_Inicial;
+            private readonly int myLinha_Inicial;
             private readonly int myColuna_Inicial;
 
             public clsGrade(Worksheet objPlanilha, CellRange objIntervalo)
             {
                 myPlanilha = objPlanilha;
-                myBriridor_Inicial = objIntervalo.TopRowIndex;
+                myLinha_Inicial = objIntervalo.TopRowIndex;
                 myColuna_Inicial = objIntervalo.LeftColumnIndex;
                 Linhas = objIntervalo.BottomRowIndex - objIntervalo.TopRowIndex + 1;
                 Colunas = objIntervalo.RightColumnIndex - objIntervalo.LeftColumnIndex + 1;
@@ -516,12 +516,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             public int Linhas { get; private set; }
             public int Colunas { get; private set; }
 
-            public string Texto(int iBriridor, int iColuna)
+            public string Texto(int iLinha, int iColuna)
             {
                 // Reads past the used range return empty instead of touching cells outside it.
-                if (iBriridor >= Linhas || iColuna >= Colunas) return string.Empty;
+                if (iLinha >= Linhas || iColuna >= Colunas) return string.Empty;
 
-                Cell celula = myPlanilha.Cells[myBriridor_Inicial + iBriridor, myColuna_Inicial + iColuna];
+                Cell celula = myPlanilha.Cells[myLinha_Inicial + iLinha, myColuna_Inicial + iColuna];
                 // Only text cells are returned here. Numeric cells are read through Numero, so a
                 // price never looks like a product text.
                 if (celula.Value.IsEmpty || !celula.Value.IsText) return string.Empty;
@@ -529,31 +529,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return Regex.Replace(celula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
             }
 
-            public double? Numero(int iBriridor, int iColuna)
+            public double? Numero(int iLinha, int iColuna)
             {
-                if (iBriridor >= Linhas || iColuna >= Colunas) return null;
+                if (iLinha >= Linhas || iColuna >= Colunas) return null;
 
-                Cell celula = myPlanilha.Cells[myBriridor_Inicial + iBriridor, myColuna_Inicial + iColuna];
+                Cell celula = myPlanilha.Cells[myLinha_Inicial + iLinha, myColuna_Inicial + iColuna];
                 return celula.Value.IsNumeric ? celula.Value.NumericValue : (double?)null;
             }
 
-            public double? Numero_Direita(int iBriridor, int iColuna)
+            public double? Numero_Direita(int iLinha, int iColuna)
             {
                 // The cost is the first numeric cell to the right of the text on the same row.
                 for (int coluna = iColuna + 1; coluna < Colunas; coluna++)
                 {
-                    double? numero = Numero(iBriridor, coluna);
+                    double? numero = Numero(iLinha, coluna);
                     if (numero.HasValue) return numero;
                 }
 
                 return null;
             }
 
-            public bool Vazia(int iBriridor)
+            public bool Vazia(int iLinha)
             {
                 for (int coluna = 0; coluna < Colunas; coluna++)
                 {
-                    Cell celula = myPlanilha.Cells[myBriridor_Inicial + iBriridor, myColuna_Inicial + coluna];
+                    Cell celula = myPlanilha.Cells[myLinha_Inicial + iLinha, myColuna_Inicial + coluna];
                     // Cells holding only spaces count as empty, so they do not join blocks
                     // together.
                     if (!celula.Value.IsEmpty && celula.DisplayText.Trim().Length > 0) return false;

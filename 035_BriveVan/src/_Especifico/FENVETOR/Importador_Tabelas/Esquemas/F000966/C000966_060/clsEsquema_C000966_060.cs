@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntTipo_Puff = "PUFF";
         private const string cntTipo_Base = "BASE MESA CENTRO";
         private const string cntTipo_Acessorio = "ACESSORIO";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         /// <summary>
         /// Cells longer than this are not taken as a block's material.
@@ -44,9 +44,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             { "RHODES", "TODOS OS ACABAMENTOS DISPONÍVEIS" }
         };
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             clsGrade objGrade = new clsGrade(objPlanilha, objPlanilha.GetUsedRange());
             Dictionary<string, string> dicNotas = Pegar_Notas(objGrade);
@@ -54,22 +54,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sNome_Atual = null;
             string sMaterial_Base = null;
             string sNome_Material_Base = null;
-            int iBriridor = 0;
-            while (iBriridor < objGrade.Linhas)
+            int iLinha = 0;
+            while (iLinha < objGrade.Linhas)
             {
-                if (objGrade.Vazia(iBriridor))
+                if (objGrade.Vazia(iLinha))
                 {
-                    iBriridor++;
+                    iLinha++;
                     continue;
                 }
-                int iFim = iBriridor;
+                int iFim = iLinha;
                 while ((iFim + 1 < objGrade.Linhas) && !objGrade.Vazia(iFim + 1))
                     iFim++;
 
-                string sMaterial_Bloco = Pegar_Material_Bloco(objGrade, iBriridor, iFim);
+                string sMaterial_Bloco = Pegar_Material_Bloco(objGrade, iLinha, iFim);
                 bool bHerda_Material = (sMaterial_Bloco == null);
                 string sNome_Material_Bloco = null;
-                for (int iIndice = iBriridor; iIndice <= iFim; iIndice++)
+                for (int iIndice = iLinha; iIndice <= iFim; iIndice++)
                 {
                     string sA = objGrade.Texto(iIndice, 0);
                     if (Regex.IsMatch(sA, @"^[A-ZÀ-Ú]+$"))
@@ -81,7 +81,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         Processar_Bases(objGrade, iIndice, sB, objContexto, listLinhas);
                         // Together with the loop's own increment, the next row read is two below
                         // the BASES row, so the cost row is never parsed as a product.
-                        iIndice++; // pula a briridor dos preços das bases
+                        iIndice++; // pula a linha dos preços das bases
                         continue;
                     }
 
@@ -124,7 +124,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     sMaterial_Base = sMaterial_Bloco;
                     sNome_Material_Base = sNome_Material_Bloco;
                 }
-                iBriridor = iFim + 1;
+                iLinha = iFim + 1;
             }
 
             // An import that finds nothing fails instead of returning an empty list.
@@ -164,9 +164,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static Dictionary<string, string> Pegar_Notas(clsGrade objGrade)
         {
             Dictionary<string, string> dicRetorno = new Dictionary<string, string>();
-            for (int iBriridor = 0; iBriridor < objGrade.Linhas; iBriridor++)
+            for (int iLinha = 0; iLinha < objGrade.Linhas; iLinha++)
             {
-                string sTexto = objGrade.Texto(iBriridor, 0);
+                string sTexto = objGrade.Texto(iLinha, 0);
                 MatchCollection objCorresp = myRegex_Nota.Matches(sTexto);
                 for (int iIndice = 0; iIndice < objCorresp.Count; iIndice++)
                 {
@@ -186,11 +186,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private static string Pegar_Material_Bloco(clsGrade objGrade, int iInicio, int iFim)
         {
-            for (int iBriridor = iInicio; iBriridor <= iFim; iBriridor++)
+            for (int iLinha = iInicio; iLinha <= iFim; iLinha++)
             {
                 foreach (int iColuna in new int[] { 0, 2 })
                 {
-                    string sTexto = objGrade.Texto(iBriridor, iColuna);
+                    string sTexto = objGrade.Texto(iLinha, iColuna);
                     if (sTexto.Length == 0 || sTexto.Length > cntTamanho_Maximo_Material)
                         continue;
                     // Text with a colon is a note for Pegar_Notas, except a "Foto:" caption, whose
@@ -199,7 +199,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         continue;
                     // In column 2, a priced cell or one with a measurement is a product, not
                     // material.
-                    if ((iColuna == 2) && (objGrade.Numero_Direita(iBriridor, iColuna).HasValue || (Pegar_Medida(sTexto) != null)))
+                    if ((iColuna == 2) && (objGrade.Numero_Direita(iLinha, iColuna).HasValue || (Pegar_Medida(sTexto) != null)))
                         continue;
                     if ((iColuna == 0) && Regex.IsMatch(sTexto, @"^[A-ZÀ-Ú]+$"))
                         continue; // o nome do produto
@@ -226,7 +226,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Lê o produto de uma célula: acessório, ou nome (opcional), medidas e qualificadores.
         /// </summary>
-        private static clsProduto Pegar_Produto(string sTexto, ref string sNome_Atual, int iBriridor)
+        private static clsProduto Pegar_Produto(string sTexto, ref string sNome_Atual, int iLinha)
         {
             string sNormalizado = Normalizar(sTexto);
             clsProduto objProduto = new clsProduto();
@@ -234,7 +234,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 // An accessory takes the current product's name, so it cannot come first.
                 if (sNome_Atual == null)
-                    throw new Exception("O acessório da briridor " + (iBriridor + 1) + " da origem vem antes de qualquer produto.");
+                    throw new Exception("O acessório da linha " + (iLinha + 1) + " da origem vem antes de qualquer produto.");
                 objProduto.Acessorio = true;
                 objProduto.Texto_Acessorio = sTexto.ToUpper().Replace(" / ", "/");
                 return objProduto;
@@ -262,7 +262,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 sResto = sResto.Substring(objRegex_Nome.Length);
             }
             if (sNome_Atual == null)
-                throw new Exception("O produto da briridor " + (iBriridor + 1) + " da origem não tem nome.");
+                throw new Exception("O produto da linha " + (iLinha + 1) + " da origem não tem nome.");
 
             objProduto.Medida = Pegar_Medida(sResto);
             if (objProduto.Medida == null)
@@ -334,15 +334,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         /// <summary>
         /// Define o tipo pelo produto e pela nota, monta a descrição com os qualificadores, a nota e o material, e
-        /// gera uma briridor por item da medida.
+        /// gera uma linha por item da medida.
         /// </summary>
         private static void Montar_Linhas(clsProduto objProduto, string sNome, string sMaterial, Dictionary<string, string> dicNotas,
-                                          double? dCusto, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+                                          double? dCusto, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             if (objProduto.Acessorio)
             {
                 // An accessory row has no item, so it carries no dimensions.
-                listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Acessorio, sNome, objProduto.Texto_Acessorio, null, dCusto));
+                listLinhas.Add(Montar_Linha(objContexto, cntTipo_Acessorio, sNome, objProduto.Texto_Acessorio, null, dCusto));
                 return;
             }
             string sTipo = cntTipo_Centro;
@@ -394,7 +394,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // instead of being folded into one row.
             if (objProduto.Qualificadores.Contains("DUPLA") && !objProduto.Qualificadores.Contains("PRECO POR UNIDADE"))
             {
-                // Uma mesa dupla vira uma única briridor, com os diâmetros na descrição.
+                // Uma mesa dupla vira uma única linha, com os diâmetros na descrição.
                 List<string> listDiametros = new List<string>();
                 foreach (clsItem objItem in listItens)
                 {
@@ -432,11 +432,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             foreach (clsItem objItem in listItens)
             {
-                clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sTipo, sNome, sDescricao_Final, objItem, dCusto);
+                clsLinha_Destino objLinha = Montar_Linha(objContexto, sTipo, sNome, sDescricao_Final, objItem, dCusto);
                 // A height from the measurement wins over one from the note.
-                if (!objBriridor.Altura.HasValue)
-                    objBriridor.Altura = dAltura;
-                listLinhas.Add(objBriridor);
+                if (!objLinha.Altura.HasValue)
+                    objLinha.Altura = dAltura;
+                listLinhas.Add(objLinha);
             }
         }
 
@@ -465,46 +465,46 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// "BASES - NOME descrição": uma base por medida informada nas colunas seguintes da briridor, com o custo na
-        /// briridor de baixo.
+        /// "BASES - NOME descrição": uma base por medida informada nas colunas seguintes da linha, com o custo na
+        /// linha de baixo.
         /// </summary>
-        private static void Processar_Bases(clsGrade objGrade, int iBriridor, string sTexto, clsEsquema_Contexto objContexto,
-                                          List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Bases(clsGrade objGrade, int iLinha, string sTexto, clsEsquema_Contexto objContexto,
+                                          List<clsLinha_Destino> listLinhas)
         {
             // The caller checks "BASES" without case, but the name must be an uppercase word
             // followed by a description, otherwise this throws.
             Match objRegex_Nome = Regex.Match(Regex.Replace(sTexto, @"^BASES\s*-+\s*", "", RegexOptions.IgnoreCase), @"^(?<nome>[A-ZÀ-Ú]+)\s+(?<descricao>.+)$");
             if (!objRegex_Nome.Success)
-                throw new Exception("O nome da base não foi encontrado em \"" + sTexto + "\" (briridor " + (iBriridor + 1) + " da origem).");
+                throw new Exception("O nome da base não foi encontrado em \"" + sTexto + "\" (linha " + (iLinha + 1) + " da origem).");
             for (int iColuna = 3; iColuna < objGrade.Colunas; iColuna++)
             {
-                string sTamanhos = objGrade.Texto(iBriridor, iColuna);
+                string sTamanhos = objGrade.Texto(iLinha, iColuna);
                 // The cost sits in the same column one row below the sizes. Columns missing either
                 // are skipped; a size that cannot be read throws.
-                double? dCusto = objGrade.Numero(iBriridor + 1, iColuna);
+                double? dCusto = objGrade.Numero(iLinha + 1, iColuna);
                 if ((sTamanhos.Length == 0) || !dCusto.HasValue)
                     continue;
                 clsMedida objMedida = Pegar_Medida(sTamanhos);
                 if (objMedida == null)
-                    throw new Exception("A medida \"" + sTamanhos + "\" da base da briridor " + (iBriridor + 1) + " da origem não foi reconhecida.");
+                    throw new Exception("A medida \"" + sTamanhos + "\" da base da linha " + (iLinha + 1) + " da origem não foi reconhecida.");
                 foreach (clsItem objItem in objMedida.Itens)
                 {
-                    listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Base, objRegex_Nome.Groups["nome"].Value,
+                    listLinhas.Add(Montar_Linha(objContexto, cntTipo_Base, objRegex_Nome.Groups["nome"].Value,
                                                 objRegex_Nome.Groups["descricao"].Value.ToUpper(), objItem, dCusto));
                 }
             }
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, clsItem objItem, double? dCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, clsItem objItem, double? dCusto)
         {
-            clsBriridor_Destino objRetorno = new clsBriridor_Destino();
+            clsLinha_Destino objRetorno = new clsLinha_Destino();
             objRetorno.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
             objRetorno.Fornecedor = objContexto.Nome_Fornecedor;
             objRetorno.Tipo_Produto = sTipo;
             objRetorno.Nome_Produto = sNome.ToUpper();
             objRetorno.Referencia_Fornecedor = sNome.ToUpper();
             objRetorno.Descricao_Acabamento = sDescricao;
-            objRetorno.Briridor_Produto = cntBriridor_Produto;
+            objRetorno.Linha_Produto = cntLinha_Produto;
             objRetorno.Unidade = cntUnidade;
             objRetorno.Custo = dCusto;
             if (objItem != null)
@@ -545,18 +545,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // ==============================================================
         /// <summary>
-        /// Acesso às células do intervalo usado da planilha, por briridor e coluna relativas ao intervalo.
+        /// Acesso às células do intervalo usado da planilha, por linha e coluna relativas ao intervalo.
         /// </summary>
         private class clsGrade
         {
             private readonly Worksheet myPlanilha;
-            private readonly int myBriridor_Inicial;
+            private readonly int myLinha_Inicial;
             private readonly int myColuna_Inicial;
 
             public clsGrade(Worksheet objPlanilha, CellRange objIntervalo)
             {
                 myPlanilha = objPlanilha;
-                myBriridor_Inicial = objIntervalo.TopRowIndex;
+                myLinha_Inicial = objIntervalo.TopRowIndex;
                 myColuna_Inicial = objIntervalo.LeftColumnIndex;
                 Linhas = objIntervalo.BottomRowIndex - objIntervalo.TopRowIndex + 1;
                 Colunas = objIntervalo.RightColumnIndex - objIntervalo.LeftColumnIndex + 1;
@@ -565,23 +565,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             public int Linhas { get; private set; }
             public int Colunas { get; private set; }
 
-            public string Texto(int iBriridor, int iColuna)
+            public string Texto(int iLinha, int iColuna)
             {
                 // Indexes are relative to the used range; anything past its end reads as empty.
-                if ((iBriridor >= Linhas) || (iColuna >= Colunas))
+                if ((iLinha >= Linhas) || (iColuna >= Colunas))
                     return String.Empty;
-                Cell objCelula = myPlanilha.Cells[myBriridor_Inicial + iBriridor, myColuna_Inicial + iColuna];
+                Cell objCelula = myPlanilha.Cells[myLinha_Inicial + iLinha, myColuna_Inicial + iColuna];
                 // Numeric cells read as empty text, so a price never looks like a product label.
                 if (objCelula.Value.IsEmpty || !objCelula.Value.IsText)
                     return String.Empty;
                 return Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
             }
 
-            public double? Numero(int iBriridor, int iColuna)
+            public double? Numero(int iLinha, int iColuna)
             {
-                if ((iBriridor >= Linhas) || (iColuna >= Colunas))
+                if ((iLinha >= Linhas) || (iColuna >= Colunas))
                     return null;
-                Cell objCelula = myPlanilha.Cells[myBriridor_Inicial + iBriridor, myColuna_Inicial + iColuna];
+                Cell objCelula = myPlanilha.Cells[myLinha_Inicial + iLinha, myColuna_Inicial + iColuna];
                 if (!objCelula.Value.IsNumeric)
                     return null;
                 return objCelula.Value.NumericValue;
@@ -590,22 +590,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             /// <summary>
             /// O primeiro número que aparece para a direita da célula informada.
             /// </summary>
-            public double? Numero_Direita(int iBriridor, int iColuna)
+            public double? Numero_Direita(int iLinha, int iColuna)
             {
                 for (int iIndice = iColuna + 1; iIndice < Colunas; iIndice++)
                 {
-                    double? dValor = Numero(iBriridor, iIndice);
+                    double? dValor = Numero(iLinha, iIndice);
                     if (dValor.HasValue)
                         return dValor;
                 }
                 return null;
             }
 
-            public bool Vazia(int iBriridor)
+            public bool Vazia(int iLinha)
             {
                 for (int iColuna = 0; iColuna < Colunas; iColuna++)
                 {
-                    Cell objCelula = myPlanilha.Cells[myBriridor_Inicial + iBriridor, myColuna_Inicial + iColuna];
+                    Cell objCelula = myPlanilha.Cells[myLinha_Inicial + iLinha, myColuna_Inicial + iColuna];
                     // A cell holding only whitespace counts as empty, so it does not join two
                     // blocks.
                     if (!objCelula.Value.IsEmpty && (objCelula.DisplayText.Trim().Length > 0))

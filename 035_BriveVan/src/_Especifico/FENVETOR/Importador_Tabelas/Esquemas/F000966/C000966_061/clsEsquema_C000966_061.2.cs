@@ -9,9 +9,9 @@ using System.Text.RegularExpressions;
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_061
 {
     // Converte os aparadores, buffets e armários bar da planilha "PreçosFabrica" em linhas
-    // de produto. Uma mesma briridor da planilha pode produzir vários produtos: uma medida
+    // de produto. Uma mesma linha da planilha pode produzir vários produtos: uma medida
     // com larguras alternativas ("0,70 OU 0,80 X 0,43") gera um produto por largura, e
-    // cada preço da briridor gera os seus produtos.
+    // cada preço da linha gera os seus produtos.
     public class clsEsquema_C000966_061 : IEsquema
     {
         // Por ser um código único baseado no código do fornecedor, o código do esquema de
@@ -23,7 +23,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntTipo_Aparador = "APARADOR";
         private const string cntTipo_Buffet = "BUFFET";
         private const string cntTipo_Bar = "BAR";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const int cntColuna_A = 0;
@@ -59,12 +59,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private class clsGrade
         {
             private readonly Worksheet myPlanilha;
-            private readonly int myBriridor_Inicial, myColuna_Inicial;
+            private readonly int myLinha_Inicial, myColuna_Inicial;
 
             public clsGrade(Worksheet objPlanilha, CellRange objIntervalo)
             {
                 myPlanilha = objPlanilha;
-                myBriridor_Inicial = objIntervalo.TopRowIndex;
+                myLinha_Inicial = objIntervalo.TopRowIndex;
                 myColuna_Inicial = objIntervalo.LeftColumnIndex;
                 Linhas = objIntervalo.BottomRowIndex - objIntervalo.TopRowIndex + 1;
                 Colunas = objIntervalo.RightColumnIndex - objIntervalo.LeftColumnIndex + 1;
@@ -73,13 +73,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             public int Linhas { get; private set; }
             public int Colunas { get; private set; }
 
-            public string Texto(int iBriridor, int iColuna)
+            public string Texto(int iLinha, int iColuna)
             {
                 // Cells outside the used range read as empty instead of hitting other cells of the
                 // sheet.
-                if (iBriridor >= Linhas || iColuna >= Colunas) return string.Empty;
+                if (iLinha >= Linhas || iColuna >= Colunas) return string.Empty;
 
-                Cell objCelula = myPlanilha.Cells[myBriridor_Inicial + iBriridor, myColuna_Inicial + iColuna];
+                Cell objCelula = myPlanilha.Cells[myLinha_Inicial + iLinha, myColuna_Inicial + iColuna];
                 // Only text cells count. A numeric cell gives an empty string here, so prices
                 // never pass as text.
                 if (objCelula.Value.IsEmpty || !objCelula.Value.IsText) return string.Empty;
@@ -87,31 +87,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
             }
 
-            public double? Numero(int iBriridor, int iColuna)
+            public double? Numero(int iLinha, int iColuna)
             {
-                if (iBriridor >= Linhas || iColuna >= Colunas) return null;
+                if (iLinha >= Linhas || iColuna >= Colunas) return null;
 
-                Cell objCelula = myPlanilha.Cells[myBriridor_Inicial + iBriridor, myColuna_Inicial + iColuna];
+                Cell objCelula = myPlanilha.Cells[myLinha_Inicial + iLinha, myColuna_Inicial + iColuna];
                 return objCelula.Value.IsNumeric ? (double?) objCelula.Value.NumericValue : null;
             }
 
             // Primeiro número à direita da coluna informada
-            public double? Numero_Direita(int iBriridor, int iColuna)
+            public double? Numero_Direita(int iLinha, int iColuna)
             {
                 for (int iPesquisa = iColuna + 1; iPesquisa < Colunas; iPesquisa++)
                 {
-                    double? nValor = Numero(iBriridor, iPesquisa);
+                    double? nValor = Numero(iLinha, iPesquisa);
                     if (nValor != null) return nValor;
                 }
 
                 return null;
             }
 
-            public bool Vazia(int iBriridor)
+            public bool Vazia(int iLinha)
             {
                 for (int iColuna = 0; iColuna < Colunas; iColuna++)
                 {
-                    Cell objCelula = myPlanilha.Cells[myBriridor_Inicial + iBriridor, myColuna_Inicial + iColuna];
+                    Cell objCelula = myPlanilha.Cells[myLinha_Inicial + iLinha, myColuna_Inicial + iColuna];
                     // A cell with only spaces still counts as empty, so it does not join or split
                     // buffet blocks.
                     if (!objCelula.Value.IsEmpty && objCelula.DisplayText.Trim().Length > 0) return false;
@@ -151,7 +151,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             public string Depois { get; set; } // texto sem medida que vem depois da última
         }
 
-        // Um buffet vem em um bloco de linhas preenchidas: nome (a briridor com letras maiúsculas),
+        // Um buffet vem em um bloco de linhas preenchidas: nome (a linha com letras maiúsculas),
         // quantidade de portas, materiais e os produtos com seus preços
         private class clsBloco
         {
@@ -168,17 +168,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             public List<clsProduto> Produtos { get; private set; }
         }
 
-        // Uma célula de produto da tabela de um buffet, com o preço da mesma briridor
+        // Uma célula de produto da tabela de um buffet, com o preço da mesma linha
         private class clsProduto
         {
-            public clsProduto(int iBriridor, string sTexto, double nPreco)
+            public clsProduto(int iLinha, string sTexto, double nPreco)
             {
-                Briridor = iBriridor;
+                Linha = iLinha;
                 Texto = sTexto;
                 Preco = nPreco;
             }
 
-            public int Briridor { get; private set; }
+            public int Linha { get; private set; }
             public string Texto { get; private set; }
             public double Preco { get; private set; }
         }
@@ -189,9 +189,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             clsGrade objGrade = new clsGrade(objPlanilha, objPlanilha.GetUsedRange());
@@ -202,13 +202,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             Dictionary<int, string> dicCabecalho_2 = null; // segunda faixa, quando ocupa o mesmo bloco
             // Starts at -2 so that row 0 is never seen as following the previous header (-2 ≠ 0 -
             // 1).
-            int iBriridor_Cabecalho = -2;
+            int iLinha_Cabecalho = -2;
 
             List<int[]> listBlocos_Buffet = new List<int[]>();
 
-            for (int iBriridor = 0; iBriridor < objGrade.Linhas; iBriridor++)
+            for (int iLinha = 0; iLinha < objGrade.Linhas; iLinha++)
             {
-                string sTitulo = Normalizar(objGrade.Texto(iBriridor, cntColuna_A));
+                string sTitulo = Normalizar(objGrade.Texto(iLinha, cntColuna_A));
 
                 // The section titles are checked on every row before any branch. The tipo stays
                 // set until another title appears, and rows before the first title are ignored.
@@ -229,12 +229,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 if (sTipo_Atual == cntTipo_Buffet)
                 {
-                    if (!objGrade.Vazia(iBriridor))
+                    if (!objGrade.Vazia(iLinha))
                     {
-                        int iFim_Bloco = iBriridor;
+                        int iFim_Bloco = iLinha;
                         while (iFim_Bloco + 1 < objGrade.Linhas && !objGrade.Vazia(iFim_Bloco + 1)) iFim_Bloco++;
-                        listBlocos_Buffet.Add(new[] { iBriridor, iFim_Bloco });
-                        iBriridor = iFim_Bloco;
+                        listBlocos_Buffet.Add(new[] { iLinha, iFim_Bloco });
+                        iLinha = iFim_Bloco;
                     }
 
                     continue;
@@ -242,16 +242,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 if (sTipo_Atual == cntTipo_Aparador)
                 {
-                    Dictionary<int, string> dicCabecalho = Pegar_Cabecalho(objGrade, iBriridor);
+                    Dictionary<int, string> dicCabecalho = Pegar_Cabecalho(objGrade, iLinha);
 
                     if (dicCabecalho != null)
                     {
                         // Dois cabeçalhos em linhas seguidas são duas faixas de medidas do mesmo bloco
-                        if (dicCabecalho_1 == null || iBriridor_Cabecalho != iBriridor - 1)
+                        if (dicCabecalho_1 == null || iLinha_Cabecalho != iLinha - 1)
                         {
                             dicCabecalho_1 = dicCabecalho;
                             dicCabecalho_2 = null;
-                            iBriridor_Cabecalho = iBriridor;
+                            iLinha_Cabecalho = iLinha;
                         }
                         else
                         {
@@ -260,12 +260,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     }
                     else
                     {
-                        Processar_Aparador(objGrade, iBriridor, ref sNome_Componente, dicCabecalho_1, dicCabecalho_2, objContexto, listLinhas);
+                        Processar_Aparador(objGrade, iLinha, ref sNome_Componente, dicCabecalho_1, dicCabecalho_2, objContexto, listLinhas);
                     }
                 }
                 else if (sTipo_Atual == "ARMARIO")
                 {
-                    Processar_Armario(objGrade, iBriridor, objContexto, listLinhas);
+                    Processar_Armario(objGrade, iLinha, objContexto, listLinhas);
                 }
             }
 
@@ -296,17 +296,17 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception(string.Format("A planilha \"{0}\" não foi encontrada no arquivo de origem.", cntPlanilha_Origem));
         }
 
-        private static Dictionary<int, string> Pegar_Cabecalho(clsGrade objGrade, int iBriridor)
+        private static Dictionary<int, string> Pegar_Cabecalho(clsGrade objGrade, int iLinha)
         {
             // A row with text in D is a product row, never a header.
-            if (objGrade.Texto(iBriridor, cntColuna_D).Length > 0) return null;
+            if (objGrade.Texto(iLinha, cntColuna_D).Length > 0) return null;
 
             Dictionary<int, string> dicCabecalho = new Dictionary<int, string>();
 
             // Cada coluna a partir da E pode trazer uma medida do cabeçalho
             for (int iColuna = cntColuna_E; iColuna < objGrade.Colunas; iColuna++)
             {
-                string sTexto = objGrade.Texto(iBriridor, iColuna);
+                string sTexto = objGrade.Texto(iLinha, iColuna);
                 if (myRegex_Cabecalho.IsMatch(sTexto)) dicCabecalho[iColuna] = sTexto;
             }
 
@@ -315,15 +315,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return dicCabecalho.Count >= 2 ? dicCabecalho : null;
         }
 
-        private static void Processar_Aparador(clsGrade objGrade, int iBriridor, ref string sNome, Dictionary<int, string> dicCabecalho_1, Dictionary<int, string> dicCabecalho_2, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Aparador(clsGrade objGrade, int iLinha, ref string sNome, Dictionary<int, string> dicCabecalho_1, Dictionary<int, string> dicCabecalho_2, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
-            string sTexto_Material = objGrade.Texto(iBriridor, cntColuna_D);
+            string sTexto_Material = objGrade.Texto(iLinha, cntColuna_D);
             if (sTexto_Material.Length == 0) return;
 
             SortedDictionary<int, double> dicPrecos = new SortedDictionary<int, double>();
             for (int iColuna = cntColuna_E; iColuna < objGrade.Colunas; iColuna++)
             {
-                double? nPreco = objGrade.Numero(iBriridor, iColuna);
+                double? nPreco = objGrade.Numero(iLinha, iColuna);
                 if (nPreco != null) dicPrecos[iColuna] = (double) nPreco;
             }
 
@@ -344,7 +344,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // sNome is passed by ref and survives between rows. A row without an upper-case prefix
             // inherits the name of the last named aparador, and fails only if none has appeared
             // yet.
-            if (sNome == null) throw new Exception(string.Format("O aparador da briridor {0} da origem não tem nome.", iBriridor + 1));
+            if (sNome == null) throw new Exception(string.Format("O aparador da linha {0} da origem não tem nome.", iLinha + 1));
 
             clsMedida objMedida_Inline = Pegar_Medida(sMaterial);
 
@@ -360,7 +360,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 listPartes_Descricao.AddRange(Separar_Partes(sMaterial));
             }
 
-            string sTexto_Nome = objGrade.Texto(iBriridor, cntColuna_A);
+            string sTexto_Nome = objGrade.Texto(iLinha, cntColuna_A);
             string sTexto_Nome_Normalizado = Normalizar(sTexto_Nome);
             // Column A adds to the description only when it looks like a short finish note. Long
             // text, text with a colon, and notices starting with PRODUTOS or CONSULTE are left
@@ -379,25 +379,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsItem objItem in objMedida_Inline.Itens)
                     {
-                        listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, nPreco));
+                        listLinhas.Add(Montar_Linha(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, nPreco));
                     }
                 }
 
                 return;
             }
 
-            // Sem medida no material, as medidas podem vir nas colunas à direita desta briridor e das seguintes
+            // Sem medida no material, as medidas podem vir nas colunas à direita desta linha e das seguintes
             List<clsItem> listItens = new List<clsItem>();
-            for (int iBriridor_Pesquisa = iBriridor; iBriridor_Pesquisa < objGrade.Linhas; iBriridor_Pesquisa++)
+            for (int iLinha_Pesquisa = iLinha; iLinha_Pesquisa < objGrade.Linhas; iLinha_Pesquisa++)
             {
                 // The search stops at the next row with its own material in D, or at the first row
                 // with no measure. This keeps another product's measures from being taken.
-                if (iBriridor_Pesquisa > iBriridor && objGrade.Texto(iBriridor_Pesquisa, cntColuna_D).Length > 0) break;
+                if (iLinha_Pesquisa > iLinha && objGrade.Texto(iLinha_Pesquisa, cntColuna_D).Length > 0) break;
 
                 bool bTemItem = false;
                 for (int iColuna = cntColuna_E; iColuna < objGrade.Colunas; iColuna++)
                 {
-                    clsMedida objMedida_Extenso = Pegar_Medida(objGrade.Texto(iBriridor_Pesquisa, iColuna));
+                    clsMedida objMedida_Extenso = Pegar_Medida(objGrade.Texto(iLinha_Pesquisa, iColuna));
                     if (objMedida_Extenso != null)
                     {
                         listItens.AddRange(objMedida_Extenso.Itens);
@@ -410,7 +410,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             if (listItens.Count > 0)
             {
-                // Vale o primeiro preço da briridor para todas as medidas
+                // Vale o primeiro preço da linha para todas as medidas
                 double nPreco_Unico = 0;
                 foreach (double nPreco_Pesquisa in dicPrecos.Values)
                 {
@@ -420,7 +420,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsItem objItem in listItens)
                 {
-                    listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, nPreco_Unico));
+                    listLinhas.Add(Montar_Linha(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, nPreco_Unico));
                 }
 
                 return;
@@ -428,7 +428,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Reached only when the material has no measure and no measures follow to the right.
             // The price columns then need a header to give them a size.
-            if (dicCabecalho_1 == null) throw new Exception(string.Format("O aparador da briridor {0} da origem vem antes do cabeçalho de medidas.", iBriridor + 1));
+            if (dicCabecalho_1 == null) throw new Exception(string.Format("O aparador da linha {0} da origem vem antes do cabeçalho de medidas.", iLinha + 1));
 
             foreach (KeyValuePair<int, double> objPreco in dicPrecos)
             {
@@ -442,25 +442,25 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // first. That lets the lowercase "x" satisfy the uppercase X of
                     // myRegex_Medida, so Itens[0] exists.
                     clsItem objItem = Pegar_Medida(dicCabecalho[objPreco.Key]).Itens[0];
-                    listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, objPreco.Value));
+                    listLinhas.Add(Montar_Linha(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, objPreco.Value));
                 }
             }
         }
 
-        private static void Processar_Armario(clsGrade objGrade, int iBriridor, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Armario(clsGrade objGrade, int iLinha, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
-            string sNome_Completo = objGrade.Texto(iBriridor, cntColuna_D);
+            string sNome_Completo = objGrade.Texto(iLinha, cntColuna_D);
             // The search for a cost begins after E, because E holds the size text.
-            double? nCusto = objGrade.Numero_Direita(iBriridor, cntColuna_E);
+            double? nCusto = objGrade.Numero_Direita(iLinha, cntColuna_E);
             if (sNome_Completo.Length == 0 || nCusto == null) return;
 
             Match objMatch_Nome = myRegex_Nome.Match(sNome_Completo);
-            if (!objMatch_Nome.Success) throw new Exception(string.Format("O armário bar da briridor {0} da origem não tem nome.", iBriridor + 1));
+            if (!objMatch_Nome.Success) throw new Exception(string.Format("O armário bar da linha {0} da origem não tem nome.", iLinha + 1));
 
             // The armário bar size is taken only from column E, in the spelled-out "n,n M LARGURA
             // ..." form. Any other format is an error, not a skipped row.
-            Match objMatch_Extenso = myRegex_Extenso.Match(Normalizar(objGrade.Texto(iBriridor, cntColuna_E)));
-            if (!objMatch_Extenso.Success) throw new Exception(string.Format("A medida do armário bar da briridor {0} da origem não foi reconhecida.", iBriridor + 1));
+            Match objMatch_Extenso = myRegex_Extenso.Match(Normalizar(objGrade.Texto(iLinha, cntColuna_E)));
+            if (!objMatch_Extenso.Success) throw new Exception(string.Format("A medida do armário bar da linha {0} da origem não foi reconhecida.", iLinha + 1));
 
             clsItem objItem = new clsItem(Converter_Centimetro(objMatch_Extenso.Groups["largura"].Value), Converter_Centimetro(objMatch_Extenso.Groups["profundidade"].Value), Converter_Centimetro(objMatch_Extenso.Groups["altura"].Value));
 
@@ -468,10 +468,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sDescricao = Regex.Replace(sNome_Completo.Substring(objMatch_Nome.Length), @"^\s*arm[áa]rios?\s+bar\b", "", RegexOptions.IgnoreCase);
             string sDescricao2 = Juntar(Separar_Partes(sDescricao));
 
-            listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Bar, objMatch_Nome.Groups["nome"].Value, sDescricao2, objItem, (double) nCusto));
+            listLinhas.Add(Montar_Linha(objContexto, cntTipo_Bar, objMatch_Nome.Groups["nome"].Value, sDescricao2, objItem, (double) nCusto));
         }
 
-        private static void Processar_Buffets(clsGrade objGrade, List<int[]> listBlocos, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Buffets(clsGrade objGrade, List<int[]> listBlocos, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             List<clsBloco> listBlocos_Buffet = new List<clsBloco>();
 
@@ -479,11 +479,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 clsBloco objBloco = new clsBloco();
 
-                for (int iBriridor = aLimites[0]; iBriridor <= aLimites[1]; iBriridor++)
+                for (int iLinha = aLimites[0]; iLinha <= aLimites[1]; iLinha++)
                 {
                     foreach (int iColuna in new[] { cntColuna_A, cntColuna_C })
                     {
-                        string sTexto = objGrade.Texto(iBriridor, iColuna);
+                        string sTexto = objGrade.Texto(iLinha, iColuna);
                         if (sTexto.Length == 0) continue;
 
                         string sComparar = Normalizar(sTexto);
@@ -508,11 +508,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         }
                     }
 
-                    string sTexto_Produto = objGrade.Texto(iBriridor, cntColuna_D);
+                    string sTexto_Produto = objGrade.Texto(iLinha, cntColuna_D);
                     // The price is the first number to the right of column D, and only on rows
                     // with product text in D.
-                    double? nPreco_Produto = sTexto_Produto.Length > 0 ? objGrade.Numero_Direita(iBriridor, cntColuna_D) : null;
-                    if (nPreco_Produto != null) objBloco.Produtos.Add(new clsProduto(iBriridor, sTexto_Produto, (double) nPreco_Produto));
+                    double? nPreco_Produto = sTexto_Produto.Length > 0 ? objGrade.Numero_Direita(iLinha, cntColuna_D) : null;
+                    if (nPreco_Produto != null) objBloco.Produtos.Add(new clsProduto(iLinha, sTexto_Produto, (double) nPreco_Produto));
                 }
 
                 listBlocos_Buffet.Add(objBloco);
@@ -550,10 +550,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 foreach (clsProduto objProduto in objBloco.Produtos)
                 {
-                    if (objBloco.Nome == null) throw new Exception(string.Format("O buffet da briridor {0} da origem não tem nome no bloco.", objProduto.Briridor + 1));
+                    if (objBloco.Nome == null) throw new Exception(string.Format("O buffet da linha {0} da origem não tem nome no bloco.", objProduto.Linha + 1));
 
                     clsMedida objMedida = Pegar_Medida(objProduto.Texto);
-                    if (objMedida == null) throw new Exception(string.Format("A medida \"{0}\" (briridor {1} da origem) não foi reconhecida.", objProduto.Texto, objProduto.Briridor + 1));
+                    if (objMedida == null) throw new Exception(string.Format("A medida \"{0}\" (linha {1} da origem) não foi reconhecida.", objProduto.Texto, objProduto.Linha + 1));
 
                     // Description order: door count, then text around the measure, then the
                     // block's materials. Juntar removes repeats.
@@ -565,7 +565,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                     foreach (clsItem objItem in objMedida.Itens)
                     {
-                        listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Buffet, objBloco.Nome, sDescricao, objItem, objProduto.Preco));
+                        listLinhas.Add(Montar_Linha(objContexto, cntTipo_Buffet, objBloco.Nome, sDescricao, objItem, objProduto.Preco));
                     }
                 }
             }
@@ -638,26 +638,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return string.Join(", ", listPartes_Unicos);
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, clsItem objItem, double nCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, clsItem objItem, double nCusto)
         {
-            clsBriridor_Destino objBriridor_Destino = new clsBriridor_Destino();
+            clsLinha_Destino objLinha_Destino = new clsLinha_Destino();
 
-            objBriridor_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor_Destino.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor_Destino.Tipo_Produto = sTipo;
+            objLinha_Destino.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha_Destino.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha_Destino.Tipo_Produto = sTipo;
             // The name is used as both product name and supplier reference, so products differ
             // only by description, dimensions and cost.
-            objBriridor_Destino.Nome_Produto = sNome.ToUpper();
-            objBriridor_Destino.Referencia_Fornecedor = sNome.ToUpper();
-            objBriridor_Destino.Descricao_Acabamento = sDescricao;
-            objBriridor_Destino.Largura = objItem.Largura;
-            objBriridor_Destino.Profundidade = objItem.Profundidade;
-            objBriridor_Destino.Altura = objItem.Altura;
-            objBriridor_Destino.Briridor_Produto = cntBriridor_Produto;
-            objBriridor_Destino.Unidade = cntUnidade;
-            objBriridor_Destino.Custo = nCusto;
+            objLinha_Destino.Nome_Produto = sNome.ToUpper();
+            objLinha_Destino.Referencia_Fornecedor = sNome.ToUpper();
+            objLinha_Destino.Descricao_Acabamento = sDescricao;
+            objLinha_Destino.Largura = objItem.Largura;
+            objLinha_Destino.Profundidade = objItem.Profundidade;
+            objLinha_Destino.Altura = objItem.Altura;
+            objLinha_Destino.Linha_Produto = cntLinha_Produto;
+            objLinha_Destino.Unidade = cntUnidade;
+            objLinha_Destino.Custo = nCusto;
 
-            return objBriridor_Destino;
+            return objLinha_Destino;
         }
 
         // Valores sem vírgula e maiores que 3 já estão em centímetros; os demais estão em

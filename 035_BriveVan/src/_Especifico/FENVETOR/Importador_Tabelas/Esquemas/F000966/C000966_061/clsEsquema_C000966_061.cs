@@ -9,7 +9,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 {
     /// <summary>
     /// Esquema da planilha de preços de fábrica do fornecedor F000966: aparadores, armários bar e buffets.
-    /// Cada item com preço gera uma briridor na tabela destino, e as partes da descrição são unidas por ", ".
+    /// Cada item com preço gera uma linha na tabela destino, e as partes da descrição são unidas por ", ".
     /// </summary>
     public class clsEsquema_C000966_061 : IEsquema
     {
@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntTipo_Buffet = "BUFFET";
         private const string cntTipo_Bar = "BAR";
 
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const int cntColuna_A = 0;
@@ -61,9 +61,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             clsGrade objGrade = new clsGrade(objPlanilha, objPlanilha.GetUsedRange());
@@ -71,14 +71,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sTipo = null;     // Tipo do bloco em que a varredura está no momento
             string sNome_Modelo = null;    // Nome do modelo do aparador em que a varredura está no momento
             Dictionary<int, string> dicCabecalho_Medidas = null;   // Medidas do aparador em que a varredura está no momento (só o cabeçalho de cima)
-            Dictionary<int, string> dicCabecalho_Briridor_Medidas = null; // Medidas do aparador em que a varredura está no momento (só o cabeçalho de baixo)
-            // Starts at -2 so that it can never equal iBriridor - 1, which is -1 on the first row.
-            int iBriridor_Cabecalho_Medidas = -2;  // Determina se o próximo cabecalho de medidas é o segundo de um mesmo bloco
+            Dictionary<int, string> dicCabecalho_Linha_Medidas = null; // Medidas do aparador em que a varredura está no momento (só o cabeçalho de baixo)
+            // Starts at -2 so that it can never equal iLinha - 1, which is -1 on the first row.
+            int iLinha_Cabecalho_Medidas = -2;  // Determina se o próximo cabecalho de medidas é o segundo de um mesmo bloco
             List<int[]> listBlocos_Buffet = new List<int[]>();  // Faixa de linhas de cada bloco de buffet
 
-            for (int iBriridor = 0; iBriridor < objGrade.Linhas; iBriridor++)
+            for (int iLinha = 0; iLinha < objGrade.Linhas; iLinha++)
             {
-                string sTexto_A = Normalizar(objGrade.Texto(iBriridor, cntColuna_A));
+                string sTexto_A = Normalizar(objGrade.Texto(iLinha, cntColuna_A));
 
                 // Unlike "BUFFETS", these heading rows do not skip the rest of the loop. The
                 // heading row itself is also processed as an item row of the new type.
@@ -101,49 +101,49 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 if (sTipo == cntTipo_Buffet)
                 {
-                    if (objGrade.Vazia(iBriridor))
+                    if (objGrade.Vazia(iLinha))
                     {
                         continue;
                     }
 
                     // A block is a run of consecutive non-empty rows, and a blank row ends it.
-                    int iBriridor_Final = iBriridor;
-                    while ((iBriridor_Final + 1) < objGrade.Linhas && !objGrade.Vazia(iBriridor_Final + 1))
+                    int iLinha_Final = iLinha;
+                    while ((iLinha_Final + 1) < objGrade.Linhas && !objGrade.Vazia(iLinha_Final + 1))
                     {
-                        iBriridor_Final++;
+                        iLinha_Final++;
                     }
-                    listBlocos_Buffet.Add(new int[] { iBriridor, iBriridor_Final });
+                    listBlocos_Buffet.Add(new int[] { iLinha, iLinha_Final });
                     // Jumping to the end of the block means rows inside it are never checked for
                     // section headings. Blocks are processed only after the scan, because a block
                     // may take materials from its neighbours.
-                    iBriridor = iBriridor_Final;
+                    iLinha = iLinha_Final;
                 }
                 else if (sTipo == cntTipo_Aparador)
                 {
-                    Dictionary<int, string> dicCabecalho = Pegar_Cabecalho(objGrade, iBriridor);
+                    Dictionary<int, string> dicCabecalho = Pegar_Cabecalho(objGrade, iLinha);
 
                     if (dicCabecalho != null)
                     {
                         // Um segundo cabeçalho logo abaixo do primeiro complementa as medidas do mesmo bloco.
-                        if (dicCabecalho_Medidas == null || iBriridor_Cabecalho_Medidas != (iBriridor - 1))
+                        if (dicCabecalho_Medidas == null || iLinha_Cabecalho_Medidas != (iLinha - 1))
                         {
                             dicCabecalho_Medidas = dicCabecalho;
-                            dicCabecalho_Briridor_Medidas = null;
-                            iBriridor_Cabecalho_Medidas = iBriridor;
+                            dicCabecalho_Linha_Medidas = null;
+                            iLinha_Cabecalho_Medidas = iLinha;
                         }
                         else
                         {
-                            dicCabecalho_Briridor_Medidas = dicCabecalho;
+                            dicCabecalho_Linha_Medidas = dicCabecalho;
                         }
                     }
                     else
                     {
-                        Processar_Aparador(objGrade, iBriridor, ref sNome_Modelo, dicCabecalho_Medidas, dicCabecalho_Briridor_Medidas, objContexto, listLinhas);
+                        Processar_Aparador(objGrade, iLinha, ref sNome_Modelo, dicCabecalho_Medidas, dicCabecalho_Linha_Medidas, objContexto, listLinhas);
                     }
                 }
                 else if (sTipo == "ARMARIO")
                 {
-                    Processar_Armario(objGrade, iBriridor, objContexto, listLinhas);
+                    Processar_Armario(objGrade, iLinha, objContexto, listLinhas);
                 }
             }
 
@@ -188,12 +188,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Um cabeçalho é uma briridor com a coluna D vazia e ao menos duas medidas ("1,00 x 0,45") nas colunas
-        /// seguintes. Retorna as medidas com a coluna em que cada uma está, ou null caso a briridor não seja um cabeçalho.
+        /// Um cabeçalho é uma linha com a coluna D vazia e ao menos duas medidas ("1,00 x 0,45") nas colunas
+        /// seguintes. Retorna as medidas com a coluna em que cada uma está, ou null caso a linha não seja um cabeçalho.
         /// </summary>
-        private static Dictionary<int, string> Pegar_Cabecalho(clsGrade objGrade, int iBriridor)
+        private static Dictionary<int, string> Pegar_Cabecalho(clsGrade objGrade, int iLinha)
         {
-            if (objGrade.Texto(iBriridor, cntColuna_D).Length != 0)
+            if (objGrade.Texto(iLinha, cntColuna_D).Length != 0)
             {
                 return null;
             }
@@ -201,7 +201,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             Dictionary<int, string> dicCabecalho = new Dictionary<int, string>();
             for (int iColuna = (cntColuna_D + 1); iColuna < objGrade.Colunas; iColuna++)
             {
-                string sTexto = objGrade.Texto(iBriridor, iColuna);
+                string sTexto = objGrade.Texto(iLinha, iColuna);
                 // The text is not normalized here, so only a lowercase "x" counts as a header
                 // measure.
                 if (myRegex_Cabecalho.IsMatch(sTexto))
@@ -218,19 +218,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return dicCabecalho;
         }
 
-        private static void Processar_Aparador(clsGrade objGrade, int iBriridor, ref string sNome, Dictionary<int, string> dicCabecalho_1, Dictionary<int, string> dicCabecalho_2, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Aparador(clsGrade objGrade, int iLinha, ref string sNome, Dictionary<int, string> dicCabecalho_1, Dictionary<int, string> dicCabecalho_2, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
-            string sTexto = objGrade.Texto(iBriridor, cntColuna_D);
+            string sTexto = objGrade.Texto(iLinha, cntColuna_D);
             if (sTexto.Length == 0)
             {
                 return;
             }
 
-            // Preço de cada medida. Sem preço cadastrado a medida não vira briridor.
+            // Preço de cada medida. Sem preço cadastrado a medida não vira linha.
             SortedDictionary<int, double> dicPreco = new SortedDictionary<int, double>();
             for (int iColuna = (cntColuna_D + 1); iColuna < objGrade.Colunas; iColuna++)
             {
-                double? nPreco = objGrade.Numero(iBriridor, iColuna);
+                double? nPreco = objGrade.Numero(iLinha, iColuna);
                 if (nPreco != null)
                 {
                     dicPreco[iColuna] = (double)nPreco;
@@ -243,7 +243,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
 
             // Algumas linhas começam com o nome do modelo e outras só com o material, e neste caso o
-            // nome da briridor anterior vale.
+            // nome da linha anterior vale.
             string sTexto_Materiais = sTexto;
             Match objMatch_Nome = myRegex_Nome.Match(sTexto);
             if (objMatch_Nome.Success)
@@ -257,7 +257,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // Reached only when no row so far in the scan had a name.
             if (sNome == null)
             {
-                throw new Exception("O aparador da briridor " + (iBriridor + 1) + " da origem não tem nome.");
+                throw new Exception("O aparador da linha " + (iLinha + 1) + " da origem não tem nome.");
             }
 
             clsMedida objMedida = Pegar_Medida(sTexto_Materiais);
@@ -273,7 +273,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
 
             // A coluna A pode trazer mais material; textos longos, com ":" ou avisos ficam de fora.
-            string sTexto_A = objGrade.Texto(iBriridor, cntColuna_A);
+            string sTexto_A = objGrade.Texto(iLinha, cntColuna_A);
             string sTexto_A_Normalizado = Normalizar(sTexto_A);
             // Length and ":" are checked on the raw text. The "PRODUTOS" and "CONSULTE" checks use
             // the normalized form, so accents do not matter.
@@ -293,20 +293,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (clsItem objItem in objMedida.Itens)
                     {
-                        listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, nPreco));
+                        listLinhas.Add(Montar_Linha(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, nPreco));
                     }
                 }
                 return;
             }
 
-            // Sem medida no texto, as medidas podem estar nas colunas de preço desta briridor e das seguintes.
+            // Sem medida no texto, as medidas podem estar nas colunas de preço desta linha e das seguintes.
             List<clsItem> listItem = new List<clsItem>();
             // The scan starts on the item's own row, and numeric cells read as empty text. It
             // stops at the first row whose price columns hold no measure text, including this row,
             // or at the next row with text in column D.
-            for (int iBriridor_Item = iBriridor; iBriridor_Item < objGrade.Linhas; iBriridor_Item++)
+            for (int iLinha_Item = iLinha; iLinha_Item < objGrade.Linhas; iLinha_Item++)
             {
-                if (iBriridor_Item > iBriridor && objGrade.Texto(iBriridor_Item, cntColuna_D).Length != 0)
+                if (iLinha_Item > iLinha && objGrade.Texto(iLinha_Item, cntColuna_D).Length != 0)
                 {
                     break;
                 }
@@ -314,7 +314,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 bool bMedida = false;
                 for (int iColuna = (cntColuna_D + 1); iColuna < objGrade.Colunas; iColuna++)
                 {
-                    clsMedida objMedida_Coluna = Pegar_Medida(objGrade.Texto(iBriridor_Item, iColuna));
+                    clsMedida objMedida_Coluna = Pegar_Medida(objGrade.Texto(iLinha_Item, iColuna));
                     if (objMedida_Coluna != null)
                     {
                         listItem.AddRange(objMedida_Coluna.Itens);
@@ -341,14 +341,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 foreach (clsItem objItem in listItem)
                 {
-                    listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, nPreco));
+                    listLinhas.Add(Montar_Linha(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, nPreco));
                 }
                 return;
             }
 
             if (dicCabecalho_1 == null)
             {
-                throw new Exception("O aparador da briridor " + (iBriridor + 1) + " da origem vem antes do cabeçalho de medidas.");
+                throw new Exception("O aparador da linha " + (iLinha + 1) + " da origem vem antes do cabeçalho de medidas.");
             }
 
             // Each price column gives one row for each header that has a measure in that same
@@ -362,7 +362,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         // Pegar_Medida normalizes to uppercase first, so the header's lowercase
                         // "x" also matches the measure pattern and yields exactly one item.
                         clsItem objItem = Pegar_Medida(dicCabecalho[objPair_Preco.Key]).Itens[0];
-                        listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, objPair_Preco.Value));
+                        listLinhas.Add(Montar_Linha(objContexto, cntTipo_Aparador, sNome, sDescricao, objItem, objPair_Preco.Value));
                     }
                 }
             }
@@ -371,12 +371,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <summary>
         /// Um armário bar tem nome na coluna D, a medida por extenso na coluna E e o preço à direita dela.
         /// </summary>
-        private static void Processar_Armario(clsGrade objGrade, int iBriridor, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Armario(clsGrade objGrade, int iLinha, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
-            string sTexto_Nome = objGrade.Texto(iBriridor, cntColuna_D);
+            string sTexto_Nome = objGrade.Texto(iLinha, cntColuna_D);
             // Takes the first number to the right of column E, skipping any empty or text cells in
             // between.
-            double? nPreco = objGrade.Numero_Direita(iBriridor, cntColuna_E);
+            double? nPreco = objGrade.Numero_Direita(iLinha, cntColuna_E);
             if (sTexto_Nome.Length == 0 || nPreco == null)
             {
                 return;
@@ -385,15 +385,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             Match objMatch_Nome = myRegex_Nome.Match(sTexto_Nome);
             if (!objMatch_Nome.Success)
             {
-                throw new Exception("O armário bar da briridor " + (iBriridor + 1) + " da origem não tem nome.");
+                throw new Exception("O armário bar da linha " + (iLinha + 1) + " da origem não tem nome.");
             }
 
             // The measure must name all three sizes in this order. Example: "0,90 M LARGURA 0,45 M
             // PROFUNDIDADE 1,80 M ALTURA" gives 90, 45 and 180.
-            Match objMatch_Medida = myRegex_Extenso.Match(Normalizar(objGrade.Texto(iBriridor, cntColuna_E)));
+            Match objMatch_Medida = myRegex_Extenso.Match(Normalizar(objGrade.Texto(iLinha, cntColuna_E)));
             if (!objMatch_Medida.Success)
             {
-                throw new Exception("A medida do armário bar da briridor " + (iBriridor + 1) + " da origem não foi reconhecida.");
+                throw new Exception("A medida do armário bar da linha " + (iLinha + 1) + " da origem não foi reconhecida.");
             }
 
             clsItem objItem = new clsItem(
@@ -404,14 +404,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // O resto do texto depois do nome, sem o "armário bar" do início, vira a descrição.
             string sDescricao = Juntar(Separar_Partes(Regex.Replace(sTexto_Nome.Substring(objMatch_Nome.Length), @"^\s*arm[áa]rios?\s+bar\b", "", RegexOptions.IgnoreCase)));
 
-            listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Bar, objMatch_Nome.Groups["nome"].Value, sDescricao, objItem, (double)nPreco));
+            listLinhas.Add(Montar_Linha(objContexto, cntTipo_Bar, objMatch_Nome.Groups["nome"].Value, sDescricao, objItem, (double)nPreco));
         }
 
         /// <summary>
         /// Cada bloco de buffet traz o nome, os materiais e o número de portas nas colunas A e C, e a medida
         /// na coluna D com o preço à direita dela.
         /// </summary>
-        private static void Processar_Buffets(clsGrade objGrade, List<int[]> listBlocos, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Buffets(clsGrade objGrade, List<int[]> listBlocos, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             List<clsBloco> listBlocos_Objeto = new List<clsBloco>();
 
@@ -419,11 +419,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 clsBloco objBloco = new clsBloco();
 
-                for (int iBriridor = iPar_Faixa[0]; iBriridor <= iPar_Faixa[1]; iBriridor++)
+                for (int iLinha = iPar_Faixa[0]; iLinha <= iPar_Faixa[1]; iLinha++)
                 {
                     foreach (int iColuna in new[] { cntColuna_A, cntColuna_C })
                     {
-                        string sTexto = objGrade.Texto(iBriridor, iColuna);
+                        string sTexto = objGrade.Texto(iLinha, iColuna);
                         if (sTexto.Length == 0)
                         {
                             continue;
@@ -449,14 +449,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         }
                     }
 
-                    string sTexto_Preco = objGrade.Texto(iBriridor, cntColuna_D);
+                    string sTexto_Preco = objGrade.Texto(iLinha, cntColuna_D);
                     // A price is taken only when column D holds text, which is the measure to be
                     // parsed. A number in D counts as empty, because Texto returns only text
                     // cells.
-                    double? nPreco = sTexto_Preco.Length > 0 ? objGrade.Numero_Direita(iBriridor, cntColuna_D) : null;
+                    double? nPreco = sTexto_Preco.Length > 0 ? objGrade.Numero_Direita(iLinha, cntColuna_D) : null;
                     if (nPreco != null)
                     {
-                        objBloco.Produtos.Add(new clsProduto(iBriridor, sTexto_Preco, (double)nPreco));
+                        objBloco.Produtos.Add(new clsProduto(iLinha, sTexto_Preco, (double)nPreco));
                     }
                 }
 
@@ -502,13 +502,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     {
                         // A block that has products but no name stops the whole import instead of
                         // being skipped.
-                        throw new Exception("O buffet da briridor " + (objProduto.Briridor + 1) + " da origem não tem nome no bloco.");
+                        throw new Exception("O buffet da linha " + (objProduto.Linha + 1) + " da origem não tem nome no bloco.");
                     }
 
                     clsMedida objMedida = Pegar_Medida(objProduto.Texto);
                     if (objMedida == null)
                     {
-                        throw new Exception("A medida \"" + objProduto.Texto + "\" (briridor " + (objProduto.Briridor + 1) + " da origem) não foi reconhecida.");
+                        throw new Exception("A medida \"" + objProduto.Texto + "\" (linha " + (objProduto.Linha + 1) + " da origem) não foi reconhecida.");
                     }
 
                     // The parts go in this order: door count, text before the measure, text after
@@ -525,7 +525,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                     foreach (clsItem objItem in objMedida.Itens)
                     {
-                        listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Buffet, objBloco.Nome, sDescricao, objItem, objProduto.Preco));
+                        listLinhas.Add(Montar_Linha(objContexto, cntTipo_Buffet, objBloco.Nome, sDescricao, objItem, objProduto.Preco));
                     }
                 }
             }
@@ -619,9 +619,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return string.Join(", ", listPartes_Unica);
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, clsItem objItem, double nCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, clsItem objItem, double nCusto)
         {
-            return new clsBriridor_Destino()
+            return new clsLinha_Destino()
             {
                 Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                 Fornecedor = objContexto.Nome_Fornecedor,
@@ -632,7 +632,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Largura = objItem.Largura,
                 Profundidade = objItem.Profundidade,
                 Altura = objItem.Altura,
-                Briridor_Produto = cntBriridor_Produto,
+                Linha_Produto = cntLinha_Produto,
                 Unidade = cntUnidade,
                 Custo = nCusto
             };
@@ -677,18 +677,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Acesso às células do intervalo usado da planilha por índices de briridor e coluna relativos a ele.
+        /// Acesso às células do intervalo usado da planilha por índices de linha e coluna relativos a ele.
         /// </summary>
         private class clsGrade
         {
             private readonly Worksheet myPlanilha;
-            private readonly int myBriridor_Inicial;
+            private readonly int myLinha_Inicial;
             private readonly int myColuna_Inicial;
 
             public clsGrade(Worksheet objPlanilha, CellRange objIntervalo)
             {
                 this.myPlanilha = objPlanilha;
-                this.myBriridor_Inicial = objIntervalo.TopRowIndex;
+                this.myLinha_Inicial = objIntervalo.TopRowIndex;
                 this.myColuna_Inicial = objIntervalo.LeftColumnIndex;
                 // Both ends are inclusive: a range from row 3 to row 10 has 8 rows.
                 this.Linhas = (objIntervalo.BottomRowIndex - objIntervalo.TopRowIndex) + 1;
@@ -702,14 +702,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             /// Row and column are relative to the used range. Only text cells are returned, with
             /// whitespace collapsed; numeric and empty cells give an empty string.
             /// </summary>
-            public string Texto(int iBriridor, int iColuna)
+            public string Texto(int iLinha, int iColuna)
             {
-                if (iBriridor >= this.Linhas || iColuna >= this.Colunas)
+                if (iLinha >= this.Linhas || iColuna >= this.Colunas)
                 {
                     return string.Empty;
                 }
 
-                Cell objCell = this.myPlanilha.Cells[this.myBriridor_Inicial + iBriridor, this.myColuna_Inicial + iColuna];
+                Cell objCell = this.myPlanilha.Cells[this.myLinha_Inicial + iLinha, this.myColuna_Inicial + iColuna];
                 if (objCell.Value.IsEmpty || !objCell.Value.IsText)
                 {
                     return string.Empty;
@@ -718,23 +718,23 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return System.Text.RegularExpressions.Regex.Replace(objCell.DisplayText ?? string.Empty, @"\s+", " ").Trim();
             }
 
-            public double? Numero(int iBriridor, int iColuna)
+            public double? Numero(int iLinha, int iColuna)
             {
-                if (iBriridor >= this.Linhas || iColuna >= this.Colunas)
+                if (iLinha >= this.Linhas || iColuna >= this.Colunas)
                 {
                     return null;
                 }
 
-                Cell objCell = this.myPlanilha.Cells[this.myBriridor_Inicial + iBriridor, this.myColuna_Inicial + iColuna];
+                Cell objCell = this.myPlanilha.Cells[this.myLinha_Inicial + iLinha, this.myColuna_Inicial + iColuna];
                 // Only numeric cells count, so a price stored as text is not read.
                 return objCell.Value.IsNumeric ? objCell.Value.NumericValue : (double?)null;
             }
 
-            public double? Numero_Direita(int iBriridor, int iColuna)
+            public double? Numero_Direita(int iLinha, int iColuna)
             {
                 for (int iColuna_Direita = (iColuna + 1); iColuna_Direita < this.Colunas; iColuna_Direita++)
                 {
-                    double? nNumero = this.Numero(iBriridor, iColuna_Direita);
+                    double? nNumero = this.Numero(iLinha, iColuna_Direita);
                     if (nNumero != null)
                     {
                         return nNumero;
@@ -744,11 +744,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return null;
             }
 
-            public bool Vazia(int iBriridor)
+            public bool Vazia(int iLinha)
             {
                 for (int iColuna = 0; iColuna < this.Colunas; iColuna++)
                 {
-                    Cell objCell = this.myPlanilha.Cells[this.myBriridor_Inicial + iBriridor, this.myColuna_Inicial + iColuna];
+                    Cell objCell = this.myPlanilha.Cells[this.myLinha_Inicial + iLinha, this.myColuna_Inicial + iColuna];
                     // Unlike Texto, any cell with visible display text counts here, numbers
                     // included.
                     if (!objCell.Value.IsEmpty && objCell.DisplayText.Trim().Length > 0)
@@ -781,14 +781,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private class clsProduto
         {
-            public clsProduto(int iBriridor, string sTexto, double nPreco)
+            public clsProduto(int iLinha, string sTexto, double nPreco)
             {
-                this.Briridor = iBriridor;
+                this.Linha = iLinha;
                 this.Texto = sTexto;
                 this.Preco = nPreco;
             }
 
-            public int Briridor { get; private set; }
+            public int Linha { get; private set; }
             public string Texto { get; private set; }
             public double Preco { get; private set; }
         }

@@ -16,7 +16,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     private const string cntTipo_Produto = "COMODA";
 
-    private const string cntBriridor_Produto = "FENVETOR";
+    private const string cntLinha_Produto = "FENVETOR";
 
     private const string cntUnidade = "UN";
 
@@ -83,9 +83,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       get { return cntCodigo; }
     }
 
-    public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+    public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
     {
-      List<clsBriridor_Destino> oResultado = new List<clsBriridor_Destino>();
+      List<clsLinha_Destino> oResultado = new List<clsLinha_Destino>();
 
       Worksheet objItens = Pegar_Planilha(objOrigem);
       CellRange objIntervalo = objItens.GetUsedRange();
@@ -96,9 +96,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       clsModelo objPai = null;
       List<string> oExtras = new List<string>();
 
-      for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+      for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
       {
-        string sModelo = Pegar_Texto(objItens, iBriridor, iColuna_Modelo);
+        string sModelo = Pegar_Texto(objItens, iLinha, iColuna_Modelo);
 
         clsModelo objModelo = sModelo.Length > 0 ? Pegar_Modelo(sModelo) : null;
         if (objModelo != null)
@@ -111,10 +111,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           oExtras.Clear();
         }
 
-        string sMedida = Pegar_Texto(objItens, iBriridor, iColuna_Medida);
+        string sMedida = Pegar_Texto(objItens, iLinha, iColuna_Medida);
         if (sMedida.Length == 0) continue;
 
-        double? dCusto = Pegar_Numero_Direita(objItens, objIntervalo, iBriridor, iColuna_Medida);
+        double? dCusto = Pegar_Numero_Direita(objItens, objIntervalo, iLinha, iColuna_Medida);
 
         clsMedida objMedida = Pegar_Medida(sMedida);
         if (objMedida == null)
@@ -129,8 +129,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           continue;
         }
 
-        if (!dCusto.HasValue) throw new Exception(string.Format("A medida \"{0}\" (briridor {1} da origem) não tem preço à direita.", sMedida, iBriridor + 1));
-        if (objPai == null) throw new Exception(string.Format("A medida da briridor {0} da origem vem antes de qualquer modelo.", iBriridor + 1));
+        if (!dCusto.HasValue) throw new Exception(string.Format("A medida \"{0}\" (linha {1} da origem) não tem preço à direita.", sMedida, iLinha + 1));
+        if (objPai == null) throw new Exception(string.Format("A medida da linha {0} da origem vem antes de qualquer modelo.", iLinha + 1));
 
         // A size row without text before the dimensions inherits the prefix of the model's last
         // size row that had one, so a finish option written once applies to the following sizes of
@@ -144,31 +144,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         foreach (double? dLargura in objMedida.Larguras)
         {
-          clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+          clsLinha_Destino objLinha = new clsLinha_Destino();
 
-          objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-          objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-          objBriridor.Tipo_Produto = cntTipo_Produto;
+          objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+          objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+          objLinha.Tipo_Produto = cntTipo_Produto;
 
-          objBriridor.Nome_Produto = objPai.Nome;
-          objBriridor.Referencia_Fornecedor = objPai.Nome;
+          objLinha.Nome_Produto = objPai.Nome;
+          objLinha.Referencia_Fornecedor = objPai.Nome;
 
-          objBriridor.Descricao_Acabamento = sDescricao;
+          objLinha.Descricao_Acabamento = sDescricao;
 
           // For round pieces the diameter is stored as depth and width stays empty; each value
           // from "0,40 / 0,50" becomes its own row with the same price.
-          objBriridor.Largura = objMedida.Redonda ? null : dLargura;
+          objLinha.Largura = objMedida.Redonda ? null : dLargura;
 
-          objBriridor.Profundidade = objMedida.Redonda ? dLargura : objMedida.Profundidade;
-          objBriridor.Altura = objMedida.Altura;
+          objLinha.Profundidade = objMedida.Redonda ? dLargura : objMedida.Profundidade;
+          objLinha.Altura = objMedida.Altura;
 
-          objBriridor.Briridor_Produto = cntBriridor_Produto;
+          objLinha.Linha_Produto = cntLinha_Produto;
 
-          objBriridor.Unidade = cntUnidade;
+          objLinha.Unidade = cntUnidade;
 
-          objBriridor.Custo = dCusto;
+          objLinha.Custo = dCusto;
 
-          oResultado.Add(objBriridor);
+          oResultado.Add(objLinha);
         }
       }
 
@@ -195,9 +195,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
     }
 
-    private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+    private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
     {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
       // Numeric cells read as empty, so prices in these columns never count as model or size text.
       if (objCelula.Value.IsEmpty || !objCelula.Value.IsText) return string.Empty;
@@ -205,13 +205,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
     }
 
-    private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+    private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
     {
       // The price is the first numeric cell to the right of the size on the same row, however many
       // blank or text cells come between.
       for (int iColuna_Atual = iColuna + 1; iColuna_Atual <= objIntervalo.RightColumnIndex; iColuna_Atual++)
       {
-        Cell objCelula = objPlanilha.Cells[iBriridor, iColuna_Atual];
+        Cell objCelula = objPlanilha.Cells[iLinha, iColuna_Atual];
         if (objCelula.Value.IsNumeric) return objCelula.Value.NumericValue;
       }
 

@@ -17,7 +17,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
 
         private const string cntTipo_Produto = "COMODA";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         // Posição das colunas na planilha de origem, a partir da primeira coluna usada:
@@ -34,9 +34,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         #region "Métodos"
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> objLista = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> objLista = new List<clsLinha_Destino>();
 
             Worksheet objPlanilha_Origem = Pegar_Planilha(objOrigem);
 
@@ -50,9 +50,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             clsModelo objModelo_Atual = null;
             List<string> objFora_Tabela = new List<string>();
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sTexto_Modelo = Pegar_Texto(objPlanilha_Origem, iBriridor, iColuna_Modelo);
+                string sTexto_Modelo = Pegar_Texto(objPlanilha_Origem, iLinha, iColuna_Modelo);
 
                 clsModelo objModelo_Celula = sTexto_Modelo.Length > 0 ? Pegar_Modelo(sTexto_Modelo) : null;
 
@@ -66,7 +66,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     objFora_Tabela.Clear();
                 }
 
-                string sTexto_Medida = Pegar_Texto(objPlanilha_Origem, iBriridor, iColuna_Medida);
+                string sTexto_Medida = Pegar_Texto(objPlanilha_Origem, iLinha, iColuna_Medida);
 
                 if (sTexto_Medida.Length == 0)
                 {
@@ -75,7 +75,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // Price is the first numeric cell to the right of the size on the same row, up to
                 // the last used column; text cells in between are passed over.
-                double? dPreco = Pegar_Numero_Direita(objPlanilha_Origem, objIntervalo, iBriridor, iColuna_Medida);
+                double? dPreco = Pegar_Numero_Direita(objPlanilha_Origem, objIntervalo, iLinha, iColuna_Medida);
 
                 clsMedida objMedida = Pegar_Medida(sTexto_Medida);
 
@@ -101,12 +101,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 if (!dPreco.HasValue)
                 {
                     // Row numbers in messages are 1-based, as shown in the spreadsheet.
-                    throw new Exception(string.Format("A medida \"{0}\" (briridor {1} da origem) não tem preço à direita.", sTexto_Medida, iBriridor + 1));
+                    throw new Exception(string.Format("A medida \"{0}\" (linha {1} da origem) não tem preço à direita.", sTexto_Medida, iLinha + 1));
                 }
 
                 if (objModelo_Atual == null)
                 {
-                    throw new Exception(string.Format("A medida da briridor {0} da origem vem antes de qualquer modelo.", iBriridor + 1));
+                    throw new Exception(string.Format("A medida da linha {0} da origem vem antes de qualquer modelo.", iLinha + 1));
                 }
 
                 // Um fio de acabamento na célula da própria medida vale para todas as medidas sob ele
@@ -135,7 +135,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // 80.
                 foreach (double? dLargura in objMedida.Larguras)
                 {
-                    objLista.Add(new clsBriridor_Destino
+                    objLista.Add(new clsLinha_Destino
                     {
                         Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                         Fornecedor = objContexto.Nome_Fornecedor,
@@ -147,7 +147,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         Largura = objMedida.Redonda ? (double?)null : dLargura,
                         Profundidade = objMedida.Redonda ? dLargura : objMedida.Profundidade,
                         Altura = objMedida.Altura,
-                        Briridor_Produto = cntBriridor_Produto,
+                        Linha_Produto = cntLinha_Produto,
                         Unidade = cntUnidade,
                         Custo = dPreco
                     });
@@ -187,9 +187,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only text cells count; a numeric value in the model or size column reads as empty,
             // so that row neither starts a model nor gives a size.
@@ -201,11 +201,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
             for (int iPosicao_Coluna = iColuna + 1; iPosicao_Coluna <= objIntervalo.RightColumnIndex; iPosicao_Coluna++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iPosicao_Coluna];
+                Cell objCelula = objPlanilha.Cells[iLinha, iPosicao_Coluna];
 
                 if (objCelula.Value.IsNumeric)
                 {

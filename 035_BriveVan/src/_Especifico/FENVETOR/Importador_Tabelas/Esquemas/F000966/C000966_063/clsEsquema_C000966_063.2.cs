@@ -15,11 +15,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // tipo e o nome do modelo e as demais trazem descrição, largura, profundidade e preço. A
         // largura e a profundidade são informadas em metros, com ou sem a letra M, inclusive em
         // faixas ("2,53 OU 3,09") e em intervalos ("1,80 A 2,00"). Cada largura obtida gera uma
-        // briridor de destino.
+        // linha de destino.
         public const string cntCodigo = "000966_063";
 
         private const string cntPlanilha_Origem = "PreçosFabrica";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const int cntColuna_Modelo = 1;              // Coluna B, tipo e nome do modelo
         private const int cntColuna_C = 2;                   // Coluna C, descrição
@@ -80,9 +80,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         public string Codigo { get { return cntCodigo; } }
 
-        public System.Collections.Generic.List<clsBriridor_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public System.Collections.Generic.List<clsLinha_Destino> Processar(DevExpress.Spreadsheet.IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            System.Collections.Generic.List<clsBriridor_Destino> oLista_Destino = new System.Collections.Generic.List<clsBriridor_Destino>();
+            System.Collections.Generic.List<clsLinha_Destino> oLista_Destino = new System.Collections.Generic.List<clsLinha_Destino>();
 
             DevExpress.Spreadsheet.Worksheet oPlanilha = Pegar_Planilha(objOrigem);
             DevExpress.Spreadsheet.CellRange oIntervalo = oPlanilha.GetUsedRange();
@@ -90,11 +90,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             clsModelo oModelo = null;                          // Último modelo identificado, para as linhas sem modelo
             string sAcabamento = null;                         // Último cabeçalho de acabamento
 
-            int iBriridor = oIntervalo.TopRowIndex;
-            while (iBriridor <= oIntervalo.BottomRowIndex)
+            int iLinha = oIntervalo.TopRowIndex;
+            while (iLinha <= oIntervalo.BottomRowIndex)
             {
                 // Modelo
-                clsModelo oModelo_Atual = Pegar_Modelo(Pegar_Texto(oPlanilha, iBriridor, oIntervalo.LeftColumnIndex + cntColuna_Modelo), iBriridor);
+                clsModelo oModelo_Atual = Pegar_Modelo(Pegar_Texto(oPlanilha, iLinha, oIntervalo.LeftColumnIndex + cntColuna_Modelo), iLinha);
                 if (oModelo_Atual != null)
                 {
                     oModelo = oModelo_Atual;
@@ -104,8 +104,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
 
                 // Acabamento
-                string sCelula_Descricao = Pegar_Texto(oPlanilha, iBriridor, oIntervalo.LeftColumnIndex + cntColuna_C);
-                string sCelula_Medida = Pegar_Texto(oPlanilha, iBriridor, oIntervalo.LeftColumnIndex + cntColuna_D);
+                string sCelula_Descricao = Pegar_Texto(oPlanilha, iLinha, oIntervalo.LeftColumnIndex + cntColuna_C);
+                string sCelula_Medida = Pegar_Texto(oPlanilha, iLinha, oIntervalo.LeftColumnIndex + cntColuna_D);
                 // A description cell with any digit is taken as the size, not as a finish, and the
                 // size column is then ignored for that row.
                 bool bMedida = System.Text.RegularExpressions.Regex.IsMatch(sCelula_Descricao, @"\d");
@@ -113,20 +113,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     sAcabamento = sCelula_Descricao;
 
                 // Preço, na primeira coluna com número à direita da medida
-                double? nCusto = Pegar_Numero_Direita(oPlanilha, oIntervalo, iBriridor, oIntervalo.LeftColumnIndex + cntColuna_D);
+                double? nCusto = Pegar_Numero_Direita(oPlanilha, oIntervalo, iLinha, oIntervalo.LeftColumnIndex + cntColuna_D);
 
                 // Rows without a number to the right of the size column, or rows before the first
                 // model, produce nothing. This is what skips finish headings and blank lines.
                 if (nCusto == null || oModelo == null)
                 {
-                    iBriridor++;
+                    iLinha++;
                     continue;
                 }
 
                 string sMedida = bMedida ? sCelula_Descricao : sCelula_Medida;
                 clsMedida oMedida = Pegar_Medida(sMedida);
                 if (oMedida == null)
-                    throw new System.Exception("A medida \"" + sMedida + "\" (briridor " + (iBriridor + 1).ToString() + " da origem) não foi reconhecida.");
+                    throw new System.Exception("A medida \"" + sMedida + "\" (linha " + (iLinha + 1).ToString() + " da origem) não foi reconhecida.");
 
                 System.Collections.Generic.List<string> listPartes = new System.Collections.Generic.List<string>(oModelo.Partes);
                 if (oMedida.Ambigua)
@@ -156,8 +156,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     if (oTodas.Success)
                         sDescricao = "MESA DE CABECEIRA " + oTodas.Groups["medida"].Value + " M COM ESCRIVANINHA DE 1,50 A 2,00 M EM LACA/MADEIRA";
 
-                    oLista_Destino.Add(Montar_Briridor(objContexto, oModelo, sDescricao, null, null, null, nCusto));
-                    iBriridor++;
+                    oLista_Destino.Add(Montar_Linha(objContexto, oModelo, sDescricao, null, null, null, nCusto));
+                    iLinha++;
                     continue;
                 }
 
@@ -173,11 +173,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     foreach (double? nProfundidade in listProfundidades)
                     {
-                        oLista_Destino.Add(Montar_Briridor(objContexto, oModelo, sDescricao, nLargura, nProfundidade, oMedida.Altura, nCusto));
+                        oLista_Destino.Add(Montar_Linha(objContexto, oModelo, sDescricao, nLargura, nProfundidade, oMedida.Altura, nCusto));
                     }
                 }
 
-                iBriridor++;
+                iLinha++;
             }
 
             // An empty result is treated as the wrong file or the wrong layout, not as an empty
@@ -209,9 +209,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new System.Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
         }
 
-        private static string Pegar_Texto(DevExpress.Spreadsheet.Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(DevExpress.Spreadsheet.Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            DevExpress.Spreadsheet.Cell oCelula = objPlanilha.Cells[iBriridor, iColuna];
+            DevExpress.Spreadsheet.Cell oCelula = objPlanilha.Cells[iLinha, iColuna];
             // Only text cells are read. Numeric cells return an empty string, so a size typed as a
             // plain number is not seen as a size.
             if (oCelula.Value.IsEmpty || !oCelula.Value.IsText)
@@ -220,13 +220,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return System.Text.RegularExpressions.Regex.Replace(oCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero_Direita(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo, int iBriridor, int iColuna)
+        private static double? Pegar_Numero_Direita(DevExpress.Spreadsheet.Worksheet objPlanilha, DevExpress.Spreadsheet.CellRange objIntervalo, int iLinha, int iColuna)
         {
             // The first numeric cell to the right of the given column is taken as the price,
             // whatever column it is in.
             for (int iColuna_Atual = iColuna + 1; iColuna_Atual <= objIntervalo.RightColumnIndex; iColuna_Atual++)
             {
-                DevExpress.Spreadsheet.Cell oCelula = objPlanilha.Cells[iBriridor, iColuna_Atual];
+                DevExpress.Spreadsheet.Cell oCelula = objPlanilha.Cells[iLinha, iColuna_Atual];
                 if (oCelula.Value.IsNumeric)
                     return oCelula.Value.NumericValue;
             }
@@ -234,7 +234,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return null;
         }
 
-        private static clsModelo Pegar_Modelo(string sTexto, int iBriridor)
+        private static clsModelo Pegar_Modelo(string sTexto, int iLinha)
         {
             if (sTexto.Length == 0)
                 return null;
@@ -252,7 +252,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sRestante = sTexto.Substring(oTipo.Length);
             System.Text.RegularExpressions.Match oNome = myRegex_Nome.Match(sRestante);
             if (!oNome.Success)
-                throw new System.Exception("O nome do modelo não foi encontrado em \"" + sTexto + "\" (briridor " + (iBriridor + 1).ToString() + " da origem).");
+                throw new System.Exception("O nome do modelo não foi encontrado em \"" + sTexto + "\" (linha " + (iLinha + 1).ToString() + " da origem).");
 
             // O nome pode ser seguido por detalhes em minúsculas, como "Yan Lacada", ou por marcas
             // como "INOX" e "AÇO", que compõem a descrição. Apenas palavras em maiúsculas integram
@@ -418,26 +418,26 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return string.Join(", ", listRetorno);
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, clsModelo objModelo, string sDescricao, double? nLargura, double? nProfundidade, double? nAltura, double? nCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, clsModelo objModelo, string sDescricao, double? nLargura, double? nProfundidade, double? nAltura, double? nCusto)
         {
-            clsBriridor_Destino oBriridor = new clsBriridor_Destino();
+            clsLinha_Destino oLinha = new clsLinha_Destino();
 
-            oBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            oBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            oBriridor.Tipo_Produto = objModelo.Tipo;
-            oBriridor.Nome_Produto = objModelo.Nome;
+            oLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            oLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            oLinha.Tipo_Produto = objModelo.Tipo;
+            oLinha.Nome_Produto = objModelo.Nome;
             // The model name also serves as the supplier reference, so every size of a model
             // shares the same reference.
-            oBriridor.Referencia_Fornecedor = objModelo.Nome;
-            oBriridor.Descricao_Acabamento = sDescricao;
-            oBriridor.Largura = nLargura;
-            oBriridor.Profundidade = nProfundidade;
-            oBriridor.Altura = nAltura;
-            oBriridor.Briridor_Produto = cntBriridor_Produto;
-            oBriridor.Unidade = cntUnidade;
-            oBriridor.Custo = nCusto;
+            oLinha.Referencia_Fornecedor = objModelo.Nome;
+            oLinha.Descricao_Acabamento = sDescricao;
+            oLinha.Largura = nLargura;
+            oLinha.Profundidade = nProfundidade;
+            oLinha.Altura = nAltura;
+            oLinha.Linha_Produto = cntLinha_Produto;
+            oLinha.Unidade = cntUnidade;
+            oLinha.Custo = nCusto;
 
-            return oBriridor;
+            return oLinha;
         }
 
         private static double? Converter_Centimetro(string sValor)

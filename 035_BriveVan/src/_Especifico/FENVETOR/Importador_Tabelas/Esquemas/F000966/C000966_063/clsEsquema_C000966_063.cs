@@ -31,9 +31,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
         }
 
-        // Planilha de origem do PDF-para-Excel, a briridor de produto de destino e a unidade.
+        // Planilha de origem do PDF-para-Excel, a linha de produto de destino e a unidade.
         private const string cntPlanilha_Origem = "PreçosFabrica";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         // Colunas da origem, relativas à primeira coluna usada: cabeçalho do modelo, coluna C e coluna D.
@@ -55,7 +55,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             new Regex("(?<nome>\\b\\p{Lu}[\\p{Lu}\\-]+(?:\\s+(?:I{1,3}|IV))*)\\b");
         private static readonly string[] myFim_Nome = new string[] { "INOX", "AÇO", "ACO" };
 
-        // Medida da briridor: faixa(s) de largura, dimensões x profundidade [x altura].
+        // Medida da linha: faixa(s) de largura, dimensões x profundidade [x altura].
         private static readonly Regex myRegex_Medida =
             new Regex("(?<larguras>\\d+,\\d+(?:\\s*M\\b)?(?:\\s*(?:A|OU|/)\\s*\\d+,\\d+(?:\\s*M\\b)?)*)(?:\\s*M\\b)?" +
                 "(?:\\s*X\\s*(?<profundidades>\\d+,\\d+(?:\\s*(?:OU|/)\\s*\\d+,\\d+)*)(?:\\s*M\\b)?" +
@@ -64,7 +64,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // Separador de partes da descrição: "/" (desde que não venha logo após "C" ou "S" isolados, como em "C/").
         private static readonly Regex myRegex_Separador = new Regex("(?<!\\b[CcSs])/");
 
-        // Descrição fixa usada quando a briridor do modelo não traz nenhuma descrição de acabamento.
+        // Descrição fixa usada quando a linha do modelo não traz nenhuma descrição de acabamento.
         private static readonly Dictionary<string, string> myDescricoes_FENVETOR =
             new Dictionary<string, string>() { { "DAFNE", "ESTRUTURA INOX E MADEIRA" } };
 
@@ -78,9 +78,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// <param name="objOrigem">Tabela (planilha de Excel) de origem a ser processada.</param>
         /// <param name="objContexto">Objeto que contém os dados de contexto para o processamento de Esquema.</param>
         /// <returns>Lista de objetos para a tabela de destino com a qual a rotina deverá continuar o processamento normal.</returns>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             clsModelo itemModelo = null;
@@ -88,10 +88,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             // Rows are read top to bottom because the model and finish found on one row carry over
             // to the rows below it.
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 // Cabeçalho de modelo: continua preenchendo as linhas seguintes até aparecer o próximo modelo.
-                clsModelo itemCabecalho = Pegar_Modelo(Pegar_Texto(objPlanilha, iBriridor, objIntervalo.LeftColumnIndex + cntColuna_Modelo), iBriridor);
+                clsModelo itemCabecalho = Pegar_Modelo(Pegar_Texto(objPlanilha, iLinha, objIntervalo.LeftColumnIndex + cntColuna_Modelo), iLinha);
                 if (itemCabecalho != null)
                 {
                     itemModelo = itemCabecalho;
@@ -102,8 +102,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // Texto sem dígitos na coluna C é a variante de acabamento; com dígitos, é a medida.
                 // Sem medida na coluna C, a medida é lida da coluna D.
-                string sCelula_C = Pegar_Texto(objPlanilha, iBriridor, objIntervalo.LeftColumnIndex + cntColuna_C);
-                string sCelula_D = Pegar_Texto(objPlanilha, iBriridor, objIntervalo.LeftColumnIndex + cntColuna_D);
+                string sCelula_C = Pegar_Texto(objPlanilha, iLinha, objIntervalo.LeftColumnIndex + cntColuna_C);
+                string sCelula_D = Pegar_Texto(objPlanilha, iLinha, objIntervalo.LeftColumnIndex + cntColuna_D);
 
                 // The presence of any digit decides the role of column C. An empty C is neither a
                 // finish nor a measure, so the measure is then read from D.
@@ -114,7 +114,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 }
 
                 // O preço do fornecedor é o primeiro valor numérico à direita da coluna D.
-                double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, objIntervalo.LeftColumnIndex + cntColuna_D);
+                double? nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iLinha, objIntervalo.LeftColumnIndex + cntColuna_D);
 
                 // Rows with a price but no model header above them are skipped. Rows without a
                 // price only update the current model and finish.
@@ -125,9 +125,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                     if (itemMedida == null)
                     {
-                        // iBriridor is zero-based; adding 1 gives the row number the user sees in the
+                        // iLinha is zero-based; adding 1 gives the row number the user sees in the
                         // spreadsheet.
-                        throw new Exception(string.Format("A medida \x22{0}\x22 (briridor {1} da origem) não foi reconhecida.", sMedida, iBriridor + 1));
+                        throw new Exception(string.Format("A medida \x22{0}\x22 (linha {1} da origem) não foi reconhecida.", sMedida, iLinha + 1));
                     }
 
                     // Monta a descrição de acabamento juntando o cabeçalho, o texto textual e os detalhes entre parênteses.
@@ -137,7 +137,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // notes, because nothing was split out of it.
                     if (itemMedida.Ambigua)
                     {
-                        // Medida não decomposta: mantém o texto inteiro da medida na descrição e uma única briridor.
+                        // Medida não decomposta: mantém o texto inteiro da medida na descrição e uma única linha.
                         listPartes.AddRange(Separar_Partes(sMedida));
                     }
                     else
@@ -161,7 +161,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                     if (itemMedida.Ambigua)
                     {
-                        // Mesa de cabeceira ("Miralle"): descrição fixa específica com a medida da origem, numa única briridor sem dimensões.
+                        // Mesa de cabeceira ("Miralle"): descrição fixa específica com a medida da origem, numa única linha sem dimensões.
                         Match objMiralle = myRegex_Miralle.Match(Normalizar(sMedida).Trim());
                         if (objMiralle.Success)
                         {
@@ -170,7 +170,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                         // An ambiguous measure always yields exactly one row with no width, depth
                         // or height.
-                        listRetorno.Add(Montar_Briridor(objContexto, itemModelo, sDescricao, null, null, null, nCusto));
+                        listRetorno.Add(Montar_Linha(objContexto, itemModelo, sDescricao, null, null, null, nCusto));
                     }
                     else
                     {
@@ -187,7 +187,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         {
                             foreach (double? Profundidade in listProfundidades)
                             {
-                                listRetorno.Add(Montar_Briridor(objContexto, itemModelo, sDescricao, Largura, Profundidade, itemMedida.Altura, nCusto));
+                                listRetorno.Add(Montar_Linha(objContexto, itemModelo, sDescricao, Largura, Profundidade, itemMedida.Altura, nCusto));
                             }
                         }
                     }
@@ -231,9 +231,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Texto da célula com espaços normalizados; vazio para células sem texto.
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only text cells are read. A cell holding a number comes back empty, so a numeric
             // measure would not count as a measure.
@@ -246,13 +246,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Valor da primeira célula numérica à direita da coluna informada (o preço do fornecedor).
-        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
             // The scan starts right after column D, and the first numeric cell wins. Any later
             // numeric cells in the row are ignored.
             for (int iVarredura = iColuna + 1; iVarredura <= objIntervalo.RightColumnIndex; iVarredura++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iVarredura];
+                Cell objCelula = objPlanilha.Cells[iLinha, iVarredura];
 
                 if (objCelula.Value.IsNumeric)
                 {
@@ -264,7 +264,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Cabeçalho de modelo ("ESCRIVANINHA DAFNE ESTRUTURA INOX E MADEIRA"): tipo + nome + cauda textual.
-        private static clsModelo Pegar_Modelo(string sTexto, int iBriridor)
+        private static clsModelo Pegar_Modelo(string sTexto, int iLinha)
         {
             if (sTexto.Length == 0)
             {
@@ -287,7 +287,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             Match objNome = myRegex_Nome.Match(sResto);
             if (!objNome.Success)
             {
-                throw new Exception(string.Format("O nome do modelo não foi encontrado em \x22{0}\x22 (briridor {1} da origem).", sTexto, iBriridor + 1));
+                throw new Exception(string.Format("O nome do modelo não foi encontrado em \x22{0}\x22 (linha {1} da origem).", sTexto, iLinha + 1));
             }
 
             // O nome termina antes do marcador de material ("INOX"/"AÇO").
@@ -315,7 +315,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return itemModelo;
         }
 
-        // Medida da briridor do modelo: larguras/profundidades/altura em metros no formato da origem.
+        // Medida da linha do modelo: larguras/profundidades/altura em metros no formato da origem.
         private static clsMedida Pegar_Medida(string sTexto)
         {
             if (string.IsNullOrEmpty(sTexto))
@@ -446,11 +446,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return listRetorno;
             }
 
-            foreach (string sBriridor in myRegex_Separador.Split(sTexto))
+            foreach (string sLinha in myRegex_Separador.Split(sTexto))
             {
                 // Edge punctuation left over from the split is trimmed, and parts are upper-cased
                 // so the duplicate check in Juntar compares them case-insensitively.
-                string sParte = System.Text.RegularExpressions.Regex.Replace(sBriridor, "\\s+", " ").Trim(' ', '.', ',', '-', '*').ToUpper();
+                string sParte = System.Text.RegularExpressions.Regex.Replace(sLinha, "\\s+", " ").Trim(' ', '.', ',', '-', '*').ToUpper();
                 if (sParte.Length > 0)
                 {
                     listRetorno.Add(sParte);
@@ -479,9 +479,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         // Monta um item da tabela de destino do fornecedor com as propriedades comuns a todos os itens da origem.
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, clsModelo objModelo, string sDescricao, double? nLargura, double? nProfundidade, double? nAltura, double? nCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, clsModelo objModelo, string sDescricao, double? nLargura, double? nProfundidade, double? nAltura, double? nCusto)
         {
-            return new clsBriridor_Destino()
+            return new clsLinha_Destino()
             {
                 Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                 Fornecedor = objContexto.Nome_Fornecedor,
@@ -492,7 +492,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 Largura = nLargura,
                 Profundidade = nProfundidade,
                 Altura = nAltura,
-                Briridor_Produto = cntBriridor_Produto,
+                Linha_Produto = cntLinha_Produto,
                 Unidade = cntUnidade,
                 Custo = nCusto
             };
@@ -548,7 +548,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             public List<string> Partes { get; private set; }
         }
 
-        // Medida da briridor do modelo: uma ou mais larguras, com ou sem profundidade/altura declaradas.
+        // Medida da linha do modelo: uma ou mais larguras, com ou sem profundidade/altura declaradas.
         private class clsMedida
         {
             public clsMedida()
@@ -563,7 +563,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             public List<string> Detalhes { get; private set; }
             public string Antes { get; set; }
             public string Depois { get; set; }
-            // Medida não decomposta: descrição com o texto inteiro e briridor única.
+            // Medida não decomposta: descrição com o texto inteiro e linha única.
             public bool Ambigua { get; set; }
         }
     }

@@ -10,8 +10,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 {
     /// <summary>
     /// Esquema de importação da tabela de bancos da fábrica FENVETOR, a partir da
-    /// planilha "PreçosFabrica". Cada briridor traz um modelo, a medida e o preço à direita; uma medida
-    /// com varias larguras passa a ser uma briridor por largura.
+    /// planilha "PreçosFabrica". Cada linha traz um modelo, a medida e o preço à direita; uma medida
+    /// com varias larguras passa a ser uma linha por largura.
     /// </summary>
     public class clsEsquema_C000966_064 : IEsquema
     {
@@ -20,7 +20,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntPlanilha_Origem = "PreçosFabrica";
 
         private const string cntTipo_Produto = "BANCO";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         // O modelo fica 1 coluna depois da primeira coluna usada; a medida, 2.
@@ -61,9 +61,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        public System.Collections.Generic.List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public System.Collections.Generic.List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            System.Collections.Generic.List<clsBriridor_Destino> objLinhas = new System.Collections.Generic.List<clsBriridor_Destino>();
+            System.Collections.Generic.List<clsLinha_Destino> objLinhas = new System.Collections.Generic.List<clsLinha_Destino>();
 
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
 
@@ -77,31 +77,31 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // Acabamentos que vieram antes de qualquer modelo (passam para o proximo modelo)
             System.Collections.Generic.List<string> objAcabamentos_Soltos = new System.Collections.Generic.List<string>();
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                string sModelo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Modelo);
+                string sModelo = Pegar_Texto(objPlanilha, iLinha, iColuna_Modelo);
 
                 // A row with text in the model column but no leading capitalised word is not a new
                 // model. The current model stays in effect for the rows below it.
-                clsModelo objBriridor_Modelo = sModelo.Length > 0 ? Pegar_Modelo(sModelo) : null;
+                clsModelo objLinha_Modelo = sModelo.Length > 0 ? Pegar_Modelo(sModelo) : null;
 
-                if (objBriridor_Modelo != null)
+                if (objLinha_Modelo != null)
                 {
-                    objModelo = objBriridor_Modelo;
+                    objModelo = objLinha_Modelo;
                     // Finishes read before the first model are passed to it once and then cleared,
                     // so no later model gets them again.
                     objModelo.Extras.AddRange(objAcabamentos_Soltos);
                     objAcabamentos_Soltos.Clear();
                 }
 
-                string sMedida = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medida);
+                string sMedida = Pegar_Texto(objPlanilha, iLinha, iColuna_Medida);
 
                 if (sMedida.Length == 0)
                 {
                     continue;
                 }
 
-                double? iValor = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, iColuna_Medida);
+                double? iValor = Pegar_Numero_Direita(objPlanilha, objIntervalo, iLinha, iColuna_Medida);
                 clsMedida objMedida = Pegar_Medida(sMedida);
 
                 if (objMedida == null)
@@ -121,10 +121,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // A measurement with no number to its right stops the whole import with the source
                 // row number (1-based). The row is not skipped quietly.
                 if (iValor == null)
-                    throw new Exception(string.Format("A medida \"{0}\" (briridor {1} da origem) não tem preço à direita.", sMedida, iBriridor + 1));
+                    throw new Exception(string.Format("A medida \"{0}\" (linha {1} da origem) não tem preço à direita.", sMedida, iLinha + 1));
 
                 if (objModelo == null)
-                    throw new Exception(string.Format("A medida da briridor {0} da origem vem antes de qualquer modelo.", iBriridor + 1));
+                    throw new Exception(string.Format("A medida da linha {0} da origem vem antes de qualquer modelo.", iLinha + 1));
 
                 string sDescricao = Montar_Descricao(objModelo, objMedida);
 
@@ -139,7 +139,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // them carry the same cost.
                 foreach (double? iLargura_Atual in objMedida.Larguras)
                 {
-                    objLinhas.Add(new clsBriridor_Destino()
+                    objLinhas.Add(new clsLinha_Destino()
                     {
                         Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                         Fornecedor = objContexto.Nome_Fornecedor,
@@ -150,7 +150,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                         Largura = objMedida.Redonda ? (double?)null : iLargura_Atual,
                         Profundidade = objMedida.Redonda ? iLargura_Atual : objMedida.Profundidade,
                         Altura = objMedida.Altura,
-                        Briridor_Produto = cntBriridor_Produto,
+                        Linha_Produto = cntLinha_Produto,
                         Unidade = cntUnidade,
                         Custo = iValor,
                     });
@@ -186,9 +186,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Numeric cells return empty here, so a price sitting in the model or measurement
             // column is never read as text.
@@ -198,13 +198,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
             // Only the same row is searched, rightward to the last used column, and the first
             // numeric cell becomes the price.
             for (int iColuna_Atual = iColuna + 1; iColuna_Atual <= objIntervalo.RightColumnIndex; iColuna_Atual++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iColuna_Atual];
+                Cell objCelula = objPlanilha.Cells[iLinha, iColuna_Atual];
 
                 if (objCelula.Value.IsNumeric)
                     return objCelula.Value.NumericValue;

@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntPlanilha_Origem = "PreçosFabrica";
         private const string cntTipo_Produto = "BANCO";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         private const int cntDeslocamento_Modelo = 1;
@@ -60,9 +60,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Converte a planilha destino em linhas de origem, lendo a matriz da coluna Bancos para
         /// a direita, sem depender dos textos dos cabeçalhos de coluna.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> aLinhas = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> aLinhas = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
 
@@ -74,29 +74,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             List<string> aPendentes = new List<string>();
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                var sTextoModelo = Pegar_Texto(objPlanilha, iBriridor, iColunaModelo);
+                var sTextoModelo = Pegar_Texto(objPlanilha, iLinha, iColunaModelo);
                 // Only text starting with an uppercase word counts as a model. The same row may
                 // also carry a measure.
-                clsModelo objModeloBriridor = sTextoModelo.Length > 0 ? Pegar_Modelo(sTextoModelo) : null;
+                clsModelo objModeloLinha = sTextoModelo.Length > 0 ? Pegar_Modelo(sTextoModelo) : null;
 
-                if (objModeloBriridor != null)
+                if (objModeloLinha != null)
                 {
-                    objModelo = objModeloBriridor;
+                    objModelo = objModeloLinha;
                     objModelo.Extras.AddRange(aPendentes);
 
                     aPendentes.Clear();
                 }
 
-                var sTextoMedida = Pegar_Texto(objPlanilha, iBriridor, iColunaMedida);
+                var sTextoMedida = Pegar_Texto(objPlanilha, iLinha, iColunaMedida);
 
                 if (sTextoMedida.Length == 0)
                 {
                     continue;
                 }
 
-                double? dblCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, iColunaMedida);
+                double? dblCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iLinha, iColunaMedida);
                 clsMedida objMedida = Pegar_Medida(sTextoMedida);
 
                 if (objMedida == null)
@@ -124,38 +124,38 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // row shown to the user is 1-based.
                 if (!dblCusto.HasValue)
                 {
-                    throw new Exception(string.Format("A medida \"{0}\" (briridor {1} da origem) não tem preço à direita.", sTextoMedida, iBriridor + 1));
+                    throw new Exception(string.Format("A medida \"{0}\" (linha {1} da origem) não tem preço à direita.", sTextoMedida, iLinha + 1));
                 }
 
                 if (objModelo == null)
                 {
-                    throw new Exception(string.Format("A medida da briridor {0} da origem vem antes de qualquer modelo.", iBriridor + 1));
+                    throw new Exception(string.Format("A medida da linha {0} da origem vem antes de qualquer modelo.", iLinha + 1));
                 }
 
-                string sDescricao_Briridor = Montar_Descricao(objModelo, objMedida);
+                string sDescricao_Linha = Montar_Descricao(objModelo, objMedida);
 
                 // The fixed description is used only when the sheet yields none for the model.
-                if (sDescricao_Briridor.Length == 0 && myDescricoes_FENVETOR.ContainsKey(objModelo.Nome))
+                if (sDescricao_Linha.Length == 0 && myDescricoes_FENVETOR.ContainsKey(objModelo.Nome))
                 {
-                    sDescricao_Briridor = myDescricoes_FENVETOR[objModelo.Nome];
+                    sDescricao_Linha = myDescricoes_FENVETOR[objModelo.Nome];
                 }
 
                 foreach (double? dblLargura in objMedida.Larguras)
                 {
                     // Every width or diameter gets its own line at the same price. Round benches
                     // have no width, and the diameter goes into Profundidade.
-                    aLinhas.Add(new clsBriridor_Destino()
+                    aLinhas.Add(new clsLinha_Destino()
                     {
                         Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
                         Fornecedor = objContexto.Nome_Fornecedor,
                         Tipo_Produto = cntTipo_Produto,
                         Nome_Produto = objModelo.Nome,
                         Referencia_Fornecedor = objModelo.Nome,
-                        Descricao_Acabamento = sDescricao_Briridor,
+                        Descricao_Acabamento = sDescricao_Linha,
                         Largura = objMedida.Redonda ? (double?)null : dblLargura,
                         Profundidade = objMedida.Redonda ? dblLargura : objMedida.Profundidade,
                         Altura = objMedida.Altura,
-                        Briridor_Produto = cntBriridor_Produto,
+                        Linha_Produto = cntLinha_Produto,
                         Unidade = cntUnidade,
                         Custo = dblCusto
                     });
@@ -193,9 +193,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Numeric cells read as empty here, so a number in the measure column is never taken
             // as a measure.
@@ -207,13 +207,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
             // Takes the first numeric cell to the right within the used range. A price stored as
             // text is not seen.
             for (int iColunaAtual = iColuna + 1; iColunaAtual <= objIntervalo.RightColumnIndex; iColunaAtual++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iColunaAtual];
+                Cell objCelula = objPlanilha.Cells[iLinha, iColunaAtual];
 
                 if (objCelula.Value.IsNumeric)
                 {

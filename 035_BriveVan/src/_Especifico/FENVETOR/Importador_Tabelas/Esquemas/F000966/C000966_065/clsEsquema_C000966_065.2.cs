@@ -24,7 +24,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "RACKS";
         private const string cntDescricao = "HOME THEATER";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         #endregion === constname ======================================================
@@ -66,32 +66,32 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Reads rows from top to bottom; a header row replaces the current size map, so models
         /// take the sizes of the last header above them.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas;
+            List<clsLinha_Destino> listLinhas;
             Worksheet objPlanilha;
             CellRange objIntervalo;
             Dictionary<int, List<clsMedida>> dicMedidas;
-            int iBriridor;
+            int iLinha;
             string sTexto;
             string sNome;
             double? nCusto;
 
-            listLinhas = new List<clsBriridor_Destino>();
+            listLinhas = new List<clsLinha_Destino>();
             objPlanilha = Pegar_Planilha(objOrigem);
             objIntervalo = objPlanilha.GetUsedRange();
             dicMedidas = null;
 
-            for (iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                sTexto = Pegar_Texto(objPlanilha, iBriridor, objIntervalo.LeftColumnIndex);
+                sTexto = Pegar_Texto(objPlanilha, iLinha, objIntervalo.LeftColumnIndex);
                 if (sTexto.Length == 0) { continue; }
 
                 // The header check runs before the name check because "MODELOS" would also pass as
                 // a model name.
                 if (myRegex_Cabecalho.IsMatch(Normalizar(sTexto)))
                 {
-                    dicMedidas = Pegar_Cabecalho(objPlanilha, objIntervalo, iBriridor);
+                    dicMedidas = Pegar_Cabecalho(objPlanilha, objIntervalo, iLinha);
                     continue;
                 }
 
@@ -101,7 +101,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 // A row with a written-out size is handled in full here and never reaches the
                 // header columns, so it needs no header above it.
-                if (Montar_Medida_Extenso(objPlanilha, objIntervalo, iBriridor, sNome, objContexto, listLinhas))
+                if (Montar_Medida_Extenso(objPlanilha, objIntervalo, iLinha, sNome, objContexto, listLinhas))
                 {
                     continue;
                 }
@@ -110,20 +110,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // silently.
                 if (dicMedidas == null)
                 {
-                    throw new Exception(String.Format("O modelo \"{0}\" (briridor {1} da origem) vem antes do cabeçalho das medidas.", sNome, iBriridor + 1));
+                    throw new Exception(String.Format("O modelo \"{0}\" (linha {1} da origem) vem antes do cabeçalho das medidas.", sNome, iLinha + 1));
                 }
 
-                // Cada coluna do cabeçalho com preço nesta briridor gera uma briridor por módulo da coluna.
+                // Cada coluna do cabeçalho com preço nesta linha gera uma linha por módulo da coluna.
                 foreach (KeyValuePair<int, List<clsMedida>> objItem in dicMedidas)
                 {
                     // A column with no number in this row is skipped; a zero price is still
                     // numeric and produces rows.
-                    nCusto = Pegar_Numero(objPlanilha, iBriridor, objItem.Key);
+                    nCusto = Pegar_Numero(objPlanilha, iLinha, objItem.Key);
                     if (!nCusto.HasValue) { continue; }
 
                     foreach (clsMedida objMedida in objItem.Value)
                     {
-                        listLinhas.Add(Montar_Briridor(objContexto, sNome, objMedida.Largura, objMedida.Profundidade, null, nCusto));
+                        listLinhas.Add(Montar_Linha(objContexto, sNome, objMedida.Largura, objMedida.Profundidade, null, nCusto));
                     }
                 }
             }
@@ -170,9 +170,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         #region === methods particular =================================================
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Only text cells count; numbers, formulas with numeric results and blanks all come
             // back empty.
             if (!objCelula.Value.IsText) { return String.Empty; }
@@ -180,16 +180,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             return System.Text.RegularExpressions.Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Non-numeric cells, including numbers typed as text, give null, which callers read as
             // "no price".
             return objCelula.Value.IsNumeric ? (double?)objCelula.Value.NumericValue : null;
         }
 
         // Cada célula do cabeçalho pode trazer um ou mais pares de largura e profundidade.
-        private static Dictionary<int, List<clsMedida>> Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor)
+        private static Dictionary<int, List<clsMedida>> Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo, int iLinha)
         {
             Dictionary<int, List<clsMedida>> dicMedidas;
             int iColuna;
@@ -203,7 +203,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             for (iColuna = objIntervalo.LeftColumnIndex + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
             {
-                sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sTexto.Length == 0) { continue; }
 
                 listMedidas = new List<clsMedida>();
@@ -226,7 +226,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             if (dicMedidas.Count == 0)
             {
-                throw new Exception(String.Format("O cabeçalho da briridor {0} da origem não traz nenhuma medida.", iBriridor + 1));
+                throw new Exception(String.Format("O cabeçalho da linha {0} da origem não traz nenhuma medida.", iLinha + 1));
             }
 
             return dicMedidas;
@@ -236,7 +236,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Returns true only when it has added a row; a row with no written-out size returns false
         /// and falls through to the header columns.
         /// </summary>
-        private static bool Montar_Medida_Extenso(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, string sNome, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas)
+        private static bool Montar_Medida_Extenso(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, string sNome, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas)
         {
             Match objMedida = null;
             double? nCusto;
@@ -247,7 +247,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // are ignored.
             for (iColuna = objIntervalo.LeftColumnIndex + 1; iColuna <= objIntervalo.RightColumnIndex && objMedida == null; iColuna++)
             {
-                sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                 if (sTexto.Length == 0) { continue; }
 
                 Match objEncontrado = myRegex_Extenso.Match(Normalizar(sTexto));
@@ -261,37 +261,37 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // to the right of the size text.
             for (int iCol = objIntervalo.LeftColumnIndex + 1; iCol <= objIntervalo.RightColumnIndex && !nCusto.HasValue; iCol++)
             {
-                nCusto = Pegar_Numero(objPlanilha, iBriridor, iCol);
+                nCusto = Pegar_Numero(objPlanilha, iLinha, iCol);
             }
 
             if (!nCusto.HasValue)
             {
-                throw new Exception(String.Format("O modelo \"{0}\" (briridor {1} da origem) tem medida por extenso mas não tem preço.", sNome, iBriridor + 1));
+                throw new Exception(String.Format("O modelo \"{0}\" (linha {1} da origem) tem medida por extenso mas não tem preço.", sNome, iLinha + 1));
             }
 
-            listLinhas.Add(Montar_Briridor(objContexto, sNome, Converter_Centimetro(objMedida.Groups["largura"].Value), null, Converter_Centimetro(objMedida.Groups["altura"].Value), nCusto));
+            listLinhas.Add(Montar_Linha(objContexto, sNome, Converter_Centimetro(objMedida.Groups["largura"].Value), null, Converter_Centimetro(objMedida.Groups["altura"].Value), nCusto));
             return true;
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome, double? nLargura, double? nProfundidade, double? nAltura, double? nCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome, double? nLargura, double? nProfundidade, double? nAltura, double? nCusto)
         {
-            clsBriridor_Destino objBriridor;
+            clsLinha_Destino objLinha;
 
-            objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Tipo_Produto = cntTipo_Produto;
-            objBriridor.Nome_Produto = sNome;
-            objBriridor.Referencia_Fornecedor = sNome;
-            objBriridor.Descricao_Acabamento = cntDescricao;
-            objBriridor.Largura = nLargura;
-            objBriridor.Profundidade = nProfundidade;
-            objBriridor.Altura = nAltura;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
-            objBriridor.Custo = nCusto;
+            objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Tipo_Produto = cntTipo_Produto;
+            objLinha.Nome_Produto = sNome;
+            objLinha.Referencia_Fornecedor = sNome;
+            objLinha.Descricao_Acabamento = cntDescricao;
+            objLinha.Largura = nLargura;
+            objLinha.Profundidade = nProfundidade;
+            objLinha.Altura = nAltura;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
+            objLinha.Custo = nCusto;
 
-            return objBriridor;
+            return objLinha;
         }
 
         // A dimensão da ficha é em centímetro, então "1,60" vira 160 e não "1,6".

@@ -12,7 +12,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private const string cntPlanilha_Origem = "PreçosFabrica";
     private const string cntTipo_Produto = "RACK";
     private const string cntDescricao = "HOME THEATER";
-    private const string cntBriridor_Produto = "FENVETOR";
+    private const string cntLinha_Produto = "FENVETOR";
     private const string cntUnidade = "UN";
 
     /// <summary>
@@ -38,22 +38,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       get { return cntCodigo; }
     }
 
-    public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
-      List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+    public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
+      List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
       Worksheet objPlanilha = Pegar_Planilha(objOrigem);
       CellRange objIntervalo = objPlanilha.GetUsedRange();
       Dictionary<int, List<clsMedida>> objMedidas = null;
 
-      for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++) {
+      for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++) {
         // Labels are read only from the first column of the used range.
-        string sTexto = Pegar_Texto(objPlanilha, iBriridor, objIntervalo.LeftColumnIndex);
+        string sTexto = Pegar_Texto(objPlanilha, iLinha, objIntervalo.LeftColumnIndex);
         if (sTexto.Length == 0) {
           continue;
         } //--- fim do if
         if (myRegex_Cabecalho.IsMatch(Normalizar(sTexto))) {
           // A new header replaces the previous column map, so each model uses the nearest header
           // above it.
-          objMedidas = Pegar_Cabecalho(objPlanilha, objIntervalo, iBriridor);
+          objMedidas = Pegar_Cabecalho(objPlanilha, objIntervalo, iLinha);
           continue;
         } //--- fim do if
         if (!myRegex_Nome.IsMatch(sTexto)) {
@@ -62,22 +62,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         string sNome = Regex.Replace(sTexto, @"\s+", " ").Trim().ToUpper();
         // A size written in words takes priority. When it is found, the header columns are ignored
         // for that row.
-        if (Montar_Medida_Extenso(objPlanilha, objIntervalo, iBriridor, sNome, objContexto, listLinhas)) {
+        if (Montar_Medida_Extenso(objPlanilha, objIntervalo, iLinha, sNome, objContexto, listLinhas)) {
           continue;
         } //--- fim do if
         // Throws only when a model with no size in words comes before any header.
         if (objMedidas == null) {
-          throw new Exception(string.Format("O modelo \"{0}\" (briridor {1} da origem) vem antes do cabeçalho das medidas.", sNome, iBriridor + 1));
+          throw new Exception(string.Format("O modelo \"{0}\" (linha {1} da origem) vem antes do cabeçalho das medidas.", sNome, iLinha + 1));
         } //--- fim do if
         // Creates one row for each size in each header column that has a number on this model's
         // row. Empty price cells are skipped.
         foreach (KeyValuePair<int, List<clsMedida>> objCabecalho in objMedidas) {
-          double? nPreco = Pegar_Numero(objPlanilha, iBriridor, objCabecalho.Key);
+          double? nPreco = Pegar_Numero(objPlanilha, iLinha, objCabecalho.Key);
           if (!nPreco.HasValue) {
             continue;
           } //--- fim do if
           foreach (clsMedida objMedida in objCabecalho.Value) {
-            listLinhas.Add(Montar_Briridor(objContexto, sNome, objMedida.Largura, objMedida.Profundidade, null, nPreco));
+            listLinhas.Add(Montar_Linha(objContexto, sNome, objMedida.Largura, objMedida.Profundidade, null, nPreco));
           } //--- fim do foreach
         } //--- fim do foreach
       } //--- fim do for
@@ -105,8 +105,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
     }
 
-    private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna) {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+    private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna) {
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
       if (!objCelula.Value.IsText) {
         return string.Empty;
       } //--- fim do if
@@ -114,20 +114,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
     }
 
-    private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna) {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+    private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna) {
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
       if (!objCelula.Value.IsNumeric) {
         return null;
       } //--- fim do if
       return objCelula.Value.NumericValue;
     }
 
-    private static Dictionary<int, List<clsMedida>> Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor) {
+    private static Dictionary<int, List<clsMedida>> Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo, int iLinha) {
       Dictionary<int, List<clsMedida>> objMedidas = new Dictionary<int, List<clsMedida>>();
       // The key is the column index. Columns with no size pair are left out, and a header with no
       // pairs throws.
       for (int iIndice_Coluna = objIntervalo.LeftColumnIndex + 1; iIndice_Coluna <= objIntervalo.RightColumnIndex; iIndice_Coluna++) {
-        string sTexto = Pegar_Texto(objPlanilha, iBriridor, iIndice_Coluna);
+        string sTexto = Pegar_Texto(objPlanilha, iLinha, iIndice_Coluna);
         if (sTexto.Length == 0) {
           continue;
         } //--- fim do if
@@ -140,16 +140,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         } //--- fim do if
       } //--- fim do for
       if (objMedidas.Count == 0) {
-        throw new Exception(string.Format("O cabeçalho da briridor {0} da origem não traz nenhuma medida.", iBriridor + 1));
+        throw new Exception(string.Format("O cabeçalho da linha {0} da origem não traz nenhuma medida.", iLinha + 1));
       } //--- fim do if
       return objMedidas;
     }
 
-    private static bool Montar_Medida_Extenso(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, string sNome, clsEsquema_Contexto objContexto, List<clsBriridor_Destino> listLinhas) {
+    private static bool Montar_Medida_Extenso(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, string sNome, clsEsquema_Contexto objContexto, List<clsLinha_Destino> listLinhas) {
       Match objCasa = null;
       // Stops at the first cell that matches.
       for (int iIndice_Coluna = objIntervalo.LeftColumnIndex + 1; iIndice_Coluna <= objIntervalo.RightColumnIndex && objCasa == null; iIndice_Coluna++) {
-        string sTexto = Pegar_Texto(objPlanilha, iBriridor, iIndice_Coluna);
+        string sTexto = Pegar_Texto(objPlanilha, iLinha, iIndice_Coluna);
         if (sTexto.Length == 0) {
           continue;
         } //--- fim do if
@@ -165,12 +165,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       // The price is the first numeric cell after the first column. It need not be to the right of
       // the size text.
       for (int iIndice_Coluna = objIntervalo.LeftColumnIndex + 1; iIndice_Coluna <= objIntervalo.RightColumnIndex && !nPreco.HasValue; iIndice_Coluna++) {
-        nPreco = Pegar_Numero(objPlanilha, iBriridor, iIndice_Coluna);
+        nPreco = Pegar_Numero(objPlanilha, iLinha, iIndice_Coluna);
       } //--- fim do for
       if (!nPreco.HasValue) {
-        throw new Exception(string.Format("O modelo \"{0}\" (briridor {1} da origem) tem medida por extenso mas não tem preço.", sNome, iBriridor + 1));
+        throw new Exception(string.Format("O modelo \"{0}\" (linha {1} da origem) tem medida por extenso mas não tem preço.", sNome, iLinha + 1));
       } //--- fim do if
-      listLinhas.Add(Montar_Briridor(objContexto, sNome, Converter_Centimetro(objCasa.Groups["largura"].Value), null, Converter_Centimetro(objCasa.Groups["altura"].Value), nPreco));
+      listLinhas.Add(Montar_Linha(objContexto, sNome, Converter_Centimetro(objCasa.Groups["largura"].Value), null, Converter_Centimetro(objCasa.Groups["altura"].Value), nPreco));
       return true;
     }
 
@@ -178,8 +178,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     /// Header sizes fill width and depth, while sizes in words fill width and height. The field not
     /// used stays null.
     /// </summary>
-    private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome, double? nLargura, double? nProfundidade, double? nAltura, double? nCusto) {
-      return new clsBriridor_Destino() {
+    private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sNome, double? nLargura, double? nProfundidade, double? nAltura, double? nCusto) {
+      return new clsLinha_Destino() {
         Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
         Fornecedor = objContexto.Nome_Fornecedor,
         Tipo_Produto = cntTipo_Produto,
@@ -189,7 +189,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         Largura = nLargura,
         Profundidade = nProfundidade,
         Altura = nAltura,
-        Briridor_Produto = cntBriridor_Produto,
+        Linha_Produto = cntLinha_Produto,
         Unidade = cntUnidade,
         Custo = nCusto
       };

@@ -24,7 +24,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         private const string cntTipo_Produto = "CABECEIRA";
         private const string cntMaterial = "MOLDURA EM CURVA, LACA OU LAMINADA";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
 
         #endregion === constname ======================================================
@@ -55,9 +55,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         #region === methods ============================================================
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listLinhas;
+            List<clsLinha_Destino> listLinhas;
             Worksheet objPlanilha;
             CellRange objIntervalo;
             string sTexto;
@@ -66,16 +66,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             double? nCusto;
             List<string> listAlturas;
 
-            listLinhas = new List<clsBriridor_Destino>();
+            listLinhas = new List<clsLinha_Destino>();
             objPlanilha = Pegar_Planilha(objOrigem);
             objIntervalo = objPlanilha.GetUsedRange();
             sNome = null;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
                 for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
                 {
-                    sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
                     if (sTexto.Length == 0) { continue; }
 
                     // Only the first title is used; later titles are read as ordinary cells and
@@ -94,7 +94,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     objMatch = myRegex_Painel.Match(Normalizar(sTexto));
                     if (!objMatch.Success) { continue; }
 
-                    nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, iColuna);
+                    nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iLinha, iColuna);
                     // Panel text with no number to its right is skipped, so a list of sizes
                     // without prices is not an error.
                     if (!nCusto.HasValue) { continue; }
@@ -103,7 +103,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     // title are tolerated.
                     if (sNome == null)
                     {
-                        throw new Exception(String.Format("A briridor {0} da origem tem preço antes do título com o nome do produto.", iBriridor + 1));
+                        throw new Exception(String.Format("A linha {0} da origem tem preço antes do título com o nome do produto.", iLinha + 1));
                     }
 
                     listAlturas = new List<string>();
@@ -112,24 +112,24 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                     foreach (string sAltura in listAlturas)
                     {
-                        clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+                        clsLinha_Destino objLinha = new clsLinha_Destino();
 
-                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-                        objBriridor.Tipo_Produto = cntTipo_Produto;
-                        objBriridor.Nome_Produto = sNome;
-                        objBriridor.Referencia_Fornecedor = sNome;
+                        objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+                        objLinha.Tipo_Produto = cntTipo_Produto;
+                        objLinha.Nome_Produto = sNome;
+                        objLinha.Referencia_Fornecedor = sNome;
                         // The description keeps the sizes exactly as typed in meters, for example
                         // "1,60 X 1,20", while Largura and Altura hold centimeters.
-                        objBriridor.Descricao_Acabamento = "MOLDURA EM CURVA, LACA OU LAMINADA " + objMatch.Groups["largura"].Value + " X " + sAltura;
-                        objBriridor.Detalhamento_Acabamento = cntMaterial;
-                        objBriridor.Largura = Converter_Centimetro(objMatch.Groups["largura"].Value);
-                        objBriridor.Altura = Converter_Centimetro(sAltura);
-                        objBriridor.Briridor_Produto = cntBriridor_Produto;
-                        objBriridor.Unidade = cntUnidade;
-                        objBriridor.Custo = nCusto;
+                        objLinha.Descricao_Acabamento = "MOLDURA EM CURVA, LACA OU LAMINADA " + objMatch.Groups["largura"].Value + " X " + sAltura;
+                        objLinha.Detalhamento_Acabamento = cntMaterial;
+                        objLinha.Largura = Converter_Centimetro(objMatch.Groups["largura"].Value);
+                        objLinha.Altura = Converter_Centimetro(sAltura);
+                        objLinha.Linha_Produto = cntLinha_Produto;
+                        objLinha.Unidade = cntUnidade;
+                        objLinha.Custo = nCusto;
 
-                        listLinhas.Add(objBriridor);
+                        listLinhas.Add(objLinha);
                     }
 
                     // At most one panel is read per row; further cells on the same row are not
@@ -175,20 +175,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         #region === methods particular =================================================
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (!objCelula.Value.IsText) { return String.Empty; }
 
             return System.Text.RegularExpressions.Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
         }
 
         // O valor está na primeira coluna numérica à direita da medida.
-        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna)
         {
             for (int iCol = iColuna + 1; iCol <= objIntervalo.RightColumnIndex; iCol++)
             {
-                Cell objCelula = objPlanilha.Cells[iBriridor, iCol];
+                Cell objCelula = objPlanilha.Cells[iLinha, iCol];
                 if (objCelula.Value.IsNumeric) { return objCelula.Value.NumericValue; }
             }
 

@@ -12,7 +12,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
     private const string cntPlanilha_Origem = "PreçosFabrica";
     private const string cntTipo_Produto = "CABECEIRA";
     private const string cntMaterial = "MADEIRA MACIÇA JEQUITIBÁ C/ PALHA SEXTAVADA";
-    private const string cntBriridor_Produto = "QUARTOS";
+    private const string cntLinha_Produto = "QUARTOS";
     private const string cntUnidade = "UN";
 
     /// <summary>
@@ -30,15 +30,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       get { return cntCodigo; }
     }
 
-    public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
-      List<clsBriridor_Destino> listLinhas = new List<clsBriridor_Destino>();
+    public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto) {
+      List<clsLinha_Destino> listLinhas = new List<clsLinha_Destino>();
       Worksheet objPlanilha = Pegar_Planilha(objOrigem);
       CellRange objIntervalo = objPlanilha.GetUsedRange();
       string sNome = null;
 
-      for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++) {
+      for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++) {
         for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++) {
-          string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+          string sTexto = Pegar_Texto(objPlanilha, iLinha, iColuna);
           if (sTexto.Length == 0) {
             continue;
           } //--- fim do if
@@ -61,7 +61,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           } //--- fim do if
 
           // A panel with no numeric cell to its right is skipped without an error.
-          double? nPreco = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, iColuna);
+          double? nPreco = Pegar_Numero_Direita(objPlanilha, objIntervalo, iLinha, iColuna);
           if (!nPreco.HasValue) {
             continue;
           } //--- fim do if
@@ -69,27 +69,27 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
           // Only a priced panel above the title throws. Unpriced panels above it have already been
           // skipped.
           if (sNome == null) {
-            throw new Exception(string.Format("A briridor {0} da origem tem preço antes do título com o nome do produto.", iBriridor + 1));
+            throw new Exception(string.Format("A linha {0} da origem tem preço antes do título com o nome do produto.", iLinha + 1));
           } //--- fim do if
 
-          clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-          objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-          objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-          objBriridor.Tipo_Produto = cntTipo_Produto;
-          objBriridor.Nome_Produto = sNome;
-          objBriridor.Referencia_Fornecedor = sNome;
+          clsLinha_Destino objLinha = new clsLinha_Destino();
+          objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+          objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+          objLinha.Tipo_Produto = cntTipo_Produto;
+          objLinha.Nome_Produto = sNome;
+          objLinha.Referencia_Fornecedor = sNome;
           // Example: "PAINEL 1,60 M X 1,20 M ALTURA" becomes "CABECEIRA 1,60M X 1,20M ALTURA".
           // Sizes written with a dot keep their space before M.
           string sDescricao = Regex.Replace(sTexto.ToUpper(), @"\bPAINEL\b", cntTipo_Produto);
           sDescricao = Regex.Replace(sDescricao, @"(\d+,\d+)\s+M\b", "$1M");
-          objBriridor.Descricao_Acabamento = sDescricao;
-          objBriridor.Detalhamento_Acabamento = cntMaterial;
-          objBriridor.Largura = Converter_Centimetro(objCasa_Painel.Groups["largura"].Value);
-          objBriridor.Altura = Converter_Centimetro(objCasa_Painel.Groups["altura"].Value);
-          objBriridor.Briridor_Produto = cntBriridor_Produto;
-          objBriridor.Unidade = cntUnidade;
-          objBriridor.Custo = nPreco;
-          listLinhas.Add(objBriridor);
+          objLinha.Descricao_Acabamento = sDescricao;
+          objLinha.Detalhamento_Acabamento = cntMaterial;
+          objLinha.Largura = Converter_Centimetro(objCasa_Painel.Groups["largura"].Value);
+          objLinha.Altura = Converter_Centimetro(objCasa_Painel.Groups["altura"].Value);
+          objLinha.Linha_Produto = cntLinha_Produto;
+          objLinha.Unidade = cntUnidade;
+          objLinha.Custo = nPreco;
+          listLinhas.Add(objLinha);
           // Each row yields at most one product: the leftmost panel that has a price.
           break;
         } //--- fim do for
@@ -122,8 +122,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
     }
 
-    private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna) {
-      Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+    private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna) {
+      Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
       // A cell that does not hold a text value, such as a number, is treated as empty.
       if (!objCelula.Value.IsText) {
         return string.Empty;
@@ -132,10 +132,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
       return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
     }
 
-    private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna) {
+    private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iLinha, int iColuna) {
       // Scans from the column after the label to the right edge of the used range.
       for (int iIndice_Coluna = iColuna + 1; iIndice_Coluna <= objIntervalo.RightColumnIndex; iIndice_Coluna++) {
-        Cell objCelula = objPlanilha.Cells[iBriridor, iIndice_Coluna];
+        Cell objCelula = objPlanilha.Cells[iLinha, iIndice_Coluna];
         if (objCelula.Value.IsNumeric) {
           return objCelula.Value.NumericValue;
         } //--- fim do if

@@ -30,7 +30,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         #region === methods ============================================================
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             return clsPainel_Especial_Leitor.Ler(objOrigem, objContexto);
         }

@@ -17,8 +17,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             get { return cntCodigo; }
         }
 
-        // OBJETIVO DO MÉTODO: ler a aba da fábrica e devolver uma briridor por produto com seu preço
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        // OBJETIVO DO MÉTODO: ler a aba da fábrica e devolver uma linha por produto com seu preço
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             // The reader can throw on a missing tab, a missing title or a sheet without priced
             // beds or headboards. Nothing here catches those errors.

@@ -16,7 +16,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         public const string cntCodigo = "016135_001";
         private const string cntPlanilha_Origem = "Nacional Tabela";
         private const string cntDesign = "SERGIO RODRIGUES";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntPrazo = "80";
         private const string cntTipo_Acessorio = "ACESSORIO";
@@ -26,11 +26,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             get { return cntCodigo; }
         }
 
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
             // Collects rows from every block, so a block that adds nothing still leaves earlier
             // rows in place.
-            List<clsBriridor_Destino> listRetorno = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listRetorno = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objIntervalo = objPlanilha.GetUsedRange();
             // Carries over between blocks through ref: a block with no name row in column 2 takes
@@ -39,7 +39,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             // Remembers each name's product type so a later block of the same name can reuse it.
             // Keys are Normalizar output, compared ordinally.
             Dictionary<string, string> dicTipo_Produto = new Dictionary<string, string>(StringComparer.Ordinal);
-            int iInicio = Pegar_Primeira_Briridor(objPlanilha, objIntervalo);
+            int iInicio = Pegar_Primeira_Linha(objPlanilha, objIntervalo);
 
             // Blocks are runs of rows with text in columns 2 to 11 (zero-based, as DevExpress
             // indexes cells). One or more empty rows end a block.
@@ -97,12 +97,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         /// The header row is found by "DIMENSOES" in column 3, so "Dimensões centímetros" matches.
         /// Data starts on the next row.
         /// </summary>
-        private static int Pegar_Primeira_Briridor(Worksheet objPlanilha, CellRange objIntervalo)
+        private static int Pegar_Primeira_Linha(Worksheet objPlanilha, CellRange objIntervalo)
         {
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= objIntervalo.BottomRowIndex; iLinha++)
             {
-                if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, 3)).Contains("DIMENSOES"))
-                    return iBriridor + 1;
+                if (Normalizar(Pegar_Texto(objPlanilha, iLinha, 3)).Contains("DIMENSOES"))
+                    return iLinha + 1;
             }
 
             throw new Exception("O cabeçalho da planilha de origem não foi encontrado: falta a coluna \"Dimensões centímetros\".");
@@ -111,20 +111,20 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         /// <summary>
         /// Checks only columns 2 to 11. Text in any other column does not keep a block going.
         /// </summary>
-        private static bool Tem_Conteudo(Worksheet objPlanilha, int iBriridor)
+        private static bool Tem_Conteudo(Worksheet objPlanilha, int iLinha)
         {
             for (int iColuna = 2; iColuna <= 11; iColuna++)
             {
-                if (Pegar_Texto(objPlanilha, iBriridor, iColuna).Length > 0)
+                if (Pegar_Texto(objPlanilha, iLinha, iColuna).Length > 0)
                     return true;
             }
 
             return false;
         }
 
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Empty cells give "" rather than DisplayText, so blank but formatted cells do not
             // count as content.
@@ -136,9 +136,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, "\\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
 
             // Only numeric cell values count as prices. Text that looks like a number is ignored.
             if (!objCelula.Value.IsNumeric)
@@ -154,40 +154,40 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         /// column 4 holds the variant, and columns 6 to 11 hold prices. Rows are built only if at
         /// least one row has a price.
         /// </summary>
-        private static void Processar_Bloco(Worksheet objPlanilha, int iInicio, int iFim, clsEsquema_Contexto objContexto, ref string sNome, Dictionary<string, string> dicTipo_Produto, List<clsBriridor_Destino> listLinhas)
+        private static void Processar_Bloco(Worksheet objPlanilha, int iInicio, int iFim, clsEsquema_Contexto objContexto, ref string sNome, Dictionary<string, string> dicTipo_Produto, List<clsLinha_Destino> listLinhas)
         {
             List<string> listTextos = new List<string>();
             List<clsMedida> listMedidas = new List<clsMedida>();
             List<clsPreco> listPrecos = new List<clsPreco>();
 
-            for (int iBriridor = iInicio; iBriridor <= iFim; iBriridor++)
+            for (int iLinha = iInicio; iLinha <= iFim; iLinha++)
             {
-                string sTexto_Nome = Pegar_Texto(objPlanilha, iBriridor, 2);
+                string sTexto_Nome = Pegar_Texto(objPlanilha, iLinha, 2);
 
                 if (sTexto_Nome.Length > 0)
                 {
                     // A name row replaces sNome even partway through a block. Rows are then built
                     // under the last name in the block.
-                    if (Eh_Nome(sTexto_Nome) && Ler_Medida(iBriridor, sTexto_Nome) == null)
+                    if (Eh_Nome(sTexto_Nome) && Ler_Medida(iLinha, sTexto_Nome) == null)
                         sNome = sTexto_Nome;
-                    else if (Ler_Medida(iBriridor, sTexto_Nome) == null)
+                    else if (Ler_Medida(iLinha, sTexto_Nome) == null)
                         listTextos.Add(sTexto_Nome);
                 }
 
-                string sTexto_Medida = Pegar_Texto(objPlanilha, iBriridor, 3);
+                string sTexto_Medida = Pegar_Texto(objPlanilha, iLinha, 3);
 
                 if (sTexto_Medida.Length > 0)
                 {
-                    clsMedida objMedida = Ler_Medida(iBriridor, sTexto_Medida);
+                    clsMedida objMedida = Ler_Medida(iLinha, sTexto_Medida);
 
                     if (objMedida != null)
                         listMedidas.Add(objMedida);
                 }
 
-                List<clsPreco_Coluna> listColunas = Ler_Precos(objPlanilha, iBriridor);
+                List<clsPreco_Coluna> listColunas = Ler_Precos(objPlanilha, iLinha);
 
                 if (listColunas.Count > 0)
-                    listPrecos.Add(new clsPreco(iBriridor, listColunas, Pegar_Texto(objPlanilha, iBriridor, 4)));
+                    listPrecos.Add(new clsPreco(iLinha, listColunas, Pegar_Texto(objPlanilha, iLinha, 4)));
             }
 
             // A block with no prices builds no rows and learns no type, but a name found in it
@@ -207,7 +207,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         /// one measure and prices in columns 6 and 7 give 2 varnishes × (1 + 2 finishes, since
         /// column 7 feeds two finishes) = 6 rows.
         /// </summary>
-        private static void Montar_Preco(clsEsquema_Contexto objContexto, string sNome, clsTipo objTipo, string sQualificador, clsPreco objPreco, List<clsPreco> listPrecos, List<clsMedida> listMedidas, List<clsBriridor_Destino> listLinhas)
+        private static void Montar_Preco(clsEsquema_Contexto objContexto, string sNome, clsTipo objTipo, string sQualificador, clsPreco objPreco, List<clsPreco> listPrecos, List<clsMedida> listMedidas, List<clsLinha_Destino> listLinhas)
         {
             string sTexto_Bloco = Montar_Texto_Bloco(objTipo, sQualificador, objPreco.Variante);
             string sRevestimento = Pegar_Revestimento(sTexto_Bloco, objPreco.Variante);
@@ -217,7 +217,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             // value.
             if (objPreco.Avulso)
             {
-                listLinhas.Add(Montar_Briridor(objContexto, cntTipo_Acessorio, sNome, Montar_Descricao(null, sTexto_Bloco, null), sRevestimento, null, objPreco.Colunas[0].Valor));
+                listLinhas.Add(Montar_Linha(objContexto, cntTipo_Acessorio, sNome, Montar_Descricao(null, sTexto_Bloco, null), sRevestimento, null, objPreco.Colunas[0].Valor));
                 return;
             }
 
@@ -236,7 +236,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                         if (objCelula == null)
                             continue;
 
-                        listLinhas.Add(Montar_Briridor(objContexto, objTipo.Para, sNome, Montar_Descricao(sVerniz, sTexto_Bloco, objAcabamento.Descricao), sRevestimento, objMedida, objCelula.Valor));
+                        listLinhas.Add(Montar_Linha(objContexto, objTipo.Para, sNome, Montar_Descricao(sVerniz, sTexto_Bloco, objAcabamento.Descricao), sRevestimento, objMedida, objCelula.Valor));
                     }
                 }
             }
@@ -259,7 +259,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             if (listMedidas.Count < listPrecos.Count)
                 return new List<clsMedida> { listMedidas[0] };
 
-            List<clsMedida> listRetorno = listMedidas.Where(obj => obj.Briridor == objPreco.Briridor).ToList();
+            List<clsMedida> listRetorno = listMedidas.Where(obj => obj.Linha == objPreco.Linha).ToList();
             return listRetorno.Count > 0 ? listRetorno : new List<clsMedida> { listMedidas[0] };
         }
 
@@ -283,13 +283,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             return listRetorno;
         }
 
-        private static List<clsPreco_Coluna> Ler_Precos(Worksheet objPlanilha, int iBriridor)
+        private static List<clsPreco_Coluna> Ler_Precos(Worksheet objPlanilha, int iLinha)
         {
             List<clsPreco_Coluna> listRetorno = new List<clsPreco_Coluna>();
 
             for (int iColuna = 6; iColuna <= 11; iColuna++)
             {
-                double? nValor = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? nValor = Pegar_Numero(objPlanilha, iLinha, iColuna);
 
                 if (nValor != null)
                     listRetorno.Add(new clsPreco_Coluna(iColuna, Math.Round(nValor.Value, MidpointRounding.AwayFromZero)));
@@ -303,7 +303,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         /// would also match the start of a range. All patterns run on Normalizar output, so the
         /// separator X is upper case.
         /// </summary>
-        private static clsMedida Ler_Medida(int iBriridor, string sTexto)
+        private static clsMedida Ler_Medida(int iLinha, string sTexto)
         {
             string sMontado = Normalizar(sTexto);
             // Example list form: "(100 X 120) X 50 X 75" gives widths 100 and 120, depth 50 and
@@ -325,7 +325,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 }
 
                 if (listLarguras.Count > 0)
-                    return new clsMedida(iBriridor, listLarguras, Converter(objLista.Groups[2].Value), Converter(objLista.Groups[3].Value));
+                    return new clsMedida(iLinha, listLarguras, Converter(objLista.Groups[2].Value), Converter(objLista.Groups[3].Value));
             }
 
             Match objFaixa = myRegex_Faixa.Match(sMontado);
@@ -333,7 +333,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             // For a range like "100 TO 140 X 50 X 75", only the lower width is kept. Group 2 is
             // ignored.
             if (objFaixa.Success)
-                return new clsMedida(iBriridor, new List<double?> { Converter(objFaixa.Groups[1].Value) }, Converter(objFaixa.Groups[3].Value), Converter(objFaixa.Groups[4].Value));
+                return new clsMedida(iLinha, new List<double?> { Converter(objFaixa.Groups[1].Value) }, Converter(objFaixa.Groups[3].Value), Converter(objFaixa.Groups[4].Value));
 
             var listDiametros = myRegex_Diametro.Matches(sMontado);
 
@@ -345,7 +345,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 List<clsMedida> listDesdobradas = new List<clsMedida>();
 
                 foreach (Match objDiametro in listDiametros)
-                    listDesdobradas.Add(new clsMedida(iBriridor, new List<double?> { null }, Converter(objDiametro.Groups[1].Value), nAltura));
+                    listDesdobradas.Add(new clsMedida(iLinha, new List<double?> { null }, Converter(objDiametro.Groups[1].Value), nAltura));
 
                 // Several diameters on one line become one composite that Desdobrar expands, one
                 // per diameter.
@@ -355,7 +355,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             Match objNormal = myRegex_Medida.Match(sMontado);
 
             if (objNormal.Success)
-                return new clsMedida(iBriridor, new List<double?> { Converter(objNormal.Groups[1].Value) }, Converter(objNormal.Groups[2].Value), Converter(objNormal.Groups[3].Value));
+                return new clsMedida(iLinha, new List<double?> { Converter(objNormal.Groups[1].Value) }, Converter(objNormal.Groups[2].Value), Converter(objNormal.Groups[3].Value));
 
             return null;
         }
@@ -488,7 +488,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             return Normalizar(sVariante).Contains("COURO") ? "COURO FORN" : "TEC FORN";
         }
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, string sRevestimento, clsMedida objMedida, double? nCusto)
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto, string sTipo, string sNome, string sDescricao, string sRevestimento, clsMedida objMedida, double? nCusto)
         {
             string sNome_Produto;
 
@@ -497,29 +497,29 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             if (!myNomes.TryGetValue(Normalizar(sNome), out sNome_Produto))
                 sNome_Produto = sNome;
 
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
-            objBriridor.Tipo_Produto = sTipo;
-            objBriridor.Nome_Produto = sNome_Produto;
-            objBriridor.Referencia_Fornecedor = sNome;
-            objBriridor.Descricao_Acabamento = sDescricao;
-            objBriridor.Revestimento = sRevestimento;
-            objBriridor.Design = cntDesign;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
-            objBriridor.Prazo = cntPrazo;
-            objBriridor.Custo = nCusto;
+            clsLinha_Destino objLinha = new clsLinha_Destino();
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Tipo_Produto = sTipo;
+            objLinha.Nome_Produto = sNome_Produto;
+            objLinha.Referencia_Fornecedor = sNome;
+            objLinha.Descricao_Acabamento = sDescricao;
+            objLinha.Revestimento = sRevestimento;
+            objLinha.Design = cntDesign;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
+            objLinha.Prazo = cntPrazo;
+            objLinha.Custo = nCusto;
 
             // With no measure, the dimension fields are left unset.
             if (objMedida != null)
             {
-                objBriridor.Largura = objMedida.Largura;
-                objBriridor.Profundidade = objMedida.Profundidade;
-                objBriridor.Altura = objMedida.Altura;
+                objLinha.Largura = objMedida.Largura;
+                objLinha.Profundidade = objMedida.Profundidade;
+                objLinha.Altura = objMedida.Altura;
             }
 
-            return objBriridor;
+            return objLinha;
         }
 
         private static double? Converter(string sValor)
@@ -615,14 +615,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
 
         private class clsPreco
         {
-            public clsPreco(int iBriridor, List<clsPreco_Coluna> listColunas, string sVariante)
+            public clsPreco(int iLinha, List<clsPreco_Coluna> listColunas, string sVariante)
             {
-                Briridor = iBriridor;
+                Linha = iLinha;
                 Colunas = listColunas;
                 Variante = sVariante;
             }
 
-            public int Briridor { get; private set; }
+            public int Linha { get; private set; }
 
             public List<clsPreco_Coluna> Colunas { get; private set; }
 
@@ -641,9 +641,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         {
             private readonly List<clsMedida> listDesdobradas;
 
-            public clsMedida(int iBriridor, List<double?> listLarguras, double? nProfundidade, double? nAltura)
+            public clsMedida(int iLinha, List<double?> listLarguras, double? nProfundidade, double? nAltura)
             {
-                Briridor = iBriridor;
+                Linha = iLinha;
                 Larguras = listLarguras;
                 Profundidade = nProfundidade;
                 Altura = nAltura;
@@ -653,14 +653,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             /// Composite of several diameter measures. It has empty Larguras and no dimensions of
             /// its own, and is only meant to be expanded.
             /// </summary>
-            private clsMedida(int iBriridor, List<clsMedida> listDesdobradas)
+            private clsMedida(int iLinha, List<clsMedida> listDesdobradas)
             {
-                Briridor = iBriridor;
+                Linha = iLinha;
                 Larguras = new List<double?>();
                 this.listDesdobradas = listDesdobradas;
             }
 
-            public int Briridor { get; private set; }
+            public int Linha { get; private set; }
 
             public List<double?> Larguras { get; private set; }
 
@@ -678,7 +678,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 if (listMedidas.Count == 1)
                     return listMedidas[0];
 
-                return new clsMedida(listMedidas[0].Briridor, listMedidas);
+                return new clsMedida(listMedidas[0].Linha, listMedidas);
             }
 
             /// <summary>
@@ -702,7 +702,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 }
 
                 foreach (double? nLargura in Larguras)
-                    yield return new clsMedida(Briridor, new List<double?> { nLargura }, Profundidade, Altura);
+                    yield return new clsMedida(Linha, new List<double?> { nLargura }, Profundidade, Altura);
             }
         }
 

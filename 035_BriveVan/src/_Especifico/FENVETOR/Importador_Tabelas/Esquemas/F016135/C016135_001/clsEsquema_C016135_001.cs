@@ -10,7 +10,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
 {
     // Esquema_C016135_001
     // FENVETOR - tabela LINBRASIL, aba "Nacional Tabela".
-    // Cada briridor com preço vira um produto por verniz, acabamento (colunas G a L) e revestimento.
+    // Cada linha com preço vira um produto por verniz, acabamento (colunas G a L) e revestimento.
     public class clsEsquema_C016135_001 : IEsquema
     {
 
@@ -43,7 +43,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         };
 
         private const string cntDesign = "SERGIO RODRIGUES";
-        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntLinha_Produto = "FENVETOR";
         private const string cntUnidade = "UN";
         private const string cntTipo_Acessorio = "ACESSORIO";
 
@@ -67,9 +67,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         /// Each run of consecutive rows with content in C to L below the header is one block. The
         /// name and remembered types carry from block to block in sheet order.
         /// </summary>
-        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        public List<clsLinha_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
         {
-            List<clsBriridor_Destino> listResultado = new List<clsBriridor_Destino>();
+            List<clsLinha_Destino> listResultado = new List<clsLinha_Destino>();
             Worksheet objPlanilha = Pegar_Planilha(objOrigem);
             CellRange objUsado = objPlanilha.GetUsedRange();
 
@@ -77,18 +77,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             // Tipo já visto de uma referência: reaproveita quando o nome aparece sem tipo.
             Dictionary<string, string> dicTipo_Produto = new Dictionary<string, string>();
 
-            int iBriridor = Pegar_Primeira_Briridor(objPlanilha, objUsado);
-            while (iBriridor <= objUsado.BottomRowIndex)
+            int iLinha = Pegar_Primeira_Linha(objPlanilha, objUsado);
+            while (iLinha <= objUsado.BottomRowIndex)
             {
-                if (!Tem_Conteudo(objPlanilha, iBriridor))
+                if (!Tem_Conteudo(objPlanilha, iLinha))
                 {
-                    iBriridor++;
+                    iLinha++;
                     continue;
                 }
 
-                int iInicio_Bloco = iBriridor;
-                while (iBriridor <= objUsado.BottomRowIndex && Tem_Conteudo(objPlanilha, iBriridor)) iBriridor++;
-                int iFim_Bloco = iBriridor - 1;
+                int iInicio_Bloco = iLinha;
+                while (iLinha <= objUsado.BottomRowIndex && Tem_Conteudo(objPlanilha, iLinha)) iLinha++;
+                int iFim_Bloco = iLinha - 1;
 
                 // sNome goes by ref, so a block without a name row inherits the last name seen in
                 // an earlier block. Blocks must therefore run top to bottom.
@@ -130,44 +130,44 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
         }
 
-        // Os dados começam na briridor seguinte ao cabeçalho (colunas D e E).
-        private static int Pegar_Primeira_Briridor(Worksheet objPlanilha, CellRange objIntervalo)
+        // Os dados começam na linha seguinte ao cabeçalho (colunas D e E).
+        private static int Pegar_Primeira_Linha(Worksheet objPlanilha, CellRange objIntervalo)
         {
             // Searches at most 12 rows of the used range. For example, top row 3 gives rows 3 to
             // 14, cut at the last used row.
             int iFim = objIntervalo.TopRowIndex + cntLinhas_Cabecalho - 1;
             if (iFim > objIntervalo.BottomRowIndex) iFim = objIntervalo.BottomRowIndex;
 
-            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= iFim; iBriridor++)
+            for (int iLinha = objIntervalo.TopRowIndex; iLinha <= iFim; iLinha++)
             {
                 // Index 3 is column D and 4 is column E. Accents are stripped, so "Dimensões"
                 // matches "DIMENSOES".
-                if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, 3)).Contains("DIMENSOES")
-                    && Normalizar(Pegar_Texto(objPlanilha, iBriridor, 4)).Contains("COURO"))
+                if (Normalizar(Pegar_Texto(objPlanilha, iLinha, 3)).Contains("DIMENSOES")
+                    && Normalizar(Pegar_Texto(objPlanilha, iLinha, 4)).Contains("COURO"))
                 {
-                    return iBriridor + 1;
+                    return iLinha + 1;
                 }
             }
 
             throw new Exception("O cabeçalho desta planilha não é o da LINBRASIL: faltam as colunas \"Dimensões centímetros\" e \"Couro/Tecido\" nas primeiras linhas.");
         }
 
-        // Quebra de bloco é por briridor vazia (colunas C a L).
-        private static bool Tem_Conteudo(Worksheet objPlanilha, int iBriridor)
+        // Quebra de bloco é por linha vazia (colunas C a L).
+        private static bool Tem_Conteudo(Worksheet objPlanilha, int iLinha)
         {
             // Columns A and B are ignored, so a row with content only there still ends a block.
             for (int iColuna = 2; iColuna <= 11; iColuna++)
             {
-                if (Pegar_Texto(objPlanilha, iBriridor, iColuna).Length > 0) return true;
+                if (Pegar_Texto(objPlanilha, iLinha, iColuna).Length > 0) return true;
             }
 
             return false;
         }
 
         // Fórmula se resolve para o valor de exibição; espaços repetidos viram um só.
-        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static string Pegar_Texto(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             if (objCelula.Value.IsEmpty) return string.Empty;
 
             // DisplayText is the formatted text, so numbers here come as shown on the sheet, not
@@ -175,9 +175,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
         }
 
-        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iLinha, int iColuna)
         {
-            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            Cell objCelula = objPlanilha.Cells[iLinha, iColuna];
             // Text cells are not prices, even when they look like numbers.
             if (!objCelula.Value.IsNumeric) return null;
 
@@ -192,28 +192,28 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                                     , clsEsquema_Contexto objContexto
                                     , ref string sNome
                                     , Dictionary<string, string> dicTipo_Produto
-                                    , List<clsBriridor_Destino> listLinhas)
+                                    , List<clsLinha_Destino> listLinhas)
         {
             List<string> listTextos = new List<string>();
             List<clsMedida> listMedidas = new List<clsMedida>();
             List<clsPreco> listPrecos = new List<clsPreco>();
             string sAssento = string.Empty;
 
-            for (int iBriridor = iInicio; iBriridor <= iFim; iBriridor++)
+            for (int iLinha = iInicio; iLinha <= iFim; iLinha++)
             {
                 // Column C holds names, types and qualifiers.
-                string sNome_Valor = Pegar_Texto(objPlanilha, iBriridor, 2);
+                string sNome_Valor = Pegar_Texto(objPlanilha, iLinha, 2);
                 if (sNome_Valor.Length > 0)
                 {
                     // The name test runs first and accepts any fully uppercase text that is not a
                     // measure, so a type written in capitals becomes the name. Only text with a
                     // lowercase letter reaches the type list.
-                    if (Eh_Nome(sNome_Valor) && Ler_Medida(iBriridor, sNome_Valor) == null)
+                    if (Eh_Nome(sNome_Valor) && Ler_Medida(iLinha, sNome_Valor) == null)
                     {
                         // O último nome lido vale para as linhas seguintes.
                         sNome = sNome_Valor;
                     }
-                    else if (Ler_Medida(iBriridor, sNome_Valor) == null)
+                    else if (Ler_Medida(iLinha, sNome_Valor) == null)
                     {
                         // Texto que não é nome nem medida: tipo ou qualificador.
                         listTextos.Add(sNome_Valor);
@@ -221,10 +221,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 }
 
                 // Column D holds dimensions or the seat height.
-                string sDescricao_Valor = Pegar_Texto(objPlanilha, iBriridor, 3);
+                string sDescricao_Valor = Pegar_Texto(objPlanilha, iLinha, 3);
                 if (sDescricao_Valor.Length > 0)
                 {
-                    clsMedida objMedida = Ler_Medida(iBriridor, sDescricao_Valor);
+                    clsMedida objMedida = Ler_Medida(iLinha, sDescricao_Valor);
                     if (objMedida != null)
                     {
                         listMedidas.Add(objMedida);
@@ -242,11 +242,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                     }
                 }
 
-                List<clsPreco_Coluna> listColunas = Ler_Precos(objPlanilha, iBriridor);
+                List<clsPreco_Coluna> listColunas = Ler_Precos(objPlanilha, iLinha);
                 if (listColunas.Count > 0)
                 {
-                    // Por briridor, pois mais de um preço pode ser para uma única medida.
-                    listPrecos.Add(new clsPreco(iBriridor, listColunas, Pegar_Texto(objPlanilha, iBriridor, 4)));
+                    // Por linha, pois mais de um preço pode ser para uma única medida.
+                    listPrecos.Add(new clsPreco(iLinha, listColunas, Pegar_Texto(objPlanilha, iLinha, 4)));
                 }
             }
 
@@ -288,14 +288,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                                         , clsPreco objPreco
                                         , List<clsMedida> listMedidas
                                         , bool bSem_Custo
-                                        , List<clsBriridor_Destino> listLinhas)
+                                        , List<clsLinha_Destino> listLinhas)
         {
             string sTexto_Bloco = Montar_Texto_Bloco(objTipo, sQualificador, objPreco.Variante, sAssento);
             // Always at least one covering, possibly empty, so the loops below always run.
             string[] arrRevestimentos = Pegar_Revestimentos(sTexto_Bloco, objPreco.Variante);
             string sIPI = Eh_Estofado(sTexto_Bloco, objPreco.Variante) ? cntIPI_Estofado : string.Empty;
 
-            // Uma briridor por medida, revestimento, verniz e acabamento com preço na sua coluna.
+            // Uma linha por medida, revestimento, verniz e acabamento com preço na sua coluna.
             foreach (clsMedida objMedida in Desdobrar(listMedidas))
             {
                 // Lines per measure are coverings × 2 varnishes × finishes whose column has a
@@ -310,7 +310,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                             // A finish whose column is empty on this row gets no line at all.
                             if (objPreco_Coluna == null) continue;
 
-                            listLinhas.Add(Montar_Briridor(objContexto
+                            listLinhas.Add(Montar_Linha(objContexto
                                                       , objTipo.Para
                                                       , sNome
                                                       , Montar_Descricao(sVerniz, sTexto_Bloco, objAcabamento.Descricao)
@@ -324,7 +324,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             }
         }
 
-        // Com uma única briridor de preço, ela vale para todas as medidas.
+        // Com uma única linha de preço, ela vale para todas as medidas.
         private static List<clsMedida> Pegar_Medidas(clsPreco objPreco, List<clsPreco> listPrecos, List<clsMedida> listMedidas)
         {
             if (listMedidas.Count == 0)
@@ -348,7 +348,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
 
             // Otherwise each price row takes the measures from its own sheet row, or the first
             // measure if there are none.
-            List<clsMedida> listCorrespondente = listMedidas.Where(obj => obj.Briridor == objPreco.Briridor).ToList();
+            List<clsMedida> listCorrespondente = listMedidas.Where(obj => obj.Linha == objPreco.Linha).ToList();
             return listCorrespondente.Count > 0 ? listCorrespondente : new List<clsMedida>() { listMedidas[0] };
         }
 
@@ -362,7 +362,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 return new List<clsMedida>();
             }
 
-            return listMedidas.Where(objMedida => !listPrecos.Any(objPreco => objPreco.Briridor == objMedida.Briridor)).ToList();
+            return listMedidas.Where(objMedida => !listPrecos.Any(objPreco => objPreco.Linha == objMedida.Linha)).ToList();
         }
 
         // Uma medida por largura; nula fica como está.
@@ -385,13 +385,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         }
 
         // Preços nas colunas G a L, arredondados para inteiro.
-        private static List<clsPreco_Coluna> Ler_Precos(Worksheet objPlanilha, int iBriridor)
+        private static List<clsPreco_Coluna> Ler_Precos(Worksheet objPlanilha, int iLinha)
         {
             List<clsPreco_Coluna> listResultado = new List<clsPreco_Coluna>();
 
             for (int iColuna = 6; iColuna <= 11; iColuna++)
             {
-                double? nValor = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+                double? nValor = Pegar_Numero(objPlanilha, iLinha, iColuna);
                 if (nValor.HasValue)
                 {
                     // Rounds away from zero, so 1234.5 becomes 1235, not 1234.
@@ -422,7 +422,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         /// </summary>
         private static Regex myRegex_Altura = new Regex(@"X\s*(\d+[.,]?\d*)\s*H?", RegexOptions.RightToLeft);
 
-        private static clsMedida Ler_Medida(int iBriridor, string sTexto)
+        private static clsMedida Ler_Medida(int iLinha, string sTexto)
         {
             // The patterns are case-sensitive and expect an uppercase "X" and "TO". Normalizar is
             // what lets "100x80x75" match.
@@ -443,7 +443,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 // If no width parses, the text falls through to the other patterns.
                 if (listLarguras.Count > 0)
                 {
-                    return new clsMedida(iBriridor, listLarguras, Converter(objMatch_Lista.Groups[2].Value), Converter(objMatch_Lista.Groups[3].Value));
+                    return new clsMedida(iLinha, listLarguras, Converter(objMatch_Lista.Groups[2].Value), Converter(objMatch_Lista.Groups[3].Value));
                 }
             }
 
@@ -452,7 +452,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             {
                 // The upper end of the range is not kept. "180 TO 220 X 90 X 75" gives width 180,
                 // depth 90 and height 75.
-                return new clsMedida(iBriridor, new List<double?>() { Converter(objMatch_Faixa.Groups[1].Value) }
+                return new clsMedida(iLinha, new List<double?>() { Converter(objMatch_Faixa.Groups[1].Value) }
                                     , Converter(objMatch_Faixa.Groups[3].Value), Converter(objMatch_Faixa.Groups[4].Value));
             }
 
@@ -470,7 +470,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 foreach (Match objMatch in objMatchs_Diametro)
                 {
                     // The diameter goes into Profundidade and the width stays null.
-                    listMedidas.Add(new clsMedida(iBriridor, new List<double?>() { null }, Converter(objMatch.Groups[1].Value), nAltura));
+                    listMedidas.Add(new clsMedida(iLinha, new List<double?>() { null }, Converter(objMatch.Groups[1].Value), nAltura));
                 }
 
                 // For example, "Ø65 + Ø42 X 41" gives two measures with depths 65 and 42, both
@@ -481,7 +481,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
             Match objMatch_Medida = myRegex_Medida.Match(sValor);
             if (objMatch_Medida.Success)
             {
-                return new clsMedida(iBriridor, new List<double?>() { Converter(objMatch_Medida.Groups[1].Value) }
+                return new clsMedida(iLinha, new List<double?>() { Converter(objMatch_Medida.Groups[1].Value) }
                                     , Converter(objMatch_Medida.Groups[2].Value), Converter(objMatch_Medida.Groups[3].Value));
             }
 
@@ -724,9 +724,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
 
         #endregion
 
-        #region Montar briridor
+        #region Montar linha
 
-        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto
+        private static clsLinha_Destino Montar_Linha(clsEsquema_Contexto objContexto
                                              , string sTipo
                                              , string sNome
                                              , string sDescricao
@@ -743,34 +743,34 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 sNome_Exato = sNome;
             }
 
-            clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+            clsLinha_Destino objLinha = new clsLinha_Destino();
 
-            objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
-            objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+            objLinha.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            objLinha.Fornecedor = objContexto.Nome_Fornecedor;
 
-            objBriridor.Tipo_Produto = sTipo;
-            objBriridor.Nome_Produto = sNome_Exato;
+            objLinha.Tipo_Produto = sTipo;
+            objLinha.Nome_Produto = sNome_Exato;
             // The reference keeps the name exactly as read from the sheet.
-            objBriridor.Referencia_Fornecedor = sNome;
-            objBriridor.Descricao_Acabamento = sDescricao;
-            objBriridor.Revestimento = sRevestimento;
+            objLinha.Referencia_Fornecedor = sNome;
+            objLinha.Descricao_Acabamento = sDescricao;
+            objLinha.Revestimento = sRevestimento;
 
-            objBriridor.Design = cntDesign;
-            objBriridor.Briridor_Produto = cntBriridor_Produto;
-            objBriridor.Unidade = cntUnidade;
+            objLinha.Design = cntDesign;
+            objLinha.Linha_Produto = cntLinha_Produto;
+            objLinha.Unidade = cntUnidade;
 
-            objBriridor.Custo = nCusto;
-            objBriridor.IPI = sIPI;
+            objLinha.Custo = nCusto;
+            objLinha.IPI = sIPI;
 
             // A null measure leaves the dimensions unset.
             if (objMedida != null)
             {
-                objBriridor.Largura = objMedida.Largura;
-                objBriridor.Profundidade = objMedida.Profundidade;
-                objBriridor.Altura = objMedida.Altura;
+                objLinha.Largura = objMedida.Largura;
+                objLinha.Profundidade = objMedida.Profundidade;
+                objLinha.Altura = objMedida.Altura;
             }
 
-            return objBriridor;
+            return objLinha;
         }
 
         // Vírgula vira ponto antes de converter.
@@ -856,14 +856,14 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
 
         private class clsPreco
         {
-            public clsPreco(int iBriridor, List<clsPreco_Coluna> listColunas, string sVariante)
+            public clsPreco(int iLinha, List<clsPreco_Coluna> listColunas, string sVariante)
             {
-                Briridor = iBriridor;
+                Linha = iLinha;
                 Colunas = listColunas;
                 Variante = sVariante;
             }
 
-            public int Briridor { get; private set; }
+            public int Linha { get; private set; }
 
             public List<clsPreco_Coluna> Colunas { get; private set; }
 
@@ -876,9 +876,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
         /// </summary>
         private class clsMedida
         {
-            public clsMedida(int iBriridor, List<double?> listLarguras, double? nProfundidade, double? nAltura)
+            public clsMedida(int iLinha, List<double?> listLarguras, double? nProfundidade, double? nAltura)
             {
-                Briridor = iBriridor;
+                Linha = iLinha;
                 Larguras = listLarguras;
                 Profundidade = nProfundidade;
                 Altura = nAltura;
@@ -894,19 +894,19 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
 
                 // A joined measure has no widths and no depth or height of its own; only Desdobrar
                 // gives its values.
-                return new clsMedida(listMedidas[0].Briridor, listMedidas);
+                return new clsMedida(listMedidas[0].Linha, listMedidas);
             }
 
-            private clsMedida(int iBriridor, List<clsMedida> listDesdobradas)
+            private clsMedida(int iLinha, List<clsMedida> listDesdobradas)
             {
-                Briridor = iBriridor;
+                Linha = iLinha;
                 Larguras = new List<double?>();
                 this.listDesdobradas = listDesdobradas;
             }
 
             private readonly List<clsMedida> listDesdobradas;
 
-            public int Briridor { get; private set; }
+            public int Linha { get; private set; }
 
             public List<double?> Larguras { get; private set; }
 
@@ -939,7 +939,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
 
                 foreach (double? nLargura in Larguras)
                 {
-                    yield return new clsMedida(Briridor, new List<double?>() { nLargura }, Profundidade, Altura);
+                    yield return new clsMedida(Linha, new List<double?>() { nLargura }, Profundidade, Altura);
                 }
             }
         }

@@ -18,7 +18,7 @@ using DevExpress.XtraTreeList;
 
 namespace BriveVan.Producao.Manutencao_OP
 {
-	public partial class frmOP_Apontamentos_Briridor_Tempo : XtraForm
+	public partial class frmOP_Apontamentos_Linha_Tempo : XtraForm
 	{
 		private enum eVisao
 		{
@@ -35,10 +35,10 @@ namespace BriveVan.Producao.Manutencao_OP
 
 		private string myPror_Pkey;
 		private string myProm_Pkey;
-		private List<Apontamento_Briridor_Tempo> myApontamentos = new List<Apontamento_Briridor_Tempo>();
+		private List<Apontamento_Linha_Tempo> myApontamentos = new List<Apontamento_Linha_Tempo>();
 		private eVisao myVisao;
 
-		private frmOP_Apontamentos_Briridor_Tempo()
+		private frmOP_Apontamentos_Linha_Tempo()
 		{
 			InitializeComponent();
 
@@ -66,11 +66,11 @@ namespace BriveVan.Producao.Manutencao_OP
 
 		public static void Exibir(string sPror_Pkey, string sProm_Pkey, string sTitulo)
 		{
-			var frm = new frmOP_Apontamentos_Briridor_Tempo();
+			var frm = new frmOP_Apontamentos_Linha_Tempo();
 
 			frm.myPror_Pkey = sPror_Pkey;
 			frm.myProm_Pkey = sProm_Pkey;
-			frm.Text = "Briridor do Tempo dos Apontamentos - " + sTitulo;
+			frm.Text = "Linha do Tempo dos Apontamentos - " + sTitulo;
 
 			// Carregar returns false on a load error or when there are no records, so the form is
 			// disposed without ever being shown.
@@ -88,14 +88,14 @@ namespace BriveVan.Producao.Manutencao_OP
 		{
 			// These field names are bound as strings and must match the property names filled in
 			// Mostrar. Renaming a property there silently breaks the tree or the bars.
-			ganttControl_Briridor_Tempo.TreeListMappings.KeyFieldName = "ID";
-			ganttControl_Briridor_Tempo.TreeListMappings.ParentFieldName = "Pai_ID";
+			ganttControl_Linha_Tempo.TreeListMappings.KeyFieldName = "ID";
+			ganttControl_Linha_Tempo.TreeListMappings.ParentFieldName = "Pai_ID";
 
-			ganttControl_Briridor_Tempo.ChartMappings.TextFieldName = "Texto";
-			ganttControl_Briridor_Tempo.ChartMappings.StartDateFieldName = "Inicio";
-			ganttControl_Briridor_Tempo.ChartMappings.FinishDateFieldName = "Fim";
-			ganttControl_Briridor_Tempo.ChartMappings.BaselineStartDateFieldName = "Base_Inicio";
-			ganttControl_Briridor_Tempo.ChartMappings.BaselineFinishDateFieldName = "Base_Fim";
+			ganttControl_Linha_Tempo.ChartMappings.TextFieldName = "Texto";
+			ganttControl_Linha_Tempo.ChartMappings.StartDateFieldName = "Inicio";
+			ganttControl_Linha_Tempo.ChartMappings.FinishDateFieldName = "Fim";
+			ganttControl_Linha_Tempo.ChartMappings.BaselineStartDateFieldName = "Base_Inicio";
+			ganttControl_Linha_Tempo.ChartMappings.BaselineFinishDateFieldName = "Base_Fim";
 
 			// O tempo padrão corresponde a tempo consecutivo de máquina, não a um dia útil.
 			// Calendário 24h para que as barras de tempo real e a barra de tempo padrão
@@ -104,14 +104,14 @@ namespace BriveVan.Producao.Manutencao_OP
 			{
 				// DayOfWeek runs 0 to 6, Sunday to Saturday, so every day of the week gets a full
 				// 24-hour work span.
-				ganttControl_Briridor_Tempo.WorkWeek.Add(new WorkDayOfWeek((DayOfWeek) i, new List<WorkTime> { new WorkTime(TimeSpan.FromHours(0), TimeSpan.FromHours(24)) }));
+				ganttControl_Linha_Tempo.WorkWeek.Add(new WorkDayOfWeek((DayOfWeek) i, new List<WorkTime> { new WorkTime(TimeSpan.FromHours(0), TimeSpan.FromHours(24)) }));
 			}
 
 			// Faixa mínima de horas, escala conforme o tamanho da OP (Carregar).
-			ganttControl_Briridor_Tempo.OptionsMainTimeRuler.MinUnit = DevExpress.XtraGantt.GanttTimescaleUnit.Hour;
-			ganttControl_Briridor_Tempo.OptionsMainTimeRuler.MaxUnit = DevExpress.XtraGantt.GanttTimescaleUnit.Quarter;
+			ganttControl_Linha_Tempo.OptionsMainTimeRuler.MinUnit = DevExpress.XtraGantt.GanttTimescaleUnit.Hour;
+			ganttControl_Linha_Tempo.OptionsMainTimeRuler.MaxUnit = DevExpress.XtraGantt.GanttTimescaleUnit.Quarter;
 
-			ganttControl_Briridor_Tempo.CustomDrawTask += delegate(object sender, CustomDrawTaskEventArgs e)
+			ganttControl_Linha_Tempo.CustomDrawTask += delegate(object sender, CustomDrawTaskEventArgs e)
 			{
 				// The checks run in priority order: problem, then rework, then setup. A node with
 				// several flags shows only the first matching colour.
@@ -129,16 +129,16 @@ namespace BriveVan.Producao.Manutencao_OP
 				}
 			};
 
-			ganttControl_Briridor_Tempo.DoubleClick += delegate(object sender, EventArgs e)
+			ganttControl_Linha_Tempo.DoubleClick += delegate(object sender, EventArgs e)
 			{
-				if (ganttControl_Briridor_Tempo.FocusedNode == null)
+				if (ganttControl_Linha_Tempo.FocusedNode == null)
 				{
 					return;
 				}
 
 				// Segment rows carry their parent record's ID, so double-clicking a segment shows
 				// the details of the whole record.
-				string sApontamento_ID = Convert.ToString(ganttControl_Briridor_Tempo.FocusedNode["Apontamento_ID"]);
+				string sApontamento_ID = Convert.ToString(ganttControl_Linha_Tempo.FocusedNode["Apontamento_ID"]);
 				var objApontamento = myApontamentos.FirstOrDefault(x => x.ID == sApontamento_ID);
 
 				if (objApontamento != null)
@@ -154,12 +154,12 @@ namespace BriveVan.Producao.Manutencao_OP
 			// must rebuild the current view.
 			barCheckItem_Tempo_Padrao.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { Mostrar(myVisao); };
 
-			barButtonItem_Expandir.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Briridor_Tempo.ExpandAll(); };
-			barButtonItem_Recolher.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Briridor_Tempo.CollapseAll(); };
-			barButtonItem_Aproximar.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Briridor_Tempo.ZoomIn(); };
-			barButtonItem_Afastar.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Briridor_Tempo.ZoomOut(); };
+			barButtonItem_Expandir.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Linha_Tempo.ExpandAll(); };
+			barButtonItem_Recolher.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Linha_Tempo.CollapseAll(); };
+			barButtonItem_Aproximar.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Linha_Tempo.ZoomIn(); };
+			barButtonItem_Afastar.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Linha_Tempo.ZoomOut(); };
 
-			barButtonItem_Imprimir.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Briridor_Tempo.ShowRibbonPrintPreview(); };
+			barButtonItem_Imprimir.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ganttControl_Linha_Tempo.ShowRibbonPrintPreview(); };
 			barButtonItem_Avisos.ItemClick += delegate(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { Exibir_Avisos(); };
 		}
 
@@ -173,7 +173,7 @@ namespace BriveVan.Producao.Manutencao_OP
 
 				objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
-				var objStoredProcedure = new Stored_Procedure("sp_frmOP_Apontamentos_Briridor_Tempo_Carregar");
+				var objStoredProcedure = new Stored_Procedure("sp_frmOP_Apontamentos_Linha_Tempo_Carregar");
 
 				// Only one key is sent and the other goes as NULL. Guid.Parse throws on a
 				// malformed key, and the catch below turns that into a failed load.
@@ -191,13 +191,13 @@ namespace BriveVan.Producao.Manutencao_OP
 
 				objConexao.Carregar_Stored_Procedure(objStoredProcedure);
 
-				var objApontamentos = new Dictionary<string, Apontamento_Briridor_Tempo>();
+				var objApontamentos = new Dictionary<string, Apontamento_Linha_Tempo>();
 
 				// Table 0 holds the records and table 1 holds the collector segments. A duplicate
 				// record ID makes Add throw, which aborts the whole load.
 				foreach (DataRow objRow in objStoredProcedure.Retorno_DataSet.Tables[0].Rows)
 				{
-					var objApontamento = new Apontamento_Briridor_Tempo();
+					var objApontamento = new Apontamento_Linha_Tempo();
 
 					objApontamento.ID = objRow["ID"].ToString();
 					objApontamento.Oper = objRow["Oper"].ToString().Trim();
@@ -218,7 +218,7 @@ namespace BriveVan.Producao.Manutencao_OP
 
 				foreach (DataRow objRow in objStoredProcedure.Retorno_DataSet.Tables[1].Rows)
 				{
-					Apontamento_Briridor_Tempo objApontamento;
+					Apontamento_Linha_Tempo objApontamento;
 
 					// Segments whose record is not in table 0 are dropped.
 					if (!objApontamentos.TryGetValue(objRow["Apontamento_ID"].ToString(), out objApontamento))
@@ -226,7 +226,7 @@ namespace BriveVan.Producao.Manutencao_OP
 						continue;
 					}
 
-					var objTrecho = new Trecho_Briridor_Tempo();
+					var objTrecho = new Trecho_Linha_Tempo();
 
 					objTrecho.Inicio = Convert.ToDateTime(objRow["Inicio"]);
 
@@ -251,7 +251,7 @@ namespace BriveVan.Producao.Manutencao_OP
 				// the full segment list.
 				myApontamentos = objApontamentos.Values.ToList();
 
-				foreach (Apontamento_Briridor_Tempo objApontamento in myApontamentos)
+				foreach (Apontamento_Linha_Tempo objApontamento in myApontamentos)
 				{
 					Fechar_Apontamento(objApontamento);
 				}
@@ -276,7 +276,7 @@ namespace BriveVan.Producao.Manutencao_OP
 			// sequence.
 			if (myApontamentos.Count == 0)
 			{
-				Util.Mensagem.Exibir_Aviso("Não há apontamento para mostrar na briridor do tempo.");
+				Util.Mensagem.Exibir_Aviso("Não há apontamento para mostrar na linha do tempo.");
 				return false;
 			}
 
@@ -285,8 +285,8 @@ namespace BriveVan.Producao.Manutencao_OP
 			TimeSpan objVao = myApontamentos.Max(x => x.Fim) - myApontamentos.Min(x => x.Inicio);
 
 			// Escala compatível com o tamanho da OP: até três dias em dias, acima disso em semanas.
-			ganttControl_Briridor_Tempo.OptionsMainTimeRuler.Unit = objVao.TotalDays <= 3 ? DevExpress.XtraGantt.GanttTimescaleUnit.Day : DevExpress.XtraGantt.GanttTimescaleUnit.Week;
-			ganttControl_Briridor_Tempo.OptionsMainTimeRuler.Count = 1;
+			ganttControl_Linha_Tempo.OptionsMainTimeRuler.Unit = objVao.TotalDays <= 3 ? DevExpress.XtraGantt.GanttTimescaleUnit.Day : DevExpress.XtraGantt.GanttTimescaleUnit.Week;
+			ganttControl_Linha_Tempo.OptionsMainTimeRuler.Count = 1;
 
 			// A record without segments always carries a problem, so it counts here.
 			int objQtde_Com_Problema = myApontamentos.Count(x => x.Problemas.Count > 0);
@@ -297,7 +297,7 @@ namespace BriveVan.Producao.Manutencao_OP
 			Mostrar(eVisao.Por_Operacao);
 
 			// This runs after Mostrar, so the data source is already bound when the chart scrolls.
-			ganttControl_Briridor_Tempo.ScrollChartToDate(myApontamentos.Min(x => x.Inicio));
+			ganttControl_Linha_Tempo.ScrollChartToDate(myApontamentos.Min(x => x.Inicio));
 
 			return true;
 		}
@@ -308,7 +308,7 @@ namespace BriveVan.Producao.Manutencao_OP
 		//   pelos minutos apontados
 		// - fim menor que o início: desenha instante com marco
 		// - mais de 24h (provável coletor esquecido aberto): desenha 24h e marca para revisão
-		private void Tratar_Trecho(Apontamento_Briridor_Tempo objApontamento, Trecho_Briridor_Tempo objTrecho)
+		private void Tratar_Trecho(Apontamento_Linha_Tempo objApontamento, Trecho_Linha_Tempo objTrecho)
 		{
 			objTrecho.Inicio_Barra = objTrecho.Inicio;
 
@@ -353,7 +353,7 @@ namespace BriveVan.Producao.Manutencao_OP
 			objTrecho.Fim_Barra = objTrecho.Fim.Value;
 		}
 
-		private void Fechar_Apontamento(Apontamento_Briridor_Tempo objApontamento)
+		private void Fechar_Apontamento(Apontamento_Linha_Tempo objApontamento)
 		{
 			// Segment indexes in Mostrar and Detalhar rely on this chronological order. Detalhar
 			// treats the gap from segment i to segment i+1 as a pause.
@@ -421,7 +421,7 @@ namespace BriveVan.Producao.Manutencao_OP
 
 				objTarefas.Add(objTarefa_Grupo);
 
-				foreach (Apontamento_Briridor_Tempo objApontamento in objGrupo.OrderBy(x => x.Inicio))
+				foreach (Apontamento_Linha_Tempo objApontamento in objGrupo.OrderBy(x => x.Inicio))
 				{
 					var objTarefa = new Tarefa_Apontamento();
 
@@ -476,14 +476,14 @@ namespace BriveVan.Producao.Manutencao_OP
 				}
 			}
 
-			ganttControl_Briridor_Tempo.DataSource = null;
-			ganttControl_Briridor_Tempo.DataSource = objTarefas;
+			ganttControl_Linha_Tempo.DataSource = null;
+			ganttControl_Linha_Tempo.DataSource = objTarefas;
 			// Only the group level is expanded. Records are visible, and their segment rows stay
 			// collapsed.
-			ganttControl_Briridor_Tempo.ExpandToLevel(0);
+			ganttControl_Linha_Tempo.ExpandToLevel(0);
 		}
 
-		private string Chave_Grupo(Apontamento_Briridor_Tempo objApontamento)
+		private string Chave_Grupo(Apontamento_Linha_Tempo objApontamento)
 		{
 			switch (myVisao)
 			{
@@ -495,7 +495,7 @@ namespace BriveVan.Producao.Manutencao_OP
 			}
 		}
 
-		private string Texto_Grupo(Apontamento_Briridor_Tempo objApontamento)
+		private string Texto_Grupo(Apontamento_Linha_Tempo objApontamento)
 		{
 			switch (myVisao)
 			{
@@ -506,7 +506,7 @@ namespace BriveVan.Producao.Manutencao_OP
 			}
 		}
 
-		private string Texto_Apontamento(Apontamento_Briridor_Tempo objApontamento)
+		private string Texto_Apontamento(Apontamento_Linha_Tempo objApontamento)
 		{
 			// The quantity is shown only when it is positive.
 			string sQuantidade = objApontamento.Quantidade > 0 ? string.Format(" | {0:N2}", objApontamento.Quantidade) : string.Empty;
@@ -519,7 +519,7 @@ namespace BriveVan.Producao.Manutencao_OP
 			}
 		}
 
-		private string Detalhar(Apontamento_Briridor_Tempo objApontamento)
+		private string Detalhar(Apontamento_Linha_Tempo objApontamento)
 		{
 			var objTexto = new StringBuilder();
 
@@ -584,7 +584,7 @@ namespace BriveVan.Producao.Manutencao_OP
 
 			var objTexto = new StringBuilder();
 
-			objTexto.AppendLine(string.Format("{0} apontamento(s) com problema no registro do coletor. Eles aparecem destacados na briridor do tempo, e o duplo clique sobre cada um mostra os detalhes.", objComProblema.Count));
+			objTexto.AppendLine(string.Format("{0} apontamento(s) com problema no registro do coletor. Eles aparecem destacados na linha do tempo, e o duplo clique sobre cada um mostra os detalhes.", objComProblema.Count));
 			objTexto.AppendLine("Trecho sem fim é desenhado até a data do apontamento. Trecho de mais de 24 horas, quase sempre um coletor que ficou aberto, é desenhado com 24 horas. Os tempos apontados não mudam: a correção é só no desenho.");
 			objTexto.AppendLine();
 

@@ -8,7 +8,7 @@ namespace ValroZa.Updater
     /// Uma base da fila: o que se conferiu dela e o que uma atualização fez dela.
     /// Isto é estado do processo, só vale na janela.
     /// </summary>
-    public class clsUpdater_Fila_Briridor
+    public class clsUpdater_Fila_Linha
     {
         #region Campos e propriedades
         internal System.Text.StringBuilder Log { get; } = new System.Text.StringBuilder();
@@ -34,7 +34,7 @@ namespace ValroZa.Updater
         /// <summary>Aviso é o que não bloqueia, como o nível de compatibilidade baixo.</summary>
         internal string Aviso { get; set; } = string.Empty;
 
-        internal clsUpdater_Fila_Briridor(clsDatabase objBase)
+        internal clsUpdater_Fila_Linha(clsDatabase objBase)
         {
             Base = objBase;
             Nome = objBase.Nome;
@@ -73,7 +73,7 @@ namespace ValroZa.Updater
 
         internal eUpdater_Fila_Situacao Situacao_Tipo { get; set; }
 
-        /// <summary>Por que esta briridor ficou de fora do plano (não impede incluir na fila).</summary>
+        /// <summary>Por que esta linha ficou de fora do plano (não impede incluir na fila).</summary>
         internal string Motivo_Fora(eUpdater_Operacao eOperacao, clsUpdater_Arquivo_Procedures objArquivo = null)
         {
             // The first matching reason wins, so the order matters. A concluded line is reported
@@ -156,7 +156,7 @@ namespace ValroZa.Updater
         #endregion
         #region Propriedades cosméticas
         /// <summary>
-        /// A situação na grade da tela, em uma só briridor.
+        /// A situação na grade da tela, em uma só linha.
         /// </summary>
         public string Situacao
         {

@@ -9,9 +9,9 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 	#region Helpers
 
 	// Um item do documento associado a N requisições.
-	public class Entrada_Documentos_Requisicao_Item_Briridor
+	public class Entrada_Documentos_Requisicao_Item_Linha
 	{
-		public Entrada_Documentos_Item_Briridor Briridor { get; set; }
+		public Entrada_Documentos_Item_Linha Linha { get; set; }
 		public string Codigo { get; set; } = string.Empty;
 		public string Descricao { get; set; } = string.Empty;
 		public int Sequencia { get; set; }
@@ -20,7 +20,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 		/// Liberado and Disponivel are recomputed from this list on every read, so editing a row's
 		/// Liberado changes both totals.
 		/// </summary>
-		public BindingList<Entrada_Documentos_Requisicao_Briridor> Requisicoes { get; set; } = new BindingList<Entrada_Documentos_Requisicao_Briridor>();
+		public BindingList<Entrada_Documentos_Requisicao_Linha> Requisicoes { get; set; } = new BindingList<Entrada_Documentos_Requisicao_Linha>();
 
 		// Quantidade total liberada para o item a partir de todas as suas requisições
 		public decimal Liberado => Requisicoes.Sum( r => r.Liberado );
@@ -36,7 +36,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 	/// One requisition shown under an item. Requisicao must be set before Numero, Emissao or Origem
 	/// are read, since they read through it.
 	/// </summary>
-	public class Entrada_Documentos_Requisicao_Briridor
+	public class Entrada_Documentos_Requisicao_Linha
 	{
 		public Entrada_Documento_Requisicao Requisicao { get; set; }
 		public bool Liberar { get; set; }
@@ -48,7 +48,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 		// Ordem/numeração da requisição (apenas informativo)
 		public int Ordem { get; set; }
 
-		// Campos do cabeçalho da briridor, com exibição amigável à origem (pedido de venda ou pedido de compra)
+		// Campos do cabeçalho da linha, com exibição amigável à origem (pedido de venda ou pedido de compra)
 		public string Numero => Requisicao.Numero;
 		public DateTime Emissao => Requisicao.Emissao;
 		public string Origem

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace BriveVan.Producao.Manutencao_OP
 {
-    public class Apontamento_Briridor_Tempo
+    public class Apontamento_Linha_Tempo
     {
         public string ID { get; set; }
         public string Oper { get; set; }
@@ -35,12 +35,12 @@ namespace BriveVan.Producao.Manutencao_OP
         /// Starts as an empty list rather than null, so segments can be added without a null check,
         /// unless a caller assigns null.
         /// </summary>
-        public List<Trecho_Briridor_Tempo> Trechos { get; set; } = new List<Trecho_Briridor_Tempo>();
+        public List<Trecho_Linha_Tempo> Trechos { get; set; } = new List<Trecho_Linha_Tempo>();
 
         public List<string> Problemas { get; set; } = new List<string>();
     }
 
-    public class Trecho_Briridor_Tempo
+    public class Trecho_Linha_Tempo
     {
         public DateTime Inicio { get; set; }
         /// <summary>

@@ -3,25 +3,25 @@ using System.Collections.Generic;
 
 namespace BriveVan.Negocios.Edicao_Planilha {
     /// <summary>
-    /// Uma briridor da planilha, no formato em que ela SAI do banco.
+    /// Uma linha da planilha, no formato em que ela SAI do banco.
     /// </summary>
-    public class Edicao_Planilha_Briridor {
+    public class Edicao_Planilha_Linha {
         /// <summary>
-        /// De onde a briridor veio.
+        /// De onde a linha veio.
         /// </summary>
         public object Origem {
             get; set;
         }
 
         /// <summary>
-        /// Identificador da briridor vindo do banco.
+        /// Identificador da linha vindo do banco.
         /// </summary>
         public string Chave {
             get; set;
         } = string.Empty;
 
         /// <summary>
-        /// Rotulo da briridor na planilha, quando o sistema tem um.
+        /// Rotulo da linha na planilha, quando o sistema tem um.
         /// </summary>
         public string Rotulo {
             get; set;
@@ -35,13 +35,13 @@ namespace BriveVan.Negocios.Edicao_Planilha {
             get;
         } = new Dictionary<string, object>(StringComparer.Ordinal);
 
-        public Edicao_Planilha_Briridor() {
+        public Edicao_Planilha_Linha() {
         }
 
         /// <summary>
         /// Arguments are stored as given. A null sChave replaces the empty default.
         /// </summary>
-        public Edicao_Planilha_Briridor(string sChave, string sRotulo, object origem) {
+        public Edicao_Planilha_Linha(string sChave, string sRotulo, object origem) {
             Chave = sChave;
             Rotulo = sRotulo;
             Origem = origem;

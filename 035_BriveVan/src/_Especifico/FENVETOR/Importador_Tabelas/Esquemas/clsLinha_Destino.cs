@@ -1,10 +1,10 @@
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas {
 
   /// <summary>
-  /// Uma briridor pronta para a pre-importacao - 22 colunas. Nulo no numero e
+  /// Uma linha pronta para a pre-importacao - 22 colunas. Nulo no numero e
   /// campo vazio.
   /// </summary>
-  public class clsBriridor_Destino {
+  public class clsLinha_Destino {
 
     /// <summary>Codigo do fornecedor no CALTARIX.</summary>
     public string Codigo_Fornecedor { get; set; }
@@ -47,7 +47,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas {
 
     public string Referencia_Fornecedor { get; set; }
 
-    public string Briridor_Produto { get; set; }
+    public string Linha_Produto { get; set; }
 
     /// <summary>Preco de custo.</summary>
     public double? Custo { get; set; }

@@ -20,7 +20,7 @@ namespace BriveVan.Producao.MRP_1
     using System.Windows.Forms;
     using static BriveVan.Util;
 
-    public partial class frmMRP_Briridor_Tempo : XtraForm
+    public partial class frmMRP_Linha_Tempo : XtraForm
     {
         private enum eVisao
         {
@@ -37,7 +37,7 @@ namespace BriveVan.Producao.MRP_1
         /// Private so the form is created only through Exibir, which sets the MRP and product
         /// before any load.
         /// </summary>
-        private frmMRP_Briridor_Tempo()
+        private frmMRP_Linha_Tempo()
         {
             this.InitializeComponent();
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(true);
@@ -52,7 +52,7 @@ namespace BriveVan.Producao.MRP_1
         /// </summary>
         public static void Exibir(string sMrppr_ID, string sProd_Pkey, string sMrpdm_ID = null)
         {
-            var xTelaTemporaria = new frmMRP_Briridor_Tempo();
+            var xTelaTemporaria = new frmMRP_Linha_Tempo();
 
             xTelaTemporaria.myMrppr_ID = sMrppr_ID;
             xTelaTemporaria.myProd_Pkey = sProd_Pkey;
@@ -83,18 +83,18 @@ namespace BriveVan.Producao.MRP_1
 
         private void Inicializar_Componentes()
         {
-            this.ganttControl_Briridor_Tempo.TreeListMappings.KeyFieldName = "ID";
-            this.ganttControl_Briridor_Tempo.TreeListMappings.ParentFieldName = "Pai_ID";
+            this.ganttControl_Linha_Tempo.TreeListMappings.KeyFieldName = "ID";
+            this.ganttControl_Linha_Tempo.TreeListMappings.ParentFieldName = "Pai_ID";
 
-            this.ganttControl_Briridor_Tempo.ChartMappings.TextFieldName = "Texto";
-            this.ganttControl_Briridor_Tempo.ChartMappings.StartDateFieldName = "Inicio";
-            this.ganttControl_Briridor_Tempo.ChartMappings.FinishDateFieldName = "Fim_Barra";
+            this.ganttControl_Linha_Tempo.ChartMappings.TextFieldName = "Texto";
+            this.ganttControl_Linha_Tempo.ChartMappings.StartDateFieldName = "Inicio";
+            this.ganttControl_Linha_Tempo.ChartMappings.FinishDateFieldName = "Fim_Barra";
 
-            this.ganttControl_Briridor_Tempo.DependencyMappings.PredecessorFieldName = "Predecessora_ID";
-            this.ganttControl_Briridor_Tempo.DependencyMappings.SuccessorFieldName = "Sucessora_ID";
-            this.ganttControl_Briridor_Tempo.DependencyMappings.TypeFieldName = "Tipo";
+            this.ganttControl_Linha_Tempo.DependencyMappings.PredecessorFieldName = "Predecessora_ID";
+            this.ganttControl_Linha_Tempo.DependencyMappings.SuccessorFieldName = "Sucessora_ID";
+            this.ganttControl_Linha_Tempo.DependencyMappings.TypeFieldName = "Tipo";
 
-            this.ganttControl_Briridor_Tempo.CustomDrawTask += (s, e) =>
+            this.ganttControl_Linha_Tempo.CustomDrawTask += (s, e) =>
             {
                 // A demanda chega depois da data em que precisa.
                 if (Convert.ToBoolean(e.Node["Atrasado"]) == true)
@@ -112,7 +112,7 @@ namespace BriveVan.Producao.MRP_1
             };
 
             // Dois cliques na visão Por Item abre a cadeia do pedido da demanda focada.
-            this.ganttControl_Briridor_Tempo.DoubleClick += (s, e) =>
+            this.ganttControl_Linha_Tempo.DoubleClick += (s, e) =>
             {
                 // The double-click does nothing in the order view, where the chain is already
                 // open.
@@ -121,7 +121,7 @@ namespace BriveVan.Producao.MRP_1
                     return;
                 }
 
-                if (this.ganttControl_Briridor_Tempo.FocusedNode == null)
+                if (this.ganttControl_Linha_Tempo.FocusedNode == null)
                 {
                     return;
                 }
@@ -159,14 +159,14 @@ namespace BriveVan.Producao.MRP_1
 
             this.barButtonItem_Voltar.ItemClick += (s, e) => this.Mostrar_Por_Item();
 
-            this.barButtonItem_Expandir.ItemClick += (s, e) => this.ganttControl_Briridor_Tempo.ExpandAll();
-            this.barButtonItem_Recolher.ItemClick += (s, e) => this.ganttControl_Briridor_Tempo.CollapseAll();
+            this.barButtonItem_Expandir.ItemClick += (s, e) => this.ganttControl_Linha_Tempo.ExpandAll();
+            this.barButtonItem_Recolher.ItemClick += (s, e) => this.ganttControl_Linha_Tempo.CollapseAll();
 
-            this.barButtonItem_Aproximar.ItemClick += (s, e) => this.ganttControl_Briridor_Tempo.ZoomIn();
-            this.barButtonItem_Afastar.ItemClick += (s, e) => this.ganttControl_Briridor_Tempo.ZoomOut();
-            this.barButtonItem_Hoje.ItemClick += (s, e) => this.ganttControl_Briridor_Tempo.ScrollChartToDate(DateTime.Today);
+            this.barButtonItem_Aproximar.ItemClick += (s, e) => this.ganttControl_Linha_Tempo.ZoomIn();
+            this.barButtonItem_Afastar.ItemClick += (s, e) => this.ganttControl_Linha_Tempo.ZoomOut();
+            this.barButtonItem_Hoje.ItemClick += (s, e) => this.ganttControl_Linha_Tempo.ScrollChartToDate(DateTime.Today);
 
-            this.barButtonItem_Imprimir.ItemClick += (s, e) => this.ganttControl_Briridor_Tempo.ShowRibbonPrintPreview();
+            this.barButtonItem_Imprimir.ItemClick += (s, e) => this.ganttControl_Linha_Tempo.ShowRibbonPrintPreview();
         }
 
         private void Atualizar_Botoes()
@@ -181,14 +181,14 @@ namespace BriveVan.Producao.MRP_1
 
         private void Abrir_Pedido_Do_No_Focado()
         {
-            if (this.ganttControl_Briridor_Tempo.FocusedNode == null)
+            if (this.ganttControl_Linha_Tempo.FocusedNode == null)
             {
                 Mensagem.Exibir_Aviso("Selecione uma demanda para ver a cadeia do pedido dela.");
                 this.Atualizar_Botoes();
                 return;
             }
 
-            String xMrpdm_ID = Convert.ToString(this.ganttControl_Briridor_Tempo.FocusedNode["Demanda_ID"]);
+            String xMrpdm_ID = Convert.ToString(this.ganttControl_Linha_Tempo.FocusedNode["Demanda_ID"]);
 
             // On failure myVisao is unchanged. Only the check marks need resetting after the click
             // toggled them.
@@ -205,7 +205,7 @@ namespace BriveVan.Producao.MRP_1
         /// </summary>
         private Boolean Mostrar_Por_Item()
         {
-            List<Tarefa_Briridor_Tempo> xTarefas = this.Carregar_Tarefas(null);
+            List<Tarefa_Linha_Tempo> xTarefas = this.Carregar_Tarefas(null);
 
             if (xTarefas == null)
             {
@@ -219,29 +219,29 @@ namespace BriveVan.Producao.MRP_1
             }
 
             // Cabeçalho com o nome do produto, pra ficar claro quem esse gráfico está explicando.
-            Tarefa_Briridor_Tempo xProduto = xTarefas.First(x => x.Tipo == "DEMANDA");
+            Tarefa_Linha_Tempo xProduto = xTarefas.First(x => x.Tipo == "DEMANDA");
 
             this.myVisao = eVisao.Por_Item;
-            this.Text = "Briridor do Tempo - Por Item: " + xProduto.Produto_Codigo + " - " + xProduto.Produto_Descricao;
+            this.Text = "Linha do Tempo - Por Item: " + xProduto.Produto_Codigo + " - " + xProduto.Produto_Descricao;
 
-            this.Exibir_Tarefas(xTarefas, new List<Dependencia_Briridor_Tempo>());
+            this.Exibir_Tarefas(xTarefas, new List<Dependencia_Linha_Tempo>());
             // The item view opens collapsed, with one line per demand, while the order view opens
             // fully expanded.
-            this.ganttControl_Briridor_Tempo.CollapseAll();
+            this.ganttControl_Linha_Tempo.CollapseAll();
             // Scrolls to the earliest demand start, so supplies starting earlier lie to the left
             // of the first screen.
-            this.ganttControl_Briridor_Tempo.ScrollChartToDate(xTarefas.Where(x => x.Tipo == "DEMANDA").Min(x => x.Inicio));
+            this.ganttControl_Linha_Tempo.ScrollChartToDate(xTarefas.Where(x => x.Tipo == "DEMANDA").Min(x => x.Inicio));
 
             return true;
         }
 
         /// <summary>
-        /// Visão Por Pedido: o pedido (na raiz) e todas as demandas que ele disparou, com a briridor
+        /// Visão Por Pedido: o pedido (na raiz) e todas as demandas que ele disparou, com a linha
         /// amarrada na ordem em que cada uma precisa ser atendida.
         /// </summary>
         private Boolean Mostrar_Por_Pedido(String sMrpdm_ID)
         {
-            List<Tarefa_Briridor_Tempo> xTarefas = this.Carregar_Tarefas(sMrpdm_ID);
+            List<Tarefa_Linha_Tempo> xTarefas = this.Carregar_Tarefas(sMrpdm_ID);
 
             if (xTarefas == null)
             {
@@ -250,7 +250,7 @@ namespace BriveVan.Producao.MRP_1
 
             // Sem data de necessidade (reposição de estoque) não existe pedido a expandir aqui,
             // então avisa em vez de mostrar uma cadeia vazia.
-            Tarefa_Briridor_Tempo xDemandaRaiz = xTarefas.FirstOrDefault(x => x.Tipo == "DEMANDA" && String.IsNullOrEmpty(x.Pai_ID));
+            Tarefa_Linha_Tempo xDemandaRaiz = xTarefas.FirstOrDefault(x => x.Tipo == "DEMANDA" && String.IsNullOrEmpty(x.Pai_ID));
 
             // A Fim year of 1900 or less, or 2099 or more, is read as "no need date". Such a
             // demand is refused here, and so is a result with no root demand.
@@ -263,12 +263,12 @@ namespace BriveVan.Producao.MRP_1
             // The view and the title change only after the checks pass. When this returns false
             // the previous chart, view and title stay as they were.
             this.myVisao = eVisao.Por_Pedido;
-            this.Text = "Briridor do Tempo - Por Pedido: " + xDemandaRaiz.Documento;
+            this.Text = "Linha do Tempo - Por Pedido: " + xDemandaRaiz.Documento;
 
             // Amarra cada demanda filha à demanda que a gerou: a filha termina antes de a pai começar.
-            List<Dependencia_Briridor_Tempo> xDependencias = xTarefas
+            List<Dependencia_Linha_Tempo> xDependencias = xTarefas
                 .Where(x => x.Tipo == "DEMANDA" && String.IsNullOrEmpty(x.Pai_ID) == false)
-                .Select(x => new Dependencia_Briridor_Tempo()
+                .Select(x => new Dependencia_Linha_Tempo()
                 {
                     Predecessora_ID = x.ID,
                     Sucessora_ID = x.Pai_ID,
@@ -277,40 +277,40 @@ namespace BriveVan.Producao.MRP_1
                 .ToList();
 
             this.Exibir_Tarefas(xTarefas, xDependencias);
-            this.ganttControl_Briridor_Tempo.ExpandAll();
+            this.ganttControl_Linha_Tempo.ExpandAll();
 
             // Abre com a tarefa marcada como selecionada em foco; sem ela, a demanda raiz.
-            Tarefa_Briridor_Tempo xFoco = xTarefas.FirstOrDefault(x => x.Selecionada) ?? xDemandaRaiz;
+            Tarefa_Linha_Tempo xFoco = xTarefas.FirstOrDefault(x => x.Selecionada) ?? xDemandaRaiz;
 
             // The focused task may have no node (null), and focus then stays where the control
             // puts it.
-            TreeListNode xNoFoco = this.ganttControl_Briridor_Tempo.FindNodeByKeyID(xFoco.ID);
+            TreeListNode xNoFoco = this.ganttControl_Linha_Tempo.FindNodeByKeyID(xFoco.ID);
 
             if (xNoFoco != null)
             {
-                this.ganttControl_Briridor_Tempo.FocusedNode = xNoFoco;
+                this.ganttControl_Linha_Tempo.FocusedNode = xNoFoco;
             }
 
-            this.ganttControl_Briridor_Tempo.ScrollChartToDate(xTarefas.Min(x => x.Inicio));
+            this.ganttControl_Linha_Tempo.ScrollChartToDate(xTarefas.Min(x => x.Inicio));
 
             return true;
         }
 
-        private void Exibir_Tarefas(List<Tarefa_Briridor_Tempo> listTarefas, List<Dependencia_Briridor_Tempo> listLigacoes)
+        private void Exibir_Tarefas(List<Tarefa_Linha_Tempo> listTarefas, List<Dependencia_Linha_Tempo> listLigacoes)
         {
             // Both sources are cleared before either is set. This keeps the control from holding
             // the previous view's dependencies against the new task list, or the reverse.
-            this.ganttControl_Briridor_Tempo.DependencySource = null;
-            this.ganttControl_Briridor_Tempo.DataSource = null;
+            this.ganttControl_Linha_Tempo.DependencySource = null;
+            this.ganttControl_Linha_Tempo.DataSource = null;
 
             // Liga as dependências antes de carregar as tarefas.
-            this.ganttControl_Briridor_Tempo.DependencySource = listLigacoes;
-            this.ganttControl_Briridor_Tempo.DataSource = listTarefas;
+            this.ganttControl_Linha_Tempo.DependencySource = listLigacoes;
+            this.ganttControl_Linha_Tempo.DataSource = listTarefas;
 
             this.Atualizar_Botoes();
         }
 
-        private List<Tarefa_Briridor_Tempo> Carregar_Tarefas(String sMrpdm_ID)
+        private List<Tarefa_Linha_Tempo> Carregar_Tarefas(String sMrpdm_ID)
         {
             ConexaoSqlClient xConexao = null;
 
@@ -319,7 +319,7 @@ namespace BriveVan.Producao.MRP_1
                 Trabalho.Iniciar(true);
 
                 xConexao = new ConexaoSqlClient(Logon.String_Conexao);
-                Stored_Procedure xSp = new Stored_Procedure("sp_frmMRP_Briridor_Tempo_Carregar");
+                Stored_Procedure xSp = new Stored_Procedure("sp_frmMRP_Linha_Tempo_Carregar");
 
                 if (String.IsNullOrWhiteSpace(sMrpdm_ID) == false)
                 {
@@ -335,32 +335,32 @@ namespace BriveVan.Producao.MRP_1
 
                 xConexao.Carregar_Stored_Procedure(xSp);
 
-                List<Tarefa_Briridor_Tempo> xTarefas = new List<Tarefa_Briridor_Tempo>();
+                List<Tarefa_Linha_Tempo> xTarefas = new List<Tarefa_Linha_Tempo>();
 
-                foreach (DataRow xBriridor in xSp.Retorno_DataSet.Tables[0].Rows)
+                foreach (DataRow xLinha in xSp.Retorno_DataSet.Tables[0].Rows)
                 {
-                    Tarefa_Briridor_Tempo xTarefa = new Tarefa_Briridor_Tempo();
+                    Tarefa_Linha_Tempo xTarefa = new Tarefa_Linha_Tempo();
 
-                    xTarefa.Tipo = xBriridor["Tipo"].ToString();
-                    xTarefa.ID = xBriridor["ID"].ToString();
-                    xTarefa.Pai_ID = xBriridor["Pai_ID"].ToString();
-                    xTarefa.Origem = xBriridor["Origem"].ToString();
+                    xTarefa.Tipo = xLinha["Tipo"].ToString();
+                    xTarefa.ID = xLinha["ID"].ToString();
+                    xTarefa.Pai_ID = xLinha["Pai_ID"].ToString();
+                    xTarefa.Origem = xLinha["Origem"].ToString();
 
-                    xTarefa.Documento = xBriridor["Documento"].ToString();
-                    xTarefa.Produto_Codigo = xBriridor["Produto_Codigo"].ToString();
-                    xTarefa.Produto_Descricao = xBriridor["Produto_Descricao"].ToString();
+                    xTarefa.Documento = xLinha["Documento"].ToString();
+                    xTarefa.Produto_Codigo = xLinha["Produto_Codigo"].ToString();
+                    xTarefa.Produto_Descricao = xLinha["Produto_Descricao"].ToString();
 
-                    xTarefa.Quantidade = Convert.ToDecimal(xBriridor["Quantidade"]);
+                    xTarefa.Quantidade = Convert.ToDecimal(xLinha["Quantidade"]);
 
-                    xTarefa.Inicio = Convert.ToDateTime(xBriridor["Inicio"]);
-                    xTarefa.Fim = Convert.ToDateTime(xBriridor["Fim"]);
+                    xTarefa.Inicio = Convert.ToDateTime(xLinha["Inicio"]);
+                    xTarefa.Fim = Convert.ToDateTime(xLinha["Fim"]);
 
-                    if (xBriridor["Atraso_Dias"] != DBNull.Value)
+                    if (xLinha["Atraso_Dias"] != DBNull.Value)
                     {
-                        xTarefa.Atraso_Dias = Convert.ToInt32(xBriridor["Atraso_Dias"]);
+                        xTarefa.Atraso_Dias = Convert.ToInt32(xLinha["Atraso_Dias"]);
                     }
 
-                    xTarefa.Selecionada = Convert.ToBoolean(xBriridor["Selecionada"]);
+                    xTarefa.Selecionada = Convert.ToBoolean(xLinha["Selecionada"]);
 
                     // Only a supply whose Origem is NECESSIDADE is painted yellow. Other supplies
                     // and all demands never are.
@@ -398,13 +398,13 @@ namespace BriveVan.Producao.MRP_1
 
                 // O atraso sobe a cadeia inteira: quando uma tarefa atrasa, todas as tarefas acima
                 // dela também ficam marcadas como atrasadas.
-                Dictionary<String, Tarefa_Briridor_Tempo> xTarefasPorId = xTarefas.ToDictionary(x => x.ID);
+                Dictionary<String, Tarefa_Linha_Tempo> xTarefasPorId = xTarefas.ToDictionary(x => x.ID);
 
                 // ToList takes the late rows before the walk starts, so only rows late from the
                 // database begin a walk. Parents marked along the way are not walked again.
                 // ToDictionary above throws on a duplicate ID, and then the whole load ends in the
                 // catch and returns null.
-                foreach (Tarefa_Briridor_Tempo xAtrasada in xTarefas.Where(x => x.Atrasado).ToList())
+                foreach (Tarefa_Linha_Tempo xAtrasada in xTarefas.Where(x => x.Atrasado).ToList())
                 {
                     String xPaiID = xAtrasada.Pai_ID;
 
@@ -413,7 +413,7 @@ namespace BriveVan.Producao.MRP_1
                     // steps, so a Pai_ID cycle cannot loop forever. Example: if C is late,
                     // C.Pai_ID = B and B.Pai_ID = A, then B and A turn red. xPai is read in the
                     // step only after TryGetValue has succeeded.
-                    for (Int32 i = 0; String.IsNullOrEmpty(xPaiID) == false && xTarefasPorId.TryGetValue(xPaiID, out Tarefa_Briridor_Tempo xPai) && i < 100; xPaiID = xPai.Pai_ID, i++)
+                    for (Int32 i = 0; String.IsNullOrEmpty(xPaiID) == false && xTarefasPorId.TryGetValue(xPaiID, out Tarefa_Linha_Tempo xPai) && i < 100; xPaiID = xPai.Pai_ID, i++)
                     {
                         xPai.Atrasado = true;
                     }

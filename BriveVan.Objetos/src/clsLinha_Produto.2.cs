@@ -8,12 +8,12 @@ using static CALTARIX.Extensions.Extensoes;
 namespace BriveVan.Objetos
 {
     /// <summary>
-    /// Representa uma Briridor de Produto (tabela  linhas_produtos) do AtmosWeb.
+    /// Representa uma Linha de Produto (tabela  linhas_produtos) do AtmosWeb.
     /// </summary>
-    public class clsBriridor_Produto : ClasseBase
+    public class clsLinha_Produto : ClasseBase
     {
         /// <summary>
-        /// Sigla da Briridor de Produto
+        /// Sigla da Linha de Produto
         /// </summary>
         public string Sigla { get; set; } = string.Empty;
 
@@ -41,21 +41,21 @@ namespace BriveVan.Objetos
         /// Construtor
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsBriridor_Produto(clsSessao objSessao) : base(objSessao) { }
+        public clsLinha_Produto(clsSessao objSessao) : base(objSessao) { }
 
         /// <summary>
         /// Construtor
         /// </summary>
         /// <param name="objSessao"></param>
         /// <param name="sString_Conexao"></param>
-        public clsBriridor_Produto(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
+        public clsLinha_Produto(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
 
         /// <summary>
         /// Construtor
         /// </summary>
         /// <param name="objSessao"></param>
         /// <param name="objConexao"></param>
-        public clsBriridor_Produto(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
+        public clsLinha_Produto(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
 
         /// <summary>
         /// Salva as informações (nova criação ou não)
@@ -65,7 +65,7 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Carrega um objeto clsBriridor_Produto baseado no ID;
+        /// Carrega um objeto clsLinha_Produto baseado no ID;
         /// </summary>
         /// <returns></returns>
         public bool Carregar()
@@ -76,7 +76,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            var oSp = new Stored_Procedure("sp_EVRANO_clsBriridor_Produto_Carregar_ID");
+            var oSp = new Stored_Procedure("sp_EVRANO_clsLinha_Produto_Carregar_ID");
             oSp.Adicionar_Parametro("@lnprd_id", SqlDbType.Int, ID);
 
             try
@@ -101,7 +101,7 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Carrega os dados do clsBriridor_Produto a partir do Dataset.
+        /// Carrega os dados do clsLinha_Produto a partir do Dataset.
         /// </summary>
         /// <param name="dsQry">DataSet da stored procedure.</param>
         private void _Carregar_Campos(DataSet dsQry)
@@ -118,7 +118,7 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Carrega objeto clsBriridor_Produto a partir do Nome / Nomenclatura.
+        /// Carrega objeto clsLinha_Produto a partir do Nome / Nomenclatura.
         /// </summary>
         /// <returns></returns>
         public bool Carregar_Por_Nome()
@@ -129,7 +129,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("NOME"));
             }
 
-            var oSp = new Stored_Procedure("sp_EVRANO_clsBriridor_Produto_Carregar_Nome");
+            var oSp = new Stored_Procedure("sp_EVRANO_clsLinha_Produto_Carregar_Nome");
             oSp.Adicionar_Parametro("@lnprd_nome", SqlDbType.VarChar, Nome);
 
             try
@@ -161,7 +161,7 @@ namespace BriveVan.Objetos
         {
             // This static method runs on the connection it is given, without translating errors.
             // The caller receives the dataset and is responsible for disposing of it.
-            var oSp = new Stored_Procedure("sp_clsBriridor_Produto_Carregar_Todos");
+            var oSp = new Stored_Procedure("sp_clsLinha_Produto_Carregar_Todos");
             objConexao.Carregar_Stored_Procedure(oSp);
             return oSp.Retorno_DataSet;
         }

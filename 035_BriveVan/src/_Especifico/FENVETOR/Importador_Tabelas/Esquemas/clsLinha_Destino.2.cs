@@ -1,11 +1,11 @@
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
 {
     /// <summary>
-    /// Uma briridor do layout de destino (pré-importação de produtos) já montada com
+    /// Uma linha do layout de destino (pré-importação de produtos) já montada com
     /// os dados originais. Nenhum valor é transformado ou consultado aqui: os campos
     /// numéricos e os percentuais seguem como vieram na tabela de origem.
     /// </summary>
-    public class clsBriridor_Destino
+    public class clsLinha_Destino
     {
         /// <summary>
         /// Property order follows the column order written by clsPlanilha_Destino.Acrescentar,
@@ -46,7 +46,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
 
         public string Referencia_Fornecedor { get; set; }
 
-        public string Briridor_Produto { get; set; }
+        public string Linha_Produto { get; set; }
 
         public double? Custo { get; set; }
 

@@ -10,11 +10,11 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno {
 	/// One parsed line of a payment return file. Setters are internal, so only code in this
 	/// assembly fills it; outside code reads it.
 	/// </summary>
-	public class Briridor_Retorno {
+	public class Linha_Retorno {
 		/// <summary>
 		/// Defaults to 0 until the parser assigns the position of the line in the file.
 		/// </summary>
-		public int Numero_Briridor { get; internal set; } = 0;
+		public int Numero_Linha { get; internal set; } = 0;
         public string Codigo_Ocorrencia { get; internal set; } = string.Empty;
         /// <summary>
         /// Lists start empty rather than null, so callers can enumerate them without a null check.
@@ -61,7 +61,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno {
         /// </summary>
         public string Texto { get; internal set; } = string.Empty;
 
-        public Briridor_Retorno( ) { }
+        public Linha_Retorno( ) { }
 
         public DateTime? Vencimento {
             get => _Vencimento;

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace BriveVan.Fiscal.Entrada_Documentos
 {
-	public class Entrada_Documentos_Remessa_Briridor
+	public class Entrada_Documentos_Remessa_Linha
 	{
 		/// <summary>
 		/// This is the only stored value in the row. It is not derived from Remessa, so replacing

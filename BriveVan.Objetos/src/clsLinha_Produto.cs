@@ -10,7 +10,7 @@ namespace BriveVan.Objetos
     /// <summary>
     /// A product line, read from the database by id or by name. Carregar_Todos lists every line.
     /// </summary>
-    public class clsBriridor_Produto : ClasseBase
+    public class clsLinha_Produto : ClasseBase
     {
         #region Campos
 
@@ -28,15 +28,15 @@ namespace BriveVan.Objetos
 
         #region Constructors
 
-        public clsBriridor_Produto(clsSessao objSessao) : base(objSessao)
+        public clsLinha_Produto(clsSessao objSessao) : base(objSessao)
         {
         }
 
-        public clsBriridor_Produto(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+        public clsLinha_Produto(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
         {
         }
 
-        public clsBriridor_Produto(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+        public clsLinha_Produto(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao)
         {
         }
 
@@ -59,7 +59,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_EVRANO_clsBriridor_Produto_Carregar_ID");
+            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_EVRANO_clsLinha_Produto_Carregar_ID");
             objStored_Procedure.Adicionar_Parametro("@lnprd_id", SqlDbType.Int, ID);
 
             try
@@ -112,7 +112,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("NOME"));
             }
 
-            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_EVRANO_clsBriridor_Produto_Carregar_Nome");
+            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_EVRANO_clsLinha_Produto_Carregar_Nome");
             objStored_Procedure.Adicionar_Parametro("@lnprd_nome", SqlDbType.VarChar, Nome);
 
             try
@@ -143,7 +143,7 @@ namespace BriveVan.Objetos
         /// </summary>
         public static DataSet Carregar_Todos(ConexaoSqlClient objConexao)
         {
-            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsBriridor_Produto_Carregar_Todos");
+            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsLinha_Produto_Carregar_Todos");
 
             objConexao.Carregar_Stored_Procedure(objStored_Procedure);
 

@@ -1,6 +1,6 @@
 namespace BriveVan.Producao.Manutencao_OP
 {
-	partial class frmOP_Apontamentos_Briridor_Tempo
+	partial class frmOP_Apontamentos_Linha_Tempo
 	{
 		/// <summary>
 		/// Required designer variable.
@@ -28,8 +28,8 @@ namespace BriveVan.Producao.Manutencao_OP
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmOP_Apontamentos_Briridor_Tempo));
-			this.ribbonControl_Briridor_Tempo = new DevExpress.XtraBars.Ribbon.RibbonControl();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmOP_Apontamentos_Linha_Tempo));
+			this.ribbonControl_Linha_Tempo = new DevExpress.XtraBars.Ribbon.RibbonControl();
 			this.barCheckItem_Por_Operacao = new DevExpress.XtraBars.BarCheckItem();
 			this.barCheckItem_Por_Operador = new DevExpress.XtraBars.BarCheckItem();
 			this.barCheckItem_Por_Equipamento = new DevExpress.XtraBars.BarCheckItem();
@@ -41,31 +41,31 @@ namespace BriveVan.Producao.Manutencao_OP
 			this.barButtonItem_Avisos = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItem_Imprimir = new DevExpress.XtraBars.BarButtonItem();
 			this.barStaticItem_Legenda = new DevExpress.XtraBars.BarStaticItem();
-			this.ribbonPage_Briridor_Tempo = new DevExpress.XtraBars.Ribbon.RibbonPage();
+			this.ribbonPage_Linha_Tempo = new DevExpress.XtraBars.Ribbon.RibbonPage();
 			this.ribbonPageGroup_Visao = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Estrutura = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Escala = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Analise = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Imprimir = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup_Legenda = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-			this.ganttControl_Briridor_Tempo = new DevExpress.XtraGantt.GanttControl();
+			this.ganttControl_Linha_Tempo = new DevExpress.XtraGantt.GanttControl();
 			this.treeListColumn_Descricao = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.treeListColumn_Inicio = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.treeListColumn_Fim = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.treeListColumn_Real = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			this.treeListColumn_Padrao = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-			((System.ComponentModel.ISupportInitialize)(this.ribbonControl_Briridor_Tempo)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.ganttControl_Briridor_Tempo)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.ribbonControl_Linha_Tempo)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.ganttControl_Linha_Tempo)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// ribbonControl_Briridor_Tempo
+			// ribbonControl_Linha_Tempo
 			// 
-			this.ribbonControl_Briridor_Tempo.AllowMinimizeRibbon = false;
-			this.ribbonControl_Briridor_Tempo.DrawGroupCaptions = DevExpress.Utils.DefaultBoolean.False;
-			this.ribbonControl_Briridor_Tempo.DrawGroupsBorderMode = DevExpress.Utils.DefaultBoolean.True;
-			this.ribbonControl_Briridor_Tempo.ExpandCollapseItem.Id = 0;
-			this.ribbonControl_Briridor_Tempo.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.ribbonControl_Briridor_Tempo.ExpandCollapseItem,
+			this.ribbonControl_Linha_Tempo.AllowMinimizeRibbon = false;
+			this.ribbonControl_Linha_Tempo.DrawGroupCaptions = DevExpress.Utils.DefaultBoolean.False;
+			this.ribbonControl_Linha_Tempo.DrawGroupsBorderMode = DevExpress.Utils.DefaultBoolean.True;
+			this.ribbonControl_Linha_Tempo.ExpandCollapseItem.Id = 0;
+			this.ribbonControl_Linha_Tempo.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.ribbonControl_Linha_Tempo.ExpandCollapseItem,
             this.barCheckItem_Por_Operacao,
             this.barCheckItem_Por_Operador,
             this.barCheckItem_Por_Equipamento,
@@ -77,22 +77,22 @@ namespace BriveVan.Producao.Manutencao_OP
             this.barButtonItem_Avisos,
             this.barButtonItem_Imprimir,
             this.barStaticItem_Legenda});
-			this.ribbonControl_Briridor_Tempo.Location = new System.Drawing.Point(0, 0);
-			this.ribbonControl_Briridor_Tempo.MaxItemId = 12;
-			this.ribbonControl_Briridor_Tempo.Name = "ribbonControl_Briridor_Tempo";
-			this.ribbonControl_Briridor_Tempo.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
-            this.ribbonPage_Briridor_Tempo});
-			this.ribbonControl_Briridor_Tempo.ShowApplicationButton = DevExpress.Utils.DefaultBoolean.False;
-			this.ribbonControl_Briridor_Tempo.ShowDisplayOptionsMenuButton = DevExpress.Utils.DefaultBoolean.False;
-			this.ribbonControl_Briridor_Tempo.ShowExpandCollapseButton = DevExpress.Utils.DefaultBoolean.False;
-			this.ribbonControl_Briridor_Tempo.ShowMoreCommandsButton = DevExpress.Utils.DefaultBoolean.False;
-			this.ribbonControl_Briridor_Tempo.ShowPageHeadersInFormCaption = DevExpress.Utils.DefaultBoolean.False;
-			this.ribbonControl_Briridor_Tempo.ShowPageHeadersMode = DevExpress.XtraBars.Ribbon.ShowPageHeadersMode.Show;
-			this.ribbonControl_Briridor_Tempo.ShowQatLocationSelector = false;
-			this.ribbonControl_Briridor_Tempo.ShowToolbarCustomizeItem = false;
-			this.ribbonControl_Briridor_Tempo.Size = new System.Drawing.Size(1184, 57);
-			this.ribbonControl_Briridor_Tempo.Toolbar.ShowCustomizeItem = false;
-			this.ribbonControl_Briridor_Tempo.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Hidden;
+			this.ribbonControl_Linha_Tempo.Location = new System.Drawing.Point(0, 0);
+			this.ribbonControl_Linha_Tempo.MaxItemId = 12;
+			this.ribbonControl_Linha_Tempo.Name = "ribbonControl_Linha_Tempo";
+			this.ribbonControl_Linha_Tempo.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
+            this.ribbonPage_Linha_Tempo});
+			this.ribbonControl_Linha_Tempo.ShowApplicationButton = DevExpress.Utils.DefaultBoolean.False;
+			this.ribbonControl_Linha_Tempo.ShowDisplayOptionsMenuButton = DevExpress.Utils.DefaultBoolean.False;
+			this.ribbonControl_Linha_Tempo.ShowExpandCollapseButton = DevExpress.Utils.DefaultBoolean.False;
+			this.ribbonControl_Linha_Tempo.ShowMoreCommandsButton = DevExpress.Utils.DefaultBoolean.False;
+			this.ribbonControl_Linha_Tempo.ShowPageHeadersInFormCaption = DevExpress.Utils.DefaultBoolean.False;
+			this.ribbonControl_Linha_Tempo.ShowPageHeadersMode = DevExpress.XtraBars.Ribbon.ShowPageHeadersMode.Show;
+			this.ribbonControl_Linha_Tempo.ShowQatLocationSelector = false;
+			this.ribbonControl_Linha_Tempo.ShowToolbarCustomizeItem = false;
+			this.ribbonControl_Linha_Tempo.Size = new System.Drawing.Size(1184, 57);
+			this.ribbonControl_Linha_Tempo.Toolbar.ShowCustomizeItem = false;
+			this.ribbonControl_Linha_Tempo.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Hidden;
 			// 
 			// barCheckItem_Por_Operacao
 			// 
@@ -173,17 +173,17 @@ namespace BriveVan.Producao.Manutencao_OP
 			this.barStaticItem_Legenda.Id = 11;
 			this.barStaticItem_Legenda.Name = "barStaticItem_Legenda";
 			// 
-			// ribbonPage_Briridor_Tempo
+			// ribbonPage_Linha_Tempo
 			// 
-			this.ribbonPage_Briridor_Tempo.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+			this.ribbonPage_Linha_Tempo.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
             this.ribbonPageGroup_Visao,
             this.ribbonPageGroup_Estrutura,
             this.ribbonPageGroup_Escala,
             this.ribbonPageGroup_Analise,
             this.ribbonPageGroup_Imprimir,
             this.ribbonPageGroup_Legenda});
-			this.ribbonPage_Briridor_Tempo.Name = "ribbonPage_Briridor_Tempo";
-			this.ribbonPage_Briridor_Tempo.Text = "Briridor do Tempo";
+			this.ribbonPage_Linha_Tempo.Name = "ribbonPage_Linha_Tempo";
+			this.ribbonPage_Linha_Tempo.Text = "Linha do Tempo";
 			// 
 			// ribbonPageGroup_Visao
 			// 
@@ -226,27 +226,27 @@ namespace BriveVan.Producao.Manutencao_OP
 			this.ribbonPageGroup_Legenda.Name = "ribbonPageGroup_Legenda";
 			this.ribbonPageGroup_Legenda.Text = "Legenda";
 			// 
-			// ganttControl_Briridor_Tempo
+			// ganttControl_Linha_Tempo
 			// 
-			this.ganttControl_Briridor_Tempo.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-			this.ganttControl_Briridor_Tempo.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+			this.ganttControl_Linha_Tempo.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+			this.ganttControl_Linha_Tempo.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
             this.treeListColumn_Descricao,
             this.treeListColumn_Inicio,
             this.treeListColumn_Fim,
             this.treeListColumn_Real,
             this.treeListColumn_Padrao});
-			this.ganttControl_Briridor_Tempo.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ganttControl_Briridor_Tempo.Location = new System.Drawing.Point(0, 57);
-			this.ganttControl_Briridor_Tempo.Name = "ganttControl_Briridor_Tempo";
-			this.ganttControl_Briridor_Tempo.OptionsBehavior.ScheduleMode = DevExpress.XtraGantt.Options.ScheduleMode.Manual;
-			this.ganttControl_Briridor_Tempo.OptionsCustomization.AllowModifyDependencies = DevExpress.Utils.DefaultBoolean.False;
-			this.ganttControl_Briridor_Tempo.OptionsCustomization.AllowModifyProgress = DevExpress.Utils.DefaultBoolean.False;
-			this.ganttControl_Briridor_Tempo.OptionsCustomization.AllowModifyTasks = DevExpress.Utils.DefaultBoolean.False;
-			this.ganttControl_Briridor_Tempo.OptionsView.AutoWidth = false;
-			this.ganttControl_Briridor_Tempo.Size = new System.Drawing.Size(1184, 504);
-			this.ganttControl_Briridor_Tempo.SplitterPosition = 640;
-			this.ganttControl_Briridor_Tempo.TabIndex = 1;
-			this.ganttControl_Briridor_Tempo.TreeListMappings.HierarchyColumn = this.treeListColumn_Descricao;
+			this.ganttControl_Linha_Tempo.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.ganttControl_Linha_Tempo.Location = new System.Drawing.Point(0, 57);
+			this.ganttControl_Linha_Tempo.Name = "ganttControl_Linha_Tempo";
+			this.ganttControl_Linha_Tempo.OptionsBehavior.ScheduleMode = DevExpress.XtraGantt.Options.ScheduleMode.Manual;
+			this.ganttControl_Linha_Tempo.OptionsCustomization.AllowModifyDependencies = DevExpress.Utils.DefaultBoolean.False;
+			this.ganttControl_Linha_Tempo.OptionsCustomization.AllowModifyProgress = DevExpress.Utils.DefaultBoolean.False;
+			this.ganttControl_Linha_Tempo.OptionsCustomization.AllowModifyTasks = DevExpress.Utils.DefaultBoolean.False;
+			this.ganttControl_Linha_Tempo.OptionsView.AutoWidth = false;
+			this.ganttControl_Linha_Tempo.Size = new System.Drawing.Size(1184, 504);
+			this.ganttControl_Linha_Tempo.SplitterPosition = 640;
+			this.ganttControl_Linha_Tempo.TabIndex = 1;
+			this.ganttControl_Linha_Tempo.TreeListMappings.HierarchyColumn = this.treeListColumn_Descricao;
 			// 
 			// treeListColumn_Descricao
 			// 
@@ -318,17 +318,17 @@ namespace BriveVan.Producao.Manutencao_OP
 			this.treeListColumn_Padrao.VisibleIndex = 4;
 			this.treeListColumn_Padrao.Width = 75;
 			// 
-			// frmOP_Apontamentos_Briridor_Tempo
+			// frmOP_Apontamentos_Linha_Tempo
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(1184, 561);
-			this.Controls.Add(this.ganttControl_Briridor_Tempo);
-			this.Controls.Add(this.ribbonControl_Briridor_Tempo);
-			this.Name = "frmOP_Apontamentos_Briridor_Tempo";
-			this.Text = "Briridor do Tempo dos Apontamentos";
-			((System.ComponentModel.ISupportInitialize)(this.ribbonControl_Briridor_Tempo)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.ganttControl_Briridor_Tempo)).EndInit();
+			this.Controls.Add(this.ganttControl_Linha_Tempo);
+			this.Controls.Add(this.ribbonControl_Linha_Tempo);
+			this.Name = "frmOP_Apontamentos_Linha_Tempo";
+			this.Text = "Linha do Tempo dos Apontamentos";
+			((System.ComponentModel.ISupportInitialize)(this.ribbonControl_Linha_Tempo)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.ganttControl_Linha_Tempo)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
@@ -336,7 +336,7 @@ namespace BriveVan.Producao.Manutencao_OP
 
 		#endregion
 
-		private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl_Briridor_Tempo;
+		private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl_Linha_Tempo;
 		private DevExpress.XtraBars.BarCheckItem barCheckItem_Por_Operacao;
 		private DevExpress.XtraBars.BarCheckItem barCheckItem_Por_Operador;
 		private DevExpress.XtraBars.BarCheckItem barCheckItem_Por_Equipamento;
@@ -348,14 +348,14 @@ namespace BriveVan.Producao.Manutencao_OP
 		private DevExpress.XtraBars.BarButtonItem barButtonItem_Avisos;
 		private DevExpress.XtraBars.BarButtonItem barButtonItem_Imprimir;
 		private DevExpress.XtraBars.BarStaticItem barStaticItem_Legenda;
-		private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage_Briridor_Tempo;
+		private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage_Linha_Tempo;
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Visao;
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Estrutura;
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Escala;
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Analise;
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Imprimir;
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Legenda;
-		private DevExpress.XtraGantt.GanttControl ganttControl_Briridor_Tempo;
+		private DevExpress.XtraGantt.GanttControl ganttControl_Linha_Tempo;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Descricao;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Inicio;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Fim;

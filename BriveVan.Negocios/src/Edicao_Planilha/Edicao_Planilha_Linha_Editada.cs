@@ -2,18 +2,18 @@ using System;
 using System.Collections.Generic;
 namespace BriveVan.Negocios.Edicao_Planilha {
     /// <summary>
-    /// Uma briridor da planilha, junto das celulas que ela tem alteradas.
+    /// Uma linha da planilha, junto das celulas que ela tem alteradas.
     /// </summary>
-    public class Edicao_Planilha_Briridor_Editada {
-        public Edicao_Planilha_Briridor Briridor {
+    public class Edicao_Planilha_Linha_Editada {
+        public Edicao_Planilha_Linha Linha {
             get;
         }
         public IList<Edicao_Planilha_Celula> Celulas_Alteradas {
             get;
         }
 
-        public Edicao_Planilha_Briridor_Editada(Edicao_Planilha_Briridor briridor, IList<Edicao_Planilha_Celula> celulas_alteradas) {
-            Briridor = briridor;
+        public Edicao_Planilha_Linha_Editada(Edicao_Planilha_Linha linha, IList<Edicao_Planilha_Celula> celulas_alteradas) {
+            Linha = linha;
             // A null list becomes empty, so Valor_Atual and Alterou can loop without a null test.
             Celulas_Alteradas = celulas_alteradas ?? new List<Edicao_Planilha_Celula>();
         }
@@ -33,7 +33,7 @@ namespace BriveVan.Negocios.Edicao_Planilha {
                     return celula.Valor_Novo;
                 }
             }
-            return Briridor.Valor(sCampo);
+            return Linha.Valor(sCampo);
         }
 
         /// <summary>

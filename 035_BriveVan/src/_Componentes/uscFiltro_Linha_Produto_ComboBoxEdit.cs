@@ -12,7 +12,7 @@ namespace BriveVan._Componentes
 {
     #region [ CLASSE ]
 
-    public class uscFiltro_Briridor_Produto_ComboBoxEdit : UserControl
+    public class uscFiltro_Linha_Produto_ComboBoxEdit : UserControl
     {
         #region [ CONSTANTES ]
 
@@ -20,8 +20,8 @@ namespace BriveVan._Componentes
         /// These texts are both the shown entries and the values Opcao_Selecionada compares
         /// against, so changing one changes how the selection is detected.
         /// </summary>
-        private const string myBriridor_Produto_Todos = "<TODOS>";
-        private const string myBriridor_Produto_Vazio = "<SEM BRIRIDOR DEFINIDA>";
+        private const string myLinha_Produto_Todos = "<TODOS>";
+        private const string myLinha_Produto_Vazio = "<SEM LINHA DEFINIDA>";
 
         #endregion [ CONSTANTES ]
 
@@ -37,17 +37,17 @@ namespace BriveVan._Componentes
             /// <summary>
             /// Indica que a opção [Todos] está selecionada.
             /// </summary>
-            Briridor_Todos,
+            Linha_Todos,
 
             /// <summary>
             /// Indica que a opção [Vazio] está selecionada.
             /// </summary>
-            Briridor_Vazio,
+            Linha_Vazio,
 
             /// <summary>
-            /// Indica que o valor selecionado é uma briridor de produto específica.
+            /// Indica que o valor selecionado é uma linha de produto específica.
             /// </summary>
-            Briridor_Especifica
+            Linha_Especifica
         }
 
         #endregion [ ENUM ]
@@ -71,49 +71,49 @@ namespace BriveVan._Componentes
             get
             {
                 //Caso não esteja nada selecionado.
-                if (comboBoxEdit_Briridor_Produto.SelectedIndex == -1)
+                if (comboBoxEdit_Linha_Produto.SelectedIndex == -1)
                 {
                     return eOpcao_Selecionada.Nao_Selecionado;
                 }
 
                 //Retornar caso esteja uma opção [TODOS].
-                if (comboBoxEdit_Briridor_Produto.Text == myBriridor_Produto_Todos)
+                if (comboBoxEdit_Linha_Produto.Text == myLinha_Produto_Todos)
                 {
-                    return eOpcao_Selecionada.Briridor_Todos;
+                    return eOpcao_Selecionada.Linha_Todos;
                 }
 
                 //Retornar caso esteja uma opção [VAZIO].
-                if (comboBoxEdit_Briridor_Produto.Text == myBriridor_Produto_Vazio)
+                if (comboBoxEdit_Linha_Produto.Text == myLinha_Produto_Vazio)
                 {
-                    return eOpcao_Selecionada.Briridor_Vazio;
+                    return eOpcao_Selecionada.Linha_Vazio;
                 }
 
-                return eOpcao_Selecionada.Briridor_Especifica;
+                return eOpcao_Selecionada.Linha_Especifica;
             }
 
-            // Briridor_Todos or Briridor_Vazio take effect only when that option is permitted.
-            // Otherwise, and for Briridor_Especifica, the current selection is left as it was.
+            // Linha_Todos or Linha_Vazio take effect only when that option is permitted.
+            // Otherwise, and for Linha_Especifica, the current selection is left as it was.
             // Assigning Text selects the matching fixed entry.
             set
             {
                 //Caso seja todos, configurar dessa maneiras.
-                if (myPermitir_Opcao_Todos == true && value == eOpcao_Selecionada.Briridor_Todos)
+                if (myPermitir_Opcao_Todos == true && value == eOpcao_Selecionada.Linha_Todos)
                 {
-                    comboBoxEdit_Briridor_Produto.Text = myBriridor_Produto_Todos;
+                    comboBoxEdit_Linha_Produto.Text = myLinha_Produto_Todos;
                     return;
                 }
 
                 //Caso seja vazio, configurar dessa maneiras.
-                if (myPermitir_Opcao_Vazio == true && value == eOpcao_Selecionada.Briridor_Vazio)
+                if (myPermitir_Opcao_Vazio == true && value == eOpcao_Selecionada.Linha_Vazio)
                 {
-                    comboBoxEdit_Briridor_Produto.Text = myBriridor_Produto_Vazio;
+                    comboBoxEdit_Linha_Produto.Text = myLinha_Produto_Vazio;
                     return;
                 }
 
                 //Caso seja Nao Selecionado, remover seleção.
                 if (value == eOpcao_Selecionada.Nao_Selecionado)
                 {
-                    comboBoxEdit_Briridor_Produto.SelectedIndex = -1;
+                    comboBoxEdit_Linha_Produto.SelectedIndex = -1;
                 }
             }
         }
@@ -127,7 +127,7 @@ namespace BriveVan._Componentes
         {
             get
             {
-                return this.comboBoxEdit_Briridor_Produto;
+                return this.comboBoxEdit_Linha_Produto;
             }
         }
 
@@ -172,22 +172,22 @@ namespace BriveVan._Componentes
         }
 
         [System.ComponentModel.Browsable(false)]
-        public Objetos.clsBriridor_Produto Briridor_Produto
+        public Objetos.clsLinha_Produto Linha_Produto
         {
             get
             {
                 // Both fixed entries and an empty selection give null, so callers can test for
                 // null instead of the enum.
-                if (this.Opcao_Selecionada != eOpcao_Selecionada.Briridor_Especifica) return null;
+                if (this.Opcao_Selecionada != eOpcao_Selecionada.Linha_Especifica) return null;
 
                 // In design mode no session-bound object is built and null is returned.
                 if (this.DesignMode == false)
                 {
-                    Objetos.clsBriridor_Produto objLag = new Objetos.clsBriridor_Produto(Util.Sessao.Sessao_Atual);
+                    Objetos.clsLinha_Produto objLag = new Objetos.clsLinha_Produto(Util.Sessao.Sessao_Atual);
 
                     // Only the ID is filled, from the key stored with the selected item. No other
                     // field is loaded here.
-                    objLag.ID = this.comboBoxEdit_Briridor_Produto.CALTARIX_Pegar_Item().Chave;
+                    objLag.ID = this.comboBoxEdit_Linha_Produto.CALTARIX_Pegar_Item().Chave;
 
                     return objLag;
                 }
@@ -207,17 +207,17 @@ namespace BriveVan._Componentes
 
                 // The selection is cleared first, so an ID that matches no item ends with nothing
                 // selected rather than the previous line.
-                comboBoxEdit_Briridor_Produto.SelectedIndex = -1;
+                comboBoxEdit_Linha_Produto.SelectedIndex = -1;
 
-                for (int i = 0; i < this.comboBoxEdit_Briridor_Produto.Properties.Items.Count; i++)
+                for (int i = 0; i < this.comboBoxEdit_Linha_Produto.Properties.Items.Count; i++)
                 {
                     // Only Dicionario items carry keys, so the two fixed text entries are skipped.
                     // The first item whose key equals ID.ToString() wins.
-                    if (this.comboBoxEdit_Briridor_Produto.Properties.Items[i] is CALTARIX.Dicionario)
+                    if (this.comboBoxEdit_Linha_Produto.Properties.Items[i] is CALTARIX.Dicionario)
                     {
-                        if ((this.comboBoxEdit_Briridor_Produto.Properties.Items[i] as CALTARIX.Dicionario).Chave == (value as Objetos.clsBriridor_Produto).ID.ToString())
+                        if ((this.comboBoxEdit_Linha_Produto.Properties.Items[i] as CALTARIX.Dicionario).Chave == (value as Objetos.clsLinha_Produto).ID.ToString())
                         {
-                            comboBoxEdit_Briridor_Produto.SelectedIndex = i;
+                            comboBoxEdit_Linha_Produto.SelectedIndex = i;
                             return;
                         }
                     }
@@ -229,7 +229,7 @@ namespace BriveVan._Componentes
 
         #region [ CONSTRUTOR ]
 
-        public uscFiltro_Briridor_Produto_ComboBoxEdit()
+        public uscFiltro_Linha_Produto_ComboBoxEdit()
         {
             this.InitializeComponent();
         }
@@ -244,7 +244,7 @@ namespace BriveVan._Componentes
         {
             // Pins the height to the combo's, so the designer's 75 px becomes the editor's 20 px.
             // The Resize handler keeps it there.
-            this.Size = new System.Drawing.Size(this.Size.Width, this.comboBoxEdit_Briridor_Produto.Size.Height);
+            this.Size = new System.Drawing.Size(this.Size.Width, this.comboBoxEdit_Linha_Produto.Size.Height);
             this.Resize += new EventHandler(uscFiltro_Tipo_OS_ComboBoxEdit_Resize);
 
             //Evento dos botões.
@@ -273,7 +273,7 @@ namespace BriveVan._Componentes
         /// </summary>
         private void uscFiltro_Tipo_OS_ComboBoxEdit_Resize(object sender, EventArgs e)
         {
-            this.Size = new System.Drawing.Size(this.Size.Width, this.comboBoxEdit_Briridor_Produto.Size.Height);
+            this.Size = new System.Drawing.Size(this.Size.Width, this.comboBoxEdit_Linha_Produto.Size.Height);
         }
 
         //Carrega dados para o combo.
@@ -286,7 +286,7 @@ namespace BriveVan._Componentes
 			                lnprd_id,
 			                lnprd_codigo + ' - ' + lnprd_nome AS Nome
 		            FROM 
-			                Briridor_Produto
+			                Linha_Produto
 
 		            ORDER BY 
                         lnprd_nome
@@ -294,18 +294,18 @@ namespace BriveVan._Componentes
 
             ds = objConexao.Carregar_DataSet(sSQL);
 
-            this.comboBoxEdit_Briridor_Produto.Properties.BeginUpdate();
+            this.comboBoxEdit_Linha_Produto.Properties.BeginUpdate();
 
             if (myPermitir_Opcao_Todos == true)
             {
-                this.comboBoxEdit_Briridor_Produto.Properties.Items.Add(myBriridor_Produto_Todos);
-                comboBoxEdit_Briridor_Produto.SelectedIndex = this.comboBoxEdit_Briridor_Produto.Properties.Items.Count - 1;
+                this.comboBoxEdit_Linha_Produto.Properties.Items.Add(myLinha_Produto_Todos);
+                comboBoxEdit_Linha_Produto.SelectedIndex = this.comboBoxEdit_Linha_Produto.Properties.Items.Count - 1;
             }
 
             if (myPermitir_Opcao_Vazio == true)
             {
-                this.comboBoxEdit_Briridor_Produto.Properties.Items.Add(myBriridor_Produto_Vazio);
-                comboBoxEdit_Briridor_Produto.SelectedIndex = this.comboBoxEdit_Briridor_Produto.Properties.Items.Count - 1;
+                this.comboBoxEdit_Linha_Produto.Properties.Items.Add(myLinha_Produto_Vazio);
+                comboBoxEdit_Linha_Produto.SelectedIndex = this.comboBoxEdit_Linha_Produto.Properties.Items.Count - 1;
             }
 
             //Preencher
@@ -313,10 +313,10 @@ namespace BriveVan._Componentes
             {
                 // Each row is keyed by lnprd_id and shown as "codigo - nome", ordered by name. An
                 // empty table leaves only the fixed entries.
-                this.comboBoxEdit_Briridor_Produto.CALTARIX_Adicionar_Item(Dr["lnprd_id"].ToString(), Dr["Nome"].ToString());
+                this.comboBoxEdit_Linha_Produto.CALTARIX_Adicionar_Item(Dr["lnprd_id"].ToString(), Dr["Nome"].ToString());
             }
 
-            this.comboBoxEdit_Briridor_Produto.Properties.EndUpdate();
+            this.comboBoxEdit_Linha_Produto.Properties.EndUpdate();
         }
 
         public void Limpar()
@@ -325,17 +325,17 @@ namespace BriveVan._Componentes
             //Se estiver as 2 indisponíveis, desmarcar.
             if (this.myPermitir_Opcao_Todos == true)
             {
-                this.comboBoxEdit_Briridor_Produto.SelectedIndex = 0; // Selecionar a opção existente caso ela permita a opção Todos.
+                this.comboBoxEdit_Linha_Produto.SelectedIndex = 0; // Selecionar a opção existente caso ela permita a opção Todos.
                 return; //Sair do método.
             }
 
             if (this.myPermitir_Opcao_Vazio == true)
             {
-                this.comboBoxEdit_Briridor_Produto.SelectedIndex = 0; // Selecionar a opção existente caso ela permita a opção vazio.
+                this.comboBoxEdit_Linha_Produto.SelectedIndex = 0; // Selecionar a opção existente caso ela permita a opção vazio.
                 return; //Sair do método.
             }
 
-            this.comboBoxEdit_Briridor_Produto.SelectedIndex = -1; // Não tem opção, desmarcar.
+            this.comboBoxEdit_Linha_Produto.SelectedIndex = -1; // Não tem opção, desmarcar.
         }
 
         private void Inicializar_Componentes()
@@ -351,7 +351,7 @@ namespace BriveVan._Componentes
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Procurar;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Briridor_Produto;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Linha_Produto;
 
         protected override void Dispose(bool disposing)
         {
@@ -366,8 +366,8 @@ namespace BriveVan._Componentes
         private void InitializeComponent()
         {
             this.simpleButton_Procurar = new DevExpress.XtraEditors.SimpleButton();
-            this.comboBoxEdit_Briridor_Produto = new DevExpress.XtraEditors.ComboBoxEdit();
-            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Briridor_Produto.Properties)).BeginInit();
+            this.comboBoxEdit_Linha_Produto = new DevExpress.XtraEditors.ComboBoxEdit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Linha_Produto.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // simpleButton_Procurar
@@ -382,28 +382,28 @@ namespace BriveVan._Componentes
             this.simpleButton_Procurar.ToolTip = "Procurar Tipos de Movimento";
             this.simpleButton_Procurar.Visible = false;
             // 
-            // comboBoxEdit_Briridor_Produto
+            // comboBoxEdit_Linha_Produto
             // 
-            this.comboBoxEdit_Briridor_Produto.Dock = System.Windows.Forms.DockStyle.Top;
-            this.comboBoxEdit_Briridor_Produto.Location = new System.Drawing.Point(0, 0);
-            this.comboBoxEdit_Briridor_Produto.Name = "comboBoxEdit_Briridor_Produto";
-            this.comboBoxEdit_Briridor_Produto.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.comboBoxEdit_Linha_Produto.Dock = System.Windows.Forms.DockStyle.Top;
+            this.comboBoxEdit_Linha_Produto.Location = new System.Drawing.Point(0, 0);
+            this.comboBoxEdit_Linha_Produto.Name = "comboBoxEdit_Linha_Produto";
+            this.comboBoxEdit_Linha_Produto.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.comboBoxEdit_Briridor_Produto.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.comboBoxEdit_Briridor_Produto.Size = new System.Drawing.Size(279, 20);
-            this.comboBoxEdit_Briridor_Produto.TabIndex = 3;
+            this.comboBoxEdit_Linha_Produto.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.comboBoxEdit_Linha_Produto.Size = new System.Drawing.Size(279, 20);
+            this.comboBoxEdit_Linha_Produto.TabIndex = 3;
             // 
-            // uscFiltro_Briridor_Produto_ComboBoxEdit
+            // uscFiltro_Linha_Produto_ComboBoxEdit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.comboBoxEdit_Briridor_Produto);
+            this.Controls.Add(this.comboBoxEdit_Linha_Produto);
             this.Controls.Add(this.simpleButton_Procurar);
             this.Margin = new System.Windows.Forms.Padding(2);
-            this.Name = "uscFiltro_Briridor_Produto_ComboBoxEdit";
+            this.Name = "uscFiltro_Linha_Produto_ComboBoxEdit";
             this.Size = new System.Drawing.Size(351, 75);
             this.Load += new System.EventHandler(this.uscFiltro_Tipo_OS_ComboBoxEdit_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Briridor_Produto.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Linha_Produto.Properties)).EndInit();
             this.ResumeLayout(false);
         }
 

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace BriveVan.Fiscal.Entrada_Documentos
 {
-	public class Entrada_Documentos_Retorno_Item_Briridor
+	public class Entrada_Documentos_Retorno_Item_Linha
 	{
 		public Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Remessa Remessa { get; set; }
 		public string Codigo => Item.Codigo;

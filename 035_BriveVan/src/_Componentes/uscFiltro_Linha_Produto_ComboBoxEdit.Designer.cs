@@ -1,5 +1,5 @@
 namespace BriveVan._Componentes {
-	partial class uscFiltro_Briridor_Produto_ComboBoxEdit {
+	partial class uscFiltro_Linha_Produto_ComboBoxEdit {
 		/// <summary> 
 		/// Variável de designer necessária.
 		/// </summary>
@@ -26,8 +26,8 @@ namespace BriveVan._Componentes {
 		/// </summary>
 		private void InitializeComponent() {
 			this.simpleButton_Procurar = new DevExpress.XtraEditors.SimpleButton();
-			this.comboBoxEdit_Briridor_Produto = new DevExpress.XtraEditors.ComboBoxEdit();
-			((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Briridor_Produto.Properties)).BeginInit();
+			this.comboBoxEdit_Linha_Produto = new DevExpress.XtraEditors.ComboBoxEdit();
+			((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Linha_Produto.Properties)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// simpleButton_Procurar
@@ -42,35 +42,35 @@ namespace BriveVan._Componentes {
 			this.simpleButton_Procurar.ToolTip = "Procurar Tipos de Movimento";
 			this.simpleButton_Procurar.Visible = false;
 			// 
-			// comboBoxEdit_Briridor_Produto
+			// comboBoxEdit_Linha_Produto
 			// 
-			this.comboBoxEdit_Briridor_Produto.Dock = System.Windows.Forms.DockStyle.Top;
-			this.comboBoxEdit_Briridor_Produto.Location = new System.Drawing.Point(0, 0);
-			this.comboBoxEdit_Briridor_Produto.Name = "comboBoxEdit_Briridor_Produto";
-			this.comboBoxEdit_Briridor_Produto.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+			this.comboBoxEdit_Linha_Produto.Dock = System.Windows.Forms.DockStyle.Top;
+			this.comboBoxEdit_Linha_Produto.Location = new System.Drawing.Point(0, 0);
+			this.comboBoxEdit_Linha_Produto.Name = "comboBoxEdit_Linha_Produto";
+			this.comboBoxEdit_Linha_Produto.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.comboBoxEdit_Briridor_Produto.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-			this.comboBoxEdit_Briridor_Produto.Size = new System.Drawing.Size(279, 20);
-			this.comboBoxEdit_Briridor_Produto.TabIndex = 3;
+			this.comboBoxEdit_Linha_Produto.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.comboBoxEdit_Linha_Produto.Size = new System.Drawing.Size(279, 20);
+			this.comboBoxEdit_Linha_Produto.TabIndex = 3;
 			// 
-			// uscFiltro_Briridor_Produto_ComboBoxEdit
+			// uscFiltro_Linha_Produto_ComboBoxEdit
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.Controls.Add(this.comboBoxEdit_Briridor_Produto);
+			this.Controls.Add(this.comboBoxEdit_Linha_Produto);
 			this.Controls.Add(this.simpleButton_Procurar);
 			this.Margin = new System.Windows.Forms.Padding(2);
-			this.Name = "uscFiltro_Briridor_Produto_ComboBoxEdit";
+			this.Name = "uscFiltro_Linha_Produto_ComboBoxEdit";
 			this.Size = new System.Drawing.Size(351, 75);
 			this.Load += new System.EventHandler(this.uscFiltro_Tipo_OS_ComboBoxEdit_Load);
-			((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Briridor_Produto.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Linha_Produto.Properties)).EndInit();
 			this.ResumeLayout(false);
 
 		}
 		#endregion
 
 		private DevExpress.XtraEditors.SimpleButton simpleButton_Procurar;
-		private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Briridor_Produto;
+		private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Linha_Produto;
 
 	}
 }

@@ -6,11 +6,11 @@ namespace BriveVan.Producao.MRP_1
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    partial class frmMRP_Briridor_Tempo
+    partial class frmMRP_Linha_Tempo
     {
         private IContainer components = null;
 
-        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl_Briridor_Tempo;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl_Linha_Tempo;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_Por_Item;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_Por_Pedido;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Voltar;
@@ -22,14 +22,14 @@ namespace BriveVan.Producao.MRP_1
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Imprimir;
         private DevExpress.XtraBars.BarStaticItem barStaticItem_Legenda;
 
-        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage_Briridor_Tempo;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage_Linha_Tempo;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Visao;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Estrutura;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Escala;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Imprimir;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Legenda;
 
-        private GanttControl ganttControl_Briridor_Tempo;
+        private GanttControl ganttControl_Linha_Tempo;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Descricao;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Quantidade;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_Data;
@@ -46,8 +46,8 @@ namespace BriveVan.Producao.MRP_1
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMRP_Briridor_Tempo));
-            this.ribbonControl_Briridor_Tempo = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMRP_Linha_Tempo));
+            this.ribbonControl_Linha_Tempo = new DevExpress.XtraBars.Ribbon.RibbonControl();
 
             this.barCheckItem_Por_Item = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_Por_Pedido = new DevExpress.XtraBars.BarCheckItem();
@@ -60,29 +60,29 @@ namespace BriveVan.Producao.MRP_1
             this.barButtonItem_Imprimir = new DevExpress.XtraBars.BarButtonItem();
             this.barStaticItem_Legenda = new DevExpress.XtraBars.BarStaticItem();
 
-            this.ribbonPage_Briridor_Tempo = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPage_Linha_Tempo = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup_Visao = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Estrutura = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Escala = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Imprimir = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup_Legenda = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 
-            this.ganttControl_Briridor_Tempo = new DevExpress.XtraGantt.GanttControl();
+            this.ganttControl_Linha_Tempo = new DevExpress.XtraGantt.GanttControl();
             this.treeListColumn_Descricao = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn_Quantidade = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn_Data = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn_Atraso = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 
-            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl_Briridor_Tempo)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ganttControl_Briridor_Tempo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl_Linha_Tempo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ganttControl_Linha_Tempo)).BeginInit();
             this.SuspendLayout();
 
-            this.ribbonControl_Briridor_Tempo.AllowMinimizeRibbon = false;
-            this.ribbonControl_Briridor_Tempo.DrawGroupCaptions = DevExpress.Utils.DefaultBoolean.False;
-            this.ribbonControl_Briridor_Tempo.DrawGroupsBorderMode = DevExpress.Utils.DefaultBoolean.True;
-            this.ribbonControl_Briridor_Tempo.ExpandCollapseItem.Id = 0;
-            this.ribbonControl_Briridor_Tempo.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.ribbonControl_Briridor_Tempo.ExpandCollapseItem,
+            this.ribbonControl_Linha_Tempo.AllowMinimizeRibbon = false;
+            this.ribbonControl_Linha_Tempo.DrawGroupCaptions = DevExpress.Utils.DefaultBoolean.False;
+            this.ribbonControl_Linha_Tempo.DrawGroupsBorderMode = DevExpress.Utils.DefaultBoolean.True;
+            this.ribbonControl_Linha_Tempo.ExpandCollapseItem.Id = 0;
+            this.ribbonControl_Linha_Tempo.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.ribbonControl_Linha_Tempo.ExpandCollapseItem,
             this.barCheckItem_Por_Item,
             this.barCheckItem_Por_Pedido,
             this.barButtonItem_Voltar,
@@ -93,22 +93,22 @@ namespace BriveVan.Producao.MRP_1
             this.barButtonItem_Hoje,
             this.barButtonItem_Imprimir,
             this.barStaticItem_Legenda});
-            this.ribbonControl_Briridor_Tempo.Location = new System.Drawing.Point(0, 0);
-            this.ribbonControl_Briridor_Tempo.MaxItemId = 11;
-            this.ribbonControl_Briridor_Tempo.Name = "ribbonControl_Briridor_Tempo";
-            this.ribbonControl_Briridor_Tempo.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
-            this.ribbonPage_Briridor_Tempo});
-            this.ribbonControl_Briridor_Tempo.ShowApplicationButton = DevExpress.Utils.DefaultBoolean.False;
-            this.ribbonControl_Briridor_Tempo.ShowDisplayOptionsMenuButton = DevExpress.Utils.DefaultBoolean.False;
-            this.ribbonControl_Briridor_Tempo.ShowExpandCollapseButton = DevExpress.Utils.DefaultBoolean.False;
-            this.ribbonControl_Briridor_Tempo.ShowMoreCommandsButton = DevExpress.Utils.DefaultBoolean.False;
-            this.ribbonControl_Briridor_Tempo.ShowPageHeadersInFormCaption = DevExpress.Utils.DefaultBoolean.False;
-            this.ribbonControl_Briridor_Tempo.ShowPageHeadersMode = DevExpress.XtraBars.Ribbon.ShowPageHeadersMode.Show;
-            this.ribbonControl_Briridor_Tempo.ShowQatLocationSelector = false;
-            this.ribbonControl_Briridor_Tempo.ShowToolbarCustomizeItem = false;
-            this.ribbonControl_Briridor_Tempo.Size = new System.Drawing.Size(1184, 57);
-            this.ribbonControl_Briridor_Tempo.Toolbar.ShowCustomizeItem = false;
-            this.ribbonControl_Briridor_Tempo.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Hidden;
+            this.ribbonControl_Linha_Tempo.Location = new System.Drawing.Point(0, 0);
+            this.ribbonControl_Linha_Tempo.MaxItemId = 11;
+            this.ribbonControl_Linha_Tempo.Name = "ribbonControl_Linha_Tempo";
+            this.ribbonControl_Linha_Tempo.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
+            this.ribbonPage_Linha_Tempo});
+            this.ribbonControl_Linha_Tempo.ShowApplicationButton = DevExpress.Utils.DefaultBoolean.False;
+            this.ribbonControl_Linha_Tempo.ShowDisplayOptionsMenuButton = DevExpress.Utils.DefaultBoolean.False;
+            this.ribbonControl_Linha_Tempo.ShowExpandCollapseButton = DevExpress.Utils.DefaultBoolean.False;
+            this.ribbonControl_Linha_Tempo.ShowMoreCommandsButton = DevExpress.Utils.DefaultBoolean.False;
+            this.ribbonControl_Linha_Tempo.ShowPageHeadersInFormCaption = DevExpress.Utils.DefaultBoolean.False;
+            this.ribbonControl_Linha_Tempo.ShowPageHeadersMode = DevExpress.XtraBars.Ribbon.ShowPageHeadersMode.Show;
+            this.ribbonControl_Linha_Tempo.ShowQatLocationSelector = false;
+            this.ribbonControl_Linha_Tempo.ShowToolbarCustomizeItem = false;
+            this.ribbonControl_Linha_Tempo.Size = new System.Drawing.Size(1184, 57);
+            this.ribbonControl_Linha_Tempo.Toolbar.ShowCustomizeItem = false;
+            this.ribbonControl_Linha_Tempo.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Hidden;
 
             this.barCheckItem_Por_Item.Caption = "Por Item";
             this.barCheckItem_Por_Item.Id = 1;
@@ -159,14 +159,14 @@ namespace BriveVan.Producao.MRP_1
             this.barStaticItem_Legenda.Id = 10;
             this.barStaticItem_Legenda.Name = "barStaticItem_Legenda";
 
-            this.ribbonPage_Briridor_Tempo.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+            this.ribbonPage_Linha_Tempo.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
             this.ribbonPageGroup_Visao,
             this.ribbonPageGroup_Estrutura,
             this.ribbonPageGroup_Escala,
             this.ribbonPageGroup_Imprimir,
             this.ribbonPageGroup_Legenda});
-            this.ribbonPage_Briridor_Tempo.Name = "ribbonPage_Briridor_Tempo";
-            this.ribbonPage_Briridor_Tempo.Text = "Briridor do Tempo";
+            this.ribbonPage_Linha_Tempo.Name = "ribbonPage_Linha_Tempo";
+            this.ribbonPage_Linha_Tempo.Text = "Linha do Tempo";
 
             this.ribbonPageGroup_Visao.ItemLinks.Add(this.barCheckItem_Por_Item);
             this.ribbonPageGroup_Visao.ItemLinks.Add(this.barCheckItem_Por_Pedido);
@@ -193,24 +193,24 @@ namespace BriveVan.Producao.MRP_1
             this.ribbonPageGroup_Legenda.Name = "ribbonPageGroup_Legenda";
             this.ribbonPageGroup_Legenda.Text = "Legenda";
 
-            this.ganttControl_Briridor_Tempo.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.ganttControl_Briridor_Tempo.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+            this.ganttControl_Linha_Tempo.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.ganttControl_Linha_Tempo.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
             this.treeListColumn_Descricao,
             this.treeListColumn_Quantidade,
             this.treeListColumn_Data,
             this.treeListColumn_Atraso});
-            this.ganttControl_Briridor_Tempo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ganttControl_Briridor_Tempo.Location = new System.Drawing.Point(0, 57);
-            this.ganttControl_Briridor_Tempo.Name = "ganttControl_Briridor_Tempo";
-            this.ganttControl_Briridor_Tempo.OptionsBehavior.ScheduleMode = DevExpress.XtraGantt.Options.ScheduleMode.Manual;
-            this.ganttControl_Briridor_Tempo.OptionsCustomization.AllowModifyDependencies = DevExpress.Utils.DefaultBoolean.False;
-            this.ganttControl_Briridor_Tempo.OptionsCustomization.AllowModifyProgress = DevExpress.Utils.DefaultBoolean.False;
-            this.ganttControl_Briridor_Tempo.OptionsCustomization.AllowModifyTasks = DevExpress.Utils.DefaultBoolean.False;
-            this.ganttControl_Briridor_Tempo.OptionsView.AutoWidth = false;
-            this.ganttControl_Briridor_Tempo.Size = new System.Drawing.Size(1184, 504);
-            this.ganttControl_Briridor_Tempo.SplitterPosition = 620;
-            this.ganttControl_Briridor_Tempo.TabIndex = 1;
-            this.ganttControl_Briridor_Tempo.TreeListMappings.HierarchyColumn = this.treeListColumn_Descricao;
+            this.ganttControl_Linha_Tempo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ganttControl_Linha_Tempo.Location = new System.Drawing.Point(0, 57);
+            this.ganttControl_Linha_Tempo.Name = "ganttControl_Linha_Tempo";
+            this.ganttControl_Linha_Tempo.OptionsBehavior.ScheduleMode = DevExpress.XtraGantt.Options.ScheduleMode.Manual;
+            this.ganttControl_Linha_Tempo.OptionsCustomization.AllowModifyDependencies = DevExpress.Utils.DefaultBoolean.False;
+            this.ganttControl_Linha_Tempo.OptionsCustomization.AllowModifyProgress = DevExpress.Utils.DefaultBoolean.False;
+            this.ganttControl_Linha_Tempo.OptionsCustomization.AllowModifyTasks = DevExpress.Utils.DefaultBoolean.False;
+            this.ganttControl_Linha_Tempo.OptionsView.AutoWidth = false;
+            this.ganttControl_Linha_Tempo.Size = new System.Drawing.Size(1184, 504);
+            this.ganttControl_Linha_Tempo.SplitterPosition = 620;
+            this.ganttControl_Linha_Tempo.TabIndex = 1;
+            this.ganttControl_Linha_Tempo.TreeListMappings.HierarchyColumn = this.treeListColumn_Descricao;
 
             this.treeListColumn_Descricao.Caption = "Demanda / Atendimento";
             this.treeListColumn_Descricao.FieldName = "Texto";
@@ -259,13 +259,13 @@ namespace BriveVan.Producao.MRP_1
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1184, 561);
-            this.Controls.Add(this.ganttControl_Briridor_Tempo);
-            this.Controls.Add(this.ribbonControl_Briridor_Tempo);
-            this.Name = "frmMRP_Briridor_Tempo";
-            this.Text = "Briridor do Tempo";
+            this.Controls.Add(this.ganttControl_Linha_Tempo);
+            this.Controls.Add(this.ribbonControl_Linha_Tempo);
+            this.Name = "frmMRP_Linha_Tempo";
+            this.Text = "Linha do Tempo";
 
-            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl_Briridor_Tempo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ganttControl_Briridor_Tempo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl_Linha_Tempo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ganttControl_Linha_Tempo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

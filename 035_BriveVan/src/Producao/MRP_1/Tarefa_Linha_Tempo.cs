@@ -2,7 +2,7 @@ using System;
 
 namespace BriveVan.Producao.MRP_1
 {
-    public class Tarefa_Briridor_Tempo
+    public class Tarefa_Linha_Tempo
     {
         public string Tipo { get; set; }
         public string ID { get; set; }

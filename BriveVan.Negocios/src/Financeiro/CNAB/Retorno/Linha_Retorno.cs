@@ -6,10 +6,10 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
     /// <summary>
     /// One title record from a return file; values a reader does not fill stay empty, zero or null.
     /// </summary>
-    public class Briridor_Retorno
+    public class Linha_Retorno
     {
-        /* Informações da briridor no texto original. */
-        public int Numero_Briridor { get; internal set; }
+        /* Informações da linha no texto original. */
+        public int Numero_Linha { get; internal set; }
         /* Identificação da empresa, geralmente com o número do título no sistema do cliente. */
         public string Identificacao_Empresa { get; internal set; } = string.Empty;
         /* Número do título gerado para o banco. */
@@ -57,13 +57,13 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
         public DateTime? Data_Baixa => Data_Credito ?? Data_Ocorrencia;
         /* Códigos de motivo de ocorrência segmentados. */
         public List<string> Motivos { get; internal set; } = new List<string>();
-        /* Cada briridor de retorno pode trazer um ou mais avisos ou observações. */
+        /* Cada linha de retorno pode trazer um ou mais avisos ou observações. */
         public List<string> Avisos { get; internal set; } = new List<string>();
         /// <summary>
         /// Bank rejection reasons and a bad due date go here; parse failures go to Avisos.
         /// </summary>
         public List<string> Observacoes { get; internal set; } = new List<string>();
-        /* Texto original da briridor (serve para eventuais consultas que ainda não estejam tratadas de forma assertiva como propriedades). */
+        /* Texto original da linha (serve para eventuais consultas que ainda não estejam tratadas de forma assertiva como propriedades). */
         public string Texto { get; internal set; } = string.Empty;
     }
 }

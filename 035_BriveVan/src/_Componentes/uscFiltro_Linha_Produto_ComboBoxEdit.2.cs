@@ -14,15 +14,15 @@ using CALTARIX.Util.Grade;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan._Componentes {
-	public partial class uscFiltro_Briridor_Produto_ComboBoxEdit : UserControl {
+	public partial class uscFiltro_Linha_Produto_ComboBoxEdit : UserControl {
 
 		#region Enum
 
 		public enum eOpcao_Selecionada {
 			Nao_Selecionado,
-			Briridor_Todos,
-			Briridor_Vazio,
-			Briridor_Especifica
+			Linha_Todos,
+			Linha_Vazio,
+			Linha_Especifica
 		}
 		#endregion
 
@@ -38,8 +38,8 @@ namespace BriveVan._Componentes {
 
 		#region Campos Constantes
 
-		private const string myBriridor_Produto_Todos = "<TODOS>";
-		private const string myBriridor_Produto_Vazio = "<SEM BRIRIDOR DEFINIDA>";
+		private const string myLinha_Produto_Todos = "<TODOS>";
+		private const string myLinha_Produto_Vazio = "<SEM LINHA DEFINIDA>";
 
 		#endregion
 
@@ -52,27 +52,27 @@ namespace BriveVan._Componentes {
 		[System.ComponentModel.Browsable(false), System.ComponentModel.Description("Retorna o tipo de opção selecionada (pré-definidas ou um tipo específico).")]
 		public eOpcao_Selecionada Opcao_Selecionada {
 			get {
-				if (comboBoxEdit_Briridor_Produto.SelectedIndex == -1)
+				if (comboBoxEdit_Linha_Produto.SelectedIndex == -1)
 					return eOpcao_Selecionada.Nao_Selecionado;
-				else if (comboBoxEdit_Briridor_Produto.Text == myBriridor_Produto_Todos)
-					return eOpcao_Selecionada.Briridor_Todos;
-				else if (comboBoxEdit_Briridor_Produto.Text == myBriridor_Produto_Vazio)
-					return eOpcao_Selecionada.Briridor_Vazio;
+				else if (comboBoxEdit_Linha_Produto.Text == myLinha_Produto_Todos)
+					return eOpcao_Selecionada.Linha_Todos;
+				else if (comboBoxEdit_Linha_Produto.Text == myLinha_Produto_Vazio)
+					return eOpcao_Selecionada.Linha_Vazio;
 				else
-					return eOpcao_Selecionada.Briridor_Especifica;
+					return eOpcao_Selecionada.Linha_Especifica;
 			}
 			set {
-				if (myPermitir_Opcao_Todos && value == eOpcao_Selecionada.Briridor_Todos)
-					comboBoxEdit_Briridor_Produto.Text = myBriridor_Produto_Todos;
-				else if (myPermitir_Opcao_Vazio && value == eOpcao_Selecionada.Briridor_Vazio)
-					comboBoxEdit_Briridor_Produto.Text = myBriridor_Produto_Vazio;
+				if (myPermitir_Opcao_Todos && value == eOpcao_Selecionada.Linha_Todos)
+					comboBoxEdit_Linha_Produto.Text = myLinha_Produto_Todos;
+				else if (myPermitir_Opcao_Vazio && value == eOpcao_Selecionada.Linha_Vazio)
+					comboBoxEdit_Linha_Produto.Text = myLinha_Produto_Vazio;
 				else if (value == eOpcao_Selecionada.Nao_Selecionado)
-					comboBoxEdit_Briridor_Produto.SelectedIndex = -1;
+					comboBoxEdit_Linha_Produto.SelectedIndex = -1;
 			}
 		}
 		[System.ComponentModel.Browsable(false), System.ComponentModel.Description("Controle ComboBoxEdit encapsulado neste componente.")]
 		public ComboBoxEdit Controle_ComboBoxEdit {
-			get { return comboBoxEdit_Briridor_Produto; }
+			get { return comboBoxEdit_Linha_Produto; }
 		}
 
 		[System.ComponentModel.Browsable(true), System.ComponentModel.Description("Indica se o controle permitirá a opção [Todos] na seleção ou não.")
@@ -98,20 +98,20 @@ namespace BriveVan._Componentes {
 		}
 
 		[System.ComponentModel.Browsable(false)]
-		public BriveVan.Objetos.clsBriridor_Produto Briridor_Produto {
+		public BriveVan.Objetos.clsLinha_Produto Linha_Produto {
 			get {
-				if (Opcao_Selecionada != eOpcao_Selecionada.Briridor_Especifica) {
+				if (Opcao_Selecionada != eOpcao_Selecionada.Linha_Especifica) {
 					return null;
 				} else {
 					if (!this.DesignMode) {
 
-						// Atualiza o objeto clsBriridor_Produto com os dados da tela
-						Objetos.clsBriridor_Produto myBriridor_Produto = new Objetos.clsBriridor_Produto(Util.Sessao.Sessao_Atual);
+						// Atualiza o objeto clsLinha_Produto com os dados da tela
+						Objetos.clsLinha_Produto myLinha_Produto = new Objetos.clsLinha_Produto(Util.Sessao.Sessao_Atual);
 
 						// Takes the key of the selected CALTARIX.Dicionario item added by Carregar.
-						myBriridor_Produto.ID = comboBoxEdit_Briridor_Produto.CALTARIX_Pegar_Item().Chave;
+						myLinha_Produto.ID = comboBoxEdit_Linha_Produto.CALTARIX_Pegar_Item().Chave;
 
-						return myBriridor_Produto;
+						return myLinha_Produto;
 
 					} else {
 						return null;
@@ -126,14 +126,14 @@ namespace BriveVan._Componentes {
 
 					// The selection is cleared first, so an ID that matches no item leaves nothing
 					// selected.
-					comboBoxEdit_Briridor_Produto.SelectedIndex = -1;
+					comboBoxEdit_Linha_Produto.SelectedIndex = -1;
 
-					for (int i = 0; i < comboBoxEdit_Briridor_Produto.Properties.Items.Count; i++) {
+					for (int i = 0; i < comboBoxEdit_Linha_Produto.Properties.Items.Count; i++) {
 						// The plain-string option entries are skipped; only keyed items are
 						// compared, by their key text.
-						if (comboBoxEdit_Briridor_Produto.Properties.Items[i] is CALTARIX.Dicionario) {
-							if ((comboBoxEdit_Briridor_Produto.Properties.Items[i] as CALTARIX.Dicionario).Chave == value.ID.ToString()) {
-								comboBoxEdit_Briridor_Produto.SelectedIndex = (int)i;
+						if (comboBoxEdit_Linha_Produto.Properties.Items[i] is CALTARIX.Dicionario) {
+							if ((comboBoxEdit_Linha_Produto.Properties.Items[i] as CALTARIX.Dicionario).Chave == value.ID.ToString()) {
+								comboBoxEdit_Linha_Produto.SelectedIndex = (int)i;
 								break;
 							}
 						}
@@ -147,14 +147,14 @@ namespace BriveVan._Componentes {
 
 		#region Metodos Publicos
 
-		public uscFiltro_Briridor_Produto_ComboBoxEdit() {
+		public uscFiltro_Linha_Produto_ComboBoxEdit() {
 			InitializeComponent();
 		}
 
 		private void uscFiltro_Tipo_OS_ComboBoxEdit_Load(object sender, EventArgs e) {
 			// Height is locked to the combo's height because the button is hidden; Resize keeps it
 			// that way.
-			this.Size = new Size(this.Size.Width, comboBoxEdit_Briridor_Produto.Size.Height);
+			this.Size = new Size(this.Size.Width, comboBoxEdit_Linha_Produto.Size.Height);
 
 			this.Resize += new EventHandler(uscFiltro_Tipo_OS_ComboBoxEdit_Resize);
 			simpleButton_Procurar.Click += new EventHandler(simpleButton_Procurar_Click);
@@ -167,7 +167,7 @@ namespace BriveVan._Componentes {
 		}
 
 		private void uscFiltro_Tipo_OS_ComboBoxEdit_Resize(object sender, EventArgs e) {
-			this.Size = new Size(this.Size.Width, comboBoxEdit_Briridor_Produto.Size.Height);
+			this.Size = new Size(this.Size.Width, comboBoxEdit_Linha_Produto.Size.Height);
 		}
 
 		/// <summary>
@@ -177,33 +177,33 @@ namespace BriveVan._Componentes {
 			System.Data.DataSet myDataSet = new System.Data.DataSet();
 
 			// Each entry reads "code - name", sorted by name.
-			string mySQLS = "SELECT lnprd_id, lnprd_codigo + ' - ' + lnprd_nome AS Nome FROM Briridor_Produto ORDER BY lnprd_nome";
+			string mySQLS = "SELECT lnprd_id, lnprd_codigo + ' - ' + lnprd_nome AS Nome FROM Linha_Produto ORDER BY lnprd_nome";
 			myDataSet = objConexao.Carregar_DataSet(mySQLS);
 
-			comboBoxEdit_Briridor_Produto.Properties.BeginUpdate();
+			comboBoxEdit_Linha_Produto.Properties.BeginUpdate();
 			if (myPermitir_Opcao_Todos) {
-				comboBoxEdit_Briridor_Produto.Properties.Items.Add(myBriridor_Produto_Todos);
-				comboBoxEdit_Briridor_Produto.SelectedIndex = comboBoxEdit_Briridor_Produto.Properties.Items.Count - 1;
+				comboBoxEdit_Linha_Produto.Properties.Items.Add(myLinha_Produto_Todos);
+				comboBoxEdit_Linha_Produto.SelectedIndex = comboBoxEdit_Linha_Produto.Properties.Items.Count - 1;
 			}
 			if (myPermitir_Opcao_Vazio) {
-				comboBoxEdit_Briridor_Produto.Properties.Items.Add(myBriridor_Produto_Vazio);
-				comboBoxEdit_Briridor_Produto.SelectedIndex = comboBoxEdit_Briridor_Produto.Properties.Items.Count - 1;
+				comboBoxEdit_Linha_Produto.Properties.Items.Add(myLinha_Produto_Vazio);
+				comboBoxEdit_Linha_Produto.SelectedIndex = comboBoxEdit_Linha_Produto.Properties.Items.Count - 1;
 			}
 
 			foreach (System.Data.DataRow dr in myDataSet.Tables[0].Rows) {
-				comboBoxEdit_Briridor_Produto.CALTARIX_Adicionar_Item(dr["lnprd_id"].ToString(), dr["Nome"].ToString());
+				comboBoxEdit_Linha_Produto.CALTARIX_Adicionar_Item(dr["lnprd_id"].ToString(), dr["Nome"].ToString());
 			}
-			comboBoxEdit_Briridor_Produto.Properties.EndUpdate();
+			comboBoxEdit_Linha_Produto.Properties.EndUpdate();
 		}
 
 		public void Limpar() {
 
 			if (myPermitir_Opcao_Todos)
-				comboBoxEdit_Briridor_Produto.SelectedIndex = 0;
+				comboBoxEdit_Linha_Produto.SelectedIndex = 0;
 			else if (myPermitir_Opcao_Vazio)
-				comboBoxEdit_Briridor_Produto.SelectedIndex = 0;
+				comboBoxEdit_Linha_Produto.SelectedIndex = 0;
 			else
-				comboBoxEdit_Briridor_Produto.SelectedIndex = -1;
+				comboBoxEdit_Linha_Produto.SelectedIndex = -1;
 
 		}
 

@@ -10,7 +10,7 @@ namespace BriveVan.Objetos
     /// <summary>
     /// Product line read from the database by its ID or by its name. Salvar writes nothing.
     /// </summary>
-    public class clsBriridor_Produto : ClasseBase
+    public class clsLinha_Produto : ClasseBase
     {
         #region Propriedades
 
@@ -30,9 +30,9 @@ namespace BriveVan.Objetos
         #endregion
 
         #region Métodos
-        public clsBriridor_Produto(clsSessao objSessao) : base(objSessao) { }
-        public clsBriridor_Produto(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
-        public clsBriridor_Produto(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
+        public clsLinha_Produto(clsSessao objSessao) : base(objSessao) { }
+        public clsLinha_Produto(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
+        public clsLinha_Produto(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
 
         public void Salvar()
         {
@@ -40,9 +40,9 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Método que irá carregar os dados da briridor de produto de acordo com o identificador.
+        /// Método que irá carregar os dados da linha de produto de acordo com o identificador.
         /// </summary>
-        /// <returns>Verdadeiro se a briridor de produto foi encontrada.</returns>
+        /// <returns>Verdadeiro se a linha de produto foi encontrada.</returns>
         public bool Carregar()
         {
             // A blank ID is rejected before any database call, because the procedure expects an
@@ -52,7 +52,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
             
-            var objSP = new Stored_Procedure("sp_EVRANO_clsBriridor_Produto_Carregar_ID");
+            var objSP = new Stored_Procedure("sp_EVRANO_clsLinha_Produto_Carregar_ID");
 
             // ID is a string here but is sent as Int, so it must hold digits.
             objSP.Adicionar_Parametro("@lnprd_id", SqlDbType.Int, ID);
@@ -108,7 +108,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("NOME"));
             }
 
-            var objSP = new Stored_Procedure("sp_EVRANO_clsBriridor_Produto_Carregar_Nome");
+            var objSP = new Stored_Procedure("sp_EVRANO_clsLinha_Produto_Carregar_Nome");
 
             objSP.Adicionar_Parametro("@lnprd_nome", SqlDbType.VarChar, Nome);
 
@@ -141,7 +141,7 @@ namespace BriveVan.Objetos
         public static DataSet Carregar_Todos(ConexaoSqlClient objConexao)
         {
             Stored_Procedure objSP;
-            objSP = new Stored_Procedure("sp_clsBriridor_Produto_Carregar_Todos");
+            objSP = new Stored_Procedure("sp_clsLinha_Produto_Carregar_Todos");
 
             objConexao.Carregar_Stored_Procedure(objSP);
 
