@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Xml;
 using Xunit;
 
@@ -50,6 +51,17 @@ namespace CALTARIX.SAT.Std.Tests
         {
             var oCabecalho = new clsXML_Cabecalho { CNPJ = "11222333000100", CPF = "11111111112", Nome = "X" };
             Assert.Equal("<dest></dest>", oCabecalho.ToString());
+        }
+
+        // Elgin's buyer with both documents valid: one dest, the CNPJ and its name, as ClsSatElgin sends.
+        [Fact]
+        public void Elgin_buyer_with_a_CNPJ_and_a_CPF_gets_one_dest()
+        {
+            var oCabecalho = new Elgin.clsXML_Cabecalho { CNPJ = "11222333000181", CPF = "52998224725", Nome = "EMPRESA" };
+            XmlElement dest = Xml(oCabecalho.ToString());
+            Assert.Equal("11222333000181", dest.SelectSingleNode("dest/CNPJ").InnerText);
+            Assert.Null(dest.SelectSingleNode("dest/CPF"));
+            Assert.Single(dest.SelectNodes("dest/xNome").Cast<XmlNode>());
         }
 
         // Invoice item descriptions reach both item classes as typed (the Elgin setter keeps '&').

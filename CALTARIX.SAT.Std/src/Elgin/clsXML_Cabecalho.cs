@@ -75,8 +75,9 @@ namespace CALTARIX.SAT.Std.Elgin {
                 xml += String.Format("<xNome>{0}</xNome>", this.myxNome);
             }
 
-            // With a valid CPF but no name, the buyer name falls back to CONSUMIDOR.
-            if (this.myCPF != "" && Documentos.Eh_CPF_Valido(this.myCPF)) {
+            // A valid CNPJ takes precedence and the CPF is then not written. With a valid CPF but
+            // no name, the buyer name falls back to CONSUMIDOR.
+            else if (this.myCPF != "" && Documentos.Eh_CPF_Valido(this.myCPF)) {
                 xml += "<dest>";
                 xml += String.Format("<CPF>{0}</CPF>", this.myCPF);
                 if (this.myxNome != "") {
