@@ -82,7 +82,7 @@ namespace ValroZa.Ocorrencias
 
         private void Inicializar_Componentes()
         {
-            if (GlobalUtil.Logon.Contato_Logado == null)
+            if (GlobalUtil.Logon.Contato_Logado != null)
             {
                 myOcorrencias_CALTARIX.Dock = DockStyle.Fill;
                 xtraTabPage_Ocorrencias.Controls.Add(myOcorrencias_CALTARIX);
