@@ -619,7 +619,7 @@ namespace BriveVan
                     objConta_Bancaria.Pkey = "017072945-4";
                     objConta_Bancaria.Carregar();
 
-                    string sNomeCompletoArquivo = objConta_Bancaria.Caminho_CNAB + objConta_Bancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                    string sNomeCompletoArquivo = objConta_Bancaria.Caminho_CNAB + objConta_Bancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400 objCnab_Daycoval_400 = new BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400();
                     // The title list grows on each pass, so every call gets all titles loaded so

@@ -614,7 +614,7 @@ namespace BriveVan
                     clsConta_Bancaria objBancoDefinido = new clsConta_Bancaria(null, conn);
                     objBancoDefinido.Pkey = "017072945-4";
                     objBancoDefinido.Carregar();
-                    string caminho = objBancoDefinido.Caminho_CNAB + objBancoDefinido.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                    string caminho = objBancoDefinido.Caminho_CNAB + objBancoDefinido.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
                     BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400 arqCnab = new BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400();
                     string arquivo = arqCnab.Montar_Arquivo_Remessa(conn, @"T:\Office-365\OneDrive\Clientes\Alrera\Daycoval\Remessa\teste.txt", titulos, objBancoDefinido);
                     File.WriteAllText(@"T:\Office-365\OneDrive\Clientes\Lanlaro\Sicred\Remessa\teste.txt", arquivo);

@@ -55,7 +55,7 @@ namespace BriveVan
                     ctabanco.Pkey = "016379423-5";  //pkey valida para conta bancaria
                     ctabanco.Carregar();
 
-                    var directory = $"{ctabanco.Caminho_CNAB}{ctabanco.Prefixo_CNAB}{DateTime.Now.ToString("mmDDyyyy")}.CED";
+                    var directory = $"{ctabanco.Caminho_CNAB}{ctabanco.Prefixo_CNAB}{DateTime.Now.ToString("MMddyyyy")}.CED";
 
                     var remessa = new clsCnab_Sofisa_240();
 
