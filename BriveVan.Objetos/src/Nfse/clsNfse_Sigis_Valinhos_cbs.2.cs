@@ -278,20 +278,19 @@ namespace BriveVan.Objetos.Nfse
             else
                 arrListaXML = Retorno.GetElementsByTagName("notafiscal");
 
-            // A reply with no notafiscal element returns before the rejection check below, so a
-            // rejection message in such a file is never raised.
-            if (arrListaXML == null || arrListaXML.Count == 0)
-                return;
-
             // Captura erro de rejeição do lote (<string> no XML de retorno)
             XmlNode erroNode = Retorno.GetElementsByTagName("string").Item(0);
             // A <string> element anywhere in the reply is treated as a rejection, and the whole
-            // file is dropped with an exception.
+            // file is dropped with an exception, also when it holds no notafiscal element.
             if (erroNode != null && erroNode.FirstChild != null)
             {
                 string sMsgRejeicao = erroNode.FirstChild.Value;
                 throw new System.Exception("SIGISS Valinhos rejeitou o lote: " + sMsgRejeicao);
             }
+
+            // A reply with no notafiscal element and no rejection returns here.
+            if (arrListaXML == null || arrListaXML.Count == 0)
+                return;
 
             foreach (XmlNode itemNode in arrListaXML)
             {

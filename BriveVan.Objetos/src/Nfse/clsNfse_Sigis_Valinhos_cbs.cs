@@ -306,23 +306,22 @@ namespace BriveVan.Objetos.Nfse
                 objNotas_Fiscais = objXML.GetElementsByTagName("notafiscal");
             }
 
-            // A reply without any notafiscal element returns here, before the error check below,
-            // so it raises nothing.
-            if (objNotas_Fiscais == null || objNotas_Fiscais.Count == 0)
-            {
-                return;
-            }
-
             // Validar se tem erro do SigisWeb
             XmlNode errosAntigos = objXML.GetElementsByTagName("string").Item(0);
 
             // Any text in the first "string" element rejects the whole batch with an exception,
-            // before any note is saved.
+            // before any note is saved, also in a reply that holds no notafiscal element.
             if (errosAntigos != null && errosAntigos.FirstChild != null)
             {
                 var erro1 = errosAntigos.FirstChild.Value;
 
                 throw new System.Exception($"SIGISS Valinhos rejeitou o lote: {erro1}");
+            }
+
+            // A reply without any notafiscal element and without an error returns here.
+            if (objNotas_Fiscais == null || objNotas_Fiscais.Count == 0)
+            {
+                return;
             }
 
             // numerando as notas do lote
