@@ -162,8 +162,8 @@ public class clsCRM_Follow_Up : ClasseBase
         }
         else
         {
-            spc = new Stored_Procedure("sp_clsClasse_Salvar_Atualizar");
-            spc.Adicionar_Parametro("@campo_id", SqlDbType.UniqueIdentifier,
+            spc = new Stored_Procedure("sp_clsCRM_Follow_Up_Atualizar");
+            spc.Adicionar_Parametro("@crmf_pkey", SqlDbType.UniqueIdentifier,
                 Guid.Parse(this.ID), false);
         }
         spc.Adicionar_Parametro("@crmf_data_inicio", SqlDbType.DateTime, this.Inicio, false);

@@ -255,8 +255,8 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            Stored_Procedure oSP = new Stored_Procedure("sp_clsClasse_Excluir");
-            oSP.Adicionar_Parametro("@ID", SqlDbType.Int, ID, false);
+            Stored_Procedure oSP = new Stored_Procedure("sp_clsManifestacao_Excluir");
+            oSP.Adicionar_Parametro("@manif_id", SqlDbType.Int, ID, false);
 
             try
             {

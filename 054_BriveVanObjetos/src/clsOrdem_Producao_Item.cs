@@ -232,8 +232,8 @@ namespace BriveVan.Objetos
             }
             else
             {
-                objProc = new Stored_Procedure( "" );
-                objProc.Adicionar_Parametro( "@arfab_id", System.Data.SqlDbType.Int, myID, false );
+                objProc = new Stored_Procedure( "sp_EVRANO_clsOrdem_Producao_Item_Salvar_Atualizar" );
+                objProc.Adicionar_Parametro( "@poit_pkey", System.Data.SqlDbType.UniqueIdentifier, System.Guid.Parse( myID ), false );
             }
 
             // Guid.Parse requires the production order key to be set. Almoxarifado below must

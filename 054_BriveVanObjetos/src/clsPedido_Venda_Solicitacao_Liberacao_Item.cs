@@ -116,7 +116,7 @@ namespace BriveVan.Objetos
             }
             else
             {
-                SP = new Stored_Procedure("");
+                SP = new Stored_Procedure("sp_EVRANO_clsPedido_Venda_Solicitacao_Liberacao_Item_Atualizar");
                 SP.Adicionar_Parametro("@solbi_id", SqlDbType.Int, ID);
             }
 

@@ -113,8 +113,8 @@ namespace BriveVan.Objetos
          }
          else
          {
-            objProcedure = new Stored_Procedure("sp_clsClasse_Salvar_Atualizar");
-            objProcedure.Adicionar_Parametro("@campo_id", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(ID));
+            objProcedure = new Stored_Procedure("sp_clsCRM_Follow_Up_Atualizar");
+            objProcedure.Adicionar_Parametro("@crmf_pkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(ID));
          }
 
          objProcedure.Adicionar_Parametro("@crmf_data_inicio", System.Data.SqlDbType.DateTime, Inicio);

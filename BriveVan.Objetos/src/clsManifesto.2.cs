@@ -201,8 +201,8 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            Stored_Procedure objSP = new Stored_Procedure("sp_clsClasse_Excluir");
-            objSP.Adicionar_Parametro("@ID", SqlDbType.Int, this.ID);
+            Stored_Procedure objSP = new Stored_Procedure("sp_clsManifestacao_Excluir");
+            objSP.Adicionar_Parametro("@manif_id", SqlDbType.Int, this.ID);
 
             try
             {

@@ -348,8 +348,8 @@ namespace BriveVan.Objetos
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("ID"));
             }
 
-            CALTARIX.Stored_Procedure objStored = new CALTARIX.Stored_Procedure("sp_clsClasse_Excluir");
-            objStored.Adicionar_Parametro("@ID", SqlDbType.Int, ID);
+            CALTARIX.Stored_Procedure objStored = new CALTARIX.Stored_Procedure("sp_clsManifestacao_Excluir");
+            objStored.Adicionar_Parametro("@manif_id", SqlDbType.Int, ID);
 
             try
             {

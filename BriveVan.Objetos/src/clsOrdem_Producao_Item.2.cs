@@ -247,8 +247,8 @@ namespace BriveVan.Objetos
             }
             else
             {
-                objQuery = new Stored_Procedure("");
-                objQuery.Adicionar_Parametro("@arfab_id", SqlDbType.Int, myID, false);
+                objQuery = new Stored_Procedure("sp_EVRANO_clsOrdem_Producao_Item_Salvar_Atualizar");
+                objQuery.Adicionar_Parametro("@poit_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(myID), false);
             }
 
             // The order key is required on both paths. Guid.Parse throws a FormatException if the

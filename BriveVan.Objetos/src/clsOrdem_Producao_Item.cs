@@ -286,8 +286,8 @@ namespace BriveVan.Objetos
             }
             else
             {
-                oSP = new Stored_Procedure("");
-                oSP.Adicionar_Parametro("@arfab_id", SqlDbType.Int, myID, false);
+                oSP = new Stored_Procedure("sp_EVRANO_clsOrdem_Producao_Item_Salvar_Atualizar");
+                oSP.Adicionar_Parametro("@poit_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(myID), false);
             }
 
             oSP.Adicionar_Parametro("@poit_pror_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(myPoit_pror_fkey), false);

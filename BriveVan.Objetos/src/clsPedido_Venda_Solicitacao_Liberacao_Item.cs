@@ -146,7 +146,7 @@ namespace BriveVan.Objetos
             }
             else
             {
-                spQry = new Stored_Procedure("");
+                spQry = new Stored_Procedure("sp_EVRANO_clsPedido_Venda_Solicitacao_Liberacao_Item_Atualizar");
                 spQry.Adicionar_Parametro("@solbi_id", SqlDbType.Int, ID, false);
             }
 

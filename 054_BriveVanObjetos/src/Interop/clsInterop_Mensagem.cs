@@ -194,8 +194,8 @@ namespace BriveVan.Objetos.Interop
             }
             else
             {
-                cmdSP = new Stored_Procedure("");
-                cmdSP.Adicionar_Parametro("@cadef_id", SqlDbType.Int, myID);
+                cmdSP = new Stored_Procedure("sp_EVRANO_clsInterop_Mensagem_Salvar_Atualizar");
+                cmdSP.Adicionar_Parametro("@itms_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(myID));
             }
 
             // ID_Mensagem must be GUID text. Guid.Parse runs before the try block, so a bad value

@@ -289,8 +289,8 @@ namespace BriveVan.Objetos.Interop
             }
             else
             {
-                objSPBanco = new Stored_Procedure("");
-                objSPBanco.Adicionar_Parametro("@cadef_id", SqlDbType.Int, myID, false);
+                objSPBanco = new Stored_Procedure("sp_EVRANO_clsInterop_Mensagem_Salvar_Atualizar");
+                objSPBanco.Adicionar_Parametro("@itms_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(myID), false);
             }
 
             // Guid.Parse throws FormatException when ID_Mensagem is empty or not a GUID, before

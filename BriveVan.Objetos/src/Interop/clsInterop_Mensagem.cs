@@ -257,9 +257,9 @@ namespace BriveVan.Objetos.Interop
             }
             else
             {
-                objStoredProcedure = new CALTARIX.Stored_Procedure("");
+                objStoredProcedure = new CALTARIX.Stored_Procedure("sp_EVRANO_clsInterop_Mensagem_Salvar_Atualizar");
 
-                objStoredProcedure.Adicionar_Parametro("@cadef_id", SqlDbType.Int, myID);
+                objStoredProcedure.Adicionar_Parametro("@itms_pkey", SqlDbType.UniqueIdentifier, System.Guid.Parse(myID));
             }
 
             // ID_Mensagem must hold Guid text. Guid.Parse throws FormatException on empty or
