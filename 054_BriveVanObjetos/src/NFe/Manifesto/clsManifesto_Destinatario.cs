@@ -43,6 +43,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
             this.mySessao = objSessao;
 
             this.myString_Conexao = sString_Conexao;
+            this.myConexao = new ConexaoSqlClient(sString_Conexao);
         }
 
         public clsManifesto_Destinatario(clsSessao objSessao, ConexaoSqlClient objConexao)

@@ -23,6 +23,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
         {
             mySessao = objSessao;
             myString_Conexao = sString_Conexao;
+            myConexao = new CALTARIX.ConexaoSqlClient(sString_Conexao);
         }
 
         public clsManifesto_Destinatario(clsSessao objSessao, ConexaoSqlClient objConexao)

@@ -22,7 +22,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
         #region [ Construtor ]
 
         /// <summary>
-        /// Keeps only the connection string. myConexao is not assigned by this constructor.
+        /// Keeps the connection string and opens a connection on it, as ClasseBase does.
         /// </summary>
         public clsManifesto_Destinatario(
             clsSessao objSessao,
@@ -30,6 +30,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
         {
             mySessao = objSessao;
             myString_Conexao = sString_Conexao;
+            myConexao = new CALTARIX.ConexaoSqlClient(sString_Conexao);
         }
 
         public clsManifesto_Destinatario(
