@@ -373,9 +373,9 @@ namespace BriveVan.Objetos
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
-            EVRANO.Stored_Procedure sp = new EVRANO.Stored_Procedure("sp_clsCotacao_Online_Prorrogar");
+            EVRANO.Stored_Procedure sp = new EVRANO.Stored_Procedure("sp_clsCotacao_Online_Cancelar");
             sp.Adicionar_Parametro("@ctonl_id", SqlDbType.VarChar, ID);
-            sp.Adicionar_Parametro("@ctonl_fim", SqlDbType.DateTime, dData_Cancelamento);
+            sp.Adicionar_Parametro("@ctonl_cancelamento", SqlDbType.DateTime, dData_Cancelamento);
             myConexao.Executar_Stored_Procedure(sp);
         }
     }

@@ -468,8 +468,8 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Calls the same procedure as Prorrogar, passing the cancellation date as the new end
-        /// date; Data_Cancelamento is not written here.
+        /// Stores the cancellation date, which Data_Cancelamento reads back; Situacao then reports
+        /// Cancelada.
         /// </summary>
         public void Cancelar(DateTime dData_Cancelamento)
         {
@@ -478,9 +478,9 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            Stored_Procedure clsComm = new Stored_Procedure("sp_clsCotacao_Online_Prorrogar");
+            Stored_Procedure clsComm = new Stored_Procedure("sp_clsCotacao_Online_Cancelar");
             clsComm.Adicionar_Parametro("@ctonl_id", SqlDbType.VarChar, ID, false);
-            clsComm.Adicionar_Parametro("@ctonl_fim", SqlDbType.DateTime, dData_Cancelamento, false);
+            clsComm.Adicionar_Parametro("@ctonl_cancelamento", SqlDbType.DateTime, dData_Cancelamento, false);
 
             myConexao.Executar_Stored_Procedure(clsComm);
         }

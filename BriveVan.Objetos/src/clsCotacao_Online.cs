@@ -500,9 +500,9 @@ namespace BriveVan.Objetos
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
-            Stored_Procedure cSQL = new Stored_Procedure("sp_clsCotacao_Online_Prorrogar");
+            Stored_Procedure cSQL = new Stored_Procedure("sp_clsCotacao_Online_Cancelar");
             cSQL.Adicionar_Parametro("@ctonl_id", SqlDbType.VarChar, ID);
-            cSQL.Adicionar_Parametro("@ctonl_fim", SqlDbType.DateTime, dData_Cancelamento);
+            cSQL.Adicionar_Parametro("@ctonl_cancelamento", SqlDbType.DateTime, dData_Cancelamento);
             myConexao.Executar_Stored_Procedure(cSQL);
         }
     }
