@@ -49,8 +49,8 @@ namespace BriveVan.Objetos
                 this.myTranspotadora = value;
                 this.myCliente = null;
                 this.myFornecedor = null;
-                // The key and tag are what Salvar sends, so changing the owner takes effect only
-                // on the next save.
+                // The key and tag are what Salvar sends when it inserts the contact; an update
+                // keeps the stored owner.
                 this.myCont_fkey = this.myTranspotadora.ID;
                 this.myCont_tabl = "Carrier";
             }

@@ -93,8 +93,6 @@ namespace BriveVan.Objetos.Nfse
 
             foreach (clsNota_Fiscal_Propria_Item item in objNota_Fiscal.Itens)
             {
-                // A new service object is created for each item. Reusing one would make every list
-                // entry point to the same instance.
                 Servico = new EVRANO.NFSe.Schemas.Jundiai.clsServico();
                 Servico.ItemListaServico = item.Produto.Lista_Servico.ID;
                 Servico.CodigoTributacaoMunicipio = item.Produto.Lista_Servico.Codigo_Tributacao_Municipio;
@@ -105,8 +103,7 @@ namespace BriveVan.Objetos.Nfse
                 else
                     Servico.Discriminacao = EVRANO.Funcoes.Texto.Remover_Acentos(objNota_Fiscal.NFSE_Discriminacao_Servicos);
                 Servico.CodigoMunicipio = objNota_Fiscal.Filial.Endereco.Cidade.Codigo_IBGE;
-                // Each service entry reports the whole invoice total, not the item total. An
-                // invoice with several items therefore repeats that amount once per item.
+                // The one service entry carries the whole invoice total.
                 Servico.ValorServicos = objNota_Fiscal.Total_Nota;
                 Servico.IssRetido = EVRANO.NFSe.Schemas.Jundiai.eTsSimNao.Item2;
                 Servico.BaseCalculo = objNota_Fiscal.Total_Nota;
@@ -121,8 +118,8 @@ namespace BriveVan.Objetos.Nfse
                 else
                     Servico.ValorIss = Servico.ValorServicos * Servico.Aliquota;
                 Servico.ValorLiquidoNfse = objNota_Fiscal.Total_Servicos;
-                objLote.Servico.Add(Servico);
             }
+            objLote.Servico.Add(Servico);
 
             #region Dados do Prestador
             objLote.Prestador.Cnpj = objNota_Fiscal.Filial.CNPJ;

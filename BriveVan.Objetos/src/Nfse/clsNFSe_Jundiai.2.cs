@@ -69,8 +69,6 @@ namespace BriveVan.Objetos.Nfse
             CALTARIX.NFSe.Schemas.Std.Jundiai.clsServico objServico = new CALTARIX.NFSe.Schemas.Std.Jundiai.clsServico();
             foreach (clsNota_Fiscal_Propria_Item objItem in objNota_Fiscal.Itens)
             {
-                // A new object is made for each item so the entries added to Servico never share
-                // one instance.
                 objServico = new CALTARIX.NFSe.Schemas.Std.Jundiai.clsServico();
 
                 objServico.ItemListaServico = objItem.Produto.Lista_Servico.ID;
@@ -83,8 +81,8 @@ namespace BriveVan.Objetos.Nfse
 
                 objServico.CodigoMunicipio = objNota_Fiscal.Filial.Endereco.Cidade.Codigo_IBGE;
 
-                // Every item carries the whole invoice total as its service value and calculation
-                // base, not the item's own value.
+                // The one service entry carries the whole invoice total as its service value and
+                // calculation base.
                 objServico.ValorServicos = objNota_Fiscal.Total_Nota;
                 objServico.IssRetido = eTsSimNao.Nao;
                 objServico.BaseCalculo = objNota_Fiscal.Total_Nota;
@@ -137,9 +135,8 @@ namespace BriveVan.Objetos.Nfse
                 objServico.IbsPRedutor = "0";
 
                 objServico.CodigoNbs = "1.2002.90.00";
-
-                objNfse.Servico.Add(objServico);
             }
+            objNfse.Servico.Add(objServico);
 
             objNfse.Prestador.Cnpj = objNota_Fiscal.Filial.CNPJ;
             objNfse.Prestador.InscricaoMunicipal = Texto.Pegar_Esquerda(objNota_Fiscal.Filial.IM, objNota_Fiscal.Filial.IM.Length - 1);
@@ -240,9 +237,8 @@ namespace BriveVan.Objetos.Nfse
                 //Reforma tributária.
                 objServico.ValorIbs = 0.0m;
                 objServico.ValorCbs = 0.0m;
-
-                objNfse.Servico.Add(objServico);
             }
+            objNfse.Servico.Add(objServico);
 
             objNfse.Prestador.Cnpj = objNota_Fiscal.Filial.CNPJ;
             objNfse.Prestador.InscricaoMunicipal = Texto.Pegar_Esquerda(objNota_Fiscal.Filial.IM, objNota_Fiscal.Filial.IM.Length - 1);

@@ -45,7 +45,7 @@ namespace BriveVan.Objetos.SPED
                 objRegistro_H005 = new CALTARIX.SPED.Std.ICMS_IPI.Registro_H005();
                 objRegistro_H005.DT_INV = nDataInventario;
                 // Every H005 produced here gets this same inventory reason, whatever the count.
-                objRegistro_H005.MOT_INV = CALTARIX.SPED.Std.Util.eMOT_INV.Incio_Obrigatoriedade_Inventario;
+                objRegistro_H005.MOT_INV = CALTARIX.SPED.Std.Util.eMOT_INV.No_Final_do_Período;
 
                 // Declared outside the loop, so it must be reset here. Otherwise each H005 total
                 // would carry over values from earlier inventories.
