@@ -1,6 +1,8 @@
 using System.Reflection;
 using System;
 using System.Linq;
+using System.Runtime.Serialization;
+using BriveVan.Cadastros.Compras.Manutencao_Fornecedores;
 using BriveVan.Cadastros.Vendas.Manutencao_Clientes;
 using BriveVan.Cadastros.Vendas.Posicao_Item_Pedido_Venda;
 using BriveVan.Componentes.Filtros;
@@ -14,7 +16,8 @@ namespace BriveVan.Tests
     /// (uscAdicionar_Remover_Destino_Posicao_Item_Pedido_Venda, docked by frmPosicao_Item_Pedido_Venda_Destinos) keeps each
     /// destination once, whatever the case of its key, and removes it by key in any case. The customers' shared filter
     /// (uscManutencao_Clientes_Filtro) always sends its two parameters and tells the views whether one narrows the list, which
-    /// is what makes them ask before loading every customer.
+    /// is what makes them ask before loading every customer. The supplier's fixed data (uscCad_Fornecedor_Fixo) asks for the
+    /// IE of a company only.
     /// </summary>
     public class CadastrosTests
     {
@@ -64,6 +67,34 @@ namespace BriveVan.Tests
                 Assert.True(bFiltro);
                 Assert.Contains("000042", Convert.ToString(objSP.Parametros.Single(p => p.Nome_Parametro == "@Cust_Pkey_IN").Valor));
                 Assert.Equal(DBNull.Value, objSP.Parametros.Single(p => p.Nome_Parametro == "@Cliente_Sell_Pkey_IN").Valor);
+            }
+        }
+
+        static object Campo(object objDono, string sNome)
+        {
+            return objDono.GetType().GetField(sNome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objDono);
+        }
+
+        [Fact]
+        public void Fornecedor_pede_IE_so_de_pessoa_juridica()
+        {
+            // The constructor ends in the combos' and parameters' connection, which has no server here: it runs on an
+            // uninitialised panel up to that connection, and by then the designer's controls and the handlers are in place.
+            var usc = (uscCad_Fornecedor_Fixo)FormatterServices.GetUninitializedObject(typeof(uscCad_Fornecedor_Fixo));
+            Assert.ThrowsAny<Exception>(() => typeof(uscCad_Fornecedor_Fixo).GetConstructor(Type.EmptyTypes).Invoke(usc, null));
+            using (usc)
+            {
+                typeof(uscCad_Fornecedor_Fixo).GetField("myTipo_Fornecedor", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(usc, new clsTipo_Fornecedor((clsSessao)null) { Obrigatorio_Ie_Rg = true });
+                var objValidacao = (BriveVan.Componentes.CALTARIXValidacao)Campo(usc, "caltarixValidacao");
+                var objPessoa = (DevExpress.XtraEditors.RadioGroup)Campo(usc, "radioGroup_Pessoa");
+                var objIE = (System.Windows.Forms.Control)Campo(usc, "textEdit_IE");
+
+                objPessoa.EditValue = "JURIDICA";
+                Assert.NotNull(objValidacao.CALTARIX_Pegar_Controle_Validado(objIE));
+
+                objPessoa.EditValue = "FISICA";
+                Assert.Null(objValidacao.CALTARIX_Pegar_Controle_Validado(objIE));
             }
         }
     }

@@ -10,7 +10,8 @@ namespace BriveVan.Tests
 {
     /// <summary>
     /// The service order's item panel (uscOrdem_Servico_Itens_Adicionar, in the dialog the items tab opens): the SIM / NÃO
-    /// options of stock, printing and warranty reach the item as the user picked them.
+    /// options of stock, printing and warranty reach the item as the user picked them. Its dialog
+    /// (frmOrdem_Servico_Itens_Adicionar) keeps the buttons below the entry fields.
     /// </summary>
     public class ServicosOrdemServicoTests
     {
@@ -45,6 +46,25 @@ namespace BriveVan.Tests
                 Assert.True(objItem.Movimenta_Estoque);
                 Assert.False(objItem.Sai_Impresso);
                 Assert.True(objItem.Em_Garantia);
+            }
+        }
+
+        [Fact]
+        public void Dialogo_do_item_deixa_os_botoes_abaixo_dos_campos()
+        {
+            // The constructor ends in the item panel's connection, which has no server here: the designer's layout is in
+            // place by then.
+            var frm = (frmOrdem_Servico_Itens_Adicionar)FormatterServices.GetUninitializedObject(typeof(frmOrdem_Servico_Itens_Adicionar));
+            Assert.ThrowsAny<Exception>(() => typeof(frmOrdem_Servico_Itens_Adicionar).GetConstructors()[0].Invoke(frm, new object[] { null, null, false }));
+
+            using (frm)
+            {
+                frm.PerformLayout();
+                var objCampos = Campo<System.Windows.Forms.Control>(frm, "xtraUserControl_Main");
+                var objBotoes = Campo<System.Windows.Forms.Control>(frm, "panelControl_Botoes");
+
+                Assert.True(objBotoes.Height > 0);
+                Assert.Equal(objBotoes.Top, objCampos.Bottom);
             }
         }
     }

@@ -919,10 +919,11 @@ namespace BriveVan.Fiscal
             }
 
             // The "ignore" and "different" options are both saved as Alterado. Loading tells them
-            // apart only by a base value of 100.
+            // apart only by a base value of 100, which "ignore" stores.
             if (this.radioGroup_ICMS_ST_Base.SelectedIndex == (int)eICMS_ST_Reducao.Ignorar_Reducao)
             {
                 clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo = Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Utilizar_Aliquota_Especifica;
+                clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino = 100m;
             }
             else if (this.radioGroup_ICMS_ST_Base.SelectedIndex == (int)eICMS_ST_Reducao.Utilizar_Mesma_Reducao)
             {

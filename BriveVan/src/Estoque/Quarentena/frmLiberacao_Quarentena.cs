@@ -372,8 +372,8 @@ namespace BriveVan.Estoque.Quarentena
 
       var oRecusas = new List<string>();
       Exception oEx = null;
-      // The same variable is passed by ref to every Liberar call, so whatever one call writes into
-      // it is what the next call receives.
+      // The same variable is passed as out to every Liberar call, so each call overwrites it and
+      // none reads what the call before it wrote.
       Guid gLote_Estoque_Pkey = Guid.Empty;
 
       BriveVan.Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Iniciar(this);

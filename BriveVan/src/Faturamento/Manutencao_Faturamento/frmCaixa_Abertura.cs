@@ -286,7 +286,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             this.labelControl_Info.Appearance.BackColor = System.Drawing.SystemColors.Info;
             this.labelControl_Info.Appearance.Options.UseBackColor = true;
             this.labelControl_Info.Appearance.Options.UseTextOptions = true;
-            this.labelControl_Info.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl_Info.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.labelControl_Info.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
             this.labelControl_Info.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             this.labelControl_Info.Location = new System.Drawing.Point(12, 132);

@@ -538,7 +538,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                             var prod_inserir_ficha = new clsProduto(Util.Sessao.Sessao_Atual, sCon) { Pkey = this.Selecionado_Prod_Pkey };
                             prod_inserir_ficha.Atualizar_Ficha_Tecnica(ficha);
                         }
-                        else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
+                        else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Offline)
                         {
                             var nova_ft = new clsProduto_Ficha_Tecnica_Item(Util.Sessao.Sessao_Atual, sCon) { ID = this.Selecionado_Prmi_Pkey };
                             nova_ft.Atualizar_Ficha_Tecnica_Offline(ficha);

@@ -108,8 +108,8 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(785, 153);
-            this.Controls.Add(this.panelControl_Botoes);
             this.Controls.Add(this.xtraUserControl_Main);
+            this.Controls.Add(this.panelControl_Botoes);
             this.Name = "frmOrdem_Servico_Itens_Adicionar";
             this.Text = "Item Utilizado na OS";
             ((System.ComponentModel.ISupportInitialize)(this.panelControl_Botoes)).EndInit();

@@ -66,7 +66,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                 if (checkEdit_Copiar_Fantasia.Checked) textEdit_Fantasia.Text = textEdit_Nome.Text;
             };
             radioGroup_Codificacao.EditValueChanged += new EventHandler(delegate (object s, EventArgs e) { Ajustar_Obrigatoriedades(); });
-            radioGroup_Pessoa.EditValueChanged += new EventHandler(delegate (object s, EventArgs e) { Ajustar_Labels_Pessoa_Juridica_Fisica(); });
+            radioGroup_Pessoa.EditValueChanged += new EventHandler(delegate (object s, EventArgs e) { Ajustar_Labels_Pessoa_Juridica_Fisica(); Ajustar_Obrigatoriedades(); });
             simpleButton_CNPJ.Click += (s, e) =>
             {
                 var Consultador = new WinformsComponents.ReceitaWs.CALTARIXReceitaWs();
@@ -208,8 +208,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
 
             if (myTipo_Fornecedor != null && myTipo_Fornecedor.Obrigatorio_Ie_Rg)
             {
-                // For FISICA with a type that requires IE/RG, no branch runs, so any earlier IE/RG
-                // registration is left unchanged.
+                // IE is only required for JURIDICA.
                 if (radioGroup_Pessoa.EditValue.ToString() == "JURIDICA")
                 {
                     if (myUF_Comercial.Sigla != "EX")
@@ -220,6 +219,10 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                     {
                         caltarixValidacao.CALTARIX_Remover_Controle(textEdit_IE);
                     }
+                }
+                else
+                {
+                    caltarixValidacao.CALTARIX_Remover_Controle(textEdit_IE);
                 }
             }
             else

@@ -104,7 +104,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
             comboBoxEdit_Tipo_Ordem.CALTARIX_Carregar_Tipo_OP(_Conexao, true, "<NÃO CLASSIFICADA>");
             comboBoxEdit_Tipo_Ordem.SelectedIndex = 0;
 
-            comboBoxEdit_Status_Ordem.CALTARIX_Carregar_Tipo_OP(_Conexao, true, "<NÃO CLASSIFICADA>");
+            comboBoxEdit_Status_Ordem.CALTARIX_Carregar_Status_OP(_Conexao, true, "<NÃO CLASSIFICADA>");
             comboBoxEdit_Status_Ordem.SelectedIndex = 0;
 
             // The "all" option is turned off because each field must hold exactly one warehouse,

@@ -180,15 +180,15 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
                 BriveVan.Objetos.Gerador.clsGerador_Produto pGerador = new BriveVan.Objetos.Gerador.clsGerador_Produto(Util.Sessao.Sessao_Atual, pCon);
 
-                // ID still at Int32.MinValue means a new record; only then is the TAG taken from
-                // the editor and checked for uniqueness, so an edit keeps the TAG loaded into the
-                // object and never rechecks it.
+                // ID still at Int32.MinValue means a new record; only then is the TAG checked for
+                // uniqueness. An edit shows the loaded TAG read-only, and it goes to the audit
+                // event; the update does not send it.
                 Boolean pIsNovo = (ID == Int32.MinValue);
+
+                pGerador.TAG = textEdit_TAG.Text;
 
                 if (ID == Int32.MinValue)
                 {
-                    pGerador.TAG = textEdit_TAG.Text;
-
                     if (pGerador.Existe_TAG())
                     {
                         Util.Mensagem.Exibir_Aviso("Esta TAG já está em uso em outro gerador, não podendo se repetir.");

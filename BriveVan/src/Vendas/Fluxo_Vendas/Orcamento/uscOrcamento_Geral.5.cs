@@ -305,9 +305,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                 // Checking the box runs Ajustar_Exportacao, which makes the currency combo
                 // editable and required before the currency is positioned.
                 checkEdit_Exportacao.Checked = true;
-                // The exchange rate is not restored from the quote in this branch; only the else
-                // branch resets it.
                 comboBoxEdit_Moeda.CALTARIX_Posicionar_Item(orcamentoCabe.Orcamento.Moeda_Estrangeira_ID, -1);
+                textEdit_EX_Cotacao.EditValue = myOrcamento.Cotacao;
                 textEdit_EX_Frete.EditValue = orcamentoCabe.Orcamento.Frete_Valor_Moeda_Estrangeira;
                 textEdit_EX_Seguro.EditValue = orcamentoCabe.Orcamento.Seguro_Valor_Moeda_Estrangeira;
                 textEdit_EX_DA.EditValue = orcamentoCabe.Orcamento.Despesa_Acessoria_Valor_Moeda_Estrangeira;

@@ -263,11 +263,10 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             myCliente.Celular = textEdit_Celular.Text;
             myCliente.Email_Comercial = textEdit_Email_Comercial.Text;
             myCliente.Site = textEdit_Site.Text;
-            // Convert.ToInt16 on a decimal rounds to the nearest whole number and throws
-            // OverflowException outside -32768..32767. The designer mask "#####0" accepts six
-            // digits, so a box such as 40000 makes Salvar throw.
-            myCliente.Caixa_Postal_1 = Convert.ToInt16(evranoTextEditNumero_CX_Postal_1.Valor);
-            myCliente.Caixa_Postal_2 = Convert.ToInt16(evranoTextEditNumero_CX_Postal_2.Valor);
+            // Convert.ToInt32 on a decimal rounds to the nearest whole number. The designer mask
+            // "#####0" accepts six digits, which the Int32 properties hold.
+            myCliente.Caixa_Postal_1 = Convert.ToInt32(evranoTextEditNumero_CX_Postal_1.Valor);
+            myCliente.Caixa_Postal_2 = Convert.ToInt32(evranoTextEditNumero_CX_Postal_2.Valor);
 
             myCliente.Vendedor_1 = uscFiltro_Vendedor_V1.CALTARIX_Vendedor;
             myCliente.Vendedor_2 = uscFiltro_Vendedor_V2.CALTARIX_Vendedor;
