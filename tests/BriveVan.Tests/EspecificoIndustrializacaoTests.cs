@@ -8,6 +8,7 @@ using BriveVan._Especifico.FENVETOR.Navegador_Imagens;
 using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_001;
 using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_003;
 using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_052;
+using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_057;
 using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016135_001;
 using BriveVan._Especifico.FENVETOR.uMovMe;
 using BriveVan._Especifico.IXTEREL.Industrializacao;
@@ -101,6 +102,41 @@ namespace BriveVan.Tests
 
             Assert.Equal(new[] { "P/ CAMA SOLTEIRO", "COMPLETA, CASAL", "P/ CAMA CASAL" }, listLinhas.Select(obj => obj.Descricao_Acabamento));
             Assert.Equal(new double?[] { 1200, 7416, 1500 }, listLinhas.Select(obj => obj.Custo));
+        }
+
+        [Fact]
+        public void Esquema_000966_052_Le_Cama_E_Cama_Com_Cabeceira_Do_Bloco()
+        {
+            Workbook objOrigem = Nova_Planilha();
+            Worksheet objPlanilha = objOrigem.Worksheets[0];
+            objPlanilha.Cells[0, 0].Value = "CAMAS ESPECIAIS \"RIVALE\" ESTRUTURA FRENTE/COSTAS";
+            objPlanilha.Cells[1, 1].Value = "Colchão Queen";
+            objPlanilha.Cells[2, 0].Value = "Cama";
+            objPlanilha.Cells[2, 1].Value = 5000;
+            objPlanilha.Cells[3, 0].Value = "Cama com Cabeceira";
+            objPlanilha.Cells[3, 1].Value = 7416;
+
+            List<clsLinha_Destino> listLinhas = new clsEsquema_C000966_052().Processar(objOrigem, Novo_Contexto("000966_052"));
+
+            Assert.Equal(new[] { "ESTRUTURA FRENTE/COSTAS, QUEEN", "COMPLETA, ESTRUTURA FRENTE/COSTAS, QUEEN" }, listLinhas.Select(obj => obj.Descricao_Acabamento));
+            Assert.All(listLinhas, obj => Assert.Equal("CAMA", obj.Tipo_Produto));
+        }
+
+        [Fact]
+        public void Esquema_000966_057_Guarda_A_Segunda_Medida_Como_Altura()
+        {
+            Workbook objOrigem = Nova_Planilha();
+            Worksheet objPlanilha = objOrigem.Worksheets[0];
+            objPlanilha.Cells[0, 0].Value = "\"ALBA\" com moldura";
+            objPlanilha.Cells[1, 0].Value = "Bronze";
+            objPlanilha.Cells[1, 1].Value = "1,20 x 0,80";
+            objPlanilha.Cells[1, 2].Value = 1500;
+
+            clsLinha_Destino objLinha = Assert.Single(new clsEsquema_C000966_057().Processar(objOrigem, Novo_Contexto("000966_057")));
+
+            Assert.Equal(120, objLinha.Largura);
+            Assert.Equal(80, objLinha.Altura);
+            Assert.Null(objLinha.Profundidade);
         }
 
         [Fact]

@@ -110,9 +110,16 @@ namespace BriveVan.Tests
 
                 leitor.Login_Resposta = "{\"session\":\"xyz\"}";
                 Assert.True(await servico.LoginAsync());
+                leitor.Logs = "{\"access_logs\":[{\"id\":41,\"user_id\":5,\"event\":7}]}";
+                Assert.Equal(new[] { 41 }, (await servico.PollAccessLogsAsync(CancellationToken.None)).Select(e => e.Id));
                 leitor.Logs_Status = HttpStatusCode.Unauthorized;
                 Assert.Empty(await servico.PollAccessLogsAsync(CancellationToken.None));
                 Assert.False(servico.IsLoggedIn);
+
+                // Logging in again after the expiry carries on from the last event already read.
+                leitor.Logs_Status = HttpStatusCode.OK;
+                Assert.True(await servico.LoginAsync());
+                Assert.Empty(await servico.PollAccessLogsAsync(CancellationToken.None));
             }
         }
     }

@@ -322,16 +322,16 @@ namespace BriveVan.Componentes.CALTARIXAnalyticsABC
             double _curva_porcentagem = 0;
             foreach (DataRow _linha in myFonte_Dados.Rows)
             {
-                // The band is chosen from the accumulator's value before the current row is added,
+                // The band is chosen from the cumulative percentage before the current row,
                 // so the first row is always "A" when Curva_A is 0 or more. Example with A=20 and
                 // B=50, and Percentual_Acumulado of 10, 25, 60 and 100: before each row the
-                // accumulator is 0, 10, 35 and 95, giving A, A, B and C.
+                // accumulator is 0, 10, 25 and 60, giving A, A, B and C.
                 if (_curva_porcentagem <= Curva_A) _linha["Curva_ABC"] = "A";
                 else if (_curva_porcentagem <= Curva_B) _linha["Curva_ABC"] = "B";
                 else _linha["Curva_ABC"] = "C";
-                // The accumulator adds each row's Percentual_Acumulado, not its Participacao. Rows
-                // are visited in Rows order, which is the order they were loaded.
-                _curva_porcentagem += Convert.ToDouble(_linha["Percentual_Acumulado"]);
+                // The accumulator takes the row's Percentual_Acumulado, which already holds the
+                // running sum. Rows are visited in Rows order, which is the order they were loaded.
+                _curva_porcentagem = Convert.ToDouble(_linha["Percentual_Acumulado"]);
             }
         }
 

@@ -217,10 +217,10 @@ namespace BriveVan.Componentes.CALTARIXPersistencia {
                     Chave_Primaria_Anterior = this.myChave_Primaria,
                 };
             }
-            // Clearing the code text runs the TextChanged handler while the key is still set. That
-            // handler raises its own Descarregar and Descarregou as well.
-            this.textEdit_Persistencia_Codigo.Text = string.Empty;
+            // The key is cleared before the code text, so the TextChanged handler does not raise
+            // its own Descarregar and Descarregou as well.
             this.myChave_Primaria = string.Empty;
+            this.textEdit_Persistencia_Codigo.Text = string.Empty;
             this.textEdit_Persistencia_Descricao.Text = string.Empty;
             if (_args != null) this.CALTARIX_Descarregou?.Invoke(this, _args);
         }

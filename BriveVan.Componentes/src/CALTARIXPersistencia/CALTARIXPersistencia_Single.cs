@@ -341,8 +341,10 @@ namespace BriveVan.Componentes.CALTARIXPersistencia
                 _args.Chave_Primaria_Anterior = myChave_Primaria;
             }
 
-            textEdit_Persistencia_Codigo.Text = string.Empty;
+            // The key is cleared before the code text, so TextChanged does not raise the unload
+            // events a second time.
             myChave_Primaria = string.Empty;
+            textEdit_Persistencia_Codigo.Text = string.Empty;
             textEdit_Persistencia_Descricao.Text = string.Empty;
             // The snapshot is taken after clearing, so it becomes empty and keep mode stops
             // restoring until a new record is accepted.

@@ -331,7 +331,7 @@ namespace BriveVan.Componentes.Extensoes
 
         public static void CALTARIX_Carregar_Evento_FollowUp_Categoria(this ComboBoxEdit comboBoxEdit, ConexaoSqlClient objConexao, clsEvento_FollowUp_Categoria.eBool Exibir_Evento_Livre, clsEvento_FollowUp_Categoria.eBool Exibir_Evento_OS, bool bCarregar_Vazio = false, string sTextoVazio = cntComboBoxEdit_textoVazio)
         {
-            DataSet ds = clsEvento_FollowUp_Categoria.Carregar_Todos(objConexao);
+            DataSet ds = clsEvento_FollowUp_Categoria.Carregar_Todos(objConexao, Exibir_Evento_Livre, Exibir_Evento_OS);
             _Carregar_ComboBoxEdit(objConexao, comboBoxEdit, bCarregar_Vazio, sTextoVazio, ds, "crmc_pkey", "crmc_code", "crmc_desc", "{2}", "");
         }
 

@@ -140,6 +140,9 @@ namespace BriveVan.Negocios.Backup
                 objConexao.Transacao_Begin();
                 bEmTransacao = true;
 
+                // The profile and the destinations write through the connection that holds the
+                // transaction.
+                objPerfil.Conexao = objConexao;
                 objPerfil.Salvar();
 
                 //bases: na seleção por bases marcadas, o cadastro vira o conjunto das marcadas;
@@ -186,7 +189,10 @@ namespace BriveVan.Negocios.Backup
                 // Int32.MinValue marks a destination that was never stored, so there is nothing to
                 // delete for it.
                 foreach (var oRemovido in lstDestinos_Removidos.Where(d => d.ID != Int32.MinValue))
+                {
+                    oRemovido.Conexao = objConexao;
                     oRemovido.Excluir();
+                }
 
                 // Ordem follows the on-screen list order starting at 1. For three destinations
                 // that gives 1, 2 and 3, and gaps left by removed lines are closed.
@@ -195,6 +201,7 @@ namespace BriveVan.Negocios.Backup
                 {
                     oDestino.Perfil_ID = objPerfil.ID;
                     oDestino.Ordem = iOrdem++;
+                    oDestino.Conexao = objConexao;
                     oDestino.Salvar();
                 }
 

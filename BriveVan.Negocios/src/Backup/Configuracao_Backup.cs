@@ -171,7 +171,9 @@ namespace BriveVan.Negocios.Backup
                 bTransacao = true;
 
                 // The profile is saved before its bases, responsible staff and destinations, so
-                // that objPerfil.ID is set when those rows take Perfil_ID from it.
+                // that objPerfil.ID is set when those rows take Perfil_ID from it. The profile and
+                // the destinations write through the connection that holds the transaction.
+                objPerfil.Conexao = objConexao;
                 objPerfil.Salvar();
 
                 // Excluir_Da_Selecao acompanha o modo do perfil, para a mesma base nao valer nos dois modos ao mesmo tempo.
@@ -210,6 +212,7 @@ namespace BriveVan.Negocios.Backup
                 {
                     // An ID of int.MinValue marks a destination that was never saved, so it has
                     // nothing to delete.
+                    objDestino_Removido.Conexao = objConexao;
                     objDestino_Removido.Excluir();
                 }
 
@@ -221,6 +224,7 @@ namespace BriveVan.Negocios.Backup
                     // For example, three destinations on screen get Ordem 1, 2 and 3, whatever
                     // values they had before.
                     objDestino.Ordem = iOrdem++;
+                    objDestino.Conexao = objConexao;
                     objDestino.Salvar();
                 }
 

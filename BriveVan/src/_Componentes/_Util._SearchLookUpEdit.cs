@@ -189,14 +189,14 @@ namespace BriveVan._Componentes
                 gridColumn.Visible = true;
 
                 searchLookUpEdit.Properties.NullText = string.Empty;
-                // When no table is passed the data comes from clsUsuario.Carregar_Todos, so that
-                // result must contain empl_pkey and empl_desc for this binding to show values.
+                // When no table is passed the employees are read from Employee; a supplied table
+                // must contain empl_pkey and empl_desc for this binding to show values.
                 searchLookUpEdit.Properties.DisplayMember = "empl_desc";
                 searchLookUpEdit.Properties.ValueMember = "empl_pkey";
                 if (dtDataSource != null)
                     searchLookUpEdit.Properties.DataSource = dtDataSource;
                 else
-                    searchLookUpEdit.Properties.DataSource = clsUsuario.Carregar_Todos(objConexao).Tables[0];
+                    searchLookUpEdit.Properties.DataSource = objConexao.Carregar_DataSet("SELECT empl_pkey, empl_desc FROM Employee").Tables[0];
                 _Formatar_GridView_SearchLookUpEdit(searchLookUpEdit.Properties.View);
                 searchLookUpEdit.Properties.EndUpdate();
 
@@ -229,14 +229,14 @@ namespace BriveVan._Componentes
                 gridColumn.Visible = true;
 
                 searchLookUpEdit.Properties.NullText = string.Empty;
-                // When no table is passed the data comes from clsUsuario.Carregar_Todos, so that
-                // result must contain sell_pkey and sell_alia for this binding to show values.
+                // When no table is passed the sellers are read from Seller; a supplied table must
+                // contain sell_pkey and sell_alia for this binding to show values.
                 searchLookUpEdit.Properties.DisplayMember = "sell_alia";
                 searchLookUpEdit.Properties.ValueMember = "sell_pkey";
                 if (dtDataSource != null)
                     searchLookUpEdit.Properties.DataSource = dtDataSource;
                 else
-                    searchLookUpEdit.Properties.DataSource = clsUsuario.Carregar_Todos(objConexao).Tables[0];
+                    searchLookUpEdit.Properties.DataSource = objConexao.Carregar_DataSet("SELECT sell_pkey, sell_alia FROM Seller").Tables[0];
                 _Formatar_GridView_SearchLookUpEdit(searchLookUpEdit.Properties.View);
                 searchLookUpEdit.Properties.EndUpdate();
 

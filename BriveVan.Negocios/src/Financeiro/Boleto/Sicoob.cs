@@ -43,6 +43,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
         public Exception Preencher_Boleto(int tore_id, string sBacc_Pkey)
         {
             CALTARIX.ConexaoSqlClient oCon = null;
+            bool bTransacao = false;
 
             try
             {
@@ -67,6 +68,11 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 // Only titles whose payment type is flagged for bank collection may get a slip. A
                 // missing payment type is rejected before Convert.ToBoolean reads the flag.
                 if (oDR["tore_acpa_fkey"].ToString().IsNullOrWhiteSpace() || !Convert.ToBoolean(oDR["acpa_cobr_bancaria"])) return new Exception(string.Format("O título informado não possui tipo de pagamento configurado para Cobrança Bancária (tore_id = {0})", tore_id));
+
+                // Every write below, the reserved nosso número included, is kept only if the final
+                // commit runs; a return or throw before it is rolled back in finally.
+                oCon.Transacao_Begin();
+                bTransacao = true;
 
                 // An empty stored account means no slip was ever issued for this title, so this
                 // branch is the first print.
@@ -211,6 +217,9 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 oSQL_Boleto.CreateSQL();
                 oCon.Executar_Sql(oSQL_Boleto.SQL);
 
+                oCon.Transacao_Commit();
+                bTransacao = false;
+
                 return null;
             }
             catch (Exception oErr)
@@ -220,8 +229,12 @@ namespace BriveVan.Negocios.Financeiro.Boleto
             finally
             {
                 // The connection is closed on every exit path, including early returns and caught
-                // errors.
-                if (oCon != null && oCon.Estado_Conexao == ConnectionState.Open) oCon.Fechar();
+                // errors, after an uncommitted transaction is rolled back.
+                if (oCon != null && oCon.Estado_Conexao == ConnectionState.Open)
+                {
+                    if (bTransacao) while (oCon.Contador_Transacoes > 0) oCon.Transacao_Rollback();
+                    oCon.Fechar();
+                }
             }
         }
     }

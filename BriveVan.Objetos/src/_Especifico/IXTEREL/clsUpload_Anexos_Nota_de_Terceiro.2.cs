@@ -34,10 +34,9 @@ namespace BriveVan.Objetos._Especifico.IXTEREL
         /// Loads the repository, builds the folder path for the attachment, and records the file as
         /// an attachment of the invoice. The file name is split into a base name and an extension.
         /// </summary>
-        private void Insert_Repositor(string pathFile)
+        private void Insert_Repositor(string pathFile, int idRepositorio)
         {
             ConexaoSqlClient myConexao_local = null;
-            int idRepositorio = 0;
             try
             {
                 string strId = this.myREPOSITORIO_ID;

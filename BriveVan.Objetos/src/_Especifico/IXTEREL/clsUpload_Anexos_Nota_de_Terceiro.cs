@@ -37,11 +37,10 @@ namespace BriveVan.Objetos._Especifico.IXTEREL
         /// PROPRIA\&lt;ID&gt;\. The file name and extension are stored separately: for
         /// C:\tmp\nota.pdf, Arquivo is nota and Extensao is .pdf.
         /// </summary>
-        private void Insert_Repositor(string pathFile)
+        private void Insert_Repositor(string pathFile, Int32 ID)
         {
 
             CALTARIX.ConexaoSqlClient conn = null;
-            Int32 ID = 0;
 
             try
             {

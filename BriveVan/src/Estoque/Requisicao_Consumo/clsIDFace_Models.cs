@@ -130,9 +130,6 @@ namespace BriveVan.Estoque.Requisicao_Consumo
 		public async Task<bool> LoginAsync(CancellationToken ct = default(CancellationToken))
 		{
 			_session  = null;
-			// Reset together with the session, so the first poll after any login returns the whole
-			// log the device still holds.
-			_lastLogId = 0;
 			try
 			{
 				var json = JsonConvert.SerializeObject(new

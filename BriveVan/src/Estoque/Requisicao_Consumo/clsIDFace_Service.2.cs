@@ -41,7 +41,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         private string _session;
         /// <summary>
         /// Highest access-log id already returned; polling only hands back events with a larger id,
-        /// so each event surfaces once per session.
+        /// so each event surfaces once per service, across logins.
         /// </summary>
         private int _lastLogId;
         private bool _disposed;
@@ -82,10 +82,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         // ---------------------------------------------------------------
         public async Task<bool> LoginAsync(CancellationToken ct = default(CancellationToken))
         {
-            // Resetting the last log id on every login means the first poll afterwards returns the
-            // whole log the reader still holds again.
             _session = null;
-            _lastLogId = 0;
             try
             {
                 var body = JsonConvert.SerializeObject(new { login = _settings.Username, password = _settings.Password });

@@ -100,6 +100,14 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                 return;
             }
 
+            // f_moeda is dropped when the report lacks that formula. It is kept when the formulas
+            // cannot be read (null).
+            if (resultado.Formulas.ContainsKey("f_moeda"))
+            {
+                HashSet<string> aF = _Formulas_do_Relatorio(resultado.RPT);
+                if (aF != null && !aF.Contains("f_moeda"))
+                    resultado.Formulas.Remove("f_moeda");
+            }
             // The form check runs only when the order fills form item slots.
             if (resultado.Itens_Formulario > 0)
             {
@@ -110,14 +118,6 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                     Util.Mensagem.Exibir_Aviso(sErro);
                     return;
                 }
-            }
-            // f_moeda is dropped when the report lacks that formula. It is kept when the formulas
-            // cannot be read (null).
-            if (resultado.Formulas.ContainsKey("f_moeda"))
-            {
-                HashSet<string> aF = _Formulas_do_Relatorio(resultado.RPT);
-                if (aF != null && !aF.Contains("f_moeda"))
-                    resultado.Formulas.Remove("f_moeda");
             }
             // Enviar o reporte do resultado
             evt.RPT = resultado.RPT;
@@ -146,17 +146,17 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             if (erro != null)
                 return erro;
 
-            if (resultado.Itens_Formulario > 0)
-            {
-                string sErro = _Conferir_Formulario(resultado.RPT, resultado);
-                if (sErro != string.Empty)
-                    return new MensagemInformativa_Exception("Pedido " + resultado.Numero + ": " + sErro);
-            }
             if (resultado.Formulas.ContainsKey("f_moeda"))
             {
                 HashSet<string> aF = _Formulas_do_Relatorio(resultado.RPT);
                 if (aF != null && !aF.Contains("f_moeda"))
                     resultado.Formulas.Remove("f_moeda");
+            }
+            if (resultado.Itens_Formulario > 0)
+            {
+                string sErro = _Conferir_Formulario(resultado.RPT, resultado);
+                if (sErro != string.Empty)
+                    return new MensagemInformativa_Exception("Pedido " + resultado.Numero + ": " + sErro);
             }
 
             // Criar o CALTARIXCrystalReport

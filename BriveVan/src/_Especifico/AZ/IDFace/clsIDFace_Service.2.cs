@@ -59,7 +59,6 @@ namespace BriveVan._Especifico.AZ.IDFace
         public async Task<bool> LoginAsync(CancellationToken ct = default)
         {
             _session = null;
-            _lastLogId = 0;
             try
             {
                 var body = JsonConvert.SerializeObject(new

@@ -89,9 +89,6 @@ namespace BriveVan._Especifico.AZ.IDFace
             // Cleared first, so a failed login leaves the service signed out rather than on the
             // old session.
             _session = null;
-            // Resetting the cursor makes the first poll after every login return all events the
-            // device reports, including ones already shown.
-            _lastLogId = 0;
 
             try
             {

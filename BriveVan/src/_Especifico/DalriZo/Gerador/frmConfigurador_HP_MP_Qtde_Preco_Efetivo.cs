@@ -115,11 +115,11 @@ namespace BriveVan._Especifico.DalriZo.Gerador
                 obj.Executar_Sql(sql.SQL);
             }
             catch { }
-            obj.Fechar();
 
             // The reload brings back the new row together with its database-assigned hpmpqtde_id,
             // which later edits need.
             Carregar_Precos(obj);
+            obj.Fechar();
 
             gridControl_Preco.CALTARIX_Trabalho_Descansar();
         }

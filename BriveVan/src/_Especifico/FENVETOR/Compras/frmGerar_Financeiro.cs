@@ -609,7 +609,8 @@ namespace BriveVan._Especifico.FENVETOR.Compras
         /// <summary>
         /// The percentage applies to the balance still open, not to the order total. Example: a
         /// balance of 2.000,00 at 15% gives 300,00. An out-of-range entry is discarded and the
-        /// fields show the current advance again.
+        /// fields show the current advance again. An unchanged percentage keeps the current value,
+        /// because the value rebuilt from the rounded percentage could differ by cents.
         /// </summary>
         private void Percentual_Alterado()
         {
@@ -620,6 +621,12 @@ namespace BriveVan._Especifico.FENVETOR.Compras
                 Util.Mensagem.Exibir_Aviso(string.Format(
                     "O percentual do adiantamento precisa ficar entre 0 e 100, e foi informado {0:N2}. Corrija o percentual ou digite o valor.",
                     dPercentual));
+                this.Exibir_Valor_Adiantamento();
+                return;
+            }
+
+            if (dPercentual == this.Percentual_Adiantamento())
+            {
                 this.Exibir_Valor_Adiantamento();
                 return;
             }

@@ -302,6 +302,14 @@ namespace BriveVan._Especifico.FENVETOR.Compras
                 return;
             }
 
+            // An unchanged percentage keeps the current value, which the rounded percentage
+            // could not rebuild to the cent.
+            if (dPercentual == Percentual_Adiantamento())
+            {
+                Exibir_Valor_Adiantamento();
+                return;
+            }
+
             // The percentage is turned into a value rounded to cents. For example, 12.5% of
             // 1,234.56 gives 154.32. After that, the value is the only stored quantity.
             Aplicar_Valor_Adiantamento(Math.Round(myValorTotal * dPercentual / 100, 2));

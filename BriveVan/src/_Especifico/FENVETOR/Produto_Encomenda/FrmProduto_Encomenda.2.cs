@@ -686,6 +686,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
 
             evranoTextEditNumero_Custo.Valor = Custo;
             evranoTextEditNumero_IPI.Valor = IPI;
+            this.Desconto.dDesconto = Desconto;
 
             // Units from the catalogue are mapped to the item keys the unit list uses: "M²"
             // becomes "M2" and "M" becomes "MT".

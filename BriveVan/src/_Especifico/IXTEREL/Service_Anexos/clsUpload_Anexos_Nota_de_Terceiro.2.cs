@@ -38,10 +38,9 @@ namespace BriveVan._Especifico.IXTEREL.Service_Anexos
             this.myTIPO_DOC = TIPO_DOC;
             this.myCAMINHO = CAMINHO;
         }
-        private void Insert_Repositor(string pathFile)
+        private void Insert_Repositor(string pathFile, int NOTA_FISCAL_PROPRIA_ID)
         {
             ConexaoSqlClient objConexaoRepositorio = null;
-            int NOTA_FISCAL_PROPRIA_ID = 0;
 
             try
             {
@@ -59,9 +58,8 @@ namespace BriveVan._Especifico.IXTEREL.Service_Anexos
                 objConexaoRepositorio.Transacao_Begin();
                 myConexao.Transacao_Begin();
 
-                // Built from the repository root plus a fixed subfolder and the invoice id; the id
-                // is always 0 here, so every upload lands in the same folder "...\NOTA FISCAL
-                // PROPRIA\0\".
+                // Built from the repository root plus a fixed subfolder and the invoice id, so each
+                // invoice gets its own folder "...\NOTA FISCAL PROPRIA\<id>\".
                 string pathFileRepositorio = objLocal.Unidade_Completa + @"ANEXOS\NOTA FISCAL PROPRIA\" + NOTA_FISCAL_PROPRIA_ID.ToString() + "\\";
 
                 Exception objErrorUpload = CALTARIX.IO.Repositorio.Upload_Arquivo(objConexaoRepositorio, pathFile, pathFileRepositorio);
@@ -71,7 +69,7 @@ namespace BriveVan._Especifico.IXTEREL.Service_Anexos
                     clsNota_Fiscal_Propria_Anexo objNota_Fiscal_Propria_Anexo = new clsNota_Fiscal_Propria_Anexo(mySessao, myConexao);
 
                     clsNota_Fiscal_Propria objNota_Fiscal_Propria = new clsNota_Fiscal_Propria(mySessao, myConexao);
-                    // Loads the invoice with id 0, the same value used to build the folder path.
+                    // Loads the invoice by the same id used to build the folder path.
                     objNota_Fiscal_Propria.ID = NOTA_FISCAL_PROPRIA_ID;
                     objNota_Fiscal_Propria.Carregar();
 

@@ -30,15 +30,13 @@ namespace BriveVan._Especifico.IXTEREL.Service_Anexos
             myTIPO_DOC = TIPO_DOC;
             myCAMINHO = CAMINHO;
         }
-        private void Insert_Repositor(string pathFile)
+        private void Insert_Repositor(string pathFile, int ID_NOTA_PROPRIA)
         {
 
             ConexaoSqlClient conexaoReposit = null;
 
             try
             {
-                int ID_NOTA_PROPRIA = 0;
-
                 string REPOSITORIO = myREPOSITORIO_ID;
 
                 var objRepositorio = new clsRepositorio_Local(mySessao, myConexao) { ID = REPOSITORIO };

@@ -262,10 +262,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             string sRotulo_Normalizado = Regex.Replace(Normalizar(sRotulo), @"\s+", " ").Trim();
             string sPrefixo_Variante = sVariante.Length > 0 ? sVariante + ", " : string.Empty;
 
-            if (sRotulo_Normalizado == "CAMA COMPLETA" ||
+            if (sRotulo_Normalizado == "CAMA COMPLETA" || sRotulo_Normalizado == "CAMA COM CABECEIRA" ||
                     sRotulo_Normalizado.StartsWith("COLCH")) {
                 objLinha.Tipo_Produto = cntTipo_Cama;
                 objLinha.Descricao_Acabamento = "COMPLETA, " + sPrefixo_Variante + sTamanho;
+                return;
+            }
+
+            // The bed alone, without headboard: the variant and the size, for example
+            // "ESTRUTURA FRENTE/COSTAS, QUEEN".
+            if (sRotulo_Normalizado == cntTipo_Cama) {
+                objLinha.Tipo_Produto = cntTipo_Cama;
+                objLinha.Descricao_Acabamento = sPrefixo_Variante + sTamanho;
                 return;
             }
 

@@ -357,13 +357,22 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             String sRot     = Regex.Replace(Normalizar(sRotulo), @"\s+", " ").Trim();
             String sTercos  = sVariante.Length > 0 ? sVariante + ", " : String.Empty;
 
-            // A price whose nearest label is the mattress label itself counts as a complete bed.
-            // For example, variant "COM CABECEIRA" in the Queen block gives "COMPLETA, COM
-            // CABECEIRA, QUEEN".
-            if (sRot == "CAMA COMPLETA" || sRot.StartsWith("COLCH"))
+            // A "Cama com Cabeceira" price, or one whose nearest label is the mattress label
+            // itself, counts as a complete bed. For example, variant "COM CABECEIRA" in the Queen
+            // block gives "COMPLETA, COM CABECEIRA, QUEEN".
+            if (sRot == "CAMA COMPLETA" || sRot == "CAMA COM CABECEIRA" || sRot.StartsWith("COLCH"))
             {
                 objLinha.Tipo_Produto      = cntTipo_Cama;
                 objLinha.Descricao_Acabamento = "COMPLETA, " + sTercos + sTamanho;
+                return;
+            }
+
+            // The bed alone, without headboard: variant "ESTRUTURA FRENTE/COSTAS" in the Queen
+            // block gives "ESTRUTURA FRENTE/COSTAS, QUEEN".
+            if (sRot == cntTipo_Cama)
+            {
+                objLinha.Tipo_Produto      = cntTipo_Cama;
+                objLinha.Descricao_Acabamento = sTercos + sTamanho;
                 return;
             }
 
@@ -377,8 +386,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return;
             }
 
-            // Any other label stops the whole import, including "CAMA" and "CAMA COM CABECEIRA".
-            // Row numbers in messages are 1-based.
+            // Any other label stops the whole import. Row numbers in messages are 1-based.
             throw new Exception("O rótulo \"" + sRotulo + "\" da linha " + (iLinha + 1) + " da origem não é conhecido pelo esquema " + cntCodigo + ".");
         }
 

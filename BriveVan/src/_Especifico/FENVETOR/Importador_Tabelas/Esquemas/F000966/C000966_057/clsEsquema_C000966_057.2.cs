@@ -114,9 +114,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 objLinha.Referencia_Fornecedor = sNome;
                 objLinha.Descricao_Acabamento = sAcabamento.ToUpper();
                 objLinha.Largura = Converter_Metro_Centimetro(objMatch.Groups["largura"].Value);
-                // The second size goes into depth, not height: "0,80 x 1,20" gives width 80 and
-                // depth 120.
-                objLinha.Profundidade = Converter_Metro_Centimetro(objMatch.Groups["altura"].Value);
+                // The second size is the height: "0,80 x 1,20" gives width 80 and height 120.
+                objLinha.Altura = Converter_Metro_Centimetro(objMatch.Groups["altura"].Value);
                 objLinha.Linha_Produto = cntLinha_Produto;
                 objLinha.Unidade = cntUnidade;
                 objLinha.Custo = nCusto;

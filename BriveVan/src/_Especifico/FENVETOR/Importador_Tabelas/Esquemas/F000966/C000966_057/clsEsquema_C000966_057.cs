@@ -109,7 +109,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     objLinha.Referencia_Fornecedor = sProduto;
                     objLinha.Descricao_Acabamento = sAcabamento.ToUpper();
                     objLinha.Largura = Converter_Metro_Centimetro(objMatch_Medida.Groups["largura"].Value);
-                    objLinha.Profundidade = Converter_Metro_Centimetro(objMatch_Medida.Groups["altura"].Value);
+                    objLinha.Altura = Converter_Metro_Centimetro(objMatch_Medida.Groups["altura"].Value);
                     objLinha.Linha_Produto = cntLinha_Produto;
                     objLinha.Unidade = cntUnidade;
                     objLinha.Custo = nCusto;
